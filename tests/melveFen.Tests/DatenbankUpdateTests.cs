@@ -1102,6 +1102,85 @@ namespace melveFen.Tests
             Assert.That(Convert.ToDecimal(fake.Updated("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-30m));
         }
 
+        [Test]
+        public void ArtikelFilterEigenschaftMigration_AfterTheUpdateThatPasses1_5_10_SetsTheEanAndManufacturerIgnoreSettingOnceInEachUsersFilterSettings()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 5, 9, 0)), new NugetVersion(new Version(1, 5, 10, 0)))
+                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.BenutzerSuchFilterMigration.ArtikelFilterEigenschaftMigration);
+            // User 1's settings hold none, user 2's hold the setting already.
+            var layouts = FakeConnection.Row("kUserLayout", 4, "kBenutzer", 1, "cName", "ArtikelVerwaltungEigenschaftFilterSettings", "cWert", "{\"ActiveSettings\":[]}");
+            layouts.Rows.Add(5, 2, "ArtikelVerwaltungEigenschaftFilterSettings", "{\"ActiveSettings\":[0]}");
+            var fake = new FakeConnection((sql, parameters) => sql.Contains(" * FROM [dbo].[tUserlayout] WHERE KeyName") || sql == "SELECT TOP 0 * FROM tUserLayout" ? layouts : null);
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DB.Verbindung = () => fake;
+            lock (spalten) spalten.Remove("tUserLayout");
+            try
+            {
+                aufgabe.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                lock (spalten) spalten.Remove("tUserLayout");
+            }
+
+            Assert.That(fake.Statements.First().Key, Does.EndWith("WHERE KeyName = 'ArtikelVerwaltungEigenschaftFilterSettings'"));
+            var geschrieben = fake.Statements.Where(s => s.Key.StartsWith("UPDATE tUserLayout SET ", StringComparison.Ordinal)).ToDictionary(s => s.Value["@pk0"], s =>
+            {
+                var zuweisungen = s.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                var wert = (string)s.Value["@p" + zuweisungen.FindIndex(a => a.StartsWith("[cWert]", StringComparison.Ordinal))];
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<CYLATRO.Data.Contracts.TransferObjects.ArtikelVerwaltung.ErweiterteSuche.EigenschaftFilterSettingsDto>(wert).ActiveSettings;
+            });
+            Assert.That(geschrieben.Keys, Is.EquivalentTo(new object[] { 4, 5 }));
+            Assert.That(geschrieben.Values, Has.All.EqualTo(new[] { CYLATRO.Data.Contracts.TransferObjects.ArtikelVerwaltung.ErweiterteSuche.EigenschaftFilterSettings.EanHerstellerFilterIgnorieren }));
+        }
+
+        [Test]
+        public void UserClientLayoutMigration_AfterTheUpdateThatPasses1_4_7_GivesEachUserTheLayoutsOfTheComputerChosenInTheDialog()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasksGui(false, new NugetVersion(new Version(1, 4, 6, 0)), new NugetVersion(new Version(1, 4, 7, 0)))
+                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskGuiAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdateGui.UserClientLayoutMigration.UserClientLayoutMigrationTask);
+            // anna's layouts are kept on two computers, ben's on one.
+            var layouts = FakeConnection.Row("kBenutzer", 1, "cLogin", "anna", "cRechnername", "PC-A", "cName", "Artikelliste", "cWert", "A");
+            layouts.Rows.Add(1, "anna", "PC-B", "Artikelliste", "B");
+            layouts.Rows.Add(2, "ben", "PC-C", "Artikelliste", "C");
+            _connection.ExecuteScalar<int>(Arg.Is<string>(sql => sql.Contains("from quadedor_meta.tUserClientLayout")), Arg.Any<object>(), Arg.Any<int?>()).Returns(3);
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM quadedor_meta.tUserClientLayout AS layout") ? layouts : null);
+            DB.Verbindung = () => fake;
+            string[][] computer = null;
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<melveFen.Classes.Update.Tasks.NachdemUpdateGui.UserClientLayoutMigration.UserClientLayoutMigrationForm>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    var zeilen = dialog.DataSource.MigrationViewModels;
+                    computer = zeilen.Select(zeile => zeile.ComputerList.Select(c => c.ToString()).ToArray()).ToArray();
+                    zeilen[0].Client = zeilen[0].ComputerList[1];
+                    ((privaNix.cylatroDialogFooter)dialog.GetType().GetField("Footer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog))
+                        .getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                MitZeitgrenze(() => aufgabe.Run());
+            }
+            finally
+            {
+                Application.Idle -= klick;
+            }
+
+            Assert.That(computer, Is.EqualTo(new[] { new[] { "PC-A", "PC-B" }, new[] { "PC-C" } }));
+            Assert.That(fake.Sent("UPDATE dbo.tUserLayout").Select(p => (p["@kBenutzer"], p["@cName"], p["@cWert"])),
+                Is.EqualTo(new[] { ((object)1, (object)"Artikelliste", (object)"B"), (2, "Artikelliste", "C") }));
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;
