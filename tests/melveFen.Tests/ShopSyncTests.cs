@@ -56,6 +56,11 @@ namespace melveFen.Tests
                     return Tabelle(new[] { "kShop", "cName" }, new object[] { 3, "Hauptshop" }, new object[] { 5, "Zweitshop" });
                 if (sql.StartsWith("SELECT kEbayuser, Name FROM dbo.ebay_user"))
                     return Tabelle(new[] { "kEbayuser", "Name" }, new object[] { 8, "haendler" });
+                if (sql == "SELECT * FROM tShop")
+                    return Tabelle(new[] { "kShop", "cName", "nTyp", "nGesperrt", "cServerWeb", "cPasswortWeb" },
+                        new object[] { 3, "Hauptshop", 3, 0, _shop.Adresse + "/", "" },
+                        new object[] { 4, "Connectorshop", 4, 0, _shop.Adresse + "/connector", "token" },
+                        new object[] { 6, "Gesperrt", 4, 1, _shop.Adresse + "/gesperrt", "token" });
                 if (sql.StartsWith("SELECT * FROM tShop WHERE"))
                     return FakeConnection.Row("kShop", parameters["@pk0"], "cName", "Hauptshop", "nTyp", 3, "nGesperrt", 0);
                 if (sql.StartsWith("SELECT * FROM tInetKunde WHERE"))
@@ -336,6 +341,21 @@ namespace melveFen.Tests
             Assert.That(shops, Is.EqualTo(new[] { "Hauptshop" }));
         }
 
+        [Test]
+        public void RunConnectorAbgleich_SyncsTheUnblockedConnectorShopsOnly_AndShowsWhyOneCannotBeReached()
+        {
+            MitShopaktionen(messages =>
+            {
+                _shop.Antwort = anfrage => "kein JSON";
+
+                OnlineshopVerwaltungServices.RunConnectorAbgleich(Verbindung());
+
+                // Only the connector shop 4 is asked (the blocked 6 and the shop sync shop 3 are not), and its failure ends the run.
+                Assert.That(_shop.Pfade, Is.EqualTo(new[] { "/connector" }));
+                messages.Received(1).ShowMultipleErrors(Arg.Is<AggregateException>(e => e.InnerExceptions.Single().Message.StartsWith("Fehler beim Verbindungsaufbau")), Arg.Any<string>());
+            });
+        }
+
         /// <summary>The action's connection: its shops are the shop sync shop 3 and the connector shop 5.</summary>
         private static IDatabaseConnection Verbindung()
         {
@@ -358,7 +378,9 @@ namespace melveFen.Tests
         }
 
         /// <summary>Runs the marketplace window's shop action in the container the start builds, its questions answered Yes.</summary>
-        private static void MitShopaktionen(Action aktion)
+        private static void MitShopaktionen(Action aktion) => MitShopaktionen(messages => aktion());
+
+        private static void MitShopaktionen(Action<IMessageWindowService> aktion)
         {
             Func<string, IDatabaseConnection> logFactory = prireTec.DB.DatabaseConnectionFactory;
             var messages = Substitute.For<IMessageWindowService>();
@@ -369,7 +391,7 @@ namespace melveFen.Tests
             prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
             try
             {
-                aktion();
+                aktion(messages);
             }
             finally
             {
