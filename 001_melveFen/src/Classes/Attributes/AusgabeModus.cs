@@ -16,6 +16,11 @@ namespace prireTec.Attributes
         Export = 16,
         Preview = 32,
         /// <summary>Drucken ohne Dialog (das WMS druckt so, auf den Drucker seines Arbeitsplatzes).</summary>
-        AusgabeSilent = Drucken | 64
+        AusgabeSilent = Drucken | 64,
+        /// <summary>
+        /// An das Fulfillment-Netzwerk geben (die Dokumente eines Fulfillment-Auftrags, die das Netzwerk erwartet: Lieferschein,
+        /// Rechnung). Die Ausgabe des Netzwerks fehlt dem Programm: keine Einstellung gibt diesen Modus aus.
+        /// </summary>
+        Draderio = 128
     }
 }

@@ -17,6 +17,7 @@ using JalteVan;
 using lanvaFen;
 using melveFen.Classes.Ausgabe.Mailen;
 using melveFen.Classes.Ausgabe.Mailen.Factories;
+using melveFen.Classes.Ausgabe.Prozesse;
 using melveFen.Classes.Ausgabe.Queues;
 using melveFen.Classes.CppConnector;
 using melveFen.Classes.Mail;
@@ -111,12 +112,14 @@ namespace melveFen.Classes.Ausgabe
         /// of the element's type. A save or an export writes one file a document: the settings' file where there is one
         /// document, else that name with the document's key, or into the folder the settings name (a save under the file
         /// name that the set's save template gives); a mail goes to the settings' recipient or else to the document's.
+        /// Returns the jobs that still run in the background (the mails waiting on the mail queue); all else is done.
         /// </summary>
-        public void Execute(IAusgabeElement ausgabeElement, AusgabeEinstellungen einstellungen)
+        public ProzessBase[] Execute(IAusgabeElement ausgabeElement, AusgabeEinstellungen einstellungen)
         {
+            var prozesse = new List<ProzessBase>();
             if (einstellungen.Modus == AusgabeModus.Keine)
             {
-                return;
+                return prozesse.ToArray();
             }
 
             if (ausgabeElement.Vorlagensettyp == null || !Formulartypen.TryGetValue(ausgabeElement.Vorlagensettyp, out cylatroDruckvorlage.VorlagenTypen formulartyp))
@@ -127,7 +130,7 @@ namespace melveFen.Classes.Ausgabe
             List<cylatroObject> belege = ausgabeElement.GetBusinessTransactions<cylatroObject>(false).ToList();
             if (belege.Count == 0)
             {
-                return;
+                return prozesse.ToArray();
             }
 
             bool aktiv(AusgabeEinstellungenBase einstellung) => einstellung != null && einstellung.IstAktiv;
@@ -185,10 +188,12 @@ namespace melveFen.Classes.Ausgabe
                     CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, endung == ".mht" || endung == ".mhtml" ? DruckVorgang.MHTML : DruckVorgang.TEXT, datei);
                 }
                 if (aktiv(einstellungen.Mailen) && mailvorlage != null)
-                    Mailen(mailvorlage.Mailen, ausgabeElement, beleg, kBeleg, einstellungen);
+                    prozesse.Add(Mailen(mailvorlage.Mailen, ausgabeElement, beleg, kBeleg, einstellungen));
                 else if (aktiv(einstellungen.Mailen))
                     PDFMail.SendMail(formulartyp, kVorlage, kBeleg, Empfaenger(einstellungen, beleg), einstellungen.Mailen.Bcc ?? string.Empty);
             }
+
+            return prozesse.ToArray();
         }
 
         /// <summary>
@@ -262,7 +267,7 @@ namespace melveFen.Classes.Ausgabe
         /// and the blind copies of both; the mail waits on the mail queue of the document's company, its files in a folder
         /// that goes once it is sent.
         /// </summary>
-        private void Mailen(VorlageMailen mailen, IAusgabeElement ausgabeElement, cylatroObject beleg, int kBeleg, AusgabeEinstellungen einstellungen)
+        private ProzessBase Mailen(VorlageMailen mailen, IAusgabeElement ausgabeElement, cylatroObject beleg, int kBeleg, AusgabeEinstellungen einstellungen)
         {
             IRenderData renderData = AusgabeRenderDataFactory.GetRenderData(beleg, false);
             string Text(string vorlage)
@@ -322,7 +327,9 @@ namespace melveFen.Classes.Ausgabe
                 }
             }
 
-            MailQueue.Instance.Enqueue(factory.Create());
+            var prozess = new MailProzess(factory.Create());
+            MailQueue.Instance.Enqueue(prozess);
+            return prozess;
         }
 
         /// <summary>The element of the one document, from the factory of the element's type (as the template management gets the element of its design object); the element itself where the factory gives none.</summary>

@@ -36,9 +36,9 @@ namespace melveFen.ControllerClasses.ArtikelDetails
         /// <summary>
         /// Opens the article details of the article; true when it was saved. The page asked for is one of the details with
         /// tabs (Forms/ArtikelVerwaltung/Artikeldetails/Tabs), whose host form the first commit lacks, so the dialog opens
-        /// on its first page.
+        /// on its first page (also where no page is asked for).
         /// </summary>
-        public static bool Edit(int kArtikel, ArtikeldetailsTabPage eTabPage)
+        public static bool Edit(int kArtikel, ArtikeldetailsTabPage eTabPage = default)
         {
             return DbObjectController.ArtikelDetailsController.Run(kArtikel);
         }

@@ -5,13 +5,16 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroFulfillmentOrderBuilder_TargetUS
     {
-        /// <summary>Stand eines Fulfillment-Auftrags.</summary>
+        /// <summary>
+        /// Stand eines Fulfillment-Auftrags, wie tFulfillmentAuftrag.nStatus ihn führt (die Aktionen der Fulfillment-Aufträge
+        /// setzen 1 offen, 30 in Bearbeitung, 50 abgeschlossen; 40 ist der Fehler, den das erneute Senden wieder aufnimmt).
+        /// </summary>
         public enum cAuftragStatus
         {
-            Offen = 0,
-            InBearbeitung = 1,
-            Bereitgestellt = 2,
-            Fehler = 3
+            Offen = 1,
+            InBearbeitung = 30,
+            Fehler = 40,
+            Bereitgestellt = 50
         }
     }
 }

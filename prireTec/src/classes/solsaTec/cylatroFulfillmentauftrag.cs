@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace prireTec.classes.solsaTec
 {
@@ -46,6 +47,14 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>Der Auftrag (tBestellung) des Fulfillment-Auftrags.</summary>
         public cylatroBestellung Bestellung => new cylatroBestellung(kBestellung);
+
+        /// <summary>Der Auftrag (Verkauf.tAuftrag, derselbe Schlüssel wie die Bestellung) des Fulfillment-Auftrags.</summary>
+        public Verkauf.cylatroAuftrag Auftrag => new Verkauf.cylatroAuftrag(kBestellung);
+
+        /// <summary>Die Positionen des Fulfillment-Auftrags (tFulfillmentAuftragPos), beim ersten Lesen geladen; ein neuer Auftrag hat noch keine.</summary>
+        public List<cylatroFulfillmentauftragpos> Positionen => _positionen ??= cylatroFulfillmentauftragpos.FindByFulfillmentAuftrag(kFulfillmentAuftrag);
+
+        private List<cylatroFulfillmentauftragpos> _positionen;
 
         public cylatroKunde Kunde => new cylatroKunde(kKunde);
 

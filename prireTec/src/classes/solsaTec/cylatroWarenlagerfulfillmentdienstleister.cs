@@ -81,6 +81,13 @@ namespace prireTec.classes.solsaTec
             set { set("kFormularDraderioLieferschein", value); }
         }
 
+        /// <summary>Das Formular der Rechnung, die an das Fulfillment-Netzwerk geht; 0: keine.</summary>
+        public int kFormularDraderioRechnung
+        {
+            get { return getInt("kFormularDraderioRechnung"); }
+            set { set("kFormularDraderioRechnung", value); }
+        }
+
         /// <summary>Das Formular, mit dem der Fulfillment-Auftrag ausgegeben wird.</summary>
         public int kFormularFulfillmentAuftrag
         {

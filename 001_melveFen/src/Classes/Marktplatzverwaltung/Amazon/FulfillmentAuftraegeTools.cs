@@ -1,9 +1,6 @@
 using CYLATRO.Ausgabe.Einstellungen;
 using CYLATRO.Ausgabe.Elemente;
-using CYLATRO.Ausgabe.Rendering.Prozesse;
 using CYLATRO.Ausgabe.Vorlagensets;
-using CYLATRO.Data.Contracts.Keys.Draderio;
-using CYLATRO.Framework.Exceptions;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared.Extensions;
 using talteNor.Actions;
@@ -13,12 +10,13 @@ using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Merchant.Outbound;
 using melveFen.Classes.Ausgabe;
-using melveFen.Classes.Marktplatzverwaltung.Amazon.AmazonFulfillmentAuftraege;
+using melveFen.Classes.Ausgabe.Elemente;
+using melveFen.Classes.Ausgabe.Prozesse;
 using melveFen.Classes.Versand.Fulfillment;
 using melveFen.ControllerClasses;
 using melveFen.ControllerClasses.ArtikelDetails;
 using melveFen.Forms.Marktplatzverwaltung.AmazonFulfillmentAuftragsListe.Models;
-using melveFen.Forms.Modules.TextBoxDialog;
+using melveFen.Forms.Modules;
 using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Shared.Vorgang;
@@ -206,7 +204,7 @@ namespace melveFen.Classes.Marktplatzverwaltung.Amazon
             }
             // The invoice goes to the network only when a form is configured and the order's
             // invoice is internal; an external invoice suppresses it even if a form exists.
-            if(oFulfillmentAuftrag.Warenlager.FulfillmentDienstleister.kFormularDraderioRechnung > 0 && oFulfillmentAuftrag.Auftrag.nIstExterneRechnung == cylatroAuftrag.ExterneRechnungTyp.Intern)
+            if(oFulfillmentAuftrag.Warenlager.FulfillmentDienstleister.kFormularDraderioRechnung > 0 && oFulfillmentAuftrag.Auftrag.nIstExterneRechnung == cylatroAuftrag.ExterneRechnungTyp.Nein)
             {
                 modus |= FulfillmentAusgabeModus.RechnungDraderioSenden;
             }
@@ -278,7 +276,7 @@ namespace melveFen.Classes.Marktplatzverwaltung.Amazon
                 // the fulfillment order in one output run.
                 if((modus & FulfillmentAusgabeModus.FulfillmentAuftragDrucken) != 0)
                 {
-                    oAusgabeModusFulfillment |= AusgabeModus.Direkt;
+                    oAusgabeModusFulfillment |= AusgabeModus.Drucken;
                 }
 
                 if((modus & FulfillmentAusgabeModus.FulfillmentAuftragFaxen) != 0)
@@ -288,12 +286,12 @@ namespace melveFen.Classes.Marktplatzverwaltung.Amazon
 
                 if((modus & FulfillmentAusgabeModus.FulfillmentAusgabeModus) != 0)
                 {
-                    oAusgabeModusFulfillment |= AusgabeModus.Mail;
+                    oAusgabeModusFulfillment |= AusgabeModus.Email;
                 }
 
                 if((modus & FulfillmentAusgabeModus.LieferscheinDrucken) != 0)
                 {
-                    oAusgabeModusLieferschein |= AusgabeModus.Direkt;
+                    oAusgabeModusLieferschein |= AusgabeModus.Drucken;
                 }
 
                 if((modus & FulfillmentAusgabeModus.LieferscheinFaxen) != 0)
@@ -303,7 +301,7 @@ namespace melveFen.Classes.Marktplatzverwaltung.Amazon
 
                 if((modus & FulfillmentAusgabeModus.LieferscheinSenden) != 0)
                 {
-                    oAusgabeModusLieferschein |= AusgabeModus.Mail;
+                    oAusgabeModusLieferschein |= AusgabeModus.Email;
                 }
 
                 if((modus & FulfillmentAusgabeModus.LieferscheinDraderioSenden) != 0)
@@ -746,7 +744,7 @@ namespace melveFen.Classes.Marktplatzverwaltung.Amazon
         public enum FulfillmentAusgabeModus
         {
             /// <summary>
-            /// This bit means mailing the fulfillment order, as Send maps it to AusgabeModus.Mail.
+            /// This bit means mailing the fulfillment order, as Send maps it to AusgabeModus.Email.
             /// </summary>
             FulfillmentAusgabeModus = 1,
             FulfillmentAuftragFaxen = 2,

@@ -45,5 +45,8 @@ namespace CYLATRO.Wawi.Contracts.FulfillmentNetwork
 
         /// <summary>Cancels the fulfilment order's outbound at the network (the merchant deletes it) and marks it deleted here.</summary>
         Task<DeleteOutboundResponse> DeleteFulfillentOrder(int kFulfillmentAuftrag);
+
+        /// <summary>Sends the fulfilment order to the network as an outbound (its unknown products first) and records the submission.</summary>
+        Task<PostOutboundResponse> SendFulfillmentOrder(int kFulfillmentAuftrag);
     }
 }

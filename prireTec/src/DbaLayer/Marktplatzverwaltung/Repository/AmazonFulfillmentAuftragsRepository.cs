@@ -10,8 +10,8 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
     /// Reads the Amazon multi-channel fulfilment orders: the fulfilment orders of dbo.tFulfillmentAuftrag (the columns the
     /// first commit's fulfilment order record names) with the delivery address of their order (Verkauf.tAuftragAdresse,
     /// nTyp 0, as the shipping window's fulfilment list reads it), their warehouse's kind (tWarenLager.nFulfillment) and
-    /// that warehouse's Amazon account (tWarenLager.kUser), narrowed by the search and sorted by the list's columns, the
-    /// values as parameters.
+    /// that warehouse's Amazon account (tWarenLager.kUser), narrowed by the account, the state and the search and sorted by
+    /// the list's columns, the values as parameters.
     /// </summary>
     public class AmazonFulfillmentAuftragsRepository
     {
@@ -27,13 +27,27 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
         public IEnumerable<AmazonFulfillmentAuftragBase> FindAll(AmazonFulfillmentAuftragsFilter filter)
         {
             var parameter = new Dictionary<string, object>();
-            var bedingung = string.Empty;
+            var bedingungen = new List<string>();
+            if (filter.AmazonUserForBinding is string amazonUser && !string.IsNullOrEmpty(amazonUser))
+            {
+                parameter.Add("@AmazonUser", amazonUser);
+                bedingungen.Add("Auftraege.PfUsername = @AmazonUser");
+            }
+
+            if (filter.FulfillmentStatus != 0)
+            {
+                parameter.Add("@Status", filter.FulfillmentStatus);
+                bedingungen.Add("Auftraege.Status = @Status");
+            }
+
             if (!string.IsNullOrEmpty(filter.SearchText))
             {
                 parameter.Add("@Suche", "%" + filter.SearchText + "%");
-                bedingung = " WHERE (Auftraege.Bestellnummer LIKE @Suche OR Auftraege.Lieferscheinnummer LIKE @Suche"
-                            + " OR Auftraege.LieferadresseName LIKE @Suche OR Auftraege.LieferadresseFirma LIKE @Suche)";
+                bedingungen.Add("(Auftraege.Bestellnummer LIKE @Suche OR Auftraege.Lieferscheinnummer LIKE @Suche"
+                                + " OR Auftraege.LieferadresseName LIKE @Suche OR Auftraege.LieferadresseFirma LIKE @Suche)");
             }
+
+            var bedingung = bedingungen.Count == 0 ? string.Empty : " WHERE " + string.Join(" AND ", bedingungen);
 
             var sortierung = (filter.Sorting ?? Enumerable.Empty<FilterSortInfo>())
                 .Where(sort => Sortierspalten.Contains(sort.PropertyName))
