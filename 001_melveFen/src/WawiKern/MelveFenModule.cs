@@ -100,7 +100,7 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.IDraderioFulfillerDeliveryUiService, CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.DraderioFulfillerDeliveryUiService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.PrimeLabels.IPurchasePrimeShippingLabelCommand, melveFen.Classes.CylatroShippingService.PurchasePrimeShippingLabelCommand>();
             // The merchant's delivery of fulfilment orders through the fulfillment network (Draderio.Merchant.OutboundService: the Amazon fulfilment list's tools).
-            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.IDraderioMerchantOutboundService, CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.DraderioMerchantOutboundService>();
+            typeRegistrar.RegisterType<CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.IDraderioMerchantOutboundService, CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.DraderioMerchantOutboundService>();
             // The usage data of the installed version, which a start-up hook reads once a day, and the vendor's service that takes them (a stand-in).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Repository.Contracts.IDatabaseContext, CYLATRO.Wawi.UsageData.Core.Repository.DatabaseContext>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Contracts.IUsageService, CYLATRO.Wawi.UsageData.Core.Contracts.UsageService>();
