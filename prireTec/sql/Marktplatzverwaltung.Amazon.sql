@@ -52,3 +52,38 @@ GO
 IF OBJECT_ID(N'dbo.pf_user', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_user', N'nPreisSenden') IS NULL
 ALTER TABLE dbo.pf_user ADD nPreisSenden TINYINT NULL;
 GO
+
+-- The customer group of an Amazon account's business (B2B) buyers on a marketplace (AmazonKundengruppenService, the order
+-- take-over; chosen, README).
+IF SCHEMA_ID(N'Amazon') IS NULL
+EXEC (N'CREATE SCHEMA Amazon');
+GO
+IF OBJECT_ID(N'Amazon.tB2BKundengruppe', N'U') IS NULL
+CREATE TABLE Amazon.tB2BKundengruppe (
+    kUser INT NOT NULL,
+    kPlattform INT NOT NULL,
+    kKundenGruppe INT NOT NULL,
+    PRIMARY KEY (kUser, kPlattform)
+);
+GO
+
+-- What the order take-over reads of an Amazon marketplace (AmazonPlattformService, AmazonPlattform; chosen, README): Amazon's
+-- marketplace id, the language of its orders, the code an account's order note puts for <PCODE>.
+IF OBJECT_ID(N'dbo.tPlattform', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tPlattform', N'cMarketplaceId') IS NULL
+ALTER TABLE dbo.tPlattform ADD cMarketplaceId NVARCHAR(50) NULL;
+GO
+IF OBJECT_ID(N'dbo.tPlattform', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tPlattform', N'kSprache') IS NULL
+ALTER TABLE dbo.tPlattform ADD kSprache INT NULL;
+GO
+IF OBJECT_ID(N'dbo.tPlattform', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tPlattform', N'cAnmerkungCode') IS NULL
+ALTER TABLE dbo.tPlattform ADD cAnmerkungCode NVARCHAR(50) NULL;
+GO
+
+-- How an Amazon account takes part in Amazon's VAT calculation service and its countries (miroDex.VcsModus/VcsLänder, the
+-- take-over's invoice lock; chosen, README).
+IF OBJECT_ID(N'dbo.pf_user', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_user', N'nVcsModus') IS NULL
+ALTER TABLE dbo.pf_user ADD nVcsModus INT NOT NULL DEFAULT 0;
+GO
+IF OBJECT_ID(N'dbo.pf_user', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_user', N'cVcsLaender') IS NULL
+ALTER TABLE dbo.pf_user ADD cVcsLaender NVARCHAR(255) NULL;
+GO

@@ -33,3 +33,26 @@ GO
 IF OBJECT_ID(N'Verkauf.tAuftragPosition', N'U') IS NOT NULL AND COL_LENGTH(N'Verkauf.tAuftragPosition', N'kEbayTransaction') IS NULL
 ALTER TABLE Verkauf.tAuftragPosition ADD kEbayTransaction INT NULL;
 GO
+
+-- The Amazon data of an order taken over from Amazon (melveFen's AmazonBusinessService, AuftragAmazonEntity; chosen, README).
+IF OBJECT_ID(N'Verkauf.tAuftragAmazon', N'U') IS NULL
+CREATE TABLE Verkauf.tAuftragAmazon (
+    kAuftrag INT NOT NULL PRIMARY KEY,
+    dVersandVon DATETIME NULL,
+    dVersandBis DATETIME NULL,
+    dLieferungVon DATETIME NULL,
+    dLieferungBis DATETIME NULL,
+    cSSACarrier NVARCHAR(255) NULL,
+    cSSAShipServiceMethod NVARCHAR(255) NULL,
+    cKundenauftragsnummer NVARCHAR(255) NULL
+);
+GO
+
+-- The source order of an order and how it came from it (cylatroAuftrag.kAuftragQuelle/nAuftragQuelleAktion; 3: the Amazon
+-- take-over's split orders; chosen, README).
+IF OBJECT_ID(N'Verkauf.tAuftrag', N'U') IS NOT NULL AND COL_LENGTH(N'Verkauf.tAuftrag', N'kAuftragQuelle') IS NULL
+ALTER TABLE Verkauf.tAuftrag ADD kAuftragQuelle INT NULL;
+GO
+IF OBJECT_ID(N'Verkauf.tAuftrag', N'U') IS NOT NULL AND COL_LENGTH(N'Verkauf.tAuftrag', N'nAuftragQuelleAktion') IS NULL
+ALTER TABLE Verkauf.tAuftrag ADD nAuftragQuelleAktion INT NULL;
+GO

@@ -172,6 +172,12 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Scx.ApplicationServices.IMarktplatzverwaltungScxOverviewService, melveFen.Classes.Marktplatzverwaltung.Overview.MarktplatzverwaltungScxOverviewService>();
             // The Amazon marketplaces (the price calculation's EU marketplaces, an Amazon order opened in Seller Central).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattform.IAmazonPlattformService, melveFen.Classes.Amazon.AmazonPlattformService>();
+            // The take-over of Amazon orders into Wawi orders (AmazonBusinessService): the orders' state, the B2B customer group,
+            // the ship-from addresses of the shipment confirmations and the marketplaces' tax determination.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Orders.IAmazonAuftragService, melveFen.Classes.Amazon.AmazonBusiness.AmazonAuftragService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Orders.IAmazonKundengruppenService, melveFen.Classes.Amazon.AmazonBusiness.AmazonKundengruppenService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Versand.IAmazonVersandadresseService, melveFen.Classes.Amazon.AmazonBusiness.AmazonVersandadresseService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services.IMarketplaceTaxService, melveFen.Classes.Marktplatzverwaltung.MarketplaceTaxService>();
             // The PDF creation of the Amazon upload queues' documents (the marketplace window's print actions), one a run: each run adds its progress handlers.
             typeRegistrar.RegisterType<CYLATRO.Ausgabe.PdfCreator.Contracts.IPdfCreatorService, CYLATRO.Ausgabe.PdfCreator.PdfCreatorService>();
             // The wizard of the Amazon promotions' correction (its stand-in), which the global settings' button opens.

@@ -42,5 +42,26 @@ namespace CYLATRO.Database
         {
             connection.Create(entities);
         }
+
+        /// <summary>
+        /// Writes each entity's row: updated where the table holds its key, else inserted (with its key where the key is not
+        /// generated). The rows are found by their key; no file names another constraint, so one passed is refused.
+        /// </summary>
+        public static void CreateOrUpdate<T>(this IDatabaseConnection connection, IEnumerable<T> entities, Structure.IConstraint constraint)
+        {
+            if (constraint != null)
+            {
+                throw new System.NotSupportedException("CreateOrUpdate finds rows by their key only.");
+            }
+
+            var map = EntityMap.Get(typeof(T));
+            foreach (var entity in entities)
+            {
+                if (map.IsNew(entity) || connection.ExecuteNonQuery(map.UpdateSql, (object)entity) == 0)
+                {
+                    connection.Create(new[] { entity });
+                }
+            }
+        }
     }
 }

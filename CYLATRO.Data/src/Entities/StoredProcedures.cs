@@ -177,6 +177,59 @@ namespace CYLATRO.Entities
             }
         }
 
+        /// <summary>
+        /// Takes the lock of the take-over of the Amazon order (Amazon.spSetBestelluebernahmeSperre) with the value given; whether
+        /// it was got comes back in <paramref name="gesperrt" /> (none or false: another process holds it). On the connection
+        /// given, else on a new one.
+        /// </summary>
+        public static void Amazon_spSetBestelluebernahmeSperre(int? kAmazonBestellung, int? nWert, ref bool? gesperrt, IDatabaseConnection connection = null)
+        {
+            gesperrt = Scalar<bool?>("DECLARE @nGesperrt BIT = @gesperrt; EXEC Amazon.spSetBestelluebernahmeSperre @kAmazonBestellung, @nWert, @nGesperrt OUTPUT; SELECT @nGesperrt",
+                new { kAmazonBestellung, nWert, gesperrt }, connection);
+        }
+
+        /// <summary>
+        /// Writes a delivery note of the order as the user (dbo.spLieferscheinErstellen, the values in the order of its
+        /// parameters); its key comes back in <paramref name="kLieferschein" /> (below 1: none written). On the connection of
+        /// <paramref name="transaktion" /> or <paramref name="connection" />, else on a new one.
+        /// </summary>
+        public static void Versand_spLieferscheinErstellen(IDatabaseConnection transaktion, int? kBestellung, int? kBenutzer, string cLieferscheinNr,
+            string cHinweis, System.DateTime? dMaildatum, System.DateTime? dDruckdatum, int? nWert1, int? nWert2, int? nWert3, ref int? kLieferschein,
+            IDatabaseConnection connection = null)
+        {
+            kLieferschein = Scalar<int?>("DECLARE @kNeu INT; EXEC dbo.spLieferscheinErstellen @kBestellung, @kBenutzer, @cLieferscheinNr, @cHinweis, "
+                                         + "@dMaildatum, @dDruckdatum, @nWert1, @nWert2, @nWert3, @kNeu OUTPUT; SELECT @kNeu",
+                new { kBestellung, kBenutzer, cLieferscheinNr = cLieferscheinNr ?? "", cHinweis = cHinweis ?? "", dMaildatum = Datum(dMaildatum),
+                      dDruckdatum = Datum(dDruckdatum), nWert1, nWert2, nWert3 }, transaktion ?? connection);
+        }
+
+        /// <summary>
+        /// Writes a position of the delivery note for the order position (dbo.spLieferscheinPosErstellen); its key comes back in
+        /// <paramref name="kLieferscheinPos" />. On the connection of <paramref name="transaktion" /> or <paramref name="connection" />, else on a new one.
+        /// </summary>
+        public static void Versand_spLieferscheinPosErstellen(IDatabaseConnection transaktion, int? kLieferschein, int? kBestellPos, decimal? fAnzahl,
+            string cHinweis, byte? nWert, ref int? kLieferscheinPos, IDatabaseConnection connection = null)
+        {
+            kLieferscheinPos = Scalar<int?>("DECLARE @kNeu INT; EXEC dbo.spLieferscheinPosErstellen @kLieferschein, @kBestellPos, @fAnzahl, @cHinweis, @nWert, @kNeu OUTPUT; SELECT @kNeu",
+                new { kLieferschein, kBestellPos, fAnzahl, cHinweis = cHinweis ?? "", nWert }, transaktion ?? connection);
+        }
+
+        /// <summary>A date the procedures take: none for an unset one (the smallest value).</summary>
+        private static System.DateTime? Datum(System.DateTime? datum) => datum == System.DateTime.MinValue ? null : datum;
+
+        private static T Scalar<T>(string sql, object parameters, IDatabaseConnection connection)
+        {
+            if (connection != null)
+            {
+                return connection.ExecuteScalar<T>(sql, parameters);
+            }
+
+            using (var newConnection = DbConnectionManager.Current.GetDatabaseConnection())
+            {
+                return newConnection.ExecuteScalar<T>(sql, parameters);
+            }
+        }
+
         private static void Execute(string sql, object parameters = null, IDatabaseConnection connection = null)
         {
             if (connection != null)

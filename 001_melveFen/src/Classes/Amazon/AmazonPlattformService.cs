@@ -15,13 +15,28 @@ namespace melveFen.Classes.Amazon;
 /// </summary>
 public class AmazonPlattformService : IAmazonPlattformService
 {
-    public IEnumerable<IAmazonPlattform> GetPlattforms()
+    public List<IAmazonPlattform> GetPlattforms()
     {
         return DB.getDataRows("SELECT nPlattform, cName, cWaehrung FROM tPlattform WHERE cName LIKE 'Amazon%' ORDER BY nPlattform")
                  .Rows.Cast<DataRow>()
                  .Select(row => new AmazonPlattform(int.Parse(row["nPlattform"].ToString()), row["cName"].ToString(), row["cWaehrung"].ToString(),
                                                     Land(row["cName"].ToString()) is ".com" or ".ca" ? AmazonPlattformRegion.NorthAmerica : AmazonPlattformRegion.EUROPAEISCHE_UNION))
-                 .ToList();
+                 .ToList<IAmazonPlattform>();
+    }
+
+    /// <summary>
+    /// Der Marktplatz der Marktplatz-ID von Amazon (tPlattform.cMarketplaceId; keine Datei nennt die Spalte: gewählt,
+    /// prireTec/sql/Marktplatzverwaltung.Amazon.sql); ein neuer Schlüssel, wo keiner sie hat.
+    /// </summary>
+    public PlattformKey GetPlattformByMarketplaceId(string marketplaceId)
+    {
+        if (string.IsNullOrEmpty(marketplaceId))
+        {
+            return new PlattformKey(0);
+        }
+        var rows = DB.getDataRows("SELECT nPlattform FROM tPlattform WHERE cMarketplaceId = @cMarketplaceId AND cName LIKE 'Amazon%'",
+                                  new pelriTix("@cMarketplaceId", marketplaceId)).Rows;
+        return new PlattformKey(rows.Count == 0 ? 0 : int.Parse(rows[0]["nPlattform"].ToString()));
     }
 
     public IEnumerable<IAmazonPlattform> GetPlattformsByRegion(AmazonPlattformRegion region)

@@ -20,6 +20,24 @@ namespace prireTec.classes.solsaTec
             : this()
         {
             kAmazonBestellungPos = oBestellpos.kAmazonBestellungPos;
+            SetzeVersand(oLieferschein, oVersand, nAnzahl);
+        }
+
+        /// <summary>
+        /// Der Versand einer Menge der Amazon-Position einer Auftragsposition mit dem Paket des Lieferscheins am Versanddatum, wie
+        /// die Amazon-Bestellübernahme ihn für einen neuen Lieferschein anlegt; sonst wie der Versand einer Bestellposition.
+        /// </summary>
+        public cylatroPf_amazon_bestellung_versand(cylatroLieferschein oLieferschein, Verkauf.cylatroAuftragposition oAuftragsposition, cylatroVersand oVersand,
+            int nAnzahl, System.DateTime dShipDate)
+            : this()
+        {
+            kAmazonBestellungPos = oAuftragsposition.kAmazonBestellungPos ?? 0;
+            SetzeVersand(oLieferschein, oVersand, nAnzahl);
+            set("dShipDate", dShipDate);
+        }
+
+        private void SetzeVersand(cylatroLieferschein oLieferschein, cylatroVersand oVersand, int nAnzahl)
+        {
             kLieferschein = oLieferschein.kLieferschein;
             kBenutzer = DB.kAngemeldeterBenutzer;
             if (oVersand.kLogistik > 0)

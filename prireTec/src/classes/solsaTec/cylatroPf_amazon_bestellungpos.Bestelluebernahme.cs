@@ -33,6 +33,13 @@ namespace prireTec.classes.solsaTec
             set { set("fItemPrice", value); }
         }
 
+        /// <summary>Die Steuer, die Amazon auf die Position berechnet (fItemTax; größer 0: Amazon stellt die Rechnung).</summary>
+        public double fItemTax
+        {
+            get { return getDouble("fItemTax"); }
+            set { set("fItemTax", value); }
+        }
+
         /// <summary>Das Lieferland der Position (cShipCountry), aus dem die Übernahme das Lieferland des Auftrags nimmt.</summary>
         public string cShipCountry
         {

@@ -15,7 +15,10 @@ namespace prireTec.classes.solsaTec
             Nichts = 0,
             UEBERTRAGUNGSFEHLER = 1,
             Fehler = 2,
-            Versendet = 3
+            Versendet = 3,
+
+            /// <summary>Beim Erstellen des Lieferscheins erzeugt, ohne Übertragung an ein Versandtool (die Pakete der Amazon-Bestellübernahme; gewählt: 4).</summary>
+            GeneriertLieferschein = 4
         }
 
         protected cylatroVersandBase()

@@ -6,6 +6,25 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public partial class miroDex
     {
+        /// <summary>
+        /// Wie das Konto an Amazons VCS teilnimmt (pf_user.nVcsModus; keine Datei nennt die Spalte: gewählt,
+        /// prireTec/sql/Marktplatzverwaltung.Amazon.sql).
+        /// </summary>
+        public CYLATRO.Data.Contracts.TransferObjects.Verkaufskanaele.VcsModus VcsModus
+        {
+            get { return (CYLATRO.Data.Contracts.TransferObjects.Verkaufskanaele.VcsModus)getInt("nVcsModus"); }
+            set { set("nVcsModus", (int)value); }
+        }
+
+        /// <summary>
+        /// Die Länder (ISO-Codes), in die versandte Bestellungen im Modus Auto Amazons Rechnung bekommen (pf_user.cVcsLaender, durch
+        /// Komma, Semikolon oder Leerzeichen getrennt; gewählt wie nVcsModus).
+        /// </summary>
+        public System.Collections.Generic.IList<string> VcsLänder
+        {
+            get { return (get("cVcsLaender", true) ?? string.Empty).Split(new[] { ',', ';', ' ' }, System.StringSplitOptions.RemoveEmptyEntries); }
+        }
+
         /// <summary>Die Firma, für die die Aufträge des Kontos angelegt werden.</summary>
         public int kFirma
         {

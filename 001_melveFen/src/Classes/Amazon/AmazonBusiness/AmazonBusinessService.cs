@@ -7,7 +7,7 @@ using melveFen.Classes.Amazon.AmazonBusiness.Converter;
 using melveFen.Classes.Amazon.Buchungsdaten.AmazonModusService;
 using melveFen.Classes.Amazon.Fulfillment;
 using melveFen.Classes.Amazon.Resources;
-using melveFen.Classes.Utils;
+using melveFen.Classes.Tools;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.DMS.Core.Contracts.DMS;
 using CYLATRO.Entities;
@@ -28,7 +28,7 @@ using prireTec.classes.solsaTec.Verkauf;
 using prireTec.classes.virtualDBClasses;
 using prireTec.Tools;
 using cyteVo;
-using mellaRel.defines;
+using static mellaRel.defines;
 using CYLATRO.Database;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Identity.Abstractions;
@@ -39,7 +39,6 @@ using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Models.Orders;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Models.Versand;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Orders;
-using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Price;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Versand;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Exceptions;
@@ -50,6 +49,9 @@ using LieferscheinKey = CYLATRO.Data.Contracts.Keys.LieferscheinKey;
 using PlattformKey = CYLATRO.Data.Contracts.Keys.PlattformKey;
 using VersandartKey = CYLATRO.Data.Contracts.Keys.VersandartKey;
 using ZahlungsartKey = CYLATRO.Data.Contracts.Keys.ZahlungsartKey;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
+using cylatroAuftrag = prireTec.classes.solsaTec.Verkauf.cylatroAuftrag;
+using static prireTec.classes.solsaTec.Verkauf.cylatroAuftragBase;
 
 namespace melveFen.Classes.Amazon.AmazonBusiness
 {
@@ -222,7 +224,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
 
             if (platform == null)
             {
-                platform = GetPlattformen().FirstOrDefault(item => item.Plattform == CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ErweiterteSuche.SerializableFilterObjects.AmazonPlattform.Amazon_DE);
+                platform = GetPlattformen().FirstOrDefault(item => string.Equals(item.Name, "Amazon.de", StringComparison.OrdinalIgnoreCase));
             }
 
             if (platform == null)
@@ -292,7 +294,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
                     exception2);
             }
             var verkaufAuftragService = this.GetDependencyResolver().GetInstance<IVerkaufAuftragService>();
-            var auftrag = verkaufAuftragService.CreateModel(Auftragstyp.Bestellung);
+            var auftrag = verkaufAuftragService.CreateModel(Auftragstyp.Auftrag);
             // Delivery country comes from the first line's ship country, then the order's shipping
             // country, then the company country, so tax calculation always has a country when a
             // company exists.
@@ -404,7 +406,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
             }
             else
             {
-                auftrag.Auftrag.IstKomplettAusgeliefert = KomplettAusgeliefertStatus.IstNichtKomplettAusgeliefert;
+                auftrag.Auftrag.IstKomplettAusgeliefert = KomplettAusgeliefertStatus.Offen;
             }
 
             if (user.kZahlungsart > 0)
@@ -684,7 +686,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
                     actionService.SetKomplettAusgeliefertStatus(new List<VerkaufAuftragKey>
                     {
                         auftragKey
-                    }, Auftragstyp.Bestellung, KomplettAusgeliefertStatus.IstKomplettAusgeliefertDurchVersanddaten, null);
+                    }, Auftragstyp.Auftrag, KomplettAusgeliefertStatus.IstKomplettAusgeliefertDurchVersanddaten, null);
                 }
                 else
                 {
@@ -922,7 +924,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
                 // correct.
                 if (jallaZa.kArtikel > 0)
                 {
-                    position = ValidatePositionAddResult(verkaufAuftragService.AddPosition(auftrag, new CreatePositionDto(new ArtikelKey(jallaZa.kArtikel), 1m, MengeAnpassen.Nein, Positionstyp.ArtikelDefault), null, null, null, steuerermittlung));
+                    position = ValidatePositionAddResult(verkaufAuftragService.AddPosition(auftrag, new CreatePositionDto(new ArtikelKey(jallaZa.kArtikel), 1m, MengeAnpassen.Nein, Positionstyp.Artikel), null, null, null, steuerermittlung));
                 }
                 else
                 {
@@ -1000,7 +1002,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
             if (pfAmazonBestellung.fItemPromotionDiscount < 0.0)
             {
                 var werbekostenPositionen = auftrag.GetPositionen()
-                    .Where(item => item.Positionstyp == Positionstyp.ArtikelDefault ||
+                    .Where(item => item.Positionstyp == Positionstyp.Artikel ||
                                    item.Positionstyp == Positionstyp.Freiposition).ToList();
                 IAuftragPositionModel position;
                 if (werbekostenPositionen.Any())
@@ -1008,7 +1010,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
                     // The item promotion takes the VAT rate of the item or free line with the
                     // highest net unit price.
                     var vkMwst = CYLATRO.Shared.Extensions.EnumerableExtensions.MaxBy(werbekostenPositionen, item => item.VkPreisNetto).MwSt;
-                    var freipositionErmittluingErsebnis = steuerermittlung.GetSteuerdaten(vkMwst, steuerermittlung.CreateFreipositionSteuerermittlungParameter(Positionstyp.ArtikelDefault));
+                    var freipositionErmittluingErsebnis = steuerermittlung.GetSteuerdaten(vkMwst, steuerermittlung.CreateFreipositionSteuerermittlungParameter(Positionstyp.Artikel));
                     position = ValidatePositionAddResult(verkaufAuftragService.AddPosition(auftrag, Positionstyp.Werbekostenerstattung, null, freipositionErmittluingErsebnis, steuerermittlung));
                 }
                 else

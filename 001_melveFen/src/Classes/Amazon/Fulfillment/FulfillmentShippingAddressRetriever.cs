@@ -60,7 +60,7 @@ namespace melveFen.Classes.Amazon.Fulfillment
         }
     }
 
-    public class ShipFromAddress
+    public class ShipFromAddress : CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Models.Versand.IAmazonLieferscheinposVersandadresse
     {
         public bool IsEmpty => string.IsNullOrEmpty(Name) || string.IsNullOrEmpty(Line1) ||
                                string.IsNullOrEmpty(Postalcode) || string.IsNullOrEmpty(City);

@@ -7,6 +7,12 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Verkauf
     public enum KomplettAusgeliefertStatus
     {
         Offen = 0,
-        Unknown = -1
+        Unknown = -1,
+
+        /// <summary>Delivered as a whole, its delivery note and package written from the shipping data (chosen: 1).</summary>
+        IstKomplettAusgeliefertDurchVersanddaten = 1,
+
+        /// <summary>Delivered as a whole without shipping data of its own (an Amazon order shipped by Amazon or already shipped; chosen: 2).</summary>
+        IstKomplettAusgeliefertKeineVersanddaten = 2
     }
 }

@@ -35,6 +35,15 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Verkauf
 
         Neukundenkupon = 9,
 
-        Nachnahmegebuehr = 10
+        Nachnahmegebuehr = 10,
+
+        /// <summary>A surcharge or discount on the shipping (an Amazon order's shipping promotion).</summary>
+        Versandzuschlag = 11,
+
+        /// <summary>A promotion's reimbursement of a marketplace order (an Amazon order's item promotion).</summary>
+        Werbekostenerstattung = 12,
+
+        /// <summary>The gift wrap of a marketplace order's positions.</summary>
+        GeschenkVerpackung = 13
     }
 }

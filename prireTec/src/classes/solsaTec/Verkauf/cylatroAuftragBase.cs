@@ -8,13 +8,19 @@ namespace prireTec.classes.solsaTec.Verkauf
         /// <summary>Ob der Auftrag nur gelesen werden darf (nIstReadOnly); Nein ist 0.</summary>
         public enum ReadOnlyTyp
         {
-            Nein = 0
+            Nein = 0,
+
+            /// <summary>Schreibgeschützt, weil die Rechnung gesperrt ist (extern erstellt: 013's ReadOnlyType.InvoicedExternally, 1).</summary>
+            IstInvoiceLocked = 1
         }
 
         /// <summary>Ob die Rechnung des Auftrags außerhalb der Wawi erstellt wurde (nIstExterneRechnung); Nein ist 0.</summary>
         public enum ExterneRechnungTyp
         {
-            Nein = 0
+            Nein = 0,
+
+            /// <summary>Nur die Rechnung wird extern erstellt, die übrige Ausgabe in der Wawi (013's ExternalSalesInvoiceType.NoInvoice, 2).</summary>
+            JaNurRechnungExtern = 2
         }
 
         public cylatroAuftragBase(string cTabelle, params string[] aPrimaerschluessel)

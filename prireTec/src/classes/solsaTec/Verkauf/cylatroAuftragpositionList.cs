@@ -25,6 +25,20 @@ namespace prireTec.classes.solsaTec.Verkauf
             return lPositionen;
         }
 
+        /// <summary>
+        /// Füllt die Liste mit den Positionen des Auftrags, die noch nicht ganz geliefert sind, jede mit ihrer gelieferten Menge
+        /// (fAnzahlGeliefert: die Mengen ihrer Lieferscheinpositionen); <paramref name="bLeeren" /> leert die Liste vorher.
+        /// </summary>
+        public void fillNichtGeliefertePositionenByAuftrag(int kAuftrag, bool bLeeren)
+        {
+            fillListFromDB(
+                "SELECT tAuftragPosition.*, ISNULL(Geliefert.fAnzahlGeliefert, 0) AS fAnzahlGeliefert FROM Verkauf.tAuftragPosition"
+                + " LEFT JOIN (SELECT kBestellPos, SUM(fAnzahl) AS fAnzahlGeliefert FROM dbo.tLieferscheinPos GROUP BY kBestellPos) AS Geliefert"
+                + " ON Geliefert.kBestellPos = tAuftragPosition.kAuftragPosition"
+                + " WHERE tAuftragPosition.kAuftrag = @kAuftrag AND tAuftragPosition.fAnzahl > ISNULL(Geliefert.fAnzahlGeliefert, 0)",
+                bLeeren, new pelriTix("@kAuftrag", kAuftrag));
+        }
+
         /// <summary>Die Versandposition (<see cref="Positionstyp.Versand"/>); ohne eine eine neue, ungespeicherte Position.</summary>
         public cylatroAuftragposition Versandposition
         {

@@ -86,6 +86,22 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
         /// Sets the delivery priority (Verkauf.tAuftrag.nLieferPrioritaet, which the order import writes and the transfers read) of
         /// those of the documents that are of the kind (nType).
         /// </summary>
+        public void SetKomplettAusgeliefertStatus(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, KomplettAusgeliefertStatus status, IDatabaseConnection connection = null)
+        {
+            var schluessel = auftraege.Select(auftrag => auftrag.kAuftrag).Distinct().ToList();
+            if (schluessel.Count == 0)
+            {
+                return;
+            }
+
+            const string sql = "UPDATE Verkauf.tAuftrag SET nKomplettAusgeliefert = @nKomplettAusgeliefert WHERE nType = @nType AND kAuftrag IN @kAuftraege";
+            var parameter = new { nKomplettAusgeliefert = (int)status, nType = (int)typ, kAuftraege = schluessel };
+            using (var verbindung = connection.GetOrCreate())
+            {
+                verbindung.ExecuteNonQuery(sql, parameter);
+            }
+        }
+
         public void SetPrioritaet(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, int prioritaet)
         {
             var aSchluessel = DB.CreateAnonymousParameters("k", auftraege.Select(auftrag => auftrag.kAuftrag).Distinct()).ToList();

@@ -27,6 +27,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// <inheritdoc cref="EckdatenBerechnen(IEnumerable{VerkaufAuftragKey})" />
         void EckdatenBerechnen(VerkaufAuftragKey auftrag);
 
+        /// <summary>Gives the documents of the kind the delivery state (nKomplettAusgeliefert); on the connection given, else on the program's.</summary>
+        void SetKomplettAusgeliefertStatus(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, KomplettAusgeliefertStatus status, IDatabaseConnection connection = null);
+
         /// <summary>Gives the documents of the kind the delivery priority.</summary>
         void SetPrioritaet(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, int prioritaet);
 

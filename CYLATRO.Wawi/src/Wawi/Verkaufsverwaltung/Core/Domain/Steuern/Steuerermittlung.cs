@@ -53,6 +53,15 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
             });
         }
 
+        /// <summary>
+        /// The company's VAT id registered for the country of the address that decides (tFirmaUStIdNr), else the company's own
+        /// (tFirma.cUSTID); empty without either.
+        /// </summary>
+        public string HaendlerUstId => DB.getScalar(
+            "SELECT ISNULL((SELECT TOP 1 u.cUStId FROM tFirmaUStIdNr u WHERE u.kFirma = @kFirma AND u.cLandISO = @cLandIso AND u.cUStId <> ''), "
+            + "(SELECT f.cUSTID FROM tFirma f WHERE f.kFirma = @kFirma))",
+            new pelriTix("@kFirma", _kFirma), new pelriTix("@cLandIso", _cLandIso ?? string.Empty)) ?? string.Empty;
+
         public decimal? GetSteuersatzOnly(SteuerklasseKey steuerklasse)
         {
             string cSatz = DB.getScalar("SELECT TOP 1 fSteuersatz FROM tSteuersatz WHERE kSteuerzone = @kSteuerzone AND kSteuerklasse = @kSteuerklasse ORDER BY nPrio DESC",
@@ -81,6 +90,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
         public ArtikelpositionSteuerermittlungParameter CreateArtikelpositionSteuerermittlungParameter(ArtikelKey artikel, SteuerklasseKey steuerklasse, Positionstyp positionstyp)
         {
             return new ArtikelpositionSteuerermittlungParameter { ArtikelKey = artikel, SteuerklasseKey = steuerklasse, Positionstyp = positionstyp };
+        }
+
+        public ArtikelpositionSteuerermittlungParameter CreateFreipositionSteuerermittlungParameter(Positionstyp positionstyp)
+        {
+            return CreateArtikelpositionSteuerermittlungParameter(null, null, positionstyp);
         }
 
         /// <summary>

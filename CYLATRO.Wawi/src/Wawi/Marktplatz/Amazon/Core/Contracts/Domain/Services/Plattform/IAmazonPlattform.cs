@@ -18,5 +18,11 @@ namespace CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattfor
 
         /// <summary>The sales channel of the marketplace.</summary>
         CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform Plattform { get; }
+
+        /// <summary>The language of the orders taken over from the marketplace.</summary>
+        SpracheKey SpracheKey { get; }
+
+        /// <summary>The marketplace's code that an account's order note puts for &lt;PCODE&gt;.</summary>
+        string AnmerkungCode { get; }
     }
 }

@@ -9,7 +9,10 @@ namespace CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattfor
     /// </summary>
     public interface IAmazonPlattformService
     {
-        IEnumerable<IAmazonPlattform> GetPlattforms();
+        List<IAmazonPlattform> GetPlattforms();
+
+        /// <summary>The marketplace of Amazon's marketplace id; a new key where no marketplace has it.</summary>
+        PlattformKey GetPlattformByMarketplaceId(string marketplaceId);
 
         IEnumerable<IAmazonPlattform> GetPlattformsByRegion(AmazonPlattformRegion region);
 
