@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Xml.Linq;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Data.SqlClient;
 using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Contracts.Windows;
@@ -320,28 +321,6 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void RunShopabgleich_OpensTheShopSyncDialog_WithTheShopSyncShopsOnly()
-        {
-            IDatabaseConnection verbindung = Verbindung();
-            List<string> shops = null;
-            EventHandler bedienen = null;
-            bedienen = (sender, e) =>
-            {
-                var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichForm>().FirstOrDefault(f => f.Visible);
-                if (dialog == null)
-                    return;
-                System.Windows.Forms.Application.Idle -= bedienen;
-                shops = dialog.DataSource.ShopUserDataSource.GetData().Select(shop => shop.Name).ToList();
-                dialog.Close();
-            };
-            System.Windows.Forms.Application.Idle += bedienen;
-
-            OnlineshopVerwaltungServices.RunShopabgleich(verbindung);
-
-            Assert.That(shops, Is.EqualTo(new[] { "Hauptshop" }));
-        }
-
-        [Test]
         public void RunConnectorAbgleich_SyncsTheUnblockedConnectorShopsOnly_AndShowsWhyOneCannotBeReached()
         {
             MitShopaktionen(messages =>
@@ -354,6 +333,72 @@ namespace melveFen.Tests
                 Assert.That(_shop.Pfade, Is.EqualTo(new[] { "/connector" }));
                 messages.Received(1).ShowMultipleErrors(Arg.Is<AggregateException>(e => e.InnerExceptions.Single().Message.StartsWith("Fehler beim Verbindungsaufbau")), Arg.Any<string>());
             });
+        }
+
+        [Test]
+        public void RunShopabgleich_ListsTheShopSyncShops_AndSyncsOnlyTheFirstWithoutTheMultishopLicence()
+        {
+            var stand = new Verbindungsstand();
+            Func<SqlConnection, IDatabaseConnection> sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
+            var wawi = Substitute.For<IDatabaseConnection>();
+            wawi.ExecuteScalar<int>(Arg.Is<string>(sql => sql.StartsWith("MERGE dbo.tUniqueSession")), Arg.Any<object>(), Arg.Any<int?>()).Returns(9);
+            wawi.ExecuteScalar<int>(Arg.Is<string>(sql => sql.StartsWith("SELECT MIN(kShop) FROM dbo.tShop")), Arg.Any<object>(), Arg.Any<int?>()).Returns(3);
+            ConnectorMultiShopLicence.MultishopLizenzAktiv = false;
+            var verbindung = Substitute.For<IDatabaseConnection>();
+            verbindung.ConnectionString.Returns("Data Source=fake;Initial Catalog=eazybusiness");
+            verbindung.Query<melveFen.Forms.OnlineshopAbgleich.ShopEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new List<melveFen.Forms.OnlineshopAbgleich.ShopEntity>
+                {
+                    new melveFen.Forms.OnlineshopAbgleich.ShopEntity { ShopId = 3, Name = "Hauptshop", ShopTyp = ShopTyp.DBES },
+                    new melveFen.Forms.OnlineshopAbgleich.ShopEntity { ShopId = 5, Name = "Connectorshop", ShopTyp = ShopTyp.CONNECTOR },
+                    new melveFen.Forms.OnlineshopAbgleich.ShopEntity { ShopId = 7, Name = "Zweitshop", ShopTyp = ShopTyp.DBES }
+                });
+            List<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichStatus> status = null;
+            try
+            {
+                MitShopaktionen(messages =>
+                {
+                    prireTec.DB.DatabaseConnectionFactory = _ => wawi;
+                    DbConnectionExtensionsType.DatabaseConnectionFactory = _ => wawi;
+                    prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
+                    var gestartet = false;
+                    EventHandler bedienen = null;
+                    bedienen = (sender, e) =>
+                    {
+                        var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichForm>().FirstOrDefault(f => f.Visible);
+                        var starten = dialog?.Controls.Find("btnAbgleichStarten", true).OfType<System.Windows.Forms.Button>().Single();
+                        if (dialog == null || (gestartet && !starten.Enabled))
+                            return;
+                        if (!gestartet)
+                        {
+                            gestartet = true;
+                            starten.PerformClick();
+                            return;
+                        }
+
+                        System.Windows.Forms.Application.Idle -= bedienen;
+                        status = dialog.DataSource.ShopUserDataSource.GetData().Select(shop => shop.AbgleichStatus).ToList();
+                        dialog.Close();
+                    };
+                    System.Windows.Forms.Application.Idle += bedienen;
+
+                    OnlineshopVerwaltungServices.RunShopabgleich(verbindung);
+
+                    messages.DidNotReceiveWithAnyArgs().ShowMultipleErrors(null, null);
+                });
+            }
+            finally
+            {
+                DbConnectionExtensionsType.DatabaseConnectionFactory = sqlFactory;
+                stand.Zuruecksetzen();
+            }
+
+            // The dialog lists the two shop sync shops (not the connector shop); both end as done: the first synced, the
+            // second refused for the licence, which the log says.
+            Assert.That(status, Is.EqualTo(new[] { melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichStatus.Abgeschlossen, melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichStatus.Abgeschlossen }));
+            wawi.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO Sync.tLogeintrag")),
+                Arg.Is<object>(p => ((string)p.GetType().GetProperty("cMeldung").GetValue(p) ?? "").Contains("Multishop-Lizenz")), Arg.Any<int?>());
+            wawi.Received(2).ExecuteScalar<int>(Arg.Is<string>(sql => sql.StartsWith("SELECT MIN(kShop) FROM dbo.tShop")), Arg.Any<object>(), Arg.Any<int?>());
         }
 
         /// <summary>The action's connection: its shops are the shop sync shop 3 and the connector shop 5.</summary>

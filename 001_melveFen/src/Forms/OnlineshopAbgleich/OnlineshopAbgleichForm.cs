@@ -19,7 +19,7 @@ public class OnlineshopAbgleichForm : Form
     private readonly OnlineshopAbgleichDetailsControl _detailsControl = new() { Dock = DockStyle.Fill };
     private readonly OnlineshopAbgleichProgressControl _progressControl = new() { Dock = DockStyle.Fill };
     private readonly OnlineshopAbgleichFooterControl _footerControl = new() { Dock = DockStyle.Fill };
-    private readonly Button _btnAbgleichStarten = new() { Text = "Abgleich starten", AutoSize = true, Anchor = AnchorStyles.Right };
+    private readonly Button _btnAbgleichStarten = new() { Name = "btnAbgleichStarten", Text = "Abgleich starten", AutoSize = true, Anchor = AnchorStyles.Right };
     private OnlineshopAbgleichDataSource _dataSource;
 
     public OnlineshopAbgleichForm()
