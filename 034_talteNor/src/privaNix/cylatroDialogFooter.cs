@@ -42,6 +42,9 @@ namespace privaNix
         /// <summary>Die zweite eigene Schaltfläche (<see cref="cylatroFooterType.Custom2"/>) wurde geklickt.</summary>
         public event EventHandler ClickedCustom2;
 
+        /// <summary>Die dritte eigene Schaltfläche (<see cref="cylatroFooterType.Custom3"/>) wurde geklickt.</summary>
+        public event EventHandler ClickedCustom3;
+
         /// <summary>Eine Schaltfläche, die den Dialog abschließt, wurde geklickt: OK oder Speichern (nach <see cref="ClickedOK"/>) oder <see cref="cylatroFooterType.Close"/>.</summary>
         public event EventHandler ClickedClose;
 
@@ -163,6 +166,10 @@ namespace privaNix
             else if (eTyp == cylatroFooterType.Custom2)
             {
                 ClickedCustom2?.Invoke(this, e);
+            }
+            else if (eTyp == cylatroFooterType.Custom3)
+            {
+                ClickedCustom3?.Invoke(this, e);
             }
             else if (eTyp == cylatroFooterType.Close)
             {

@@ -1,15 +1,20 @@
-// Stand-in: until the first commit's Forms/Ebay/EbayGlobaleVorlagenVerwaltung (the global eBay templates) compiles; it opens EbayItemForm, which waits on the eBay item records (cylatroEbay_item) and EbayHelper.Mode.
 using System.Windows.Forms;
+using melveFen.Classes.CppConnector;
+using melveFen.Forms.Ebay;
 
 namespace melveFen.ControllerClasses.Ebay
 {
+    /// <summary>
+    /// The global eBay templates (036's <c>CYLATRO_EbayGlobaleVorlagenVerwaltung</c>): the first commit's
+    /// <see cref="EbayGlobaleVorlagenVerwaltung"/>, which lists them and creates, edits and deletes them through the item form.
+    /// </summary>
     public class EbayGlobalTemplateManagementController
     {
         public void Run()
         {
-            using (var form = new Form { Text = nameof(EbayGlobalTemplateManagementController) })
+            using (var form = new EbayGlobaleVorlagenVerwaltung())
             {
-                form.ShowDialog();
+                form.ShowDialog(CppConnector.Instance.MainWindow);
             }
         }
     }

@@ -59,7 +59,7 @@ new cylatroListViewExHeader(4, 0, "Template", "vEbay_itemHeader.TemplateName") }
 
         private void cylatroDialogFooter1_ClickedCustom1(object sender, EventArgs e)
         {
-            EbayHelper.Mode oMode = new EbayHelper.Mode();
+            melveFen.Classes.EbayHelper.Mode oMode = new melveFen.Classes.EbayHelper.Mode();
             oMode.bGlobaleVorlagenVerwaltung = true;
             oMode.bInsertInDbVorlageGlobal = true;
 
@@ -156,7 +156,7 @@ new cylatroListViewExHeader(4, 0, "Template", "vEbay_itemHeader.TemplateName") }
         {
             int kEbayItem = oEbayItem.kItem;
 
-            EbayHelper.Mode oMode = new EbayHelper.Mode();
+            melveFen.Classes.EbayHelper.Mode oMode = new melveFen.Classes.EbayHelper.Mode();
             oMode.bGlobaleVorlagenVerwaltung = true;
             oMode.bLoadEbayItemFromDb = true;
 

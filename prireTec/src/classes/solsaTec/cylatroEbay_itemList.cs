@@ -14,5 +14,15 @@ namespace prireTec.classes.solsaTec
             lAngebote.fillListFromDB("SELECT * FROM ebay_item WHERE kItem = @kItem", true, new pelriTix("@kItem", kItem));
             return lAngebote.lObject;
         }
+
+        /// <summary>
+        /// Lädt die globalen Vorlagen (Type "G") mit den Spalten, die ihre Verwaltung zeigt: Name, Beschreibung und
+        /// Einstellungen aus der Sicht vEbay_itemHeader (ihr Schlüssel kItem ist gewählt).
+        /// </summary>
+        public void fillForGlobaleVorlagenVerwaltung()
+        {
+            fillListFromDB("SELECT ebay_item.*, vEbay_itemHeader.Name, vEbay_itemHeader.Description, vEbay_itemHeader.ItemSettings FROM dbo.ebay_item"
+                + " LEFT JOIN dbo.vEbay_itemHeader ON vEbay_itemHeader.kItem = ebay_item.kItem WHERE ebay_item.Type = @Type", true, new pelriTix("@Type", "G"));
+        }
     }
 }
