@@ -12,7 +12,9 @@ namespace QuadeDor.Tests
     /// <summary>
     /// The main program's eBay template editing (CYLATRO_EbayVorlageAngebotErstellenBearbeiten): the first commit's item form
     /// opens the template from ebay_item, and its OK saves what was changed through the form's own save. The database is a
-    /// fake that knows the template, its article, its design template and the payment methods.
+    /// fake that knows the template, its article, its design template and the payment methods. The global templates' window
+    /// (CYLATRO_EbayGlobaleVorlagenVerwaltung) lists them and opens the chosen one in the item form; a standard template
+    /// becomes a new global one (CYLATRO_ErstelleGlobaleVorlageAusStandardVorlage) through the item form's save.
     /// </summary>
     [TestFixture]
     public class EbayVorlageBearbeitenTests
@@ -33,18 +35,20 @@ namespace QuadeDor.Tests
             return tabelle;
         }
 
-        [Test]
-        public void EbayVorlageAngebotErstellenBearbeiten_OpensTheTemplateInTheItemForm_AndOkSavesTheChangedTitle()
+        /// <summary>The fake database: the template (also as the global templates' list row), its article, design template and payment method.</summary>
+        private static FakeConnection Datenbank()
         {
-            var stand = new melveFen.Tests.Verbindungsstand();
-            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            var vorher = new System.Collections.Hashtable(spalten);
-            lock (spalten)
-                spalten.Clear();
-            var fake = new FakeConnection((sql, p) =>
+            return new FakeConnection((sql, p) =>
             {
                 if (sql == "SELECT TOP 0 * FROM ebay_item" || sql.StartsWith("SELECT * FROM ebay_item WHERE", StringComparison.Ordinal))
                     return Vorlage();
+                if (sql.StartsWith("SELECT ebay_item.*, vEbay_itemHeader.Name", StringComparison.Ordinal))
+                {
+                    var liste = Vorlage();
+                    liste.Columns.Add("Name", typeof(string));
+                    liste.Rows[0]["Name"] = "Tassen global";
+                    return liste;
+                }
                 if (sql.StartsWith("SELECT TOP 0 * FROM", StringComparison.Ordinal))
                     return FakeConnection.Row("kEbayBeschreibungsTemplate", 0, "kItem", 0, "PaymentInstructions", "");
                 if (sql.StartsWith("SELECT COUNT(*) FROM ebay_item", StringComparison.Ordinal))
@@ -55,12 +59,25 @@ namespace QuadeDor.Tests
                     return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Tasse", "nIstVater", 0, "cLagerAktiv", "N");
                 if (sql.Contains("FROM ebay_vw_htmltemplate"))
                     return FakeConnection.Row("kEbayHtmlTemplate", 4, "cHtmlTemplateName", "Standard");
+                if (sql.StartsWith("INSERT INTO ebay_item ", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 40);
                 if (sql.StartsWith("INSERT INTO ebay_beschreibungstemplate", StringComparison.Ordinal))
                     return FakeConnection.Row("k", 30);
                 if (sql.Contains("FROM ebay_de_zahlungsmethoden"))
                     return FakeConnection.Row("PaymentOption", "MoneyXferAccepted", "DisplayText", "Überweisung");
                 return null;
             });
+        }
+
+        [Test]
+        public void EbayVorlageAngebotErstellenBearbeiten_OpensTheTemplateInTheItemForm_AndOkSavesTheChangedTitle()
+        {
+            var stand = new melveFen.Tests.Verbindungsstand();
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var vorher = new System.Collections.Hashtable(spalten);
+            lock (spalten)
+                spalten.Clear();
+            var fake = Datenbank();
             var verbindung = prireTec.DB.Verbindung;
             var verbindungen = DbConnectionManager.ConnectionFactory;
             prireTec.DB.Verbindung = () => fake;
@@ -99,6 +116,134 @@ namespace QuadeDor.Tests
                 int titel = speichern.Key.IndexOf("[Title] = ", StringComparison.Ordinal) + "[Title] = ".Length;
                 Assert.That(speichern.Value[speichern.Key.Substring(titel).Split(',', ' ')[0]], Is.EqualTo("Tasse rot"));
                 Assert.That(Convert.ToInt32(speichern.Value["@pk0"]), Is.EqualTo(12));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                prireTec.DB.Verbindung = verbindung;
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+                lock (spalten)
+                {
+                    spalten.Clear();
+                    foreach (System.Collections.DictionaryEntry eintrag in vorher)
+                        spalten[eintrag.Key] = eintrag.Value;
+                }
+            }
+        }
+
+        [Test]
+        public void EbayGlobaleVorlagenVerwaltung_ListsTheGlobalTemplates_AndEditOpensTheSelectedOneInTheItemForm()
+        {
+            var stand = new melveFen.Tests.Verbindungsstand();
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var vorher = new System.Collections.Hashtable(spalten);
+            lock (spalten)
+                spalten.Clear();
+            var fake = Datenbank();
+            var verbindung = prireTec.DB.Verbindung;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            prireTec.DB.Verbindung = () => fake;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            string zeile = null;
+            string geoeffnet = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<EbayItemForm>().FirstOrDefault(f => f.Visible);
+                if (form != null && geoeffnet == null)
+                {
+                    geoeffnet = form.Controls.Find("tbTitle", true).Single().Text;
+                    ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
+                    return;
+                }
+                var verwaltung = Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayGlobaleVorlagenVerwaltung>().FirstOrDefault(f => f.Visible);
+                if (verwaltung == null || form != null)
+                    return;
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)verwaltung.Controls.Find("eBayArtikelLV", true).Single();
+                if (zeile == null)
+                {
+                    zeile = liste.getLVI(0).Text;
+                    liste.SelectedIndices.Add(0);
+                    ((privaNix.cylatroDialogFooter)verwaltung.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.Custom2).PerformClick();
+                }
+                else
+                {
+                    verwaltung.Close();
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_EbayGlobaleVorlagenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(zeile, Is.EqualTo("Tassen global"));
+                Assert.That(geoeffnet, Is.EqualTo("Tasse blau"));
+                var speichern = fake.Statements.Single(s => s.Key.StartsWith("UPDATE ebay_item SET", StringComparison.Ordinal));
+                Assert.That(Convert.ToInt32(speichern.Value["@pk0"]), Is.EqualTo(12));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                prireTec.DB.Verbindung = verbindung;
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+                lock (spalten)
+                {
+                    spalten.Clear();
+                    foreach (System.Collections.DictionaryEntry eintrag in vorher)
+                        spalten[eintrag.Key] = eintrag.Value;
+                }
+            }
+        }
+
+        [Test]
+        public void ErstelleGlobaleVorlageAusStandardVorlage_SavesACopyOfTheStandardTemplateAsANewGlobalTemplate()
+        {
+            var stand = new melveFen.Tests.Verbindungsstand();
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var vorher = new System.Collections.Hashtable(spalten);
+            lock (spalten)
+                spalten.Clear();
+            var fake = Datenbank();
+            var verbindung = prireTec.DB.Verbindung;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            prireTec.DB.Verbindung = () => fake;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            var meldungen = new List<string>();
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                foreach (Form meldung in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is EbayItemForm)).ToList())
+                {
+                    meldungen.Add(string.Join(" ", meldung.Controls.Cast<Control>().Select(c => c.Text)));
+                    meldung.Close();
+                }
+                var form = Application.OpenForms.OfType<EbayItemForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                form.Controls.Find("tbTemplateName", true).Single().Text = "Tassen global";
+                ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_ErstelleGlobaleVorlageAusStandardVorlage("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 12);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(meldungen, Is.Empty);
+                var neu = fake.Statements.Single(s => s.Key.StartsWith("INSERT INTO ebay_item ", StringComparison.Ordinal));
+                var spaltenNeu = neu.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                Assert.That(spaltenNeu, Does.Not.Contain("[kItem]"), "a new row, not the standard template's");
+                Assert.That(new[] { neu.Value["@p" + spaltenNeu.IndexOf("[Type]")], neu.Value["@p" + spaltenNeu.IndexOf("[Title]")] }, Is.EqualTo(new object[] { "G", "Tasse blau" }));
+                // The form's bindings then write what was entered into the new row.
+                var speichern = fake.Statements.Single(s => s.Key.StartsWith("UPDATE ebay_item SET", StringComparison.Ordinal));
+                int name = speichern.Key.IndexOf("[TemplateName] = ", StringComparison.Ordinal) + "[TemplateName] = ".Length;
+                Assert.That(speichern.Value[speichern.Key.Substring(name).Split(',', ' ')[0]], Is.EqualTo("Tassen global"));
+                Assert.That(Convert.ToInt32(speichern.Value["@pk0"]), Is.EqualTo(40));
+                Assert.That(fake.Statements.Where(s => s.Key.Contains("DELETE FROM dbo.ebay_item") || s.Key.Contains("DELETE FROM ebay_item")), Is.Empty, "the standard template stays");
             }
             finally
             {

@@ -143,12 +143,13 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             oEbayItem.kArtikel = kArtikel;
             oEbayItem.kEbayuser = kEbayUser;
             oEbayItem.PrimaryCategoryId = kCategory;
-            // "G" a global template, "V" a standard one (as the form's template name check reads them).
-            if (oMode.bInsertInDbVorlageGlobal)
-                oEbayItem.set("Type", "G");
-            else if (oMode.bInsertInDbVorlageStandard || oMode.bInsertInDbVorlageStandardAusGlobal)
-                oEbayItem.set("Type", "V");
         }
+        // A new template, also one copied from another, is of the kind its mode saves: "G" a global template, "V" a standard
+        // one (as the form's template name check reads them).
+        if (oMode.bInsertInDbVorlageGlobal)
+            oEbayItem.set("Type", "G");
+        else if (oMode.bInsertInDbVorlageStandard || oMode.bInsertInDbVorlageStandardAusGlobal)
+            oEbayItem.set("Type", "V");
 
         oArtikel = oEbayItem.kArtikel > 0 ? new solsaTec.jallaZa(oEbayItem.kArtikel) : new solsaTec.jallaZa();
         oEbayUser = new solsaTec.cylatroEbay_user();
