@@ -1,3 +1,4 @@
+// Stand-in: the connector shops' check for a reset Wawi; no file says by what a reset Wawi is recognised.
 namespace melveFen.ControllerClasses.Connector.Abgleich.EntityAbgleicher.Push;
 
 /// <summary>

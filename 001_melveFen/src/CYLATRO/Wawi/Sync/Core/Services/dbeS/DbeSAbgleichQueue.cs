@@ -1,3 +1,4 @@
+// Stand-in: the complete sync of a dbeS shop; no file holds a step of it or says what it exchanges with the shop (the first commit's dbeS requests name only uploaded files, folders and cron jobs), so the queue has no steps and the run ends at once.
 using System.Threading;
 using System.Threading.Tasks;
 using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
@@ -10,8 +11,6 @@ namespace CYLATRO.Wawi.Sync.Core.Services.dbeS;
 /// The complete sync of a shop with its sync interface (dbeS), as the shop sync dialog runs it for each shop. Without the
 /// licence for several shops (Multishop) only the first of the Wawi's unblocked shop sync shops (by key) is synced.
 /// </summary>
-// Stand-in: no file holds a step of the dbeS sync or says what it exchanges with the shop (the first commit's dbeS
-// requests name only uploaded files, folders and cron jobs), so the queue has no steps and the run ends at once.
 public class DbeSAbgleichQueue : DbeSQueue
 {
     public DbeSAbgleichQueue(DbeSContext context)
@@ -37,6 +36,7 @@ public class DbeSAbgleichQueue : DbeSQueue
 
     public override Task RunStepAsync(ISyncStep step, CancellationToken cancellationToken)
     {
+        // Stand-in: no step to run (see the first line).
         return Task.CompletedTask;
     }
 }
