@@ -87,5 +87,76 @@ namespace melveFen.Tests
             Assert.That((sperre["kAmazonBestellung"], sperre["nWert"]), Is.EqualTo((9, 50)));
             Assert.That(_fake.Statements.Any(s => s.Key.Contains("Verkauf.tAuftrag") && s.Key.StartsWith("INSERT")), Is.False);
         }
+
+        [Test]
+        public void ErstelleBestellung_TakesAnUnshippedOrderOverAsAWawiOrder_WithItsCustomerAddressesAndPositions()
+        {
+            int schluessel = 100;
+            _antwort = (sql, parameter) =>
+            {
+                if (sql.StartsWith("INSERT INTO", StringComparison.Ordinal) && sql.Contains("OUTPUT INSERTED.["))
+                {
+                    string spalte = sql.Substring(sql.IndexOf("OUTPUT INSERTED.[", StringComparison.Ordinal) + 17);
+                    return FakeConnection.Row(spalte.Substring(0, spalte.IndexOf(']')), ++schluessel);
+                }
+                if (sql.Contains("Amazon.spSetBestelluebernahmeSperre"))
+                    return FakeConnection.Row("nGesperrt", true);
+                if (sql.StartsWith("SELECT * FROM dbo.pf_amazon_bestellungpos", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAmazonBestellungPos", 11, "kAmazonBestellung", 9, "cArtNr", "A-1", "cName", "Tasse", "fItemPrice", 11.9, "nQuantityPurchased", 1, "cShipCountry", "DE");
+                if (sql.StartsWith("SELECT nPlattform FROM tPlattform WHERE cMarketplaceId", StringComparison.Ordinal))
+                    return FakeConnection.Row("nPlattform", 51);
+                if (sql.StartsWith("SELECT nPlattform, cName, cWaehrung FROM tPlattform", StringComparison.Ordinal))
+                    return FakeConnection.Row("nPlattform", 51, "cName", "Amazon.de", "cWaehrung", "EUR");
+                if (sql.Contains("FROM tPlattform WHERE nPlattform = @nPlattform"))
+                    return FakeConnection.Row("kSprache", 1);
+                if (sql.Contains("FROM pf_user") || sql.Contains("FROM dbo.pf_user"))
+                    return FakeConnection.Row("kUser", 2, "kFirma", 1, "kBenutzer", 1, "cName", "haendler-de", "kVersandartStandard", 0);
+                if (sql.Contains("FROM tFirma"))
+                    return FakeConnection.Row("kFirma", 1, "cName", "Firma", "cLandISO", "DE", "cLand", "Deutschland", "cISO", "DE", "cUSTID", "DE123456789");
+                if (sql.StartsWith("SELECT kSteuerklasse FROM tArtikel", StringComparison.Ordinal))
+                    return FakeConnection.Row("kSteuerklasse", 1);
+                if (sql.Contains("s.kSteuerschluessel"))
+                    return FakeConnection.Row("kSteuerschluessel", 3, "kSteuerschluesselIG", 4, "kSteuerschluesselDrittland", 5, "kSteuerschluesselReverseCharge", 6, "fSteuersatz", 19.0);
+                if (sql.Contains("tSteuersatz.fSteuersatz"))
+                    return FakeConnection.Row("fSteuersatz", 19.0);
+                if (sql.Contains("FROM tLand JOIN tWaehrung"))
+                    return FakeConnection.Row("cEAMapping", "EUR", "fFaktor", 1.0);
+                if (sql.Contains("tartikel.kArtikel") && sql.Contains("pf_amazon_angebot_mapping"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-1", "nMappingArtikel", 1);
+                return null;
+            };
+            var bestellung = Bestellung("Unshipped");
+            bestellung.cMarketplaceId = "A1PA6795UKMFR9";
+            bestellung.cBuyerEmail = "kaeufer@marketplace.amazon.de";
+            bestellung.cCurrency = "EUR";
+            bestellung.cShipServiceLevel = "Standard";
+            bestellung.SetValue("cBuyerName", "Erika Mustermann");
+            bestellung.SetValue("cRecipientName", "Erika Mustermann");
+            bestellung.SetValue("cShipAddress1", "Heidestr. 17");
+            bestellung.SetValue("cShipPostalCode", "51147");
+            bestellung.SetValue("cShipCity", "Köln");
+            bestellung.SetValue("cShipCountry", "DE");
+
+            var result = new AmazonBusinessService().ErstelleBestellung(bestellung);
+
+            Assert.That(result.Exception, Is.Null, result.Exception?.ToString());
+            Assert.That((result.Result, result.FurtherInformation), Is.EqualTo((AmazonBestelluebernahmeResult.Bestelluebernahme_Erfolgreich, (string)null)));
+            // (what runs on after the take-over, its notifications, may still write meanwhile)
+            List<KeyValuePair<string, IDictionary<string, object>>> gesendet;
+            lock (_fake.Statements)
+                gesendet = _fake.Statements.ToList();
+            // The marketplace of Amazon's id, the buyer's customer by e-mail (none: a new one with its two addresses), the
+            // article of the position's SKU for the account, then the order with the one position.
+            Assert.That(_fake.Sent("SELECT nPlattform FROM tPlattform WHERE cMarketplaceId").Single()["@cMarketplaceId"], Is.EqualTo("A1PA6795UKMFR9"));
+            Assert.That(_fake.Sent("SELECT TOP 1 * FROM tKunde WHERE cMail").Single()["@cMail"], Is.EqualTo("kaeufer@marketplace.amazon.de"));
+            Assert.That(gesendet.Count(st => st.Key.StartsWith("INSERT INTO tKunde ", StringComparison.Ordinal)), Is.EqualTo(1));
+            Assert.That(gesendet.Count(st => st.Key.StartsWith("INSERT INTO tAdresse ", StringComparison.Ordinal)), Is.EqualTo(2));
+            var artikel = gesendet.Single(st => st.Key.Contains("pf_amazon_angebot_mapping.cSellerSKU = @cArtNr")).Value;
+            Assert.That((artikel["@cArtNr"], artikel["@kUser"]), Is.EqualTo(("A-1", 2)));
+            Assert.That(gesendet.Count(st => st.Key.StartsWith("INSERT INTO Verkauf.tAuftrag ", StringComparison.Ordinal)), Is.EqualTo(1));
+            Assert.That(gesendet.Count(st => st.Key.StartsWith("INSERT INTO Verkauf.tAuftragPosition ", StringComparison.Ordinal)), Is.EqualTo(1));
+            // Not shipped yet: no delivery note.
+            Assert.That(gesendet.Any(st => st.Key.Contains("spLieferscheinErstellen")), Is.False);
+        }
     }
 }
