@@ -159,13 +159,55 @@ namespace melveFen.Tests
             });
         }
 
-        private sealed class Netzwerk : ModuleBase
+        /// <summary>Puts one service into the container: a fake.</summary>
+        private sealed class Dienst<TService> : ModuleBase
+            where TService : class
         {
-            private readonly IFulfillmentNetwork _netzwerk;
+            private readonly TService _dienst;
 
-            public Netzwerk(IFulfillmentNetwork netzwerk) => _netzwerk = netzwerk;
+            public Dienst(TService dienst) => _dienst = dienst;
 
-            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_netzwerk);
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_dienst);
+        }
+
+        [Test]
+        public void Loeschen_DeletesAnOwnWarehousesOrderInAnyState_AndAProvidersOrderOnlyWhileOpenOrFailed()
+        {
+            // Order 4 in the own fulfilment warehouse 3 (no provider), finished; orders 5 (failed) and 6 (in progress) in
+            // warehouse 2 of Amazon's fulfilment.
+            var datensaetze = new FakeConnection((sql, parameter) =>
+                sql.StartsWith("SELECT * FROM tFulfillmentAuftrag ", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kFulfillmentAuftrag", parameter.Values.First(), "nFulfillmentDienstleister", 1, "cLieferscheinnummer", "LS-" + parameter.Values.First())
+                    : sql.StartsWith("SELECT * FROM tWarenLagerFulfillmentDienstleister ", StringComparison.Ordinal)
+                        ? FakeConnection.Row("kWarenLager", parameter.Values.First(), "kFulfillmentDienstleister", (int)parameter.Values.First() == 3 ? 0 : 5)
+                    : null);
+            var meldungen = Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo,
+                Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), Arg.Any<bool>()).Returns(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new Dienst<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>(meldungen) });
+            try
+            {
+                MitDatenbank(new FakeConnection((sql, parameter) => null), datensaetze, () =>
+                {
+                    int auftraegeGeladen = 0;
+                    var tools = new FulfillmentAuftraegeTools(() => auftraegeGeladen++, () => { });
+                    var gewaehlt = new[] { (4, 3, 50), (5, 2, 40), (6, 2, 30) }
+                        .Select(auftrag => new AmazonMultiChannelAuftragViewModel(new AmazonFulfillmentAuftragBase
+                            { Id = auftrag.Item1, FulfillmentAuftragId = auftrag.Item1, WarenlagerId = auftrag.Item2, Status = auftrag.Item3 }))
+                        .ToList();
+
+                    tools.Loeschen(this, new ActionRunEventArgs<IList<AmazonMultiChannelAuftragViewModel>>(gewaehlt));
+
+                    Assert.That(datensaetze.Sent("DELETE FROM tFulfillmentAuftrag").Select(p => p.Values.Single()), Is.EqualTo(new object[] { 4, 5 }));
+                    Assert.That(auftraegeGeladen, Is.EqualTo(1));
+                });
+            }
+            finally
+            {
+                // The program's own message windows again for the tests after this one.
+                WawiKernStartup.Run(0, false);
+            }
         }
 
         [Test]
@@ -188,7 +230,7 @@ namespace melveFen.Tests
             var stand = new Verbindungsstand();
             WawiKernStartup.Run(0, false);
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
-            DiContainer.Instance.LoadModules(new[] { new Netzwerk(netzwerk) });
+            DiContainer.Instance.LoadModules(new[] { new Dienst<IFulfillmentNetwork>(netzwerk) });
             var datenbank = DB.DatabaseConnectionFactory;
             var verbindung = DB.Verbindung;
             DB.Verbindung = () => datensaetze;
