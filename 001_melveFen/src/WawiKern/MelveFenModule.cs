@@ -56,6 +56,9 @@ namespace melveFen.WawiKern
         {
             typeRegistrar.RegisterTypeInstance<IPreiskalkulationLogbuchService, PreiskalkulationLogbuchService>();
             typeRegistrar.RegisterTypeInstance<IBenutzerRechtService, BenutzerRechtService>();
+            // The SCX sync dialog's log and its log book button.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services.IScxLoggerFactory, CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Domain.Services.ScxLoggerFactory>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Base.ApplicationServices.IMarktplatzVerwaltungUIService, CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Base.ApplicationServices.MarktplatzVerwaltungUIService>();
             // The database update and what its dialog and tasks use from the program.
             typeRegistrar.RegisterTypeInstance<IUpdateDatabaseService, UpdateDatabaseService>();
             typeRegistrar.RegisterTypeInstance<IDbToolService, DbToolService>();

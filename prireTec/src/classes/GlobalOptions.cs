@@ -45,6 +45,13 @@ namespace prireTec.classes
                 new pelriTix("@cKey", "FbaRechnungskorrektur"), new pelriTix("@cValue", value ? "1" : "0"));
         }
 
+        /// <summary>Wahr, wenn nach dem SCX-Abgleich die PDFs der Exportaufträge erstellt werden (cKey = 'ScxStartPdfCreation', gewählt: keine Datei nennt ihn; der SCX-Abgleich merkt sich die Wahl seines Dialogs).</summary>
+        public static bool ScxStartPdfCreation
+        {
+            get => IstAn("ScxStartPdfCreation");
+            set => Setzen("ScxStartPdfCreation", value ? "1" : "0");
+        }
+
         /// <summary>Wahr, wenn Listen jeden Filterzeitraum so speichern, wie er gewählt ist (cKey = 'StoreAnyFilterPeriod', wie die globalen Darstellungseinstellungen ihn schreiben).</summary>
         public static bool StoreAnyFilterPeriod => IstAn("StoreAnyFilterPeriod");
 

@@ -370,7 +370,7 @@ namespace melveFen.Forms.SCX
         {
             var entities = _shopRepository.GetShopEntities();
             // Only accounts of type Scx take part in this sync.
-            return entities.Where(item=>item.ShopTyp == ShopTyp.Scx).ToList();
+            return entities.Where(item=>item.ShopTyp == ShopTyp.SCX).ToList();
         }
 
         private List<SellerUserViewModel> GetSellerUsers()

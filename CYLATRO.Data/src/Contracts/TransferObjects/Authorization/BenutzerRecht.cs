@@ -228,6 +228,8 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Authorization
         r169 = 169,
         r374 = 374,
         rInterneRechnungenErstellen = 114,
-        rcMDE = 115
+        rcMDE = 115,
+        /// <summary>Den SCX-Abgleich starten (the right's resource names it as 670, SCXAbgleich).</summary>
+        ScxAbgleich = 670
     }
 }
