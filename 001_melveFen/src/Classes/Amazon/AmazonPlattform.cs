@@ -29,8 +29,11 @@ public class AmazonPlattform : IAmazonPlattform
 
     public string Waehrung { get; }
 
-    /// <summary>Amazon: the service lists only the platforms named "Amazon…".</summary>
-    public CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform Plattform => CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform.Amazon;
+    /// <summary>Amazon (the service lists only the platforms named "Amazon…"); the one named "Amazon.de" is Amazon_DE.</summary>
+    public CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform Plattform =>
+        string.Equals(Name, "Amazon.de", StringComparison.OrdinalIgnoreCase)
+            ? CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform.Amazon_DE
+            : CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform.Amazon;
 
     /// <summary>
     /// Die Sprache der Aufträge des Marktplatzes (tPlattform.kSprache; keine Datei nennt die Spalte: gewählt), ohne eine die

@@ -224,7 +224,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
 
             if (platform == null)
             {
-                platform = GetPlattformen().FirstOrDefault(item => string.Equals(item.Name, "Amazon.de", StringComparison.OrdinalIgnoreCase));
+                platform = GetPlattformen().FirstOrDefault(item => item.Plattform == CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform.Amazon_DE);
             }
 
             if (platform == null)
