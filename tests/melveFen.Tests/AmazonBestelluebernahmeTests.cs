@@ -59,6 +59,63 @@ namespace melveFen.Tests
             return new cylatroPf_amazon_bestellung { kAmazonBestellung = 9, cOrderId = "302-1", cOrderStatus = cOrderStatus, kUser = 2 };
         }
 
+        private int _schluessel = 100;
+
+        /// <summary>
+        /// The database of a take-over: the account 2 of company 1 on Amazon.de (marketplace 51), the order's one position
+        /// (SKU A-1, 11.90, the article 5 of tax class 1 at 19 %), no customer with the buyer's e-mail; new rows get keys
+        /// from 101 on.
+        /// </summary>
+        private System.Data.DataTable Uebernahme(string sql, IDictionary<string, object> parameter)
+        {
+                if (sql.StartsWith("INSERT INTO", StringComparison.Ordinal) && sql.Contains("OUTPUT INSERTED.["))
+            {
+                string spalte = sql.Substring(sql.IndexOf("OUTPUT INSERTED.[", StringComparison.Ordinal) + 17);
+                return FakeConnection.Row(spalte.Substring(0, spalte.IndexOf(']')), ++_schluessel);
+            }
+            if (sql.Contains("Amazon.spSetBestelluebernahmeSperre"))
+                return FakeConnection.Row("nGesperrt", true);
+            if (sql.StartsWith("SELECT * FROM dbo.pf_amazon_bestellungpos", StringComparison.Ordinal))
+                return FakeConnection.Row("kAmazonBestellungPos", 11, "kAmazonBestellung", 9, "cArtNr", "A-1", "cName", "Tasse", "fItemPrice", 11.9, "nQuantityPurchased", 1, "cShipCountry", "DE");
+            if (sql.StartsWith("SELECT nPlattform FROM tPlattform WHERE cMarketplaceId", StringComparison.Ordinal))
+                return FakeConnection.Row("nPlattform", 51);
+            if (sql.StartsWith("SELECT nPlattform, cName, cWaehrung FROM tPlattform", StringComparison.Ordinal))
+                return FakeConnection.Row("nPlattform", 51, "cName", "Amazon.de", "cWaehrung", "EUR");
+            if (sql.Contains("FROM tPlattform WHERE nPlattform = @nPlattform"))
+                return FakeConnection.Row("kSprache", 1);
+            if (sql.Contains("FROM pf_user") || sql.Contains("FROM dbo.pf_user"))
+                return FakeConnection.Row("kUser", 2, "kFirma", 1, "kBenutzer", 1, "cName", "haendler-de", "kVersandartStandard", 0);
+            if (sql.Contains("FROM tFirma"))
+                return FakeConnection.Row("kFirma", 1, "cName", "Firma", "cLandISO", "DE", "cLand", "Deutschland", "cISO", "DE", "cUSTID", "DE123456789");
+            if (sql.StartsWith("SELECT kSteuerklasse FROM tArtikel", StringComparison.Ordinal))
+                return FakeConnection.Row("kSteuerklasse", 1);
+            if (sql.Contains("s.kSteuerschluessel"))
+                return FakeConnection.Row("kSteuerschluessel", 3, "kSteuerschluesselIG", 4, "kSteuerschluesselDrittland", 5, "kSteuerschluesselReverseCharge", 6, "fSteuersatz", 19.0);
+            if (sql.Contains("tSteuersatz.fSteuersatz"))
+                return FakeConnection.Row("fSteuersatz", 19.0);
+            if (sql.Contains("FROM tLand JOIN tWaehrung"))
+                return FakeConnection.Row("cEAMapping", "EUR", "fFaktor", 1.0);
+            if (sql.Contains("tartikel.kArtikel") && sql.Contains("pf_amazon_angebot_mapping"))
+                return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-1", "nMappingArtikel", 1);
+            return null;
+        }
+
+        private static cylatroPf_amazon_bestellung Uebernehmbar(string cOrderStatus)
+        {
+            var bestellung = Bestellung(cOrderStatus);
+            bestellung.cMarketplaceId = "A1PA6795UKMFR9";
+            bestellung.cBuyerEmail = "kaeufer@marketplace.amazon.de";
+            bestellung.cCurrency = "EUR";
+            bestellung.cShipServiceLevel = "Standard";
+            bestellung.SetValue("cBuyerName", "Erika Mustermann");
+            bestellung.SetValue("cRecipientName", "Erika Mustermann");
+            bestellung.SetValue("cShipAddress1", "Heidestr. 17");
+            bestellung.SetValue("cShipPostalCode", "51147");
+            bestellung.SetValue("cShipCity", "Köln");
+            bestellung.SetValue("cShipCountry", "DE");
+            return bestellung;
+        }
+
         [Test]
         public void ErstelleBestellung_OfAPendingOrder_TakesNothingOver_AndWritesTheOrdersStateBack()
         {
@@ -91,51 +148,8 @@ namespace melveFen.Tests
         [Test]
         public void ErstelleBestellung_TakesAnUnshippedOrderOverAsAWawiOrder_WithItsCustomerAddressesAndPositions()
         {
-            int schluessel = 100;
-            _antwort = (sql, parameter) =>
-            {
-                if (sql.StartsWith("INSERT INTO", StringComparison.Ordinal) && sql.Contains("OUTPUT INSERTED.["))
-                {
-                    string spalte = sql.Substring(sql.IndexOf("OUTPUT INSERTED.[", StringComparison.Ordinal) + 17);
-                    return FakeConnection.Row(spalte.Substring(0, spalte.IndexOf(']')), ++schluessel);
-                }
-                if (sql.Contains("Amazon.spSetBestelluebernahmeSperre"))
-                    return FakeConnection.Row("nGesperrt", true);
-                if (sql.StartsWith("SELECT * FROM dbo.pf_amazon_bestellungpos", StringComparison.Ordinal))
-                    return FakeConnection.Row("kAmazonBestellungPos", 11, "kAmazonBestellung", 9, "cArtNr", "A-1", "cName", "Tasse", "fItemPrice", 11.9, "nQuantityPurchased", 1, "cShipCountry", "DE");
-                if (sql.StartsWith("SELECT nPlattform FROM tPlattform WHERE cMarketplaceId", StringComparison.Ordinal))
-                    return FakeConnection.Row("nPlattform", 51);
-                if (sql.StartsWith("SELECT nPlattform, cName, cWaehrung FROM tPlattform", StringComparison.Ordinal))
-                    return FakeConnection.Row("nPlattform", 51, "cName", "Amazon.de", "cWaehrung", "EUR");
-                if (sql.Contains("FROM tPlattform WHERE nPlattform = @nPlattform"))
-                    return FakeConnection.Row("kSprache", 1);
-                if (sql.Contains("FROM pf_user") || sql.Contains("FROM dbo.pf_user"))
-                    return FakeConnection.Row("kUser", 2, "kFirma", 1, "kBenutzer", 1, "cName", "haendler-de", "kVersandartStandard", 0);
-                if (sql.Contains("FROM tFirma"))
-                    return FakeConnection.Row("kFirma", 1, "cName", "Firma", "cLandISO", "DE", "cLand", "Deutschland", "cISO", "DE", "cUSTID", "DE123456789");
-                if (sql.StartsWith("SELECT kSteuerklasse FROM tArtikel", StringComparison.Ordinal))
-                    return FakeConnection.Row("kSteuerklasse", 1);
-                if (sql.Contains("s.kSteuerschluessel"))
-                    return FakeConnection.Row("kSteuerschluessel", 3, "kSteuerschluesselIG", 4, "kSteuerschluesselDrittland", 5, "kSteuerschluesselReverseCharge", 6, "fSteuersatz", 19.0);
-                if (sql.Contains("tSteuersatz.fSteuersatz"))
-                    return FakeConnection.Row("fSteuersatz", 19.0);
-                if (sql.Contains("FROM tLand JOIN tWaehrung"))
-                    return FakeConnection.Row("cEAMapping", "EUR", "fFaktor", 1.0);
-                if (sql.Contains("tartikel.kArtikel") && sql.Contains("pf_amazon_angebot_mapping"))
-                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-1", "nMappingArtikel", 1);
-                return null;
-            };
-            var bestellung = Bestellung("Unshipped");
-            bestellung.cMarketplaceId = "A1PA6795UKMFR9";
-            bestellung.cBuyerEmail = "kaeufer@marketplace.amazon.de";
-            bestellung.cCurrency = "EUR";
-            bestellung.cShipServiceLevel = "Standard";
-            bestellung.SetValue("cBuyerName", "Erika Mustermann");
-            bestellung.SetValue("cRecipientName", "Erika Mustermann");
-            bestellung.SetValue("cShipAddress1", "Heidestr. 17");
-            bestellung.SetValue("cShipPostalCode", "51147");
-            bestellung.SetValue("cShipCity", "Köln");
-            bestellung.SetValue("cShipCountry", "DE");
+            _antwort = Uebernahme;
+            var bestellung = Uebernehmbar("Unshipped");
 
             var result = new AmazonBusinessService().ErstelleBestellung(bestellung);
 
@@ -157,6 +171,42 @@ namespace melveFen.Tests
             Assert.That(gesendet.Count(st => st.Key.StartsWith("INSERT INTO Verkauf.tAuftragPosition ", StringComparison.Ordinal)), Is.EqualTo(1));
             // Not shipped yet: no delivery note.
             Assert.That(gesendet.Any(st => st.Key.Contains("spLieferscheinErstellen")), Is.False);
+        }
+
+        [Test]
+        public void ErstelleBestellung_OfAnOrderAmazonReportsShipped_WritesItsDeliveryNoteAndPackage_AndMarksItDeliveredByThem()
+        {
+            _antwort = (sql, parameter) =>
+                sql.Contains("EXEC dbo.spLieferscheinErstellen") ? FakeConnection.Row("kLieferschein", 70)
+                : sql.StartsWith("SELECT * FROM tLieferschein WHERE", StringComparison.Ordinal) ? FakeConnection.Row("kLieferschein", 70, "kBestellung", 104, "dErstellt", new DateTime(2024, 5, 2))
+                : sql.StartsWith("SELECT tAuftragPosition.*, ISNULL(Geliefert.fAnzahlGeliefert, 0)", StringComparison.Ordinal) ? FakeConnection.Row("kAuftragPosition", 105, "kAuftrag", 104, "fAnzahl", 2m, "fAnzahlGeliefert", 0.5)
+                : sql.StartsWith("SELECT TOP 0 * FROM tVersand", StringComparison.Ordinal) ? Spalten("kVersand", "kLieferschein", "nStatus", "cIdentCode")
+                : Uebernahme(sql, parameter);
+
+            var result = new AmazonBusinessService().ErstelleBestellung(Uebernehmbar("Shipped"));
+
+            Assert.That(result.Result, Is.EqualTo(AmazonBestelluebernahmeResult.Bestelluebernahme_Erfolgreich), result.Exception?.ToString());
+            List<KeyValuePair<string, IDictionary<string, object>>> gesendet;
+            lock (_fake.Statements)
+                gesendet = _fake.Statements.ToList();
+            // The delivery note of the new order (104: after the customer and its two addresses), its position with the quantity not yet delivered, one package.
+            Assert.That(gesendet.Single(st => st.Key.Contains("EXEC dbo.spLieferscheinErstellen")).Value["kBestellung"], Is.EqualTo(104));
+            var position = gesendet.Single(st => st.Key.Contains("EXEC dbo.spLieferscheinPosErstellen")).Value;
+            Assert.That((position["kLieferschein"], position["kBestellPos"], position["fAnzahl"]), Is.EqualTo((70, 105, 1.5m)));
+            Assert.That(_fake.Inserted("tVersand", "nStatus"), Is.EqualTo((int)cylatroVersandBase.CylatroShippingVersandStatus.GeneriertLieferschein));
+            // Shipped by Amazon's report: no shipment confirmation rows of its own; the order delivered by its shipping data.
+            Assert.That(gesendet.Any(st => st.Key.Contains("pf_amazon_bestellung_versand")), Is.False);
+            var ausgeliefert = gesendet.Single(st => st.Key.StartsWith("UPDATE Verkauf.tAuftrag SET nKomplettAusgeliefert", StringComparison.Ordinal)).Value;
+            Assert.That(ausgeliefert["nKomplettAusgeliefert"], Is.EqualTo((int)CYLATRO.Data.Contracts.TransferObjects.Verkauf.KomplettAusgeliefertStatus.IstKomplettAusgeliefertDurchVersanddaten));
+        }
+
+        /// <summary>An empty table with the columns (what the record layer reads of a table before it inserts a row).</summary>
+        private static System.Data.DataTable Spalten(params string[] namen)
+        {
+            var tabelle = new System.Data.DataTable();
+            foreach (string name in namen)
+                tabelle.Columns.Add(name, typeof(object));
+            return tabelle;
         }
     }
 }
