@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Exceptions.Clients;
+using CYLATRO.Wawi.Sync.Core.Contracts;
 using CYLATRO.Wawi.Sync.Core.Services;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
 using CYLATRO.Wawi.Sync.Core.Services.Scx.Queue;
@@ -58,9 +59,10 @@ public class ScxAbgleichService
     }
 
     /// <summary>
-    /// Runs the queue's steps on a pool thread; a cancellation before a step ends the run there.
+    /// Runs the queue's steps on a pool thread; a cancellation before a step ends the run there. The result is the one the
+    /// shop syncs give (<see cref="SyncResult"/>).
     /// </summary>
-    public Task<SyncStatus> RunWithoutSessionTokenAsync(CancellationToken cancellationToken)
+    public Task<SyncResult> RunWithoutSessionTokenAsync(CancellationToken cancellationToken)
     {
         return Task.Run(() =>
         {
@@ -75,7 +77,7 @@ public class ScxAbgleichService
                 logger.ProgressLog("Abgleich: " + step.SyncStepType, 100);
             }
 
-            return SyncStatus.Success;
+            return new SyncResult(SyncStatus.Success);
         }, cancellationToken);
     }
 }
