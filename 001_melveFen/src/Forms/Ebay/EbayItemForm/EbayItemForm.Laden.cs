@@ -722,7 +722,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
 
     private void lvDesignTemplates_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // Stand-in: the design template's preview (DesignTemplatePreviewForm, out) is not shown on selection.
+        // Stand-in: what choosing a design template in its list does is in no file.
     }
 
     private void lvHtmlTemplateTags_SelectedIndexChanged(object sender, EventArgs e)
