@@ -27,7 +27,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The SCX sync dialog (<see cref="ScxAbgleichController" />, started by its <c>Run</c> as the platform sync starts it) on
     /// the start's container and a faked database: a run syncs the SCX seller shops alone, holds the SCX session, resets the
-    /// last event's time and writes its SCX log session; without the right it tells why and starts nothing.
+    /// last event's time and writes its SCX log session; while another computer syncs it waits; without the right it tells why
+    /// and starts nothing.
     /// </summary>
     [TestFixture]
     public class ScxAbgleichTests
@@ -192,6 +193,22 @@ namespace melveFen.Tests
             var ende = Gesendet("UPDATE Sync.tLogsitzung").Single();
             Assert.That(Wert(ende, "nStatus"), Is.EqualTo(16));
             _messages.DidNotReceiveWithAnyArgs().ShowMessage(default(string), default(bool));
+        }
+
+        [Test]
+        public void Run_WhileAnotherComputerSyncs_SaysWhichOnceInTheLog_AndSyncsWhenTheSessionIsFree()
+        {
+            // The first try finds the SCX session taken (the MERGE outputs no key), the next one, 15 seconds on, gets it.
+            _sql.ExecuteScalar<int>(Arg.Is<string>(sql => sql.TrimStart().StartsWith("MERGE dbo.tUniqueSession")), Arg.Any<object>(), Arg.Any<int?>()).Returns(0, 7);
+            _sql.ExecuteScalar<string>(Arg.Is<string>(sql => sql.Contains("FROM dbo.tUniqueSession")), Arg.Do<object>(p => Merke("SELECT tUniqueSession.cRechnername", p)), Arg.Any<int?>()).Returns("KASSE-2");
+
+            Abgleichen(() => Gesendet("UPDATE Sync.tLogsitzung").Any());
+
+            Assert.That(Gesendet("MERGE"), Has.Count.EqualTo(2));
+            Assert.That(Wert(Gesendet("SELECT tUniqueSession.cRechnername").Single(), "Context"), Is.EqualTo("ScxAbgleich"));
+            var eintraege = Gesendet("INSERT INTO SCX.tLogeintrag").Select(e => (string)Wert(e, "cMeldung")).ToList();
+            Assert.That(eintraege.Count(e => e.StartsWith("Der Abgleich läuft gerade auf dem Rechner KASSE-2.")), Is.EqualTo(1));
+            Assert.That(eintraege, Has.Member("Starte Abgleich: Seller A"));
         }
 
         [Test]

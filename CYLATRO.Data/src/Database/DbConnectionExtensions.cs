@@ -185,8 +185,14 @@ namespace CYLATRO.Database
         public static T ExecuteScalar<T>(this IDbConnection connection, string sql, object param, CancellationToken cancellationToken, int? commandTimeout)
         {
             cancellationToken.ThrowIfCancellationRequested();
+            // A SqlConnection handed over as an IDbConnection is read as the SqlConnection form reads it.
+            if (connection is SqlConnection sqlConnection)
+            {
+                return DbConnectionExtensionsType.DatabaseConnectionFactory(sqlConnection).ExecuteScalar<T>(sql, param, commandTimeout);
+            }
+
             // Another client's connection is read through a SqlConnection of its own, closed again here.
-            using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
+            using (var databaseConnection = new DatabaseConnection(connection, true))
             {
                 return databaseConnection.ExecuteScalar<T>(sql, param, commandTimeout);
             }
