@@ -22,8 +22,11 @@ namespace QuadeDor.Tests
         private static readonly string[] SpaltenEbayItem =
         {
             "kItem", "kEbayuser", "kArtikel", "Title", "TemplateName", "Type", "StartPrice", "Quantity", "ListingType", "Location", "PostalCode",
-            "PaymentMethods", "cRueckgabeMoeglich", "htmlTemplate", "PrimaryCategoryId", "SiteID", "Currency",
+            "PaymentMethods", "cRueckgabeMoeglich", "htmlTemplate", "PrimaryCategoryId", "SiteID", "Currency", "ItemID",
         };
+
+        /// <summary>The eBay number of the row (a running listing has one; a template none).</summary>
+        private static string _itemId;
 
         private static DataTable Vorlage()
         {
@@ -31,7 +34,7 @@ namespace QuadeDor.Tests
             foreach (string spalte in SpaltenEbayItem)
                 tabelle.Columns.Add(spalte, typeof(string));
             tabelle.Rows.Add("12", "3", "5", "Tasse blau", "Tassen", "V", "10", "3", "FixedPriceItem", "Berlin", "10115",
-                "MoneyXferAccepted", "ReturnsNotAccepted", "4", "9355", "77", "EUR");
+                "MoneyXferAccepted", "ReturnsNotAccepted", "4", "9355", "77", "EUR", _itemId);
             return tabelle;
         }
 
@@ -69,9 +72,13 @@ namespace QuadeDor.Tests
             });
         }
 
-        [Test]
-        public void EbayVorlageAngebotErstellenBearbeiten_OpensTheTemplateInTheItemForm_AndOkSavesTheChangedTitle()
+        /// <summary>
+        /// Opens the row through the entry point (nTyp 1: a running listing), changes its title and presses OK; the statements
+        /// the fake received, what the form showed and the messages it gave.
+        /// </summary>
+        private static FakeConnection OeffneUndSpeichere(int nTyp, string itemId, out string geoeffnet, out List<string> meldungen)
         {
+            _itemId = itemId;
             var stand = new melveFen.Tests.Verbindungsstand();
             var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             var vorher = new System.Collections.Hashtable(spalten);
@@ -82,43 +89,39 @@ namespace QuadeDor.Tests
             var verbindungen = DbConnectionManager.ConnectionFactory;
             prireTec.DB.Verbindung = () => fake;
             DbConnectionManager.ConnectionFactory = _ => fake;
-            string geoeffnet = null;
-            var meldungen = new List<string>();
+            string offen = null;
+            var gemeldet = new List<string>();
             EventHandler idle = null;
             idle = (sender, e) =>
             {
                 // A message of the form (a failed validation) is noted and closed, so the test ends with what it said.
                 foreach (Form meldung in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is EbayItemForm)).ToList())
                 {
-                    meldungen.Add(string.Join(" ", meldung.Controls.Cast<Control>().Select(c => c.Text)));
+                    gemeldet.Add(string.Join(" ", meldung.Controls.Cast<Control>().Select(c => c.Text)));
                     meldung.Close();
                 }
                 var form = Application.OpenForms.OfType<EbayItemForm>().FirstOrDefault(f => f.Visible);
-                if (form == null || geoeffnet != null)
+                if (form == null || offen != null)
                 {
                     if (form != null)
                         form.DialogResult = DialogResult.Cancel;
                     return;
                 }
-                geoeffnet = form.Controls.Find("tbTitle", true).Single().Text + " / " + form.Controls.Find("tbTemplateName", true).Single().Text;
+                offen = form.Controls.Find("tbTitle", true).Single().Text + " / " + form.Controls.Find("tbTemplateName", true).Single().Text;
                 form.Controls.Find("tbTitle", true).Single().Text = "Tasse rot";
                 ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
             };
             Application.Idle += idle;
             try
             {
-                int result = new CQuadeDor().CYLATRO_EbayVorlageAngebotErstellenBearbeiten("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5, 12, 9355, 3, 0, 0);
-
-                Assert.That(result, Is.EqualTo(0));
-                Assert.That(meldungen, Is.Empty);
-                Assert.That(geoeffnet, Is.EqualTo("Tasse blau / Tassen"));
-                var speichern = fake.Statements.Single(s => s.Key.StartsWith("UPDATE ebay_item SET", StringComparison.Ordinal));
-                int titel = speichern.Key.IndexOf("[Title] = ", StringComparison.Ordinal) + "[Title] = ".Length;
-                Assert.That(speichern.Value[speichern.Key.Substring(titel).Split(',', ' ')[0]], Is.EqualTo("Tasse rot"));
-                Assert.That(Convert.ToInt32(speichern.Value["@pk0"]), Is.EqualTo(12));
+                Assert.That(new CQuadeDor().CYLATRO_EbayVorlageAngebotErstellenBearbeiten("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5, 12, 9355, 3, nTyp, 0), Is.EqualTo(0));
+                geoeffnet = offen;
+                meldungen = gemeldet;
+                return fake;
             }
             finally
             {
+                _itemId = null;
                 Application.Idle -= idle;
                 prireTec.DB.Verbindung = verbindung;
                 DbConnectionManager.ConnectionFactory = verbindungen;
@@ -130,6 +133,31 @@ namespace QuadeDor.Tests
                         spalten[eintrag.Key] = eintrag.Value;
                 }
             }
+        }
+
+        [Test]
+        public void EbayVorlageAngebotErstellenBearbeiten_OpensTheTemplateInTheItemForm_AndOkSavesTheChangedTitle()
+        {
+            var fake = OeffneUndSpeichere(0, null, out string geoeffnet, out List<string> meldungen);
+
+            Assert.That(meldungen, Is.Empty);
+            Assert.That(geoeffnet, Is.EqualTo("Tasse blau / Tassen"));
+            var speichern = fake.Statements.Single(s => s.Key.StartsWith("UPDATE ebay_item SET", StringComparison.Ordinal));
+            int titel = speichern.Key.IndexOf("[Title] = ", StringComparison.Ordinal) + "[Title] = ".Length;
+            Assert.That(speichern.Value[speichern.Key.Substring(titel).Split(',', ' ')[0]], Is.EqualTo("Tasse rot"));
+            Assert.That(Convert.ToInt32(speichern.Value["@pk0"]), Is.EqualTo(12));
+            Assert.That(fake.Statements.Where(s => s.Key.Contains("ebay_geaenderte_laufende_angebote")), Is.Empty, "a template is not sent to eBay");
+        }
+
+        [Test]
+        public void EbayVorlageAngebotErstellenBearbeiten_ARunningListingsChangesAreQueuedForTheSync()
+        {
+            var fake = OeffneUndSpeichere(1, "110022", out _, out List<string> meldungen);
+
+            Assert.That(meldungen, Is.Empty);
+            var einreihen = fake.Statements.Single(s => s.Key.Contains("INSERT INTO dbo.ebay_geaenderte_laufende_angebote"));
+            Assert.That(Convert.ToInt32(einreihen.Value["@kItem"]), Is.EqualTo(12));
+            Assert.That(einreihen.Key, Does.Contain("nRest = 1"), "the changed title's group");
         }
 
         [Test]

@@ -16,13 +16,7 @@ namespace prireTec.classes.solsaTec
             addOrSetMember("ShippingServiceAdditionalCost", 0.0);
         }
 
-        public int fkEbayItem
-        {
-            get { return getInt("fkEbayItem"); }
-            set { set("fkEbayItem", value); }
-        }
-
-        /// <summary>Das Angebot der Option, wie das Angebotsformular es setzt: die Spalte fkEbayItem.</summary>
+        /// <summary>Das Angebot der Option (Spalte fkEbayItem).</summary>
         public int kItem
         {
             get { return getInt("fkEbayItem"); }
