@@ -60,8 +60,8 @@ namespace melveFen.Tests
                 if (sql == "SELECT * FROM tShop")
                     return Tabelle(new[] { "kShop", "cName", "nTyp", "nGesperrt", "cServerWeb", "cPasswortWeb" },
                         new object[] { 3, "Hauptshop", 3, 0, _shop.Adresse + "/", "" },
-                        new object[] { 4, "Connectorshop", 4, 0, _shop.Adresse + "/connector", "token" },
-                        new object[] { 6, "Gesperrt", 4, 1, _shop.Adresse + "/gesperrt", "token" });
+                        new object[] { 6, "Gesperrt", 4, 1, _shop.Adresse + "/gesperrt", "token" },
+                        new object[] { 4, "Connectorshop", 4, 0, _shop.Adresse + "/connector", "token" });
                 if (sql.StartsWith("SELECT * FROM tShop WHERE"))
                     return FakeConnection.Row("kShop", parameters["@pk0"], "cName", "Hauptshop", "nTyp", 3, "nGesperrt", 0);
                 if (sql.StartsWith("SELECT * FROM tInetKunde WHERE"))
@@ -329,7 +329,7 @@ namespace melveFen.Tests
 
                 OnlineshopVerwaltungServices.RunConnectorAbgleich(Verbindung());
 
-                // Only the connector shop 4 is asked (the blocked 6 and the shop sync shop 3 are not), and its failure ends the run.
+                // Only the connector shop 4 is asked (the blocked 6 before it and the shop sync shop 3 are not), and its failure ends the run.
                 Assert.That(_shop.Pfade, Is.EqualTo(new[] { "/connector" }));
                 messages.Received(1).ShowMultipleErrors(Arg.Is<AggregateException>(e => e.InnerExceptions.Single().Message.StartsWith("Fehler beim Verbindungsaufbau")), Arg.Any<string>());
             });
@@ -343,6 +343,7 @@ namespace melveFen.Tests
             var wawi = Substitute.For<IDatabaseConnection>();
             wawi.ExecuteScalar<int>(Arg.Is<string>(sql => sql.StartsWith("MERGE dbo.tUniqueSession")), Arg.Any<object>(), Arg.Any<int?>()).Returns(9);
             wawi.ExecuteScalar<int>(Arg.Is<string>(sql => sql.StartsWith("SELECT MIN(kShop) FROM dbo.tShop")), Arg.Any<object>(), Arg.Any<int?>()).Returns(3);
+            bool lizenz = ConnectorMultiShopLicence.MultishopLizenzAktiv;
             ConnectorMultiShopLicence.MultishopLizenzAktiv = false;
             var verbindung = Substitute.For<IDatabaseConnection>();
             verbindung.ConnectionString.Returns("Data Source=fake;Initial Catalog=eazybusiness");
@@ -354,6 +355,7 @@ namespace melveFen.Tests
                     new melveFen.Forms.OnlineshopAbgleich.ShopEntity { ShopId = 7, Name = "Zweitshop", ShopTyp = ShopTyp.DBES }
                 });
             List<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichStatus> status = null;
+            EventHandler bedienen = null;
             try
             {
                 MitShopaktionen(messages =>
@@ -362,7 +364,6 @@ namespace melveFen.Tests
                     DbConnectionExtensionsType.DatabaseConnectionFactory = _ => wawi;
                     prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
                     var gestartet = false;
-                    EventHandler bedienen = null;
                     bedienen = (sender, e) =>
                     {
                         var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichForm>().FirstOrDefault(f => f.Visible);
@@ -389,6 +390,8 @@ namespace melveFen.Tests
             }
             finally
             {
+                System.Windows.Forms.Application.Idle -= bedienen;
+                ConnectorMultiShopLicence.MultishopLizenzAktiv = lizenz;
                 DbConnectionExtensionsType.DatabaseConnectionFactory = sqlFactory;
                 stand.Zuruecksetzen();
             }

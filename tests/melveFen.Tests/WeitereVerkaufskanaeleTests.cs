@@ -53,6 +53,8 @@ namespace melveFen.Tests
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             _verbindung = Substitute.For<IDatabaseConnection>();
             DB.DatabaseConnectionFactory = _ => _verbindung;
+            lock (_abfragen)
+                _abfragen.Clear();
         }
 
         [TearDown]
@@ -175,32 +177,40 @@ namespace melveFen.Tests
                 var control = new SCXAngeboteControl { Dock = DockStyle.Fill };
                 form.Controls.Add(control);
                 form.Show();
-                control.DataSource = liste;
-                liste.Resume(true);
-                T Feld<T>(object von, string name) => (T)von.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(von);
-                Warten(() => Feld<DataListView>(control, "lvAngebote").Items.Count == 1);
+                try
+                {
+                    control.DataSource = liste;
+                    liste.Resume(true);
+                    T Feld<T>(object von, string name) => (T)von.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(von);
+                    Warten(() => Feld<DataListView>(control, "lvAngebote").Items.Count == 1);
 
-                var filterBar = Feld<SCXAngeboteFilterControl>(control, "_scxAngeboteFilterControl");
-                Assert.That((filterBar.ChannelList.Cast<string>(), filterBar.SellerList.Cast<string>()), Is.EqualTo((new[] { "Kaufland", "Otto" }, new[] { "Shop A" })));
-                Assert.That((filterBar.Channel, filterBar.Seller, filterBar.DataSource.StatusForBinding), Is.EqualTo((null as object, null as object, null as object)), "none chosen");
+                    var filterBar = Feld<SCXAngeboteFilterControl>(control, "_scxAngeboteFilterControl");
+                    Assert.That((filterBar.ChannelList.Cast<string>(), filterBar.SellerList.Cast<string>()), Is.EqualTo((new[] { "Kaufland", "Otto" }, new[] { "Shop A" })));
+                    Assert.That((filterBar.Channel, filterBar.Seller, filterBar.DataSource.StatusForBinding), Is.EqualTo((null as object, null as object, null as object)), "none chosen");
 
-                // Chosen in the bar's boxes, as a user does.
-                filterBar.Channel = "Otto";
-                filterBar.Seller = "Shop A";
-                filterBar.Angebotstyp = ScxAngebotType.Fremdangebot;
-                filterBar.Status = ScxAngebotStatus.Error;
-                Warten(() => Angebotsabfrage().Werte.Count == 3);
-                var abfrage = Angebotsabfrage();
-                Assert.That(abfrage.Sql, Does.Contain("WHERE tExternOffer.kOffer IS NOT NULL AND tShopScx.cChannel = @cChannel AND tShop.cName = @cSeller AND tOffer.nStatus = @nFilterStatus"));
-                Assert.That(abfrage.Werte, Is.EqualTo(new Dictionary<string, object> { ["@cChannel"] = "Otto", ["@cSeller"] = "Shop A", ["@nFilterStatus"] = (byte)ScxAngebotStatus.Error }));
+                    // Chosen in the bar's boxes, as a user does.
+                    filterBar.Channel = "Otto";
+                    filterBar.Seller = "Shop A";
+                    filterBar.Angebotstyp = ScxAngebotType.Fremdangebot;
+                    filterBar.Status = ScxAngebotStatus.Error;
+                    Warten(() => Angebotsabfrage().Werte.Count == 3);
+                    var abfrage = Angebotsabfrage();
+                    Assert.That(abfrage.Sql, Does.Contain("WHERE tExternOffer.kOffer IS NOT NULL AND tShopScx.cChannel = @cChannel AND tShop.cName = @cSeller AND tOffer.nStatus = @nFilterStatus"));
+                    Assert.That(abfrage.Werte, Is.EqualTo(new Dictionary<string, object> { ["@cChannel"] = "Otto", ["@cSeller"] = "Shop A", ["@nFilterStatus"] = (byte)ScxAngebotStatus.Error }));
 
-                // The own offers, then the bar's clear button: all offers again.
-                filterBar.Angebotstyp = ScxAngebotType.Angebot;
-                Warten(() => Angebotsabfrage().Sql.Contains("tExternOffer.kOffer IS NULL"));
-                Feld<Button>(filterBar, "buttonClear").PerformClick();
-                Warten(() => !Angebotsabfrage().Sql.Contains("WHERE"));
-                Assert.That(Angebotsabfrage().Sql, Does.Not.Contain("WHERE"));
-                Assert.That(filterBar.Channel, Is.Null);
+                    // The own offers, then the bar's clear button: all offers again.
+                    filterBar.Angebotstyp = ScxAngebotType.Angebot;
+                    Warten(() => Angebotsabfrage().Sql.Contains("tExternOffer.kOffer IS NULL"));
+                    Feld<Button>(filterBar, "buttonClear").PerformClick();
+                    Warten(() => !Angebotsabfrage().Sql.Contains("WHERE"));
+                    Assert.That(Angebotsabfrage().Sql, Does.Not.Contain("WHERE"));
+                    Assert.That(filterBar.Channel, Is.Null);
+                }
+                finally
+                {
+                    // The list lets go of its source before the window closes, so no load of it runs on into the next test.
+                    control.DataSource = null;
+                }
             }
         }
 
@@ -230,17 +240,25 @@ namespace melveFen.Tests
                     var control = new SCXAngeboteControl { Dock = DockStyle.Fill };
                     form.Controls.Add(control);
                     form.Show();
-                    control.DataSource = liste;
-                    liste.Resume(true);
-                    T Feld<T>(object von, string name) => (T)von.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(von);
-                    var preise = Feld<Control>(control, "flpPricedetails");
+                    try
+                    {
+                        control.DataSource = liste;
+                        liste.Resume(true);
+                        T Feld<T>(object von, string name) => (T)von.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(von);
+                        var preise = Feld<Control>(control, "flpPricedetails");
 
-                    // The list chooses its first offer; its prices come in one column each.
-                    Warten(() => preise.Controls.Count == 2);
-                    Assert.That(preisAbfragen.First().Sql, Does.Contain("FROM SCX.tOffer").And.Contain("WHERE tOffer.kOffer = @kOffer"));
-                    Assert.That(preisAbfragen.Select(a => a.Angebot).Distinct(), Is.EqualTo(new object[] { 4L }));
-                    string Texte(Control spalte) => string.Join("|", new[] { "lblCurrentPrice", "lblLastPrice", "lblQuantity" }.Select(name => Feld<Label>(spalte, name).Text));
-                    Assert.That(preise.Controls.Cast<Control>().Select(Texte).Distinct(), Is.EqualTo(new[] { 12.5m.ToString("N2") + " EUR|" + 11m.ToString("N2") + " EUR|0", 10m.ToString("N2") + " EUR||5" }));
+                        // The list chooses its first offer; its prices come in one column each.
+                        Warten(() => preise.Controls.Count == 2);
+                        Assert.That(preisAbfragen.First().Sql, Does.Contain("FROM SCX.tOffer").And.Contain("WHERE tOffer.kOffer = @kOffer"));
+                        Assert.That(preisAbfragen.Select(a => a.Angebot).Distinct(), Is.EqualTo(new object[] { 4L }));
+                        string Texte(Control spalte) => string.Join("|", new[] { "lblCurrentPrice", "lblLastPrice", "lblQuantity" }.Select(name => Feld<Label>(spalte, name).Text));
+                        Assert.That(preise.Controls.Cast<Control>().Select(Texte).Distinct(), Is.EqualTo(new[] { 12.5m.ToString("N2") + " EUR|" + 11m.ToString("N2") + " EUR|0", 10m.ToString("N2") + " EUR||5" }));
+                    }
+                    finally
+                    {
+                        // The list lets go of its source before the window closes, so no load of it runs on into the next test.
+                        control.DataSource = null;
+                    }
                 }
             }
             finally
