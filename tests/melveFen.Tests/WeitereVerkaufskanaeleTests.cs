@@ -165,10 +165,11 @@ namespace melveFen.Tests
             Liefert(new SCXAngeboteBase { Id = 4, kOffer = 4, SKU = "SKU-4", Channel = "Kaufland", Status = (byte)ScxAngebotStatus.Liste });
             Liefert<ScxAngeboteFehlerBase>();
             DB.Verbindung = () => new FakeConnection((sql, p) => sql.Contains("DISTINCT tShopScx.cChannel") ? Namen("Kaufland", "Otto") : sql.Contains("JOIN dbo.tShop ON") ? Namen("Shop A") : null);
-            (string Sql, Dictionary<string, object> Werte) Angebotsabfrage()
+            // Each choice reloads the list in the background, and the loads may end in any order: a query is looked for, not taken as the last.
+            (string Sql, Dictionary<string, object> Werte)[] Angebotsabfragen()
             {
                 lock (_abfragen)
-                    return _abfragen.Last(a => a.Sql.Contains("AS KundenGruppeId"));
+                    return _abfragen.Where(a => a.Sql.Contains("AS KundenGruppeId")).ToArray();
             }
 
             var liste = new MarktplatzVerwaltungDatasource().ScxDatasource.ScxAngebote;
@@ -193,17 +194,18 @@ namespace melveFen.Tests
                     filterBar.Seller = "Shop A";
                     filterBar.Angebotstyp = ScxAngebotType.Fremdangebot;
                     filterBar.Status = ScxAngebotStatus.Error;
-                    Warten(() => Angebotsabfrage().Werte.Count == 3);
-                    var abfrage = Angebotsabfrage();
+                    Warten(() => Angebotsabfragen().Any(a => a.Werte.Count == 3));
+                    var abfrage = Angebotsabfragen().First(a => a.Werte.Count == 3);
                     Assert.That(abfrage.Sql, Does.Contain("WHERE tExternOffer.kOffer IS NOT NULL AND tShopScx.cChannel = @cChannel AND tShop.cName = @cSeller AND tOffer.nStatus = @nFilterStatus"));
                     Assert.That(abfrage.Werte, Is.EqualTo(new Dictionary<string, object> { ["@cChannel"] = "Otto", ["@cSeller"] = "Shop A", ["@nFilterStatus"] = (byte)ScxAngebotStatus.Error }));
 
                     // The own offers, then the bar's clear button: all offers again.
                     filterBar.Angebotstyp = ScxAngebotType.Angebot;
-                    Warten(() => Angebotsabfrage().Sql.Contains("tExternOffer.kOffer IS NULL"));
+                    Warten(() => Angebotsabfragen().Any(a => a.Sql.Contains("tExternOffer.kOffer IS NULL")));
+                    var vorher = Angebotsabfragen().Length;
                     Feld<Button>(filterBar, "buttonClear").PerformClick();
-                    Warten(() => !Angebotsabfrage().Sql.Contains("WHERE"));
-                    Assert.That(Angebotsabfrage().Sql, Does.Not.Contain("WHERE"));
+                    Warten(() => Angebotsabfragen().Skip(vorher).Any(a => !a.Sql.Contains("WHERE")));
+                    Assert.That(Angebotsabfragen().Skip(vorher).Select(a => a.Sql), Has.Some.Not.Contain("WHERE"));
                     Assert.That(filterBar.Channel, Is.Null);
                 }
                 finally
