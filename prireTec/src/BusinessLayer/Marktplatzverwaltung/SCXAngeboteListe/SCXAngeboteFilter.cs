@@ -41,7 +41,7 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.SCXAngeboteListe
 
         private static List<string> Namen(string sql)
         {
-            return (DB.getDataRows(sql)?.Rows.Cast<DataRow>() ?? Enumerable.Empty<DataRow>())
+            return DB.getDataRows(sql).Rows.Cast<DataRow>()
                 .Select(zeile => zeile[0] as string).Where(name => !string.IsNullOrEmpty(name)).Distinct().ToList();
         }
 
