@@ -185,6 +185,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Orders.IAmazonKundengruppenService, melveFen.Classes.Amazon.AmazonBusiness.AmazonKundengruppenService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Versand.IAmazonVersandadresseService, melveFen.Classes.Amazon.AmazonBusiness.AmazonVersandadresseService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services.IMarketplaceTaxService, melveFen.Classes.Marktplatzverwaltung.MarketplaceTaxService>();
+            // The archive of a customised Amazon order position (the Amazon orders list's "Amazon Custom Daten holen").
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices.IAmazonCustomDataArchiveService, melveFen.Classes.Amazon.AmazonCustomDataArchiveService>();
             // The PDF creation of the Amazon upload queues' documents (the marketplace window's print actions), one a run: each run adds its progress handlers.
             typeRegistrar.RegisterType<CYLATRO.Ausgabe.PdfCreator.Contracts.IPdfCreatorService, CYLATRO.Ausgabe.PdfCreator.PdfCreatorService>();
             // The wizard of the Amazon promotions' correction (its stand-in), which the global settings' button opens.

@@ -20,6 +20,28 @@ namespace melveFen.ControllerClasses.DbObjectController
         }
 
         /// <summary>
+        /// Opens the article details of the active article with the number, else of the one the Amazon account's SKU mapping
+        /// (pf_amazon_angebot_mapping) gives the number, as the Amazon order take-over finds a position's article; false when
+        /// there is none.
+        /// </summary>
+        public static bool TryOpenByArtikelnummer(string cArtNr, int kUser)
+        {
+            string cArtikel = DB.getScalar(
+                "SELECT TOP 1 tArtikel.kArtikel FROM tArtikel LEFT JOIN pf_amazon_angebot_mapping ON pf_amazon_angebot_mapping.kArtikel = tArtikel.kArtikel"
+                + " AND pf_amazon_angebot_mapping.kUser = @kUser"
+                + " WHERE (tArtikel.cArtNr = @cArtNr OR pf_amazon_angebot_mapping.cSellerSKU = @cArtNr) AND tArtikel.cAktiv = 'Y'"
+                + " ORDER BY CASE WHEN tArtikel.cArtNr = @cArtNr THEN 0 ELSE 1 END",
+                new pelriTix("@cArtNr", cArtNr ?? string.Empty), new pelriTix("@kUser", kUser));
+            if (string.IsNullOrEmpty(cArtikel))
+            {
+                return false;
+            }
+
+            ArtikelDetails.ArtikelDetailsController.Edit(int.Parse(cArtikel));
+            return true;
+        }
+
+        /// <summary>
         /// Assigns the article's groups to <paramref name="oZiel"/> too, after the groups it has, in their order; a group
         /// it has already stays where it is. The target is marked for its shops.
         /// </summary>

@@ -20,6 +20,18 @@ namespace prireTec.classes.solsaTec
             return DB.getScalar(cAufruf, aParameter);
         }
 
+        /// <summary>
+        /// Schreibt die Angaben der Individualisierung einer Amazon-Position (cCustomJson, cCustomUrl, cArchiveUrl); keine Datei
+        /// nennt die Prozedur dahinter, die Werte gehen als Parameter in die Tabelle.
+        /// </summary>
+        public static void SpAmazonposAendern(cylatroPf_amazon_bestellungpos oPosition)
+        {
+            DB.executeCommandSQL("UPDATE dbo.pf_amazon_bestellungpos SET cCustomJson = @cCustomJson, cCustomUrl = @cCustomUrl, cArchiveUrl = @cArchiveUrl"
+                + " WHERE kAmazonBestellungPos = @kAmazonBestellungPos",
+                new pelriTix("@cCustomJson", oPosition.cCustomJson), new pelriTix("@cCustomUrl", oPosition.cCustomUrl),
+                new pelriTix("@cArchiveUrl", oPosition.cArchiveUrl), new pelriTix("@kAmazonBestellungPos", oPosition.kAmazonBestellungPos));
+        }
+
         /// <summary>Löscht die Lieferantenbestellung mit ihren Positionen (Beschaffung.spLieferantenbestellungLoeschen).</summary>
         public static void Beschaffung_spLieferantenbestellungLoeschen(cylatroLieferantenbestellung oBestellung)
         {

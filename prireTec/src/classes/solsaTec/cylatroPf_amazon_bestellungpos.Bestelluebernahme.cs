@@ -33,6 +33,30 @@ namespace prireTec.classes.solsaTec
             set { set("fItemPrice", value); }
         }
 
+        /// <summary>Die Bestellung der Position.</summary>
+        public cylatroPf_amazon_bestellung Bestellung => new cylatroPf_amazon_bestellung(kAmazonBestellung);
+
+        /// <summary>Die Angaben des Käufers zu einer individualisierten Position, wie Amazon sie liefert (JSON).</summary>
+        public string cCustomJson
+        {
+            get { return get("cCustomJson", true); }
+            set { set("cCustomJson", value); }
+        }
+
+        /// <summary>Die Seite der Individualisierung bei Amazon.</summary>
+        public string cCustomUrl
+        {
+            get { return get("cCustomUrl", true); }
+            set { set("cCustomUrl", value); }
+        }
+
+        /// <summary>Die Adresse des Archivs der Individualisierung bei Amazon.</summary>
+        public string cArchiveUrl
+        {
+            get { return get("cArchiveUrl", true); }
+            set { set("cArchiveUrl", value); }
+        }
+
         /// <summary>Die Steuer, die Amazon auf die Position berechnet (fItemTax; größer 0: Amazon stellt die Rechnung).</summary>
         public double fItemTax
         {

@@ -41,6 +41,22 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.AmazonBestellungsListe
             set => SetField(ref _sorting, value);
         }
 
+        /// <summary>Clears the criteria (the filter bar's clear button): every order again.</summary>
+        public void ClearFilter()
+        {
+            Suspended = true;
+            try
+            {
+                AmazonUserForBinding = null;
+                SearchText = null;
+            }
+            finally
+            {
+                Suspended = false;
+            }
+            OnSearch();
+        }
+
         /// <summary>Loads the list again with the same criteria.</summary>
         public void Refresh()
         {

@@ -23,13 +23,20 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
 
         public IEnumerable<AmazonAbgleichBestellungPosBase> FindAll(AmazonAbgleichBestellungPosFilter filter)
         {
-            var sortierung = (filter.Sorting ?? Enumerable.Empty<FilterSortInfo>())
+            return FindAll<AmazonAbgleichBestellungPosBase>(filter.AmazonAbgleichBestellung, filter.Sorting);
+        }
+
+        /// <summary>The positions of the order as rows of the type (the orders list's rows add the position's key and customisation page).</summary>
+        public IEnumerable<T> FindAll<T>(int kAmazonBestellung, IEnumerable<FilterSortInfo> sorting) where T : AmazonAbgleichBestellungPosBase
+        {
+            var sortierung = (sorting ?? Enumerable.Empty<FilterSortInfo>())
                 .Where(sort => Sortierspalten.Contains(sort.PropertyName))
                 .Select(sort => "Positionen." + sort.PropertyName + (sort.Direction == ListSortDirection.Descending ? " DESC" : " ASC"))
                 .DefaultIfEmpty("Positionen.Id ASC");
 
             var sql = @"SELECT Positionen.* FROM (
                     SELECT pf_amazon_bestellungpos.kAmazonBestellungPos AS Id, pf_amazon_bestellungpos.kAmazonBestellung AS AmazonBestellungId,
+                        pf_amazon_bestellungpos.kAmazonBestellungPos AS AmazonBestellungPosId, pf_amazon_bestellungpos.cCustomUrl AS CustomUrl,
                         pf_amazon_bestellungpos.cName AS Name, pf_amazon_bestellungpos.cArtNr AS ArtNr,
                         pf_amazon_bestellungpos.nQuantityPurchased AS QuantityPurchased,
                         round(pf_amazon_bestellungpos.fItemPrice / CASE WHEN pf_amazon_bestellungpos.nQuantityPurchased = 0 THEN 1 ELSE pf_amazon_bestellungpos.nQuantityPurchased END,2) AS Einzelpreis,
@@ -52,12 +59,12 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                         pf_amazon_bestellungpos.cCarrier, pf_amazon_bestellungpos.cTrackingNumber, pf_amazon_bestellungpos.dEstimatedArrivalDate,
                         pf_amazon_bestellungpos.cFulfillmentCenterId, pf_amazon_bestellungpos.cFulfillmentChannel, pf_amazon_bestellungpos.nErrorCode,
                         pf_amazon_bestellungpos.cErrorMessage, pf_amazon_bestellungpos.fGeschenkverpackungKosten,
-                        pf_amazon_bestellungpos.cGeschenkverpackungTyp, pf_amazon_bestellungpos.cGrusstext
+                        pf_amazon_bestellungpos.cGeschenkverpackungTyp, pf_amazon_bestellungpos.cGrusstext, pf_amazon_bestellungpos.cCustomUrl
                 ) AS Positionen ORDER BY " + string.Join(", ", sortierung);
 
             using (var connection = DB.DatabaseConnection())
             {
-                return connection.Query<AmazonAbgleichBestellungPosBase>(sql, new Dictionary<string, object> { { "@kAmazonBestellung", filter.AmazonAbgleichBestellung } }).ToList();
+                return connection.Query<T>(sql, new Dictionary<string, object> { { "@kAmazonBestellung", kAmazonBestellung } }).ToList();
             }
         }
     }

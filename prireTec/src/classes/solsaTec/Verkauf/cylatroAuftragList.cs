@@ -66,6 +66,20 @@ namespace prireTec.classes.solsaTec.Verkauf
             return lAuftraege.FirstOrDefault() ?? new cylatroAuftrag();
         }
 
+        /// <summary>
+        /// Füllt die Liste mit den Aufträgen der Amazon-Bestellung (ihre externe Auftragsnummer, im Konto der Bestellung, wie
+        /// <see cref="FindByAmazonBestellung"/>; eine geteilte Bestellung hat mehrere) und gibt sie zurück.
+        /// </summary>
+        public cylatroAuftragList FillFromAmazonBestellung(cylatroPf_amazon_bestellung oBestellung)
+        {
+            fillListFromDB(@"SELECT tAuftrag.* FROM Verkauf.tAuftrag
+                             WHERE tAuftrag.cExterneAuftragsnummer = @cOrderId
+                             AND EXISTS (SELECT 1 FROM dbo.pf_amazon_bestellung WHERE pf_amazon_bestellung.cOrderId = @cOrderId AND pf_amazon_bestellung.kUser = @kUser)
+                             ORDER BY tAuftrag.kAuftrag",
+                true, new pelriTix("@cOrderId", oBestellung.cOrderId ?? string.Empty), new pelriTix("@kUser", oBestellung.kUser));
+            return this;
+        }
+
         /// <summary>Füllt die Liste mit den Aufträgen, die den Artikel enthalten und noch nicht ganz ausgeliefert sind (ohne stornierte).</summary>
         public void fillNichtOderTeillieferbarByArtikel(int kArtikel)
         {

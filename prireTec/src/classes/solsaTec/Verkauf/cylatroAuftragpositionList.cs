@@ -16,6 +16,15 @@ namespace prireTec.classes.solsaTec.Verkauf
             return lPositionen;
         }
 
+        /// <summary>Die Positionen, die aus der Amazon-Bestellposition übernommen wurden (kAmazonBestellungPos).</summary>
+        public static cylatroAuftragpositionList FindByAmazonBestellungPos(int kAmazonBestellungPos)
+        {
+            var lPositionen = new cylatroAuftragpositionList();
+            lPositionen.fillListFromDB("SELECT * FROM Verkauf.tAuftragPosition WHERE kAmazonBestellungPos = @kAmazonBestellungPos", true,
+                new pelriTix("@kAmazonBestellungPos", kAmazonBestellungPos));
+            return lPositionen;
+        }
+
         /// <summary>Die Positionen, die zur Stückliste mit dem Kopf kAuftragStueckliste gehören (der Kopf selbst eingeschlossen).</summary>
         public static cylatroAuftragpositionList FindByAuftragStueckliste(int? kAuftragStueckliste)
         {

@@ -60,6 +60,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
     using CYLATRO.Data.Contracts.Keys;
 
     using MarktplatzAmazonResources = melveFen.Forms.Marktplatzverwaltung.Resources.MarktplatzAmazonResources;
+    using DbObjectController = melveFen.ControllerClasses.DbObjectController;
 
     [ToolboxItem(false)]
     public partial class AmazonBestellverwaltungControl : cylatroUserControl, ILocalizable
@@ -573,7 +574,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
 
                 if (orderPosition.kAuftragPosition > 0 && orderPosition.kArtikel > 0)
                 {
-                    ArtikelDetailsController.Edit(orderPosition.kArtikel ?? 0, ArtikeldetailsTabPage.tpDetails, false, true);
+                    ArtikelDetailsController.Edit(orderPosition.kArtikel ?? 0, ArtikeldetailsTabPage.Artikeldetails, false, true);
                 }
                 else
                 {
