@@ -35,6 +35,7 @@ namespace melveFen.Tests
             _recordVerbindung = DB.Verbindung;
             _verbindungen = DbConnectionManager.ConnectionFactory;
             _antwort = (sql, parameter) => null;
+            _schluessel = 100;
             _fake = new FakeConnection((sql, parameter) => _antwort(sql, parameter));
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             DbConnectionManager.ConnectionFactory = _ => _fake;
@@ -59,7 +60,7 @@ namespace melveFen.Tests
             return new cylatroPf_amazon_bestellung { kAmazonBestellung = 9, cOrderId = "302-1", cOrderStatus = cOrderStatus, kUser = 2 };
         }
 
-        private int _schluessel = 100;
+        private int _schluessel;
 
         /// <summary>
         /// The database of a take-over: the account 2 of company 1 on Amazon.de (marketplace 51), the order's one position
@@ -198,6 +199,24 @@ namespace melveFen.Tests
             Assert.That(gesendet.Any(st => st.Key.Contains("pf_amazon_bestellung_versand")), Is.False);
             var ausgeliefert = gesendet.Single(st => st.Key.StartsWith("UPDATE Verkauf.tAuftrag SET nKomplettAusgeliefert", StringComparison.Ordinal)).Value;
             Assert.That(ausgeliefert["nKomplettAusgeliefert"], Is.EqualTo((int)CYLATRO.Data.Contracts.TransferObjects.Verkauf.KomplettAusgeliefertStatus.IstKomplettAusgeliefertDurchVersanddaten));
+        }
+
+        [Test]
+        public void ErstelleBestellung_OfABusinessBuyer_GivesTheNewCustomerTheAccountsB2BGroupOnTheMarketplace()
+        {
+            _antwort = (sql, parameter) =>
+                sql.StartsWith("SELECT kKundenGruppe FROM Amazon.tB2BKundengruppe", StringComparison.Ordinal) ? FakeConnection.Row("kKundenGruppe", 8)
+                : sql.StartsWith("SELECT TOP 0 * FROM tKunde", StringComparison.Ordinal) ? Spalten("kKunde", "kKundenGruppe", "kSprache", "cMail")
+                : Uebernahme(sql, parameter);
+            var bestellung = Uebernehmbar("Unshipped");
+            bestellung.nB2B = true;
+
+            var result = new AmazonBusinessService().ErstelleBestellung(bestellung);
+
+            Assert.That(result.Result, Is.EqualTo(AmazonBestelluebernahmeResult.Bestelluebernahme_Erfolgreich), result.Exception?.ToString());
+            var gruppe = _fake.Sent("SELECT kKundenGruppe FROM Amazon.tB2BKundengruppe").Single();
+            Assert.That((gruppe["@kUser"], gruppe["@kPlattform"]), Is.EqualTo((2, 51)));
+            Assert.That((_fake.Inserted("tKunde", "kKundenGruppe"), _fake.Inserted("tKunde", "kSprache")), Is.EqualTo((8, 1)));
         }
 
         /// <summary>An empty table with the columns (what the record layer reads of a table before it inserts a row).</summary>
