@@ -13,7 +13,7 @@ namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
 /// (<see cref="WiederEinstellen"/>) keeps the last number as the relisted one (<c>cRelistedItemID</c>, the lists'
 /// column "Letzte Angebotsnummer", by which the first commit's message handlers still find it); listing anew
 /// (<see cref="NeuEinstellen"/>) does not. Listing a template opens the item form in its mode "Angebot aus Vorlage
-/// erstellen" (<c>EbayItemForm</c>, out): templates are left here.
+/// erstellen" (<c>EbayItemForm</c>), which only its callers here can open: templates are left here.
 /// </summary>
 internal static class EbayNeuWiederEinstellenTools
 {
