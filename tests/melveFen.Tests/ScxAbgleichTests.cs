@@ -206,5 +206,36 @@ namespace melveFen.Tests
             Assert.That(Gesendet("INSERT INTO Sync.tLogsitzung"), Is.Empty);
             Assert.That(_fake.Sent("DELETE FROM dbo.tOptions"), Is.Empty);
         }
+
+        [Test]
+        public void LogbuchButton_OpensTheSyncLogViewer_ThroughTheStartsMarketplaceService()
+        {
+            // The log book is the marketplace service's (IMarktplatzVerwaltungUIService, from the start's container); it starts the
+            // sync log viewer, which builds its data source first: the accounts its entry filters offer. Its window cannot load
+            // under mono (the session tree is a WPF ElementHost), so the accounts' query is what shows the viewer was started.
+            bool gelesen = false;
+            var zeit = new Timer { Interval = 100 };
+            zeit.Tick += (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<ScxAbgleichForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                zeit.Stop();
+                ((BaseAction)dialog.LogbuchAction).Fire();
+                gelesen = _sql.ReceivedCalls().Any(c => c.GetMethodInfo().Name == "Query" && c.GetArguments()[0] is string sql && sql.Contains("LEFT JOIN dbo.tShopSubshop"));
+                ((BaseAction)dialog.CloseAction).Fire();
+            };
+            zeit.Start();
+            try
+            {
+                ScxAbgleichController.Run();
+            }
+            finally
+            {
+                zeit.Dispose();
+            }
+
+            Assert.That(gelesen, Is.True);
+        }
     }
 }

@@ -401,6 +401,44 @@ namespace melveFen.Tests
             wawi.Received(2).ExecuteScalar<int>(Arg.Is<string>(sql => sql.StartsWith("SELECT MIN(kShop) FROM dbo.tShop")), Arg.Any<object>(), Arg.Any<int?>());
         }
 
+        [Test]
+        public void RunShopabgleich_LogbuchButton_OpensTheSyncLogViewer()
+        {
+            // The viewer builds its data source first, the accounts that its entry filters offer, then its window, whose session
+            // tree is a WPF ElementHost that mono cannot load (it throws here): the accounts' query shows the viewer was started.
+            var stand = new Verbindungsstand();
+            Func<SqlConnection, IDatabaseConnection> sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
+            var wawi = Substitute.For<IDatabaseConnection>();
+            try
+            {
+                MitShopaktionen(() =>
+                {
+                    DbConnectionExtensionsType.DatabaseConnectionFactory = _ => wawi;
+                    prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
+                    EventHandler bedienen = null;
+                    bedienen = (sender, e) =>
+                    {
+                        var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichForm>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        System.Windows.Forms.Application.Idle -= bedienen;
+                        Assert.Throws<TypeLoadException>(() => dialog.Controls.Find("btnLogbuch", true).OfType<System.Windows.Forms.Button>().Single().PerformClick());
+                        dialog.Close();
+                    };
+                    System.Windows.Forms.Application.Idle += bedienen;
+
+                    OnlineshopVerwaltungServices.RunShopabgleich(Verbindung());
+                });
+            }
+            finally
+            {
+                DbConnectionExtensionsType.DatabaseConnectionFactory = sqlFactory;
+                stand.Zuruecksetzen();
+            }
+
+            Assert.That(wawi.ReceivedCalls().Any(c => c.GetMethodInfo().Name == "Query" && c.GetArguments()[0] is string sql && sql.Contains("LEFT JOIN dbo.tShopSubshop")), Is.True);
+        }
+
         /// <summary>The action's connection: its shops are the shop sync shop 3 and the connector shop 5.</summary>
         private static IDatabaseConnection Verbindung()
         {
