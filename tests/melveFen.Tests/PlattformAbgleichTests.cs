@@ -2,11 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using CYLATRO.Database;
 using drariLin.Tests;
 using melveFen.Classes.Amazon;
 using melveFen.Classes.plattformen;
 using melveFen.Classes.plattformen.calls;
+using melveFen.ControllerClasses;
+using melveFen.ControllerClasses.Abgleich;
+using melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec.classes.solsaTecOLD;
@@ -158,6 +162,105 @@ namespace melveFen.Tests
                 Assert.IsEmpty(fake.Statements);
                 Assert.IsEmpty(dienst.Anfragen);
             });
+        }
+
+        /// <summary>
+        /// The sync dialog (PlattformAbgleichController, as the marketplace window opens it) with its Amazon button pressed:
+        /// the marketplace sync runs for the active account, and only a sync that ran marks the Amazon lists for refresh.
+        /// </summary>
+        [Test]
+        public void SyncDialog_AmazonButton_SyncsEachActiveAccount_AndMarksTheAmazonListsForRefresh()
+        {
+            MitDienstUndDatenbank("<response><Result>FAILURE</Result><ShowError>Konto gesperrt</ShowError></response>", (dienst, fake) =>
+            {
+                var dataSource = new PlattformAbgleichDataSource(Substitute.For<IDatabaseConnection>()) { SchließenNachAbgleich = true };
+                int wartend = 0;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (Form offen in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        {
+                            if (offen is PlattformAbgleichForm dialog && wartend++ == 0)
+                                dialog.BeginInvoke(new Action(() => ((Button)dialog.Controls.Find("btnAmazonAbgleich", true).Single()).PerformClick()));
+                            else if (wartend > 50)
+                                offen.Close(); // a dialog left open fails the test instead of hanging it
+                        }
+                    };
+                    timer.Start();
+                    PlattformAbgleichController.Run(dataSource);
+                    timer.Stop();
+                }
+
+                Assert.AreEqual("Konto gesperrt", fake.Sent("INSERT INTO pf_logbuch").Single()["@cDetails"]);
+                Assert.IsTrue(dataSource.RefreshAmazon);
+                Assert.IsFalse(dataSource.RefreshEbay);
+            });
+        }
+
+        /// <summary>
+        /// The sync dialog's eBay button: with an eBay account and no worker running, it takes the eBay sync session, opens the
+        /// eBay sync window, whose start runs the sync for the unlocked accounts; closed, the session is given back and the
+        /// eBay lists are marked for refresh.
+        /// </summary>
+        [Test]
+        public void SyncDialog_EbayButton_RunsTheEbaySyncFromItsWindow_UnderTheEbaySession()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP (@nAnzahl) * FROM ebay_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbayUser", 3, "cName", "verkaeufer");
+                if (sql.Contains("MERGE dbo.tUniqueSession"))
+                    return FakeConnection.Row("kSession", 1);
+                return null;
+            });
+            var stand = new Verbindungsstand();
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var dataSource = new PlattformAbgleichDataSource(Substitute.For<IDatabaseConnection>()) { SchließenNachAbgleich = true };
+                int wartend = 0;
+                bool gestartet = false;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (Form offen in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        {
+                            if (offen is PlattformAbgleichForm dialog && wartend++ == 0)
+                                dialog.BeginInvoke(new Action(() => ((Button)dialog.Controls.Find("btnEbayAbgleich", true).Single()).PerformClick()));
+                            else if (offen is EbayAbgleich abgleich && !gestartet)
+                            {
+                                gestartet = true;
+                                abgleich.BeginInvoke(new Action(() =>
+                                {
+                                    ((Button)abgleich.Controls.Find("btnAbgleichStarten", true).Single()).PerformClick();
+                                    ((Button)abgleich.Controls.Find("btnSchliessen", true).Single()).PerformClick();
+                                }));
+                            }
+                            else if (wartend > 50)
+                                offen.Close(); // a dialog left open fails the test instead of hanging it
+                        }
+                    };
+                    timer.Start();
+                    PlattformAbgleichController.Run(dataSource);
+                    timer.Stop();
+                }
+
+                var sql = fake.Statements.Select(st => st.Key).ToList();
+                int sitzung = sql.FindIndex(st => st.Contains("MERGE dbo.tUniqueSession"));
+                int abgleich = sql.FindIndex(st => st.StartsWith("SELECT * FROM dbo.ebay_user WHERE ebay_user.nGesperrt = 0", StringComparison.Ordinal));
+                int freigabe = sql.FindLastIndex(st => st.Contains("tUniqueSession") && !st.Contains("MERGE"));
+                Assert.That(sitzung, Is.GreaterThanOrEqualTo(0), "the session is taken");
+                Assert.That(abgleich, Is.GreaterThan(sitzung), "the window's start syncs the unlocked accounts under it");
+                Assert.That(freigabe, Is.GreaterThan(abgleich), "and gives it back once the window is closed");
+                Assert.IsTrue(dataSource.RefreshEbay);
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                stand.Zuruecksetzen();
+            }
         }
 }
 }

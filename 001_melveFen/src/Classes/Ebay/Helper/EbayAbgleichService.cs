@@ -42,18 +42,35 @@ namespace melveFen.Classes.Ebay.Helper
                 return;
             }
 
+            Abgleichen(options, new LogManager());
+            cRetValue = EbayResources.EbayAbgleichService_ExecuteEbayAbgleich______WORKER_BEENDET;
+        }
+
+        /// <summary>
+        /// The sync's steps for every eBay account that is not locked, under a session that the caller holds (the worker's
+        /// or the sync dialog's); each account's log entries go to <paramref name="logManager"/>.
+        /// </summary>
+        public static void Abgleichen(IPlattformAbgleichOptionen options, ILogManager logManager)
+        {
             var ebayUserList = new cylatroEbay_userList();
             ebayUserList.fillListFromDB("SELECT * FROM dbo.ebay_user WHERE ebay_user.nGesperrt = 0 ORDER BY ebay_user.kEbayuser");
             foreach (cylatroEbay_user ebayUser in ebayUserList)
             {
                 new MemberMessageSender(null, options).SendMessagesForUser(ebayUser);
                 new FeedbackSender(null, options).SendFeedbackForUser(ebayUser);
-                HoleUserMessages(ebayUser, options);
+                HoleUserMessages(ebayUser, options, logManager);
             }
 
             // Stand-in: the sync's listing, stock, order, checkout and profile steps (CallEbaySynchronize) wait on the
             // eBay item and order records and the eBay API client, which the first commit does not hold.
-            cRetValue = EbayResources.EbayAbgleichService_ExecuteEbayAbgleich______WORKER_BEENDET;
+        }
+
+        /// <summary>
+        /// Run by the sync dialog (PlattformAbgleichController) before a manual eBay sync, under the eBay sync session.
+        /// </summary>
+        public static void RepairChangesConsistency()
+        {
+            // Stand-in: no file says which changes it repairs or where they are kept; it repairs nothing.
         }
 
         /// <summary>
@@ -61,9 +78,8 @@ namespace melveFen.Classes.Ebay.Helper
         /// stored before the first; after each batch the queued messages go to their handlers and the last one handled
         /// is acknowledged. A failed batch is logged and ends the fetching.
         /// </summary>
-        private static void HoleUserMessages(cylatroEbay_user ebayUser, IPlattformAbgleichOptionen options)
+        private static void HoleUserMessages(cylatroEbay_user ebayUser, IPlattformAbgleichOptionen options, ILogManager logManager)
         {
-            var logManager = new LogManager();
             AckHighestUserMessageQueueId(ebayUser, options);
             var groupedLogEntryCreator = new GroupedLogEntryCreator();
             while (true)
