@@ -260,6 +260,39 @@ namespace melveFen.Tests
             });
         }
         [Test]
+        public void EbaySellerProfilesUpdate_FromTheMainProgram_PutsTheServicesPoliciesInPlaceOfTheAccounts()
+        {
+            using var dienst = new EbayDienst(path => (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oSellerProfile_arr\":\"[{\\\"ProfileID\\\":\\\"31\\\",\\\"ProfileName\\\":\\\"Rücknahme 30 Tage\\\",\\\"ProfileType\\\":\\\"RETURN_POLICY\\\"}]\"}}"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_userprofile", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayUserProfile", 21);
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_userprofile")
+                {
+                    return FakeConnection.Row("kEbayUserProfile", 1, "kEbayUser", 3, "ProfileID", "", "ProfileName", "", "ProfileType", "");
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.CppConnector.CppConnector.Instance.EbaySellerProfilesUpdate();
+
+                Assert.That(dienst.Requests.Single(), Does.StartWith("POST /ebay/getsellerprofiles\n"));
+                int delete = fake.Statements.FindIndex(st => st.Key.StartsWith("DELETE FROM dbo.ebay_userprofile", StringComparison.Ordinal));
+                int insert = fake.Statements.FindIndex(st => st.Key.StartsWith("INSERT INTO ebay_userprofile", StringComparison.Ordinal));
+                Assert.That(fake.Statements[delete].Value.Values.Single(), Is.EqualTo(3));
+                Assert.That(insert, Is.GreaterThan(delete), "the account's old policies go before the new ones come");
+                Assert.That(fake.Inserted("ebay_userprofile", "ProfileType"), Is.EqualTo("RETURN_POLICY"));
+                Assert.That(fake.Inserted("ebay_userprofile", "kEbayUser"), Is.EqualTo(3));
+            });
+        }
+        [Test]
         public void CallEbayDeletePlanning_DeletesThePlannedListingByItsAddress_AndFailsWhenTheServiceRefuses()
         {
             using var dienst = new EbayDienst(path => (200, "{\"successful\":false,\"errors\":[{\"message\":\"Angebot bereits eingestellt\"}]}"));
