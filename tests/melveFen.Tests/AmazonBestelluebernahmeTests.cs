@@ -35,6 +35,8 @@ namespace melveFen.Tests
             _recordVerbindung = DB.Verbindung;
             _verbindungen = DbConnectionManager.ConnectionFactory;
             _antwort = (sql, parameter) => null;
+            // Each test's new rows get keys from 101 on, whichever test ran before.
+            _schluessel = 100;
             _fake = new FakeConnection((sql, parameter) => _antwort(sql, parameter));
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             DbConnectionManager.ConnectionFactory = _ => _fake;
@@ -59,7 +61,7 @@ namespace melveFen.Tests
             return new cylatroPf_amazon_bestellung { kAmazonBestellung = 9, cOrderId = "302-1", cOrderStatus = cOrderStatus, kUser = 2 };
         }
 
-        private int _schluessel = 100;
+        private int _schluessel;
 
         /// <summary>
         /// The database of a take-over: the account 2 of company 1 on Amazon.de (marketplace 51), the order's one position
