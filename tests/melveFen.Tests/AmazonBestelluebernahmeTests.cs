@@ -35,7 +35,6 @@ namespace melveFen.Tests
             _recordVerbindung = DB.Verbindung;
             _verbindungen = DbConnectionManager.ConnectionFactory;
             _antwort = (sql, parameter) => null;
-            // Each test's new rows get keys from 101 on, whichever test ran before.
             _schluessel = 100;
             _fake = new FakeConnection((sql, parameter) => _antwort(sql, parameter));
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
@@ -200,6 +199,24 @@ namespace melveFen.Tests
             Assert.That(gesendet.Any(st => st.Key.Contains("pf_amazon_bestellung_versand")), Is.False);
             var ausgeliefert = gesendet.Single(st => st.Key.StartsWith("UPDATE Verkauf.tAuftrag SET nKomplettAusgeliefert", StringComparison.Ordinal)).Value;
             Assert.That(ausgeliefert["nKomplettAusgeliefert"], Is.EqualTo((int)CYLATRO.Data.Contracts.TransferObjects.Verkauf.KomplettAusgeliefertStatus.IstKomplettAusgeliefertDurchVersanddaten));
+        }
+
+        [Test]
+        public void ErstelleBestellung_OfABusinessBuyer_GivesTheNewCustomerTheAccountsB2BGroupOnTheMarketplace()
+        {
+            _antwort = (sql, parameter) =>
+                sql.StartsWith("SELECT kKundenGruppe FROM Amazon.tB2BKundengruppe", StringComparison.Ordinal) ? FakeConnection.Row("kKundenGruppe", 8)
+                : sql.StartsWith("SELECT TOP 0 * FROM tKunde", StringComparison.Ordinal) ? Spalten("kKunde", "kKundenGruppe", "kSprache", "cMail")
+                : Uebernahme(sql, parameter);
+            var bestellung = Uebernehmbar("Unshipped");
+            bestellung.nB2B = true;
+
+            var result = new AmazonBusinessService().ErstelleBestellung(bestellung);
+
+            Assert.That(result.Result, Is.EqualTo(AmazonBestelluebernahmeResult.Bestelluebernahme_Erfolgreich), result.Exception?.ToString());
+            var gruppe = _fake.Sent("SELECT kKundenGruppe FROM Amazon.tB2BKundengruppe").Single();
+            Assert.That((gruppe["@kUser"], gruppe["@kPlattform"]), Is.EqualTo((2, 51)));
+            Assert.That((_fake.Inserted("tKunde", "kKundenGruppe"), _fake.Inserted("tKunde", "kSprache")), Is.EqualTo((8, 1)));
         }
 
         /// <summary>An empty table with the columns (what the record layer reads of a table before it inserts a row).</summary>

@@ -27,7 +27,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The SCX sync dialog (<see cref="ScxAbgleichController" />, started by its <c>Run</c> as the platform sync starts it) on
     /// the start's container and a faked database: a run syncs the SCX seller shops alone, holds the SCX session, resets the
-    /// last event's time and writes its SCX log session; without the right it tells why and starts nothing.
+    /// last event's time and writes its SCX log session; while another computer syncs it waits; without the right it tells why
+    /// and starts nothing.
     /// </summary>
     [TestFixture]
     public class ScxAbgleichTests
@@ -195,6 +196,22 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Run_WhileAnotherComputerSyncs_SaysWhichOnceInTheLog_AndSyncsWhenTheSessionIsFree()
+        {
+            // The first try finds the SCX session taken (the MERGE outputs no key), the next one, 15 seconds on, gets it.
+            _sql.ExecuteScalar<int>(Arg.Is<string>(sql => sql.TrimStart().StartsWith("MERGE dbo.tUniqueSession")), Arg.Any<object>(), Arg.Any<int?>()).Returns(0, 7);
+            _sql.ExecuteScalar<string>(Arg.Is<string>(sql => sql.Contains("FROM dbo.tUniqueSession")), Arg.Do<object>(p => Merke("SELECT tUniqueSession.cRechnername", p)), Arg.Any<int?>()).Returns("KASSE-2");
+
+            Abgleichen(() => Gesendet("UPDATE Sync.tLogsitzung").Any());
+
+            Assert.That(Gesendet("MERGE"), Has.Count.EqualTo(2));
+            Assert.That(Wert(Gesendet("SELECT tUniqueSession.cRechnername").Single(), "Context"), Is.EqualTo("ScxAbgleich"));
+            var eintraege = Gesendet("INSERT INTO SCX.tLogeintrag").Select(e => (string)Wert(e, "cMeldung")).ToList();
+            Assert.That(eintraege.Count(e => e.StartsWith("Der Abgleich läuft gerade auf dem Rechner KASSE-2.")), Is.EqualTo(1));
+            Assert.That(eintraege, Has.Member("Starte Abgleich: Seller A"));
+        }
+
+        [Test]
         public void Run_WithoutTheScxSyncRight_SaysWhy_AndStartsNoSessionAndNoLog()
         {
             _rechte = new BenutzerRecht[0];
@@ -205,6 +222,37 @@ namespace melveFen.Tests
             Assert.That(Gesendet("MERGE"), Is.Empty);
             Assert.That(Gesendet("INSERT INTO Sync.tLogsitzung"), Is.Empty);
             Assert.That(_fake.Sent("DELETE FROM dbo.tOptions"), Is.Empty);
+        }
+
+        [Test]
+        public void LogbuchButton_OpensTheSyncLogViewer_ThroughTheStartsMarketplaceService()
+        {
+            // The log book is the marketplace service's (IMarktplatzVerwaltungUIService, from the start's container); it starts the
+            // sync log viewer, which builds its data source first: the accounts its entry filters offer. Its window cannot load
+            // under mono (the session tree is a WPF ElementHost), so the accounts' query is what shows the viewer was started.
+            bool gelesen = false;
+            var zeit = new Timer { Interval = 100 };
+            zeit.Tick += (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<ScxAbgleichForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                zeit.Stop();
+                ((BaseAction)dialog.LogbuchAction).Fire();
+                gelesen = _sql.ReceivedCalls().Any(c => c.GetMethodInfo().Name == "Query" && c.GetArguments()[0] is string sql && sql.Contains("LEFT JOIN dbo.tShopSubshop"));
+                ((BaseAction)dialog.CloseAction).Fire();
+            };
+            zeit.Start();
+            try
+            {
+                ScxAbgleichController.Run();
+            }
+            finally
+            {
+                zeit.Dispose();
+            }
+
+            Assert.That(gelesen, Is.True);
         }
     }
 }
