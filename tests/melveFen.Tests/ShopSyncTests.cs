@@ -412,20 +412,29 @@ namespace melveFen.Tests
             var stand = new Verbindungsstand();
             Func<SqlConnection, IDatabaseConnection> sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
             var wawi = Substitute.For<IDatabaseConnection>();
+            EventHandler bedienen = null;
+            Exception fehler = null;
             try
             {
                 MitShopaktionen(() =>
                 {
                     DbConnectionExtensionsType.DatabaseConnectionFactory = _ => wawi;
                     prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
-                    EventHandler bedienen = null;
                     bedienen = (sender, e) =>
                     {
                         var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichForm>().FirstOrDefault(f => f.Visible);
                         if (dialog == null)
                             return;
                         System.Windows.Forms.Application.Idle -= bedienen;
-                        Assert.Throws<TypeLoadException>(() => dialog.Controls.Find("btnLogbuch", true).OfType<System.Windows.Forms.Button>().Single().PerformClick());
+                        // What the button throws is noted and the dialog closed either way, so a failure cannot leave it open.
+                        try
+                        {
+                            dialog.Controls.Find("btnLogbuch", true).OfType<System.Windows.Forms.Button>().Single().PerformClick();
+                        }
+                        catch (Exception ausnahme)
+                        {
+                            fehler = ausnahme;
+                        }
                         dialog.Close();
                     };
                     System.Windows.Forms.Application.Idle += bedienen;
@@ -435,10 +444,12 @@ namespace melveFen.Tests
             }
             finally
             {
+                System.Windows.Forms.Application.Idle -= bedienen;
                 DbConnectionExtensionsType.DatabaseConnectionFactory = sqlFactory;
                 stand.Zuruecksetzen();
             }
 
+            Assert.That(fehler, Is.InstanceOf<TypeLoadException>());
             Assert.That(wawi.ReceivedCalls().Any(c => c.GetMethodInfo().Name == "Query" && c.GetArguments()[0] is string sql && sql.Contains("LEFT JOIN dbo.tShopSubshop")), Is.True);
         }
 
