@@ -178,6 +178,9 @@ namespace QuadeDor.Tests
             EventHandler idle = null;
             idle = (sender, e) =>
             {
+                // A message (a failed validation) is closed, and a form still open after its OK cancelled, so the test fails instead of hanging.
+                foreach (Form meldung in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is EbayItemForm) && !(f is melveFen.Forms.Ebay.EbayGlobaleVorlagenVerwaltung)).ToList())
+                    meldung.Close();
                 var form = Application.OpenForms.OfType<EbayItemForm>().FirstOrDefault(f => f.Visible);
                 if (form != null && geoeffnet == null)
                 {
@@ -185,8 +188,13 @@ namespace QuadeDor.Tests
                     ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
                     return;
                 }
+                if (form != null)
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                    return;
+                }
                 var verwaltung = Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayGlobaleVorlagenVerwaltung>().FirstOrDefault(f => f.Visible);
-                if (verwaltung == null || form != null)
+                if (verwaltung == null)
                     return;
                 var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)verwaltung.Controls.Find("eBayArtikelLV", true).Single();
                 if (zeile == null)
