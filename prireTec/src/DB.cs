@@ -160,6 +160,12 @@ namespace prireTec
             return Tuple.Create(lSpalten, lZeilen);
         }
 
+        /// <summary>Die Werte der einen Spalte einer Abfrage, Zeile für Zeile.</summary>
+        public static List<object> GetObjectsOfSingleColumnTable(string cSQL, params pelriTix[] aParameter)
+        {
+            return getDataRows(cSQL, aParameter).Rows.Cast<DataRow>().Select(oZeile => oZeile[0]).ToList();
+        }
+
         /// <summary>Die erste Zeile einer Abfrage oder null.</summary>
         public static DataRow getSingleDataRow(string cSQL, params pelriTix[] aParameter)
         {

@@ -21,14 +21,14 @@ public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzV
     }
 
     /// <summary>After a reconcile that changed Amazon data: the area's Amazon lists reload (the shown one at once).</summary>
-    private void RefreshAmazon()
+    internal void RefreshAmazon()
     {
         DataSource.AmazonAbrechnungsdaten.Refresh();
         DataSource.AmazonBuchungsdatenDatasource.Refresh();
     }
 
     /// <summary>After a reconcile that changed eBay data: the area's eBay lists reload (the shown one at once).</summary>
-    private void RefreshEbay()
+    internal void RefreshEbay()
     {
         DataSource.EbayKundenfeedback.Refresh();
     }

@@ -54,6 +54,8 @@ namespace talteNor.cylatroListViewEx
                 case ComboBoxSelect.Disabled:
                     InitDisabled();
                     break;
+                case ComboBoxSelect.Empty:
+                    break;
                 case ComboBoxSelect.Land:
                     InitLand(bAlle);
                     break;
@@ -1672,7 +1674,9 @@ namespace talteNor.cylatroListViewEx
             TrueFalseDisplayID_ASC,
             DisplayText_ASC,
             /// <summary>Die aktiven Läger (nAktiv 1), args[0] wie bei <see cref="WarenLager"/> (die Picklistenvorlage der WMS).</summary>
-            WarenlagerActive
+            WarenlagerActive,
+            /// <summary>Keine Einträge aus der Datenbank (mit bAlle nur der Eintrag für alle); die Liste der eBay-Massenänderung.</summary>
+            Empty
         };
         #endregion
     }

@@ -60,6 +60,9 @@ namespace talteNor.cylatroListViewEx
 
         private cylatroSQLHandlerEx oSQLHandler = new cylatroSQLHandlerEx();
         private cylatroDataSetEx oDataSet = new cylatroDataSetEx();
+
+        /// <summary>Die geladenen Zeilen der Liste nach ihrer Nummer.</summary>
+        public Dictionary<int, cylatroObject> DataRowList => oDataSet.getDataRowList();
         private cylatroObjectList<cylatroObject> lObjectComplete = new cylatroObjectList<cylatroObject>();
         private cylatroObjectList<cylatroObject> lObjectFiltered = new cylatroObjectList<cylatroObject>();
         private ListViewItem[] arrLVI = new ListViewItem[0];

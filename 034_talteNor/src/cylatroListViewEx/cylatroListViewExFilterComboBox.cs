@@ -216,6 +216,34 @@ namespace talteNor.cylatroListViewEx
         /// <param name="cMemberName">Attribut der Modellklasse welches in der ComboBox angezeigt werden soll.</param>
         /// <param name="cMemberValue"></param>
         /// <param name="cSQLWhere"></param>
+        /// <summary>
+        /// Füllt die Auswahl mit den Objekten; <paramref name="cName"/> gibt den angezeigten Text, <paramref name="cValue"/> den Wert.
+        /// </summary>
+        public void Init<T>(IEnumerable<T> lObject, Func<T, string> cName, Func<T, string> cValue) where T : cylatroObject
+        {
+            this.Items.Clear();
+            foreach (T o in lObject)
+            {
+                this.Items.Add(new cylatroComboBoxFilterItem(cName(o), cValue(o), o));
+            }
+        }
+
+        /// <summary>
+        /// Wählt den ersten Eintrag, dessen Objekt die Bedingung erfüllt; false, wenn keiner sie erfüllt.
+        /// </summary>
+        public bool SelectItem<T>(Func<T, bool> bedingung) where T : cylatroObject
+        {
+            for (int i = 0; i < this.Items.Count; i++)
+            {
+                if (this.Items[i] is cylatroComboBoxFilterItem oItem && oItem.ValueObject is T o && bedingung(o))
+                {
+                    this.SelectedIndex = i;
+                    return true;
+                }
+            }
+            return false;
+        }
+
         public void PushObjectList<T>(cylatroObjectList<T> lObject, string cMemberName, string cMemberValue, string cSQLWhere = null, string cOperation = "21") where T : cylatroObject, new()
         {
             this.Items.Clear();

@@ -92,24 +92,6 @@ public class CppConnector
     /// <summary>The main area that was shown last.</summary>
     public WawiViews GetLastFocusedView() => ViewLocator.GetLastFocusedView();
 
-    /// <summary>
-    /// Creates an area on first use and keeps it. The areas are found by name, as they come into the build one
-    /// by one; an area that is not in the build yet is reported.
-    /// </summary>
-    internal static IVerwaltung Bereich(ref IVerwaltung oBereich, string cTyp)
-    {
-        if (oBereich == null)
-        {
-            Type tBereich = typeof(CppConnector).Assembly.GetType(cTyp);
-            if (tBereich == null || !typeof(IVerwaltung).IsAssignableFrom(tBereich))
-            {
-                throw new CppException(cTyp + " ist nicht im Build.");
-            }
-            oBereich = (IVerwaltung)Activator.CreateInstance(tBereich);
-        }
-        return oBereich;
-    }
-
     public void WawiActivationChanged(int nState) => ViewLocator.WawiActivationChanged(nState);
 
     /// <summary>

@@ -60,8 +60,7 @@ internal class WawiViewLocator : IDisposable
     private melveFen.Forms.Einkaufsverwaltung.Einkaufsverwaltung? _einkauf;
     private LagerverwaltungController? _lagerverwaltung;
     private IWin32Window? _mainWindow;
-    // Stand-in until MarktplatzVerwaltungController compiles (issue 31, the marketplace area): the area as the connector finds it by name.
-    private IVerwaltung? _marktplatzVerwaltungController;
+    private MarktplatzVerwaltungController? _marktplatzVerwaltungController;
     private Retourenverwaltung? _retourenverwaltung;
     private StatistikController? _statistik;
     private VerkaufsverwaltungController? _verkaufsverwaltung;
@@ -204,15 +203,13 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    // Stand-in until MarktplatzVerwaltungController compiles (issue 31): the area as IVerwaltung.
-    internal IVerwaltung MarktplatzVerwaltungController
+    internal MarktplatzVerwaltungController MarktplatzVerwaltungController
     {
         get
         {
             if (_marktplatzVerwaltungController == null)
             {
-                // Stand-in until MarktplatzVerwaltungController compiles (issue 31): found by name, reported while it is not in the build.
-            CppConnector.Bereich(ref _marktplatzVerwaltungController, "melveFen.ControllerClasses.MarktplatzVerwaltungController");
+                _marktplatzVerwaltungController = new MarktplatzVerwaltungController();
                 _verwaltungen.Add(_marktplatzVerwaltungController);
             }
 
@@ -283,8 +280,7 @@ internal class WawiViewLocator : IDisposable
 
     internal void RefreshAmazonMarktplatz()
     {
-        // Stand-in until MarktplatzVerwaltungController compiles (issue 31): reloads the whole area instead of its Amazon part (RefreshAmazon).
-        _marktplatzVerwaltungController?.RefreshView();
+        _marktplatzVerwaltungController?.RefreshAmazon();
     }
 
     internal void EbayLeecher()
@@ -307,8 +303,7 @@ internal class WawiViewLocator : IDisposable
 
     internal void RefreshEbayMarktplatz()
     {
-        // Stand-in until MarktplatzVerwaltungController compiles (issue 31): reloads the whole area instead of its eBay part (RefreshEbay).
-        _marktplatzVerwaltungController?.RefreshView();
+        _marktplatzVerwaltungController?.RefreshEbay();
     }
 
     internal void FocusView(WawiViews wawiView, ref nint hwnd)

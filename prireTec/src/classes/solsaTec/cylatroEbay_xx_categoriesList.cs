@@ -40,5 +40,36 @@ namespace prireTec.classes.solsaTec
                 + " UNION ALL SELECT k.* FROM ebay_xx_categories k JOIN Pfad ON k.SiteID = Pfad.SiteID AND k.CategoryId = Pfad.CategoryParentId AND Pfad.CategoryLevel > 1)"
                 + " SELECT * FROM Pfad ORDER BY CategoryLevel", true, new pelriTix("@SiteID", nSiteId), new pelriTix("@CategoryId", nCategoryId));
         }
+        /// <summary>Die Kategorien des Marktplatzes, in denen laufende Angebote stehen (ebay_item.PrimaryCategoryId, SiteID).</summary>
+        public void getKategorienMitLaufendenAngeboten(int nSiteId)
+        {
+            fillListFromDB("SELECT * FROM ebay_xx_categories WHERE SiteID = @SiteID AND CategoryId IN"
+                + " (SELECT ebay_item.PrimaryCategoryId FROM ebay_item WHERE ebay_item.SiteID = @SiteID AND ebay_item.ItemID IS NOT NULL)",
+                true, new pelriTix("@SiteID", nSiteId));
+        }
+
+        /// <summary>Die Kategorien des Marktplatzes, in denen Angebotsvorlagen stehen (Angebote ohne ItemID).</summary>
+        public void getKategorienMitAngebotsVorlagen(int nSiteId)
+        {
+            fillListFromDB("SELECT * FROM ebay_xx_categories WHERE SiteID = @SiteID AND CategoryId IN"
+                + " (SELECT ebay_item.PrimaryCategoryId FROM ebay_item WHERE ebay_item.SiteID = @SiteID AND ebay_item.ItemID IS NULL)",
+                true, new pelriTix("@SiteID", nSiteId));
+        }
+
+        /// <summary>Die Oberkategorien der Kategorien mit den Nummern im Marktplatz.</summary>
+        public void getOberKategorien(System.Collections.Generic.IEnumerable<int> aCategoryIds, int nSiteId)
+        {
+            var aParameter = new System.Collections.Generic.List<pelriTix> { new pelriTix("@SiteID", nSiteId) };
+            foreach (int nCategoryId in aCategoryIds)
+            {
+                aParameter.Add(new pelriTix("@c" + aParameter.Count, nCategoryId));
+            }
+            if (aParameter.Count > 1)
+            {
+                fillListFromDB("SELECT * FROM ebay_xx_categories WHERE SiteID = @SiteID AND CategoryId IN"
+                    + " (SELECT k.CategoryParentId FROM ebay_xx_categories k WHERE k.SiteID = @SiteID AND k.CategoryId IN ("
+                    + string.Join(", ", aParameter.Skip(1).Select(p => p.Name)) + "))", true, aParameter.ToArray());
+            }
+        }
     }
 }

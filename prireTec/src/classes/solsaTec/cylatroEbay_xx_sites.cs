@@ -10,10 +10,20 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Die eBay-Seite Deutschland (SiteID 77).</summary>
+        public static cylatroEbay_xx_sites EbayXxSitesDeutschland => new cylatroEbay_xx_sites { SiteID = 77 };
+
         public int SiteID
         {
             get { return getInt("SiteID"); }
             set { set("SiteID", value); }
+        }
+
+        /// <summary>Der Name der Seite (Spalte gewählt, wie ihre Auswahllisten ihn zeigen).</summary>
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
         }
 
         /// <summary>Die Sprache der Seite (ISO, wie tSpracheUsed.cISO).</summary>

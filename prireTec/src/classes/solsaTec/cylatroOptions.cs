@@ -28,6 +28,17 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>Ob die eBay-Massenänderung auch die Variationen ändert, wie beim letzten Lauf gewählt (cKey = 'EbayMassenUpdateVariationen', cValue = '1').</summary>
+        public static bool EbayMassenUpdateVariationen
+        {
+            get { return DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "EbayMassenUpdateVariationen")) == "1"; }
+            set
+            {
+                DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cKey = @cKey; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cKey, cValue) VALUES (@cKey, @cValue)",
+                    new pelriTix("@cKey", "EbayMassenUpdateVariationen"), new pelriTix("@cValue", value ? "1" : "0"));
+            }
+        }
+
         /// <summary>Wahr, wenn Pick-by-Light eingeschaltet ist (cKey = 'PickByLight', cValue = '1').</summary>
         public static bool PickByLight
         {

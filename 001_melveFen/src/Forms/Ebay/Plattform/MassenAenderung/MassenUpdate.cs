@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using privaNix;
 using talteNor.cylatroListViewEx;
+using melveFen.Classes;
 using melveFen.Classes.Ebay.Helper;
 using prireTec;
 using prireTec.classes.solsaTec;

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using talteNor.cylatroForm;
 using talteNor.cylatroListViewEx;
 using privaNix;
+using melveFen.Classes;
 using melveFen.Classes.Ebay.Helper;
 using prireTec.classes.solsaTec;
 using lormeDor;
