@@ -35,7 +35,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void EbayTransactionAnlegenAndAendern_WriteTheSale_WithTheHostsDates_GiveTheHostItsKey_TheChangeByItsKey()
+        public void EbayTransactionAnlegenAndAendern_WriteTheSale_WithTheHostsDates_AnEmptyOneAsNull_GiveTheHostItsKey_TheChangeByItsKey()
         {
             int kTransaction = 0;
 
@@ -53,6 +53,7 @@ namespace QuadeDor.Tests
             Assert.That(neu["@ItemID"], Is.EqualTo("1001"));
             Assert.That(neu["@TransactionID"], Is.EqualTo("2001"));
             Assert.That(neu["@Currency"], Is.EqualTo("EUR"));
+            Assert.That(neu["@PaidTime"], Is.EqualTo(DBNull.Value), "an unpaid sale's empty date goes as NULL, which SQL Server's datetime holds");
             IDictionary<string, object> geaendert = fake.Sent("UPDATE dbo.ebay_transaction SET ").Single();
             Assert.That(geaendert["@kSchluessel"], Is.EqualTo(9));
             Assert.That(geaendert["@kBestellung"], Is.EqualTo(4));

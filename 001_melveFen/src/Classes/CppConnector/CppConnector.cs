@@ -920,6 +920,7 @@ public class CppConnector
     /// <summary>Inserts a row whose columns are named as the values, and gives back its new key.</summary>
     private static int Einfuegen(string cTabelle, string cSchluessel, pelriTix[] aWerte)
     {
+        aWerte = LeereDatenAlsNull(aWerte);
         string cSpalten = string.Join(", ", aWerte.Select(oWert => oWert.Name));
         string cParameter = string.Join(", ", aWerte.Select(oWert => oWert.ParameterName));
         return Convert.ToInt32(DB.getScalar($"INSERT INTO {cTabelle} ({cSpalten}) OUTPUT INSERTED.{cSchluessel} VALUES ({cParameter})", aWerte));
@@ -933,9 +934,16 @@ public class CppConnector
 
     private static void Aendern(SqlTransaction transaction, string cTabelle, string cSchluessel, int kSchluessel, pelriTix[] aWerte)
     {
+        aWerte = LeereDatenAlsNull(aWerte);
         string cSetzen = string.Join(", ", aWerte.Select(oWert => oWert.Name + " = " + oWert.ParameterName));
         Ausfuehren(transaction, $"UPDATE {cTabelle} SET {cSetzen} WHERE {cSchluessel} = @kSchluessel",
             aWerte.Concat(new[] { new pelriTix("kSchluessel", kSchluessel) }).ToArray());
+    }
+
+    /// <summary>The empty date of the host (036 turns an empty text into <see cref="DateTime.MinValue"/>) is written as NULL: SQL Server's datetime does not hold it.</summary>
+    private static pelriTix[] LeereDatenAlsNull(pelriTix[] aWerte)
+    {
+        return aWerte.Select(oWert => oWert.Wert is DateTime dWert && dWert == DateTime.MinValue ? new pelriTix(oWert.Name, DBNull.Value) : oWert).ToArray();
     }
 
     /// <summary>Runs a command inside the caller's transaction, or on its own connection when there is none.</summary>
