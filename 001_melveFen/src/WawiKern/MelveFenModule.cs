@@ -153,8 +153,6 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterType<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Verwaltung.IAbonnementOverviewModel, melveFen.Forms.Verkaufsverwaltung.Abonnementliste.AbonnementOverviewModel>();
             // The dialog of the due subscriptions, which a start-up hook shows after the login (a stand-in).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IAbonnementStartUpDialogService, melveFen.Classes.Verkaufsverwaltung.AbonnementStartUpDialogService>();
-            // The marketplaces' data migration, which a start-up hook runs at login (a stand-in).
-            typeRegistrar.RegisterType<CYLATRO.Wawi.Sync.Contracts.IMarketplaceDataMigrationService, melveFen.Classes.Startup.MarketplaceDataMigrationService>();
             // The sales window's cancellation of orders.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Storno.IStornoDialogService, melveFen.Classes.Verkaufsverwaltung.StornoDialogService>();
             // The delivery of orders (the sales and shipping windows' and the transfers' "Ausliefern").
