@@ -1103,6 +1103,60 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AmazonSplitbestellungWriter_AfterTheUpdateThatPasses1_4_27_2_LinksEachFurtherPartOfASplitAmazonOrderToAnEarlierPart()
+        {
+            IPostUpdateTask[] Aufgaben(int vonRevision) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 4, 27, vonRevision)), new NugetVersion(new Version(1, 5, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.AmazonSplitbestellungWriter).ToArray();
+            DataTable Zeilen(string[] spalten, params object[][] zeilen)
+            {
+                var tabelle = new DataTable();
+                for (int i = 0; i < spalten.Length; i++)
+                    tabelle.Columns.Add(spalten[i], zeilen[0][i].GetType());
+                foreach (var zeile in zeilen)
+                    tabelle.Rows.Add(zeile);
+                return tabelle;
+            }
+
+            // Account 4's Amazon order 302-1234567-7654321 came as the Wawi orders 10, 11 and 12 (_1, _2, _3); order 20 is whole.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.Contains("FROM pf_user WHERE nAktiv = @nAktiv") ? FakeConnection.Row("kUser", 4)
+                : sql.Contains("FROM tBestellpositionAmazon") ? Zeilen(new[] { "kAuftragPosAmazon", "kBestellung", "cPlatform", "cAmazonReferenzId" },
+                    new object[] { 1, 10, "Amazon/Konto", "302-1234567-7654321_1" }, new object[] { 2, 11, "Amazon/Konto", "302-1234567-7654321_2" },
+                    new object[] { 3, 12, "Amazon/Konto", "302-1234567-7654321_3" }, new object[] { 4, 20, "Amazon/Konto", "028-7654321-1234567" })
+                : sql == "SELECT TOP 0 * FROM Verkauf.tAuftrag" ? FakeConnection.Row("kAuftrag", 0, "kAuftragQuelle", 0, "nAuftragQuelleAktion", 0)
+                : sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag] = @pk0", StringComparison.Ordinal) ? FakeConnection.Row("kAuftrag", parameters["@pk0"])
+                : sql.StartsWith("SELECT COUNT(*) FROM Verkauf.tAuftrag", StringComparison.Ordinal) ? FakeConnection.Row("n", 1)
+                : null);
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => new DatabaseConnection(fake, false);
+            DB.Verbindung = () => fake;
+            lock (spalten) spalten.Remove("Verkauf.tAuftrag");
+            try
+            {
+                Assert.That(Aufgaben(2), Is.Empty);
+                Aufgaben(1).Single().Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                lock (spalten) spalten.Remove("Verkauf.tAuftrag");
+            }
+
+            Assert.That(fake.Sent("SELECT * FROM pf_user WHERE nAktiv").Select(p => p["@nAktiv"]), Is.EqualTo(new object[] { 1 }));
+            // Each further part gets the source an earlier part that is no other's source yet: 11 from 10, 12 from 11 (action 3).
+            var verknuepft = fake.Statements.Where(s => s.Key.StartsWith("UPDATE Verkauf.tAuftrag SET ", StringComparison.Ordinal)).Select(s =>
+            {
+                var zuweisungen = s.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None);
+                object Wert(string spalte) => s.Value[zuweisungen.Single(a => a.StartsWith("[" + spalte + "] = ", StringComparison.Ordinal)).Split('=')[1].Trim()];
+                return $"{s.Value["@pk0"]} <- {Wert("kAuftragQuelle")} ({Wert("nAuftragQuelleAktion")})";
+            });
+            Assert.That(verknuepft, Is.EqualTo(new[] { "11 <- 10 (3)", "12 <- 11 (3)" }));
+        }
+
+        [Test]
         public void ArtikelFilterEigenschaftMigration_AfterTheUpdateThatPasses1_5_10_SetsTheEanAndManufacturerIgnoreSettingOnceInEachUsersFilterSettings()
         {
             var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()

@@ -13,6 +13,14 @@ namespace prireTec.classes.solsaTec
             return lUser;
         }
 
+        /// <summary>Die Amazon-Konten, deren nAktiv den Wert hat.</summary>
+        public static miroDexList FindByAktiv(int nAktiv)
+        {
+            var lUser = new miroDexList();
+            lUser.fillListFromDB("SELECT * FROM pf_user WHERE nAktiv = @nAktiv", true, new pelriTix("@nAktiv", nAktiv));
+            return lUser;
+        }
+
         /// <summary>Alle Amazon-Konten.</summary>
         public static miroDexList FindAll()
         {

@@ -18,6 +18,17 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
         [System.ComponentModel.DataAnnotations.Schema.Column("cOrderId")]
         public string ExterneAuftragsnummer { get; set; }
 
+        /// <summary>
+        /// The marketplace order number where a query names its column cAmazonReferenzId (the split orders' post-update
+        /// writer): the same value as <see cref="ExterneAuftragsnummer"/>.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("cAmazonReferenzId")]
+        public string AmazonReferenzId
+        {
+            get => ExterneAuftragsnummer;
+            set => ExterneAuftragsnummer = value;
+        }
+
         [System.ComponentModel.DataAnnotations.Schema.Column("kUser")]
         public int kUser { get; set; }
     }

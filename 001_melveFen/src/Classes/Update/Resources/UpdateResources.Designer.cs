@@ -83,6 +83,12 @@ namespace melveFen.Classes.Update.Resources {
             }
         }
         
+        public static string AmazonSplitbestellungWriter_ProgressTitle {
+            get {
+                return ResourceManager.GetString("AmazonSplitbestellungWriter_ProgressTitle", resourceCulture);
+            }
+        }
+        
         public static string DruckerverwaltungMigrationHinweis_UpdateMessage_HeadLine {
             get {
                 return ResourceManager.GetString("DruckerverwaltungMigrationHinweis_UpdateMessage_HeadLine", resourceCulture);
