@@ -63,6 +63,9 @@ namespace melveFen.Tests
 
         private static string _connectorAdresse;
 
+        /// <summary>The user's own event that the customers' shop customer group workflows are stored for.</summary>
+        private const int ShopKundengruppe = 608;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -148,6 +151,18 @@ namespace melveFen.Tests
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 25)
                 return FakeConnection.Row("kWorkflowAktion", 26, "kWorkflow", 25, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
                     new cylatroAktionKundeShopAktiv { ShopKey = 4, WaitForProcess = true }));
+            // Customer 23's workflow puts him into the customer group 3 of shop 4; shop 4 offers the groups 3 and 8.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == ShopKundengruppe)
+                return FakeConnection.Row("kWorkflow", 27, "cName", "Gruppe", "nObjekt", 5, "nEvent", ShopKundengruppe, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 27)
+                return FakeConnection.Row("kWorkflowAktion", 28, "kWorkflow", 27, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionOnlineshopKundengruppe { ShopId = 4, KundengruppeId = 3 }));
+            if (sql.Contains("JOIN dbo.tShopKundenGruppe") && Equals(parameter["@kWebShop"], 4))
+            {
+                var gruppen = FakeConnection.Row("kKundenGruppe", 3, "cName", "Händler", "kWebShop", 4);
+                gruppen.Rows.Add(8, "Endkunden", 4);
+                return gruppen;
+            }
             if (sql.StartsWith("SELECT * FROM tShop") && (!parameter.ContainsKey("@pk0") || Equals(parameter["@pk0"], 4)))
                 return FakeConnection.Row("kShop", 4, "cName", "Connector-Shop", "cServerWeb", _connectorAdresse ?? "", "cPasswortWeb", "shoptoken");
             if (sql.StartsWith("SELECT * FROM tKunde"))
@@ -492,6 +507,53 @@ namespace melveFen.Tests
                 StringAssert.Contains("\"id\":{\"host\":23}", connector.Anfragen.Last());
                 Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
             }
+        }
+
+        [Test]
+        public void OnlineshopKundengruppe_ActivatesTheCustomerInTheChosenGroupOfTheShop()
+        {
+            using (var connector = new AmazonDienst("{\"jsonrpc\":\"2.0\",\"result\":{},\"id\":1}"))
+            {
+                _connectorAdresse = connector.Adresse;
+
+                new CustomWorkflowService(WorkflowObjectId.Kunde).ExecuteCustomWorkflow(ShopKundengruppe, new[] { 23 });
+                CppHooks.Instance.ValidateClosing();
+
+                StringAssert.Contains("\"method\":\"customer.activate\"", connector.Anfragen.Last());
+                StringAssert.Contains("{\"id\":23,\"customerGroupId\":3}", connector.Anfragen.Last());
+                Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+            }
+        }
+
+        [Test]
+        public void OnlineshopKundengruppe_WhenTheShopsConnectorCannotBeReached_LogsTheError()
+        {
+            _connectorAdresse = "";
+
+            new CustomWorkflowService(WorkflowObjectId.Kunde).ExecuteCustomWorkflow(ShopKundengruppe, new[] { 23 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("INSERT INTO tWorkflowLog").SelectMany(p => p.Values).OfType<string>(),
+                Has.Some.Contains("Die Kundengruppe konnte nicht geändert werden"));
+        }
+
+        [Test]
+        public void OnlineshopKundengruppeKonfigurator_OffersTheGroupsOfTheChosenShopOnly_AndWritesTheChosenGroupBack()
+        {
+            var aktion = new cylatroAktionOnlineshopKundengruppe();
+            using (var konfigurator = new cylatroAktionOnlineshopKundengruppeKonfigurator(new evneRel { nObjekt = 5 }, aktion))
+            {
+                var shops = (System.Windows.Forms.ComboBox)konfigurator.Controls.Find("Shops", true).Single();
+                var gruppen = (System.Windows.Forms.ComboBox)konfigurator.Controls.Find("Kundengruppen", true).Single();
+                Assert.That(gruppen.Items, Is.Empty);
+
+                shops.SelectedIndex = 1;
+                Assert.That(gruppen.Items.Cast<cylatroVkundengruppeshopverfuegbar>().Select(g => g.cName), Is.EqualTo(new[] { "Bitte wählen", "Händler", "Endkunden" }));
+                gruppen.SelectedIndex = 2;
+            }
+
+            Assert.That(aktion.ShopId, Is.EqualTo(4));
+            Assert.That(aktion.KundengruppeId, Is.EqualTo(8));
         }
 
         [Test]

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Sync.Contracts.ApplicationServices;
@@ -23,5 +24,19 @@ public class KundeShopSyncService : ISyncService
 
             connector.PushCustomer(new cylatroKunde(kunde.kKunde));
         });
+    }
+
+    /// <summary>
+    /// Activates the customer in the shop in the customer group, through the shop's connector (as the shop's customer
+    /// activation does, 036's CYLATRO_ConnectorKundenAktivieren).
+    /// </summary>
+    public void ChangeKundengruppe(KundeKey kunde, ShopKey shop, KundenGruppeKey kundengruppe)
+    {
+        if (!ConnectionFactory.GetConnection(new drameTor(shop.kShop), out Connector connector, out string fehler))
+        {
+            throw new ConnectorException("Fehler beim Verbindungsaufbau: " + fehler);
+        }
+
+        connector.ActivateCustomers(new[] { new KeyValuePair<int, int>(kunde.kKunde, kundengruppe.kKundenGruppe) });
     }
 }

@@ -29,6 +29,9 @@ public class WorkflowAktionConfigurator : UserControl
     /// <summary>The property pickers of the settings, by their name.</summary>
     protected readonly Dictionary<string, WorkflowPropertiesComboBox> _workflowPropertiesComboBox = new Dictionary<string, WorkflowPropertiesComboBox>();
 
+    /// <summary>The lists of choices of the settings, by their name.</summary>
+    protected readonly Dictionary<string, ComboBox> _comboBoxen = new Dictionary<string, ComboBox>();
+
     /// <summary>The labels of the rows, by the name of their control.</summary>
     protected readonly Dictionary<string, Label> _labels = new Dictionary<string, Label>();
 
@@ -123,6 +126,7 @@ public class WorkflowAktionConfigurator : UserControl
         Expression<Func<string>> displayMember)
     {
         var comboBox = CreateCombobox(name, labeltext);
+        _comboBoxen[name] = comboBox;
         bindingHelper.Bind(comboBox, ((MemberExpression)displayMember.Body).Member.Name);
         Bind(aktionProperty, configuratorProperty, handler => comboBox.SelectedIndexChanged += handler);
     }
@@ -206,6 +210,14 @@ public class WorkflowAktionConfigurator : UserControl
         _zeilen.SetColumnSpan(label, 2);
     }
 
+    /// <summary>Lays the rows out again and paints the panel anew, once rows were shown or hidden.</summary>
+    protected void ForceRedraw()
+    {
+        _zeilen.PerformLayout();
+        Invalidate(true);
+        Update();
+    }
+
     /// <summary>A row with a list of choices to pick one from.</summary>
     protected virtual ComboBox CreateCombobox(string id, string labeltext)
     {
@@ -223,8 +235,8 @@ public class WorkflowAktionConfigurator : UserControl
     }
 
     /// <summary>
-    /// Once all rows are made, the panel's property gets the action's value; then every change of the control writes
-    /// the panel's property into the action's.
+    /// Once all rows are made, the panel's property gets the action's value; then every change of the control sets
+    /// the panel's property anew and writes it into the action's.
     /// </summary>
     private void Bind<T>(Expression<Func<T>> aktionProperty, Expression<Func<T>> configuratorProperty, Action<EventHandler> onChange)
     {
@@ -240,7 +252,14 @@ public class WorkflowAktionConfigurator : UserControl
         {
             if (geladen)
             {
-                aktionWert.Property.SetValue(aktionWert.Owner(), panelWert.Property.GetValue(panelWert.Owner()));
+                // The panel's property is set to the control's value too: a panel may show or fill other rows on it.
+                var wert = panelWert.Property.GetValue(panelWert.Owner());
+                if (panelWert.Property.CanWrite)
+                {
+                    panelWert.Property.SetValue(panelWert.Owner(), wert);
+                }
+
+                aktionWert.Property.SetValue(aktionWert.Owner(), wert);
                 OnControlChanged?.Invoke(this, EventArgs.Empty);
             }
         });

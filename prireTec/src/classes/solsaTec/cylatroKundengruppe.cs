@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Die Kundengruppe mit dem Schlüssel, aus der Datenbank gelesen.</summary>
+        public cylatroKundengruppe(int kKundenGruppe)
+            : this()
+        {
+            fillFromDB(kKundenGruppe);
+        }
+
         public string cName
         {
             get { return get("cName", true); }
