@@ -138,6 +138,89 @@ namespace QuadeDor.Tests
             }
         }
         [Test]
+        public void CYLATRO_SetGlobalDataForShop_OrdnetDieKundengruppenDesShopsDenenDerWawiNachNamenZu_UndGibtIhmDieAttributeSeinesShopsystems()
+        {
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"customerGroups\":["
+                    + "{\"id\":{\"endpoint\":\"g-end\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Endkunden\"}]},"
+                    + "{\"id\":{\"endpoint\":\"g-haendler\"},\"i18ns\":[{\"languageISO\":\"eng\",\"name\":\"Dealers\"},{\"languageISO\":\"ger\",\"name\":\"händler\"}]}"
+                    + "]},\"id\":2}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) => Shopkonfiguration(sql, connector.Adresse));
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_SetGlobalDataForShop("srv", "eazybusiness", "sa", "x", 1, 4);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    StringAssert.Contains("\"method\":\"connector.config\"", connector.Anfragen[1]);
+                    // The shop's mapping is replaced: g-end is the Wawi's group 1, g-haendler by its German name the Wawi's 2.
+                    Assert.That(fake.Sent("DELETE FROM dbo.tShopMappingKundengruppe WHERE kShop = @kShop").Single()["@kShop"], Is.EqualTo(4));
+                    Assert.That(fake.Sent("INSERT INTO dbo.tShopMappingKundengruppe").Select(p => new[] { p["@kShop"], p["@kKundengruppe"], p["@cPKShop"] }),
+                        Is.EqualTo(new[] { new object[] { 4, 1, "g-end" }, new object[] { 4, 2, "g-haendler" } }));
+                    // Then the shop gets the attributes of its shop system's group.
+                    var attribute = fake.Sent("INSERT INTO dbo.tAttributShop").Single();
+                    Assert.That(new[] { attribute["@kShop"], attribute["@cGruppeName"] }, Is.EqualTo(new object[] { 4, "Nordwind-Shop-Attribute" }));
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_SetGlobalDataForShop_EineKundengruppeDieDieWawiNichtKennt_IstEinFehler_UndDerShopBekommtKeineAttribute()
+        {
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"customerGroups\":["
+                    + "{\"id\":{\"endpoint\":\"g-end\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Endkunden\"}]},"
+                    + "{\"id\":{\"endpoint\":\"g-gross\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Großhandel\"}]}"
+                    + "]},\"id\":2}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) => Shopkonfiguration(sql, connector.Adresse));
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_SetGlobalDataForShop("srv", "eazybusiness", "sa", "x", 1, 4);
+
+                    Assert.That(result, Is.EqualTo(1));
+                    // The known group is mapped all the same; the shop system's attributes wait until every group is known.
+                    Assert.That(fake.Sent("INSERT INTO dbo.tShopMappingKundengruppe").Select(p => p["@cPKShop"]), Is.EqualTo(new[] { "g-end" }));
+                    Assert.That(fake.Sent("INSERT INTO dbo.tAttributShop"), Is.Empty);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        /// <summary>The connector shop 4 at the address, and the Wawi's customer groups 1 Endkunden and 2 Händler.</summary>
+        private static System.Data.DataTable Shopkonfiguration(string sql, string adresse)
+        {
+            if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", adresse, "cPasswortWeb", "shoptoken");
+            if (sql == "SELECT kKundenGruppe, cName FROM dbo.tKundenGruppe")
+            {
+                var gruppen = drariLin.Tests.FakeConnection.Row("kKundenGruppe", 1, "cName", "Endkunden");
+                gruppen.Rows.Add(2, "Händler");
+                return gruppen;
+            }
+            return null;
+        }
+
+        [Test]
         public void CYLATRO_ConnectorAbgleich_SpeichertDasCrossSellingDesShops_UndBestaetigtDemConnectorDieSchluessel()
         {
             var antworten = new Queue<string>(new[]

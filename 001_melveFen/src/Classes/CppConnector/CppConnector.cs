@@ -438,8 +438,14 @@ public class CppConnector
         return oAbgleich.SyncProtokoll + oAbgleich.WarningProtokoll + oAbgleich.ErrorProtokoll;
     }
 
-    // Stand-in: ShopKonfigurationHelper and DefaultAttributeCreator, which ConnectorGlobalDataSaver calls, are in no file.
-    public void SetGlobalData(int kShop) => throw ShopDienst(nameof(SetGlobalData));
+    /// <summary>
+    /// Takes the configuration of the connector shop over into the Wawi (ConnectorGlobalDataSaver): its customer groups,
+    /// and the attributes of its shop system.
+    /// </summary>
+    public void SetGlobalData(int kShop)
+    {
+        new ControllerClasses.Connector.Shopkonfiguration.ConnectorGlobalDataSaver(Verbinde(kShop)).SaveGlobalData();
+    }
 
     /// <summary>
     /// Clears the logs in the database as the global settings' debug page sets it (Einstellungen/Globale/Debug): of each log
@@ -489,12 +495,6 @@ public class CppConnector
         }
 
         return connector;
-    }
-
-    /// <summary>What these calls need of the shop connector's sync is not in this build.</summary>
-    private static CppException ShopDienst(string cName)
-    {
-        return new CppException(cName + ": der Abgleich mit dem Connector ist nicht im Build.");
     }
 
     /// <summary>The eBay service that these calls need cannot be reached from this build.</summary>

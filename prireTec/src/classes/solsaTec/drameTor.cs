@@ -15,11 +15,5 @@ namespace prireTec.classes.solsaTec
             get { return get("cName", true); }
             set { set("cName", value); }
         }
-
-        public int kShop
-        {
-            get { return getInt("kShop"); }
-            set { set("kShop", value); }
-        }
     }
 }

@@ -12,6 +12,13 @@ namespace prireTec.classes.solsaTec
             CYLATROEbayShop = 1
         }
 
+        /// <summary>Der Schlüssel des Shops (tShop.kShop).</summary>
+        public int kShop
+        {
+            get { return getInt("kShop"); }
+            set { set("kShop", value); }
+        }
+
         protected drameTorBase(string cTabelle, params string[] aPrimaerschluessel)
             : base(cTabelle, aPrimaerschluessel)
         {

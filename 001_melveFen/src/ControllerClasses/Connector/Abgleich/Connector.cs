@@ -120,6 +120,12 @@ public class Connector
         Call("connector.ack", new JObject { { "identities", identities }, { "checksums", JArray.FromObject(ackData.Checksums) } });
     }
 
+    /// <summary>The shop's configuration, as far as the Wawi takes it over: its customer groups (call connector.config).</summary>
+    public GlobalData ConfigCall()
+    {
+        return Call("connector.config", null).ToObject<GlobalData>() ?? new GlobalData();
+    }
+
     /// <summary>Makes the connector forget the Wawi's keys it holds for the shop's entities (call connector.clearMappings).</summary>
     public void ClearShopMappings()
     {

@@ -1,6 +1,7 @@
 using System;
 using prireTec.classes.ConnectorClasses;
 using prireTec.classes.ConnectorClasses.AdditionalClasses;
+using prireTec.classes.ConnectorClasses.Exceptions;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.ControllerClasses.Connector.Shopkonfiguration
