@@ -58,6 +58,32 @@ namespace prireTec.classes.solsaTec
                 DB.executeCommandSQL("EXEC Rechnung.spRechnungEckdatenBerechnen @kRechnung", new pelriTix("@kRechnung", oRechnung.kRechnung));
         }
 
+        /// <summary>
+        /// Berechnet die Eckdaten (Summen, Status) der Gutschriften neu (spGutschriftEckdatenBerechnen), eine nach der anderen, auf
+        /// der Verbindung des Aufrufers.
+        /// </summary>
+        public static void spGutschriftEckdatenBerechnen(System.Collections.Generic.IEnumerable<prireTec.classes.TableTypes.GutschriftEckdatenBerechnenParam> lGutschriften, IDbConnection oConnection)
+        {
+            foreach (var oGutschrift in lGutschriften)
+                CYLATRO.Database.DbConnectionExtensions.ExecuteNonQuery(oConnection, "EXEC dbo.spGutschriftEckdatenBerechnen @kGutschrift", new { oGutschrift.kGutschrift });
+        }
+
+        /// <summary>
+        /// Reserviert den nächsten Schlüssel der Tabelle (spGetAndUpdatePK mit dem Tabellennamen) und gibt ihn in
+        /// <paramref name="kSchluessel"/> zurück (null, wenn die Prozedur keinen liefert); auf der Verbindung des Aufrufers, ohne
+        /// eine über <see cref="DB"/>.
+        /// </summary>
+        public static void spGetAndUpdatePK(string cTabelle, ref int? kSchluessel, CYLATRO.Database.IDatabaseConnection oConnection)
+        {
+            if (oConnection != null)
+            {
+                kSchluessel = oConnection.ExecuteScalar<int?>("EXEC dbo.spGetAndUpdatePK @cTabelle", new { cTabelle });
+                return;
+            }
+
+            kSchluessel = int.TryParse(DB.getScalar("EXEC dbo.spGetAndUpdatePK @cTabelle", new pelriTix("@cTabelle", cTabelle)), out int kNeu) ? kNeu : (int?)null;
+        }
+
         /// <summary>Prüft die Versandboxen des Auftrags gegen die Warenlager.</summary>
         public static void spVersandBoxenWarenlagerPruefen(int kBestellung)
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Threading;
-using prireTec.Utilities.Extensions;
 using prireTec.classes.solsaTec;
 using prireTec.classes.TableTypes;
 
