@@ -1273,6 +1273,38 @@ namespace melveFen.Tests
             Assert.That(fake.Statements.Skip(4).Take(4).Select(s => s.Value["kFirma"]), Is.All.EqualTo(7));
         }
 
+        [Test]
+        public void MindestbestandAngepasst_1_6_9_RunsEmptyFromTheUpdater_TheTestersRunExportsTheMinimumStocksMovesThemToTheChosenWarehouseAndDropsTheOption()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 6, 8, 0)), new NugetVersion(new Version(1, 6, 9, 0)))
+                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask);
+            var task = (melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask)((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)aufgabe).Task;
+            var fake = new FakeConnection((sql, parameters) => sql == "SELECT kArtikel FROM tArtikel" ? FakeConnection.Row("kArtikel", 3)
+                : sql.StartsWith("SELECT kArtikel, cArtNr, nMidestbestand") ? FakeConnection.Row("kArtikel", 3, "cArtNr", "A-3", "nMidestbestand", 5m) : null);
+            var datei = (string)task.GetType().GetField("exportFile", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                aufgabe.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+                Assert.That(fake.Statements, Is.Empty);
+                melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask.SelectedWarenlagerKey = new CYLATRO.Data.Contracts.Keys.WarenlagerKey(2);
+                task.RunSilentForTester();
+                Assert.That(File.ReadAllLines(datei), Is.EqualTo(new[] { "ArtikelId;ArtikelArtikelnummer;Mindestbestand", "3;A-3;5" }));
+            }
+            finally
+            {
+                melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask.SelectedWarenlagerKey = null;
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                Directory.Delete(Path.GetDirectoryName(datei), true);
+            }
+
+            var eingefuegt = fake.Statements.Single(s => s.Key.StartsWith("INSERT INTO [Artikel].[tArtikelMindestLagerbestandProLager]"));
+            Assert.That(eingefuegt.Value.Values, Is.EquivalentTo(new object[] { 3, 5m, 2 }));
+            Assert.That(fake.Statements.Last().Key, Is.EqualTo("DELETE FROM tOptionswert WHERE cKey = 'INDIVIDUELLE_PREISE'"));
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;

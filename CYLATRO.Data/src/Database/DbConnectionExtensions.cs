@@ -155,6 +155,19 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// Writes the entities' rows on any connection (the old core's <c>System.Data.SqlClient</c> one through a connection
+        /// of its own, as <see cref="ExecuteNonQuery(IDbConnection, string, object, int?)"/> runs it), with the connection's
+        /// time-out, as <see cref="DatabaseConnectionExtensions.Create{T}"/> does.
+        /// </summary>
+        public static void Create<T>(this IDbConnection connection, IEnumerable<T> entities, int? commandTimeout)
+        {
+            using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
+            {
+                databaseConnection.Create(entities);
+            }
+        }
+
+        /// <summary>
         /// Runs <paramref name="commandText"/> on the connection in the form that names a cancellation; the statement runs
         /// to its end once started.
         /// </summary>
