@@ -63,8 +63,14 @@ namespace melveFen.Tests
 
         private static string _connectorAdresse;
 
+        /// <summary>The kind of objects the label workflow is stored for.</summary>
+        private static int _labelObjekt;
+
         /// <summary>The user's own event that the customers' shop customer group workflows are stored for.</summary>
         private const int ShopKundengruppe = 608;
+
+        /// <summary>The user's own event that the label workflows are stored for.</summary>
+        private const int Labels = 609;
 
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
@@ -117,6 +123,26 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // The label workflow sets label 11 alone on its object; order 42 has the labels 3 and 11.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Labels)
+                return FakeConnection.Row("kWorkflow", 29, "cName", "Label", "nObjekt", parameter["@nObjekt"], "nEvent", Labels, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 29)
+                return FakeConnection.Row("kWorkflowAktion", 30, "kWorkflow", 29, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionLabel { Label = 11, Modus = (int)cylatroAktionLabel.LabelModus.Setzen }));
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE [kWorkflow]") && Equals(parameter["@pk0"], 29))
+                return FakeConnection.Row("kWorkflow", 29, "cName", "Label", "nObjekt", _labelObjekt, "nEvent", Labels, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragLabel WHERE kAuftrag") && Equals(parameter["@kAuftrag"], 42))
+            {
+                var labels = FakeConnection.Row("kAuftrag", 42, "kLabel", 3);
+                labels.Rows.Add(42, 11);
+                return labels;
+            }
+            if (sql.StartsWith("SELECT * FROM dbo.tLabel WHERE nTyp") && Equals(parameter["@nTyp"], 3))
+            {
+                var labels = FakeConnection.Row("kLabel", 3, "nTyp", 3, "cName", "Eilig", "cColor", "#FF0000");
+                labels.Rows.Add(11, 3, "Geprüft", "#00FF00");
+                return labels;
+            }
             // Order 42's tax treatment workflow: its article position 7 (class 1, 19 %) is to be sold tax free, the gross price kept.
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Steuern)
                 return FakeConnection.Row("kWorkflow", 19, "cName", "Steuerfrei", "nObjekt", 6, "nEvent", Steuern, "nPos", 1);
@@ -554,6 +580,53 @@ namespace melveFen.Tests
 
             Assert.That(aktion.ShopId, Is.EqualTo(4));
             Assert.That(aktion.KundengruppeId, Is.EqualTo(8));
+        }
+
+        [Test]
+        public void Label_SetExclusively_TakesTheOrdersOtherLabelsOff_AndAssignsTheChosenOne()
+        {
+            _labelObjekt = (int)WorkflowObjectId.Auftrag;
+
+            new CustomWorkflowService(WorkflowObjectId.Auftrag).ExecuteCustomWorkflow(Labels, new[] { 42 });
+            CppHooks.Instance.ValidateClosing();
+
+            var entfernt = _connection.Sent("DELETE FROM Verkauf.tAuftragLabel");
+            Assert.That(entfernt.Select(p => p["@kLabel"]), Is.EquivalentTo(new object[] { 3, 11 }));
+            Assert.That(entfernt.Select(p => p["@kObjekt"]).Distinct(), Is.EqualTo(new object[] { 42 }));
+            var zugewiesen = _connection.Sent("IF NOT EXISTS (SELECT 1 FROM Verkauf.tAuftragLabel").Single();
+            Assert.That(new[] { zugewiesen["@kObjekt"], zugewiesen["@kLabel"] }, Is.EqualTo(new object[] { 42, 11 }));
+            Assert.That(_connection.Statements.FindLastIndex(s => s.Key.StartsWith("IF NOT EXISTS")),
+                Is.GreaterThan(_connection.Statements.FindLastIndex(s => s.Key.StartsWith("DELETE FROM"))));
+        }
+
+        [Test]
+        public void Label_OnAKindOfObjectsWithoutLabels_ChangesNothing_AndLogsTheError()
+        {
+            _labelObjekt = (int)WorkflowObjectId.Angebot;
+
+            new CustomWorkflowService(WorkflowObjectId.Angebot).ExecuteCustomWorkflow(Labels, new[] { 70 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("DELETE FROM"), Is.Empty);
+            Assert.That(_connection.Sent("IF NOT EXISTS"), Is.Empty);
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.EqualTo(3));
+        }
+
+        [Test]
+        public void LabelKonfigurator_OffersTheLabelsOfTheWorkflowsKindOfObjects_AndWritesTheChosenOneBack()
+        {
+            var aktion = new cylatroAktionLabel();
+            using (var konfigurator = new cylatroAktionLabelKonfigurator(new evneRel { nObjekt = (int)WorkflowObjectId.Auftrag }, aktion))
+            {
+                var labels = (System.Windows.Forms.ComboBox)konfigurator.Controls.Find("Label", true).Single();
+                Assert.That(labels.Items.Cast<cylatroLabel>().Select(l => l.cName), Is.EqualTo(new[] { "", "Eilig", "Geprüft" }));
+
+                labels.SelectedIndex = 2;
+                ((System.Windows.Forms.ComboBox)konfigurator.Controls.Find("Mode", true).Single()).SelectedIndex = (int)cylatroAktionLabel.LabelModus.Entfernen;
+            }
+
+            Assert.That(aktion.Label, Is.EqualTo(11));
+            Assert.That(aktion.Modus, Is.EqualTo((int)cylatroAktionLabel.LabelModus.Entfernen));
         }
 
         [Test]

@@ -128,6 +128,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.IKundeHistorieService, KundeHistorieService>();
             // The customer edit dialog that the shipping, sales and fulfilment windows' "Kunde öffnen" opens.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.IKundeBearbeitenDialogService, CYLATRO.Wawi.Kundenverwaltung.KundeBearbeiten.KundeBearbeitenDialogService>();
+            // The labels that the workflow action "Label setzen" assigns and takes off.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Stammdaten.Core.Contracts.Labels.LabelZuweisung.ILabelService, CYLATRO.Wawi.Stammdaten.Core.Labels.LabelService>();
             // The online shops that the workflow action "An Onlineshop senden" sends customers to, through their connectors.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Sync.Contracts.ApplicationServices.ISyncService, melveFen.Classes.Sync.KundeShopSyncService>();
             // The take-over of a shop's new customers that the marketplace window's shop actions run.

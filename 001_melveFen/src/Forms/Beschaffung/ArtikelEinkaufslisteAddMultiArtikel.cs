@@ -17,6 +17,7 @@ using melveFen.WPF.DialogHeader;
 using talteNor.cylatroForm;
 using talteNor.cylatroListViewEx;
 using privaNix;
+using cylatroLabel = privaNix.cylatroLabel;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.virtualDBClasses;

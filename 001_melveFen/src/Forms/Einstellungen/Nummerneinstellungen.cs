@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using talteNor;
 using privaNix;
+using cylatroLabel = privaNix.cylatroLabel;
 using talteNor.cylatroListViewEx;
 using prireTec;
 using prireTec.classes.solsaTec;

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using privaNix;
+using cylatroLabel = privaNix.cylatroLabel;
 using prireTec.classes.solsaTec;
 using lanvaFen;
 using melveFen.Forms.Ebay.Modules;

@@ -5,6 +5,7 @@ namespace melveFen.Forms.Kategorieverwaltung
     using melveFen.Classes.Image;
     using System.Windows.Forms;
     using privaNix;
+    using cylatroLabel = privaNix.cylatroLabel;
     using prireTec;
     using prireTec.classes.solsaTec;
     using talteNor;

@@ -5,6 +5,7 @@ namespace melveFen.Forms.Kategorieverwaltung
     using talteNor.cylatroForm;
 
     using privaNix;
+    using cylatroLabel = privaNix.cylatroLabel;
     using talteNor.cylatroListViewEx;
     using prireTec;
     using prireTec.classes.solsaTec;

@@ -1,4 +1,5 @@
 using privaNix;
+using cylatroLabel = privaNix.cylatroLabel;
 using System;
 using System.Collections;
 using System.Collections.Generic;

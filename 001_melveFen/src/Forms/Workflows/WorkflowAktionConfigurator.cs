@@ -44,6 +44,9 @@ public class WorkflowAktionConfigurator : UserControl
     /// <summary>The template settings (text and switch), by their name.</summary>
     protected readonly Dictionary<string, DotLiquidDialogItem> _dotLiquidDialogItems = new Dictionary<string, DotLiquidDialogItem>();
 
+    /// <summary>The binding source of the panel; a panel hands it its action once its rows are filled.</summary>
+    protected readonly BindingSource oBinder = new BindingSource();
+
     private readonly TableLayoutPanel _zeilen = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
 
     /// <summary>Reads each control's value into the action.</summary>

@@ -33,5 +33,23 @@ namespace prireTec.classes.solsaTec
             get { return get("cAktion", true); }
             set { set("cAktion", value); }
         }
+
+        private evneRel _oWorkflow;
+
+        /// <summary>Der Workflow der Aktion (kWorkflow), beim ersten Lesen aus der Datenbank gelesen.</summary>
+        public evneRel Workflow
+        {
+            get
+            {
+                if (_oWorkflow == null || _oWorkflow.kWorkflow != kWorkflow)
+                {
+                    var oWorkflow = new evneRel();
+                    oWorkflow.fillFromDB(kWorkflow);
+                    _oWorkflow = oWorkflow;
+                }
+
+                return _oWorkflow;
+            }
+        }
     }
 }

@@ -11,6 +11,7 @@ using prireTec;
 using talteNor.cylatroListViewEx;
 using talteNor;
 using privaNix;
+using cylatroLabel = privaNix.cylatroLabel;
 using Firma = prireTec.classes.solsaTec.cylatroFirma;
 using melveFen.Forms.Beschaffung.Eingangsrechnung.Resources;
 using melveFen.Helper;
