@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Text;
 using drariLin.Tests;
@@ -23,7 +24,7 @@ namespace QuadeDor.Tests
         private static readonly string[] Tabellen =
         {
             "tKunde", "tInetKunde", "tInetKundeShop", "tInetKundenAttribute", "tMerkmal", "tMerkmalSprache", "tMerkmalWert", "tMerkmalWertSprache",
-            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition"
+            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition", "tArtikelbildPlattform", "tArtikelbildPlattformSeo"
         };
 
         [SetUp]
@@ -148,6 +149,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
                     + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
@@ -182,7 +184,7 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[6]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[7]);
                     // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
                     Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
                     Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
@@ -191,8 +193,8 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
                     Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
                     Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
-                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[7]);
-                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[7]);
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[8]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[8]);
                     StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
                     StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
                 }
@@ -221,6 +223,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
             {
@@ -282,7 +285,7 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tMerkmalWertSprache", "cBeschreibung"), Is.EqualTo("massiv"));
                     StringAssert.Contains("\"identities\":{\"Specific\":[{\"host\":3,\"endpoint\":\"sp-farbe\"},{\"host\":40,\"endpoint\":\"sp-material\"}],"
                         + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[3]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[7]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
                     StringAssert.Contains("Merkmale: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
@@ -309,6 +312,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
             int kNeu = 19;
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
@@ -395,6 +399,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
             {
@@ -471,6 +476,7 @@ namespace QuadeDor.Tests
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
             {
@@ -515,7 +521,7 @@ namespace QuadeDor.Tests
                         Is.EqualTo(new object[] { "K-12", "Lind-Berg", "W-9", "Alt" }));
                     Assert.That(fake.Sent("EXEC Kunde.spKundenEigenesFeldCreateOrUpdate").Single().Values, Is.EqualTo(new object[] { 8, "Hobby", "Rudern", 12 }));
                     StringAssert.Contains("Import von Kunde 'K-13' nicht durchgeführt, da der übergebene Key bereits dem Kunden 'W-9' zugeordnet ist.", sProtokoll);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[6]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[7]);
                 }
                 finally
                 {
@@ -531,6 +537,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -574,13 +581,13 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    StringAssert.Contains("\"method\":\"payment.pull\"", connector.Anfragen[5]);
+                    StringAssert.Contains("\"method\":\"payment.pull\"", connector.Anfragen[6]);
                     // The payment of order 9 is booked on it in the method that its module names; the one without an order is not.
                     Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal)), Is.EqualTo(1));
                     Assert.That(new[] { fake.Inserted("tZahlung", "kBestellung"), fake.Inserted("tZahlung", "fBetrag"), fake.Inserted("tZahlung", "kZahlungsart"),
                         fake.Inserted("tZahlung", "cName"), fake.Inserted("tZahlung", "cExternalTransactionId"), fake.Inserted("tZahlung", "cHinweis") },
                         Is.EqualTo(new object[] { 9, 49.9m, 3, "PayPal", "TX-1", "Express" }));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"},{\"host\":0,\"endpoint\":\"pay-2\"}]}", connector.Anfragen[6]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"},{\"host\":0,\"endpoint\":\"pay-2\"}]}", connector.Anfragen[7]);
                     StringAssert.Contains("Zahlung ohne Auftragsbezug (Shop-ID: pay-2).", sProtokoll);
                     StringAssert.Contains("Zahlungen: 1 von 2 gespeichert", sProtokoll);
                 }
@@ -598,6 +605,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -643,7 +651,7 @@ namespace QuadeDor.Tests
                     var update = fake.Statements.Single(st => st.Key.StartsWith("UPDATE tZahlung SET", StringComparison.Ordinal));
                     Func<string, object> gesetzt = spalte => update.Value[System.Text.RegularExpressions.Regex.Match(update.Key, @"\[" + spalte + @"\] = (@p\d+)").Groups[1].Value];
                     Assert.That(new[] { gesetzt("kZahlungsart"), gesetzt("cName"), update.Value["@pk0"] }, Is.EqualTo(new object[] { 3, "PayPal", 40 }));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":40,\"endpoint\":\"pay-1\"}]}", connector.Anfragen[6]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":40,\"endpoint\":\"pay-1\"}]}", connector.Anfragen[7]);
                     StringAssert.Contains("Zahlung mit Transaktions-ID 'tx-1' existiert bereits. Zahlungen werden verknüpft.", sProtokoll);
                 }
                 finally
@@ -660,6 +668,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -713,13 +722,106 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen").Single().Values, Is.EqualTo(new object[] { 9 }));
                     // Both payments are booked on the order.
                     Assert.That(fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(2));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-a\"},{\"host\":14,\"endpoint\":\"pay-b\"}]}", connector.Anfragen[6]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-a\"},{\"host\":14,\"endpoint\":\"pay-b\"}]}", connector.Anfragen[7]);
                 }
                 finally
                 {
                     prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                     CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                     VergissSpalten("Verkauf.tAuftragPosition");
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_LaedtDasBildEinesArtikelsVomShop_UndLegtEsZuDenBildernDesArtikels()
+        {
+            byte[] png;
+            using (var bild = new System.Drawing.Bitmap(4, 3))
+            using (var strom = new System.IO.MemoryStream())
+            {
+                bild.Save(strom, System.Drawing.Imaging.ImageFormat.Png);
+                png = strom.ToArray();
+            }
+
+            // The image list (null here) names the picture at the connector's address, known once the connector runs.
+            string adresse = null;
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                null,
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+            });
+            using (var connector = new AmazonDienst(pfad => pfad == "/bilder/tisch.png" ? png : Encoding.UTF8.GetBytes(antworten.Dequeue() ?? "{\"jsonrpc\":\"2.0\",\"result\":["
+                + "{\"id\":{\"endpoint\":\"img-1\"},\"foreignKey\":{\"host\":7,\"endpoint\":\"p-7\"},\"relationType\":\"Product\",\"remoteUrl\":\"" + adresse + "/bilder/tisch.png\","
+                + "\"filename\":\"tisch.png\",\"name\":\"Tisch\",\"sort\":1,\"i18ns\":[{\"languageISO\":\"ger\",\"altText\":\"Ein Tisch aus Eiche\"}]}"
+                + "],\"id\":2}")))
+            {
+                adresse = connector.Adresse;
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // The shop deletes a product's pictures before it takes new ones.
+                    if (sql.StartsWith("SELECT * FROM dbo.tShopKonfiguration WHERE kShop", StringComparison.Ordinal) && 4.Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "nBilderBeiImportLoeschen", 1);
+                    // Product 7 has picture 3 in the shop (link 30) and in the Wawi (link 31, first place).
+                    if (sql.StartsWith("SELECT * FROM dbo.tArtikelbildPlattform", StringComparison.Ordinal))
+                    {
+                        DataTable links = drariLin.Tests.FakeConnection.Row("kArtikelbildPlattform", 30, "kArtikel", 7, "kBild", 3, "kPlattform", 2, "kShop", 4, "nNr", 1, "nInet", 0);
+                        links.Rows.Add(31, 7, 3, 1, 0, 1, 1);
+                        return links;
+                    }
+                    if (sql == "SELECT TOP 0 * FROM tArtikelbildPlattform")
+                        return drariLin.Tests.FakeConnection.Row("kArtikelbildPlattform", 0, "kArtikel", 0, "kBild", 0, "kPlattform", 0, "kShop", 0, "nNr", 0, "nInet", 0, "cBildname", "");
+                    if (sql.StartsWith("INSERT INTO tArtikelbildPlattform (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kArtikelbildPlattform", 41);
+                    if (sql == "SELECT TOP 0 * FROM tArtikelbildPlattformSeo")
+                        return drariLin.Tests.FakeConnection.Row("kArtikelbildPlattform", 0, "kSprache", 0, "cAlternativtext", "");
+                    if (sql.StartsWith("INSERT INTO dbo.tBild (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kBild", 40);
+                    if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE cISO", StringComparison.Ordinal) && "ger".Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
+                    if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 0);
+                    return null;
+                });
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    StringAssert.Contains("\"method\":\"image.pull\"", connector.Anfragen[5]);
+                    Assert.That(connector.Anfragen[6], Does.StartWith("/bilder/tisch.png|"));
+                    // Only the shop's old link of product 7 goes; the Wawi's stays.
+                    Assert.That(fake.Sent("DELETE FROM dbo.tArtikelbildPlattform").Select(p => p["@kArtikelbildPlattform"]), Is.EqualTo(new object[] { 30 }));
+                    // The loaded picture is a new one in tBild, with its data and source.
+                    var bild = fake.Sent("INSERT INTO dbo.tBild (").Single();
+                    Assert.That(new[] { bild["@bBild"], bild["@cQuelle"], bild["@nBreite"], bild["@nHoehe"] }, Is.EqualTo(new object[] { png, "tisch.png", 4, 3 }));
+                    // It is the product's picture in the shop (place 1 is taken: behind the last) and the Wawi's next picture.
+                    var links = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tArtikelbildPlattform (", StringComparison.Ordinal))
+                        .Select(s => s.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).Select((c, i) => new { c, v = s.Value["@p" + i] }).ToDictionary(x => x.c, x => x.v))
+                        .ToList();
+                    Assert.That(links.Select(l => new[] { l["[kArtikel]"], l["[kBild]"], l["[kShop]"], l["[kPlattform]"], l["[nNr]"] }),
+                        Is.EqualTo(new[] { new object[] { 7, 40, 4, 2, 2 }, new object[] { 7, 40, 0, 1, 2 } }));
+                    Assert.That(links[0]["[cBildname]"], Is.EqualTo("Tisch"));
+                    var text = fake.Sent("INSERT INTO tArtikelbildPlattformSeo (").Single();
+                    Assert.That(text.Values, Is.EquivalentTo(new object[] { 41, 1, "Ein Tisch aus Eiche" }));
+                    StringAssert.Contains("\"identities\":{\"Media\":[{\"host\":41,\"endpoint\":\"img-1\"}]}", connector.Anfragen[7]);
+                    StringAssert.Contains("Bilder: 1 von 1 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                 }
             }
         }
@@ -746,6 +848,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
             var offen = new List<string>();
             using (var connector = new AmazonDienst(pfad =>
@@ -766,7 +869,7 @@ namespace QuadeDor.Tests
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(sProtokoll, Is.Empty);
                     StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[2]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[6]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[7]);
                     // The pulls run while the sync's window is open; it is closed afterwards.
                     Assert.That(offen[1], Does.Contain("AbgleichController"));
                     Assert.That(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "AbgleichController"), Is.False);
@@ -795,6 +898,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
             {

@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt den Hersteller mit dem Schlüssel; ohne Datensatz bleibt er leer.</summary>
+        public cylatroHersteller(int kHersteller)
+            : this()
+        {
+            fillFromDB(kHersteller);
+        }
+
         public int kHersteller
         {
             get { return getInt("kHersteller"); }

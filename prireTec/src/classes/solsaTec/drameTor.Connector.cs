@@ -57,6 +57,14 @@ namespace prireTec.classes.solsaTec
             set { set("kKategorie", value); }
         }
 
+        private drameTorkonfigurationList _lKonfiguration;
+
+        /// <summary>Wie die Wawi übernimmt, was der Connector des Shops schickt (tShopKonfiguration), einmal gelesen.</summary>
+        public drameTorkonfigurationList Konfiguration
+        {
+            get { return _lKonfiguration ?? (_lKonfiguration = drameTorkonfigurationList.FindByShop(kShop)); }
+        }
+
         /// <summary>
         /// Was der Connector des Shops kann.
         /// </summary>

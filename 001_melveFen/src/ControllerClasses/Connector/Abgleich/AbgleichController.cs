@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using melveFen.ControllerClasses.Connector.Abgleich.SaveClasses;
 using prireTec.classes.ConnectorClasses;
+using Image = prireTec.classes.ConnectorClasses.AdditionalClasses.Image;
 
 namespace melveFen.ControllerClasses.Connector.Abgleich;
 
@@ -48,12 +49,13 @@ public class AbgleichController
     public void AbgleichWorker()
     {
         // Stand-in: only the pulls whose savers are in the build run (manufacturers, specifics, categories, customers,
-        // payments, cross-selling): the other pulls (products, orders, images) wait on their savers and on the first
-        // commit's dispatcher Saver, which needs them all; the pushes (IPushTask) have no task in any file.
+        // images, payments, cross-selling), in the first commit's dispatcher Saver's order: the other pulls (products,
+        // orders) wait on their savers and on that Saver, which needs them all; the pushes (IPushTask) have no task in any file.
         Abgleichen<Manufacturer, ManufacturerSaver>("manufacturer", "Hersteller", (saver, manufacturers) => (saver.Save(manufacturers), new List<Exception>()));
         Abgleichen<Specific, SpecificSaver>("specific", "Merkmale", (saver, specifics) => (saver.Save(specifics), new List<Exception>()));
         Abgleichen<Category, CategorySaver>("category", "Kategorien", (saver, categories) => (saver.Save(categories, out var exceptions), exceptions));
         Abgleichen<Customer, CustomerSaver>("customer", "Kunden", (saver, customers) => (saver.Save(customers), new List<Exception>()));
+        Abgleichen<Image, ImageSaver>("image", "Bilder", (saver, images) => (saver.Save(images, out var exceptions), exceptions));
         Abgleichen<Payment, PaymentSaver>("payment", "Zahlungen", (saver, payments) => (saver.Save(payments, out var exceptions), exceptions));
         Abgleichen<CrossSelling, CrossSellingSaver>("crossSelling", "CrossSelling", (saver, crossSellings) => (saver.Save(crossSellings, out var exceptions), exceptions));
     }

@@ -5,6 +5,9 @@ namespace prireTec.classes.Models.Bilder
     /// </summary>
     public interface IBild
     {
+        /// <summary>Der Schlüssel des Bildes in tBild (kBild); 0, solange es nicht gespeichert ist.</summary>
+        int InterneBildNummer { get; }
+
         byte[] Bilddaten { get; }
 
         byte[] VorschauBilddaten { get; }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using prireTec;
+using prireTec.classes.ConnectorClasses;
 using prireTec.classes.ConnectorClasses.AdditionalClasses;
 using prireTec.classes.ConnectorClasses.Interfaces;
 using prireTec.classes.solsaTec;

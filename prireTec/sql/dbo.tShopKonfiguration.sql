@@ -1,0 +1,10 @@
+-- How the Wawi takes over what a shop's connector sends (drameTor.Konfiguration, read by the connector sync's savers):
+-- no file names the table (chosen, README). One row per shop; only the options the built savers read.
+
+IF OBJECT_ID(N'dbo.tShopKonfiguration', N'U') IS NULL
+CREATE TABLE dbo.tShopKonfiguration
+(
+    kShop INT NOT NULL CONSTRAINT PK_tShopKonfiguration PRIMARY KEY,
+    nBilderBeiImportLoeschen INT NOT NULL DEFAULT 0
+);
+GO

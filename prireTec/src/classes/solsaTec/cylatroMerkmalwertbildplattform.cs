@@ -1,0 +1,65 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tMerkmalwertBildPlattform: ein Bild (tBild) eines Merkmalwerts auf einer Plattform (kPlattform 1: die Wawi, 2: ein Shop) für einen
+    /// Shop (kShop; 0: die Wawi).
+    /// </summary>
+    public class cylatroMerkmalwertbildplattform : cylatroObject
+    {
+        public cylatroMerkmalwertbildplattform()
+            : base("tMerkmalwertBildPlattform", "kMerkmalwertBildPlattform")
+        {
+        }
+
+        /// <summary>Lädt die Zuordnung mit dem Schlüssel; ohne Datensatz bleibt der Schlüssel 0.</summary>
+        public cylatroMerkmalwertbildplattform(int kMerkmalwertBildPlattform)
+            : this()
+        {
+            fillFromDB(kMerkmalwertBildPlattform);
+        }
+
+        public int kMerkmalwertBildPlattform
+        {
+            get { return getInt("kMerkmalwertBildPlattform"); }
+            set { set("kMerkmalwertBildPlattform", value); }
+        }
+
+        public int kMerkmalwert
+        {
+            get { return getInt("kMerkmalwert"); }
+            set { set("kMerkmalwert", value); }
+        }
+
+        public int kBild
+        {
+            get { return getInt("kBild"); }
+            set { set("kBild", value); }
+        }
+
+        public int kPlattform
+        {
+            get { return getInt("kPlattform"); }
+            set { set("kPlattform", value); }
+        }
+
+        public int kShop
+        {
+            get { return getInt("kShop"); }
+            set { set("kShop", value); }
+        }
+
+        /// <summary>Ob das Bild in den Shop übertragen wird (nInet).</summary>
+        public int nInet
+        {
+            get { return getInt("nInet"); }
+            set { set("nInet", value); }
+        }
+
+        /// <summary>Ob das Bild in den Shop übertragen wird: nInet als Wahrheitswert (keine Datei nennt eine eigene Spalte).</summary>
+        public bool Upload
+        {
+            get { return nInet != 0; }
+            set { nInet = value ? 1 : 0; }
+        }
+    }
+}
