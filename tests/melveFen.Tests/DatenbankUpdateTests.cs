@@ -1103,6 +1103,60 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AmazonSplitbestellungWriter_AfterTheUpdateThatPasses1_4_27_2_LinksEachFurtherPartOfASplitAmazonOrderToAnEarlierPart()
+        {
+            IPostUpdateTask[] Aufgaben(int vonRevision) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 4, 27, vonRevision)), new NugetVersion(new Version(1, 5, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.AmazonSplitbestellungWriter).ToArray();
+            DataTable Zeilen(string[] spalten, params object[][] zeilen)
+            {
+                var tabelle = new DataTable();
+                for (int i = 0; i < spalten.Length; i++)
+                    tabelle.Columns.Add(spalten[i], zeilen[0][i].GetType());
+                foreach (var zeile in zeilen)
+                    tabelle.Rows.Add(zeile);
+                return tabelle;
+            }
+
+            // Account 4's Amazon order 302-1234567-7654321 came as the Wawi orders 10, 11 and 12 (_1, _2, _3); order 20 is whole.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.Contains("FROM pf_user WHERE nAktiv = @nAktiv") ? FakeConnection.Row("kUser", 4)
+                : sql.Contains("FROM tBestellpositionAmazon") ? Zeilen(new[] { "kAuftragPosAmazon", "kBestellung", "cPlatform", "cAmazonReferenzId" },
+                    new object[] { 1, 10, "Amazon/Konto", "302-1234567-7654321_1" }, new object[] { 2, 11, "Amazon/Konto", "302-1234567-7654321_2" },
+                    new object[] { 3, 12, "Amazon/Konto", "302-1234567-7654321_3" }, new object[] { 4, 20, "Amazon/Konto", "028-7654321-1234567" })
+                : sql == "SELECT TOP 0 * FROM Verkauf.tAuftrag" ? FakeConnection.Row("kAuftrag", 0, "kAuftragQuelle", 0, "nAuftragQuelleAktion", 0)
+                : sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag] = @pk0", StringComparison.Ordinal) ? FakeConnection.Row("kAuftrag", parameters["@pk0"])
+                : sql.StartsWith("SELECT COUNT(*) FROM Verkauf.tAuftrag", StringComparison.Ordinal) ? FakeConnection.Row("n", 1)
+                : null);
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => new DatabaseConnection(fake, false);
+            DB.Verbindung = () => fake;
+            lock (spalten) spalten.Remove("Verkauf.tAuftrag");
+            try
+            {
+                Assert.That(Aufgaben(2), Is.Empty);
+                Aufgaben(1).Single().Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                lock (spalten) spalten.Remove("Verkauf.tAuftrag");
+            }
+
+            Assert.That(fake.Sent("SELECT * FROM pf_user WHERE nAktiv").Select(p => p["@nAktiv"]), Is.EqualTo(new object[] { 1 }));
+            // Each further part gets the source an earlier part that is no other's source yet: 11 from 10, 12 from 11 (action 3).
+            var verknuepft = fake.Statements.Where(s => s.Key.StartsWith("UPDATE Verkauf.tAuftrag SET ", StringComparison.Ordinal)).Select(s =>
+            {
+                var zuweisungen = s.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None);
+                object Wert(string spalte) => s.Value[zuweisungen.Single(a => a.StartsWith("[" + spalte + "] = ", StringComparison.Ordinal)).Split('=')[1].Trim()];
+                return $"{s.Value["@pk0"]} <- {Wert("kAuftragQuelle")} ({Wert("nAuftragQuelleAktion")})";
+            });
+            Assert.That(verknuepft, Is.EqualTo(new[] { "11 <- 10 (3)", "12 <- 11 (3)" }));
+        }
+
+        [Test]
         public void ArtikelFilterEigenschaftMigration_AfterTheUpdateThatPasses1_5_10_SetsTheEanAndManufacturerIgnoreSettingOnceInEachUsersFilterSettings()
         {
             var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
@@ -1179,6 +1233,44 @@ namespace melveFen.Tests
             Assert.That(computer, Is.EqualTo(new[] { new[] { "PC-A", "PC-B" }, new[] { "PC-C" } }));
             Assert.That(fake.Sent("UPDATE dbo.tUserLayout").Select(p => (p["@kBenutzer"], p["@cName"], p["@cWert"])),
                 Is.EqualTo(new[] { ((object)1, (object)"Artikelliste", (object)"B"), (2, "Artikelliste", "C") }));
+        }
+
+        [Test]
+        public void HiddenStatements_BeforeAndAfterTheUpdateThatPasses1_6_0_TheTasksSendTheirHiddenStatementsInTheirOrder_TheNewCompanysKeyToEachAssignment()
+        {
+            var updater = new melveFen.Classes.Update.Services.UpdateTaskService();
+            var von = new NugetVersion(new Version(1, 5, 99, 0));
+            var bis = new NugetVersion(new Version(1, 6, 0, 0));
+            var firma = updater.GetPreUpdateTasks(false, von, bis)
+                .Single(task => ((melveFen.Classes.Update.Services.PreUpdateTaskAdapter)task).Task.GetType().Name == "CreateDummyFirma");
+            var kundeAktiv = updater.GetPostUpdateTasksGui(false, von, bis)
+                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskGuiAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.DropKundeAktiv_1_6_0_0);
+            // Only the warehouse settings still lack a company; the key reserved for it is 7.
+            var fake = new FakeConnection((sql, parameters) => sql.EndsWith("_LBS_Query") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("EXEC dbo.spGetAndUpdatePK") ? FakeConnection.Row("k", 7) : null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DB.Verbindung = () => fake;
+            try
+            {
+                firma.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+                kundeAktiv.Run();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(fake.Statements.Select(s => s.Key), Is.EqualTo(new[]
+            {
+                "#VordemCreateDummyFirma_Faelligkeit_Pruefen_Standort_Query", "#VordemCreateDummyFirma_Faelligkeit_Pruefen_Mandant_Query",
+                "#VordemCreateDummyFirma_Faelligkeit_Pruefen_LBS_Query", "EXEC dbo.spGetAndUpdatePK @cTabelle",
+                "#VordemCreateDummyFirma_InitialisiereFirma_Query", "#VordemCreateDummyFirma_Setze_Firma_Pro_Standort_Query",
+                "#VordemCreateDummyFirma_Setze_Firma_Pro_Mandant_Query", "#VordemCreateDummyFirma_Setze_Firma_LBS_Query",
+                "#Replacement03205702", "#Replacement03206078"
+            }));
+            Assert.That(fake.Statements[3].Value["cTabelle"], Is.EqualTo("tFirma"));
+            Assert.That(fake.Statements.Skip(4).Take(4).Select(s => s.Value["kFirma"]), Is.All.EqualTo(7));
         }
 
         private sealed class OAuthModule : ModuleBase
