@@ -123,8 +123,16 @@ namespace melveFen.Tests
                 prireTec.DB.DatabaseConnectionFactory = factory;
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                 stand.Zuruecksetzen();
+                // The sync's answer names the server of the later calls: back to the setting's.
+                melveFen.Classes.Ebay.EbayCalls.EazyauctionUrl = null;
+                melveFen.Classes.Ebay.EbayCalls.Ear1Url = null;
+                melveFen.Classes.Ebay.EbayCalls.Eaw3Url = null;
+                melveFen.Classes.Ebay.EbayCalls.EaaddmUrl = null;
             }
         }
+
+        /// <summary>The service's answer to the start of the sync: its id and the server of the later calls.</summary>
+        private static string SyncAntwort(string cAdresse) => "{\"SyncId\":\"S1\",\"Settings\":{\"EAServer\":\"" + cAdresse.TrimEnd('/') + "\"}}";
 
         [Test]
         public void FeedbackSender_PostsTheQueuedRatings_AndMarksOnlyTheAcceptedOnesSent()
@@ -161,7 +169,10 @@ namespace melveFen.Tests
         public void EbayAbgleich_SendsTheQueuedFeedback_AndHandsTheFetchedUserMessagesToTheirHandlers_UnderTheSyncSession()
         {
             // The fetch's statements that store a message run on a SQL Server connection; the fake below holds the stored row.
-            using var dienst = new EbayDienst(path => path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"1\"></UserMessages>") : (200, "<ok/>"));
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"1\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
             bool bearbeitet = false;
             var fake = new FakeConnection((sql, parameters) =>
             {
@@ -208,9 +219,9 @@ namespace melveFen.Tests
                 Assert.That(cRetValue, Is.EqualTo("---------- WORKER beendet"));
                 Assert.That(dienst.Requests.Select(r => r.Split('\n')[0]), Is.EqualTo(new[]
                 {
-                    "POST /ebay/setfeedback", "POST /ebay/ackusermessages", "POST /ebay/getusermessages", "POST /ebay/ackusermessages",
+                    "POST /ebay/synchronize", "POST /ebay/setfeedback", "POST /ebay/ackusermessages", "POST /ebay/getusermessages", "POST /ebay/ackusermessages",
                 }));
-                Assert.That(dienst.Requests[1], Does.Contain("name=\"UQA\";\r\n\r\n41"));
+                Assert.That(dienst.Requests[2], Does.Contain("name=\"UQA\";\r\n\r\n41"));
                 Assert.That(fake.Inserted("ebay_data_feedback_in", "ItemID"), Is.EqualTo("110011"), "the fetched rating is stored");
                 Assert.That(fake.Inserted("ebay_data_feedback_in", "CommentingUser"), Is.EqualTo("kaeufer1"));
                 Assert.That(fake.Inserted("ebay_data_feedback_in", "CommentingUserScore"), Is.EqualTo(15));
@@ -218,12 +229,103 @@ namespace melveFen.Tests
                 Assert.That(fake.Inserted("ebay_data_feedback_in", "TransactionID"), Is.EqualTo("T1"));
                 Assert.That(fake.Statements.Select(st => st.Key), Does.Contain("UPDATE ebay_usermessagequeue SET nDel=1 WHERE kEbayDataUserOutputQueue=42"));
                 Assert.That(fake.Sent("INSERT INTO dbo.ebay_log").Single()["@cLog"], Does.Contain("kaeufer1"));
-                Assert.That(dienst.Requests[3], Does.Contain("name=\"UQA\";\r\n\r\n42"), "the handled message is acknowledged");
+                Assert.That(dienst.Requests[4], Does.Contain("name=\"UQA\";\r\n\r\n42"), "the handled message is acknowledged");
                 Assert.That(fake.Sent("SELECT * FROM dbo.ebay_data_membermessage_out").Single()["@kEbayUser"], Is.EqualTo(3));
                 var session = fake.Statements.Where(st => st.Key.Contains("tUniqueSession")).ToList();
                 Assert.That(session.First().Key, Does.Contain("MERGE dbo.tUniqueSession"));
                 Assert.That(session.First().Value["@cContext"], Is.EqualTo("EbayAbgleich"));
                 Assert.That(session.Last().Key, Does.Contain("DELETE FROM dbo.tUniqueSession"), "the session is released");
+            });
+        }
+        [Test]
+        public void EbayAbgleich_ReportsTheQueuedPaymentsAndShipmentsToEbayInTheSyncsRun_ThenClearsTheQueue_AndSavesTheSyncDate()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("completesale") ? (200, "{}")
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.Contains("MERGE dbo.tUniqueSession"))
+                {
+                    return FakeConnection.Row("kSession", 4);
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0, "dLetzerEbayAbgleich", new DateTime(2026, 12, 1));
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_user")
+                {
+                    return FakeConnection.Row("kEbayuser", 3, "dLetzerEbayAbgleich", new DateTime(2026, 12, 1));
+                }
+                if (sql.StartsWith("SELECT COUNT(*) FROM ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("nAnzahl", 1);
+                }
+                if (sql.StartsWith("SELECT * FROM ebay_queue_out", StringComparison.Ordinal))
+                {
+                    var queue = FakeConnection.Row("kEbayQueueOut", 1, "kEbayUser", 3, "ItemID", "110011", "TransactionID", "T1", "nType", (short)2, "cCarrierCode", "", "cIdentcode", "");
+                    queue.Rows.Add(2, 3, "110011", "T1", (short)1, "DHL", "00340434");
+                    queue.Rows.Add(3, 3, "110012", "T2", (short)1, "DPD", "0987");
+                    return queue;
+                }
+                return null;
+            });
+            // The record layer reads a table's columns once: the account's are those above.
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                spalten.Remove("ebay_user");
+            }
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.ExecuteEbayAbgleich(0, 0, out string _);
+
+                Assert.That(dienst.Requests[0], Does.StartWith("POST /ebay/synchronize\n"));
+                string verkauf = dienst.Requests.Single(r => r.StartsWith("POST /ebay/completesale\n", StringComparison.Ordinal));
+                var orders = Newtonsoft.Json.Linq.JObject.Parse(verkauf.Substring(verkauf.IndexOf('\n') + 1));
+                Assert.That((string)orders["SyncId"], Is.EqualTo("S1"), "in the run that the sync started");
+                var erster = orders["Orders"].Single(o => (string)o["ItemId"] == "110011");
+                Assert.That((bool?)erster["IsPaid"], Is.True);
+                Assert.That((bool?)erster["IsShipped"], Is.True);
+                Assert.That((string)erster["Shipping"].Single()["TrackingNumber"], Is.EqualTo("00340434"));
+                Assert.That((string)erster["Shipping"].Single()["Carrier"], Is.EqualTo("DHL"));
+                var zweiter = orders["Orders"].Single(o => (string)o["ItemId"] == "110012");
+                Assert.That((bool?)zweiter["IsPaid"], Is.Null, "a sale only shipped reports no payment");
+                Assert.That((string)zweiter["TransactionId"], Is.EqualTo("T2"));
+                Assert.That(fake.Sent("DELETE FROM ebay_queue_out").Single()["@kEbayUser"], Is.EqualTo(3), "the reported status leaves the queue");
+                Assert.That(fake.Sent("INSERT INTO dbo.ebay_logbuch").Select(p => p["@cTitel"]),
+                    Is.EqualTo(new[] { "Zahlung bei 1 Angeboten gesetzt", "Versand bei 2 Angeboten gesetzt" }));
+                Assert.That((DateTime)fake.Updated("ebay_user", "dLetzerEbayAbgleich"), Is.GreaterThan(new DateTime(2026, 12, 1)));
+            });
+        }
+
+        [Test]
+        public void EbayAbgleich_WhenTheServiceRefusesTheSyncsStart_LogsItsError_AndTheAccountsSyncStopsThere()
+        {
+            using var dienst = new EbayDienst(path => (401, "{\"errors\":[{\"code\":\"931\",\"message\":\"Das Token des Kontos ist abgelaufen.\"}]}"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayuser", 3, "cName", "haendler-shop", "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0);
+                }
+                if (sql.StartsWith("SELECT * FROM ebay_queue_out", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayQueueOut", 1, "kEbayUser", 3, "ItemID", "110011", "TransactionID", "T1", "nType", (short)2, "cCarrierCode", "", "cIdentcode", "");
+                }
+                return null;
+            });
+            var log = Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>();
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), log);
+
+                Assert.That(dienst.Requests.Select(r => r.Split('\n')[0]), Is.EqualTo(new[] { "POST /ebay/synchronize" }));
+                log.Received().WriteLog("haendler-shop", "Das Token des Kontos ist abgelaufen.", melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogEntry.Type.Error);
+                Assert.That(fake.Sent("DELETE FROM ebay_queue_out"), Is.Empty, "the status stays queued");
+                Assert.That(fake.Statements.Any(st => st.Key.StartsWith("UPDATE ebay_user", StringComparison.Ordinal)), Is.False, "no sync date is saved");
             });
         }
         [Test]

@@ -63,5 +63,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nOutOfStockControl"); }
             set { set("nOutOfStockControl", value); }
         }
+
+        /// <summary>Wann der eBay-Abgleich des Kontos zuletzt ganz durchlief.</summary>
+        public System.DateTime dLetzerEbayAbgleich
+        {
+            get { return getDate("dLetzerEbayAbgleich"); }
+            set { set("dLetzerEbayAbgleich", value); }
+        }
     }
 }

@@ -1,7 +1,13 @@
 using System;
+using System.Globalization;
 using System.Threading;
+using CYLATRO.Wawi.Abgleich.Ebay.Calls;
+using CYLATRO.Wawi.Abgleich.Ebay.Configuration;
+using CYLATRO.Wawi.Abgleich.Ebay.Responses;
 using melveFen.Classes.Ebay.UserMessages;
 using melveFen.Classes.plattformen;
+using melveFen.Classes.plattformen.calls.ebay;
+using melveFen.Classes.plattformen.calls.ebay.CompleteSale;
 using melveFen.Classes.plattformen.calls.ebay.Feedback;
 using melveFen.Classes.plattformen.calls.ebay.MemberMessage;
 using melveFen.Classes.plattformen.calls.ebay.UserMessages;
@@ -9,6 +15,7 @@ using melveFen.Classes.UniqueSessionManager;
 using melveFen.Forms.Ebay.Resources;
 using melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger;
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.Ebay.Helper
@@ -16,9 +23,11 @@ namespace melveFen.Classes.Ebay.Helper
     /// <summary>
     /// The eBay sync that the native main program starts (036's CYLATRO_EbayAbgleich), for every eBay account that is
     /// not locked and under the one eBay sync session: the steps of the first commit's sync (CallEbaySynchronize) whose
-    /// calls are in the build, in its order: the queued member messages and feedback go to the eBay service, and the
-    /// account's user messages come into dbo.ebay_usermessagequeue, are handed to their handlers (MessageHandlerForwarder)
-    /// and acknowledged up to the last one handled.
+    /// calls are in the build, in its order: the sync starts at the eBay service's API (without its answer the account's
+    /// sync stops there), the queued member messages and feedback go to the eBay service, the account's user messages
+    /// come into dbo.ebay_usermessagequeue, are handed to their handlers (MessageHandlerForwarder) and acknowledged up to
+    /// the last one handled, the queued payment and shipping status go to eBay (CallEbayCompleteSale), and the account's
+    /// sync date is saved.
     /// </summary>
     public static class EbayAbgleichService
     {
@@ -56,13 +65,51 @@ namespace melveFen.Classes.Ebay.Helper
             ebayUserList.fillListFromDB("SELECT * FROM dbo.ebay_user WHERE ebay_user.nGesperrt = 0 ORDER BY ebay_user.kEbayuser");
             foreach (cylatroEbay_user ebayUser in ebayUserList)
             {
+                var gesamtprogress = new Gesamtprogress { LogManager = logManager };
+                var apiOptions = new ApiOptions(GlobalOptions.EazyauctionApiEbayBasepath);
+                logManager.WriteLog(ebayUser.cName, string.Format(LogMessages.StartAbgleich, ebayUser.cName), LogEntry.Type.Success);
+
+                // The user's language: the program's, as no file keeps one per user.
+                var synchronize = new EbaySynchronize(ebayUser,
+                    new SynchronizeOptions(options.LoadStoreCategories, options.ModificationTimeFrom.HasValue), apiOptions,
+                    CultureInfo.CurrentUICulture.TwoLetterISOLanguageName);
+                var response = new ApiCallExecutor<EbaySynchronizeResponse>(synchronize, logManager).Execute();
+                if (response == null)
+                {
+                    logManager.WriteLog(ebayUser.cName, LogMessages.KeineAntwort, LogEntry.Type.Error, null, true);
+                    continue;
+                }
+
+                SetCallEaUrls(response.Settings.EAServer, apiOptions);
+
+                // Stand-in: the sync's order request and import, article, metadata, profile, runtime, stock, listing and
+                // negotiation steps (CallEbaySynchronize) wait on the eBay order records and services and the listing
+                // upload calls, which the first commit does not hold.
                 new MemberMessageSender(null, options).SendMessagesForUser(ebayUser);
                 new FeedbackSender(null, options).SendFeedbackForUser(ebayUser);
                 HoleUserMessages(ebayUser, options, logManager);
-            }
 
-            // Stand-in: the sync's listing, stock, order, checkout and profile steps (CallEbaySynchronize) wait on the
-            // eBay item and order records and the eBay API client, which the first commit does not hold.
+                new CallEbayCompleteSale(ebayUser, gesamtprogress, options, apiOptions, response.SyncId).Execute();
+
+                ebayUser.dLetzerEbayAbgleich = DateTime.Now;
+                ebayUser.Save();
+            }
+        }
+
+        /// <summary>
+        /// The server that the sync's answer names takes the account's later calls, unless the setting
+        /// UseEazyauctionDomainEbay keeps the configured address (as CallEbaySynchronize.SetCallEaUrls).
+        /// </summary>
+        private static void SetCallEaUrls(string url, ApiOptions apiOptions)
+        {
+            if (!GlobalOptions.UseEazyauctionDomainEbay)
+            {
+                EbayCalls.EazyauctionUrl = url;
+                EbayCalls.Ear1Url = url;
+                EbayCalls.Eaw3Url = url;
+                EbayCalls.EaaddmUrl = url;
+                apiOptions.BasePath = url;
+            }
         }
 
         /// <summary>
