@@ -1235,6 +1235,76 @@ namespace melveFen.Tests
                 Is.EqualTo(new[] { ((object)1, (object)"Artikelliste", (object)"B"), (2, "Artikelliste", "C") }));
         }
 
+        [Test]
+        public void HiddenStatements_BeforeAndAfterTheUpdateThatPasses1_6_0_TheTasksSendTheirHiddenStatementsInTheirOrder_TheNewCompanysKeyToEachAssignment()
+        {
+            var updater = new melveFen.Classes.Update.Services.UpdateTaskService();
+            var von = new NugetVersion(new Version(1, 5, 99, 0));
+            var bis = new NugetVersion(new Version(1, 6, 0, 0));
+            var firma = updater.GetPreUpdateTasks(false, von, bis)
+                .Single(task => ((melveFen.Classes.Update.Services.PreUpdateTaskAdapter)task).Task.GetType().Name == "CreateDummyFirma");
+            var kundeAktiv = updater.GetPostUpdateTasksGui(false, von, bis)
+                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskGuiAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.DropKundeAktiv_1_6_0_0);
+            // Only the warehouse settings still lack a company; the key reserved for it is 7.
+            var fake = new FakeConnection((sql, parameters) => sql.EndsWith("_LBS_Query") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("EXEC dbo.spGetAndUpdatePK") ? FakeConnection.Row("k", 7) : null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DB.Verbindung = () => fake;
+            try
+            {
+                firma.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+                kundeAktiv.Run();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(fake.Statements.Select(s => s.Key), Is.EqualTo(new[]
+            {
+                "#VordemCreateDummyFirma_Faelligkeit_Pruefen_Standort_Query", "#VordemCreateDummyFirma_Faelligkeit_Pruefen_Mandant_Query",
+                "#VordemCreateDummyFirma_Faelligkeit_Pruefen_LBS_Query", "EXEC dbo.spGetAndUpdatePK @cTabelle",
+                "#VordemCreateDummyFirma_InitialisiereFirma_Query", "#VordemCreateDummyFirma_Setze_Firma_Pro_Standort_Query",
+                "#VordemCreateDummyFirma_Setze_Firma_Pro_Mandant_Query", "#VordemCreateDummyFirma_Setze_Firma_LBS_Query",
+                "#Replacement03205702", "#Replacement03206078"
+            }));
+            Assert.That(fake.Statements[3].Value["cTabelle"], Is.EqualTo("tFirma"));
+            Assert.That(fake.Statements.Skip(4).Take(4).Select(s => s.Value["kFirma"]), Is.All.EqualTo(7));
+        }
+
+        [Test]
+        public void MindestbestandAngepasst_1_6_9_RunsEmptyFromTheUpdater_TheTestersRunExportsTheMinimumStocksMovesThemToTheChosenWarehouseAndDropsTheOption()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 6, 8, 0)), new NugetVersion(new Version(1, 6, 9, 0)))
+                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask);
+            var task = (melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask)((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)aufgabe).Task;
+            var fake = new FakeConnection((sql, parameters) => sql == "SELECT kArtikel FROM tArtikel" ? FakeConnection.Row("kArtikel", 3)
+                : sql.StartsWith("SELECT kArtikel, cArtNr, nMidestbestand") ? FakeConnection.Row("kArtikel", 3, "cArtNr", "A-3", "nMidestbestand", 5m) : null);
+            var datei = (string)task.GetType().GetField("exportFile", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                aufgabe.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+                Assert.That(fake.Statements, Is.Empty);
+                melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask.SelectedWarenlagerKey = new CYLATRO.Data.Contracts.Keys.WarenlagerKey(2);
+                task.RunSilentForTester();
+                Assert.That(File.ReadAllLines(datei), Is.EqualTo(new[] { "ArtikelId;ArtikelArtikelnummer;Mindestbestand", "3;A-3;5" }));
+            }
+            finally
+            {
+                melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask.SelectedWarenlagerKey = null;
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                Directory.Delete(Path.GetDirectoryName(datei), true);
+            }
+
+            var eingefuegt = fake.Statements.Single(s => s.Key.StartsWith("INSERT INTO [Artikel].[tArtikelMindestLagerbestandProLager]"));
+            Assert.That(eingefuegt.Value.Values, Is.EquivalentTo(new object[] { 3, 5m, 2 }));
+            Assert.That(fake.Statements.Last().Key, Is.EqualTo("DELETE FROM tOptionswert WHERE cKey = 'INDIVIDUELLE_PREISE'"));
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;
