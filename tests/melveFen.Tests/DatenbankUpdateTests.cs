@@ -1103,6 +1103,64 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AmazonFbaRetoureFixMenge_AfterTheUpdateThatPasses1_5_11_GivesTheReturnPositionsWithoutQuantityTheArchivedQuantity_AndReopensOnlyAReceivedOneWithoutACompletedSibling()
+        {
+            IPostUpdateTask[] Aufgaben(int vonBuild) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 5, vonBuild, 0)), new NugetVersion(new Version(1, 6, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.AmazonFbaRetoureFixMenge).ToArray();
+            DataTable Zeilen(string[] spalten, params object[][] zeilen)
+            {
+                var tabelle = new DataTable();
+                for (int i = 0; i < spalten.Length; i++)
+                    tabelle.Columns.Add(spalten[i], zeilen[0][i].GetType());
+                foreach (var zeile in zeilen)
+                    tabelle.Rows.Add(zeile);
+                return tabelle;
+            }
+
+            // Positions 1, 2 and 4 were received (10) with quantity 0; 3 is 2's completed (9) sibling in another fulfilment; the
+            // archive holds no return of 4.
+            var positionen = new[] { "kAmazonRetourPos", "kUser", "cOrderId", "cSellerSKU", "cFulfillmentId", "nMenge", "fAmountPerItem", "nStatus", "nGutschriftStatus" };
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM pf_amazon_retourpos WHERE nMenge = @nMenge", StringComparison.Ordinal)
+                    ? Zeilen(positionen, new object[] { 1, 4, "302-1", "SKU-1", "F1", 0, 0.0, 10, 1 }, new object[] { 2, 4, "302-2", "SKU-2", "F2", 0, 0.0, 10, 1 },
+                        new object[] { 3, 4, "302-2", "SKU-2", "F3", 0, 0.0, 9, 1 }, new object[] { 4, 4, "302-3", "SKU-3", "F4", 0, 0.0, 10, 1 })
+                : sql.StartsWith("SELECT r.kUser, r.kAmazonBestellung", StringComparison.Ordinal)
+                    ? (string)parameters["@orderId"] == "302-1" ? Zeilen(new[] { "kUser", "kAmazonBestellung", "cOrderId", "SKU", "Menge", "AmountPerItem" }, new object[] { 4, 11, "302-1", "SKU-1", 2, 9.95 })
+                    : (string)parameters["@orderId"] == "302-2" && (string)parameters["@sku"] == "SKU-2" ? Zeilen(new[] { "kUser", "kAmazonBestellung", "cOrderId", "SKU", "Menge", "AmountPerItem" }, new object[] { 4, 12, "302-2", "SKU-2", 1, 5.0 })
+                    : null
+                : sql == "SELECT TOP 0 * FROM pf_amazon_retourpos" ? Zeilen(positionen, new object[] { 0, 0, "", "", "", 0, 0.0, 0, 0 })
+                : sql.StartsWith("SELECT COUNT(*) FROM pf_amazon_retourpos", StringComparison.Ordinal) ? FakeConnection.Row("n", 1)
+                : null);
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => new DatabaseConnection(fake, false);
+            DB.Verbindung = () => fake;
+            lock (spalten) spalten.Remove("pf_amazon_retourpos");
+            try
+            {
+                Assert.That(Aufgaben(11), Is.Empty);
+                Aufgaben(10).Single().Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                lock (spalten) spalten.Remove("pf_amazon_retourpos");
+            }
+
+            Assert.That(fake.Sent("SELECT * FROM pf_amazon_retourpos WHERE nMenge").Select(p => p["@nMenge"]), Is.EqualTo(new object[] { 0 }));
+            Assert.That(fake.Sent("SELECT r.kUser, r.kAmazonBestellung").Select(p => $"{p["@userId"]} {p["@orderId"]} {p["@sku"]}"), Is.EqualTo(new[] { "4 302-1 SKU-1", "4 302-2 SKU-2", "4 302-2 SKU-2", "4 302-3 SKU-3" }));
+            var geschrieben = fake.Statements.Where(s => s.Key.StartsWith("UPDATE pf_amazon_retourpos SET ", StringComparison.Ordinal)).Select(s =>
+            {
+                var zuweisungen = s.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None);
+                object Wert(string spalte) => s.Value[zuweisungen.Single(a => a.StartsWith("[" + spalte + "] = ", StringComparison.Ordinal)).Split('=')[1].Trim()];
+                return $"{s.Value["@pk0"]}: {Wert("nMenge")} x {Convert.ToString(Wert("fAmountPerItem"), System.Globalization.CultureInfo.InvariantCulture)}, {Wert("nStatus")}/{Wert("nGutschriftStatus")}";
+            });
+            Assert.That(geschrieben, Is.EqualTo(new[] { "1: 2 x 9.95, 11/0", "2: 1 x 5, 10/1", "3: 1 x 5, 9/1" }));
+        }
+
+        [Test]
         public void AmazonSplitbestellungWriter_AfterTheUpdateThatPasses1_4_27_2_LinksEachFurtherPartOfASplitAmazonOrderToAnEarlierPart()
         {
             IPostUpdateTask[] Aufgaben(int vonRevision) => new melveFen.Classes.Update.Services.UpdateTaskService()

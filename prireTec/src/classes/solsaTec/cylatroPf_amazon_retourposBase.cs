@@ -25,7 +25,19 @@ namespace prireTec.classes.solsaTec
             StorniertAmazon = 5,
             ManuellBearbeitet = 6,
             Anomalie = 7,
-            Geschlossen = 8
+            Geschlossen = 8,
+            Abgeschlossen = 9,
+            Erhalten = 10,
+            Angekommen = 11
+        }
+
+        /// <summary>
+        /// Ob zur Retourenposition eine Gutschrift erstellt ist (nGutschriftStatus): 0 keine, wie die Korrektur der
+        /// Gutschriften ihn zurücksetzt, 1 erstellt, wie die Gutschrift der Retoure ihn setzt.
+        /// </summary>
+        public enum GutschriftStatus
+        {
+            Keine = 0
         }
     }
 }
