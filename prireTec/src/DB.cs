@@ -275,6 +275,21 @@ namespace prireTec
             return true;
         }
 
+        /// <summary>
+        /// Hebt den Kompatibilitätsgrad der angemeldeten Datenbank (<see cref="Datenbank"/>) unter SQL Server 2005 auf den des
+        /// Servers an, auf der eingerichteten Verbindung, wie die Form mit den Anmeldedaten.
+        /// </summary>
+        /// <param name="bSchalter">Keine Datei sagt, was er schaltet (der Aufrufer gibt false); nicht gelesen.</param>
+        public static bool SetDbCompatibilityLevel(bool bSchalter)
+        {
+            // Stand-in: the flag, which no file explains, is not read.
+            using (var oServer = new Maintenance.DBServer())
+            {
+                oServer.Databases[Datenbank].SetCompatibilityLevel();
+            }
+            return true;
+        }
+
         /// <summary>Liest alle Zeilen einer Abfrage als Objekte des angegebenen Typs (ein <see cref="DBObjekt"/>).</summary>
         public static ArrayList getAllObjects(string cSQL, Type tObjekt)
         {

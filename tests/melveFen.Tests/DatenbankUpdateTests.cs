@@ -1305,6 +1305,20 @@ namespace melveFen.Tests
             Assert.That(fake.Statements.Last().Key, Is.EqualTo("DELETE FROM tOptionswert WHERE cKey = 'INDIVIDUELLE_PREISE'"));
         }
 
+        [Test]
+        public void DatabaseCompatibilityLevelCheck_BeforeEveryUpdate_RaisesTheLevelOfTheLoggedInDatabase()
+        {
+            Server("0");
+            var pruefung = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPreUpdateTasks(false, new NugetVersion(new Version(1, 6, 0, 0)), new NugetVersion(new Version(1, 6, 1, 0)))
+                .Single(task => ((melveFen.Classes.Update.Services.PreUpdateTaskAdapter)task).Task.GetType().Name == "DatabaseCompatibilityLevelCheck");
+
+            pruefung.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+
+            _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.Contains("SET COMPATIBILITY_LEVEL")),
+                Arg.Is<object>(p => (string)p.GetType().GetProperty("cName").GetValue(p) == "eazybusiness"), Arg.Any<int?>());
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;
