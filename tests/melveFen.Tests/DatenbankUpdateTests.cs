@@ -1319,6 +1319,29 @@ namespace melveFen.Tests
                 Arg.Is<object>(p => (string)p.GetType().GetProperty("cName").GetValue(p) == "eazybusiness"), Arg.Any<int?>());
         }
 
+        [Test]
+        public void ListLabelEinstellungen_AfterTheUpdate_TakesTheOldListLabelSettingsIntoTheOptions_AndDeletesThem()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 6, 0, 0)), new NugetVersion(new Version(1, 6, 1, 0)))
+                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.ListLabelEinstellungen);
+            var alt = FakeConnection.Row("kUserSetting", 4, "cName", "#3274210",
+                "cWert", "{\"cAlwaysShowEditorDialogBeforePrinting\":\"True\",\"cDefaultpathBasereports\":\"//*\\\\C:<&#92;>Berichte\"}");
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM tUsersetting") ? alt : null);
+            DB.Verbindung = () => fake;
+
+            aufgabe.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+
+            Assert.That(fake.Sent("SELECT * FROM tUsersetting").Single()["@cName"], Is.EqualTo("#3274210"));
+            Assert.That(fake.Sent("UPDATE tOptions").Select(p => (p["@cKey"], p["@cValue"])), Is.EqualTo(new[]
+            {
+                ((object)"ListlabelBlockformular", (object)"1"), ("ListlabelDefaultpfadBasisberichte", @"C:\Berichte"),
+                ("ListlabelDateipfadbasisberichteverwenden", "0"), ("ListlabelDefaultpfadBerichtSpeichern", "1"),
+                ("Listlabeldefaultspeicherort", ""), ("ListlabelDefaultpfadExportformat", ""), ("ListlabelBerichtspeichern", "1")
+            }));
+            Assert.That(fake.Sent("DELETE FROM tUsersetting").Single()["@kUserSetting"], Is.EqualTo(4));
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;

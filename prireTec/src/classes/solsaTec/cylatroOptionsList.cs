@@ -44,6 +44,12 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@cKey", cKey), new pelriTix("@cValue", cValue));
         }
 
+        /// <summary>Schreibt den Wert der Einstellung <paramref name="eKey"/>; eine neue wird angelegt.</summary>
+        public static void SetToDb(Keys eKey, string cValue) => Set(GetKeyDbName(eKey), cValue);
+
+        /// <summary>Schreibt die Einstellung als Zahl (1 an, 0 aus), wie <see cref="GetFromDbBoolNumeric(Keys, bool)"/> sie liest.</summary>
+        public static void SetToDbBoolNumeric(Keys eKey, bool bWert) => SetToDb(eKey, bWert ? "1" : "0");
+
         /// <summary>Der Schlüssel (cKey) der Einstellung in tOptions: der Name des Schlüssels.</summary>
         public static string GetKeyDbName(Keys eKey) => eKey.ToString();
 
@@ -65,6 +71,14 @@ namespace prireTec.classes.solsaTec
             VoucherCloud_KorrekturEinzweckgutscheine_IgnoreCorrectionEinzweckgutscheine,
             /// <summary>Ob die Übernahme einer Amazon-Bestellung (AmazonBusinessService) die Bezeichnung jeder Position ergänzt (Standard: ja).</summary>
             amaWithOriginalQuantityToPosName,
+            // Die Einstellungen von List & Label, die das Update ListLabelEinstellungen aus den älteren übernimmt.
+            ListlabelBlockformular,
+            ListlabelDefaultpfadBasisberichte,
+            ListlabelDateipfadbasisberichteverwenden,
+            ListlabelDefaultpfadBerichtSpeichern,
+            Listlabeldefaultspeicherort,
+            ListlabelDefaultpfadExportformat,
+            ListlabelBerichtspeichern,
         }
     }
 }
