@@ -14,6 +14,9 @@ namespace melveFen.Tests
         private readonly HttpListener _listener = new HttpListener();
         public readonly List<string> Anfragen = new List<string>();
 
+        /// <summary>The addresses of the requests, with their query.</summary>
+        public readonly List<string> Adressen = new List<string>();
+
         /// <summary>The bodies of the requests as sent (a gzipped upload is not text).</summary>
         public readonly List<byte[]> Rohdaten = new List<byte[]>();
 
@@ -44,6 +47,7 @@ namespace melveFen.Tests
                         {
                             Anfragen.Add(context.Request.Url.AbsolutePath + "|" + context.Request.Headers["Authorization"] + "|" + Encoding.UTF8.GetString(body.ToArray()));
                             Rohdaten.Add(body.ToArray());
+                            Adressen.Add(context.Request.Url.PathAndQuery);
                         }
                     }
                     var bytes = antwort(context.Request.Url.AbsolutePath);

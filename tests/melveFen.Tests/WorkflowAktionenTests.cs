@@ -72,6 +72,14 @@ namespace melveFen.Tests
         /// <summary>The user's own event that the label workflows are stored for.</summary>
         private const int Labels = 609;
 
+        /// <summary>The user's own event that the VAT number check workflows are stored for, the check's service on this machine,
+        /// and the country of customer 24's company.</summary>
+        private const int UstId = 610;
+
+        private static string _ustIdDienst;
+
+        private static string _firmaLand;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -113,16 +121,31 @@ namespace melveFen.Tests
             VergissSpalten();
         }
 
-        /// <summary>The record layer reads a table's columns once; the order positions here have columns of their own.</summary>
+        /// <summary>The record layer reads a table's columns once; the orders and their positions here have columns of their own.</summary>
         private static void VergissSpalten()
         {
             var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             lock (spalten)
+            {
                 spalten.Remove("Verkauf.tAuftragPosition");
+                spalten.Remove("Verkauf.tAuftrag");
+            }
         }
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // Customer 24 (company 1) has an Austrian VAT number, not checked yet; the check's service answers on this machine.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == UstId)
+                return FakeConnection.Row("kWorkflow", 33, "cName", "UstId", "nObjekt", 5, "nEvent", UstId, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 33)
+                return FakeConnection.Row("kWorkflowAktion", 34, "kWorkflow", 33, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionUstIdPruefen()));
+            if (sql.StartsWith("SELECT * FROM tKunde") && Equals(parameter["@pk0"], 24))
+                return FakeConnection.Row("kKunde", 24, "kFirma", 1, "cFirma", "Alpen GmbH", "cStrasse", "Hauptplatz 1", "cPLZ", "6020", "cOrt", "Innsbruck",
+                    "cUSTID", "ATU 1234 5678", "nUSTIDErfolgreichGeprüft", 0);
+            if (sql.StartsWith("SELECT * FROM tFirma WHERE kFirma") && Equals(parameter["@kFirma"], 1))
+                return FakeConnection.Row("kFirma", 1, "cLandISO", _firmaLand, "cUSTID", "DE111111111");
+            if (sql.StartsWith("SELECT cValue FROM tOptions WHERE cKey") && ((string)parameter["@cKey"]).StartsWith("UstIdPruefung"))
+                return FakeConnection.Row("cValue", _ustIdDienst + "/" + parameter["@cKey"]);
             // The label workflow sets label 11 alone on its object; order 42 has the labels 3 and 11.
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Labels)
                 return FakeConnection.Row("kWorkflow", 29, "cName", "Label", "nObjekt", parameter["@nObjekt"], "nEvent", Labels, "nPos", 1);
@@ -627,6 +650,57 @@ namespace melveFen.Tests
 
             Assert.That(aktion.Label, Is.EqualTo(11));
             Assert.That(aktion.Modus, Is.EqualTo((int)cylatroAktionLabel.LabelModus.Entfernen));
+        }
+
+        [Test]
+        public void UstIdPruefen_AtTheEuRegister_NotesTheValidNumberWithTheCustomer()
+        {
+            _firmaLand = "AT";
+            using (var dienst = new AmazonDienst("{\"countryCode\":\"AT\",\"vatNumber\":\"U12345678\",\"valid\":true}"))
+            {
+                _ustIdDienst = dienst.Adresse;
+
+                new CustomWorkflowService(WorkflowObjectId.Kunde).ExecuteCustomWorkflow(UstId, new[] { 24 });
+                CppHooks.Instance.ValidateClosing();
+
+                Assert.That(dienst.Anfragen.Single(), Is.EqualTo("/UstIdPruefungVies||{\"countryCode\":\"AT\",\"vatNumber\":\"U12345678\"}"));
+                Assert.That(_connection.Sent("UPDATE tKunde SET nUSTIDErfolgreichGeprüft = 1").Single()["@kKunde"], Is.EqualTo(24));
+                Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+            }
+        }
+
+        [Test]
+        public void UstIdPruefen_ForAGermanCompanysForeignCustomer_AsksTheFederalTaxOfficeWithTheOwnNumberAndTheAddress()
+        {
+            _firmaLand = "DE";
+            using (var dienst = new AmazonDienst("<params><param><value><array><data><value><string>ErrorCode</string></value><value><string>200</string></value></data></array></value></param></params>"))
+            {
+                _ustIdDienst = dienst.Adresse;
+
+                new CustomWorkflowService(WorkflowObjectId.Kunde).ExecuteCustomWorkflow(UstId, new[] { 24 });
+                CppHooks.Instance.ValidateClosing();
+
+                Assert.That(dienst.Adressen.Single(), Is.EqualTo("/UstIdPruefungBzSt?UstId_1=DE111111111&UstId_2=ATU12345678&Firmenname=Alpen%20GmbH&Ort=Innsbruck&PLZ=6020&Strasse=Hauptplatz%201"));
+                Assert.That(_connection.Sent("UPDATE tKunde SET nUSTIDErfolgreichGeprüft = 1").Single()["@kKunde"], Is.EqualTo(24));
+            }
+        }
+
+        [Test]
+        public void UstIdPruefen_AnInvalidNumber_IsNotedWithTheCustomer_AndLoggedAsAnError()
+        {
+            _firmaLand = "AT";
+            using (var dienst = new AmazonDienst("{\"valid\":false}"))
+            {
+                _ustIdDienst = dienst.Adresse;
+
+                new CustomWorkflowService(WorkflowObjectId.Kunde).ExecuteCustomWorkflow(UstId, new[] { 24 });
+                CppHooks.Instance.ValidateClosing();
+
+                Assert.That(_connection.Sent("UPDATE tKunde SET nUSTIDErfolgreichGeprüft = 0").Single()["@kKunde"], Is.EqualTo(24));
+                Assert.That(_connection.Sent("UPDATE tKunde SET nUSTIDErfolgreichGeprüft = 1"), Is.Empty);
+                Assert.That(_connection.Sent("INSERT INTO tWorkflowLog").SelectMany(p => p.Values).OfType<string>(),
+                    Has.Some.Contains("Die UstId \"ATU 1234 5678\" ist nicht gültig"));
+            }
         }
 
         [Test]

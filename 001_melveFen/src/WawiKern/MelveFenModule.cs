@@ -128,6 +128,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.IKundeHistorieService, KundeHistorieService>();
             // The customer edit dialog that the shipping, sales and fulfilment windows' "Kunde öffnen" opens.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.IKundeBearbeitenDialogService, CYLATRO.Wawi.Kundenverwaltung.KundeBearbeiten.KundeBearbeitenDialogService>();
+            // The check of customers' VAT numbers that the workflow action "Umsatzsteuer-IdNr. prüfen" runs.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.Business.IVatCheckService, CYLATRO.Wawi.Kundenverwaltung.Core.Business.VatCheckService>();
             // The labels that the workflow action "Label setzen" assigns and takes off.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Stammdaten.Core.Contracts.Labels.LabelZuweisung.ILabelService, CYLATRO.Wawi.Stammdaten.Core.Labels.LabelService>();
             // The online shops that the workflow action "An Onlineshop senden" sends customers to, through their connectors.

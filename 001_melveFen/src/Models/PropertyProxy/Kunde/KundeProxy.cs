@@ -26,6 +26,22 @@ public class KundendetailsProxy : KundeBaseProxy<cylatroKundendetails>
     public KundendetailsProxy(int kKunde) : base(new cylatroKundendetails(kKunde))
     {
     }
+
+    public int kFirma => _proxyObject.kFirma;
+
+    public string cFirma => _proxyObject.cFirma;
+
+    public string cStrasse => _proxyObject.cStrasse;
+
+    public string cPLZ => _proxyObject.cPLZ;
+
+    public string cOrt => _proxyObject.cOrt;
+
+    public string cUSTID => _proxyObject.cUSTID;
+
+    public bool nUSTIDErfolgreichGeprüft => _proxyObject.nUSTIDErfolgreichGeprüft;
+
+    public System.DateTime dDatumUSTIDErfolgreichGeprüft => _proxyObject.dDatumUSTIDErfolgreichGeprüft;
 }
 
 [DisplayName("Kunden")]
