@@ -14,6 +14,8 @@ namespace prireTec
         /// <summary>Eine solche Spalte ist ein Fehler: das Laden wirft eine Ausnahme, die sie nennt.</summary>
         Exception,
         /// <summary>Ungeprüft: solche Spalten (etwa die einer verbundenen Tabelle) werden wie alle anderen als Werte übernommen.</summary>
-        NoCheck
+        NoCheck,
+        /// <summary>Wie <see cref="Ignore"/>: alle Spalten werden übernommen; eine Eigenschaft ohne Spalte liest ihren leeren Wert.</summary>
+        Empty
     }
 }

@@ -248,6 +248,18 @@ namespace prireTec
             }
         }
 
+        /// <summary>Das erste Objekt der Liste, auf das die Bedingung zutrifft, sonst null.</summary>
+        public T Find(System.Predicate<T> match)
+        {
+            return lObject.Find(match);
+        }
+
+        /// <summary>Hängt die Zeilen der Abfrage an die Liste an, wie <see cref="fillListFromDB(string, MissingPropertiesMode, pelriTix[])"/>.</summary>
+        public void appendListFromDB(string cSQL, MissingPropertiesMode eModus, params pelriTix[] aParameter)
+        {
+            fillListFromDB(cSQL, eModus, aParameter);
+        }
+
         /// <summary>
         /// Die Zeilen der Tabelle der Objekte, auf die die Bedingung (ohne WHERE) zutrifft, sortiert nach
         /// <paramref name="cOrderBy"/> (ohne ORDER BY; leer: unsortiert); die Liste selbst bleibt, wie sie ist.

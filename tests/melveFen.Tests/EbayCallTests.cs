@@ -220,6 +220,7 @@ namespace melveFen.Tests
                 Assert.That(dienst.Requests.Select(r => r.Split('\n')[0]), Is.EqualTo(new[]
                 {
                     "POST /ebay/synchronize", "POST /ebay/setfeedback", "POST /ebay/ackusermessages", "POST /ebay/getusermessages", "POST /ebay/ackusermessages",
+                    "POST /ebay/completesale/results",
                 }));
                 Assert.That(dienst.Requests[2], Does.Contain("name=\"UQA\";\r\n\r\n41"));
                 Assert.That(fake.Inserted("ebay_data_feedback_in", "ItemID"), Is.EqualTo("110011"), "the fetched rating is stored");
@@ -298,6 +299,70 @@ namespace melveFen.Tests
                 Assert.That(fake.Sent("INSERT INTO dbo.ebay_logbuch").Select(p => p["@cTitel"]),
                     Is.EqualTo(new[] { "Zahlung bei 1 Angeboten gesetzt", "Versand bei 2 Angeboten gesetzt" }));
                 Assert.That((DateTime)fake.Updated("ebay_user", "dLetzerEbayAbgleich"), Is.GreaterThan(new DateTime(2026, 12, 1)));
+            });
+        }
+
+        [Test]
+        public void EbayAbgleich_StoresEbaysResultsToTheReportedStatus_AndLogsARefusedShipmentOnItsPackage()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("completesale/results") ? (200, "{\"ResultList\":[{\"OrderId\":\"O-1\",\"ItemId\":\"110011\",\"TransactionId\":\"T1\",\"Scope\":\"payment\",\"IsSuccessful\":true,\"UpdatedAt\":\"2026-12-15T09:00:00\"},"
+                    + "{\"OrderId\":\"O-1\",\"ItemId\":\"110011\",\"TransactionId\":\"T1\",\"Scope\":\"shipping\",\"IsSuccessful\":false,\"EbayErrorMessage\":\"Die Sendungsnummer ist ungültig.\",\"UpdatedAt\":\"2026-12-15T10:00:00\"}],"
+                    + "\"LatestUpdatedAt\":1797328800,\"HasMoreResults\":false}")
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.Contains("MERGE dbo.tUniqueSession"))
+                {
+                    return FakeConnection.Row("kSession", 4);
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0);
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_versand_zahlung")
+                {
+                    return FakeConnection.Row("kEbayVersandZahlung", 1, "kEbayUser", 3, "cOrderId", "", "cItemId", "", "cTransactionId", "", "nPaymentSuccessful", 0,
+                        "nShippingSuccessful", 0, "cPaymentErrorMessage", "", "cShippingErrorMessage", "", "dCreatedAt", DateTime.Now, "dUpdatedAt", DateTime.Now);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_versand_zahlung", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayVersandZahlung", 21);
+                }
+                if (sql.StartsWith("SELECT ebay_transaction.ItemID, ebay_transaction.TransactionID, tVersand.kVersand", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("ItemID", "110011", "TransactionID", "T1", "kVersand", 55);
+                }
+                if (sql == "SELECT TOP 0 * FROM Shipping.tShippingMessage")
+                {
+                    return FakeConnection.Row("kShippingMessage", 1, "kVersand", 0, "cMessageContent", "", "dZeitstempel", DateTime.Now, "nMessageType", 0, "nMessageSource", 0);
+                }
+                if (sql.StartsWith("INSERT INTO Shipping.tShippingMessage", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kShippingMessage", 8);
+                }
+                return null;
+            });
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.ExecuteEbayAbgleich(0, 0, out string _);
+
+                string ergebnisse = dienst.Requests.Single(r => r.StartsWith("POST /ebay/completesale/results\n", StringComparison.Ordinal));
+                var frage = Newtonsoft.Json.Linq.JObject.Parse(ergebnisse.Substring(ergebnisse.IndexOf('\n') + 1));
+                Assert.That((string)frage["SyncId"], Is.EqualTo("S1"));
+                Assert.That((long)frage["UpdatedAfter"], Is.EqualTo((long)(DateTime.UtcNow.AddDays(-7) - new DateTime(1970, 1, 1)).TotalSeconds).Within(120),
+                    "with no result stored, those of the last seven days are asked");
+                Assert.That(fake.Sent("INSERT INTO ebay_versand_zahlung"), Has.Count.EqualTo(1), "both results of the sale are kept in one row");
+                Assert.That(fake.Inserted("ebay_versand_zahlung", "nPaymentSuccessful"), Is.EqualTo(1));
+                Assert.That(fake.Inserted("ebay_versand_zahlung", "nShippingSuccessful"), Is.EqualTo(0));
+                Assert.That(fake.Inserted("ebay_versand_zahlung", "cShippingErrorMessage"), Is.EqualTo("Die Sendungsnummer ist ungültig."));
+                Assert.That(fake.Inserted("ebay_versand_zahlung", "cOrderId"), Is.EqualTo("O-1"));
+                Assert.That(fake.Sent("SELECT ebay_transaction.ItemID").Single()["@kEbayUser"], Is.EqualTo(3));
+                Assert.That(fake.Inserted("Shipping.tShippingMessage", "kVersand"), Is.EqualTo(55), "eBay's refusal is logged on the sale's package");
+                Assert.That(fake.Inserted("Shipping.tShippingMessage", "cMessageContent"), Is.EqualTo("Die Sendungsnummer ist ungültig."));
             });
         }
 

@@ -91,6 +91,8 @@ namespace melveFen.WawiKern
             // The sessions that let one client at a time run the eBay and the Amazon sync.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.MarktplatzEbayCom.IEbaySyncSessionService, EbaySyncSessionService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.IAmazonSyncSessionService, AmazonSyncSessionService>();
+            // The eBay sales and what became of them, which the eBay sync's results of the reported shipments read.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Ebay.Core.Contracts.Domain.Services.Order.IEbayOrderService, CYLATRO.Wawi.Marktplatz.Ebay.Core.Domain.Services.Order.EbayOrderService>();
             // The voucher cloud (its stand-in), which two start-up hooks ask about the single-purpose vouchers.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudService, VoucherCloud.VoucherCloudService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudAusgabeService, VoucherCloud.VoucherCloudAusgabeService>();

@@ -26,8 +26,8 @@ namespace melveFen.Classes.Ebay.Helper
     /// calls are in the build, in its order: the sync starts at the eBay service's API (without its answer the account's
     /// sync stops there), the queued member messages and feedback go to the eBay service, the account's user messages
     /// come into dbo.ebay_usermessagequeue, are handed to their handlers (MessageHandlerForwarder) and acknowledged up to
-    /// the last one handled, the queued payment and shipping status go to eBay (CallEbayCompleteSale), and the account's
-    /// sync date is saved.
+    /// the last one handled, the queued payment and shipping status go to eBay (CallEbayCompleteSale) and eBay's results
+    /// to them come back (CallEbayCompleteSaleResult), and the account's sync date is saved.
     /// </summary>
     public static class EbayAbgleichService
     {
@@ -90,6 +90,16 @@ namespace melveFen.Classes.Ebay.Helper
                 HoleUserMessages(ebayUser, options, logManager);
 
                 new CallEbayCompleteSale(ebayUser, gesamtprogress, options, apiOptions, response.SyncId).Execute();
+
+                // A failure while fetching eBay's results is only logged, so the sync date is still saved.
+                try
+                {
+                    new CallEbayCompleteSaleResult(ebayUser, gesamtprogress, options, apiOptions, response.SyncId).Execute();
+                }
+                catch (Exception exception)
+                {
+                    logManager.WriteLog(ebayUser.cName, string.Format(LogMessages.VerstandZahlungImportFehler, exception.Message), LogEntry.Type.Error, null, true);
+                }
 
                 ebayUser.dLetzerEbayAbgleich = DateTime.Now;
                 ebayUser.Save();

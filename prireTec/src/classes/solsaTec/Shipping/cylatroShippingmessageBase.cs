@@ -14,7 +14,9 @@ namespace prireTec.classes.solsaTec.Shipping
             Success = 2,
             Warning = 3,
             Error = 4,
-            CriticalError = 5
+            CriticalError = 5,
+            /// <summary>Ein Fehler, den ein Marktplatz zur Versandmeldung des Pakets gab (eBays Ergebnis des Versandabgleichs).</summary>
+            Error50 = 6
         }
 
         /// <summary>Wer die Meldung gab (Spalte nMessageSource).</summary>
@@ -27,7 +29,9 @@ namespace prireTec.classes.solsaTec.Shipping
             /// <summary>Die Wawi selbst (die Meldungsansicht zeigt "CYLATRO-Wawi").</summary>
             QuadeDor = 4,
             /// <summary>Shipping 2.0.</summary>
-            CylatroShippingCloud = 5
+            CylatroShippingCloud = 5,
+            /// <summary>Der Dienst eines Marktplatzes, an den die Wawi den Versand meldet (der eBay-Dienst).</summary>
+            Backend = 6
         }
 
         protected cylatroShippingmessageBase()

@@ -34,13 +34,22 @@ namespace CYLATRO.Shipping.Shared.Logging
         /// </summary>
         public static void LogMessage(string messageContent, int kVersand, cylatroShippingmessageBase.CylatroShippingMessageType type)
         {
+            LogMessage(messageContent, kVersand, type, cylatroShippingmessageBase.CylatroShippingMessageSource.connector);
+        }
+
+        /// <summary>
+        /// Logs a message about the package from the given source (a marketplace's service that was told of the shipment), now.
+        /// </summary>
+        public static void LogMessage(string messageContent, int kVersand, cylatroShippingmessageBase.CylatroShippingMessageType type,
+            cylatroShippingmessageBase.CylatroShippingMessageSource source)
+        {
             new cylatroShippingmessage
             {
                 kVersand = kVersand,
                 cMessageContent = messageContent,
                 dZeitstempel = DateTime.Now,
                 nMessageType = type,
-                nMessageSource = cylatroShippingmessageBase.CylatroShippingMessageSource.connector
+                nMessageSource = source
             }.Save();
         }
 
