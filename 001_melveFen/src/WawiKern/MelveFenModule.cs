@@ -91,6 +91,8 @@ namespace melveFen.WawiKern
             // The sessions that let one client at a time run the eBay and the Amazon sync.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.MarktplatzEbayCom.IEbaySyncSessionService, EbaySyncSessionService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.IAmazonSyncSessionService, AmazonSyncSessionService>();
+            // The eBay sales and what became of them, which the eBay sync's results of the reported shipments read.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Ebay.Core.Contracts.Domain.Services.Order.IEbayOrderService, CYLATRO.Wawi.Marktplatz.Ebay.Core.Domain.Services.Order.EbayOrderService>();
             // The voucher cloud (its stand-in), which two start-up hooks ask about the single-purpose vouchers.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudService, VoucherCloud.VoucherCloudService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudAusgabeService, VoucherCloud.VoucherCloudAusgabeService>();
@@ -128,6 +130,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.IKundeHistorieService, KundeHistorieService>();
             // The customer edit dialog that the shipping, sales and fulfilment windows' "Kunde öffnen" opens.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.IKundeBearbeitenDialogService, CYLATRO.Wawi.Kundenverwaltung.KundeBearbeiten.KundeBearbeitenDialogService>();
+            // The check of customers' VAT numbers that the workflow action "Umsatzsteuer-IdNr. prüfen" runs.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.Business.IVatCheckService, CYLATRO.Wawi.Kundenverwaltung.Core.Business.VatCheckService>();
             // The labels that the workflow action "Label setzen" assigns and takes off.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Stammdaten.Core.Contracts.Labels.LabelZuweisung.ILabelService, CYLATRO.Wawi.Stammdaten.Core.Labels.LabelService>();
             // The online shops that the workflow action "An Onlineshop senden" sends customers to, through their connectors.
