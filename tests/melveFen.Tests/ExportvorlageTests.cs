@@ -73,6 +73,10 @@ namespace melveFen.Tests
                     return null;
                 });
                 DB.Verbindung = () => fake;
+                // The record layer keeps a table's columns once read: forget another test's columns of tExportvorlage.
+                var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                lock (spalten)
+                    spalten.Remove("tExportvorlage");
                 var alt = new cylatroAdressexportvorlage { kAdressExportVorlage = 5, cName = "Hermes", cTrennzeichen = ";", nKopfzeile = 1, cPfad = Path.Combine(cOrdner, "hermes_[Jahr].csv") };
 
                 new VersanddatenexportVorlagenKonvertieren().Konvertieren(alt);
