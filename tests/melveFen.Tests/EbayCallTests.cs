@@ -367,6 +367,31 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EbayAbgleich_WithATimeToFetchFrom_AsksTheServiceForTheOrdersChangedSinceThen()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "{}"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal)
+                ? FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0)
+                : null);
+            var options = PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen();
+            options.ModificationTimeFrom = new DateTime(2026, 12, 10, 8, 0, 0, DateTimeKind.Utc);
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(options, Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                var start = Newtonsoft.Json.Linq.JObject.Parse(dienst.Requests[0].Substring(dienst.Requests[0].IndexOf('\n') + 1));
+                Assert.That((bool)start["RequestOrders"], Is.True, "the sync's start says that orders are asked");
+                string anfrage = dienst.Requests.Single(r => r.StartsWith("POST /ebay/orders/request\n", StringComparison.Ordinal));
+                var orders = Newtonsoft.Json.Linq.JObject.Parse(anfrage.Substring(anfrage.IndexOf('\n') + 1));
+                Assert.That((long)orders["ModificationTimeFrom"], Is.EqualTo(1796889600L));
+                Assert.That((string)orders["SyncId"], Is.EqualTo("S1"));
+            });
+        }
+
+        [Test]
         public void EbayAbgleich_WhenTheServiceRefusesTheSyncsStart_LogsItsError_AndTheAccountsSyncStopsThere()
         {
             using var dienst = new EbayDienst(path => (401, "{\"errors\":[{\"code\":\"931\",\"message\":\"Das Token des Kontos ist abgelaufen.\"}]}"));

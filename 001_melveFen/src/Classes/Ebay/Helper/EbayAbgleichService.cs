@@ -8,6 +8,7 @@ using melveFen.Classes.Ebay.UserMessages;
 using melveFen.Classes.plattformen;
 using melveFen.Classes.plattformen.calls.ebay;
 using melveFen.Classes.plattformen.calls.ebay.CompleteSale;
+using melveFen.Classes.plattformen.calls.ebay.OrderImport;
 using melveFen.Classes.plattformen.calls.ebay.Feedback;
 using melveFen.Classes.plattformen.calls.ebay.MemberMessage;
 using melveFen.Classes.plattformen.calls.ebay.UserMessages;
@@ -24,7 +25,8 @@ namespace melveFen.Classes.Ebay.Helper
     /// The eBay sync that the native main program starts (036's CYLATRO_EbayAbgleich), for every eBay account that is
     /// not locked and under the one eBay sync session: the steps of the first commit's sync (CallEbaySynchronize) whose
     /// calls are in the build, in its order: the sync starts at the eBay service's API (without its answer the account's
-    /// sync stops there), the queued member messages and feedback go to the eBay service, the account's user messages
+    /// sync stops there), with a time to fetch from the service fetches the orders changed since then (CallEbayRequestOrders),
+    /// the queued member messages and feedback go to the eBay service, the account's user messages
     /// come into dbo.ebay_usermessagequeue, are handed to their handlers (MessageHandlerForwarder) and acknowledged up to
     /// the last one handled, the queued payment and shipping status go to eBay (CallEbayCompleteSale) and eBay's results
     /// to them come back (CallEbayCompleteSaleResult), and the account's sync date is saved.
@@ -82,7 +84,14 @@ namespace melveFen.Classes.Ebay.Helper
 
                 SetCallEaUrls(response.Settings.EAServer, apiOptions);
 
-                // Stand-in: the sync's order request and import, article, metadata, profile, runtime, stock, listing and
+                // With a time to fetch from, the service is asked for the orders changed since then.
+                if (options.ModificationTimeFrom != null)
+                {
+                    logManager.WriteLog(ebayUser.cName, LogMessages.RequestOrders);
+                    new CallEbayRequestOrders(ebayUser, gesamtprogress, options, apiOptions, response.SyncId).Execute();
+                }
+
+                // Stand-in: the sync's order import, article, metadata, profile, runtime, stock, listing and
                 // negotiation steps (CallEbaySynchronize) wait on the eBay order records and services and the listing
                 // upload calls, which the first commit does not hold.
                 new MemberMessageSender(null, options).SendMessagesForUser(ebayUser);

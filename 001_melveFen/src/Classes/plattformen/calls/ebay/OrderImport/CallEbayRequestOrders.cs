@@ -1,8 +1,6 @@
-using CYLATRO.Database.classes.solsaTec.transaction;
 using CYLATRO.Wawi.Abgleich.Ebay;
 using CYLATRO.Wawi.Abgleich.Ebay.Calls;
 using CYLATRO.Wawi.Abgleich.Ebay.Models;
-using CYLATRO.Wawi.Abgleich.Ebay.Models.Transactions;
 using CYLATRO.Wawi.Abgleich.Ebay.Responses;
 
 namespace melveFen.Classes.plattformen.calls.ebay.OrderImport
