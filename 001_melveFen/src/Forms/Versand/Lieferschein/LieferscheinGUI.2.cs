@@ -27,7 +27,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // bAktiv starts true for every new window. Nothing in this constructor resets it.
             this.bAktiv = true;
             InitializeComponent();
-            this.hilfeButton.HelpUrl = "http://www.cylatro-tutorial.de/Anleitungen/96";
+            this.dialogHeader.HelpUrl = "http://www.cylatro-tutorial.de/Anleitungen/96";
             // ToList runs the template query once. SetzeLieferscheinFormulare and
             // SetzeLieferscheinFormularListe both get this same snapshot and never see two
             // different results.

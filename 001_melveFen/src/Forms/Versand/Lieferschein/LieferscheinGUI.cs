@@ -23,6 +23,20 @@ namespace melveFen.Forms.Versand.Lieferschein
         /// Flag for the time the window is being filled, so that handlers can tell setup apart from
         /// user changes.
         /// </summary>
+        /// <summary>Whether the window is open for work (set by the constructor; read by no part in the build).</summary>
+        private bool bAktiv;
+        /// <summary>The warehouses chosen for the stock output of a new delivery note.</summary>
+        private prireTec.classes.solsaTec.cylatroWarenlagerList WarenLagerAusgang = new prireTec.classes.solsaTec.cylatroWarenlagerList();
+        /// <summary>Whether the note is a fulfilment note (read by the creation; no part sets it).</summary>
+        private bool B9DTS4w5qev;
+        /// <summary>The message shown when no supplier can be preselected (no part sets it).</summary>
+        private string lcjTSoPiv5q;
+        /// <summary>The order number that the new note is made from.</summary>
+        private string strErstellenVon;
+        /// <summary>Set when an existing delivery note is edited.</summary>
+        private bool m_bIsEditing;
+        /// <summary>Whether the invoice may be printed from this window (no part sets it).</summary>
+        private bool m_bRechnungDruckErlaubt;
         private bool _isInitializing;
         private bool _isFirstLoad;
         private string _filterText;
