@@ -1,0 +1,197 @@
+namespace prireTec.classes.solsaTec
+{
+    using System.Collections.Generic;
+    using System.Linq;
+
+    /// <summary>
+    /// Das Anlegen eines Lieferscheins aus einem Auftrag, wie das Lieferscheinfenster (melveFen LieferscheinGUI) es führt: die
+    /// offenen Positionen des Auftrags mit der Menge, die das gewählte Lager liefern kann, die schon gelieferten Positionen,
+    /// und das Speichern des neuen Lieferscheins mit seinen Positionen (spLieferscheinErstellen, spLieferscheinPosErstellen).
+    /// Keine Datei hält diese Logik; die Spalten der Positionen sind die, die das Fenster liest.
+    /// </summary>
+    public partial class cylatroLieferschein
+    {
+        private cylatroLieferscheinposList lPositionenOffen;
+        private cylatroLieferscheinposList lPositionenGeliefert;
+
+        /// <summary>
+        /// Die noch nicht gelieferten Positionen des Auftrags (aus <see cref="createNewFromOrder"/>), jede mit der offenen
+        /// Menge (fOffenAnzahl), der lieferbaren (fMaxQty), der zu liefernden (fAnzahl) und dem Lager (MainWarenLagerPos).
+        /// </summary>
+        public cylatroLieferscheinposList PositionenOffen => lPositionenOffen ?? (lPositionenOffen = new cylatroLieferscheinposList());
+
+        /// <summary>Die Positionen der Lieferscheine, die der Auftrag schon hat.</summary>
+        public cylatroLieferscheinposList PositionenGeliefert => lPositionenGeliefert ?? (lPositionenGeliefert = new cylatroLieferscheinposList());
+
+        /// <summary>
+        /// Bereitet einen neuen Lieferschein zum Auftrag vor: liest seine offenen und gelieferten Positionen und rechnet die
+        /// Liefermengen aus dem Lager <paramref name="kWarenLager"/>, ohne eines aus dem ersten der Versandlager.
+        /// <paramref name="lWarenlagerAusgang"/> wird mit den Lagern ohne Lagerplatzverwaltung gefüllt, wenn es leer ist.
+        /// </summary>
+        public void createNewFromOrder(long kBestellung, cylatroWarenlagerList lWarenlagerAusgang, int kWarenLager)
+        {
+            this.kBestellung = (int)kBestellung;
+            Auftrag = new cylatroBestellung(kBestellung);
+            kBenutzer = DB.kAngemeldeterBenutzer;
+            if (lWarenlagerAusgang.Count == 0)
+                lWarenlagerAusgang.getAlleNormalenLagerOhneWms();
+            this.lWarenlagerAusgang = lWarenlagerAusgang;
+            int kLager = kWarenLager > 0 ? kWarenLager : lWarenlagerAusgang.Select(oLager => oLager.kWarenLager).FirstOrDefault();
+
+            PositionenOffen.fillListFromDB(
+                "SELECT tbestellpos.kBestellPos, tbestellpos.tArtikel_kArtikel AS kArtikel, tbestellpos.cArtNr, tbestellpos.cString AS cName, " +
+                "tbestellpos.nType, ISNULL(tbestellpos.kKonfigitem, 0) AS kKonfigitem, tbestellpos.nAnzahl, " +
+                "tbestellpos.nAnzahl - ISNULL(Geliefert.fAnzahl, 0) AS fOffenAnzahl, ISNULL(tArtikel.cLagerAktiv, 'N') AS cLagerAktiv, " +
+                "ISNULL(tArtikel.nMHD, 0) AS nIstMHD, ISNULL(tArtikel.nCharge, 0) AS nIstCHARGE " +
+                "FROM tbestellpos " +
+                "LEFT JOIN tArtikel ON tArtikel.kArtikel = tbestellpos.tArtikel_kArtikel " +
+                "LEFT JOIN (SELECT kBestellPos, SUM(fAnzahl) AS fAnzahl FROM tLieferscheinPos GROUP BY kBestellPos) AS Geliefert ON Geliefert.kBestellPos = tbestellpos.kBestellPos " +
+                "WHERE tbestellpos.tBestellung_kBestellung = @kBestellung AND tbestellpos.nAnzahl > ISNULL(Geliefert.fAnzahl, 0) " +
+                "ORDER BY tbestellpos.kBestellPos",
+                true, new pelriTix("@kBestellung", kBestellung));
+            foreach (cylatroLieferscheinpos oPosition in PositionenOffen)
+            {
+                oPosition.set("MainWarenLagerPos", kLager);
+                oPosition.set("kWarenlager", kLager);
+                oPosition.set("oSpeicherMHD", (long)oPosition.kBestellPos);
+                // The configuration's items carry their parent (kKonfigitem 0) as group, as the window groups them by cVaterID.
+                oPosition.set("cVaterID", "");
+            }
+
+            PositionenGeliefert.fillListFromDB(
+                "SELECT tLieferscheinPos.*, tLieferschein.cLieferscheinNr, tbestellpos.cArtNr, tbestellpos.cString AS cName FROM tLieferscheinPos " +
+                "JOIN tLieferschein ON tLieferschein.kLieferschein = tLieferscheinPos.kLieferschein " +
+                "JOIN tbestellpos ON tbestellpos.kBestellPos = tLieferscheinPos.kBestellPos " +
+                "WHERE tLieferschein.kBestellung = @kBestellung ORDER BY tLieferschein.kLieferschein, tLieferscheinPos.kLieferscheinPos",
+                true, new pelriTix("@kBestellung", kBestellung));
+
+            berechneAuslieferungsmenge();
+        }
+
+        private cylatroWarenlagerList lWarenlagerAusgang;
+
+        /// <summary>Rechnet die Liefermenge jeder offenen Position neu (<see cref="berechneAuslieferungsmenge(cylatroLieferscheinpos, bool)"/>).</summary>
+        public void berechneAuslieferungsmenge()
+        {
+            foreach (cylatroLieferscheinpos oPosition in PositionenOffen)
+                berechneAuslieferungsmenge(oPosition, false);
+        }
+
+        /// <summary>
+        /// Rechnet die lieferbare Menge der Position (fMaxQty): die offene Menge, bei einem Lagerartikel höchstens der freie
+        /// Bestand (nicht auf Picklisten reserviert) im Lager der Position. Mit <paramref name="bEingabeBehalten"/> bleibt eine
+        /// eingegebene Menge zwischen 0 und fMaxQty stehen, sonst wird fMaxQty die Liefermenge.
+        /// </summary>
+        public void berechneAuslieferungsmenge(cylatroLieferscheinpos oPosition, bool bEingabeBehalten)
+        {
+            double fOffen = oPosition.getDouble("fOffenAnzahl");
+            double fMax = fOffen;
+            if (oPosition.get("cLagerAktiv", true) == "Y")
+            {
+                double fFrei = double.Parse(DB.getScalar(
+                    "SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell - ISNULL(tWarenLagerEingang.fAnzahlReserviertPickpos, 0)), 0) FROM tWarenLagerEingang " +
+                    "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                    "WHERE tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerPlatz.kWarenLager = @kWarenLager",
+                    new pelriTix("@kArtikel", oPosition.getInt("kArtikel")), new pelriTix("@kWarenLager", oPosition.getInt("MainWarenLagerPos"))) ?? "0",
+                    System.Globalization.CultureInfo.InvariantCulture);
+                fMax = System.Math.Max(0, System.Math.Min(fOffen, fFrei));
+            }
+            oPosition.set("fMaxQty", fMax);
+            if (!bEingabeBehalten || oPosition.fAnzahl < 0 || oPosition.fAnzahl > fMax)
+                oPosition.fAnzahl = fMax;
+        }
+
+        /// <summary>Wahr, wenn der Auftrag schon eine Rechnung hat.</summary>
+        public bool RechnungVorhanden => Auftrag.tRechnung_kRechnung > 0;
+
+        /// <summary>Wahr, wenn die zu liefernden Positionen aus mehr als einem Lager kommen.</summary>
+        public bool MehrereWarenLagerAusgewaehlt => isMehrAlsEinLagerAktiv();
+
+        /// <summary>Wahr, wenn die Positionen mit einer Liefermenge aus mehr als einem Lager kommen.</summary>
+        public bool isMehrAlsEinLagerAktiv()
+        {
+            return PositionenOffen.Where(oPosition => oPosition.fAnzahl > 0).Select(oPosition => oPosition.getInt("MainWarenLagerPos")).Distinct().Count() > 1;
+        }
+
+        /// <summary>Wahr, wenn eine Position aus einem Fulfillment-Lager der Liste geliefert wird.</summary>
+        public bool isFullfillmentLieferschein(cylatroWarenlagerList lWarenlager)
+        {
+            var lFulfillment = lWarenlager.Where(oLager => oLager.nFulfillment > 0).Select(oLager => oLager.kWarenLager).ToList();
+            return PositionenOffen.Any(oPosition => lFulfillment.Contains(oPosition.getInt("MainWarenLagerPos")));
+        }
+
+        /// <summary>
+        /// Wahr, wenn jede offene Position ganz geliefert wird; sonst nennt <paramref name="cMeldung"/> die Positionen, die offen
+        /// bleiben (mit <paramref name="bMitMengen"/> mit ihren Mengen).
+        /// </summary>
+        public bool bestellungWirdKomplettAusgeliefert(ref string cMeldung, bool bMitMengen)
+        {
+            var lOffenBleibend = PositionenOffen.Where(oPosition => oPosition.fAnzahl < oPosition.getDouble("fOffenAnzahl")).ToList();
+            cMeldung = string.Join("\n", lOffenBleibend.Select(oPosition => bMitMengen
+                ? $"{oPosition.get("cArtNr", true)} {oPosition.get("cName", true)}: {oPosition.fAnzahl} / {oPosition.getDouble("fOffenAnzahl")}"
+                : $"{oPosition.get("cArtNr", true)} {oPosition.get("cName", true)}"));
+            return lOffenBleibend.Count == 0;
+        }
+
+        /// <summary>Name und Beschreibung für den Kopf des Fensters: die Nummer des Lieferscheins (oder des Auftrags) und die Firma.</summary>
+        public void FillGUIElements(ref string cName, ref string cBeschreibung)
+        {
+            cName = kLieferschein > 0 ? "» " + cLieferscheinNr : "» " + Auftrag.cBestellNr;
+            cBeschreibung = Auftrag.cBestellNr;
+        }
+
+        /// <summary>
+        /// Speichert den vorbereiteten Lieferschein mit dem Hinweis: die Nummer (<see cref="getLieferscheinNummer"/>), den
+        /// Lieferschein und jede Position mit einer Liefermenge. Falsch, wenn keine Position eine Menge hat.
+        /// </summary>
+        public bool saveNewLieferscheinInDB(string cHinweis, cylatroWarenlagerList lWarenlager)
+        {
+            return SpeichereNeu(cHinweis, PositionenOffen.Where(oPosition => oPosition.fAnzahl > 0).ToList());
+        }
+
+        /// <summary>Speichert einen Lieferschein je Lager der zu liefernden Positionen (<see cref="saveNewLieferscheinInDB"/>).</summary>
+        public cylatroLieferscheinList saveNewLieferscheineForMultilagerInDB(string cHinweis, cylatroWarenlagerList lWarenlager)
+        {
+            var lLieferscheine = new cylatroLieferscheinList();
+            foreach (var oGruppe in PositionenOffen.Where(oPosition => oPosition.fAnzahl > 0).GroupBy(oPosition => oPosition.getInt("MainWarenLagerPos")))
+            {
+                var oLieferschein = new cylatroLieferschein { kBestellung = kBestellung, kBenutzer = kBenutzer, Auftrag = Auftrag };
+                if (oLieferschein.SpeichereNeu(cHinweis, oGruppe.ToList()))
+                    lLieferscheine.Add(oLieferschein);
+            }
+            return lLieferscheine;
+        }
+
+        private bool SpeichereNeu(string cHinweis, List<cylatroLieferscheinpos> lPositionen)
+        {
+            if (lPositionen.Count == 0)
+                return false;
+            cLieferscheinNr = getLieferscheinNummer(kBestellung, false);
+            this.cHinweis = cHinweis ?? "";
+            StoredProcedures.Versand_spLieferscheinErstellen(null, kBestellung, kBenutzer, cLieferscheinNr, this.cHinweis,
+                System.DateTime.MinValue, System.DateTime.MinValue, 0, 0, 0, out int kNeu);
+            if (kNeu < 1)
+                return false;
+            kLieferschein = kNeu;
+            FilledFromDB = true;
+            foreach (cylatroLieferscheinpos oPosition in lPositionen)
+            {
+                StoredProcedures.Versand_spLieferscheinPosErstellen(null, kLieferschein, oPosition.kBestellPos, (decimal)oPosition.fAnzahl, "", 0, out int kPosition);
+                oPosition.kLieferschein = kLieferschein;
+                oPosition.kLieferscheinPos = kPosition;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Liest für einen bestehenden Lieferschein seine Positionen (<see cref="PositionenAlt"/>) als die des Fensters:
+        /// die offenen bleiben leer.
+        /// </summary>
+        public void holePositionenFuerLieferscheinGUImitExistierendemLieferschein()
+        {
+            PositionenOffen.Clear();
+            PositionenGeliefert.Clear();
+            PositionenGeliefert.AddRange(PositionenAlt);
+        }
+    }
+}
