@@ -50,7 +50,13 @@ namespace talteNor.cylatroListViewEx
             /// <summary>A date edited in the date picker.</summary>
             TextDateString = DateTimePicker,
             /// <summary>A value typed as text in the text box (numbers checked by the column's type).</summary>
-            Alphanumeric = TextBox
+            Alphanumeric = TextBox,
+            /// <summary>A value typed in the text box (the delivery note window's name).</summary>
+            Tastatureingabe = TextBox,
+            /// <summary>A date chosen in the date picker (the delivery note window's name).</summary>
+            Kalenderansicht = DateTimePicker,
+            /// <summary>A column that shows an image and is not edited (the delivery note window's name).</summary>
+            Bildanzeige = None
         }
 
         public enum DateTimeFormat

@@ -59,7 +59,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // The combo boxes are filled from their ComboBoxSelect sources before any list is set
             // up. The Warenlager box uses "TVersandart" where the other two use "Default".
             this.cbAbteilung.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Abteilung, false, (string)null, "Default", (string)null, false, (object[])null);
-            this.cbWarenlager.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Warenlager, false, (string)null, "TVersandart", (string)null, false, (object[])null);
+            this.cbWarenlager.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.WarenLager, false, (string)null, "TVersandart", (string)null, false, (object[])null);
             this.cbWarenlagerEinlagernd.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Warenlag_Einlagernd, false, (string)null, "Default", (string)null, false, (object[])null);
             // This has to run before the Warenlager columns below, because both of them enumerate
             // oWarenlagerList to build their value mappings. Run later, those columns would hold

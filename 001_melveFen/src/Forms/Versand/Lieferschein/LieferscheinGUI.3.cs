@@ -142,8 +142,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             foreach (var lfsPos in this.oLieferschein.PositionenAlt)
             {
                 lfsPos.addOrSetMember("columnArtikelnummer",    lfsPos.Auftragsposition.cArtNr,         SqlDbType.VarChar);
-                lfsPos.addOrSetMember("columnBezeichnung",      lfsPos.Auftragsposition.cString,        SqlDbType.VarChar);
-                lfsPos.addOrSetMember("columnOffeneMenge",      lfsPos.Auftragsposition.OffeneMenge.ToString(), SqlDbType.VarChar);
+                lfsPos.addOrSetMember("columnBezeichnung",      lfsPos.Auftragsposition.Bezeichnung,       SqlDbType.VarChar);
+                lfsPos.addOrSetMember("columnOffeneMenge",      lfsPos.Auftragsposition.MengeOffen.ToString(), SqlDbType.VarChar);
                 lfsPos.addOrSetMember("columnGelieferteMenge",  lfsPos.Auftragsposition.GelieferteMenge.ToString(), SqlDbType.VarChar);
                 lfsPos.addOrSetMember("columnGesamtLagerbestand", lfsPos.Artikel.LagerbestandEx.fLagerbestand.ToString(), SqlDbType.VarChar );
                 lfsPos.addOrSetMember("columnKommisionieranweisung", lfsPos.Auftragsposition.cHinweis, SqlDbType.VarChar);

@@ -10,6 +10,9 @@ namespace prireTec.classes.solsaTec.Verkauf
             "SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo WHERE kBestellPos = @kBestellPos), 0)",
             new pelriTix("@kBestellPos", kAuftragPosition)), CultureInfo.InvariantCulture);
 
+        /// <summary>Die Menge, die schon geliefert ist: die Menge ohne die nicht gelieferte (<see cref="MengeOffen"/>).</summary>
+        public decimal GelieferteMenge => Menge - MengeOffen;
+
         /// <summary>
         /// Die Menge, die noch zu bearbeiten ist: die nicht gelieferte (Versand.vBestellPosLieferInfo.fAnzahlOffen) ohne die, die auf
         /// Picklistenpositionen vor dem Ausliefern (Status unter 40) liegt, wie der Wareneingang der WMS die offene Menge rechnet.
