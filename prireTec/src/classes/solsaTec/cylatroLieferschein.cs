@@ -55,11 +55,19 @@ namespace prireTec.classes.solsaTec
                 "WHERE tLieferantenBestellung.kLieferantenBestellung = @kLieferantenBestellung", new pelriTix("@kLieferantenBestellung", kLieferantenBestellung));
         }
 
-        /// <summary>Die Positionen des Lieferscheins, jede mit dem Artikel ihrer Auftragsposition (kArtikel).</summary>
+        private cylatroLieferscheinposList lPositionenAlt;
+
+        /// <summary>
+        /// Die Positionen des Lieferscheins, jede mit dem Artikel ihrer Auftragsposition (kArtikel): die gesetzten, sonst (auch
+        /// nach dem Setzen von null, wie das Lieferscheinfenster es vor der Ausgabe tut) die aus der Datenbank.
+        /// </summary>
         public cylatroLieferscheinposList PositionenAlt
         {
+            set { lPositionenAlt = value; }
             get
             {
+                if (lPositionenAlt != null)
+                    return lPositionenAlt;
                 var lPositionen = new cylatroLieferscheinposList();
                 lPositionen.fillListFromDB("SELECT tLieferscheinPos.*, tBestellpos.tArtikel_kArtikel AS kArtikel FROM tLieferscheinPos " +
                     "JOIN DEPRECATED.vBestellpos AS tBestellpos ON tBestellpos.kBestellPos = tLieferscheinPos.kBestellPos " +

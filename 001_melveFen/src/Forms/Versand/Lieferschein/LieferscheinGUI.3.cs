@@ -292,7 +292,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 if (item.get( "POS_TYPE", true) == "AK02")
                 {
                     var wert=0.0;
-                    if (cylatroLocalizer.TryParseDouble(ie.DisplayText, ref wert))
+                    if (cylatroLocalizer.TryParseDouble(ie.DisplayText, out wert))
                     {
                         // A parsed value outside the range from 0 to fMaxQty is replaced by a
                         // recalculated delivery quantity; values inside the range are kept as

@@ -175,7 +175,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             if (Item.getInt("kLieferscheinPos", false) == P.getInt("kLieferscheinPos", false))
             {
                 double D = 0;
-                cylatroLocalizer.TryParseDouble(e.DisplayText, ref D);
+                cylatroLocalizer.TryParseDouble(e.DisplayText, out D);
                 P.fAnzahl = D;
                 // A quantity above AnzahlOffen is replaced by the stored fAnzahl.
                 if (D > P.getDouble("AnzahlOffen", false))

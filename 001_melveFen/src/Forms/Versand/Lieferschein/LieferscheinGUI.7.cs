@@ -193,7 +193,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     if (result > 0)
                     {
                         // gelieferte Lieferscheinnummer lesen, da der bestehende geändert wurde
-                        oLieferschein.cLieferscheinNr = oLieferschein.getLieferscheinNummer(oLieferschein.kBestellung, true);
+                        oLieferschein.cLieferscheinNr = cylatroLieferschein.getLieferscheinNummer(oLieferschein.kBestellung, true);
                         oLieferschein.updateInDB();
                     }
                 }
