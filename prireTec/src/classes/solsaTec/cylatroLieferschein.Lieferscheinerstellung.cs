@@ -88,12 +88,7 @@ namespace prireTec.classes.solsaTec
             double fMax = fOffen;
             if (oPosition.get("cLagerAktiv", true) == "Y")
             {
-                double fFrei = double.Parse(DB.getScalar(
-                    "SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell - ISNULL(tWarenLagerEingang.fAnzahlReserviertPickpos, 0)), 0) FROM tWarenLagerEingang " +
-                    "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
-                    "WHERE tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerPlatz.kWarenLager = @kWarenLager",
-                    new pelriTix("@kArtikel", oPosition.getInt("kArtikel")), new pelriTix("@kWarenLager", oPosition.getInt("MainWarenLagerPos"))) ?? "0",
-                    System.Globalization.CultureInfo.InvariantCulture);
+                double fFrei = cylatroWarenlager.FreierBestand(oPosition.getInt("MainWarenLagerPos"), oPosition.getInt("kArtikel"));
                 fMax = System.Math.Max(0, System.Math.Min(fOffen, fFrei));
             }
             oPosition.set("fMaxQty", fMax);

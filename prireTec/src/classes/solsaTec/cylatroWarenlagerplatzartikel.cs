@@ -70,6 +70,12 @@ namespace prireTec.classes.solsaTec
             get { return getDouble("fAnzahl"); }
         }
 
+        /// <summary>Der freie Bestand des Artikels auf dem Platz, wie die Lagerplätze einer Lieferscheinposition ihn mitlesen.</summary>
+        public double fAnzahlVerfuegbar
+        {
+            get { return getDouble("fAnzahlVerfuegbar"); }
+        }
+
         private jallaZa oArtikel;
 
         /// <summary>Der Artikel, beim ersten Lesen geladen.</summary>

@@ -535,5 +535,14 @@ namespace melveFen.Forms.Versand.Lieferschein
             catch { }
             ((System.Windows.Forms.CheckBox)this.chkPickEmptyUnpicked).CheckedChanged += new System.EventHandler(this.chkPickEmptyUnpicked_CheckedChanged);
         }
+
+        /// <summary>
+        /// Keeps the picking option in the registry, as the constructor reads it back: YES when checked, otherwise a value
+        /// that is not YES.
+        /// </summary>
+        private void chkPickEmptyUnpicked_CheckedChanged(object sender, System.EventArgs e)
+        {
+            lanvaFen.cylatroRegistry.Set(mellaRel.StringResources.PickEmptyUnpicked, this.chkPickEmptyUnpicked.Checked ? mellaRel.StringResources.YES : "");
+        }
     }
 }
