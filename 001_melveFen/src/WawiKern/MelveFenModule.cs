@@ -99,6 +99,8 @@ namespace melveFen.WawiKern
             // The shipping window's deletion of the fulfillment network's delivery notes and its purchase of a Prime label above the limit.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.IDraderioFulfillerDeliveryUiService, CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.DraderioFulfillerDeliveryUiService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.PrimeLabels.IPurchasePrimeShippingLabelCommand, melveFen.Classes.CylatroShippingService.PurchasePrimeShippingLabelCommand>();
+            // The merchant's delivery of fulfilment orders through the fulfillment network (Draderio.Merchant.OutboundService: the Amazon fulfilment list's tools).
+            typeRegistrar.RegisterType<CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.IDraderioMerchantOutboundService, CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.DraderioMerchantOutboundService>();
             // The usage data of the installed version, which a start-up hook reads once a day, and the vendor's service that takes them (a stand-in).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Repository.Contracts.IDatabaseContext, CYLATRO.Wawi.UsageData.Core.Repository.DatabaseContext>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Contracts.IUsageService, CYLATRO.Wawi.UsageData.Core.Contracts.UsageService>();
@@ -125,6 +127,10 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.IKundeBearbeitenDialogService, CYLATRO.Wawi.Kundenverwaltung.KundeBearbeiten.KundeBearbeitenDialogService>();
             // The online shops that the workflow action "An Onlineshop senden" sends customers to, through their connectors.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Sync.Contracts.ApplicationServices.ISyncService, melveFen.Classes.Sync.KundeShopSyncService>();
+            // The take-over of a shop's new customers that the marketplace window's shop actions run.
+            typeRegistrar.RegisterTypeInstance<prireTec.classes.ShopAuftrag.IShopAuftragService, prireTec.classes.ShopAuftrag.ShopAuftragService>();
+            typeRegistrar.RegisterTypeInstance<prireTec.classes.ShopAuftrag.IShopAuftragOperationenWithGui, prireTec.classes.ShopAuftrag.ShopAuftragOperationenWithGui>();
+            typeRegistrar.RegisterTypeInstance<prireTec.classes.ShopAuftrag.IShopAuftragOperationenWithoutGui, prireTec.classes.ShopAuftrag.ShopAuftragOperationenWithoutGui>();
             typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, CoreConnector.FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();
@@ -144,6 +150,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterType<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Verwaltung.IAbonnementOverviewModel, melveFen.Forms.Verkaufsverwaltung.Abonnementliste.AbonnementOverviewModel>();
             // The dialog of the due subscriptions, which a start-up hook shows after the login (a stand-in).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IAbonnementStartUpDialogService, melveFen.Classes.Verkaufsverwaltung.AbonnementStartUpDialogService>();
+            // The marketplaces' data migration, which a start-up hook runs at login (a stand-in).
+            typeRegistrar.RegisterType<CYLATRO.Wawi.Sync.Contracts.IMarketplaceDataMigrationService, melveFen.Classes.Startup.MarketplaceDataMigrationService>();
             // The sales window's cancellation of orders.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Storno.IStornoDialogService, melveFen.Classes.Verkaufsverwaltung.StornoDialogService>();
             // The delivery of orders (the sales and shipping windows' and the transfers' "Ausliefern").
@@ -168,6 +176,12 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Scx.ApplicationServices.IMarktplatzverwaltungScxOverviewService, melveFen.Classes.Marktplatzverwaltung.Overview.MarktplatzverwaltungScxOverviewService>();
             // The Amazon marketplaces (the price calculation's EU marketplaces, an Amazon order opened in Seller Central).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattform.IAmazonPlattformService, melveFen.Classes.Amazon.AmazonPlattformService>();
+            // The take-over of Amazon orders into Wawi orders (AmazonBusinessService): the orders' state, the B2B customer group,
+            // the ship-from addresses of the shipment confirmations and the marketplaces' tax determination.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Orders.IAmazonAuftragService, melveFen.Classes.Amazon.AmazonBusiness.AmazonAuftragService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Orders.IAmazonKundengruppenService, melveFen.Classes.Amazon.AmazonBusiness.AmazonKundengruppenService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Versand.IAmazonVersandadresseService, melveFen.Classes.Amazon.AmazonBusiness.AmazonVersandadresseService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services.IMarketplaceTaxService, melveFen.Classes.Marktplatzverwaltung.MarketplaceTaxService>();
             // The PDF creation of the Amazon upload queues' documents (the marketplace window's print actions), one a run: each run adds its progress handlers.
             typeRegistrar.RegisterType<CYLATRO.Ausgabe.PdfCreator.Contracts.IPdfCreatorService, CYLATRO.Ausgabe.PdfCreator.PdfCreatorService>();
             // The wizard of the Amazon promotions' correction (its stand-in), which the global settings' button opens.
