@@ -447,7 +447,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 return;
             }
             double result = 0.0;
-            cylatroLocalizer.TryParseDouble(e.DisplayText, ref result);
+            cylatroLocalizer.TryParseDouble(e.DisplayText, out result);
             if (result > this.m_dPosDBMenge)
             {
                 e.Cancel = true;

@@ -10,6 +10,9 @@ namespace prireTec.classes.solsaTec.Verkauf
             "SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo WHERE kBestellPos = @kBestellPos), 0)",
             new pelriTix("@kBestellPos", kAuftragPosition)), CultureInfo.InvariantCulture);
 
+        /// <summary>Der Auftrag der Position (kAuftrag).</summary>
+        public cylatroBestellung Bestellung => new cylatroBestellung(kAuftrag);
+
         /// <summary>Die Menge, die schon geliefert ist: die Menge ohne die nicht gelieferte (<see cref="MengeOffen"/>).</summary>
         public decimal GelieferteMenge => Menge - MengeOffen;
 
