@@ -27,7 +27,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // bAktiv starts true for every new window. Nothing in this constructor resets it.
             this.bAktiv = true;
             InitializeComponent();
-            this.hilfeButton.HelpUrl = "http://www.cylatro-tutorial.de/Anleitungen/96";
+            this.dialogHeader.HelpUrl = "http://www.cylatro-tutorial.de/Anleitungen/96";
             // ToList runs the template query once. SetzeLieferscheinFormulare and
             // SetzeLieferscheinFormularListe both get this same snapshot and never see two
             // different results.
@@ -59,7 +59,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // The combo boxes are filled from their ComboBoxSelect sources before any list is set
             // up. The Warenlager box uses "TVersandart" where the other two use "Default".
             this.cbAbteilung.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Abteilung, false, (string)null, "Default", (string)null, false, (object[])null);
-            this.cbWarenlager.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Warenlager, false, (string)null, "TVersandart", (string)null, false, (object[])null);
+            this.cbWarenlager.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.WarenLager, false, (string)null, "TVersandart", (string)null, false, (object[])null);
             this.cbWarenlagerEinlagernd.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Warenlag_Einlagernd, false, (string)null, "Default", (string)null, false, (object[])null);
             // This has to run before the Warenlager columns below, because both of them enumerate
             // oWarenlagerList to build their value mappings. Run later, those columns would hold
@@ -534,6 +534,15 @@ namespace melveFen.Forms.Versand.Lieferschein
             }
             catch { }
             ((System.Windows.Forms.CheckBox)this.chkPickEmptyUnpicked).CheckedChanged += new System.EventHandler(this.chkPickEmptyUnpicked_CheckedChanged);
+        }
+
+        /// <summary>
+        /// Keeps the picking option in the registry, as the constructor reads it back: YES when checked, otherwise a value
+        /// that is not YES.
+        /// </summary>
+        private void chkPickEmptyUnpicked_CheckedChanged(object sender, System.EventArgs e)
+        {
+            lanvaFen.cylatroRegistry.Set(mellaRel.StringResources.PickEmptyUnpicked, this.chkPickEmptyUnpicked.Checked ? mellaRel.StringResources.YES : "");
         }
     }
 }
