@@ -14,12 +14,8 @@ using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Ausgabe.Einstellungen;
 
 using melveFen.Classes;
-using melveFen.Classes.Auftrag;
 using melveFen.Classes.Ausgabe;
 using melveFen.Classes.Ausgabe.Elemente;
-using melveFen.Classes.Bestellung;
-using melveFen.Classes.Buchhaltung;
-using melveFen.Classes.DBMigration;
 using melveFen.Classes.solsaTecEx;
 
 using JetBrains.Annotations;
