@@ -9,6 +9,7 @@ using melveFen.Classes.Ausgabe.Elemente;
 using melveFen.Forms.Versand;
 using melveFen.Forms.Versand.Lieferschein;
 using prireTec;
+using prireTec.classes;
 using prireTec.Attributes;
 using prireTec.classes.solsaTec;
 using privaNix;
@@ -233,7 +234,7 @@ namespace melveFen.ControllerClasses
             // Printing uses the invoice key of the current order; the cast to int assumes that key
             // is set.
             var objAusgabeElementRuntime = new RechnungAusgabeElement((int)_oLieferschein.Auftrag.tRechnung_kRechnung);
-            AusgabeController.Instance.Execute(objAusgabeElementRuntime, new cylatroAusgabeEinstellungen(objAusgabeElementRuntime, AusgabeModus.Druck, oFormular));
+            AusgabeController.Instance.Execute(objAusgabeElementRuntime, new cylatroAusgabeEinstellungen(objAusgabeElementRuntime, AusgabeModus.Drucken, oFormular));
         }
 
         /// <summary>
@@ -258,8 +259,8 @@ namespace melveFen.ControllerClasses
                 return false;
 
             var objAusgabeElementRuntime = new RechnungAusgabeElement(oRechnung);
-            var objAusgabeEinstellungen = new cylatroAusgabeEinstellungen(objAusgabeElementRuntime, AusgabeModus.Mailen);
-            objAusgabeEinstellungen.Mailen.cBcc = cBCC;
+            var objAusgabeEinstellungen = new cylatroAusgabeEinstellungen(objAusgabeElementRuntime, AusgabeModus.Email);
+            objAusgabeEinstellungen.Mailen.Bcc = cBCC;
             AusgabeController.Instance.Execute(objAusgabeElementRuntime, objAusgabeEinstellungen);
 
             return true;
@@ -280,7 +281,7 @@ namespace melveFen.ControllerClasses
         public void druckeLieferschein(cylatroFormular oFormular)
         {
             var objAusgabeElementRuntime = new LieferscheinAusgabeElement(_oLieferschein);
-            AusgabeController.Instance.Execute(objAusgabeElementRuntime, new cylatroAusgabeEinstellungen(objAusgabeElementRuntime, AusgabeModus.Druck, oFormular));
+            AusgabeController.Instance.Execute(objAusgabeElementRuntime, new cylatroAusgabeEinstellungen(objAusgabeElementRuntime, AusgabeModus.Drucken, oFormular));
         }
 
         /// <summary>

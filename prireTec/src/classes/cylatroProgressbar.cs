@@ -48,6 +48,9 @@ namespace prireTec.classes
             Application.DoEvents();
         }
 
+        /// <summary>Ob das Fenster offen ist.</summary>
+        public static bool ProgressRunning => oFenster != null && !oFenster.IsDisposed;
+
         public static void close()
         {
             oFenster?.Close();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text.RegularExpressions;
+using prireTec;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.Tools
@@ -74,6 +75,41 @@ namespace melveFen.Classes.Tools
                 ["Lieferschein_InterneNummer"] = () => kLieferschein.ToString(CultureInfo.InvariantCulture),
                 ["Lieferschein_Datum_YYYYMMDD"] = () => lieferschein.Value.dErstellt.ToString("yyyyMMdd", CultureInfo.InvariantCulture)
             };
+        }
+
+        /// <summary>
+        /// Die Vorlage zu einem Auftrag und seinem Lieferschein, wie der alte Versanddatenexport sie füllt: der Kunde, die
+        /// Firma und die Lieferadresse des Auftrags, der Lieferschein.
+        /// </summary>
+        public TextvorlagenFuellen(cylatroBestellung oBestellung, cylatroLieferschein oLieferschein)
+            : this(oBestellung?.tKunde_kKunde ?? 0, 0, oBestellung?.kFirma ?? 0, oBestellung?.kBestellung ?? 0, 0, 0, oLieferschein?.kLieferschein ?? 0, 0)
+        {
+            Bestellung = oBestellung;
+            Lieferschein = oLieferschein;
+        }
+
+        /// <summary>Der Auftrag, zu dem die Vorlage gefüllt wird (null beim Konstruktor mit Schlüsseln).</summary>
+        public cylatroBestellung Bestellung { get; }
+
+        /// <summary>Der Lieferschein, zu dem die Vorlage gefüllt wird (null beim Konstruktor mit Schlüsseln).</summary>
+        public cylatroLieferschein Lieferschein { get; }
+
+        /// <summary>Der Name der Versandart des Auftrags; leer ohne Auftrag oder Versandart.</summary>
+        public string GetVersandArt()
+        {
+            if (Bestellung == null || Bestellung.tVersandArt_kVersandArt <= 0)
+                return string.Empty;
+            return DB.getScalar("SELECT cName FROM tVersandArt WHERE kVersandArt = @kVersandArt",
+                new pelriTix("@kVersandArt", Bestellung.tVersandArt_kVersandArt)) ?? string.Empty;
+        }
+
+        /// <summary>Der Name der Zahlungsart des Auftrags; leer ohne Auftrag oder Zahlungsart.</summary>
+        public string GetZahlungsart()
+        {
+            if (Bestellung == null)
+                return string.Empty;
+            return DB.getScalar("SELECT tZahlungsArt.cName FROM tBestellung JOIN tZahlungsArt ON tZahlungsArt.kZahlungsArt = tBestellung.kZahlungsArt WHERE tBestellung.kBestellung = @kBestellung",
+                new pelriTix("@kBestellung", Bestellung.kBestellung)) ?? string.Empty;
         }
 
         /// <summary>Füllt die Variablen des Textes; ein leerer Text bleibt leer.</summary>

@@ -24,6 +24,10 @@ namespace melveFen.Forms.Versand
             // Stand-in: the dialog is in no file; the records handed to it are kept, no mail is sent.
         }
 
+        /// <summary>Der Fehler beim Senden; null, wenn das Senden gelang.</summary>
+        // Stand-in: nothing is sent, so nothing fails.
+        public System.Exception Error { get; private set; }
+
         /// <summary>
         /// Hands over the records (customer, supplier, order, …) the message is about.
         /// </summary>

@@ -364,7 +364,7 @@ namespace melveFen.Forms.Versandverwaltung
             _purchasePrimeShippingLabelCommand.Execute(kVersand);
         }
 
-        private void ActionLieferscheinVersandstatusSendenOnRun(object sender, ActionRunEventArgs<IList<Lieferschein>> args)
+        private void ActionLieferscheinVersandstatusSendenOnRun(object sender, ActionRunEventArgs<IList<Lieferscheinliste.Models.Lieferschein>> args)
         {
             if (!args.Element.Any())
             {
@@ -376,7 +376,7 @@ namespace melveFen.Forms.Versandverwaltung
             VersandstatusSenden(args.Element.Select(ls => ls.Id));
         }
 
-        private void ActionLieferscheinVersandmailSendenOnRun(object sender, ActionRunEventArgs<IList<Lieferschein>> args)
+        private void ActionLieferscheinVersandmailSendenOnRun(object sender, ActionRunEventArgs<IList<Lieferscheinliste.Models.Lieferschein>> args)
         {
             if (!args.Element.Any())
             {
@@ -386,7 +386,7 @@ namespace melveFen.Forms.Versandverwaltung
             VersandMailSenden(args.Element.Select(ls => ls.Id));
         }
 
-        private void ActionLieferscheinVersandmailSendenErzwingenOnRun(object sender, ActionRunEventArgs<IList<Lieferschein>> args)
+        private void ActionLieferscheinVersandmailSendenErzwingenOnRun(object sender, ActionRunEventArgs<IList<Lieferscheinliste.Models.Lieferschein>> args)
         {
             if (!args.Element.Any())
             {

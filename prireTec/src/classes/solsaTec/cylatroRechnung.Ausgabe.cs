@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
+using prireTec.classes.solsaTec.Verkauf;
 
 namespace prireTec.classes.solsaTec
 {
@@ -17,5 +20,12 @@ namespace prireTec.classes.solsaTec
         public cylatroKunde Kunde => new cylatroKunde(tKunde_kKunde);
 
         public cylatroFirma Firma => new cylatroFirma(kFirma);
+
+        /// <summary>
+        /// Der Empfänger der Rechnungsmail: die Mailadresse der Rechnungsadresse des Auftrags, wie die Ausgabe sie für eine
+        /// Rechnung wählt; leer ohne.
+        /// </summary>
+        public string cMailEmpfaenger => cylatroAuftragadresseList.FindByAuftrag(tBestellung_kBestellung)
+            .FirstOrDefault(oAdresse => oAdresse.Adresstyp == AdressTyp.Rechnungsadresse)?.cMail ?? string.Empty;
     }
 }

@@ -22,6 +22,12 @@ namespace prireTec.classes.Models.Ausgabe.Einstellungen
             }
         }
 
+        /// <summary>Die Einstellungen ohne Formular: gedruckt wird auf den Drucker des Arbeitsplatzes für die Art des Elements.</summary>
+        public cylatroAusgabeEinstellungen(IAusgabeElement ausgabeElement, AusgabeModus modus)
+            : this(ausgabeElement, modus, null)
+        {
+        }
+
         public cylatroFormular Formular { get; }
     }
 }
