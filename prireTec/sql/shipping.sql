@@ -234,3 +234,31 @@ CREATE TABLE dbo.tAmazonShippingDruckereinstellungen (
     cDruckername NVARCHAR(255) NOT NULL DEFAULT N'',
     nPageScaling INT NOT NULL DEFAULT 0
 );
+
+-- The fields of an old shipping export template (tAdressExportVorlage, cylatroAdressexportfelder) and their extended values
+-- per zone (a delivery country, or the home or foreign zone) and shipping or payment method (cylatroAdressexportfeldererweitert),
+-- which 001's cylatroVersandDatenExport writes into the export file. Chosen, as no file names the tables: named after the
+-- template's table, the columns as the export reads them.
+IF OBJECT_ID(N'dbo.tAdressExportFelder', N'U') IS NULL
+CREATE TABLE dbo.tAdressExportFelder (
+    kAdressExportFelder INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kAdressExportVorlage INT NOT NULL,
+    nFeldNr INT NOT NULL,
+    cName NVARCHAR(255) NOT NULL DEFAULT N'',
+    cWert NVARCHAR(MAX) NULL,
+    cZusatzzeile NVARCHAR(MAX) NULL,
+    cStandardWert NVARCHAR(MAX) NULL,
+    cPrefix NVARCHAR(255) NULL,
+    cSuffix NVARCHAR(255) NULL,
+    nMaxlen INT NOT NULL DEFAULT 0
+);
+
+IF OBJECT_ID(N'dbo.tAdressExportFelderErweitert', N'U') IS NULL
+CREATE TABLE dbo.tAdressExportFelderErweitert (
+    kAdressExportFelderErweitert INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kAdressExportVorlage INT NOT NULL,
+    nFeldNr INT NOT NULL,
+    cName NVARCHAR(255) NULL,
+    cZone NVARCHAR(255) NULL,
+    cWert NVARCHAR(MAX) NULL
+);
