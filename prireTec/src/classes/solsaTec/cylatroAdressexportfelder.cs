@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tAdressExportFelder: ein Feld (eine Spalte) einer Versanddaten-Exportvorlage (not in the first
     /// commit; written from the old shipping export <c>cylatroVersandDatenExport</c>, which reads these members; table and
-    /// key named after the template's <c>tAdressExportVorlage</c>, as no file names them).
+    /// columns as the first commit's templates in 036 name them, the key chosen).
     /// </summary>
     public class cylatroAdressexportfelder : cylatroObject
     {

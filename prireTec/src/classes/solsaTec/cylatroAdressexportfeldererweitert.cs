@@ -4,7 +4,7 @@ namespace prireTec.classes.solsaTec
     /// Ein Datensatz aus tAdressExportFelderErweitert: ein erweiterter Wert eines Feldes einer Versanddaten-Exportvorlage,
     /// der für eine Zone (ein Lieferland oder das In- bzw. Ausland) und gegebenenfalls eine Versand- oder Zahlungsart gilt
     /// (not in the first commit; written from the old shipping export <c>cylatroVersandDatenExport</c>, which reads these
-    /// members; table and key named after the template's <c>tAdressExportVorlage</c>, as no file names them).
+    /// members; table and columns as the first commit's templates in 036 name them, the key chosen).
     /// </summary>
     public class cylatroAdressexportfeldererweitert : cylatroObject
     {
