@@ -158,6 +158,11 @@ namespace talteNor.cylatroListViewEx
                         lRet.RemoveAll(o => o.ValueObject is cylatroWarenlager oWarenlager && !oWarenlager.Aktiv);
                     }
                     break;
+                case ComboBoxSelect.Abteilung:
+                    {
+                        InitAbteilung(bAlle);
+                    }
+                    break;
                 case ComboBoxSelect.FeaturesForItem:
                     {
                         // Needs args[0] as the boxed int key of the item whose features are
@@ -1214,6 +1219,21 @@ namespace talteNor.cylatroListViewEx
             }
         }
 
+        /// <summary>Die Abteilungen der Benutzer (tBenutzer.cAbteilung), jede einmal; die Auswahl des Lieferscheinfensters.</summary>
+        static void InitAbteilung(bool bAlle)
+        {
+            if (bAlle)
+            {
+                lRet.Add(new cylatroComboBoxFilterItem("Alle Abteilungen", "", null, null));
+            }
+
+            DataTable dt = DB.getDataRows("SELECT DISTINCT cAbteilung FROM tBenutzer WHERE ISNULL(cAbteilung, '') <> '' ORDER BY cAbteilung");
+            foreach (DataRow row in dt.Rows)
+            {
+                lRet.Add(new cylatroComboBoxFilterItem(row["cAbteilung"].ToString(), row["cAbteilung"].ToString(), null, null));
+            }
+        }
+
         static void InitWMS_WarenlagerplatzBelegung()
         {
             cylatroComboBoxFilterItem cbi;
@@ -1675,6 +1695,8 @@ namespace talteNor.cylatroListViewEx
             DisplayText_ASC,
             /// <summary>Die aktiven Läger (nAktiv 1), args[0] wie bei <see cref="WarenLager"/> (die Picklistenvorlage der WMS).</summary>
             WarenlagerActive,
+            /// <summary>Die Abteilungen der Benutzer (das Lieferscheinfenster).</summary>
+            Abteilung,
             /// <summary>Keine Einträge aus der Datenbank (mit bAlle nur der Eintrag für alle); die Liste der eBay-Massenänderung.</summary>
             Empty
         };

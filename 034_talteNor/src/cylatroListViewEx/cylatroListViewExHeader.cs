@@ -35,6 +35,8 @@ namespace talteNor.cylatroListViewEx
             ReadOnly = None,
             /// <summary>A value edited as text in the text box.</summary>
             Text = TextBox,
+            /// <summary>A decimal number typed in the text box (the drop shipping dialog's quantities).</summary>
+            Decimal = TextBox,
             /// <summary>A value typed in the text box the column selects for its cell.</summary>
             SelectControl = TextBox,
             /// <summary>A free text typed in the text box.</summary>

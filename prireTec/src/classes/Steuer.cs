@@ -30,6 +30,16 @@ namespace prireTec.classes
         }
 
         /// <summary>
+        /// Der Satz der Standardsteuerklasse (tSteuerklasse.nStandard = 1) in Prozent, im Land dieser Steuer (so der Dropshipping-Dialog
+        /// für die Positionen beim Lieferanten), ohne Land der Standard.
+        /// </summary>
+        public double gibStdSteuersatz()
+        {
+            int kSteuerklasse = Convert.ToInt32(DB.getScalar("SELECT ISNULL(MIN(kSteuerklasse), 0) FROM tSteuerklasse WHERE nStandard = 1") ?? "0");
+            return GibSteuersatz(0, kSteuerklasse);
+        }
+
+        /// <summary>
         /// Der Steuersatz der Steuerklasse in Prozent in der Steuerzone des Landes der Firma <paramref name="kFirma"/>
         /// (tFirma.cLand über tLand zur Steuerzone, wie der Druckmanager die Zone der Firma findet); 0: in der Zone des Landes,
         /// mit dem die Steuer angelegt ist, ohne Land der Standard (<see cref="gibSteuersatz"/>).

@@ -47,6 +47,8 @@ namespace melveFen.Classes.Ausgabe
             { Vorlagensettyp.Lieferschein, cylatroDruckvorlage.VorlagenTypen.Lieferschein },
             { Vorlagensettyp.Mahnung, cylatroDruckvorlage.VorlagenTypen.Mahnung },
             { Vorlagensettyp.Versandetikett, cylatroDruckvorlage.VorlagenTypen.Versandetikett },
+            { Vorlagensettyp.Packliste, cylatroDruckvorlage.VorlagenTypen.Packliste },
+            { Vorlagensettyp.Lagerpackliste, cylatroDruckvorlage.VorlagenTypen.LagerPackliste },
             { Vorlagensettyp.Pickliste, cylatroDruckvorlage.VorlagenTypen.Picklist },
             { Vorlagensettyp.Lieferantenbestellung, cylatroDruckvorlage.VorlagenTypen.LieferantenBestellung },
             { Vorlagensettyp.Lieferantenbestellungerinnerung, cylatroDruckvorlage.VorlagenTypen.Rueckstandserinnerung },

@@ -4,8 +4,9 @@ namespace melveFen.Forms.Fulfillment
 	using System.Windows.Forms;
 	using prireTec;
 	using prireTec.classes.solsaTec;
+	using melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Models;
 
-	public class Fulfillmentverwaltung
+	public partial class Fulfillmentverwaltung
 	{
 		/// <summary>
 		/// Die Fulfillmentaufträge, die anstehen, wenn die Funktion createFulfillmentOrders gestartet wird

@@ -245,7 +245,7 @@ namespace melveFen.Forms.Versandverwaltung
             }
         }
 
-        private void FulfillmentauftragAusgabe(cylatroFulfillmentauftrag oFulfillmentAuftrag, FulfillmentAuftragSenden oOption)
+        internal static void FulfillmentauftragAusgabe(cylatroFulfillmentauftrag oFulfillmentAuftrag, FulfillmentAuftragSenden oOption)
         {
             // Fulfillment orders for service provider 1 with an empty comment and status 1 or 40
             // are skipped entirely, so none of the requested print, fax or mail outputs happen for

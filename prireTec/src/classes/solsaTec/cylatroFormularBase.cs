@@ -12,7 +12,10 @@ namespace prireTec.classes.solsaTec
         public enum Typen
         {
             Inventurliste = 6,
+            /// <summary>Die Formulartypen der Rechnung und der Lieferantenbestellung, wie tDruckvorlage.kFormType sie zählt.</summary>
+            Rechnung = 2,
             Lieferschein = 7,
+            Lieferantenbestellung = 16,
             Verpackung = 8,
             Retoure = 9,
             ArtikelAllgemein = 256,

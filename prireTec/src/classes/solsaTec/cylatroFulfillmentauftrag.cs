@@ -154,5 +154,11 @@ namespace prireTec.classes.solsaTec
         {
             updateInDB();
         }
+
+        /// <summary>Schreibt den Auftrag: legt einen neuen an (die alte Fulfillmentverwaltung), sonst seine geänderten Werte.</summary>
+        public void save()
+        {
+            saveInDB();
+        }
     }
 }

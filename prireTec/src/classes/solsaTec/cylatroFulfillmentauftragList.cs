@@ -32,5 +32,32 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>Die Fulfillment-Aufträge des Lieferscheins, wie <see cref="FindByLieferschein(int)"/>.</summary>
         public static cylatroFulfillmentauftragList FindByLieferschein(cylatroLieferschein oLieferschein) => FindByLieferschein(oLieferschein.kLieferschein);
+
+        /// <summary>
+        /// Die Fulfillmentaufträge, die ein Fulfillment-Lieferschein (nFulfillment > 0) braucht, noch nicht gespeichert: einer für den
+        /// Dienstleister des Lagers, aus dem er geliefert wird (sein kWarenlager, wie das Lieferscheinfenster es beim Anlegen merkt),
+        /// mit Firma, Sprache und Kunde seines Auftrags, offen (1). Keiner für einen anderen Lieferschein.
+        /// </summary>
+        public static cylatroFulfillmentauftragList getFulfillmentOrders(cylatroLieferschein oLieferschein)
+        {
+            var lAuftraege = new cylatroFulfillmentauftragList();
+            if (oLieferschein.nFulfillment <= 0)
+                return lAuftraege;
+            int kWarenlager = oLieferschein.getInt("kWarenlager");
+            var oBestellung = new cylatroBestellung(oLieferschein.kBestellung);
+            lAuftraege.Add(new cylatroFulfillmentauftrag
+            {
+                kBestellung = oLieferschein.kBestellung,
+                kLieferschein = oLieferschein.kLieferschein,
+                cLieferscheinnummer = oLieferschein.cLieferscheinNr,
+                kFirma = oBestellung.kFirma,
+                kSprache = oBestellung.kSprache,
+                kKunde = oBestellung.tKunde_kKunde,
+                kWarenlager = kWarenlager,
+                nFulfillmentDienstleister = new cylatroWarenlagerfulfillmentdienstleister(kWarenlager).kFulfillmentDienstleister,
+                Status = 1
+            });
+            return lAuftraege;
+        }
     }
 }

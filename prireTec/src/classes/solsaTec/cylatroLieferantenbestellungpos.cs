@@ -133,7 +133,10 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der Name jedes Positionstyps.</summary>
         public static readonly System.Collections.Generic.Dictionary<Positionstypen, string> PosTypeList = new System.Collections.Generic.Dictionary<Positionstypen, string>
         {
-            { Positionstypen.Artikel, "Artikel" }
+            { Positionstypen.Artikel, "Artikel" },
+            { Positionstypen.Versandkosten, "Versandkosten" },
+            { Positionstypen.Mindermengenzuschlag, "Mindermengenzuschlag" },
+            { Positionstypen.Rabatt, "Rabatt" }
         };
     }
 }

@@ -169,6 +169,15 @@ namespace prireTec.classes.solsaTec
                 return false;
             kLieferschein = kNeu;
             FilledFromDB = true;
+            // The warehouse the note is delivered from; a fulfilment warehouse's note is a fulfilment note (the window makes its
+            // fulfilment orders for it).
+            var oLager = new cylatroWarenlager(lPositionen[0].getInt("MainWarenLagerPos"));
+            set("kWarenlager", oLager.kWarenLager);
+            if (oLager.nFulfillment > 0)
+            {
+                nFulfillment = 1;
+                updateInDB();
+            }
             foreach (cylatroLieferscheinpos oPosition in lPositionen)
             {
                 StoredProcedures.Versand_spLieferscheinPosErstellen(null, kLieferschein, oPosition.kBestellPos, (decimal)oPosition.fAnzahl, "", 0, out int kPosition);

@@ -46,6 +46,10 @@ namespace CYLATRO.Ausgabe.Einstellungen
             set => Set(ref _drucker2AnzahlExemplare, value);
         }
 
+        /// <summary>The label slots to leave empty on the first sheet (the shipping labels of the delivery note window).</summary>
+        // Stand-in: the print connector (035 cylatroLLConnector) takes no first label slot; the offset is kept, not applied.
+        public int nOffset { get; set; }
+
         /// <summary>The choices that name no printer, then the printers installed on this computer.</summary>
         public IList<Drucker> VerfügbareDrucker { get; }
     }

@@ -16,6 +16,11 @@ namespace CYLATRO.Ausgabe.Elemente
         {
         }
 
+        /// <summary>The supplier order just made (the drop shipping dialog prints it).</summary>
+        public LieferantenbestellungAusgabeElement(cylatroLieferantenbestellung element) : base(element)
+        {
+        }
+
         public override string Name => "Lieferantenbestellung";
 
         protected override int GetKey(cylatroLieferantenbestellung oVorgang)

@@ -32,6 +32,9 @@ namespace CYLATRO.Ausgabe.Vorlagensets
         public static readonly Vorlagensettyp Versandetikett = new Vorlagensettyp(13, "Versandetikett", Etikett);
         public static readonly Vorlagensettyp Lieferantennachricht = new Vorlagensettyp(14, "Lieferantennachricht", Nachricht);
         public static readonly Vorlagensettyp Versandliste = new Vorlagensettyp(15, "Versandliste", Liste);
+        /// <summary>The packing list of an order and the warehouse packing list of several (numbers chosen: no file gives them).</summary>
+        public static readonly Vorlagensettyp Packliste = new Vorlagensettyp(16, "Packliste", Liste);
+        public static readonly Vorlagensettyp Lagerpackliste = new Vorlagensettyp(17, "Lagerpackliste", Liste);
         public static readonly Vorlagensettyp Lagerplatzetikett = new Vorlagensettyp(19, "Lagerplatzetikett", Etikett);
         public static readonly Vorlagensettyp Lieferantenbestellung = new Vorlagensettyp(20, "Lieferantenbestellung", Beleg);
         public static readonly Vorlagensettyp Lieferantenbestellungerinnerung = new Vorlagensettyp(21, "Lieferantenbestellungerinnerung", Beleg);
@@ -51,7 +54,7 @@ namespace CYLATRO.Ausgabe.Vorlagensets
 
         /// <summary>The groups of the tree; their building blocks and attachments serve all types under them.</summary>
         public static readonly Vorlagensettyp Belege = new Vorlagensettyp(1001, "Belege", Gruppe, Angebot, Auftrag, Rechnung, Rechnungskorrektur, Lieferschein, Mahnung, Retoure, Gutschein, Fulfillmentauftrag, Lieferantenbestellung, Lieferantenbestellungerinnerung, Lieferantenpreisanfrage);
-        public static readonly Vorlagensettyp Listen = new Vorlagensettyp(1002, "Listen", Gruppe, Preisliste, Kundendetails, Lagerbewertung, Inventurdifferenzliste, Versandliste, Pickliste, Einlagerungsliste, WmsInventurliste);
+        public static readonly Vorlagensettyp Listen = new Vorlagensettyp(1002, "Listen", Gruppe, Preisliste, Kundendetails, Lagerbewertung, Inventurdifferenzliste, Versandliste, Packliste, Lagerpackliste, Pickliste, Einlagerungsliste, WmsInventurliste);
         public static readonly Vorlagensettyp Etiketten = new Vorlagensettyp(1003, "Etiketten", Gruppe, Artikeletikett, Versandetikett, Lagerplatzetikett, RetourenetikettEMail, Adressetikett, Preisschild);
         public static readonly Vorlagensettyp Nachrichten = new Vorlagensettyp(1004, "Nachrichten", Gruppe, Kundennachricht, Lieferantennachricht, Zahlungseingang, Versandbenachrichtigung);
 

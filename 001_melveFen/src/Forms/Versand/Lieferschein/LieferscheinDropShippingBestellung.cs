@@ -17,6 +17,7 @@ using melveFen.Classes;
 using melveFen.Classes.Ausgabe;
 using melveFen.Classes.Ausgabe.Elemente;
 using melveFen.Classes.solsaTecEx;
+using CYLATRO.Ausgabe.Elemente;
 
 using JetBrains.Annotations;
 
@@ -117,7 +118,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.dialogHeader.HelpUrl = "https://guide.example/bestellungen/dropshipping/#manuell";
             Lieferant = oLieferant;
             Bestellung = new cylatroBestellung(kBestellung);
-            cboVersandart.Init(ComboBoxDataSet.ComboBoxSelect.Shippingtype, false, null, "cName", null, false, Lieferant);
+            cboVersandart.Init(ComboBoxDataSet.ComboBoxSelect.Versandart, false, null, "cName", null, false, new object[] { Lieferant });
             this.lblLieferantFirma.Text = oLieferant.cFirma;
             this.lblLieferantStrasse.Text = oLieferant.cStrasse;
             this.lblLieferantPlzOrt.Text = oLieferant.cPLZ + @" " + oLieferant.cOrt;
@@ -152,7 +153,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 //// Normalen Artikel holen und Menge berechnen der noch nicht bestellt wurde.
                 var oLiefArtikel = new cylatroLiefartikel((int)oPos.Artikel.kArtikel, (int)Lieferant.kLieferant);
                 //// Offene Menge berechnen
-                oPos.set("Offen", (oPos.Auftragsposition.nAnzahl - oPos.getDouble("nOffene", true)).ToString());
+                oPos.set("Offen", ((double)oPos.Auftragsposition.Menge - oPos.getDouble("nOffene", true)).ToString());
                 //// Member Artikel
                 if (oPos.getMember("Artikel") == null)
                 {
@@ -160,7 +161,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     // not. checkInserts counts only rows whose Artikel is 0 or 1 toward the
                     // minimum order value, so the added surcharge, freight and discount rows never
                     // count.
-                    oPos.addMember(new cylatroMember("Artikel", (oPos.Auftragsposition.tArtikel_kArtikel <= 0 ? 0 : 1).ToString()));
+                    oPos.addMember(new cylatroMember("Artikel", (oPos.Auftragsposition.kArtikel.GetValueOrDefault() <= 0 ? 0 : 1).ToString()));
                 }
                 //// Member Einkaufpreis
                 if (oPos.getMember("Einkaufpreis") == null)
@@ -188,7 +189,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 if (oPos.Auftragsposition.Artikel.kStueckliste > 0)
                 {
                     oPos.addOrSetMember("KomponentenListinsertId", oPos.Artikel.cName, SqlDbType.VarChar);
-                    foreach (var oStueckliste in oPos.Auftragsposition.BestellstuecklistenKomponenten)
+                    foreach (var oStueckliste in oPos.Auftragsposition.Komponenten)
                     {
                         var oPosInserted = new cylatroLieferscheinpos();
                         oPosInserted.Auftragsposition = oPos.Auftragsposition;
@@ -196,7 +197,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                         oPosInserted.fillFromCylatroObject(oStueckliste);
                         // The component's quantity per set is scaled by the ordered count, for
                         // example 2 per set × 5 sets = 10.
-                        oPosInserted.fAnzahl *= oPos.Auftragsposition.nAnzahl;
+                        oPosInserted.fAnzahl *= (double)oPos.Auftragsposition.Menge;
                         oPosInserted.addOrSetMember("Artikelnummer", oPos.Auftragsposition.Artikel.cArtNr, SqlDbType.VarChar);
                         oPosInserted.addOrSetMember("ArtikelId", oPos.Auftragsposition.Artikel.kArtikel.ToString(), SqlDbType.VarChar);
                         oPosInserted.addOrSetMember("ArtikelString", oStueckliste.cName, SqlDbType.VarChar);
@@ -366,10 +367,10 @@ namespace melveFen.Forms.Versand.Lieferschein
             {
                 var oMindermenge = new cylatroLieferscheinpos();
                 oMindermenge.addMember(new cylatroMember("cString", "", SqlDbType.VarChar));
-                oMindermenge.addMember(new cylatroMember("PosTypeExtended", cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Minderbestellmenge], SqlDbType.VarChar));
+                oMindermenge.addMember(new cylatroMember("PosTypeExtended", cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Mindermengenzuschlag], SqlDbType.VarChar));
                 oMindermenge.addMember(new cylatroMember("Einkaufpreis", Lieferant.fMindermengenzuschlag.ToString(), SqlDbType.Float));
                 oMindermenge.addMember(new cylatroMember("EinkaufpreisGesammt", Lieferant.fMindermengenzuschlag.ToString(), SqlDbType.Float));
-                oMindermenge.addOrSetMember("PosTypeInsert", ((int)cylatroLieferantenbestellungpos.Positionstypen.Minderbestellmenge).ToString(), SqlDbType.VarChar);
+                oMindermenge.addOrSetMember("PosTypeInsert", ((int)cylatroLieferantenbestellungpos.Positionstypen.Mindermengenzuschlag).ToString(), SqlDbType.VarChar);
                 // The surcharge is remembered so that it counts toward the free-shipping limit in
                 // the next step.
                 fSonderpreis = Lieferant.fMindermengenzuschlag;
@@ -382,11 +383,11 @@ namespace melveFen.Forms.Versand.Lieferschein
             {
                 var oFracht = new cylatroLieferscheinpos();
                 oFracht.addMember(new cylatroMember("cString", "", SqlDbType.VarChar));
-                oFracht.addMember(new cylatroMember("PosTypeExtended", cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Frachtkosten], SqlDbType.VarChar));
+                oFracht.addMember(new cylatroMember("PosTypeExtended", cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Versandkosten], SqlDbType.VarChar));
                 oFracht.addMember(new cylatroMember("Einkaufpreis", Lieferant.fFrachtkosten.ToString(), SqlDbType.Float));
                 oFracht.addMember(new cylatroMember("EinkaufpreisGesammt", Lieferant.fFrachtkosten.ToString(), SqlDbType.Float));
                 oFracht.addMember(new cylatroMember("EinkaufpreisVSt", (Convert.ToDouble(oFracht.getMember("EinkaufpreisGesammt").getWertSafe()) * _oLieferant.VstFaktor).ToString()));
-                oFracht.addOrSetMember("PosTypeInsert", ((int)cylatroLieferantenbestellungpos.Positionstypen.Frachtkosten).ToString(), SqlDbType.VarChar);
+                oFracht.addOrSetMember("PosTypeInsert", ((int)cylatroLieferantenbestellungpos.Positionstypen.Versandkosten).ToString(), SqlDbType.VarChar);
                 oFracht.fAnzahl = 1;
                 this.listViewPositionen.setDataObject(oFracht, this.listViewPositionen.Items.Count);
             }
@@ -396,10 +397,10 @@ namespace melveFen.Forms.Versand.Lieferschein
             {
                 var oRabatt = new cylatroLieferscheinpos();
                 oRabatt.addMember(new cylatroMember("cString", "", SqlDbType.VarChar));
-                oRabatt.addMember(new cylatroMember("PosTypeExtended", cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.BonusAufpreis], SqlDbType.VarChar));
+                oRabatt.addMember(new cylatroMember("PosTypeExtended", cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Rabatt], SqlDbType.VarChar));
                 oRabatt.addMember(new cylatroMember("Einkaufpreis", fDifferenz.ToString(), SqlDbType.Float));
                 oRabatt.addMember(new cylatroMember("EinkaufpreisGesammt", fDifferenz.ToString(), SqlDbType.Float));
-                oRabatt.addOrSetMember("PosTypeInsert", ((int)cylatroLieferantenbestellungpos.Positionstypen.BonusAufpreis).ToString(), SqlDbType.VarChar);
+                oRabatt.addOrSetMember("PosTypeInsert", ((int)cylatroLieferantenbestellungpos.Positionstypen.Rabatt).ToString(), SqlDbType.VarChar);
                 oRabatt.addMember(new cylatroMember("EinkaufpreisVSt", (Convert.ToDouble(oRabatt.getMember("EinkaufpreisGesammt").getWertSafe()) * _oLieferant.VstFaktor).ToString()));
                 oRabatt.fAnzahl = 1;
                 this.listViewPositionen.setDataObject(oRabatt, this.listViewPositionen.Items.Count);
@@ -527,7 +528,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     kLieferant = (int)Lieferant.kLieferant,
                     kSprache = Lieferant.kSprache,
                     cWaehrungISO = Lieferant.cWaehrungISO,
-                    Status = cylatroLieferantenbestellungList.Status.AnLieferantRaus,
+                    nStatus = galviVia.Status.Dropshipping,
                     dErstellt = DateTime.Now,
                     kFirma = Bestellung.kFirma,
                     kKunde = (int)Bestellung.Kunde.kKunde,
@@ -547,13 +548,13 @@ namespace melveFen.Forms.Versand.Lieferschein
                 lInserted = new cylatroLieferschein();
                 lInserted.kBestellung = (int)Bestellung.kBestellung;
                 lInserted.kBenutzer = (int)Bestellung.tBenutzer_kBenutzer;
-                lInserted.cLieferscheinNr = lInserted.getLieferscheinNummer((int)Bestellung.kBestellung, false);
+                lInserted.cLieferscheinNr = cylatroLieferschein.getLieferscheinNummer((int)Bestellung.kBestellung, false);
                 lInserted.dErstellt = DateTime.Now;
                 lInserted.nFulfillment = 0;
                 lInserted.kLieferantenBestellung = this._lInserted.kLieferantenBestellung;
                 // saveInDB returns the new delivery note key, which is stored on the purchase
                 // order.
-                this._lInserted.kLieferschein = lInserted.saveInDB();
+                this._lInserted.kLieferschein = lInserted.insertInDB();
                 this._lInserted.updateInDB();
                 //// EK Negotiated Date
                 var dLieferdatum = DateTime.MaxValue;
@@ -566,9 +567,9 @@ namespace melveFen.Forms.Versand.Lieferschein
                 {
                     // && binds tighter than ||, so this branch takes every row that is not
                     // freight, surcharge or discount, plus any row with a Rabatt value.
-                    if (oPosition.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Frachtkosten]
-                        && oPosition.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Minderbestellmenge]
-                        && oPosition.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.BonusAufpreis]
+                    if (oPosition.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Versandkosten]
+                        && oPosition.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Mindermengenzuschlag]
+                        && oPosition.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Rabatt]
                         || oPosition.getMember("Rabatt").getWert().Length > 0)
                     {
                         var oLiefArtikel = new cylatroLiefartikel((int)oPosition.Artikel.kArtikel, (int)Lieferant.kLieferant);
@@ -584,7 +585,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                         //// Stückliste auflösen
                         if (oPosition.Auftragsposition.Artikel.kStueckliste > 0)
                         {
-                            foreach (var oStueckliste in oPosition.Auftragsposition.BestellstuecklistenKomponenten)
+                            foreach (var oStueckliste in oPosition.Auftragsposition.Komponenten)
                             {
                                 var oLPsteckliste = new cylatroLieferantenbestellungpos();
                                 oLPsteckliste.kLieferantenBestellung = this._lInserted.kLieferantenBestellung;
@@ -622,10 +623,10 @@ namespace melveFen.Forms.Versand.Lieferschein
                         }
                         var oLPartikel = new cylatroLieferantenbestellungpos();
                         oLPartikel.kLieferantenBestellung = this._lInserted.kLieferantenBestellung;
-                        oLPartikel.kArtikel = (int)oPosition.Auftragsposition.tArtikel_kArtikel;
+                        oLPartikel.kArtikel = (int)oPosition.Auftragsposition.kArtikel.GetValueOrDefault();
                         oLPartikel.cArtNr = oPosition.Auftragsposition.cArtNr;
                         oLPartikel.cLieferantenArtNr = oLiefArtikel.cLiefArtNr;
-                        oLPartikel.cName = oPosition.Auftragsposition.cString;
+                        oLPartikel.cName = oPosition.Auftragsposition.Bezeichnung;
                         oLPartikel.cLieferantenBezeichnung = oLiefArtikel.cName;
                         // Positions are tax-free when the supplier has nVSTFrei = 1; otherwise the
                         // standard rate of the supplier's country applies.
@@ -656,17 +657,17 @@ namespace melveFen.Forms.Versand.Lieferschein
                         oLPartikel.cName = oPosition.getMember("cString").getWertSafe();
                         oLPartikel.fMenge = 1;
 
-                        if (oPosition.getMember("PosTypeExtended").getWertSafe() == cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Frachtkosten])
+                        if (oPosition.getMember("PosTypeExtended").getWertSafe() == cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Versandkosten])
                         {
-                            oLPartikel.nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.Frachtkosten;
+                            oLPartikel.nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.Versandkosten;
                         }
-                        if (oPosition.getMember("PosTypeExtended").getWertSafe() == cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Minderbestellmenge])
+                        if (oPosition.getMember("PosTypeExtended").getWertSafe() == cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Mindermengenzuschlag])
                         {
-                            oLPartikel.nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.Minderbestellmenge;
+                            oLPartikel.nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.Mindermengenzuschlag;
                         }
-                        if (oPosition.getMember("PosTypeExtended").getWertSafe() == cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.BonusAufpreis])
+                        if (oPosition.getMember("PosTypeExtended").getWertSafe() == cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Rabatt])
                         {
-                            oLPartikel.nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.BonusAufpreis;
+                            oLPartikel.nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.Rabatt;
                         }
                         // These rows always get the standard rate, whatever nVSTFrei says.
                         oLPartikel.fUST = oSteuer.gibStdSteuersatz();
@@ -762,7 +763,7 @@ namespace melveFen.Forms.Versand.Lieferschein
 
                 // Delivery note mail goes to the supplier's address, not the customer's.
                 if (oAusgabeEinstellung.Mailen != null)
-                    oAusgabeEinstellung.Mailen.cEmpfaenger = Lieferant.cEMail;
+                    oAusgabeEinstellung.Mailen.Recipient = Lieferant.cEMail;
                 
                 AusgabeController.Instance.Execute(elementLieferschein, oAusgabeEinstellung);
             }
@@ -800,9 +801,9 @@ namespace melveFen.Forms.Versand.Lieferschein
                     // rebuilds the extra rows. Toggling an extra row only updates the sums.
                     if (oPos.getMember("PosTypeExtended") != null && oPos.getMember("PosTypeInsert") != null)
                     {
-                        if (oPos.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Frachtkosten]
-                            && oPos.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Minderbestellmenge]
-                            && oPos.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.BonusAufpreis]
+                        if (oPos.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Versandkosten]
+                            && oPos.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Mindermengenzuschlag]
+                            && oPos.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Rabatt]
                             || oPos.getMember("Rabatt").getWert().Length > 0)
                         {
                             this.checkInserts();
@@ -845,14 +846,14 @@ namespace melveFen.Forms.Versand.Lieferschein
                             {
                                 // Open quantity is ordered minus nOffene, for example 10 - 4 = 6.
                                 // An entry of 8 or of -1 becomes 6.
-                                if (oPos.Auftragsposition.nAnzahl - oPos.getDouble("nOffene", true) < fMenge || fMenge < 0)
+                                if ((double)oPos.Auftragsposition.Menge - oPos.getDouble("nOffene", true) < fMenge || fMenge < 0)
                                 {
-                                    fMenge = oPos.Auftragsposition.nAnzahl - oPos.getDouble("nOffene", true);
+                                    fMenge = (double)oPos.Auftragsposition.Menge - oPos.getDouble("nOffene", true);
                                 }
                             }
                             else
                             {
-                                fMenge = oPos.Auftragsposition.nAnzahl - oPos.getDouble("nOffene", true);
+                                fMenge = (double)oPos.Auftragsposition.Menge - oPos.getDouble("nOffene", true);
                             }
                             //// OffeneMenge setzen
                             if (fMenge != oPos.fAnzahl)

@@ -28,8 +28,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.bAktiv = true;
             InitializeComponent();
             this.dialogHeader.HelpUrl = "http://www.cylatro-tutorial.de/Anleitungen/96";
-            // ToList runs the template query once. SetzeLieferscheinFormulare and
-            // SetzeLieferscheinFormularListe both get this same snapshot and never see two
+            // ToList runs the template query once. SetFormulare3 and
+            // SetFormulare4 (the two delivery note pickers) both get this same snapshot and never see two
             // different results.
             var formulare =
                 global::System.Linq.Enumerable.ToList(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp(
@@ -42,12 +42,12 @@ namespace melveFen.Forms.Versand.Lieferschein
 
             // The delivery-note templates are handed to both setters before any list is built, so
             // the template selection exists when the lists are filled later.
-            SetzeLieferscheinFormulare(formulare);
-            SetzeLieferscheinFormularListe(formulare);
+            SetFormulare3(formulare);
+            SetFormulare4(formulare);
             // The other two template groups come from separate queries. Each setter gets only the
             // templates of its own type.
-            SetzeFormulareTyp3(global::System.Linq.Enumerable.ToList<prireTec.classes.solsaTec.cylatroFormular>(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp((prireTec.classes.solsaTec.cylatroFormular.Typen)3)));
-            SetzeFormulareTyp13(global::System.Linq.Enumerable.ToList<prireTec.classes.solsaTec.cylatroFormular>(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp((prireTec.classes.solsaTec.cylatroFormular.Typen)13)));
+            SetFormulare1(global::System.Linq.Enumerable.ToList<prireTec.classes.solsaTec.cylatroFormular>(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp((prireTec.classes.solsaTec.cylatroFormular.Typen)3)));
+            SetFormulare2(global::System.Linq.Enumerable.ToList<prireTec.classes.solsaTec.cylatroFormular>(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp((prireTec.classes.solsaTec.cylatroFormular.Typen)13)));
             // Create and Print start disabled. This constructor never enables them.
             this.btnErstellen.Enabled = false;
             this.btnDrucken.Enabled = false;
@@ -60,7 +60,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // up. The Warenlager box uses "TVersandart" where the other two use "Default".
             this.cbAbteilung.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Abteilung, false, (string)null, "Default", (string)null, false, (object[])null);
             this.cbWarenlager.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.WarenLager, false, (string)null, "TVersandart", (string)null, false, (object[])null);
-            this.cbWarenlagerEinlagernd.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Warenlag_Einlagernd, false, (string)null, "Default", (string)null, false, (object[])null);
+            this.cbWarenlagerEinlagernd.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.WarenLager, false, (string)null, "Default", (string)null, false, (object[])null);
             // This has to run before the Warenlager columns below, because both of them enumerate
             // oWarenlagerList to build their value mappings. Run later, those columns would hold
             // only the fixed entries. Only warehouses without storage-location management are
@@ -112,7 +112,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     header.Sortable = false;
                     header.Clickable = false;
                     header.Size = 70;
-                    header.StdOrderBy = talteNor.OrderBy.LeftRight;
+                    header.StdOrderBy = talteNor.OrderBy.SortierungAufsteigend;
                     positionenHeader.Add(header);
                 }
 

@@ -116,9 +116,9 @@ namespace melveFen.Forms.Versand.Lieferschein
                 this.chkRechnungErzeugen.Checked = false;
 
                 this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled =
-                    this.GetLieferscheinFormulare()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
+                    this.GetFormulare3()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
                 this.cbxRechnungsFormular.Enabled = this.chkRechnungFormularDrucken.Enabled =
-                    this.GetRechnungsFormulare()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
+                    this.GetFormulare1()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
             }
 
             this.UpdateControlStates();
@@ -178,9 +178,9 @@ namespace melveFen.Forms.Versand.Lieferschein
 
 
                 this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled =
-                    this.GetLieferscheinFormulare()?.Any(a => a.nPlugin == 0 && a.cPlugin == "") ?? false;
+                    this.GetFormulare3()?.Any(a => a.nPlugin == 0 && a.cPlugin == "") ?? false;
                 this.cbxRechnungsFormular.Enabled = this.chkRechnungFormularDrucken.Enabled =
-                    this.GetRechnungsFormulare()?.Any(a => a.nPlugin == 0 && a.cPlugin == "") ?? false;
+                    this.GetFormulare1()?.Any(a => a.nPlugin == 0 && a.cPlugin == "") ?? false;
             }
 
             // Existing tracking entries are loaded, and adding or removing them is disabled while
@@ -234,8 +234,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             // before the template availability check narrows the two pairs.
             if ((this.cbxRechnungsFormular.Enabled = this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled = this.chkRechnungFormularDrucken.Enabled = this.chkRechnungErzeugen.Checked))
             {
-                this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled = this.GetLieferscheinFormulare()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
-                this.cbxRechnungsFormular.Enabled = this.chkRechnungFormularDrucken.Enabled = this.GetRechnungsFormulare()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
+                this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled = this.GetFormulare3()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
+                this.cbxRechnungsFormular.Enabled = this.chkRechnungFormularDrucken.Enabled = this.GetFormulare1()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
             }
 
             this.UpdateControlStates();

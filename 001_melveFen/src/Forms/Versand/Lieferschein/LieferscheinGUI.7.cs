@@ -121,7 +121,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                             if (kvlog.Value == stdLogId.ToString())
                             {
                                 cbxTrackingVersandUnternehmen.SelectedItem = kvlog;
-                                btLogFilter_Click(null, null);
+                                btnVersandHinzufuegen_Click(null, null);
                                 break;	
                             }
                         }
@@ -262,7 +262,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                             var lieferscheinElement = new LieferscheinAusgabeElement(lieferschein);
                             AusgabeController.Instance.Execute(
                                 lieferscheinElement, 
-                                new cylatroAusgabeEinstellungen(lieferscheinElement, AusgabeModus.ManuellerDruck, PrinterLieferschein())
+                                new cylatroAusgabeEinstellungen(lieferscheinElement, AusgabeModus.Drucken, GetSelectedFormular3())
                             );
                         }
                         lieferscheineOhneFulfillment.Add(lieferschein);
@@ -291,7 +291,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     {
                         packlisteElement = LagerpacklisteAusgabeElement.CreateFromLieferschein(lieferscheineOhneFulfillment.Select(i => i.kBestellung));
                     }
-                    var packlisteAusgabeEinstellungen = new cylatroAusgabeEinstellungen(packlisteElement, AusgabeModus.ManuellerDruck, null);
+                    var packlisteAusgabeEinstellungen = new cylatroAusgabeEinstellungen(packlisteElement, AusgabeModus.Drucken, null);
                     if (packlisteAusgabeEinstellungen.Formulare.Count() > 1)
                         AusgabeController.Instance.Erweitert(packlisteElement, null);
                     else AusgabeController.Instance.Execute(packlisteElement, packlisteAusgabeEinstellungen);
@@ -349,7 +349,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                             veElement = VersandetikettAusgabeElement.CreateFromLieferschein(list.Select(i => i.kBestellung));
                         }
 
-                        var versandetikettAusgabeEinstellungen = new cylatroAusgabeEinstellungen(veElement, AusgabeModus.ManuellerDruck, this.PrinterVersandetikett());
+                        var versandetikettAusgabeEinstellungen = new cylatroAusgabeEinstellungen(veElement, AusgabeModus.Drucken, this.GetSelectedFormular2());
                         // The offset field counts from 1 while Drucken.nOffset counts from 0, so a
                         // value of 3 skips two label slots.
                         versandetikettAusgabeEinstellungen.Drucken.nOffset = (int)this.KoGTet75kP4.Value - 1;
@@ -378,14 +378,14 @@ namespace melveFen.Forms.Versand.Lieferschein
                 {
                     AusgabeController.Instance.Execute(
                         rechnungElement,
-                        new cylatroAusgabeEinstellungen(rechnungElement, AusgabeModus.ManuellerDruck, this.RechnungFile())
+                        new cylatroAusgabeEinstellungen(rechnungElement, AusgabeModus.Drucken, this.GetSelectedFormular1())
                     );
                 }
                 if (this.VxpTe8y9Htf.Checked)
                 {
                     AusgabeController.Instance.Execute(
                         rechnungElement, 
-                        new cylatroAusgabeEinstellungen(rechnungElement, AusgabeModus.ManuellerMailversand, this.RechnungPrinter())
+                        new cylatroAusgabeEinstellungen(rechnungElement, AusgabeModus.Email, this.GetSelectedFormular1())
                     );
                 }
             }
@@ -407,7 +407,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // selectable storage place is used, and if none exists the warehouse is set to a
                 // text marker.
                 imWarenlagerVorhanden = pos.WarenlagerplatzartikelList.Any(artikel => artikel.kWarenLager == kWarenLager);
-                cylatroWarenlagerplatzartikel lagerplatzArtikel = pos.WarenlagerplatzartikelList.FirstOrDefault(IstAuswaehlbarerLagerplatz);
+                cylatroWarenlagerplatzartikel lagerplatzArtikel = pos.WarenlagerplatzartikelList.FirstOrDefault(IstLagerOhneLagerplatzverwaltung1);
                 if (imWarenlagerVorhanden)
                 {
                     pos.set("Warenlager", kWarenLager);
@@ -499,7 +499,7 @@ namespace melveFen.Forms.Versand.Lieferschein
         {
             if (e.KeyChar == Convert.ToChar(Keys.Return))
             {
-                btLogFilter_Click(null, null);
+                btnVersandHinzufuegen_Click(null, null);
             }
         }
     }

@@ -41,6 +41,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.udmLs.Name = "udmLs";
             this.cbRechnungGedruckt = new global::System.Windows.Forms.CheckBox();
             this.cbRechnungGedruckt.Name = "cbRechnungGedruckt";
+            this.cbRechnungGedruckt.CheckedChanged += new global::System.EventHandler(this.cbRechnungGedruckt_CheckedChanged);
             this.wUkTepQRaNI = new global::System.Windows.Forms.CheckBox();
             this.wUkTepQRaNI.Name = "wUkTepQRaNI";
             this.PEGTerrQFE0 = new global::System.Windows.Forms.CheckBox();
@@ -345,7 +346,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnOneDelivery.TabIndex = 9;
             this.btnOneDelivery.Text = "Lieferschein anlegen";
             this.btnOneDelivery.UseVisualStyleBackColor = true;
-            this.btnOneDelivery.Click += new global::System.EventHandler(this.btnOneDelivery_Click);
+            this.btnOneDelivery.Click += new global::System.EventHandler(this.btWeiter_Click);
             // 
             // cbxStandardLieferadresse
             // 
@@ -359,7 +360,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxStandardLieferadresse.Name = "cbxStandardLieferadresse";
             this.cbxStandardLieferadresse.Size = new global::System.Drawing.Size(117, 23);
             this.cbxStandardLieferadresse.TabIndex = 24;
-            this.cbxStandardLieferadresse.SelectedIndexChanged += new global::System.EventHandler(this.cbxStandardLieferadresse_SelectedIndexChanged);
+            this.cbxStandardLieferadresse.SelectedIndexChanged += new global::System.EventHandler(this.comboBoxCarrierService_SelectedIndexChanged);
             // 
             // btnDeleteLieferscheinPos
             // 
@@ -372,7 +373,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnDeleteLieferscheinPos.TabIndex = 2;
             this.btnDeleteLieferscheinPos.Text = "Entfernen";
             this.btnDeleteLieferscheinPos.UseVisualStyleBackColor = true;
-            this.btnDeleteLieferscheinPos.Click += new global::System.EventHandler(this.btnDeleteLieferscheinPos_Click);
+            this.btnDeleteLieferscheinPos.Click += new global::System.EventHandler(this.btnVersandEntfernen_Click);
             // 
             // btnAnlegenAusVerkaeufe
             // 
@@ -385,7 +386,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnAnlegenAusVerkaeufe.TabIndex = 2;
             this.btnAnlegenAusVerkaeufe.Text = "Anlegen";
             this.btnAnlegenAusVerkaeufe.UseVisualStyleBackColor = true;
-            this.btnAnlegenAusVerkaeufe.Click += new global::System.EventHandler(this.btnAnlegenAusVerkaeufe_Click);
+            this.btnAnlegenAusVerkaeufe.Click += new global::System.EventHandler(this.btnDropShipping_Click);
             // 
             // btnAddLieferschein
             // 
@@ -397,7 +398,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnAddLieferschein.TabIndex = 9;
             this.btnAddLieferschein.Text = "Auswahl hinzufügen";
             this.btnAddLieferschein.UseVisualStyleBackColor = true;
-            this.btnAddLieferschein.Click += new global::System.EventHandler(this.btnAddLieferschein_Click);
+            this.btnAddLieferschein.Click += new global::System.EventHandler(this.btnVersandHinzufuegen_Click);
             // 
             // cbxDbName
             // 
@@ -475,7 +476,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnSpracheLoeschen.TabIndex = 26;
             this.btnSpracheLoeschen.Text = "Löschen";
             this.btnSpracheLoeschen.UseVisualStyleBackColor = true;
-            this.btnSpracheLoeschen.Click += new global::System.EventHandler(this.btnSpracheLoeschen_Click);
+            this.btnSpracheLoeschen.Click += new global::System.EventHandler(this.jBtnCanel_Click);
             // 
             // cbxBelegsprache
             // 
@@ -486,7 +487,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxBelegsprache.TabIndex = 16;
             this.cbxBelegsprache.Text = "Länge überschreiben Beleg";
             this.cbxBelegsprache.UseVisualStyleBackColor = true;
-            this.cbxBelegsprache.CheckedChanged += new global::System.EventHandler(this.cbxBelegsprache_CheckedChanged);
+            this.cbxBelegsprache.CheckedChanged += new global::System.EventHandler(this.chkRechnungErzeugen_CheckedChanged);
             // 
             // cbxDaten
             // 
@@ -497,7 +498,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxDaten.TabIndex = 14;
             this.cbxDaten.Text = "All columns shown";
             this.cbxDaten.UseVisualStyleBackColor = true;
-            this.cbxDaten.CheckedChanged += new global::System.EventHandler(this.cbxDaten_CheckedChanged);
+            this.cbxDaten.CheckedChanged += new global::System.EventHandler(this.chkUseTrackingData_CheckedChanged);
             // 
             // txtAnlegenOhneVerkaufBetreff
             // 
@@ -606,7 +607,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.lvOhneVerkauf.View = global::System.Windows.Forms.View.Details;
             this.lvOhneVerkauf.VirtualMode = true;
             this.lvOhneVerkauf.VisibleRows = 60;
-            this.lvOhneVerkauf.SelectedIndexChanged += new global::System.EventHandler(this.lvOhneVerkauf_SelectedIndexChanged);
+            this.lvOhneVerkauf.SelectedIndexChanged += new global::System.EventHandler(this.lvPositionen_SelectedIndexChanged);
             // 
             // tpLieferschein
             // 
@@ -738,10 +739,10 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.lvOffeneAuftragsPos.View = global::System.Windows.Forms.View.Details;
             this.lvOffeneAuftragsPos.VirtualMode = true;
             this.lvOffeneAuftragsPos.VisibleRows = 60;
-            this.lvOffeneAuftragsPos.SubItemBeginEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEventHandler(this.lvOffeneAuftragsPos_SubItemBeginEditing);
-            this.lvOffeneAuftragsPos.AfterCylatroSubItemEndEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventHandler(this.lvOffeneAuftragsPos_AfterCylatroSubItemEndEditing);
-            this.lvOffeneAuftragsPos.SelectedIndexChanged += new global::System.EventHandler(this.lvOffeneAuftragsPos_SelectedIndexChanged);
-            this.lvOffeneAuftragsPos.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.lvOffeneAuftragsPos_MouseDoubleClick);
+            this.lvOffeneAuftragsPos.SubItemBeginEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEventHandler(this.LVProduktlist_SubItemEditBegins);
+            this.lvOffeneAuftragsPos.AfterCylatroSubItemEndEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventHandler(this.tle_ChilderListView1_SubItemEndEditing);
+            this.lvOffeneAuftragsPos.SelectedIndexChanged += new global::System.EventHandler(this.LVProductList_AfterSelect);
+            this.lvOffeneAuftragsPos.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.LVProductList_MouseDoubleClick);
             // 
             // contextMenuStrip1
             // 
@@ -749,7 +750,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.handlingsanweisungenEinfügenToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new global::System.Drawing.Size(233, 26);
-            this.contextMenuStrip1.ItemClicked += new global::System.Windows.Forms.ToolStripItemClickedEventHandler(this.contextMenuStrip1_ItemClicked);
+            this.contextMenuStrip1.ItemClicked += new global::System.Windows.Forms.ToolStripItemClickedEventHandler(this.cmsPositionen_ItemClicked);
             // 
             // handlingsanweisungenEinfügenToolStripMenuItem
             // 
@@ -891,7 +892,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.lvVersandinformationen.View = global::System.Windows.Forms.View.Details;
             this.lvVersandinformationen.VirtualMode = true;
             this.lvVersandinformationen.VisibleRows = 60;
-            this.lvVersandinformationen.AfterCylatroSubItemEndEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventHandler(this.lvVersandinformationen_AfterCylatroSubItemEndEditing);
+            this.lvVersandinformationen.AfterCylatroSubItemEndEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventHandler(this.lvWarenlagerausgang_SubItemEndEditing);
             // 
             // panel1
             // 
@@ -950,7 +951,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxIgnoriere.Text = "Ignoriere VarKusi";
             this.cbxIgnoriere.UncheckOnDisable = false;
             this.cbxIgnoriere.UseVisualStyleBackColor = true;
-            this.cbxIgnoriere.CheckedChanged += new global::System.EventHandler(this.cbxIgnoriereVarKusi_CheckedChanged);
+            this.cbxIgnoriere.CheckedChanged += new global::System.EventHandler(this.chbNoWarning_CheckedChanged);
             // 
             // lblStartNummer
             // 
@@ -982,7 +983,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.txtStartNummer.UseClearBox = false;
             this.txtStartNummer.ValidateOnBlur = false;
             this.txtStartNummer.Validation = global::privaNix.ValidationType.Text;
-            this.txtStartNummer.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.linkLabel1_KeyPress);
+            this.txtStartNummer.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.logFilter_KeyPress);
             // 
             // cbxFlagFehler
             // 
@@ -1092,7 +1093,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnErfassen.Text = "Lieferscheine erfassen";
             this.btnErfassen.UseVisualStyleBackColor = true;
             this.btnErfassen.Visible = false;
-            this.btnErfassen.Click += new global::System.EventHandler(this.btnErfassen_Click);
+            this.btnErfassen.Click += new global::System.EventHandler(this.btnFehlerAnzeigen_Click);
             // 
             // cbxSonstiges
             // 
@@ -1105,7 +1106,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxSonstiges.TabIndex = 27;
             this.cbxSonstiges.Text = "Lieferadresse immer aktualisiere wenn im Auftrag anders";
             this.cbxSonstiges.UseVisualStyleBackColor = false;
-            this.cbxSonstiges.CheckedChanged += new global::System.EventHandler(this.cbxSonstiges_CheckedChanged);
+            this.cbxSonstiges.CheckedChanged += new global::System.EventHandler(this.chkEndkundendatenUebergeben_CheckedChanged);
             // 
             // cbxBestaetigt
             // 
@@ -1159,7 +1160,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxDowngrade.Name = "cbxDowngrade";
             this.cbxDowngrade.Size = new global::System.Drawing.Size(300, 23);
             this.cbxDowngrade.TabIndex = 32;
-            this.cbxDowngrade.SelectedIndexChanged += new global::System.EventHandler(this.cbxDowngrade_SelectedIndexChanged);
+            this.cbxDowngrade.SelectedIndexChanged += new global::System.EventHandler(this.btWarenlagerFilter_Click);
             // 
             // dialogHeader
             // 

@@ -11,6 +11,15 @@ namespace melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Models
     /// </summary>
     public class Fulfillmentauftrag : ILieferadresse
     {
+        /// <summary>
+        /// The states of a fulfilment order (tFulfillmentAuftrag.nStatus) that the old fulfilment window sets: an order noted for
+        /// its provider is in processing (30, as the shipping window's "in Bearbeitung", which also stamps dInBearbeitung).
+        /// </summary>
+        public enum FulfillmentStatus
+        {
+            Vorgemerkt = 30
+        }
+
         private readonly FulfillmentauftragBase _auftrag;
 
         public Fulfillmentauftrag(FulfillmentauftragBase auftrag)

@@ -29,5 +29,12 @@ namespace prireTec.classes.Models.Ausgabe.Einstellungen
         }
 
         public cylatroFormular Formular { get; }
+
+        /// <summary>
+        /// The template sets the element can be printed with; where there is more than one, the delivery note window lets the user
+        /// choose in the extended settings.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<CYLATRO.Ausgabe.Vorlagensets.IVorlagenset> Formulare =>
+            Drucken?.AvailableTemplateSets ?? (System.Collections.Generic.IEnumerable<CYLATRO.Ausgabe.Vorlagensets.IVorlagenset>)new CYLATRO.Ausgabe.Vorlagensets.IVorlagenset[0];
     }
 }

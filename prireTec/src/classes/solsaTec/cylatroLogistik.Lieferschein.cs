@@ -1,0 +1,11 @@
+namespace prireTec.classes.solsaTec
+{
+    public partial class cylatroLogistik
+    {
+        /// <summary>Der Standard-Versanddienstleister (tLogistik.nStandard = 1, wie 034 die Spalte liest); 0 ohne.</summary>
+        public int GetStandardLogistiker()
+        {
+            return int.Parse(DB.getScalar("SELECT ISNULL(MIN(kLogistik), 0) FROM tLogistik WHERE nStandard = 1") ?? "0");
+        }
+    }
+}
