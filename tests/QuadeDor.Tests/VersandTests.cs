@@ -316,5 +316,67 @@ namespace QuadeDor.Tests
                 File.Delete(datei);
             }
         }
+
+        /// <summary>
+        /// 036's delivery note for order 9 with one open position of 2 pieces from the warehouse "Hauptlager" (2): the window opens
+        /// with the position's quantity, and its "Lieferschein anlegen" creates the note and its position.
+        /// </summary>
+        private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu)
+        {
+            return new melveFen.Tests.FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tbestellpos.kBestellPos")
+                    ? melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1, "kKonfigitem", 0,
+                        "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", "N", "nIstMHD", 0, "nIstCHARGE", 0)
+                : sql.Contains("FROM tWarenLager") && sql.Contains("nLagerplatzVerwaltung")
+                    ? melveFen.Tests.FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager", "nLagerplatzVerwaltung", 0, "nFulfillment", 0)
+                : sql.StartsWith("SELECT * FROM tBestellung") || sql.StartsWith("SELECT * FROM dbo.tBestellung")
+                    ? melveFen.Tests.FakeConnection.Row("kBestellung", 9, "cBestellNr", "AU-9", "tRechnung_kRechnung", 0, "kFirma", 1)
+                : sql.StartsWith("SELECT b.cBestellNr + '-'")
+                    ? melveFen.Tests.FakeConnection.Row("cLieferscheinNr", "AU-9-1")
+                : sql.StartsWith("EXEC dbo.spLieferscheinErstellen")
+                    ? melveFen.Tests.FakeConnection.Row("kLieferschein", kLieferscheinNeu)
+                : sql.StartsWith("EXEC dbo.spLieferscheinPosErstellen")
+                    ? melveFen.Tests.FakeConnection.Row("kLieferscheinPos", 330)
+                : sql.Contains(" OUTPUT INSERTED.")
+                    ? melveFen.Tests.FakeConnection.Row("kNeu", 1)
+                : null);
+        }
+
+        [Test]
+        public void CYLATRO_Lieferschein_CreatesTheNoteOfTheOrder_WithTheOpenPositionsQuantity()
+        {
+            var datenbank = LieferscheinDatenbank(70);
+            prireTec.DB.Verbindung = () => datenbank;
+            WhenShown("Lieferschein Bearbeiten", form => ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick());
+
+            int result = new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+
+            Assert.That(result, Is.EqualTo(0));
+            var lieferschein = datenbank.Sent("EXEC dbo.spLieferscheinErstellen").Single();
+            Assert.That(new[] { lieferschein["@kBestellung"], lieferschein["@cLieferscheinNr"] }, Is.EqualTo(new object[] { 9, "AU-9-1" }));
+            var position = datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen").Single();
+            Assert.That(new[] { position["@kLieferschein"], position["@kBestellPos"], position["@fAnzahl"] }, Is.EqualTo(new object[] { 70, 90, 2m }));
+        }
+
+        [Test]
+        public void CYLATRO_Lieferschein_WritesNoPosition_WhenTheNoteIsNotCreated()
+        {
+            var datenbank = LieferscheinDatenbank(0);
+            prireTec.DB.Verbindung = () => datenbank;
+            bool offen = false;
+            WhenShown("Lieferschein Bearbeiten", form =>
+            {
+                ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick();
+                offen = form.Visible;
+            });
+
+            int result = new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinErstellen"), Has.Count.EqualTo(1));
+            Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen"), Is.Empty);
+            // The window stays open, so the user can try again.
+            Assert.That(offen, Is.True);
+        }
     }
 }

@@ -428,16 +428,6 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void OpenLieferschein_036sDeliveryNoteForTheOrder_IsMadeByTheDeliveryProcess()
-        {
-            // 036's CYLATRO_Lieferschein hands the order's key as text.
-            MitDialog(AusliefernAus("Hauptlager"), () => melveFen.Classes.CppConnector.CppConnector.Instance.OpenLieferschein("9"));
-
-            Assert.That(Gesendet("EXEC dbo.spDeliveryProcess_BestellungReservieren").Single()["@kBestellung"], Is.EqualTo(9L));
-            Assert.That(_fake.Inserted("tLieferschein", "kBestellung"), Is.EqualTo(9));
-        }
-
-        [Test]
         public void Picken_PutsTheCoveredOrderOnAPickListOfTheFirstWarehouse_LeavesTheLockedOneOut_AndNamesTheOneWithoutStock()
         {
             var warenlager = AuslieferungWarenlagerFactory.Instance.GetAllFuerPicken().ToList();

@@ -35,7 +35,7 @@ namespace prireTec.classes
         /// </summary>
         public double gibStdSteuersatz()
         {
-            int kSteuerklasse = Convert.ToInt32(DB.getScalar("SELECT ISNULL(MIN(kSteuerklasse), 0) FROM tSteuerklasse WHERE nStandard = 1") ?? "0");
+            int kSteuerklasse = DB.getScalar<int>("SELECT ISNULL(MIN(kSteuerklasse), 0) FROM tSteuerklasse WHERE nStandard = 1");
             return GibSteuersatz(0, kSteuerklasse);
         }
 

@@ -223,9 +223,14 @@ public class CppConnector
     /// <summary>Sets the payments of the order (the first commit's <c>ZahlungenActionService.OpenZahlungSetzten</c>).</summary>
     public void ZahlungSetzenDialog(int kBestellung) => melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungenActionService.OpenZahlungSetzten(new CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey(kBestellung));
 
-    /// <summary>A delivery note for the order (036's <c>CYLATRO_Lieferschein</c>): the order is delivered as the sales and shipping windows deliver it.</summary>
-    // Stand-in: until the first commit's delivery note screen Forms/Versand/Lieferschein/LieferscheinGUI comes in with issue 24 (its parts wait on the delivery engine of the delivery note record), its note is made through the delivery dialog and the first commit's delivery process.
-    public void OpenLieferschein(string kBestellung) => melveFen.Forms.Versandverwaltung.Versandverwaltung.AuftragAusliefernInteractive(new[] { int.Parse(kBestellung) });
+    /// <summary>A delivery note for the order (036's <c>CYLATRO_Lieferschein</c>): the first commit's delivery note window for the order.</summary>
+    public void OpenLieferschein(string kBestellung)
+    {
+        using (var oForm = new melveFen.Forms.Versand.Lieferschein.LieferscheinGUI(long.Parse(kBestellung), 0))
+        {
+            oForm.ShowDialog(MainWindow);
+        }
+    }
 
     /// <summary>The payment providers' and banks' settings (the first commit's <c>ZahlungsanbieterController.Run</c>; admins only).</summary>
     public void ZahlungsabgleichZahlungsanbieterShow() => melveFen.Forms.Zahlungsabgleich.Zahlungsanbieter.ZahlungsanbieterController.Run();

@@ -17,8 +17,8 @@ namespace prireTec.classes.solsaTec
         public cylatroVersandart Versandart => new cylatroVersandart(tVersandArt_kVersandArt);
 
         /// <summary>Wahr, wenn der Auftrag eine Nachnahmegebühr trägt (eine Position des Typs 8, wie die Statistik tbestellpos.nType zählt).</summary>
-        public bool IstVersandartNachnahme => int.Parse(DB.getScalar(
+        public bool IstVersandartNachnahme => DB.getScalar<int>(
             "SELECT COUNT(*) FROM tbestellpos WHERE tBestellung_kBestellung = @kBestellung AND nType = 8",
-            new pelriTix("@kBestellung", kBestellung)) ?? "0") > 0;
+            new pelriTix("@kBestellung", kBestellung)) > 0;
     }
 }

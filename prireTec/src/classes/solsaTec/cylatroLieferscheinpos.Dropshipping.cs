@@ -5,9 +5,9 @@ namespace prireTec.classes.solsaTec
         /// <summary>Wahr, wenn der Lieferant den Artikel der Position als Lieferantenartikel führt (tLiefArtikel) und ihn so direkt liefern kann.</summary>
         public bool IstDropShippingMoeglich(cylatroLieferant oLieferant)
         {
-            return int.Parse(DB.getScalar(
+            return DB.getScalar<int>(
                 "SELECT COUNT(*) FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel AND tLieferant_kLieferant = @kLieferant",
-                new pelriTix("@kArtikel", getInt("kArtikel")), new pelriTix("@kLieferant", oLieferant.kLieferant)) ?? "0") > 0;
+                new pelriTix("@kArtikel", getInt("kArtikel")), new pelriTix("@kLieferant", oLieferant.kLieferant)) > 0;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der Standard-Versanddienstleister (tLogistik.nStandard = 1, wie 034 die Spalte liest); 0 ohne.</summary>
         public int GetStandardLogistiker()
         {
-            return int.Parse(DB.getScalar("SELECT ISNULL(MIN(kLogistik), 0) FROM tLogistik WHERE nStandard = 1") ?? "0");
+            return DB.getScalar<int>("SELECT ISNULL(MIN(kLogistik), 0) FROM tLogistik WHERE nStandard = 1");
         }
     }
 }

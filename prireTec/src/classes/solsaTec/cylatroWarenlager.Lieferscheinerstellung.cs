@@ -19,11 +19,11 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der freie Bestand des Artikels im Lager: der aktuelle ohne den auf Picklisten reservierten.</summary>
         internal static double FreierBestand(int kWarenLager, int kArtikel)
         {
-            return double.Parse(DB.getScalar(
+            return DB.getScalar<double>(
                 "SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell - ISNULL(tWarenLagerEingang.fAnzahlReserviertPickpos, 0)), 0) FROM tWarenLagerEingang " +
                 "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
                 "WHERE tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerPlatz.kWarenLager = @kWarenLager",
-                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenLager)) ?? "0", CultureInfo.InvariantCulture);
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenLager));
         }
     }
 }

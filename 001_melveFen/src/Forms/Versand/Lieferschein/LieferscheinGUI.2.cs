@@ -228,7 +228,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 {
                     // Red marks order articles, light green marks an existing storage location,
                     // and orange marks a bill-of-materials quantity that cannot be anticipated.
-                    farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3,this.lvPositionen.ListViewID, "", "", mellaRel.StringResources.Anzeige_de_Liste_fuer_Bestell_Artikel_markieren);
+                    farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvPositionen.ListViewID, mellaRel.StringResources.Anzeige_de_Liste_fuer_Bestell_Artikel_markieren, "", "");
                     farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.Red, "", mellaRel.StringResources.Bestellartikel));
                     farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.LightGreen, "", mellaRel.StringResources.Lagerplatz_Vorhanden));
                     farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(3, System.Drawing.Color.Orange, "", mellaRel.StringResources.Menge_in_Stueckliste_ist_nicht_Antizipierbar));
@@ -238,7 +238,7 @@ namespace melveFen.Forms.Versand.Lieferschein
 
                 // The second legend tells warehouses with storage-location management (light grey)
                 // from those without it (dark grey).
-                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 0,this.lvPositionen.ListViewID, "", "", mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren);
+                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 0, this.lvPositionen.ListViewID, mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren, "", "");
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.LightGray, "", mellaRel.StringResources.Warenlaeger_hat_Lagerplatzverwaltung_aktiv));
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.Gray, "", mellaRel.StringResources.Warenlaeger_hat_Lagerplatzverwaltung_nicht_aktiv));
 
@@ -319,7 +319,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // The picking legend has red for order articles and green for an existing storage
                 // location. The light-grey/grey legend of the items list is not used here.
                 farben = new System.Collections.Generic.List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
-                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvAuslagerung.ListViewID, "", "", mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren);
+                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvAuslagerung.ListViewID, mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren, "", "");
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.Red, "", mellaRel.StringResources.Bestellartikel));
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.Green, "", mellaRel.StringResources.Lagerplatz_Vorhanden));
 
@@ -409,7 +409,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     new System.Collections.Generic.List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
 
                 farbe =
-                    new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvEinlagerung.ListViewID, "", "", mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren);
+                    new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvEinlagerung.ListViewID, mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren, "", "");
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.Red, "", mellaRel.StringResources.Bestellartikel));
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.Green, "", mellaRel.StringResources.Lagerplatz_Vorhanden));
 

@@ -12,9 +12,9 @@ namespace prireTec.classes.solsaTec.Verkauf
         public bool checkDropshipping(int kLieferant)
         {
             var lArtikel = IstStückliste ? Komponenten.Select(oKomponente => oKomponente.kArtikel.GetValueOrDefault()).ToList() : new System.Collections.Generic.List<int> { kArtikel.GetValueOrDefault() };
-            return lArtikel.Where(kArtikelPosition => kArtikelPosition > 0).All(kArtikelPosition => int.Parse(DB.getScalar(
+            return lArtikel.Where(kArtikelPosition => kArtikelPosition > 0).All(kArtikelPosition => DB.getScalar<int>(
                 "SELECT COUNT(*) FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel AND nDropShippingStandard = 1 AND tLieferant_kLieferant <> @kLieferant",
-                new pelriTix("@kArtikel", kArtikelPosition), new pelriTix("@kLieferant", kLieferant)) ?? "0") == 0);
+                new pelriTix("@kArtikel", kArtikelPosition), new pelriTix("@kLieferant", kLieferant)) == 0);
         }
     }
 }
