@@ -237,8 +237,8 @@ CREATE TABLE dbo.tAmazonShippingDruckereinstellungen (
 
 -- The fields of an old shipping export template (tAdressExportVorlage, cylatroAdressexportfelder) and their extended values
 -- per zone (a delivery country, or the home or foreign zone) and shipping or payment method (cylatroAdressexportfeldererweitert),
--- which 001's cylatroVersandDatenExport writes into the export file: tables and columns as 036's templates name them (their
--- XML), the keys chosen.
+-- which 001's cylatroVersandDatenExport writes into the export file and VersanddatenexportVorlagenKonvertieren converts: tables
+-- and columns as 036's templates name them (their XML), the keys chosen.
 IF OBJECT_ID(N'dbo.tAdressExportFelder', N'U') IS NULL
 CREATE TABLE dbo.tAdressExportFelder (
     kAdressExportFelder INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -67,5 +67,6 @@ namespace melveFen.Tests
                     Directory.Delete(cOrdner, true);
             }
         }
+
     }
 }

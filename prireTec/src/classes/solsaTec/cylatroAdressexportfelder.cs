@@ -2,7 +2,7 @@ namespace prireTec.classes.solsaTec
 {
     /// <summary>
     /// Ein Datensatz aus tAdressExportFelder: ein Feld (eine Spalte) einer Versanddaten-Exportvorlage (not in the first
-    /// commit; written from the old shipping export <c>cylatroVersandDatenExport</c>, which reads these members; table and
+    /// commit; written from the old shipping export <c>cylatroVersandDatenExport</c> and the conversion of its templates, which read these members; table and
     /// columns as the first commit's templates in 036 name them, the key chosen).
     /// </summary>
     public class cylatroAdressexportfelder : cylatroObject

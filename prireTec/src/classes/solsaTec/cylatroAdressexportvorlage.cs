@@ -35,6 +35,12 @@ namespace prireTec.classes.solsaTec
             set { set("nStandard", value); }
         }
 
+        public string cBeschreibung
+        {
+            get { return get("cBeschreibung", true); }
+            set { set("cBeschreibung", value); }
+        }
+
         /// <summary>1: die Exportdatei beginnt mit einer Kopfzeile aus den Namen der Felder.</summary>
         public int nKopfzeile
         {

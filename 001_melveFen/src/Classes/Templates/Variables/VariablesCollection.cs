@@ -14,6 +14,8 @@ namespace melveFen.Classes.Templates.Variables
         public void Add(
             object oVariable)
         {
+            // The renderer reads only registered types' members, as a workflow's objects are registered.
+            TemplateEngine.RegisterSafeType(oVariable.GetType());
             Add(GetName(oVariable), oVariable);
         }
 
