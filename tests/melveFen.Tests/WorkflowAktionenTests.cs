@@ -80,6 +80,11 @@ namespace melveFen.Tests
 
         private static string _firmaLand;
 
+        /// <summary>The user's own event that the responsible person workflows are stored for, and the person they set.</summary>
+        private const int Verantwortlich = 611;
+
+        private static int _verantwortlichePerson;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -134,6 +139,24 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // The article workflow makes the product compliance contact its responsible person; contact 4 is "Muster GmbH", 6 "Alpha AG".
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Verantwortlich)
+                return FakeConnection.Row("kWorkflow", 35, "cName", "Verantwortlich", "nObjekt", 1, "nEvent", Verantwortlich, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 35)
+                return FakeConnection.Row("kWorkflowAktion", 36, "kWorkflow", 35, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionVerantwortlichePersonSetzen { VerantwortlichePersonId = _verantwortlichePerson }));
+            if (sql.StartsWith("SELECT Compliance.kProductComplianceContact") && parameter.TryGetValue("@kProductComplianceContact", out object person) && Equals(person, 4))
+                return FakeConnection.Row("kProductComplianceContact", 4, "cCompanyName", "Muster GmbH");
+            if (sql.StartsWith("SELECT Compliance.kProductComplianceContact") && !parameter.ContainsKey("@kProductComplianceContact"))
+            {
+                var personen = FakeConnection.Row("kProductComplianceContact", 6, "cCompanyName", "Alpha AG");
+                personen.Rows.Add(4, "Muster GmbH");
+                return personen;
+            }
+            if (sql.StartsWith("SELECT * FROM tArtikel WHERE [kArtikel]") && Equals(parameter["@pk0"], 5))
+                return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5");
+            if (sql.StartsWith("SELECT kArtikel FROM dbo.tArtikel") && Equals(parameter["@kArtikel"], 5))
+                return FakeConnection.Row("kArtikel", 5);
             // Customer 24 (company 1) has an Austrian VAT number, not checked yet; the check's service answers on this machine.
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == UstId)
                 return FakeConnection.Row("kWorkflow", 33, "cName", "UstId", "nObjekt", 5, "nEvent", UstId, "nPos", 1);
@@ -701,6 +724,47 @@ namespace melveFen.Tests
                 Assert.That(_connection.Sent("INSERT INTO tWorkflowLog").SelectMany(p => p.Values).OfType<string>(),
                     Has.Some.Contains("Die UstId \"ATU 1234 5678\" ist nicht gültig"));
             }
+        }
+
+        [Test]
+        public void VerantwortlichePersonSetzen_MakesTheChosenContactTheArticlesOnlyResponsiblePerson()
+        {
+            _verantwortlichePerson = 4;
+
+            new CustomWorkflowService(WorkflowObjectId.Artikel).ExecuteCustomWorkflow(Verantwortlich, new[] { 5 });
+            CppHooks.Instance.ValidateClosing();
+
+            var gesetzt = _connection.Sent("DELETE FROM Artikel.tArtikelComplianceContact").Single();
+            Assert.That(new[] { gesetzt["@kArtikel"], gesetzt["@kProductComplianceContact"] }, Is.EqualTo(new object[] { 5, 4 }));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void VerantwortlichePersonSetzen_WithAContactThatIsGone_ChangesNothing_AndLogsTheError()
+        {
+            _verantwortlichePerson = 9;
+
+            new CustomWorkflowService(WorkflowObjectId.Artikel).ExecuteCustomWorkflow(Verantwortlich, new[] { 5 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("DELETE FROM Artikel.tArtikelComplianceContact"), Is.Empty);
+            Assert.That(_connection.Sent("INSERT INTO tWorkflowLog").SelectMany(p => p.Values).OfType<string>(),
+                Has.Some.Contains("Die verantwortliche Person wurde nicht gefunden."));
+        }
+
+        [Test]
+        public void VerantwortlichePersonSetzenKonfigurator_OffersTheProductComplianceContacts_AndWritesTheChosenOneBack()
+        {
+            var aktion = new cylatroAktionVerantwortlichePersonSetzen();
+            using (var konfigurator = new cylatroAktionVerantwortlichePersonSetzenKonfigurator(new evneRel { nObjekt = (int)WorkflowObjectId.Artikel }, aktion))
+            {
+                var personen = (System.Windows.Forms.ComboBox)konfigurator.Controls.Find("VerantwortlichePerson", true).Single();
+                Assert.That(personen.Items.Cast<VerantwortlichePersonKonfiguratorProxy>().Select(p => p.FirmenName), Is.EqualTo(new[] { "Alpha AG", "Muster GmbH" }));
+
+                personen.SelectedIndex = 1;
+            }
+
+            Assert.That(aktion.VerantwortlichePersonId, Is.EqualTo(4));
         }
 
         [Test]

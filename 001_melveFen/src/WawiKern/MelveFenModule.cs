@@ -130,6 +130,9 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.IKundeBearbeitenDialogService, CYLATRO.Wawi.Kundenverwaltung.KundeBearbeiten.KundeBearbeitenDialogService>();
             // The check of customers' VAT numbers that the workflow action "Umsatzsteuer-IdNr. prüfen" runs.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.Business.IVatCheckService, CYLATRO.Wawi.Kundenverwaltung.Core.Business.VatCheckService>();
+            // The persons responsible for products and the articles' one, which the workflow action "Verantwortliche Person ändern" sets.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ContactManagement.Core.Contracts.ApplicationServices.IProductComplianceService, CYLATRO.Wawi.ContactManagement.Core.ApplicationServices.ProductComplianceService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Workflows.Core.Contracts.ExternalServices.Artikel.IArtikelWorkflowsService, ArtikelWorkflowsService>();
             // The labels that the workflow action "Label setzen" assigns and takes off.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Stammdaten.Core.Contracts.Labels.LabelZuweisung.ILabelService, CYLATRO.Wawi.Stammdaten.Core.Labels.LabelService>();
             // The online shops that the workflow action "An Onlineshop senden" sends customers to, through their connectors.

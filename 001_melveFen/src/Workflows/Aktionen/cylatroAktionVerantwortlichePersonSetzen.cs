@@ -11,9 +11,7 @@ using melveFen.Workflows.Konfiguration;
 using CYLATRO.Wawi.ContactManagement.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.ContactManagement.Core.Contracts.Domain.Keys;
 using CYLATRO.Wawi.ContactManagement.Core.Contracts.Domain.Models;
-using CYLATRO.Wawi.Workflows.Core.Contracts.Domain.Artikel;
 using CYLATRO.Wawi.Workflows.Core.Contracts.ExternalServices.Artikel;
-using prireTec.classes.solsaTec.Artikel;
 using cyteVo;
 
 namespace melveFen.Workflows.Aktionen
