@@ -9,5 +9,8 @@ public enum TaxReference
     Billing = 1,
 
     /// <summary>The shopping cart of the sale (the order import works its taxes out so).</summary>
-    ShoppingCart = 2
+    ShoppingCart = 2,
+
+    /// <summary>The regular taxation by the delivery country (the connector sync's tax rate of a variation parent); its number is chosen.</summary>
+    Regelsteuer = 3
 }

@@ -24,7 +24,7 @@ namespace QuadeDor.Tests
         private static readonly string[] Tabellen =
         {
             "tKunde", "tInetKunde", "tInetKundeShop", "tInetKundenAttribute", "tMerkmal", "tMerkmalSprache", "tMerkmalWert", "tMerkmalWertSprache",
-            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition", "tArtikelbildPlattform", "tArtikelbildPlattformSeo"
+            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition", "tArtikelbildPlattform", "tArtikelbildPlattformSeo", "tArtikel", "tArtikelBeschreibung", "tArtikelShop", "tKategorieArtikel"
         };
 
         [SetUp]
@@ -233,6 +233,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
                     + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
@@ -267,7 +268,7 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[7]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
                     // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
                     Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
                     Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
@@ -276,8 +277,8 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
                     Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
                     Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
-                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[8]);
-                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[8]);
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[9]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[9]);
                     StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
                     StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
                 }
@@ -306,6 +307,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
@@ -368,7 +370,7 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tMerkmalWertSprache", "cBeschreibung"), Is.EqualTo("massiv"));
                     StringAssert.Contains("\"identities\":{\"Specific\":[{\"host\":3,\"endpoint\":\"sp-farbe\"},{\"host\":40,\"endpoint\":\"sp-material\"}],"
                         + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[3]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[9]);
                     StringAssert.Contains("Merkmale: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
@@ -395,6 +397,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
             int kNeu = 19;
@@ -473,6 +476,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"c-neu\"},\"customerNumber\":\"K-1\",\"salutation\":\"f\",\"firstName\":\"Eva\",\"lastName\":\"Lind\",\"street\":\"Birkenweg 3\","
                     + "\"zipCode\":\"12345\",\"city\":\"Nordstadt\",\"countryIso\":\"DE\",\"eMail\":\"eva@example.org\",\"customerGroupId\":{\"endpoint\":\"g-haendler\"},"
@@ -521,7 +525,7 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    StringAssert.Contains("\"method\":\"customer.pull\"", connector.Anfragen[4]);
+                    StringAssert.Contains("\"method\":\"customer.pull\"", connector.Anfragen[5]);
                     // Eva Lind is new: the shop's customer 70, inactive, from the shop, in the Wawi's group 2, with her account and attribute.
                     Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tInetKunde (", StringComparison.Ordinal)), Is.EqualTo(1));
                     Assert.That(new[] { fake.Inserted("tInetKunde", "kInetKunde"), fake.Inserted("tInetKunde", "kShop"), fake.Inserted("tInetKunde", "cNachname"),
@@ -533,7 +537,7 @@ namespace QuadeDor.Tests
                     Assert.That(new[] { fake.Inserted("tInetKundenAttribute", "kInetKunde"), fake.Inserted("tInetKundenAttribute", "cName"), fake.Inserted("tInetKundenAttribute", "cValue") },
                         Is.EqualTo(new object[] { 70, "Hobby", "Segeln" }));
                     // Tom Berg is taken by name, place, postcode, street without its number and his mail in any case.
-                    StringAssert.Contains("\"identities\":{\"Customer\":[{\"host\":70,\"endpoint\":\"c-neu\"},{\"host\":55,\"endpoint\":\"c-bekannt\"}]}", connector.Anfragen[5]);
+                    StringAssert.Contains("\"identities\":{\"Customer\":[{\"host\":70,\"endpoint\":\"c-neu\"},{\"host\":55,\"endpoint\":\"c-bekannt\"}]}", connector.Anfragen[6]);
                     StringAssert.Contains("Kunden: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
@@ -549,6 +553,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -604,7 +609,7 @@ namespace QuadeDor.Tests
                         Is.EqualTo(new object[] { "K-12", "Lind-Berg", "W-9", "Alt" }));
                     Assert.That(fake.Sent("EXEC Kunde.spKundenEigenesFeldCreateOrUpdate").Single().Values, Is.EqualTo(new object[] { 8, "Hobby", "Rudern", 12 }));
                     StringAssert.Contains("Import von Kunde 'K-13' nicht durchgeführt, da der übergebene Key bereits dem Kunden 'W-9' zugeordnet ist.", sProtokoll);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[7]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
                 }
                 finally
                 {
@@ -620,6 +625,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -664,13 +670,13 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    StringAssert.Contains("\"method\":\"payment.pull\"", connector.Anfragen[6]);
+                    StringAssert.Contains("\"method\":\"payment.pull\"", connector.Anfragen[7]);
                     // The payment of order 9 is booked on it in the method that its module names; the one without an order is not.
                     Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal)), Is.EqualTo(1));
                     Assert.That(new[] { fake.Inserted("tZahlung", "kBestellung"), fake.Inserted("tZahlung", "fBetrag"), fake.Inserted("tZahlung", "kZahlungsart"),
                         fake.Inserted("tZahlung", "cName"), fake.Inserted("tZahlung", "cExternalTransactionId"), fake.Inserted("tZahlung", "cHinweis") },
                         Is.EqualTo(new object[] { 9, 49.9m, 3, "PayPal", "TX-1", "Express" }));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"},{\"host\":0,\"endpoint\":\"pay-2\"}]}", connector.Anfragen[7]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"},{\"host\":0,\"endpoint\":\"pay-2\"}]}", connector.Anfragen[8]);
                     StringAssert.Contains("Zahlung ohne Auftragsbezug (Shop-ID: pay-2).", sProtokoll);
                     StringAssert.Contains("Zahlungen: 1 von 2 gespeichert", sProtokoll);
                 }
@@ -688,6 +694,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -734,7 +741,7 @@ namespace QuadeDor.Tests
                     var update = fake.Statements.Single(st => st.Key.StartsWith("UPDATE tZahlung SET", StringComparison.Ordinal));
                     Func<string, object> gesetzt = spalte => update.Value[System.Text.RegularExpressions.Regex.Match(update.Key, @"\[" + spalte + @"\] = (@p\d+)").Groups[1].Value];
                     Assert.That(new[] { gesetzt("kZahlungsart"), gesetzt("cName"), update.Value["@pk0"] }, Is.EqualTo(new object[] { 3, "PayPal", 40 }));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":40,\"endpoint\":\"pay-1\"}]}", connector.Anfragen[7]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":40,\"endpoint\":\"pay-1\"}]}", connector.Anfragen[8]);
                     StringAssert.Contains("Zahlung mit Transaktions-ID 'tx-1' existiert bereits. Zahlungen werden verknüpft.", sProtokoll);
                 }
                 finally
@@ -751,6 +758,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -805,7 +813,7 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen").Single().Values, Is.EqualTo(new object[] { 9 }));
                     // Both payments are booked on the order.
                     Assert.That(fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(2));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-a\"},{\"host\":14,\"endpoint\":\"pay-b\"}]}", connector.Anfragen[7]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-a\"},{\"host\":14,\"endpoint\":\"pay-b\"}]}", connector.Anfragen[8]);
                 }
                 finally
                 {
@@ -832,6 +840,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -883,8 +892,8 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    StringAssert.Contains("\"method\":\"image.pull\"", connector.Anfragen[5]);
-                    Assert.That(connector.Anfragen[6], Does.StartWith("/bilder/tisch.png|"));
+                    StringAssert.Contains("\"method\":\"image.pull\"", connector.Anfragen[6]);
+                    Assert.That(connector.Anfragen[7], Does.StartWith("/bilder/tisch.png|"));
                     // Only the shop's old link of product 7 goes; the Wawi's stays.
                     Assert.That(fake.Sent("DELETE FROM dbo.tArtikelbildPlattform").Select(p => p["@kArtikelbildPlattform"]), Is.EqualTo(new object[] { 30 }));
                     // The loaded picture is a new one in tBild, with its data and source.
@@ -899,12 +908,106 @@ namespace QuadeDor.Tests
                     Assert.That(links[0]["[cBildname]"], Is.EqualTo("Tisch"));
                     var text = fake.Sent("INSERT INTO tArtikelbildPlattformSeo (").Single();
                     Assert.That(text.Values, Is.EquivalentTo(new object[] { 41, 1, "Ein Tisch aus Eiche" }));
-                    StringAssert.Contains("\"identities\":{\"Media\":[{\"host\":41,\"endpoint\":\"img-1\"}]}", connector.Anfragen[7]);
+                    StringAssert.Contains("\"identities\":{\"Media\":[{\"host\":41,\"endpoint\":\"img-1\"}]}", connector.Anfragen[8]);
                     StringAssert.Contains("Bilder: 1 von 1 gespeichert", sProtokoll);
                 }
                 finally
                 {
                     prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_LegtDenArtikelDesShopsAn_MitSteuerklasseSeinesVersandlands_HerstellerTextenUndKategorie()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[{\"id\":{\"endpoint\":\"p-tisch\"},\"sku\":\" TISCH-1 \",\"ean\":\"4006381333931\",\"isActive\":true,\"vat\":19,"
+                    + "\"shippingWeight\":12.5,\"prices\":[{\"items\":[{\"quantity\":0,\"netPrice\":100.0}]}],"
+                    + "\"manufacturer\":{\"id\":{\"endpoint\":\"m-acme\"},\"name\":\"ACME\"},\"categories\":[{\"categoryId\":{\"host\":20}}],"
+                    + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tisch\",\"description\":\"Ein Tisch aus Eiche\"}]}],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // The shop ships from Germany, whose tax zone 3 taxes class 1 with 19 % and class 2 with 7 %.
+                    if (sql.StartsWith("SELECT * FROM dbo.tShopKonfiguration WHERE kShop", StringComparison.Ordinal) && 4.Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cVersandlandISO", "DE");
+                    if (sql.StartsWith("SELECT * FROM dbo.tSteuerzoneLand WHERE cISO", StringComparison.Ordinal) && "DE".Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kSteuerzone", 3, "cISO", "DE");
+                    if (sql == "SELECT * FROM dbo.tSteuersatz")
+                    {
+                        DataTable saetze = drariLin.Tests.FakeConnection.Row("kSteuersatz", 1, "kSteuerzone", 3, "kSteuerklasse", 2, "fSteuersatz", 7.0);
+                        saetze.Rows.Add(2, 3, 1, 19.0);
+                        saetze.Rows.Add(3, 4, 5, 19.0);
+                        return saetze;
+                    }
+                    if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
+                    if (sql.StartsWith("SELECT kHersteller, cName, cHomepage, nSortNr FROM dbo.tHersteller", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kHersteller", 3, "cName", "Acme", "cHomepage", "", "nSortNr", (short)0);
+                    if (sql.StartsWith("SELECT tShop.kShop, CAST(", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "UeberverkaufMoeglich", false);
+                    if (sql == "SELECT TOP 0 * FROM tArtikel")
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cBarcode", "", "fVKNetto", 0.0, "kHersteller", 0, "kSteuerklasse", 0, "fGewicht", 0.0, "cAktiv", "");
+                    if (sql.StartsWith("INSERT INTO tArtikel (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 70);
+                    if (sql.StartsWith("INSERT INTO tKategorieArtikel (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 80);
+                    if (sql.StartsWith("INSERT INTO tArtikelSonderpreis (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 9);
+                    if (sql == "SELECT TOP 0 * FROM tArtikelBeschreibung")
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "kSprache", 0, "kPlattform", 0, "kShop", 0, "cName", "", "cBeschreibung", "");
+                    if (sql == "SELECT TOP 0 * FROM tArtikelShop")
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "kShop", 0, "cInet", "", "cDelInet", "");
+                    if (sql == "SELECT TOP 0 * FROM tKategorieArtikel")
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 0, "kKategorie", 0, "kArtikel", 0);
+                    if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 0);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0), sProtokoll);
+                    StringAssert.Contains("\"method\":\"product.pull\"", connector.Anfragen[4]);
+                    // The article number without its blanks, the base price, the known manufacturer ACME (Acme, 3) and the tax
+                    // class that taxes 19 % in the shop's shipping country's zone.
+                    Assert.That(new[] { fake.Inserted("tArtikel", "cArtNr"), fake.Inserted("tArtikel", "fVKNetto"), fake.Inserted("tArtikel", "kHersteller"),
+                            fake.Inserted("tArtikel", "kSteuerklasse"), fake.Inserted("tArtikel", "cBarcode"), fake.Inserted("tArtikel", "fGewicht") },
+                        Is.EqualTo(new object[] { "TISCH-1", 100.0, 3, 1, "4006381333931", 12.5 }));
+                    Assert.That(new[] { fake.Inserted("tArtikelBeschreibung", "kArtikel"), fake.Inserted("tArtikelBeschreibung", "kSprache"),
+                            fake.Inserted("tArtikelBeschreibung", "cName"), fake.Inserted("tArtikelBeschreibung", "cBeschreibung") },
+                        Is.EqualTo(new object[] { 70, 1, "Tisch", "Ein Tisch aus Eiche" }));
+                    Assert.That(new[] { fake.Inserted("tArtikelShop", "kArtikel"), fake.Inserted("tArtikelShop", "kShop") }, Is.EqualTo(new object[] { 70, 4 }));
+                    Assert.That(new[] { fake.Inserted("tKategorieArtikel", "kArtikel"), fake.Inserted("tKategorieArtikel", "kKategorie") }, Is.EqualTo(new object[] { 70, 20 }));
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":70,\"endpoint\":\"p-tisch\"}]}", connector.Anfragen[5]);
+                    StringAssert.Contains("Artikel: 1 von 1 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                 }
             }
         }
@@ -925,6 +1028,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -952,7 +1056,7 @@ namespace QuadeDor.Tests
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(sProtokoll, Is.Empty);
                     StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[2]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[7]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
                     // The pulls run while the sync's window is open; it is closed afterwards.
                     Assert.That(offen[1], Does.Contain("AbgleichController"));
                     Assert.That(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "AbgleichController"), Is.False);
@@ -981,6 +1085,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))

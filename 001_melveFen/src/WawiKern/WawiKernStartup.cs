@@ -13,7 +13,9 @@ using CYLATRO.Wawi.Kundenverwaltung;
 using CYLATRO.Wawi.Marketplace.Scx.UI;
 using CYLATRO.Wawi.Navigation;
 using CYLATRO.Wawi.SammelkontenVerwaltung;
+using melveFen.Classes.Amazon;
 using melveFen.Classes.CppConnector;
+using melveFen.ControllerClasses.Connector.Abgleich.SaveClasses;
 using melveFen.Classes.Logging;
 
 namespace melveFen.WawiKern
@@ -46,6 +48,10 @@ namespace melveFen.WawiKern
                 CppConnector.Instance.SetMainWindowHandle(mainFormHandle);
                 CppHooks.Instance.IstWorker = istWorker;
                 DiContainer.Instance.LoadModules(Module());
+                // The connector sync's product saver tells the Amazon mapping of each new article and changed article
+                // number through these hooks (the first commit's AmazonMappingService links them to matching offers).
+                AmazonMappingServiceDelegate.ArtikelInsertion = AmazonMappingService.ProcessArtikelInsertion;
+                AmazonMappingServiceDelegate.ArtikelnummerUpdate = AmazonMappingService.ProcessArtikelnummerUpdate;
                 WawiCoreConnector.IsAvailable = true;
                 _gestartet = true;
             }

@@ -214,6 +214,32 @@ namespace CYLATRO.Entities
                 new { kLieferschein, kBestellPos, fAnzahl, cHinweis = cHinweis ?? "", nWert }, transaktion ?? connection);
         }
 
+        /// <summary>
+        /// Books a goods receipt of the article onto the storage place as the user (dbo.spWarenlagerEingangSchreiben): amount,
+        /// purchase price, batch and best-before data, the receipt's key and points; the procedure's output value (the last
+        /// serial number's key) comes back in <paramref name="kLetzteSeriennummer" />. The procedure's parameters are passed in
+        /// the order its callers (the connector's product and order savers) give them; no file names them. On the connection
+        /// given, else on a new one.
+        /// </summary>
+        public static void spWarenlagerEingangSchreiben(string cSeriennummer, int? kArtikel, int? kWarenLagerPlatz, int? kLieferantenBestellungPos,
+            int? kBenutzer, decimal? fAnzahl, decimal? fEKEinzel, string cLieferscheinNr, string cChargenNr, System.DateTime? dMHD,
+            System.DateTime? dHerstellungsdatum, string cKommentar, int? kLagerBenutzer, int? nReferenz, int? kWarenLagerEingang,
+            int? nPunkte, int? kTransferLagerPlatz, int? kAbholcode, int? kNeuLagerPlatz, ref int? kLetzteSeriennummer,
+            System.Data.IDbConnection connection)
+        {
+            const string sql = "DECLARE @kLetzte INT = @kLetzteSeriennummer; "
+                + "EXEC dbo.spWarenlagerEingangSchreiben @cSeriennummer, @kArtikel, @kWarenLagerPlatz, @kLieferantenBestellungPos, @kBenutzer, @fAnzahl, "
+                + "@fEKEinzel, @cLieferscheinNr, @cChargenNr, @dMHD, @dHerstellungsdatum, @cKommentar, @kLagerBenutzer, @nReferenz, @kWarenLagerEingang, "
+                + "@nPunkte, @kTransferLagerPlatz, @kAbholcode, @kNeuLagerPlatz, @kLetzte OUTPUT; SELECT @kLetzte";
+            var parameters = new
+            {
+                cSeriennummer, kArtikel, kWarenLagerPlatz, kLieferantenBestellungPos, kBenutzer, fAnzahl, fEKEinzel, cLieferscheinNr, cChargenNr,
+                dMHD = Datum(dMHD), dHerstellungsdatum = Datum(dHerstellungsdatum), cKommentar, kLagerBenutzer, nReferenz, kWarenLagerEingang, nPunkte,
+                kTransferLagerPlatz, kAbholcode, kNeuLagerPlatz, kLetzteSeriennummer
+            };
+            kLetzteSeriennummer = Scalar<int?>(sql, parameters, connection as IDatabaseConnection);
+        }
+
         /// <summary>A date the procedures take: none for an unset one (the smallest value).</summary>
         private static System.DateTime? Datum(System.DateTime? datum) => datum == System.DateTime.MinValue ? null : datum;
 

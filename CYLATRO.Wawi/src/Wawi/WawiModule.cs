@@ -115,6 +115,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterType<IUiDialogService, UiDialogService>();
             typeRegistrar.RegisterTypeInstance<IFileSystemService, FileSystemService>();
             typeRegistrar.RegisterTypeInstance<ISteuerermittlungService, SteuerermittlungService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ApplicationServices.IUeberverkaeufeService, CYLATRO.Wawi.ArtikelVerwaltung.Core.ApplicationServices.UeberverkaeufeService>();
             typeRegistrar.RegisterTypeInstance<IVerkaufAuftragService, VerkaufAuftragService>();
             typeRegistrar.RegisterTypeInstance<IZahlungenActionService, ZahlungenActionService>();
             typeRegistrar.RegisterTypeInstance<IRechnungCreateService, RechnungCreateService>();

@@ -57,6 +57,12 @@ namespace cyteVo
             Delete = 3
         }
 
+        /// <summary>Gibt an alle Empfänger weiter, dass das Objekt angelegt oder geändert wurde.</summary>
+        public static void NotifyReceiver(object oObjekt, DispatchType eEreignis)
+        {
+            NotifyReceiver(oObjekt, (int)eEreignis, NotifyArguments.Standard);
+        }
+
         /// <summary>Wer ein Ereignis meldet: die Packtische der WMS melden im Namen des Hauptprogramms (QUADEDOR).</summary>
         public enum Senders
         {

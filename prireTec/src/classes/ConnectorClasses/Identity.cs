@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using prireTec.classes.ConnectorClasses.Interfaces;
 
 namespace prireTec.classes.ConnectorClasses
 {
@@ -6,7 +7,7 @@ namespace prireTec.classes.ConnectorClasses
     /// The two keys of an entity in the shop connector's sync: the Wawi's key (host id, 0 while the Wawi does not know
     /// the entity) and the shop's own id (endpoint id). On the wire they are the fields host and endpoint.
     /// </summary>
-    public class Identity
+    public class Identity : IIdentity
     {
         public Identity()
         {

@@ -12,5 +12,11 @@ namespace prireTec.classes.solsaTec
             lListe.fillListFromDB("SELECT * FROM tKategorieShop", true);
             return lListe;
         }
+
+        /// <summary>Die Kategorien im Shop.</summary>
+        public static cylatroKategorieshopList FindByShop(drameTor oShop)
+        {
+            return CreateAndFill<cylatroKategorieshopList>("SELECT * FROM dbo.tKategorieShop WHERE kShop = @kShop", true, new pelriTix("@kShop", oShop.kShop));
+        }
     }
 }

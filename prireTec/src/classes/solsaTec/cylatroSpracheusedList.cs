@@ -65,5 +65,11 @@ namespace prireTec.classes.solsaTec
                 return lSprachen;
             }
         }
+
+        /// <summary>Die Standardsprache (nStandard = 1) oder die übrigen.</summary>
+        public static cylatroSpracheusedList FindByStandard(bool bStandard)
+        {
+            return CreateAndFill<cylatroSpracheusedList>("SELECT * FROM dbo.tSpracheUsed WHERE nStandard = @nStandard", true, new pelriTix("@nStandard", bStandard ? 1 : 0));
+        }
     }
 }

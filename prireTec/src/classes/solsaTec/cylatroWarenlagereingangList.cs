@@ -445,5 +445,12 @@ namespace prireTec.classes.solsaTec
                 "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager", true, new pelriTix("@kWarenLager", kWarenLager));
             return lEingaenge;
         }
+
+        /// <summary>Die Wareneingänge des Artikels, der erste zuerst.</summary>
+        public static cylatroWarenlagereingangList FindByArtikel(jallaZa oArtikel)
+        {
+            return CreateAndFill<cylatroWarenlagereingangList>("SELECT * FROM dbo.tWarenLagerEingang WHERE kArtikel = @kArtikel ORDER BY kWarenLagerEingang", true,
+                new pelriTix("@kArtikel", oArtikel.kArtikel));
+        }
     }
 }

@@ -59,11 +59,79 @@ namespace prireTec.classes.solsaTec
 
         private drameTorkonfigurationList _lKonfiguration;
 
-        /// <summary>Wie die Wawi übernimmt, was der Connector des Shops schickt (tShopKonfiguration), einmal gelesen.</summary>
+        /// <summary>
+        /// Wie die Wawi übernimmt, was der Connector des Shops schickt (tShopKonfiguration), einmal gelesen; hat der Shop noch
+        /// keine Zeile, eine neue des Shops mit den Standardwerten (die Speicherer speichern sie, wenn sie sie ändern).
+        /// </summary>
         public drameTorkonfigurationList Konfiguration
         {
-            get { return _lKonfiguration ?? (_lKonfiguration = drameTorkonfigurationList.FindByShop(kShop)); }
+            get
+            {
+                if (_lKonfiguration == null)
+                {
+                    _lKonfiguration = drameTorkonfigurationList.FindByShop(kShop);
+                    if (_lKonfiguration.Count == 0)
+                        _lKonfiguration.Add(new drameTorkonfiguration { kShop = kShop });
+                }
+                return _lKonfiguration;
+            }
         }
+
+        private System.Collections.Generic.List<drameTorsprache> _lSprachen;
+
+        /// <summary>Die Sprachen des Shops (tShopSprache), einmal gelesen.</summary>
+        public System.Collections.Generic.List<drameTorsprache> Sprachen
+        {
+            get
+            {
+                if (_lSprachen == null)
+                {
+                    var lListe = new cylatroObjectList<drameTorsprache>();
+                    lListe.fillListFromDB("SELECT * FROM dbo.tShopSprache WHERE kShop = @kShop", true, new pelriTix("@kShop", kShop));
+                    _lSprachen = lListe.lObject;
+                }
+                return _lSprachen;
+            }
+        }
+
+        /// <summary>Die Kundengruppen der Wawi, unter denen der Shop seine abbildet (<see cref="Kundengruppenmapping"/>).</summary>
+        public cylatroKundengruppeList Kundengruppen => cylatroKundengruppeList.FindAll();
+
+        /// <summary>Welche Kundengruppe des Shops welche der Wawi ist (tShopMappingKundengruppe).</summary>
+        public System.Collections.Generic.IEnumerable<drameTormappingkundengruppe> Kundengruppenmapping => drameTormappingkundengruppeList.FindByShop(this);
+
+        /// <summary>Die Firma des Shops (tShop.kFirma; die Spalte nennt keine Datei: gewählt).</summary>
+        public int kFirma
+        {
+            get { return getInt("kFirma"); }
+            set { set("kFirma", value); }
+        }
+
+        /// <summary>Die Firma <see cref="kFirma"/>.</summary>
+        public cylatroFirma Firma => new cylatroFirma(kFirma);
+
+        /// <summary>
+        /// Die Währung, in der der Connector des Shops Preise schickt (tShop.kWaehrung; die Spalte nennt keine Datei: gewählt);
+        /// ohne eine solche die Standardwährung der Wawi.
+        /// </summary>
+        public cylatroWaehrung ConnectorWährung
+        {
+            get
+            {
+                int kWaehrung = getInt("kWaehrung");
+                if (kWaehrung <= 0)
+                    return cylatroWaehrung.getStdWaehrung();
+                var oWaehrung = new cylatroWaehrung();
+                oWaehrung.fillFromDB(kWaehrung);
+                return oWaehrung;
+            }
+        }
+
+        /// <summary>
+        /// Ob der Connector zu einem Kassensystem (Store) gehört: dann bekommen neue Artikel die Sortierung 1000000.
+        /// </summary>
+        // Stand-in: no file says how a store connector is recognised (no column, no call): none is.
+        public bool IsStoreConnector => false;
 
         /// <summary>
         /// Was der Connector des Shops kann.

@@ -193,6 +193,7 @@ namespace prireTec.classes.solsaTec
         public bool IstSeriennummernartikel
         {
             get { return cLagerArtikel == "Y"; }
+            set { set("cLagerArtikel", value ? "Y" : "N"); }
         }
 
         /// <summary>Die Seriennummern des Artikels im Lager (tLagerArtikel), beim ersten Lesen geladen.</summary>

@@ -8,12 +8,14 @@ namespace prireTec.classes.solsaTec
         public bool IstLagerartikel
         {
             get { return Lagerartikel; }
+            set { set("cLagerAktiv", value ? "Y" : "N"); }
         }
 
         /// <summary>Wahr, wenn die Werte der Variationen des Artikels einen eigenen Bestand führen (<see cref="cLagerVariation"/> = "Y").</summary>
         public bool IstLagervariation
         {
             get { return cLagerVariation == "Y"; }
+            set { set("cLagerVariation", value ? "Y" : "N"); }
         }
 
         /// <summary>Wahr bei einer Stückliste (der Artikel hat eine, kStueckliste &gt; 0).</summary>

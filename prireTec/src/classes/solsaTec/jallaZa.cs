@@ -73,6 +73,7 @@ namespace prireTec.classes.solsaTec
         public bool IstUeberverkaufMoeglich
         {
             get { return cLagerKleinerNull == "Y"; }
+            set { set("cLagerKleinerNull", value ? "Y" : "N"); }
         }
 
         /// <summary>Die Variationskombination, die der Artikel als Kind darstellt (0 ohne).</summary>
@@ -139,6 +140,7 @@ namespace prireTec.classes.solsaTec
         public int kStueckliste
         {
             get { return getInt("kStueckliste"); }
+            set { set("kStueckliste", value); }
         }
 
         /// <summary>Der Vaterartikel (<see cref="kVaterArtikel"/>).</summary>

@@ -246,5 +246,11 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kWarengruppe", kWarengruppe), new pelriTix("@kKategorie", kKategorie), new pelriTix("@nMHDCharge", nMHDCharge),
                 new pelriTix("@nBestand", nBestand), new pelriTix("@nAktiv", nAktiv), new pelriTix("@cName", cName ?? ""));
         }
+
+        /// <summary>Die Artikel mit der Artikelnummer.</summary>
+        public static jallaZaList FindByArtNr(string cArtNr)
+        {
+            return CreateAndFill<jallaZaList>("SELECT * FROM dbo.tArtikel WHERE cArtNr = @cArtNr", true, new pelriTix("@cArtNr", cArtNr));
+        }
     }
 }

@@ -3,8 +3,14 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Die Shops der Artikel (tArtikelShop).
     /// </summary>
-    public class jallaZashopList
+    public class jallaZashopList : cylatroObjectList<jallaZashop>
     {
+        /// <summary>Die Shops aller Artikel.</summary>
+        public static jallaZashopList FindAll()
+        {
+            return CreateAndFill<jallaZashopList>("SELECT * FROM dbo.tArtikelShop", true);
+        }
+
         /// <summary>
         /// Merkt die Artikel, die die Konfiguratorgruppe haben (tArtikelKonfiggruppe), in allen ihren Shops zum Abgleich
         /// vor (cInet = 'Y').

@@ -83,5 +83,44 @@ namespace prireTec.classes.solsaTec
                 return oArtikel;
             }
         }
+
+        private System.Collections.Generic.List<cylatroSonderpreise> _lSonderpreisDetails;
+
+        /// <summary>Ob der Sonderpreis gilt (nAktiv).</summary>
+        public bool IstAktiv
+        {
+            get { return nAktiv != 0; }
+            set { nAktiv = value ? 1 : 0; }
+        }
+
+        /// <summary>Ob der Sonderpreis nur zwischen dStart und dEnde gilt (nIstDatum).</summary>
+        public bool IstDatum
+        {
+            get { return nIstDatum != 0; }
+            set { nIstDatum = value ? 1 : 0; }
+        }
+
+        /// <summary>Ob der Sonderpreis nur bis zum Bestand nAnzahl gilt (nIstAnzahl).</summary>
+        public bool IstAnzahl
+        {
+            get { return nIstAnzahl != 0; }
+            set { nIstAnzahl = value ? 1 : 0; }
+        }
+
+        /// <summary>Die Preise des Sonderpreises je Kundengruppe und Shop (tSonderpreise), einmal gelesen.</summary>
+        public System.Collections.Generic.List<cylatroSonderpreise> SonderpreisDetails
+        {
+            get
+            {
+                if (_lSonderpreisDetails == null)
+                {
+                    var lListe = new cylatroObjectList<cylatroSonderpreise>();
+                    if (kArtikelSonderpreis > 0)
+                        lListe.fillListFromDB("SELECT * FROM dbo.tSonderpreise WHERE kArtikelSonderpreis = @kArtikelSonderpreis", true, new pelriTix("@kArtikelSonderpreis", kArtikelSonderpreis));
+                    _lSonderpreisDetails = lListe.lObject;
+                }
+                return _lSonderpreisDetails;
+            }
+        }
     }
 }

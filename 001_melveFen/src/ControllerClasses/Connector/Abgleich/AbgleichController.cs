@@ -48,12 +48,18 @@ public class AbgleichController
     /// <summary>Runs the sync of the shop.</summary>
     public void AbgleichWorker()
     {
-        // Stand-in: only the pulls whose savers are in the build run (manufacturers, specifics, categories, customers,
-        // images, payments, cross-selling), in the first commit's dispatcher Saver's order: the other pulls (products,
-        // orders) wait on their savers and on that Saver, which needs them all; the pushes (IPushTask) have no task in any file.
+        // Stand-in: only the pulls whose savers are in the build run (manufacturers, specifics, categories, products,
+        // customers, images, payments, cross-selling), in the first commit's dispatcher Saver's order: the orders' pull waits
+        // on its saver and on that Saver, which needs them all; the pushes (IPushTask) have no task in any file.
         Abgleichen<Manufacturer, ManufacturerSaver>("manufacturer", "Hersteller", (saver, manufacturers) => (saver.Save(manufacturers), new List<Exception>()));
         Abgleichen<Specific, SpecificSaver>("specific", "Merkmale", (saver, specifics) => (saver.Save(specifics), new List<Exception>()));
         Abgleichen<Category, CategorySaver>("category", "Kategorien", (saver, categories) => (saver.Save(categories, out var exceptions), exceptions));
+        // The product saver shares a manufacturer saver of the shop, as the dispatcher Saver hands it one.
+        Abgleichen<Product, ProductSaver>("product", "Artikel", (saver, products) =>
+        {
+            saver.SetManufacturerSaver(NeuerSaver<ManufacturerSaver>());
+            return (saver.Save(products, out var exceptions), exceptions);
+        });
         Abgleichen<Customer, CustomerSaver>("customer", "Kunden", (saver, customers) => (saver.Save(customers), new List<Exception>()));
         Abgleichen<Image, ImageSaver>("image", "Bilder", (saver, images) => (saver.Save(images, out var exceptions), exceptions));
         Abgleichen<Payment, PaymentSaver>("payment", "Zahlungen", (saver, payments) => (saver.Save(payments, out var exceptions), exceptions));
@@ -107,11 +113,8 @@ public class AbgleichController
         }
 
         int nGespeichert = 0;
-        var saver = new TSaver();
+        var saver = NeuerSaver<TSaver>();
         saver.OnEntitySaved += (sender, args) => nGespeichert++;
-        saver.OnWarningEvent += (sender, warnung) => _warnungen.Append(warnung);
-        saver.OnDebugEvent += (sender, text) => _sync.Append(text);
-        saver.SetShop(_connector.Shop);
 
         (AckData ackData, List<Exception> exceptions) = speichern(saver, entitaeten);
         foreach (Exception exception in exceptions)
@@ -121,5 +124,17 @@ public class AbgleichController
 
         _connector.Ack(ackData);
         _sync.AppendLine(cName + ": " + nGespeichert + " von " + entitaeten.Count + " gespeichert");
+    }
+
+    /// <summary>A saver for the shop whose warnings and debug texts go to the protocols.</summary>
+    private TSaver NeuerSaver<TSaver>()
+        where TSaver : EntitySaver, new()
+    {
+        var saver = new TSaver();
+        saver.OnEntitySaved += (sender, args) => { };
+        saver.OnWarningEvent += (sender, warnung) => _warnungen.Append(warnung);
+        saver.OnDebugEvent += (sender, text) => _sync.Append(text);
+        saver.SetShop(_connector.Shop);
+        return saver;
     }
 }

@@ -15,7 +15,6 @@ using prireTec.classes.solsaTec;
 using cyteVo;
 using prireTec.classes.ConnectorClasses.AdditionalClasses;
 using prireTec.classes.ConnectorClasses.AdditionalClasses.ConnectorListClasses;
-using prireTec.classes.ConnectorClasses.Connector;
 using prireTec.classes.ConnectorClasses.Interfaces;
 using prireTec.Properties;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ApplicationServices;
@@ -23,6 +22,7 @@ using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Allgemein;
 using CYLATRO.Wawi.Sales.Types.Shared;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
 using Microsoft.Data.SqlClient;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
 
 namespace prireTec.classes.ConnectorClasses
 {

@@ -26,6 +26,33 @@ namespace prireTec.classes.ConnectorClasses.AdditionalClasses
             return cylatroSpracheusedList.FindByISO(languageIso.Trim()).FirstOrDefault()?.kSprache ?? 0;
         }
 
+        /// <summary>The language that the Wawi uses (tSpracheUsed) under the ISO code; an empty one where it uses none.</summary>
+        public cylatroSpracheused GetLanguage(string languageIso)
+        {
+            return string.IsNullOrWhiteSpace(languageIso)
+                ? new cylatroSpracheused()
+                : cylatroSpracheusedList.FindByISO(languageIso.Trim()).FirstOrDefault() ?? new cylatroSpracheused();
+        }
+
+        /// <summary>
+        /// The Wawi's kind of a variation (tEigenschaft.cTyp) for the kind the connector sends: SELECTBOX, RADIO, FREIFELD or
+        /// PFLICHT-FREIFELD by name (ignoring case, '_' as '-'); any other kind is a SELECTBOX, as the Wawi's input check
+        /// (EingabenCheck "variationstyp") makes it.
+        /// </summary>
+        public string GetVariationTypeFromEntpoint(string type)
+        {
+            string typ = (type ?? string.Empty).Trim().Replace('_', '-').ToUpperInvariant();
+            switch (typ)
+            {
+                case "RADIO":
+                case "FREIFELD":
+                case "PFLICHT-FREIFELD":
+                    return typ;
+                default:
+                    return "SELECTBOX";
+            }
+        }
+
         /// <summary>
         /// The key of the Wawi's customer (tInetKundeShop.kKunde) that the shop's customer with the key is in the shop, 0
         /// where it is none.

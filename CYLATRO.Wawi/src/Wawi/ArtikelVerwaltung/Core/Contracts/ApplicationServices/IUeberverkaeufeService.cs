@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Allgemein;
+
+namespace CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ApplicationServices
+{
+    /// <summary>
+    /// An article's overselling per sales platform and shop: read and saved as one list.
+    /// </summary>
+    public interface IUeberverkaeufeService
+    {
+        /// <summary>The article's overselling on each platform and shop it is offered on.</summary>
+        List<PlattformUeberverkauf> GetArtikelPlattformUeberverkaeufeList(ArtikelKey artikel);
+
+        /// <summary>Saves the article's overselling per platform and shop as the import saves it (without further steps).</summary>
+        void SavePlattformUeberverkaeufeAmeise(ArtikelKey artikel, IEnumerable<PlattformUeberverkauf> ueberverkaeufe);
+    }
+}

@@ -1,0 +1,14 @@
+namespace prireTec.classes.ConnectorClasses
+{
+    /// <summary>
+    /// The name and description of a product's download in a language.
+    /// </summary>
+    public class ProductFileDownloadI18n
+    {
+        public string LanguageISO { get; set; }
+
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+    }
+}
