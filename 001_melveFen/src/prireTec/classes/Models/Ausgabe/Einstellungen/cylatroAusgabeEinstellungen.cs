@@ -22,6 +22,19 @@ namespace prireTec.classes.Models.Ausgabe.Einstellungen
             }
         }
 
+        /// <summary>Die Einstellungen ohne Formular: gedruckt wird auf den Drucker des Arbeitsplatzes für die Art des Elements.</summary>
+        public cylatroAusgabeEinstellungen(IAusgabeElement ausgabeElement, AusgabeModus modus)
+            : this(ausgabeElement, modus, null)
+        {
+        }
+
         public cylatroFormular Formular { get; }
+
+        /// <summary>
+        /// The template sets the element can be printed with; where there is more than one, the delivery note window lets the user
+        /// choose in the extended settings.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<CYLATRO.Ausgabe.Vorlagensets.IVorlagenset> Formulare =>
+            Drucken?.AvailableTemplateSets ?? (System.Collections.Generic.IEnumerable<CYLATRO.Ausgabe.Vorlagensets.IVorlagenset>)new CYLATRO.Ausgabe.Vorlagensets.IVorlagenset[0];
     }
 }
