@@ -75,13 +75,13 @@ namespace prireTec.classes.solsaTec
             }
         }
 
-        /// <summary>Die Adresse des Testclients des Fulfillment-Netzwerks (cKey = 'CylatroFulfillmentTestClientIp').</summary>
         /// <summary>Die Adresse des Dienstes der EU, der Umsatzsteuer-Identifikationsnummern prüft (cKey = 'UstIdPruefungVies'); leer: seine öffentliche Adresse.</summary>
         public static string UstIdPruefungVies => DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "UstIdPruefungVies")) ?? string.Empty;
 
         /// <summary>Die Adresse der Prüfung beim Bundeszentralamt für Steuern (cKey = 'UstIdPruefungBzSt'); leer: seine öffentliche Adresse.</summary>
         public static string UstIdPruefungBzSt => DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "UstIdPruefungBzSt")) ?? string.Empty;
 
+        /// <summary>Die Adresse des Testclients des Fulfillment-Netzwerks (cKey = 'CylatroFulfillmentTestClientIp').</summary>
         public static string CylatroFulfillmentTestClientIp => DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "CylatroFulfillmentTestClientIp"));
 
         private static bool? bAlternierendeFarbenListviews;
