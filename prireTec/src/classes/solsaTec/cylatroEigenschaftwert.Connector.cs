@@ -14,13 +14,6 @@ namespace prireTec.classes.solsaTec
             set { set("nSort", value); }
         }
 
-        /// <summary>
-        /// Die Schlüssel des Werts beim Connector des Shops.
-        /// </summary>
-        // Stand-in: no file says where the Wawi keeps a variation value's connector keys (no column, no mapping table): it
-        // has none, and the connector sync matches its values by their place.
-        public prireTec.classes.ConnectorClasses.Identity ConnectorId => null;
-
         /// <summary>Die Aufpreise des Werts je Kundengruppe und Shop (tEigenschaftWertAufpreis), einmal gelesen.</summary>
         public List<cylatroEigenschaftwertaufpreis> Aufpreise
         {
