@@ -19,10 +19,6 @@ namespace melveFen.Forms.Versand.Lieferschein
         /// Outgoing stock lists keyed by an int id, kept alongside the stock item lists above.
         /// </summary>
         private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.cylatroWarenlagerausgangList> LieferscheinWarenLagerAusgaenge;
-        /// <summary>
-        /// Flag for the time the window is being filled, so that handlers can tell setup apart from
-        /// user changes.
-        /// </summary>
         /// <summary>Whether the window is open for work (set by the constructor; read by no part in the build).</summary>
         private bool bAktiv;
         /// <summary>The warehouses chosen for the stock output of a new delivery note.</summary>
@@ -37,6 +33,10 @@ namespace melveFen.Forms.Versand.Lieferschein
         private bool m_bIsEditing;
         /// <summary>Whether the invoice may be printed from this window (no part sets it).</summary>
         private bool m_bRechnungDruckErlaubt;
+        /// <summary>
+        /// Flag for the time the window is being filled, so that handlers can tell setup apart from
+        /// user changes.
+        /// </summary>
         private bool _isInitializing;
         private bool _isFirstLoad;
         private string _filterText;
