@@ -16,6 +16,7 @@ using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Aktionen;
 using melveFen.Workflows.Services;
 using melveFen.Workflows.Konfiguration;
+using melveFen.Workflows.Konfiguration.Forms.UeberverkaufPlattform;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
@@ -85,6 +86,9 @@ namespace melveFen.Tests
 
         private static int _verantwortlichePerson;
 
+        /// <summary>The user's own event that the overselling workflows are stored for.</summary>
+        private const int Ueberverkauf = 612;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -139,6 +143,27 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // The overselling workflow allows article 5's overselling on eBay (30) and forbids it in the shop 4; on the Wawi's
+            // own platform (1) it changes nothing. Article 5 may be oversold on the shop 4 only.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Ueberverkauf)
+                return FakeConnection.Row("kWorkflow", 37, "cName", "Ueberverkauf", "nObjekt", 1, "nEvent", Ueberverkauf, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 37)
+                return FakeConnection.Row("kWorkflowAktion", 38, "kWorkflow", 37, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionUeberverkaufPlattform
+                {
+                    plattformModels = new List<UeberverkaufPlattformModel>
+                    {
+                        new UeberverkaufPlattformModel(Plattform(30, 0), cylatroAktionUeberverkaufPlattform.UeberverkaufModus.Aktivieren),
+                        new UeberverkaufPlattformModel(Plattform(2, 4), cylatroAktionUeberverkaufPlattform.UeberverkaufModus.Deaktivieren),
+                        new UeberverkaufPlattformModel(Plattform(1, 0), cylatroAktionUeberverkaufPlattform.UeberverkaufModus.KeineAenderung)
+                    }
+                }));
+            if (sql.StartsWith("SELECT Plattform.kPlattform") && Equals(parameter["@kArtikel"], 5))
+            {
+                var plattformen = FakeConnection.Row("kPlattform", 1, "kShop", 0, "cName", "Wawi", "nUeberverkaufMoeglich", 0);
+                plattformen.Rows.Add(2, 4, "Connector-Shop", 1);
+                plattformen.Rows.Add(30, 0, "eBay", 0);
+                return plattformen;
+            }
             // The article workflow makes the product compliance contact its responsible person; contact 4 is "Muster GmbH", 6 "Alpha AG".
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Verantwortlich)
                 return FakeConnection.Row("kWorkflow", 35, "cName", "Verantwortlich", "nObjekt", 1, "nEvent", Verantwortlich, "nPos", 1);
@@ -765,6 +790,49 @@ namespace melveFen.Tests
             }
 
             Assert.That(aktion.VerantwortlichePersonId, Is.EqualTo(4));
+        }
+
+        private static CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Allgemein.IArtikelPlattformUeberverkauf Plattform(int kPlattform, int kShop)
+        {
+            var plattform = Substitute.For<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Allgemein.IArtikelPlattformUeberverkauf>();
+            plattform.PlattformKey.Returns(new CYLATRO.Data.Contracts.Keys.PlattformKey(kPlattform));
+            plattform.ShopKey.Returns(kShop > 0 ? new CYLATRO.Data.Contracts.Keys.ShopKey(kShop) : null);
+            return plattform;
+        }
+
+        [Test]
+        public void UeberverkaufPlattform_SetsTheArticlesOversellingOnEachConfiguredPlatform_AndKeepsItOnTheOthers()
+        {
+            new CustomWorkflowService(WorkflowObjectId.Artikel).ExecuteCustomWorkflow(Ueberverkauf, new[] { 5 });
+            CppHooks.Instance.ValidateClosing();
+
+            var gespeichert = _connection.Sent("UPDATE dbo.tArtikelPlattformUeberverkauf")
+                .ToDictionary(p => $"{p["@kPlattform"]}/{p["@kShop"]}", p => p["@nUeberverkaufMoeglich"]);
+            Assert.That(gespeichert, Is.EquivalentTo(new Dictionary<string, object> { { "1/0", 0 }, { "2/4", 0 }, { "30/0", 1 } }));
+            Assert.That(_connection.Sent("UPDATE dbo.tArtikelPlattformUeberverkauf").Select(p => p["@kArtikel"]).Distinct(), Is.EqualTo(new object[] { 5 }));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void UeberverkaufPlattformForm_OpensWithThePlatformsAndTheirModes()
+        {
+            var ebay = Plattform(30, 0);
+            ebay.Name.Returns("eBay");
+            var shop = Plattform(2, 4);
+            shop.Name.Returns("Connector-Shop");
+            using (var form = new UeberverkaufPlattformForm())
+            {
+                form.DataSource = new List<UeberverkaufPlattformModel>
+                {
+                    new UeberverkaufPlattformModel(ebay, cylatroAktionUeberverkaufPlattform.UeberverkaufModus.Aktivieren),
+                    new UeberverkaufPlattformModel(shop, cylatroAktionUeberverkaufPlattform.UeberverkaufModus.KeineAenderung)
+                };
+                form.Show();
+
+                var liste = form.Controls.Find("dataListView", true).OfType<System.Windows.Forms.ListView>().Single();
+                Assert.That(liste.Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "eBay", "Connector-Shop" }));
+                Assert.That(liste.Items[0].SubItems[1].Text, Is.EqualTo("Aktivieren"));
+            }
         }
 
         [Test]

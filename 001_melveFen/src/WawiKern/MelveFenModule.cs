@@ -135,6 +135,8 @@ namespace melveFen.WawiKern
             // The persons responsible for products and the articles' one, which the workflow action "Verantwortliche Person ändern" sets.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ContactManagement.Core.Contracts.ApplicationServices.IProductComplianceService, CYLATRO.Wawi.ContactManagement.Core.ApplicationServices.ProductComplianceService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Workflows.Core.Contracts.ExternalServices.Artikel.IArtikelWorkflowsService, ArtikelWorkflowsService>();
+            // The articles' overselling per platform that the workflow action "Überverkauf pro Plattform" sets.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ApplicationServices.IUeberverkaeufeService, UeberverkaeufeService>();
             // The labels that the workflow action "Label setzen" assigns and takes off.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Stammdaten.Core.Contracts.Labels.LabelZuweisung.ILabelService, CYLATRO.Wawi.Stammdaten.Core.Labels.LabelService>();
             // The online shops that the workflow action "An Onlineshop senden" sends customers to, through their connectors.

@@ -213,6 +213,24 @@ public class WorkflowAktionConfigurator : UserControl
         _zeilen.SetColumnSpan(label, 2);
     }
 
+    /// <summary>A control of the panel's own (a button that opens a dialog of the settings) in a row over both columns; filling it, where asked.</summary>
+    protected void AddCustomControl(Control control, bool fuellen)
+    {
+        if (fuellen)
+        {
+            control.Dock = DockStyle.Fill;
+        }
+
+        _zeilen.Controls.Add(control);
+        _zeilen.SetColumnSpan(control, 2);
+    }
+
+    /// <summary>The panel changed the action's settings itself (through a dialog): as a change of a bound control.</summary>
+    protected void DataChanged(cylatroAktion aktion)
+    {
+        OnControlChanged?.Invoke(this, EventArgs.Empty);
+    }
+
     /// <summary>Lays the rows out again and paints the panel anew, once rows were shown or hidden.</summary>
     protected void ForceRedraw()
     {

@@ -7,12 +7,11 @@ namespace melveFen.Workflows.Konfiguration.Forms.UeberverkaufPlattform
     using talteNor.cylatroForm;
     using CYLATRO.Common.Forms.ListView;
     using CYLATRO.Common.Forms.ListView.Common;
-    using melveFen.Workflows.Aktionen.cylatroAktionUeberverkaufPlattform;
+    using static melveFen.Workflows.Aktionen.cylatroAktionUeberverkaufPlattform;
     using CYLATRO.Common.Forms.ListView.Internal.Wrapper;
     using CYLATRO.Framework.Core.Attributes.Helper.Forms;
     using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Allgemein;
     using CYLATRO.Infrastructure.Ioc;
-    using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelPlattformUeberverkauf;
     using System.ComponentModel;
     using CYLATRO.Wawi.Login.Contracts;
 
