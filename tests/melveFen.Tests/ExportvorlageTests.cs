@@ -57,6 +57,7 @@ namespace melveFen.Tests
                 felder.Rows.Add(5, 3, 0, "Paketklasse", "", "", "", "XL");
                 felder.Rows.Add(5, 4, 0, "Tel", "$#Kunde_Liefer_Tel#$", "", "", "0000");
                 felder.Rows.Add(5, 5, 0, "Lieferschein", "$#Lieferschein_Nummer#$", "", "", "");
+                felder.Rows.Add(5, 6, 0, "Name", "$#Kunde_Liefer_VornameName#$", "", "", "");
                 var fake = new FakeConnection((sql, p) =>
                 {
                     if (sql.StartsWith("SELECT * FROM tAdressExportFelder WHERE", StringComparison.Ordinal))
@@ -95,7 +96,7 @@ namespace melveFen.Tests
                 new VersanddatenExportWriter(neu).Write(new[] { new VersanddatenRenderData(lieferschein, new[] { new cylatroVersand() }) });
 
                 string[] zeilen = File.ReadAllLines(Path.Combine(cOrdner, "hermes_" + DateTime.Now.Year + ".csv"));
-                Assert.That(zeilen, Is.EqualTo(new[] { "Vorname;Strasse;HausNr;Paketklasse;Tel;Lieferschein", "Max;Hauptstraße;Nr. 12a;XL;0000;LS-7" }));
+                Assert.That(zeilen, Is.EqualTo(new[] { "Vorname;Strasse;HausNr;Paketklasse;Tel;Lieferschein;Name", "Max;Hauptstraße;Nr. 12a;XL;0000;LS-7;Maxim" }));
             }
             finally
             {

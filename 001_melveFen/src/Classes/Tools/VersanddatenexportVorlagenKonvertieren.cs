@@ -40,7 +40,7 @@ namespace melveFen.Classes.Tools
             ["Kunde_Rechnung_Firma"] = new[] { Kunde + "cFirma" },
             ["Kunde_Liefer_Vorname"] = new[] { Lieferadresse + "cVorname" },
             ["Kunde_Liefer_Nachname"] = new[] { Lieferadresse + "cName" },
-            ["Kunde_Liefer_VornameName"] = new[] { Lieferadresse + "cVorname", Lieferadresse + "cName" },
+            ["Kunde_Liefer_VornameName"] = new[] { Lieferadresse + "cVorname | Append: ' ' | Append: " + Lieferadresse + "cName | Strip" },
             ["Kunde_Liefer_Firma"] = new[] { Lieferadresse + "cFirma" },
             ["Kunde_Liefer_Firmenzusatz"] = new[] { Lieferadresse + "cZusatz" },
             ["Kunde_Liefer_Zusatz"] = new[] { Lieferadresse + "cAdressZusatz" },
