@@ -321,14 +321,14 @@ namespace QuadeDor.Tests
         /// 036's delivery note for order 9 with one open position of 2 pieces from the warehouse "Hauptlager" (2): the window opens
         /// with the position's quantity, and its "Lieferschein anlegen" creates the note and its position.
         /// </summary>
-        private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu)
+        private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu, int nFulfillment = 0)
         {
             return new melveFen.Tests.FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1, "kKonfigitem", 0,
                         "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", "N", "nIstMHD", 0, "nIstCHARGE", 0)
-                : sql.Contains("FROM tWarenLager") && sql.Contains("nLagerplatzVerwaltung")
-                    ? melveFen.Tests.FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager", "nLagerplatzVerwaltung", 0, "nFulfillment", 0)
+                : sql.StartsWith("SELECT * FROM tWarenLager ") || sql.StartsWith("SELECT * FROM dbo.tWarenLager ")
+                    ? melveFen.Tests.FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager", "nLagerplatzVerwaltung", 0, "nFulfillment", nFulfillment)
                 : sql.StartsWith("SELECT * FROM tBestellung") || sql.StartsWith("SELECT * FROM dbo.tBestellung")
                     ? melveFen.Tests.FakeConnection.Row("kBestellung", 9, "cBestellNr", "AU-9", "tRechnung_kRechnung", 0, "kFirma", 1)
                 : sql.StartsWith("SELECT b.cBestellNr + '-'")
@@ -339,6 +339,8 @@ namespace QuadeDor.Tests
                     ? melveFen.Tests.FakeConnection.Row("kLieferscheinPos", 330)
                 : sql.Contains(" OUTPUT INSERTED.")
                     ? melveFen.Tests.FakeConnection.Row("kNeu", 1)
+                : sql == "SELECT TOP 0 * FROM tFulfillmentAuftrag"
+                    ? Table(new[] { "kFulfillmentAuftrag", "kLieferschein", "kWarenlager", "kBestellung" }, new object[] { 0, 0, 0, 0 }).Clone()
                 : null);
         }
 
@@ -377,6 +379,19 @@ namespace QuadeDor.Tests
             Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen"), Is.Empty);
             // The window stays open, so the user can try again.
             Assert.That(offen, Is.True);
+        }
+
+        [Test]
+        public void CYLATRO_Lieferschein_FromAFulfilmentWarehouse_SavesTheNotesFulfilmentOrder()
+        {
+            var datenbank = LieferscheinDatenbank(70, nFulfillment: 1);
+            prireTec.DB.Verbindung = () => datenbank;
+            WhenShown("Lieferschein Bearbeiten", form => ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick());
+
+            new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+
+            Assert.That(new[] { datenbank.Inserted("tFulfillmentAuftrag", "kLieferschein"), datenbank.Inserted("tFulfillmentAuftrag", "kWarenlager") },
+                Is.EqualTo(new object[] { 70, 2 }));
         }
     }
 }
