@@ -722,6 +722,17 @@ namespace prireTec
                 oMember.Geaendert = false;
         }
 
+        /// <summary>Schneidet die Leerzeichen vor und nach jedem Text ab, den eine Eigenschaft des Datensatzes liest und schreibt.</summary>
+        public void TrimStringFields()
+        {
+            foreach (System.Reflection.PropertyInfo oEigenschaft in GetType().GetProperties()
+                         .Where(p => p.PropertyType == typeof(string) && p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
+            {
+                if (oEigenschaft.GetValue(this) is string cWert && cWert.Trim() != cWert)
+                    oEigenschaft.SetValue(this, cWert.Trim());
+            }
+        }
+
         /// <summary>Speichert den Datensatz (wie <see cref="saveInDB"/>).</summary>
         public void Save()
         {

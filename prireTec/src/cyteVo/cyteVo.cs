@@ -30,10 +30,13 @@ namespace cyteVo
         /// </summary>
         public const NotifyArguments NOTIFY_TYPE_GUI = NotifyArguments.None;
 
-        /// <summary>Gibt das Ereignis an alle Empfänger weiter.</summary>
-        public static void NotifyReceiver(object oObjekt, int nEreignis, NotifyArguments eArgumente = NotifyArguments.None)
+        /// <summary>Gibt das Ereignis an alle Empfänger weiter; ob es einen Empfänger gab.</summary>
+        public static bool NotifyReceiver(object oObjekt, int nEreignis, NotifyArguments eArgumente = NotifyArguments.None)
         {
-            Receiver?.Invoke(oObjekt, nEreignis, eArgumente);
+            if (Receiver == null)
+                return false;
+            Receiver(oObjekt, nEreignis, eArgumente);
+            return true;
         }
 
         /// <summary>Gibt an alle Empfänger weiter, dass sich das Objekt geändert hat (<see cref="NOTIFY_CLASSTYPE_UPDATE"/>).</summary>

@@ -128,6 +128,12 @@ namespace prireTec.classes.solsaTec
             oBestellung.updateInDB();
         }
 
+        /// <summary>Legt den eBay-Verkauf in ebay_transaction an und gibt seinen neuen Schlüssel zurück.</summary>
+        public static int SpEbayTransactionAnlegen(cylatroEbay_transaction oTransaction)
+        {
+            return oTransaction.insertInDB();
+        }
+
         /// <summary>Schreibt die gesetzten Werte des eBay-Verkaufs (etwa Auftrag und Status) in seine Zeile von ebay_transaction.</summary>
         public static void SpEbayTransactionAendern(cylatroEbay_transaction oTransaction)
         {

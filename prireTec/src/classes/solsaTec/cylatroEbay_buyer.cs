@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus ebay_buyer: ein Käufer bei eBay.
     /// </summary>
-    public class cylatroEbay_buyer : cylatroEbay_buyerBase
+    public partial class cylatroEbay_buyer : cylatroEbay_buyerBase
     {
         public cylatroEbay_buyer()
         {

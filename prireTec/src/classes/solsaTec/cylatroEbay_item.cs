@@ -60,6 +60,13 @@ namespace prireTec.classes.solsaTec
             set { set("ListingDuration", value); }
         }
 
+        /// <summary>Die Angebotsart bei eBay ("Chinese": Auktion, sonst Festpreis).</summary>
+        public string ListingType
+        {
+            get { return get("ListingType", true); }
+            set { set("ListingType", value); }
+        }
+
         public System.DateTime EndTime
         {
             get { return getDate("EndTime"); }

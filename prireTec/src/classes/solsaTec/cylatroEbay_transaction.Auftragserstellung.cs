@@ -141,7 +141,7 @@ namespace prireTec.classes.solsaTec
                 + " WHERE ebay_transaction.kTransaction = @kTransaction", new pelriTix("@kTransaction", kTransaction)), System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        string ICanCreateEbayAuftrag.ItemId => ItemID;
+        public string ItemId => ItemID;
 
         /// <summary>The listing's title where the sale was loaded with it (a column Title), else empty.</summary>
         string ICanCreateEbayAuftrag.Title => get("Title", true);

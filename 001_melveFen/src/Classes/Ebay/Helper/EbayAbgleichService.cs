@@ -8,6 +8,7 @@ using melveFen.Classes.Ebay.UserMessages;
 using melveFen.Classes.plattformen;
 using melveFen.Classes.plattformen.calls.ebay;
 using melveFen.Classes.plattformen.calls.ebay.CompleteSale;
+using melveFen.Classes.Marktplatzverwaltung.Ebay;
 using melveFen.Classes.plattformen.calls.ebay.OrderImport;
 using melveFen.Classes.plattformen.calls.ebay.Feedback;
 using melveFen.Classes.plattformen.calls.ebay.MemberMessage;
@@ -25,11 +26,13 @@ namespace melveFen.Classes.Ebay.Helper
     /// The eBay sync that the native main program starts (036's CYLATRO_EbayAbgleich), for every eBay account that is
     /// not locked and under the one eBay sync session: the steps of the first commit's sync (CallEbaySynchronize) whose
     /// calls are in the build, in its order: the sync starts at the eBay service's API (without its answer the account's
-    /// sync stops there), with a time to fetch from the service fetches the orders changed since then (CallEbayRequestOrders),
-    /// the queued member messages and feedback go to the eBay service, the account's user messages
-    /// come into dbo.ebay_usermessagequeue, are handed to their handlers (MessageHandlerForwarder) and acknowledged up to
-    /// the last one handled, the queued payment and shipping status go to eBay (CallEbayCompleteSale) and eBay's results
-    /// to them come back (CallEbayCompleteSaleResult), and the account's sync date is saved.
+    /// sync stops there); with a time to fetch from, the service fetches the orders changed since then
+    /// (CallEbayRequestOrders); the orders it read become the account's sales, buyers and checkouts (CallEbayOrderImport);
+    /// the queued member messages and feedback go to the eBay service; the account's user messages come into
+    /// dbo.ebay_usermessagequeue, are handed to their handlers (MessageHandlerForwarder) and acknowledged up to the last one
+    /// handled; with the sync's option the completed checkouts become Wawi orders; the queued payment and shipping status
+    /// go to eBay (CallEbayCompleteSale) and eBay's results to them come back (CallEbayCompleteSaleResult); and the
+    /// account's sync date is saved.
     /// </summary>
     public static class EbayAbgleichService
     {
@@ -91,12 +94,31 @@ namespace melveFen.Classes.Ebay.Helper
                     new CallEbayRequestOrders(ebayUser, gesamtprogress, options, apiOptions, response.SyncId).Execute();
                 }
 
-                // Stand-in: the sync's order import, article, metadata, profile, runtime, stock, listing and
-                // negotiation steps (CallEbaySynchronize) wait on the eBay order records and services and the listing
-                // upload calls, which the first commit does not hold.
+                // Stand-in: the sync's article, metadata, profile, runtime, stock, listing and negotiation steps
+                // (CallEbaySynchronize) wait on the listing upload calls and the negotiation services, which the first
+                // commit does not hold.
+
+                // The orders that the service read from eBay become the account's sales, buyers and checkouts; a failure is
+                // logged and the later steps still run.
+                try
+                {
+                    new CallEbayOrderImport(ebayUser, gesamtprogress, options, null, apiOptions, response.SyncId).Execute();
+                }
+                catch (Exception exception)
+                {
+                    logManager.WriteLog(ebayUser.cName, string.Format(LogMessages.BestellimportFehlgeschlagen, exception.Message), LogEntry.Type.Error, null, true);
+                }
+
                 new MemberMessageSender(null, options).SendMessagesForUser(ebayUser);
                 new FeedbackSender(null, options).SendFeedbackForUser(ebayUser);
                 HoleUserMessages(ebayUser, options, logManager);
+
+                // Stand-in: the worker's own setting to create the orders at once (cylatroHintergrunddienst) is in no file;
+                // the option of the sync decides.
+                if (options.CreateOrdersForPurchases)
+                {
+                    ErstelleAuftraege(ebayUser, logManager);
+                }
 
                 new CallEbayCompleteSale(ebayUser, gesamtprogress, options, apiOptions, response.SyncId).Execute();
 
@@ -112,6 +134,28 @@ namespace melveFen.Classes.Ebay.Helper
 
                 ebayUser.dLetzerEbayAbgleich = DateTime.Now;
                 ebayUser.Save();
+            }
+        }
+
+        /// <summary>
+        /// Every completed checkout not yet taken over (nStatus 0) becomes a Wawi order through the first commit's
+        /// <see cref="EbayAuftragErstellenTools"/>; one that fails is logged and the others go on.
+        /// </summary>
+        private static void ErstelleAuftraege(cylatroEbay_user ebayUser, ILogManager logManager)
+        {
+            logManager.WriteLog(ebayUser.cName, LogMessages.ErstelleAuftraege);
+            var checkoutList = new cylatroEbay_checkoutList();
+            checkoutList.fillListFromDB("SELECT ebay_checkout.* FROM dbo.ebay_checkout WHERE ebay_checkout.nStatus = 0");
+            foreach (cylatroEbay_checkout checkout in checkoutList)
+            {
+                try
+                {
+                    EbayAuftragErstellenTools.ErstelleBestellung(checkout, out int _);
+                }
+                catch (Exception exception)
+                {
+                    logManager.WriteLog(ebayUser.cName, string.Format(LogMessages.ErstelleAuftrageFehler, exception.Message, checkout.cOrderId), LogEntry.Type.Error);
+                }
             }
         }
 

@@ -8,6 +8,7 @@ using CYLATRO.Entities.TableTypes.Verkauf;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Parameter;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
@@ -30,6 +31,37 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
             {
                 StoredProcedures.spBestellungLoeschen(null, auftrag.kAuftrag);
             }
+        }
+
+        /// <summary>
+        /// Cancels the order through Verkauf.spAuftragStorno as the logged-in user, as the sales window's cancel action
+        /// does; the procedure checks the order's deliveries and payments unless the parameter's exceptions name both. With
+        /// <see cref="AuftragStornoEinstellungen.StornogrundVerwenden" /> the order keeps the reason
+        /// (Verkauf.tAuftrag.kAuftragStornogrund, the key of Verkauf.tAuftragStornogrund). An order the procedure refuses is
+        /// the result's error, with the asking source's name.
+        /// </summary>
+        public AuftragStornoResult Stornieren(AuftragStornoParameter parameter, IDatabaseConnection connection = null)
+        {
+            var result = new AuftragStornoResult();
+            const AuftragStornoAusnahmen alle = AuftragStornoAusnahmen.VollstaendigeLieferungStattfinden | AuftragStornoAusnahmen.MitZahlung;
+            try
+            {
+                DB.executeCommandSQL("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno @kAuftrag = @kAuftrag, @kBenutzer = @kBenutzer, "
+                    + "@nValidate = @nValidate, @amazonGrund = 0, @amazonGrundString = NULL, @returnValue = @returnValue OUTPUT",
+                    new pelriTix("@kAuftrag", parameter.Auftrag.kAuftrag), new pelriTix("@kBenutzer", BenutzerManager.Current.kAngemeldeterBenutzer),
+                    new pelriTix("@nValidate", (parameter.Ausnahmen & alle) == alle ? 0 : 1));
+                if (parameter.Einstellungen == AuftragStornoEinstellungen.StornogrundVerwenden && parameter.Stornogrund != null)
+                {
+                    DB.executeCommandSQL("UPDATE Verkauf.tAuftrag SET kAuftragStornogrund = @kAuftragStornogrund WHERE kAuftrag = @kAuftrag",
+                        new pelriTix("@kAuftragStornogrund", parameter.Stornogrund.kAuftragStornogrund), new pelriTix("@kAuftrag", parameter.Auftrag.kAuftrag));
+                }
+            }
+            catch (Exception ex)
+            {
+                result.AddError($"{parameter.Quelle}: {ex.Message}");
+            }
+
+            return result;
         }
 
         /// <summary>

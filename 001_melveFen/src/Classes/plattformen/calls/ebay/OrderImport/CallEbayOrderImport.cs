@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 
-using CYLATRO.Data.Contracts.Enumerations;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared.Extensions;
@@ -12,12 +11,10 @@ using CYLATRO.Wawi.Abgleich.Ebay.Calls;
 using CYLATRO.Wawi.Abgleich.Ebay.Models;
 using CYLATRO.Wawi.Abgleich.Ebay.Models.Orders;
 using CYLATRO.Wawi.Abgleich.Ebay.Responses;
-using CYLATRO.Wawi.Contracts.Ausgabe.Extensions;
 using CYLATRO.Wawi.Marktplatz.Ebay.Core.Contracts.Domain.Services.Order;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Parameter;
 
 using CYLATRO.Database;
-using CYLATRO.Database.Extensions;
 
 using melveFen.Classes.plattformen.calls.DebugSession;
 using melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger;
@@ -228,8 +225,8 @@ internal class CallEbayOrderImport
                 // because they need an invoice correction.
                 if (auftrag.Rechnungen.Count > 0)
                 {
-                    cylatroDB.cylatroEbay_logbuch.doLog(this.EbayUser.kEbayuser, 4, 2, "Storno kann nicht durchgeführt werden!", string.Format(LogMessages.StornoimportBrauchtRechnungskorrektur, auftrag.cBestellNr));
-                    this.Gesamtprogress.LogManager.WriteLog(EbayUser.cName, string.Format(LogMessages.StornoimportBrauchtRechnungskorrektur, auftrag.cBestellNr), LogEntry.Type.Success);
+                    cylatroDB.cylatroEbay_logbuch.doLog(this.EbayUser.kEbayuser, 4, 2, "Storno kann nicht durchgeführt werden!", string.Format(LogMessages.StornoimportBrauchtRechnungskorrektur, auftrag.cAuftragsNr));
+                    this.Gesamtprogress.LogManager.WriteLog(EbayUser.cName, string.Format(LogMessages.StornoimportBrauchtRechnungskorrektur, auftrag.cAuftragsNr), LogEntry.Type.Success);
                     continue;
                 }
 
@@ -650,8 +647,8 @@ AND ebay_transaction.TransactionID = @TransactionId";
             nCheckout = 0,
             kEigenschaftKombi = variationId,
             VariationTitle = orderPosition.Variation.Title,
-            SKU = orderPosition.SKU,
-            SiteID = int.Parse(orderPosition.EbaySiteID),
+            Sku = orderPosition.SKU,
+            SiteId = int.Parse(orderPosition.EbaySiteID),
             kEbayUser = this.EbayUser.kEbayuser,
             nZuletztAktualisiert = order.EbayUpdatedAtTimestamp,
         };

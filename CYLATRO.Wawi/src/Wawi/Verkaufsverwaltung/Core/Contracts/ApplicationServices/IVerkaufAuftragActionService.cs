@@ -4,6 +4,7 @@ using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Parameter;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 {
@@ -14,6 +15,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
     {
         /// <summary>Deletes the orders with their positions, for the reason <paramref name="grund" />.</summary>
         void AuftragLoeschen(IEnumerable<VerkaufAuftragKey> auftraege, string grund, IDatabaseConnection connection = null);
+
+        /// <summary>Cancels the order of the parameter with its reason; an order refused is the result's error.</summary>
+        AuftragStornoResult Stornieren(AuftragStornoParameter parameter, IDatabaseConnection connection = null);
 
         /// <summary>Takes back the cancellation of each order; the orders refused are the result's errors.</summary>
         AuftragStornoRueckgaengigResult StornierenRueckgaengig(IEnumerable<VerkaufAuftragKey> auftraege);
