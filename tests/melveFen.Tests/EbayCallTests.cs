@@ -219,10 +219,10 @@ namespace melveFen.Tests
                 Assert.That(cRetValue, Is.EqualTo("---------- WORKER beendet"));
                 Assert.That(dienst.Requests.Select(r => r.Split('\n')[0]), Is.EqualTo(new[]
                 {
-                    "POST /ebay/synchronize", "POST /ebay/setfeedback", "POST /ebay/ackusermessages", "POST /ebay/getusermessages", "POST /ebay/ackusermessages",
+                    "POST /ebay/synchronize", "POST /ebay/orders", "POST /ebay/setfeedback", "POST /ebay/ackusermessages", "POST /ebay/getusermessages", "POST /ebay/ackusermessages",
                     "POST /ebay/completesale/results",
                 }));
-                Assert.That(dienst.Requests[2], Does.Contain("name=\"UQA\";\r\n\r\n41"));
+                Assert.That(dienst.Requests[3], Does.Contain("name=\"UQA\";\r\n\r\n41"));
                 Assert.That(fake.Inserted("ebay_data_feedback_in", "ItemID"), Is.EqualTo("110011"), "the fetched rating is stored");
                 Assert.That(fake.Inserted("ebay_data_feedback_in", "CommentingUser"), Is.EqualTo("kaeufer1"));
                 Assert.That(fake.Inserted("ebay_data_feedback_in", "CommentingUserScore"), Is.EqualTo(15));
@@ -230,7 +230,7 @@ namespace melveFen.Tests
                 Assert.That(fake.Inserted("ebay_data_feedback_in", "TransactionID"), Is.EqualTo("T1"));
                 Assert.That(fake.Statements.Select(st => st.Key), Does.Contain("UPDATE ebay_usermessagequeue SET nDel=1 WHERE kEbayDataUserOutputQueue=42"));
                 Assert.That(fake.Sent("INSERT INTO dbo.ebay_log").Single()["@cLog"], Does.Contain("kaeufer1"));
-                Assert.That(dienst.Requests[4], Does.Contain("name=\"UQA\";\r\n\r\n42"), "the handled message is acknowledged");
+                Assert.That(dienst.Requests[5], Does.Contain("name=\"UQA\";\r\n\r\n42"), "the handled message is acknowledged");
                 Assert.That(fake.Sent("SELECT * FROM dbo.ebay_data_membermessage_out").Single()["@kEbayUser"], Is.EqualTo(3));
                 var session = fake.Statements.Where(st => st.Key.Contains("tUniqueSession")).ToList();
                 Assert.That(session.First().Key, Does.Contain("MERGE dbo.tUniqueSession"));
@@ -389,6 +389,121 @@ namespace melveFen.Tests
                 Assert.That((long)orders["ModificationTimeFrom"], Is.EqualTo(1796889600L));
                 Assert.That((string)orders["SyncId"], Is.EqualTo("S1"));
             });
+        }
+
+        /// <summary>A table with these columns and no row, as SQL Server answers SELECT TOP 0 *.</summary>
+        private static System.Data.DataTable Spalten(params string[] spalten)
+        {
+            var table = new System.Data.DataTable();
+            foreach (string spalte in spalten)
+            {
+                table.Columns.Add(spalte);
+            }
+            return table;
+        }
+
+        [Test]
+        public void EbayAbgleich_AnOrderReadFromTheService_BecomesTheAccountsSaleBuyerAndCheckout()
+        {
+            string adresse = null;
+            const string bestellung = "{\"OrderList\":[{\"EbayOrderId\":\"12-34567-89012\",\"OrderStatus\":{\"OrderStatus\":\"Completed\",\"CheckoutStatus\":\"Complete\",\"PaymentStatus\":\"NoPaymentFailure\"},"
+                + "\"Buyer\":{\"EiasToken\":\"nY+sHZ2\",\"EbayUserName\":\"kaeufer1\",\"Email\":\"anna@example.org\",\"Site\":\"Germany\"},"
+                + "\"BillingAddress\":{\"Name\":\"Anna Maria Berg\",\"Street\":\"Hauptstr. 1\",\"Zip\":\"10115\",\"City\":\"Berlin\",\"CountryCode\":\"DE\",\"CountryName\":\"Deutschland\"},"
+                + "\"ShippingAddress\":{\"Name\":\"Anna Maria Berg\",\"Street\":\"Hauptstr. 1\",\"Zip\":\"10115\",\"City\":\"Berlin\",\"CountryCode\":\"DE \",\"CountryName\":\"Deutschland\"},"
+                + "\"OrderPositionList\":[{\"EbayItemID\":\"110011\",\"EbayTransactionID\":\"T1\",\"EbaySiteID\":\"77\",\"Title\":\"Tasse\",\"SKU\":\"A-1\",\"Quantity\":2,"
+                + "\"Price\":{\"Price\":19.99,\"CurrencyCode\":\"EUR\",\"SalesTax\":0},\"EbayCreatedAt\":\"2026-12-14T09:00:00\"}],"
+                + "\"Shipping\":{\"ServiceName\":\"DE_DHLPaket\",\"ShippingCost\":4.90},\"Payment\":{\"PaymentMethod\":\"CreditCard\",\"PaidTime\":\"2026-12-14T09:05:00\"},"
+                + "\"BuyerCheckoutMessage\":\"Bitte gut verpacken\",\"EbayCreatedAt\":\"2026-12-14T09:00:00\",\"EbayUpdatedAt\":\"2026-12-14T09:05:00\",\"EbayUpdatedAtTimestamp\":1797238700}],"
+                + "\"Offset\":0,\"Limit\":100,\"Total\":1}";
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("/orders") ? (200, bestellung)
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "{}"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                switch (sql)
+                {
+                    case "SELECT TOP 0 * FROM ebay_buyer":
+                        return Spalten("kBuyer", "UserID", "Name", "Street", "Street1", "Street2", "PostalCode", "CityName", "Country", "CountryName", "Phone", "Email", "EIASToken", "Site",
+                            "SA_Name", "SA_Street", "SA_Street1", "SA_Street2", "SA_PostalCode", "SA_CityName", "SA_StateOrProvince", "SA_Country", "SA_CountryName", "SA_Phone");
+                    case "SELECT TOP 0 * FROM ebay_transaction":
+                        return Spalten("kTransaction", "kBuyer", "kEbayUser", "ItemID", "TransactionID", "QuantityPurchased", "AmountPaid", "TransactionPrice", "Status", "nCheckout", "SiteID", "SKU", "nZuletztAktualisiert");
+                    case "SELECT TOP 0 * FROM ebay_checkout":
+                        return Spalten("kEbayCheckout", "kEbayBuyer", "kEbayUser", "cOrderId", "cVorname", "cNachname", "cLieferVorname", "cLieferNachname", "cLieferLandIso", "fSumme", "nStatus", "cComment");
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0);
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_item WHERE ebay_item.ItemID", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItem", 40, "ItemID", "110011", "ListingType", "FixedPriceItem", "Quantity", 3);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_buyer", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kBuyer", 5);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_transaction", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kTransaction", 77);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_checkout", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayCheckout", 9);
+                }
+                if (sql.StartsWith("INSERT INTO dbo.ebay_checkoutpos", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayCheckoutPos", 11);
+                }
+                return null;
+            });
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                spalten.Remove("ebay_buyer");
+                spalten.Remove("ebay_transaction");
+                spalten.Remove("ebay_checkout");
+            }
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            try
+            {
+                MitDatenbank(dienst, fake, () =>
+                {
+                    melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(),
+                        Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                    string anfrage = dienst.Requests.Single(r => r.StartsWith("POST /ebay/orders\n", StringComparison.Ordinal));
+                    var frage = Newtonsoft.Json.Linq.JObject.Parse(anfrage.Substring(anfrage.IndexOf('\n') + 1));
+                    Assert.That((string)frage["SyncId"], Is.EqualTo("S1"));
+                    Assert.That((long)frage["ModificationTimeFrom"], Is.EqualTo((long)(DateTime.UtcNow.AddDays(-90) - new DateTime(1970, 1, 1)).TotalSeconds).Within(120),
+                        "with no sale stored, the last 90 days are read");
+                    Assert.That(fake.Inserted("ebay_buyer", "EIASToken"), Is.EqualTo("nY+sHZ2"));
+                    Assert.That(fake.Inserted("ebay_buyer", "UserID"), Is.EqualTo("kaeufer1"));
+                    Assert.That(fake.Inserted("ebay_transaction", "ItemID"), Is.EqualTo("110011"));
+                    Assert.That(fake.Inserted("ebay_transaction", "TransactionID"), Is.EqualTo("T1"));
+                    Assert.That(fake.Inserted("ebay_transaction", "kBuyer"), Is.EqualTo(5), "the sale is the new buyer's");
+                    Assert.That(fake.Inserted("ebay_transaction", "kEbayUser"), Is.EqualTo(3));
+                    Assert.That(fake.Inserted("ebay_transaction", "Status"), Is.EqualTo(4), "a new sale");
+                    Assert.That(fake.Inserted("ebay_transaction", "nCheckout"), Is.EqualTo(1), "paid without failure: its checkout is completed");
+                    Assert.That(Convert.ToDouble(fake.Inserted("ebay_transaction", "AmountPaid")), Is.EqualTo(44.88).Within(0.001));
+                    Assert.That(fake.Inserted("ebay_checkout", "cOrderId"), Is.EqualTo("12-34567-89012"));
+                    Assert.That(fake.Inserted("ebay_checkout", "kEbayBuyer"), Is.EqualTo(5));
+                    Assert.That(fake.Inserted("ebay_checkout", "cVorname"), Is.EqualTo("Anna"));
+                    Assert.That(fake.Inserted("ebay_checkout", "cNachname"), Is.EqualTo("Maria Berg"));
+                    Assert.That(fake.Inserted("ebay_checkout", "cLieferLandIso"), Is.EqualTo("DE"));
+                    Assert.That(fake.Inserted("ebay_checkout", "nStatus"), Is.EqualTo(0), "waiting to become a Wawi order");
+                    var position = fake.Sent("INSERT INTO dbo.ebay_checkoutpos").Single();
+                    Assert.That(position["@kEbayCheckout"], Is.EqualTo(9));
+                    Assert.That(position["@ItemID"], Is.EqualTo("110011"));
+                    Assert.That(fake.Sent("INSERT INTO dbo.ebay_logbuch").Select(p => p["@cTitel"]), Does.Contain("Bestellungen eingelesen"));
+                });
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
         }
 
         [Test]
