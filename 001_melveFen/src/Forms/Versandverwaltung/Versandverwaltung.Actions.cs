@@ -245,7 +245,7 @@ namespace melveFen.Forms.Versandverwaltung
             }
         }
 
-        private void FulfillmentauftragAusgabe(cylatroFulfillmentauftrag oFulfillmentAuftrag, FulfillmentAuftragSenden oOption)
+        internal static void FulfillmentauftragAusgabe(cylatroFulfillmentauftrag oFulfillmentAuftrag, FulfillmentAuftragSenden oOption)
         {
             // Fulfillment orders for service provider 1 with an empty comment and status 1 or 40
             // are skipped entirely, so none of the requested print, fax or mail outputs happen for
@@ -364,7 +364,7 @@ namespace melveFen.Forms.Versandverwaltung
             _purchasePrimeShippingLabelCommand.Execute(kVersand);
         }
 
-        private void ActionLieferscheinVersandstatusSendenOnRun(object sender, ActionRunEventArgs<IList<Lieferschein>> args)
+        private void ActionLieferscheinVersandstatusSendenOnRun(object sender, ActionRunEventArgs<IList<Lieferscheinliste.Models.Lieferschein>> args)
         {
             if (!args.Element.Any())
             {
@@ -376,7 +376,7 @@ namespace melveFen.Forms.Versandverwaltung
             VersandstatusSenden(args.Element.Select(ls => ls.Id));
         }
 
-        private void ActionLieferscheinVersandmailSendenOnRun(object sender, ActionRunEventArgs<IList<Lieferschein>> args)
+        private void ActionLieferscheinVersandmailSendenOnRun(object sender, ActionRunEventArgs<IList<Lieferscheinliste.Models.Lieferschein>> args)
         {
             if (!args.Element.Any())
             {
@@ -386,7 +386,7 @@ namespace melveFen.Forms.Versandverwaltung
             VersandMailSenden(args.Element.Select(ls => ls.Id));
         }
 
-        private void ActionLieferscheinVersandmailSendenErzwingenOnRun(object sender, ActionRunEventArgs<IList<Lieferschein>> args)
+        private void ActionLieferscheinVersandmailSendenErzwingenOnRun(object sender, ActionRunEventArgs<IList<Lieferscheinliste.Models.Lieferschein>> args)
         {
             if (!args.Element.Any())
             {

@@ -15,6 +15,165 @@ namespace melveFen.Forms.Versand.Lieferschein
         {
             this.components = new System.ComponentModel.Container();
             global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(LieferscheinGUI));
+            // The controls that the code parts of this window read and that no designer line creates (in no file:
+            // their layout is not known, they are created here, named, and not placed).
+            this.chkMehrereWarenlagerInNeuemLieferschein = new global::System.Windows.Forms.CheckBox();
+            this.chkMehrereWarenlagerInNeuemLieferschein.Name = "chkMehrereWarenlagerInNeuemLieferschein";
+            this.chkRechnungErzeugen = new global::System.Windows.Forms.CheckBox();
+            this.chkRechnungErzeugen.Name = "chkRechnungErzeugen";
+            this.chkUseLieferschein = new global::System.Windows.Forms.CheckBox();
+            this.chkUseLieferschein.Name = "chkUseLieferschein";
+            this.chkRechnungFormularDrucken = new global::System.Windows.Forms.CheckBox();
+            this.chkRechnungFormularDrucken.Name = "chkRechnungFormularDrucken";
+            this.chkLieferscheinFormularDrucken = new global::System.Windows.Forms.CheckBox();
+            this.chkLieferscheinFormularDrucken.Name = "chkLieferscheinFormularDrucken";
+            this.chkHinweiseAnzeigen = new global::System.Windows.Forms.CheckBox();
+            this.chkHinweiseAnzeigen.Name = "chkHinweiseAnzeigen";
+            this.chkEndkundendatenUebergeben = new global::System.Windows.Forms.CheckBox();
+            this.chkEndkundendatenUebergeben.Name = "chkEndkundendatenUebergeben";
+            this.chkAddTrackingNumberToDelNote = new global::System.Windows.Forms.CheckBox();
+            this.chkAddTrackingNumberToDelNote.Name = "chkAddTrackingNumberToDelNote";
+            this.chkPickEmptyUnpicked = new global::System.Windows.Forms.CheckBox();
+            this.chkPickEmptyUnpicked.Name = "chkPickEmptyUnpicked";
+            this.chkAufknuepfen = new global::System.Windows.Forms.CheckBox();
+            this.chkAufknuepfen.Name = "chkAufknuepfen";
+            this.udmLs = new global::System.Windows.Forms.CheckBox();
+            this.udmLs.Name = "udmLs";
+            this.formularComboBox1 = new global::System.Windows.Forms.ComboBox();
+            this.formularComboBox1.Name = "formularComboBox1";
+            this.formularComboBox2 = new global::System.Windows.Forms.ComboBox();
+            this.formularComboBox2.Name = "formularComboBox2";
+            this.formularComboBox3 = new global::System.Windows.Forms.ComboBox();
+            this.formularComboBox3.Name = "formularComboBox3";
+            this.formularComboBox4 = new global::System.Windows.Forms.ComboBox();
+            this.formularComboBox4.Name = "formularComboBox4";
+            this.cylatroCheckBox1 = new global::privaNix.cylatroCheckBox();
+            this.cylatroCheckBox1.Name = "cylatroCheckBox1";
+            this.cylatroCheckBox2 = new global::privaNix.cylatroCheckBox();
+            this.cylatroCheckBox2.Name = "cylatroCheckBox2";
+            this.cbRechnungGedruckt = new global::System.Windows.Forms.CheckBox();
+            this.cbRechnungGedruckt.Name = "cbRechnungGedruckt";
+            this.cbRechnungGedruckt.CheckedChanged += new global::System.EventHandler(this.cbRechnungGedruckt_CheckedChanged);
+            this.wUkTepQRaNI = new global::System.Windows.Forms.CheckBox();
+            this.wUkTepQRaNI.Name = "wUkTepQRaNI";
+            this.PEGTerrQFE0 = new global::System.Windows.Forms.CheckBox();
+            this.PEGTerrQFE0.Name = "PEGTerrQFE0";
+            this.VxpTe8y9Htf = new global::System.Windows.Forms.CheckBox();
+            this.VxpTe8y9Htf.Name = "VxpTe8y9Htf";
+            this.PsNTeJxt8Qh = new global::System.Windows.Forms.CheckBox();
+            this.PsNTeJxt8Qh.Name = "PsNTeJxt8Qh";
+            this.cmKTeOyJsMT = new global::System.Windows.Forms.CheckBox();
+            this.cmKTeOyJsMT.Name = "cmKTeOyJsMT";
+            this.L9aTeYGTOBn = new global::System.Windows.Forms.CheckBox();
+            this.L9aTeYGTOBn.Name = "L9aTeYGTOBn";
+            this.smmTeUxB2ir = new global::System.Windows.Forms.CheckBox();
+            this.smmTeUxB2ir.Name = "smmTeUxB2ir";
+            this.gSwTea6LN1r = new global::System.Windows.Forms.CheckBox();
+            this.gSwTea6LN1r.Name = "gSwTea6LN1r";
+            this.F14TewK0T4p = new global::System.Windows.Forms.CheckBox();
+            this.F14TewK0T4p.Name = "F14TewK0T4p";
+            this.Y4mTeH7HuvT = new global::System.Windows.Forms.CheckBox();
+            this.Y4mTeH7HuvT.Name = "Y4mTeH7HuvT";
+            this.aNKTeEEvGgp = new global::System.Windows.Forms.CheckBox();
+            this.aNKTeEEvGgp.Name = "aNKTeEEvGgp";
+            this.f6ZTeTTBgGl = new global::System.Windows.Forms.NumericUpDown();
+            this.f6ZTeTTBgGl.Name = "f6ZTeTTBgGl";
+            this.KoGTet75kP4 = new global::System.Windows.Forms.NumericUpDown();
+            this.KoGTet75kP4.Name = "KoGTet75kP4";
+            this.t7WTe7V6cFe = new global::System.Windows.Forms.ComboBox();
+            this.t7WTe7V6cFe.Name = "t7WTe7V6cFe";
+            this.eoPTSuq7wv5 = new global::System.Windows.Forms.ComboBox();
+            this.eoPTSuq7wv5.Name = "eoPTSuq7wv5";
+            this.D7rTeRuTKZq = new global::System.Windows.Forms.ComboBox();
+            this.D7rTeRuTKZq.Name = "D7rTeRuTKZq";
+            this.cbxLieferscheinFormular = new global::System.Windows.Forms.ComboBox();
+            this.cbxLieferscheinFormular.Name = "cbxLieferscheinFormular";
+            this.cbxRechnungsFormular = new global::System.Windows.Forms.ComboBox();
+            this.cbxRechnungsFormular.Name = "cbxRechnungsFormular";
+            this.cbxLfsFormular = new global::System.Windows.Forms.ComboBox();
+            this.cbxLfsFormular.Name = "cbxLfsFormular";
+            this.cbxTrackingVersandUnternehmen = new global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox();
+            this.cbxTrackingVersandUnternehmen.Name = "cbxTrackingVersandUnternehmen";
+            this.cbAbteilung = new global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox();
+            this.cbAbteilung.Name = "cbAbteilung";
+            this.cbWarenlager = new global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox();
+            this.cbWarenlager.Name = "cbWarenlager";
+            this.cbWarenlagerEinlagernd = new global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox();
+            this.cbWarenlagerEinlagernd.Name = "cbWarenlagerEinlagernd";
+            this.txtInlayText = new global::talteNor.cylatroTextBox();
+            this.txtInlayText.Name = "txtInlayText";
+            this.txtTrackingNummer = new global::talteNor.cylatroTextBox();
+            this.txtTrackingNummer.Name = "txtTrackingNummer";
+            this.cbxKundenNummer = new global::talteNor.cylatroTextBox();
+            this.cbxKundenNummer.Name = "cbxKundenNummer";
+            this.txtRetourenAvisHinweis = new global::talteNor.cylatroTextBox();
+            this.txtRetourenAvisHinweis.Name = "txtRetourenAvisHinweis";
+            this.XdJTSenaV43 = new global::talteNor.cylatroTextBox();
+            this.XdJTSenaV43.Name = "XdJTSenaV43";
+            this.txtName = new global::talteNor.DescriptionTextBox();
+            this.txtName.Name = "txtName";
+            this.jlvOpenPositions = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.jlvOpenPositions.Name = "jlvOpenPositions";
+            this.jlvExportedPositions = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.jlvExportedPositions.Name = "jlvExportedPositions";
+            this.jlvPositionenAlt = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.jlvPositionenAlt.Name = "jlvPositionenAlt";
+            this.LVProductList = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.LVProductList.Name = "LVProductList";
+            this.LVSNList = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.LVSNList.Name = "LVSNList";
+            this.LVWarenlagerausgaenge = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.LVWarenlagerausgaenge.Name = "LVWarenlagerausgaenge";
+            this.MehrereWarenlagerauswahl = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.MehrereWarenlagerauswahl.Name = "MehrereWarenlagerauswahl";
+            this.U9ITSGXdjXs = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.U9ITSGXdjXs.Name = "U9ITSGXdjXs";
+            this.lvEinlagerung = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.lvEinlagerung.Name = "lvEinlagerung";
+            this.lvAuslagerung = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.lvAuslagerung.Name = "lvAuslagerung";
+            this.lvVersandPositionen = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.lvVersandPositionen.Name = "lvVersandPositionen";
+            this.lvDhlScannung = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.lvDhlScannung.Name = "lvDhlScannung";
+            this.lvVersandhistorie = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.lvVersandhistorie.Name = "lvVersandhistorie";
+            this.logistikVersandImageComboBox = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
+            this.logistikVersandImageComboBox.Name = "logistikVersandImageComboBox";
+            this.btnLieferscheinAnlegen = new global::System.Windows.Forms.Button();
+            this.btnLieferscheinAnlegen.Name = "btnLieferscheinAnlegen";
+            this.btnAddTrackingNumber = new global::System.Windows.Forms.Button();
+            this.btnAddTrackingNumber.Name = "btnAddTrackingNumber";
+            this.btnRemoveTrackingNumber = new global::System.Windows.Forms.Button();
+            this.btnRemoveTrackingNumber.Name = "btnRemoveTrackingNumber";
+            this.btnErstellen = new global::System.Windows.Forms.Button();
+            this.btnErstellen.Name = "btnErstellen";
+            this.btnDrucken = new global::System.Windows.Forms.Button();
+            this.btnDrucken.Name = "btnDrucken";
+            this.ieSTSvb6k3R = new global::System.Windows.Forms.Button();
+            this.ieSTSvb6k3R.Name = "ieSTSvb6k3R";
+            this.HxjTeLdcUWY = new global::System.Windows.Forms.Button();
+            this.HxjTeLdcUWY.Name = "HxjTeLdcUWY";
+            this.label12 = new global::System.Windows.Forms.Label();
+            this.label12.Name = "label12";
+            this.SJVTeCKaAVw = new global::System.Windows.Forms.Label();
+            this.SJVTeCKaAVw.Name = "SJVTeCKaAVw";
+            this.lblLfsFormular = new global::System.Windows.Forms.Label();
+            this.lblLfsFormular.Name = "lblLfsFormular";
+            this.tbcGUI = new global::privaNix.cylatroTabControl();
+            this.tbcGUI.Name = "tbcGUI";
+            this.paLaenderTracking = new global::System.Windows.Forms.TabPage();
+            this.paLaenderTracking.Name = "paLaenderTracking";
+            this.paFullfillment = new global::System.Windows.Forms.TabPage();
+            this.paFullfillment.Name = "paFullfillment";
+            this.paWarenlagerauswahl = new global::System.Windows.Forms.TabPage();
+            this.paWarenlagerauswahl.Name = "paWarenlagerauswahl";
+            this.grpKundendatenFuerEndkunde = new global::System.Windows.Forms.GroupBox();
+            this.grpKundendatenFuerEndkunde.Name = "grpKundendatenFuerEndkunde";
+            this.TrackingTableGroupBox = new global::System.Windows.Forms.GroupBox();
+            this.TrackingTableGroupBox.Name = "TrackingTableGroupBox";
+            this.pnlEndkundendaten = new global::System.Windows.Forms.Panel();
+            this.pnlEndkundendaten.Name = "pnlEndkundendaten";
             this.cbxListView = new global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox();
             this.txtVerweis = new global::talteNor.cylatroTextBox();
             this.lvLsPositionen = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
@@ -199,7 +358,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnOneDelivery.TabIndex = 9;
             this.btnOneDelivery.Text = "Lieferschein anlegen";
             this.btnOneDelivery.UseVisualStyleBackColor = true;
-            this.btnOneDelivery.Click += new global::System.EventHandler(this.btnOneDelivery_Click);
+            this.btnOneDelivery.Click += new global::System.EventHandler(this.btWeiter_Click);
             // 
             // cbxStandardLieferadresse
             // 
@@ -213,7 +372,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxStandardLieferadresse.Name = "cbxStandardLieferadresse";
             this.cbxStandardLieferadresse.Size = new global::System.Drawing.Size(117, 23);
             this.cbxStandardLieferadresse.TabIndex = 24;
-            this.cbxStandardLieferadresse.SelectedIndexChanged += new global::System.EventHandler(this.cbxStandardLieferadresse_SelectedIndexChanged);
+            this.cbxStandardLieferadresse.SelectedIndexChanged += new global::System.EventHandler(this.comboBoxCarrierService_SelectedIndexChanged);
             // 
             // btnDeleteLieferscheinPos
             // 
@@ -226,7 +385,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnDeleteLieferscheinPos.TabIndex = 2;
             this.btnDeleteLieferscheinPos.Text = "Entfernen";
             this.btnDeleteLieferscheinPos.UseVisualStyleBackColor = true;
-            this.btnDeleteLieferscheinPos.Click += new global::System.EventHandler(this.btnDeleteLieferscheinPos_Click);
+            this.btnDeleteLieferscheinPos.Click += new global::System.EventHandler(this.btnVersandEntfernen_Click);
             // 
             // btnAnlegenAusVerkaeufe
             // 
@@ -239,7 +398,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnAnlegenAusVerkaeufe.TabIndex = 2;
             this.btnAnlegenAusVerkaeufe.Text = "Anlegen";
             this.btnAnlegenAusVerkaeufe.UseVisualStyleBackColor = true;
-            this.btnAnlegenAusVerkaeufe.Click += new global::System.EventHandler(this.btnAnlegenAusVerkaeufe_Click);
+            this.btnAnlegenAusVerkaeufe.Click += new global::System.EventHandler(this.btnDropShipping_Click);
             // 
             // btnAddLieferschein
             // 
@@ -251,7 +410,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnAddLieferschein.TabIndex = 9;
             this.btnAddLieferschein.Text = "Auswahl hinzufügen";
             this.btnAddLieferschein.UseVisualStyleBackColor = true;
-            this.btnAddLieferschein.Click += new global::System.EventHandler(this.btnAddLieferschein_Click);
+            this.btnAddLieferschein.Click += new global::System.EventHandler(this.btnVersandHinzufuegen_Click);
             // 
             // cbxDbName
             // 
@@ -329,7 +488,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnSpracheLoeschen.TabIndex = 26;
             this.btnSpracheLoeschen.Text = "Löschen";
             this.btnSpracheLoeschen.UseVisualStyleBackColor = true;
-            this.btnSpracheLoeschen.Click += new global::System.EventHandler(this.btnSpracheLoeschen_Click);
+            this.btnSpracheLoeschen.Click += new global::System.EventHandler(this.jBtnCanel_Click);
             // 
             // cbxBelegsprache
             // 
@@ -340,7 +499,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxBelegsprache.TabIndex = 16;
             this.cbxBelegsprache.Text = "Länge überschreiben Beleg";
             this.cbxBelegsprache.UseVisualStyleBackColor = true;
-            this.cbxBelegsprache.CheckedChanged += new global::System.EventHandler(this.cbxBelegsprache_CheckedChanged);
+            this.cbxBelegsprache.CheckedChanged += new global::System.EventHandler(this.chkRechnungErzeugen_CheckedChanged);
             // 
             // cbxDaten
             // 
@@ -351,7 +510,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxDaten.TabIndex = 14;
             this.cbxDaten.Text = "All columns shown";
             this.cbxDaten.UseVisualStyleBackColor = true;
-            this.cbxDaten.CheckedChanged += new global::System.EventHandler(this.cbxDaten_CheckedChanged);
+            this.cbxDaten.CheckedChanged += new global::System.EventHandler(this.chkUseTrackingData_CheckedChanged);
             // 
             // txtAnlegenOhneVerkaufBetreff
             // 
@@ -460,7 +619,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.lvOhneVerkauf.View = global::System.Windows.Forms.View.Details;
             this.lvOhneVerkauf.VirtualMode = true;
             this.lvOhneVerkauf.VisibleRows = 60;
-            this.lvOhneVerkauf.SelectedIndexChanged += new global::System.EventHandler(this.lvOhneVerkauf_SelectedIndexChanged);
+            this.lvOhneVerkauf.SelectedIndexChanged += new global::System.EventHandler(this.lvPositionen_SelectedIndexChanged);
             // 
             // tpLieferschein
             // 
@@ -592,10 +751,10 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.lvOffeneAuftragsPos.View = global::System.Windows.Forms.View.Details;
             this.lvOffeneAuftragsPos.VirtualMode = true;
             this.lvOffeneAuftragsPos.VisibleRows = 60;
-            this.lvOffeneAuftragsPos.SubItemBeginEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEventHandler(this.lvOffeneAuftragsPos_SubItemBeginEditing);
-            this.lvOffeneAuftragsPos.AfterCylatroSubItemEndEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventHandler(this.lvOffeneAuftragsPos_AfterCylatroSubItemEndEditing);
-            this.lvOffeneAuftragsPos.SelectedIndexChanged += new global::System.EventHandler(this.lvOffeneAuftragsPos_SelectedIndexChanged);
-            this.lvOffeneAuftragsPos.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.lvOffeneAuftragsPos_MouseDoubleClick);
+            this.lvOffeneAuftragsPos.SubItemBeginEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEventHandler(this.LVProduktlist_SubItemEditBegins);
+            this.lvOffeneAuftragsPos.AfterCylatroSubItemEndEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventHandler(this.tle_ChilderListView1_SubItemEndEditing);
+            this.lvOffeneAuftragsPos.SelectedIndexChanged += new global::System.EventHandler(this.LVProductList_AfterSelect);
+            this.lvOffeneAuftragsPos.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.LVProductList_MouseDoubleClick);
             // 
             // contextMenuStrip1
             // 
@@ -603,7 +762,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.handlingsanweisungenEinfügenToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new global::System.Drawing.Size(233, 26);
-            this.contextMenuStrip1.ItemClicked += new global::System.Windows.Forms.ToolStripItemClickedEventHandler(this.contextMenuStrip1_ItemClicked);
+            this.contextMenuStrip1.ItemClicked += new global::System.Windows.Forms.ToolStripItemClickedEventHandler(this.cmsPositionen_ItemClicked);
             // 
             // handlingsanweisungenEinfügenToolStripMenuItem
             // 
@@ -745,7 +904,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.lvVersandinformationen.View = global::System.Windows.Forms.View.Details;
             this.lvVersandinformationen.VirtualMode = true;
             this.lvVersandinformationen.VisibleRows = 60;
-            this.lvVersandinformationen.AfterCylatroSubItemEndEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventHandler(this.lvVersandinformationen_AfterCylatroSubItemEndEditing);
+            this.lvVersandinformationen.AfterCylatroSubItemEndEditing += new global::talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventHandler(this.lvWarenlagerausgang_SubItemEndEditing);
             // 
             // panel1
             // 
@@ -804,7 +963,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxIgnoriere.Text = "Ignoriere VarKusi";
             this.cbxIgnoriere.UncheckOnDisable = false;
             this.cbxIgnoriere.UseVisualStyleBackColor = true;
-            this.cbxIgnoriere.CheckedChanged += new global::System.EventHandler(this.cbxIgnoriereVarKusi_CheckedChanged);
+            this.cbxIgnoriere.CheckedChanged += new global::System.EventHandler(this.chbNoWarning_CheckedChanged);
             // 
             // lblStartNummer
             // 
@@ -836,7 +995,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.txtStartNummer.UseClearBox = false;
             this.txtStartNummer.ValidateOnBlur = false;
             this.txtStartNummer.Validation = global::privaNix.ValidationType.Text;
-            this.txtStartNummer.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.linkLabel1_KeyPress);
+            this.txtStartNummer.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.logFilter_KeyPress);
             // 
             // cbxFlagFehler
             // 
@@ -946,7 +1105,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnErfassen.Text = "Lieferscheine erfassen";
             this.btnErfassen.UseVisualStyleBackColor = true;
             this.btnErfassen.Visible = false;
-            this.btnErfassen.Click += new global::System.EventHandler(this.btnErfassen_Click);
+            this.btnErfassen.Click += new global::System.EventHandler(this.btnFehlerAnzeigen_Click);
             // 
             // cbxSonstiges
             // 
@@ -959,7 +1118,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxSonstiges.TabIndex = 27;
             this.cbxSonstiges.Text = "Lieferadresse immer aktualisiere wenn im Auftrag anders";
             this.cbxSonstiges.UseVisualStyleBackColor = false;
-            this.cbxSonstiges.CheckedChanged += new global::System.EventHandler(this.cbxSonstiges_CheckedChanged);
+            this.cbxSonstiges.CheckedChanged += new global::System.EventHandler(this.chkEndkundendatenUebergeben_CheckedChanged);
             // 
             // cbxBestaetigt
             // 
@@ -1013,7 +1172,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.cbxDowngrade.Name = "cbxDowngrade";
             this.cbxDowngrade.Size = new global::System.Drawing.Size(300, 23);
             this.cbxDowngrade.TabIndex = 32;
-            this.cbxDowngrade.SelectedIndexChanged += new global::System.EventHandler(this.cbxDowngrade_SelectedIndexChanged);
+            this.cbxDowngrade.SelectedIndexChanged += new global::System.EventHandler(this.btWarenlagerFilter_Click);
             // 
             // dialogHeader
             // 
@@ -1084,5 +1243,79 @@ namespace melveFen.Forms.Versand.Lieferschein
         private global::System.Windows.Forms.ComboBox cbxLager;
         private global::System.Windows.Forms.ComboBox cbxPister;
         private global::privaNix.cylatroCheckBox cbxBestaetigt;
+
+        // The controls that the code parts read and no designer line creates (created at the top of InitializeComponent).
+        private global::System.Windows.Forms.CheckBox chkMehrereWarenlagerInNeuemLieferschein;
+        private global::System.Windows.Forms.CheckBox chkRechnungErzeugen;
+        private global::System.Windows.Forms.CheckBox chkUseLieferschein;
+        private global::System.Windows.Forms.CheckBox chkRechnungFormularDrucken;
+        private global::System.Windows.Forms.CheckBox chkLieferscheinFormularDrucken;
+        private global::System.Windows.Forms.CheckBox chkHinweiseAnzeigen;
+        private global::System.Windows.Forms.CheckBox chkEndkundendatenUebergeben;
+        private global::System.Windows.Forms.CheckBox chkAddTrackingNumberToDelNote;
+        private global::System.Windows.Forms.CheckBox chkPickEmptyUnpicked;
+        private global::System.Windows.Forms.CheckBox chkAufknuepfen;
+        private global::System.Windows.Forms.CheckBox udmLs;
+        private global::System.Windows.Forms.CheckBox cbRechnungGedruckt;
+        private global::System.Windows.Forms.CheckBox wUkTepQRaNI;
+        private global::System.Windows.Forms.CheckBox PEGTerrQFE0;
+        private global::System.Windows.Forms.CheckBox VxpTe8y9Htf;
+        private global::System.Windows.Forms.CheckBox PsNTeJxt8Qh;
+        private global::System.Windows.Forms.CheckBox cmKTeOyJsMT;
+        private global::System.Windows.Forms.CheckBox L9aTeYGTOBn;
+        private global::System.Windows.Forms.CheckBox smmTeUxB2ir;
+        private global::System.Windows.Forms.CheckBox gSwTea6LN1r;
+        private global::System.Windows.Forms.CheckBox F14TewK0T4p;
+        private global::System.Windows.Forms.CheckBox Y4mTeH7HuvT;
+        private global::System.Windows.Forms.CheckBox aNKTeEEvGgp;
+        private global::System.Windows.Forms.NumericUpDown f6ZTeTTBgGl;
+        private global::System.Windows.Forms.NumericUpDown KoGTet75kP4;
+        private global::System.Windows.Forms.ComboBox t7WTe7V6cFe;
+        private global::System.Windows.Forms.ComboBox eoPTSuq7wv5;
+        private global::System.Windows.Forms.ComboBox D7rTeRuTKZq;
+        private global::System.Windows.Forms.ComboBox cbxLieferscheinFormular;
+        private global::System.Windows.Forms.ComboBox cbxRechnungsFormular;
+        private global::System.Windows.Forms.ComboBox cbxLfsFormular;
+        private global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbxTrackingVersandUnternehmen;
+        private global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbAbteilung;
+        private global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbWarenlager;
+        private global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbWarenlagerEinlagernd;
+        private global::talteNor.cylatroTextBox txtInlayText;
+        private global::talteNor.cylatroTextBox txtTrackingNummer;
+        private global::talteNor.cylatroTextBox cbxKundenNummer;
+        private global::talteNor.cylatroTextBox txtRetourenAvisHinweis;
+        private global::talteNor.cylatroTextBox XdJTSenaV43;
+        private global::talteNor.DescriptionTextBox txtName;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx jlvOpenPositions;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx jlvExportedPositions;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx jlvPositionenAlt;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx LVProductList;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx LVSNList;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx LVWarenlagerausgaenge;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx MehrereWarenlagerauswahl;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx U9ITSGXdjXs;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvEinlagerung;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvAuslagerung;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvVersandPositionen;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvDhlScannung;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvVersandhistorie;
+        private global::talteNor.cylatroListViewEx.cylatroListViewEx logistikVersandImageComboBox;
+        private global::System.Windows.Forms.Button btnLieferscheinAnlegen;
+        private global::System.Windows.Forms.Button btnAddTrackingNumber;
+        private global::System.Windows.Forms.Button btnRemoveTrackingNumber;
+        private global::System.Windows.Forms.Button btnErstellen;
+        private global::System.Windows.Forms.Button btnDrucken;
+        private global::System.Windows.Forms.Button ieSTSvb6k3R;
+        private global::System.Windows.Forms.Button HxjTeLdcUWY;
+        private global::System.Windows.Forms.Label label12;
+        private global::System.Windows.Forms.Label SJVTeCKaAVw;
+        private global::System.Windows.Forms.Label lblLfsFormular;
+        private global::privaNix.cylatroTabControl tbcGUI;
+        private global::System.Windows.Forms.TabPage paLaenderTracking;
+        private global::System.Windows.Forms.TabPage paFullfillment;
+        private global::System.Windows.Forms.TabPage paWarenlagerauswahl;
+        private global::System.Windows.Forms.GroupBox grpKundendatenFuerEndkunde;
+        private global::System.Windows.Forms.GroupBox TrackingTableGroupBox;
+        private global::System.Windows.Forms.Panel pnlEndkundendaten;
     }
 }
