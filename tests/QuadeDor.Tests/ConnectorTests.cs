@@ -1012,6 +1012,68 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_EinArtikelMitEinerNummerDerWawi_WirdOhneZusammenfuehrenNurVerknuepft()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[{\"id\":{\"endpoint\":\"p-tisch\"},\"sku\":\"TISCH-1\",\"isActive\":true,\"vat\":19,"
+                    + "\"prices\":[{\"items\":[{\"quantity\":0,\"netPrice\":80.0}]}],\"categories\":[{\"categoryId\":{\"host\":20}}],"
+                    + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Anderer Tisch\"}]}],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // The Wawi's article 55 has the number TISCH-1 already; the shop does not merge articles.
+                    if (sql.StartsWith("SELECT * FROM dbo.tArtikel WHERE cArtNr", StringComparison.Ordinal) && "TISCH-1".Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 55, "cArtNr", "TISCH-1", "fVKNetto", 120.0);
+                    if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
+                    if (sql == "SELECT TOP 0 * FROM tKategorieArtikel")
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 0, "kKategorie", 0, "kArtikel", 0);
+                    if (sql.StartsWith("INSERT INTO tKategorieArtikel (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 80);
+                    if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 0);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0), sProtokoll);
+                    // The Wawi's article keeps its data (no article, texts or shop link written) and is linked to the shop's.
+                    Assert.That(fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO tArtikel", StringComparison.Ordinal) || st.Key.StartsWith("UPDATE tArtikel", StringComparison.Ordinal)), Is.Empty);
+                    StringAssert.Contains("Artikelnummer 'TISCH-1' ist bereits vorhanden. Die beiden Artikel werden verknüpft.", sProtokoll);
+                    Assert.That(new[] { fake.Inserted("tKategorieArtikel", "kArtikel"), fake.Inserted("tKategorieArtikel", "kKategorie") }, Is.EqualTo(new object[] { 55, 20 }));
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":55,\"endpoint\":\"p-tisch\"}]}", connector.Anfragen[5]);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+
         /// <summary>The record layer keeps a table's columns for the whole run: this test answers them with its own.</summary>
         private static void VergissSpalten(params string[] aTabellen)
         {

@@ -40,7 +40,8 @@ namespace prireTec.classes.ConnectorClasses
         public Identity ProductTypeId { get; set; } = new Identity();
         public Identity BasePriceUnitId { get; set; } = new Identity();
 
-        public Manufacturer Manufacturer { get; set; } = new Manufacturer();
+        /// <summary>The product's manufacturer; none where the shop names none (the saver then links none).</summary>
+        public Manufacturer Manufacturer { get; set; }
 
         public bool IsMasterProduct { get; set; }
         public bool IsActive { get; set; }
