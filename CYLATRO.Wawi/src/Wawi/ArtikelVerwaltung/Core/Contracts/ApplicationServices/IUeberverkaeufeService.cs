@@ -14,5 +14,14 @@ namespace CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ApplicationServices
 
         /// <summary>Saves the article's overselling per platform and shop as the import saves it (without further steps).</summary>
         void SavePlattformUeberverkaeufeAmeise(ArtikelKey artikel, IEnumerable<PlattformUeberverkauf> ueberverkaeufe);
+
+        /// <summary>The platforms and shops an article is sold on, as a new article has them: no overselling (the workflow action "Überverkauf pro Plattform").</summary>
+        IList<IArtikelPlattformUeberverkauf> GetPlattformUeberverkaeufeForNewArtikel();
+
+        /// <summary>The article's overselling on each platform and shop, with their names.</summary>
+        IList<IArtikelPlattformUeberverkauf> GetArtikelUeberverkauefe(ArtikelKey artikel);
+
+        /// <summary>Stores the article's overselling on each of the platforms and shops given.</summary>
+        void SavePlattformUeberverkaeufe(ArtikelKey artikel, IEnumerable<IArtikelPlattformUeberverkauf> ueberverkaeufe);
     }
 }
