@@ -8,3 +8,15 @@ CREATE TABLE dbo.tShopKonfiguration
     nBilderBeiImportLoeschen INT NOT NULL DEFAULT 0
 );
 GO
+
+-- A shop's languages, one of them its standard language (drameTor.Sprachen, drameTorsprache): no file names the table
+-- (chosen, README).
+IF OBJECT_ID(N'dbo.tShopSprache', N'U') IS NULL
+CREATE TABLE dbo.tShopSprache
+(
+    kShop INT NOT NULL,
+    kSprache INT NOT NULL,
+    nStandard INT NOT NULL DEFAULT 0,
+    CONSTRAINT PK_tShopSprache PRIMARY KEY (kShop, kSprache)
+);
+GO
