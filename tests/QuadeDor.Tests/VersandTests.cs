@@ -321,12 +321,19 @@ namespace QuadeDor.Tests
         /// 036's delivery note for order 9 with one open position of 2 pieces from the warehouse "Hauptlager" (2): the window opens
         /// with the position's quantity, and its "Lieferschein anlegen" creates the note and its position.
         /// </summary>
-        private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu, int nFulfillment = 0)
+        private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N")
         {
+            // A stock article: 5 pieces free in the warehouse, on its bin 20 from receipt 700.
+            DataTable eingang = melveFen.Tests.FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 5, "kWarenLagerPlatz", 20, "fAnzahlAktuell", 5.0,
+                "fAnzahlReserviertPickpos", 0.0, "cChargenNr", "");
             return new melveFen.Tests.FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1, "kKonfigitem", 0,
-                        "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", "N", "nIstMHD", 0, "nIstCHARGE", 0)
+                        "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", 0)
+                : sql.StartsWith("SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell")
+                    ? melveFen.Tests.FakeConnection.Row("fFrei", 5.0)
+                : sql.StartsWith("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang") || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang")
+                    ? eingang
                 : sql.StartsWith("SELECT * FROM tWarenLager ") || sql.StartsWith("SELECT * FROM dbo.tWarenLager ")
                     ? melveFen.Tests.FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager", "nLagerplatzVerwaltung", 0, "nFulfillment", nFulfillment)
                 : sql.StartsWith("SELECT * FROM tBestellung") || sql.StartsWith("SELECT * FROM dbo.tBestellung")
@@ -392,6 +399,20 @@ namespace QuadeDor.Tests
 
             Assert.That(new[] { datenbank.Inserted("tFulfillmentAuftrag", "kLieferschein"), datenbank.Inserted("tFulfillmentAuftrag", "kWarenlager") },
                 Is.EqualTo(new object[] { 70, 2 }));
+        }
+
+        [Test]
+        public void CYLATRO_Lieferschein_BooksAStockArticlesQuantityOutOfItsReceipt_ForTheNewPosition()
+        {
+            var datenbank = LieferscheinDatenbank(70, cLagerAktiv: "Y");
+            prireTec.DB.Verbindung = () => datenbank;
+            WhenShown("Lieferschein Bearbeiten", form => ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick());
+
+            new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+
+            var ausgang = datenbank.Sent("UPDATE tWarenLagerEingang SET fAnzahlAktuell").Single();
+            Assert.That(new[] { ausgang["@kWarenLagerEingang"], ausgang["@fAnzahl"], ausgang["@kLieferscheinPos"], ausgang["@kBuchungsart"] },
+                Is.EqualTo(new object[] { 700, 2.0, 330, 3 }));
         }
     }
 }

@@ -7,7 +7,8 @@ namespace prireTec.classes.solsaTec
     /// Das Anlegen eines Lieferscheins aus einem Auftrag, wie das Lieferscheinfenster (melveFen LieferscheinGUI) es führt: die
     /// offenen Positionen des Auftrags mit der Menge, die das gewählte Lager liefern kann, die schon gelieferten Positionen,
     /// und das Speichern des neuen Lieferscheins mit seinen Positionen (spLieferscheinErstellen, spLieferscheinPosErstellen).
-    /// Keine Datei hält diese Logik; die Spalten der Positionen sind die, die das Fenster liest.
+    /// Keine Datei hält diese Logik; die Spalten der Positionen sind die, die das Fenster liest. Die Menge eines Lagerartikels wird
+    /// für die neue Position ausgebucht.
     /// </summary>
     public partial class cylatroLieferschein
     {
@@ -183,8 +184,39 @@ namespace prireTec.classes.solsaTec
                 StoredProcedures.Versand_spLieferscheinPosErstellen(null, kLieferschein, oPosition.kBestellPos, (decimal)oPosition.fAnzahl, "", 0, out int kPosition);
                 oPosition.kLieferschein = kLieferschein;
                 oPosition.kLieferscheinPos = kPosition;
+                BucheAus(oPosition);
             }
             return true;
+        }
+
+        /// <summary>
+        /// Bucht die Menge einer Lagerartikel-Position für ihre neue Lieferscheinposition aus dem Lager aus (wie die Auftragsübernahme
+        /// ihre Warenausgänge bucht; die Prozedur der Position bucht nichts): aus den Wareneingängen, die ihr Korb der
+        /// Haltbarkeiten und Chargen (<see cref="oSpeicherMHD"/>) hält, neu verteilt, wenn die Menge seitdem geändert wurde; die im
+        /// Fenster gewählten Seriennummern gehören danach zur Lieferscheinposition.
+        /// </summary>
+        private static void BucheAus(cylatroLieferscheinpos oPosition)
+        {
+            if (oPosition.get("cLagerAktiv", true) == "Y")
+            {
+                long kKorb = oPosition.getInt64("oSpeicherMHD");
+                int kLager = oPosition.getInt("MainWarenLagerPos");
+                var lZeilen = oSpeicherMHD.GetDetails(kKorb, oPosition.fAnzahl, kLager, 0, false, false);
+                if (System.Math.Abs(lZeilen.Sum(oZeile => oZeile.fAnzahl) - oPosition.fAnzahl) > 0.00001)
+                    lZeilen = oSpeicherMHD.GetDetails(kKorb, oPosition.fAnzahl, kLager, 0, true, false);
+                foreach (cylatroWarenlagerausgang oZeile in lZeilen)
+                {
+                    WarenLagerBestandsBuchung.ausbuchenFiFo(oZeile.kArtikel, oZeile.kWarenLagerPlatz, "", oZeile.fAnzahl,
+                        WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, "", cylatroBuchungsartBase.Buchungsart.Auslieferung, "",
+                        oZeile.kWarenLagerEingang, oPosition.kLieferscheinPos);
+                }
+            }
+            foreach (bririLia oSeriennummer in oPosition.SeriennummernNurFuerDenAltenLieferschein ?? new bririLiaList())
+            {
+                if (oSeriennummer.kLagerArtikel > 0)
+                    DB.executeCommandSQL("UPDATE tLagerArtikel SET kLieferscheinPos = @kLieferscheinPos WHERE kLagerArtikel = @kLagerArtikel",
+                        new pelriTix("@kLieferscheinPos", oPosition.kLieferscheinPos), new pelriTix("@kLagerArtikel", oSeriennummer.kLagerArtikel));
+            }
         }
 
         /// <summary>
