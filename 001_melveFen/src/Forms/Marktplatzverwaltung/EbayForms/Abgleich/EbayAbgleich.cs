@@ -88,8 +88,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich
                     importShippingProfiles: cbVersandprofileAktualisieren.Checked,
                     updateShippingRules: cbVersandregelnAktualisieren.Checked,
                     createOrdersForPurchases: cbAbgeschlosseneAuftraege.Checked);
-                // Stand-in: "Akzeptierte Bestellungen abrufen" has no option of its own; the order step that would read it
-                // is not in the build (see EbayAbgleichService).
+                // Stand-in: "Akzeptierte Bestellungen abrufen" has no option of its own in the sync's options; the order import
+                // runs in every sync, the order request with a time to fetch from (see EbayAbgleichService).
                 EbayAbgleichService.Abgleichen(options, LogManager);
             }
             finally
