@@ -27,9 +27,9 @@ namespace melveFen.Forms.Versand.Lieferschein
             // bAktiv starts true for every new window. Nothing in this constructor resets it.
             this.bAktiv = true;
             InitializeComponent();
-            this.hilfeButton.HelpUrl = "http://www.cylatro-tutorial.de/Anleitungen/96";
-            // ToList runs the template query once. SetzeLieferscheinFormulare and
-            // SetzeLieferscheinFormularListe both get this same snapshot and never see two
+            this.dialogHeader.HelpUrl = "http://www.cylatro-tutorial.de/Anleitungen/96";
+            // ToList runs the template query once. SetFormulare3 and
+            // SetFormulare4 (the two delivery note pickers) both get this same snapshot and never see two
             // different results.
             var formulare =
                 global::System.Linq.Enumerable.ToList(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp(
@@ -42,12 +42,12 @@ namespace melveFen.Forms.Versand.Lieferschein
 
             // The delivery-note templates are handed to both setters before any list is built, so
             // the template selection exists when the lists are filled later.
-            SetzeLieferscheinFormulare(formulare);
-            SetzeLieferscheinFormularListe(formulare);
+            SetFormulare3(formulare);
+            SetFormulare4(formulare);
             // The other two template groups come from separate queries. Each setter gets only the
             // templates of its own type.
-            SetzeFormulareTyp3(global::System.Linq.Enumerable.ToList<prireTec.classes.solsaTec.cylatroFormular>(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp((prireTec.classes.solsaTec.cylatroFormular.Typen)3)));
-            SetzeFormulareTyp13(global::System.Linq.Enumerable.ToList<prireTec.classes.solsaTec.cylatroFormular>(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp((prireTec.classes.solsaTec.cylatroFormular.Typen)13)));
+            SetFormulare1(global::System.Linq.Enumerable.ToList<prireTec.classes.solsaTec.cylatroFormular>(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp((prireTec.classes.solsaTec.cylatroFormular.Typen)3)));
+            SetFormulare2(global::System.Linq.Enumerable.ToList<prireTec.classes.solsaTec.cylatroFormular>(prireTec.classes.solsaTec.cylatroFormularList.FindByTyp((prireTec.classes.solsaTec.cylatroFormular.Typen)13)));
             // Create and Print start disabled. This constructor never enables them.
             this.btnErstellen.Enabled = false;
             this.btnDrucken.Enabled = false;
@@ -59,8 +59,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             // The combo boxes are filled from their ComboBoxSelect sources before any list is set
             // up. The Warenlager box uses "TVersandart" where the other two use "Default".
             this.cbAbteilung.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Abteilung, false, (string)null, "Default", (string)null, false, (object[])null);
-            this.cbWarenlager.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Warenlager, false, (string)null, "TVersandart", (string)null, false, (object[])null);
-            this.cbWarenlagerEinlagernd.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Warenlag_Einlagernd, false, (string)null, "Default", (string)null, false, (object[])null);
+            this.cbWarenlager.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.WarenLager, false, (string)null, "TVersandart", (string)null, false, (object[])null);
+            this.cbWarenlagerEinlagernd.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.WarenLager, false, (string)null, "Default", (string)null, false, (object[])null);
             // This has to run before the Warenlager columns below, because both of them enumerate
             // oWarenlagerList to build their value mappings. Run later, those columns would hold
             // only the fixed entries. Only warehouses without storage-location management are
@@ -112,7 +112,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     header.Sortable = false;
                     header.Clickable = false;
                     header.Size = 70;
-                    header.StdOrderBy = talteNor.OrderBy.LeftRight;
+                    header.StdOrderBy = talteNor.OrderBy.SortierungAufsteigend;
                     positionenHeader.Add(header);
                 }
 
@@ -228,7 +228,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 {
                     // Red marks order articles, light green marks an existing storage location,
                     // and orange marks a bill-of-materials quantity that cannot be anticipated.
-                    farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3,this.lvPositionen.ListViewID, "", "", mellaRel.StringResources.Anzeige_de_Liste_fuer_Bestell_Artikel_markieren);
+                    farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvPositionen.ListViewID, mellaRel.StringResources.Anzeige_de_Liste_fuer_Bestell_Artikel_markieren, "", "");
                     farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.Red, "", mellaRel.StringResources.Bestellartikel));
                     farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.LightGreen, "", mellaRel.StringResources.Lagerplatz_Vorhanden));
                     farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(3, System.Drawing.Color.Orange, "", mellaRel.StringResources.Menge_in_Stueckliste_ist_nicht_Antizipierbar));
@@ -238,7 +238,7 @@ namespace melveFen.Forms.Versand.Lieferschein
 
                 // The second legend tells warehouses with storage-location management (light grey)
                 // from those without it (dark grey).
-                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 0,this.lvPositionen.ListViewID, "", "", mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren);
+                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 0, this.lvPositionen.ListViewID, mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren, "", "");
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.LightGray, "", mellaRel.StringResources.Warenlaeger_hat_Lagerplatzverwaltung_aktiv));
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.Gray, "", mellaRel.StringResources.Warenlaeger_hat_Lagerplatzverwaltung_nicht_aktiv));
 
@@ -319,7 +319,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // The picking legend has red for order articles and green for an existing storage
                 // location. The light-grey/grey legend of the items list is not used here.
                 farben = new System.Collections.Generic.List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
-                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvAuslagerung.ListViewID, "", "", mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren);
+                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvAuslagerung.ListViewID, mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren, "", "");
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.Red, "", mellaRel.StringResources.Bestellartikel));
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.Green, "", mellaRel.StringResources.Lagerplatz_Vorhanden));
 
@@ -409,7 +409,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     new System.Collections.Generic.List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
 
                 farbe =
-                    new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvEinlagerung.ListViewID, "", "", mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren);
+                    new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvEinlagerung.ListViewID, mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren, "", "");
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.Red, "", mellaRel.StringResources.Bestellartikel));
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.Green, "", mellaRel.StringResources.Lagerplatz_Vorhanden));
 
@@ -534,6 +534,15 @@ namespace melveFen.Forms.Versand.Lieferschein
             }
             catch { }
             ((System.Windows.Forms.CheckBox)this.chkPickEmptyUnpicked).CheckedChanged += new System.EventHandler(this.chkPickEmptyUnpicked_CheckedChanged);
+        }
+
+        /// <summary>
+        /// Keeps the picking option in the registry, as the constructor reads it back: YES when checked, otherwise a value
+        /// that is not YES.
+        /// </summary>
+        private void chkPickEmptyUnpicked_CheckedChanged(object sender, System.EventArgs e)
+        {
+            lanvaFen.cylatroRegistry.Set(mellaRel.StringResources.PickEmptyUnpicked, this.chkPickEmptyUnpicked.Checked ? mellaRel.StringResources.YES : "");
         }
     }
 }

@@ -116,9 +116,9 @@ namespace melveFen.Forms.Versand.Lieferschein
                 this.chkRechnungErzeugen.Checked = false;
 
                 this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled =
-                    this.GetLieferscheinFormulare()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
+                    this.GetFormulare3()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
                 this.cbxRechnungsFormular.Enabled = this.chkRechnungFormularDrucken.Enabled =
-                    this.GetRechnungsFormulare()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
+                    this.GetFormulare1()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
             }
 
             this.UpdateControlStates();
@@ -142,8 +142,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             foreach (var lfsPos in this.oLieferschein.PositionenAlt)
             {
                 lfsPos.addOrSetMember("columnArtikelnummer",    lfsPos.Auftragsposition.cArtNr,         SqlDbType.VarChar);
-                lfsPos.addOrSetMember("columnBezeichnung",      lfsPos.Auftragsposition.cString,        SqlDbType.VarChar);
-                lfsPos.addOrSetMember("columnOffeneMenge",      lfsPos.Auftragsposition.OffeneMenge.ToString(), SqlDbType.VarChar);
+                lfsPos.addOrSetMember("columnBezeichnung",      lfsPos.Auftragsposition.Bezeichnung,       SqlDbType.VarChar);
+                lfsPos.addOrSetMember("columnOffeneMenge",      lfsPos.Auftragsposition.MengeOffen.ToString(), SqlDbType.VarChar);
                 lfsPos.addOrSetMember("columnGelieferteMenge",  lfsPos.Auftragsposition.GelieferteMenge.ToString(), SqlDbType.VarChar);
                 lfsPos.addOrSetMember("columnGesamtLagerbestand", lfsPos.Artikel.LagerbestandEx.fLagerbestand.ToString(), SqlDbType.VarChar );
                 lfsPos.addOrSetMember("columnKommisionieranweisung", lfsPos.Auftragsposition.cHinweis, SqlDbType.VarChar);
@@ -178,9 +178,9 @@ namespace melveFen.Forms.Versand.Lieferschein
 
 
                 this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled =
-                    this.GetLieferscheinFormulare()?.Any(a => a.nPlugin == 0 && a.cPlugin == "") ?? false;
+                    this.GetFormulare3()?.Any(a => a.nPlugin == 0 && a.cPlugin == "") ?? false;
                 this.cbxRechnungsFormular.Enabled = this.chkRechnungFormularDrucken.Enabled =
-                    this.GetRechnungsFormulare()?.Any(a => a.nPlugin == 0 && a.cPlugin == "") ?? false;
+                    this.GetFormulare1()?.Any(a => a.nPlugin == 0 && a.cPlugin == "") ?? false;
             }
 
             // Existing tracking entries are loaded, and adding or removing them is disabled while
@@ -234,8 +234,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             // before the template availability check narrows the two pairs.
             if ((this.cbxRechnungsFormular.Enabled = this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled = this.chkRechnungFormularDrucken.Enabled = this.chkRechnungErzeugen.Checked))
             {
-                this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled = this.GetLieferscheinFormulare()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
-                this.cbxRechnungsFormular.Enabled = this.chkRechnungFormularDrucken.Enabled = this.GetRechnungsFormulare()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
+                this.cbxLieferscheinFormular.Enabled = this.chkLieferscheinFormularDrucken.Enabled = this.GetFormulare3()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
+                this.cbxRechnungsFormular.Enabled = this.chkRechnungFormularDrucken.Enabled = this.GetFormulare1()?.Any( a => a.nPlugin == 0 && a.cPlugin == "" ) ?? false;
             }
 
             this.UpdateControlStates();
@@ -292,7 +292,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 if (item.get( "POS_TYPE", true) == "AK02")
                 {
                     var wert=0.0;
-                    if (cylatroLocalizer.TryParseDouble(ie.DisplayText, ref wert))
+                    if (cylatroLocalizer.TryParseDouble(ie.DisplayText, out wert))
                     {
                         // A parsed value outside the range from 0 to fMaxQty is replaced by a
                         // recalculated delivery quantity; values inside the range are kept as
