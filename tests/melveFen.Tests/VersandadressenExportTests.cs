@@ -14,7 +14,9 @@ namespace melveFen.Tests
     /// (ControllerClasses/Lieferschein: initVersandadressenExport, getVersanddaten, saveVersanddaten), as the delivery note
     /// screens run it, with the old shipping export (cylatroVersandDatenExport) on a faked connection: the template
     /// (dbo.tAdressExportVorlage) and its fields, which the export loads by a hidden query. The hidden line ends and field
-    /// formats are the stand-in decoder's placeholders.
+    /// formats are the stand-in decoder's placeholders. Booking the packages that the delivery note window took with the note
+    /// (setzeVersand): new ones are written with the note's key and today's dates, every one is updated, and the note's
+    /// shipping information is sent on (LieferscheinVersandinfoSenden) once.
     /// </summary>
     [TestFixture]
     public class VersandadressenExportTests
@@ -68,5 +70,46 @@ namespace melveFen.Tests
             }
         }
 
+
+        [Test]
+        public void SetzeVersand_WritesTheNewPackagesWithTheNote_UpdatesEachOne_AndSendsTheShippingInformationOnce()
+        {
+            var verbindung = DB.Verbindung;
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Remove("tVersand");
+            try
+            {
+                var fake = new FakeConnection((sql, p) =>
+                {
+                    if (sql == "SELECT TOP 0 * FROM tVersand")
+                        return FakeConnection.Row("kVersand", 0, "kLieferschein", 0, "cIdentCode", "", "dVersendet", DateTime.MinValue, "dErstellt", DateTime.MinValue);
+                    if (sql.StartsWith("INSERT INTO tVersand (", StringComparison.Ordinal))
+                        return FakeConnection.Row("kVersand", 32);
+                    return null;
+                });
+                DB.Verbindung = () => fake;
+                var neu = new cylatroVersand { cIdentCode = "00340434" };
+                var alt = new cylatroVersand { kVersand = 31, cIdentCode = "00340435", dVersendet = new DateTime(2026, 3, 2) };
+                alt.FilledFromDB = true;
+                var pakete = new cylatroVersandList { neu, alt };
+
+                var fehler = new ControllerClasses.Lieferschein(new cylatroLieferschein { kLieferschein = 7 }).setzeVersand(pakete, false, false);
+
+                Assert.That(fehler, Is.Empty);
+                Assert.That(fake.Sent("INSERT INTO tVersand ("), Has.Count.EqualTo(1));
+                Assert.That(fake.Inserted("tVersand", "cIdentCode"), Is.EqualTo("00340434"));
+                Assert.That(fake.Inserted("tVersand", "kLieferschein"), Is.EqualTo(7));
+                Assert.That((DateTime)fake.Inserted("tVersand", "dVersendet"), Is.EqualTo(DateTime.Now).Within(TimeSpan.FromMinutes(1)));
+                Assert.That(fake.Sent("UPDATE tVersand SET ").Select(u => u.Values.OfType<int>().Contains(7)), Is.EqualTo(new[] { true, true }));
+                Assert.That(alt.dVersendet, Is.EqualTo(new DateTime(2026, 3, 2)));
+                // The shipping information of the note is read once, however many packages there are.
+                Assert.That(fake.Sent("SELECT * FROM tLieferschein WHERE"), Has.Count.EqualTo(1));
+            }
+            finally
+            {
+                DB.Verbindung = verbindung;
+            }
+        }
     }
 }
