@@ -205,19 +205,22 @@ namespace CYLATRO.Database
             return Select<T>().Where(where, parameters).FindAll();
         }
 
-        public void Create<T>(IEnumerable<T> entities)
+        public void Create<T>(IEnumerable<T> entities) => Create(entities, null);
+
+        /// <summary><see cref="Create{T}(IEnumerable{T})"/> with the time-out of each insert.</summary>
+        public void Create<T>(IEnumerable<T> entities, int? commandTimeout)
         {
             var map = EntityMap.Get(typeof(T));
             foreach (var entity in entities)
             {
                 if (map.KeyIsGenerated)
                 {
-                    var key = ExecuteScalar<object>(map.InsertSql, entity);
+                    var key = ExecuteScalar<object>(map.InsertSql, entity, commandTimeout);
                     map.Key.SetValue(entity, Convert.ChangeType(key, Nullable.GetUnderlyingType(map.Key.PropertyType) ?? map.Key.PropertyType));
                 }
                 else
                 {
-                    ExecuteNonQuery(map.InsertSql, entity);
+                    ExecuteNonQuery(map.InsertSql, entity, commandTimeout);
                 }
             }
         }

@@ -156,14 +156,14 @@ namespace CYLATRO.Database
 
         /// <summary>
         /// Writes the entities' rows on any connection (the old core's <c>System.Data.SqlClient</c> one through a connection
-        /// of its own, as <see cref="ExecuteNonQuery(IDbConnection, string, object, int?)"/> runs it), with the connection's
-        /// time-out, as <see cref="DatabaseConnectionExtensions.Create{T}"/> does.
+        /// of its own, as <see cref="ExecuteNonQuery(IDbConnection, string, object, int?)"/> runs it), each insert with the
+        /// time-out.
         /// </summary>
         public static void Create<T>(this IDbConnection connection, IEnumerable<T> entities, int? commandTimeout)
         {
             using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
             {
-                databaseConnection.Create(entities);
+                databaseConnection.Create(entities, commandTimeout);
             }
         }
 
