@@ -384,6 +384,7 @@ public class CppConnector
     /// <summary>The main program has finished editing an export template of shipping data; no area here waits for it.</summary>
     public void VersanddatenexportVorlagenBearbeitungBeendet(int kAdressexportVorlage)
     {
+        // Stand-in: no first-commit line says what follows the host's edit of an old export template; nothing is refreshed.
     }
 
     /// <summary>Whether the user holds the right (one of his rights groups holds it active).</summary>
