@@ -160,6 +160,33 @@ namespace QuadeDor.Tests
                     shops.Rows.Add(3, "Drei", 1, kShopArtikel == 7 ? (object)7 : DBNull.Value, kShopArtikel == 7 ? (object)"Y" : DBNull.Value);
                     return shops;
                 }
+                if (sql.StartsWith("SELECT tArtikelDownload.kDownload", StringComparison.Ordinal))
+                {
+                    // The source 7 offers the downloads 1 "Anleitung" and 2 "Treiber", the target 8 the download 3, also "Treiber".
+                    var downloads = drariLin.Tests.FakeConnection.Row("kDownload", 0, "cName", "");
+                    downloads.Rows.Clear();
+                    if ((int)parameters["@kArtikel"] == 7)
+                    {
+                        downloads.Rows.Add(1, "Anleitung");
+                        downloads.Rows.Add(2, "Treiber");
+                    }
+                    if ((int)parameters["@kArtikel"] == 8)
+                        downloads.Rows.Add(3, "Treiber");
+                    return downloads;
+                }
+                if (sql.StartsWith("SELECT tMedienDatei.kMedienDatei", StringComparison.Ordinal))
+                {
+                    // The source 7 has the media file 71 "Video", the target 8 the media file 81 "Alt".
+                    var dateien = drariLin.Tests.FakeConnection.Row("kMedienDatei", 0, "cName", "");
+                    dateien.Rows.Clear();
+                    if ((int)parameters["@kArtikel"] == 7)
+                        dateien.Rows.Add(71, "Video");
+                    if ((int)parameters["@kArtikel"] == 8)
+                        dateien.Rows.Add(81, "Alt");
+                    return dateien;
+                }
+                if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; SELECT * INTO #Datei", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kNeu", 910);
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kNeu", 900);
                 if (sql.StartsWith("INSERT INTO tLiefArtikel", StringComparison.Ordinal))
@@ -217,7 +244,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -584,6 +611,48 @@ namespace QuadeDor.Tests
                 Assert.That(shops.Key, Does.StartWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelShop WHERE kArtikel = @kArtikel AND kShop NOT IN (@kShop0, @kShop1);"));
                 Assert.That(shops.Value.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kShop0=2", "@cDelInet0=N", "@kShop1=3", "@cDelInet1=Y", "@kArtikel=8" }));
                 Assert.That(fake.Sent("UPDATE dbo.tArtikel"), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_AppendedDownloads_AddOnlyThoseWhoseNameTheTargetLacks()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(17, 1);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
+
+                var downloads = fake.Statements.Single(s => s.Key.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelDownload", StringComparison.Ordinal));
+                Assert.That(downloads.Value.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kDownload0=3", "@kDownload1=1", "@kArtikel=8" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_MediaFiles_ReplaceTheTargetsOwn_WithCopiesOfTheSources()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(18, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
+
+                var geloescht = fake.Statements.Single(s => s.Key.Contains("DELETE FROM dbo.tMedienDatei WHERE"));
+                Assert.That(geloescht.Value["@kMedienDatei"], Is.EqualTo(81));
+                var kopie = fake.Statements.Single(s => s.Key.Contains("INSERT INTO dbo.tMedienDatei SELECT"));
+                Assert.That(kopie.Value.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kArtikel=8", "@kQuelle=71" }));
             }
             finally
             {

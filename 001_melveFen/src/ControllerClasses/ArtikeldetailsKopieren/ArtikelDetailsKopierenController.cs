@@ -54,6 +54,8 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyEigeneFelderStrategy(),
                 new CopyIdentifierStrategy(),
                 new CopyShopsStrategy(),
+                new CopyDownloadDateienStrategy(),
+                new CopyMedienDateienStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

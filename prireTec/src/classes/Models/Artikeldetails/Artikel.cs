@@ -114,6 +114,10 @@ namespace prireTec.classes.Models.Artikeldetails
         private IList<jallaZaepid> _epids;
         private List<(int kSiteId, string cEpid)> lEpidsGespeichert;
         private IList<Shop.Artikel.ArtikelShop> _shops;
+        private IList<ArtikelDateien.IArtikelDownload> _downloads;
+        private List<int> lDownloadsGespeichert;
+        private IList<ArtikelDateien.IArtikelMedienDatei> _medienDateien;
+        private List<ArtikelDateien.ArtikelMedienDatei> lMedienDateienGespeichert;
         private readonly HashSet<string> lGeaendert = new HashSet<string>();
         private string _artikelnummer;
         private string _name;
@@ -482,6 +486,106 @@ namespace prireTec.classes.Models.Artikeldetails
             }
         }
 
+        /// <summary>
+        /// Die Downloads des Artikels (tArtikelDownload) mit ihrem Namen in der Standardsprache (tDownloadSprache), beim ersten
+        /// Lesen geladen.
+        /// </summary>
+        public IList<ArtikelDateien.IArtikelDownload> DownloadDateien
+        {
+            get
+            {
+                if (_downloads == null)
+                {
+                    _downloads = new List<ArtikelDateien.IArtikelDownload>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tArtikelDownload.kDownload, ISNULL(tDownloadSprache.cName, '') AS cName FROM dbo.tArtikelDownload " +
+                            "LEFT JOIN dbo.tDownloadSprache ON tDownloadSprache.kDownload = tArtikelDownload.kDownload " +
+                            "AND tDownloadSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
+                            "WHERE tArtikelDownload.kArtikel = @kArtikel ORDER BY tArtikelDownload.kDownload",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            _downloads.Add(new ArtikelDateien.ArtikelDownload(Convert.ToInt32(oZeile["kDownload"]), Convert.ToString(oZeile["cName"])));
+                        }
+                    }
+                    lDownloadsGespeichert = DownloadSchluessel;
+                }
+                return _downloads;
+            }
+        }
+
+        private List<int> DownloadSchluessel => _downloads.OfType<ArtikelDateien.ArtikelDownload>().Select(d => d.kDownload).Distinct().ToList();
+
+        /// <summary>
+        /// Die Mediendateien des Artikels (tMedienDatei) mit ihrem Namen in der Standardsprache (tMedienDateiSprache), beim
+        /// ersten Lesen geladen.
+        /// </summary>
+        public IList<ArtikelDateien.IArtikelMedienDatei> MedienDateien
+        {
+            get
+            {
+                if (_medienDateien == null)
+                {
+                    lMedienDateienGespeichert = new List<ArtikelDateien.ArtikelMedienDatei>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tMedienDatei.kMedienDatei, ISNULL(tMedienDateiSprache.cName, '') AS cName FROM dbo.tMedienDatei " +
+                            "LEFT JOIN dbo.tMedienDateiSprache ON tMedienDateiSprache.kMedienDatei = tMedienDatei.kMedienDatei " +
+                            "AND tMedienDateiSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
+                            "WHERE tMedienDatei.kArtikel = @kArtikel ORDER BY tMedienDatei.nSort, tMedienDatei.kMedienDatei",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            lMedienDateienGespeichert.Add(new ArtikelDateien.ArtikelMedienDatei(Convert.ToInt32(oZeile["kMedienDatei"]), kArtikel, Convert.ToString(oZeile["cName"])));
+                        }
+                    }
+                    _medienDateien = lMedienDateienGespeichert.Cast<ArtikelDateien.IArtikelMedienDatei>().ToList();
+                }
+                return _medienDateien;
+            }
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Mediendateien: die entfernten werden mit ihren Namen, Shops und Attributen gelöscht, die eines
+        /// anderen Artikels mit diesen als neue Zeilen unter diesem angelegt.
+        /// </summary>
+        private void MedienDateienSpeichern()
+        {
+            List<ArtikelDateien.ArtikelMedienDatei> lAktuell = _medienDateien.OfType<ArtikelDateien.ArtikelMedienDatei>().ToList();
+            foreach (ArtikelDateien.ArtikelMedienDatei oEntfernt in lMedienDateienGespeichert.Where(m => !lAktuell.Contains(m)))
+            {
+                DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tMedienDateiSprache WHERE kMedienDatei = @kMedienDatei; " +
+                    "DELETE FROM dbo.tMedienDateiShop WHERE kMedienDatei = @kMedienDatei; DELETE FROM dbo.tMedienDateiAttribut WHERE kMedienDatei = @kMedienDatei; " +
+                    "DELETE FROM dbo.tMedienDatei WHERE kMedienDatei = @kMedienDatei; COMMIT;", new pelriTix("@kMedienDatei", oEntfernt.kMedienDatei));
+            }
+            var lNeu = new List<ArtikelDateien.ArtikelMedienDatei>();
+            foreach (ArtikelDateien.ArtikelMedienDatei oDatei in lAktuell)
+            {
+                if (oDatei.kArtikel == kArtikel)
+                {
+                    lNeu.Add(oDatei);
+                    continue;
+                }
+                // A media file of another article (a copy's source) becomes a row of its own, with its names, shops and attributes.
+                int kNeu = Convert.ToInt32(DB.getScalar(
+                    "SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; " +
+                    "SELECT * INTO #Datei FROM dbo.tMedienDatei WHERE kMedienDatei = @kQuelle; ALTER TABLE #Datei DROP COLUMN kMedienDatei; " +
+                    "UPDATE #Datei SET kArtikel = @kArtikel; INSERT INTO dbo.tMedienDatei SELECT * FROM #Datei; SET @kNeu = SCOPE_IDENTITY(); " +
+                    "SELECT * INTO #Sprache FROM dbo.tMedienDateiSprache WHERE kMedienDatei = @kQuelle; UPDATE #Sprache SET kMedienDatei = @kNeu; " +
+                    "INSERT INTO dbo.tMedienDateiSprache SELECT * FROM #Sprache; " +
+                    "SELECT * INTO #Shop FROM dbo.tMedienDateiShop WHERE kMedienDatei = @kQuelle; UPDATE #Shop SET kMedienDatei = @kNeu; " +
+                    "INSERT INTO dbo.tMedienDateiShop SELECT * FROM #Shop; " +
+                    "SELECT * INTO #Attribut FROM dbo.tMedienDateiAttribut WHERE kMedienDatei = @kQuelle; ALTER TABLE #Attribut DROP COLUMN kMedienDateiAttribut; " +
+                    "UPDATE #Attribut SET kMedienDatei = @kNeu; INSERT INTO dbo.tMedienDateiAttribut SELECT * FROM #Attribut; " +
+                    "DROP TABLE #Datei; DROP TABLE #Sprache; DROP TABLE #Shop; DROP TABLE #Attribut; COMMIT; SELECT @kNeu;",
+                    new pelriTix("@kArtikel", kArtikel), new pelriTix("@kQuelle", oDatei.kMedienDatei)), CultureInfo.InvariantCulture);
+                lNeu.Add(new ArtikelDateien.ArtikelMedienDatei(kNeu, kArtikel, oDatei.StandardName));
+            }
+            lMedienDateienGespeichert = lNeu;
+            _medienDateien = lNeu.Cast<ArtikelDateien.IArtikelMedienDatei>().ToList();
+        }
+
         /// <summary>Die Kombination der Variationswerte eines Kindartikels (tArtikel.kEigenschaftKombi).</summary>
         public int? EigenschaftKombi { get => Stammwert(); set => SetzeStammwert(value); }
 
@@ -685,6 +789,19 @@ namespace prireTec.classes.Models.Artikeldetails
             }
             if (_shops != null)
                 ShopsSpeichern();
+            if (_downloads != null && !DownloadSchluessel.SequenceEqual(lDownloadsGespeichert))
+            {
+                // The downloads are assigned anew, each once; a download stays one row of tDownload for every article.
+                List<int> lDownloads = DownloadSchluessel;
+                DB.executeCommandSQL(
+                    "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelDownload WHERE kArtikel = @kArtikel; " +
+                    string.Concat(lDownloads.Select((k, i) => "INSERT INTO dbo.tArtikelDownload (kArtikel, kDownload) VALUES (@kArtikel, @kDownload" + i + "); ")) +
+                    "COMMIT;",
+                    lDownloads.Select((k, i) => new pelriTix("@kDownload" + i, k)).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+                lDownloadsGespeichert = lDownloads;
+            }
+            if (_medienDateien != null)
+                MedienDateienSpeichern();
             if (_freifelder != null)
             {
                 lFreifelderGespeichert = AttributeSpeichern(_freifelder, lFreifelderGespeichert);

@@ -190,6 +190,16 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<prireTec.classes.Models.Shop.Artikel.ArtikelShop> ArtikelShopList { get; }
 
         /// <summary>
+        /// Die Downloads des Artikels (tArtikelDownload).
+        /// </summary>
+        IList<ArtikelDateien.IArtikelDownload> DownloadDateien { get; }
+
+        /// <summary>
+        /// Die Mediendateien des Artikels (tMedienDatei).
+        /// </summary>
+        IList<ArtikelDateien.IArtikelMedienDatei> MedienDateien { get; }
+
+        /// <summary>
         /// Schreibt, was am Artikel geändert wurde.
         /// </summary>
         void Save();
