@@ -131,6 +131,25 @@ namespace melveFen.Tests
             }
         }
 
+        /// <summary>The record layer keeps a table's columns for the whole run: the eBay tables here have the columns of each test's fake.</summary>
+        [SetUp]
+        public void SpaltenVergessen() => VergissSpalten();
+
+        [TearDown]
+        public void SpaltenZuruecksetzen() => VergissSpalten();
+
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                foreach (string tabelle in new[] { "ebay_user", "ebay_buyer", "ebay_transaction", "ebay_checkout", "ebay_versand_zahlung", "Shipping.tShippingMessage" })
+                {
+                    spalten.Remove(tabelle);
+                }
+            }
+        }
+
         /// <summary>The service's answer to the start of the sync: its id and the server of the later calls.</summary>
         private static string SyncAntwort(string cAdresse) => "{\"SyncId\":\"S1\",\"Settings\":{\"EAServer\":\"" + cAdresse.TrimEnd('/') + "\"}}";
 
@@ -273,12 +292,6 @@ namespace melveFen.Tests
                 }
                 return null;
             });
-            // The record layer reads a table's columns once: the account's are those above.
-            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            lock (spalten)
-            {
-                spalten.Remove("ebay_user");
-            }
             MitDatenbank(dienst, fake, () =>
             {
                 melveFen.Classes.Ebay.Helper.EbayAbgleichService.ExecuteEbayAbgleich(0, 0, out string _);
@@ -457,13 +470,6 @@ namespace melveFen.Tests
                 }
                 return null;
             });
-            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            lock (spalten)
-            {
-                spalten.Remove("ebay_buyer");
-                spalten.Remove("ebay_transaction");
-                spalten.Remove("ebay_checkout");
-            }
             var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
             CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
             melveFen.WawiKern.WawiKernStartup.Run(0, false);

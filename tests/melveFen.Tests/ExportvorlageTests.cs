@@ -44,6 +44,8 @@ namespace melveFen.Tests
         {
             var verbindung = DB.Verbindung;
             string cOrdner = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            // The record layer keeps a table's columns once read: this test's tExportvorlage has its own, before and after it.
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             try
             {
                 var felder = new DataTable();
@@ -74,8 +76,6 @@ namespace melveFen.Tests
                     return null;
                 });
                 DB.Verbindung = () => fake;
-                // The record layer keeps a table's columns once read: forget another test's columns of tExportvorlage.
-                var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
                 lock (spalten)
                     spalten.Remove("tExportvorlage");
                 var alt = new cylatroAdressexportvorlage { kAdressExportVorlage = 5, cName = "Hermes", cTrennzeichen = ";", nKopfzeile = 1, cPfad = Path.Combine(cOrdner, "hermes_[Jahr].csv") };
@@ -101,6 +101,8 @@ namespace melveFen.Tests
             finally
             {
                 DB.Verbindung = verbindung;
+                lock (spalten)
+                    spalten.Remove("tExportvorlage");
                 if (Directory.Exists(cOrdner))
                     Directory.Delete(cOrdner, true);
             }
