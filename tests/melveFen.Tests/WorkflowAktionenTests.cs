@@ -157,6 +157,14 @@ namespace melveFen.Tests
                         new UeberverkaufPlattformModel(Plattform(1, 0), cylatroAktionUeberverkaufPlattform.UeberverkaufModus.KeineAenderung)
                     }
                 }));
+            // The platforms of a new article, which the overselling panel offers.
+            if (sql.StartsWith("SELECT tPlattform.nPlattform AS kPlattform"))
+            {
+                var plattformen = FakeConnection.Row("kPlattform", 1, "kShop", 0, "cName", "Wawi");
+                plattformen.Rows.Add(2, 4, "Connector-Shop");
+                plattformen.Rows.Add(30, 0, "eBay");
+                return plattformen;
+            }
             if (sql.StartsWith("SELECT Plattform.kPlattform") && Equals(parameter["@kArtikel"], 5))
             {
                 var plattformen = FakeConnection.Row("kPlattform", 1, "kShop", 0, "cName", "Wawi", "nUeberverkaufMoeglich", 0);
@@ -814,25 +822,50 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void UeberverkaufPlattformForm_OpensWithThePlatformsAndTheirModes()
+        public void UeberverkaufPlattformKonfigurator_OpensEveryPlatformWithItsStoredModeInItsDialog_AndTakesTheSavedDialogsModes()
         {
-            var ebay = Plattform(30, 0);
-            ebay.Name.Returns("eBay");
-            var shop = Plattform(2, 4);
-            shop.Name.Returns("Connector-Shop");
-            using (var form = new UeberverkaufPlattformForm())
+            // eBay's overselling is stored as activated; the Wawi and the connector shop have no setting yet.
+            var aktion = new cylatroAktionUeberverkaufPlattform
             {
-                form.DataSource = new List<UeberverkaufPlattformModel>
+                plattformModels = new List<UeberverkaufPlattformModel> { new UeberverkaufPlattformModel(Plattform(30, 0), cylatroAktionUeberverkaufPlattform.UeberverkaufModus.Aktivieren) }
+            };
+            string[] gezeigt = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<UeberverkaufPlattformForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                System.Windows.Forms.Application.Idle -= idle;
+                try
                 {
-                    new UeberverkaufPlattformModel(ebay, cylatroAktionUeberverkaufPlattform.UeberverkaufModus.Aktivieren),
-                    new UeberverkaufPlattformModel(shop, cylatroAktionUeberverkaufPlattform.UeberverkaufModus.KeineAenderung)
-                };
-                form.Show();
-
-                var liste = form.Controls.Find("dataListView", true).OfType<System.Windows.Forms.ListView>().Single();
-                Assert.That(liste.Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "eBay", "Connector-Shop" }));
-                Assert.That(liste.Items[0].SubItems[1].Text, Is.EqualTo("Aktivieren"));
+                    gezeigt = dialog.Controls.Find("dataListView", true).OfType<System.Windows.Forms.ListView>().Single().Items.Cast<System.Windows.Forms.ListViewItem>()
+                        .Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+                    ((privaNix.cylatroDialogFooter)dialog.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.Save).PerformClick();
+                }
+                finally
+                {
+                    if (dialog.Visible)
+                        dialog.Close();
+                }
+            };
+            IEnumerable<System.Windows.Forms.Control> Alle(System.Windows.Forms.Control control) =>
+                control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
+            System.Windows.Forms.Application.Idle += idle;
+            try
+            {
+                using (var konfigurator = new cylatroAktionUeberverkaufPlattformKonfigurator(new evneRel { nObjekt = 1 }, aktion))
+                {
+                    Alle(konfigurator).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Konfigurieren...").PerformClick();
+                }
             }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= idle;
+            }
+
+            Assert.That(gezeigt, Is.EqualTo(new[] { "Wawi: Keine Änderung vornehmen", "Connector-Shop: Keine Änderung vornehmen", "eBay: Aktivieren" }));
+            Assert.That(aktion.plattformModels.Select(m => $"{m.kPlattform}/{m.kShop} {m.Modus}"), Is.EqualTo(new[] { "1/0 KeineAenderung", "2/4 KeineAenderung", "30/0 Aktivieren" }));
         }
 
         [Test]
