@@ -34,7 +34,14 @@ namespace QuadeDor.Tests
         public void Reset()
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            // The handler of a window that never opened goes with its test.
+            foreach (EventHandler idle in pending)
+                Application.Idle -= idle;
+            pending.Clear();
         }
+
+        /// <summary>The handlers of <see cref="WhenShown"/> that the test added.</summary>
+        private static readonly List<EventHandler> pending = new List<EventHandler>();
 
         /// <summary>Runs <paramref name="work"/> on the first shown form with the title, then lets the entry point return.</summary>
         private static void WhenShown(string title, Action<Form> work)
@@ -57,6 +64,7 @@ namespace QuadeDor.Tests
                 }
             };
             Application.Idle += idle;
+            pending.Add(idle);
         }
 
         private static DataTable Table(string[] columns, params object[][] rows)
