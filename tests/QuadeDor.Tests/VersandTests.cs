@@ -414,5 +414,26 @@ namespace QuadeDor.Tests
             Assert.That(new[] { ausgang["@kWarenLagerEingang"], ausgang["@fAnzahl"], ausgang["@kLieferscheinPos"], ausgang["@kBuchungsart"] },
                 Is.EqualTo(new object[] { 700, 2.0, 330, 3 }));
         }
+
+        [Test]
+        public void OpeningADeliveryNote_ShowsTheDeliveryNoteWindowWithTheNotesPositions()
+        {
+            var datenbank = new melveFen.Tests.FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tLieferschein ") || sql.StartsWith("SELECT * FROM dbo.tLieferschein ")
+                    ? melveFen.Tests.FakeConnection.Row("kLieferschein", 70, "kBestellung", 9, "cLieferscheinNr", "AU-9-1")
+                : sql.StartsWith("SELECT tLieferscheinPos.*")
+                    ? melveFen.Tests.FakeConnection.Row("kLieferscheinPos", 330, "kLieferschein", 70, "kBestellPos", 90, "fAnzahl", 2.0, "kArtikel", 5)
+                : sql.StartsWith("SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo")
+                    ? melveFen.Tests.FakeConnection.Row("fAnzahlOffen", 0.0)
+                : null);
+            prireTec.DB.Verbindung = () => datenbank;
+            string titel = null;
+            WhenShown("Lieferschein Bearbeiten", form => titel = form.Text);
+
+            melveFen.Classes.Versand.Auslieferung.Lieferschein.AuslieferungLieferscheinUi.OpenLieferschein(new CYLATRO.Data.Contracts.Keys.LieferscheinKey(70));
+
+            Assert.That(titel, Is.EqualTo("Lieferschein Bearbeiten"));
+            Assert.That(datenbank.Sent("SELECT tLieferscheinPos.*").Select(p => p["@kLieferschein"]), Has.Some.EqualTo(70));
+        }
     }
 }
