@@ -739,8 +739,11 @@ namespace prireTec
             saveInDB();
         }
 
-        /// <summary>Neu anlegen, wenn der Schlüssel fehlt oder es die Zeile noch nicht gibt, sonst ändern.</summary>
-        public void saveInDB()
+        /// <summary>
+        /// Neu anlegen, wenn der Schlüssel fehlt oder es die Zeile noch nicht gibt, sonst ändern; gibt den Schlüssel zurück (bei einem
+        /// Schlüssel aus einer Spalte), sonst 0.
+        /// </summary>
+        public int saveInDB()
         {
             PruefeTabelle();
             List<cylatroMember> lSchluessel = getPKs();
@@ -753,9 +756,9 @@ namespace prireTec
                     lSchluessel.Select((m, i) => new pelriTix("@pk" + i, m.getDbWert())).ToArray()) == "0";
             }
             if (bNeu)
-                insertInDB();
-            else
-                updateInDB();
+                return insertInDB();
+            updateInDB();
+            return aPrimaerschluessel.Length == 1 ? getInt(aPrimaerschluessel[0]) : 0;
         }
 
         /// <summary>Schreibt ins Protokoll (Trace), dass der Datensatz geändert wurde, mit Tabelle, Schlüssel und Anlass.</summary>

@@ -554,7 +554,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 lInserted.kLieferantenBestellung = this._lInserted.kLieferantenBestellung;
                 // saveInDB returns the new delivery note key, which is stored on the purchase
                 // order.
-                this._lInserted.kLieferschein = lInserted.insertInDB();
+                this._lInserted.kLieferschein = lInserted.saveInDB();
                 this._lInserted.updateInDB();
                 //// EK Negotiated Date
                 var dLieferdatum = DateTime.MaxValue;
