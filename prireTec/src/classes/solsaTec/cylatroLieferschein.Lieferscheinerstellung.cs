@@ -227,7 +227,10 @@ namespace prireTec.classes.solsaTec
         {
             PositionenOffen.Clear();
             PositionenGeliefert.Clear();
-            PositionenGeliefert.AddRange(PositionenAlt);
+            // The window adds its columns to these positions and then shows them: they are kept, not read again on each access.
+            var lPositionen = PositionenAlt;
+            PositionenAlt = lPositionen;
+            PositionenGeliefert.AddRange(lPositionen);
         }
     }
 }
