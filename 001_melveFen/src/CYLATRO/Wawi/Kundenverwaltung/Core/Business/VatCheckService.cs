@@ -28,10 +28,6 @@ public class VatCheckService : IVatCheckService
     public void CheckVies(string ustId, int kKunde)
     {
         string nummer = Normalisiert(ustId);
-        if (nummer.Length < 3)
-        {
-            throw new ArgumentException($"Die UstId \"{ustId}\" ist zu kurz.", nameof(ustId));
-        }
 
         string anfrage = new JObject { { "countryCode", nummer.Substring(0, 2) }, { "vatNumber", nummer.Substring(2) } }.ToString(Newtonsoft.Json.Formatting.None);
         string antwort;
