@@ -1695,10 +1695,10 @@ namespace talteNor.cylatroListViewEx
             DisplayText_ASC,
             /// <summary>Die aktiven Läger (nAktiv 1), args[0] wie bei <see cref="WarenLager"/> (die Picklistenvorlage der WMS).</summary>
             WarenlagerActive,
-            /// <summary>Die Abteilungen der Benutzer (das Lieferscheinfenster).</summary>
-            Abteilung,
             /// <summary>Keine Einträge aus der Datenbank (mit bAlle nur der Eintrag für alle); die Liste der eBay-Massenänderung.</summary>
-            Empty
+            Empty,
+            /// <summary>Die Abteilungen der Benutzer (das Lieferscheinfenster).</summary>
+            Abteilung
         };
         #endregion
     }
