@@ -185,6 +185,20 @@ namespace QuadeDor.Tests
                         dateien.Rows.Add(81, "Alt");
                     return dateien;
                 }
+                if (sql.StartsWith("SELECT tArtikelUpload.kArtikelUpload", StringComparison.Ordinal))
+                {
+                    // The source 7 asks for the uploads 72 "Logo" and 73 "Foto", the target 8 for the upload 82 "foto".
+                    var uploads = drariLin.Tests.FakeConnection.Row("kArtikelUpload", 0, "cName", "");
+                    uploads.Rows.Clear();
+                    if ((int)parameters["@kArtikel"] == 7)
+                    {
+                        uploads.Rows.Add(72, "Logo");
+                        uploads.Rows.Add(73, "Foto");
+                    }
+                    if ((int)parameters["@kArtikel"] == 8)
+                        uploads.Rows.Add(82, "foto");
+                    return uploads;
+                }
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; SELECT * INTO #Datei", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kNeu", 910);
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut", StringComparison.Ordinal))
@@ -244,7 +258,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files, 19: uploads) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -653,6 +667,28 @@ namespace QuadeDor.Tests
                 Assert.That(geloescht.Value["@kMedienDatei"], Is.EqualTo(81));
                 var kopie = fake.Statements.Single(s => s.Key.Contains("INSERT INTO dbo.tMedienDatei SELECT"));
                 Assert.That(kopie.Value.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kArtikel=8", "@kQuelle=71" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_AppendedUploads_CompareTheirNamesCaseSensitively_AndAreCopiedUnderTheTarget()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(19, 1);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
+
+                var kopien = fake.Statements.Where(s => s.Key.Contains("INSERT INTO dbo.tArtikelUpload SELECT")).ToList();
+                Assert.That(kopien.Select(k => k.Value["@kQuelle"] + ">" + k.Value["@kArtikel"]), Is.EqualTo(new[] { "72>8", "73>8" }));
+                Assert.That(kopien[0].Key, Does.Contain("INSERT INTO dbo.tArtikelUploadSprache SELECT"));
+                Assert.That(fake.Statements.Any(s => s.Key.Contains("DELETE FROM dbo.tArtikelUpload")), Is.False);
             }
             finally
             {

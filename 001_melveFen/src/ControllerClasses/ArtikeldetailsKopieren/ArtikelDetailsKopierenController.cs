@@ -56,6 +56,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyShopsStrategy(),
                 new CopyDownloadDateienStrategy(),
                 new CopyMedienDateienStrategy(),
+                new CopyUploadDateienStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

@@ -118,6 +118,8 @@ namespace prireTec.classes.Models.Artikeldetails
         private List<int> lDownloadsGespeichert;
         private IList<ArtikelDateien.IArtikelMedienDatei> _medienDateien;
         private List<ArtikelDateien.ArtikelMedienDatei> lMedienDateienGespeichert;
+        private IList<ArtikelDateien.IArtikelUpload> _uploads;
+        private List<ArtikelDateien.ArtikelUpload> lUploadsGespeichert;
         private readonly HashSet<string> lGeaendert = new HashSet<string>();
         private string _artikelnummer;
         private string _name;
@@ -554,36 +556,80 @@ namespace prireTec.classes.Models.Artikeldetails
         {
             List<ArtikelDateien.ArtikelMedienDatei> lAktuell = _medienDateien.OfType<ArtikelDateien.ArtikelMedienDatei>().ToList();
             foreach (ArtikelDateien.ArtikelMedienDatei oEntfernt in lMedienDateienGespeichert.Where(m => !lAktuell.Contains(m)))
+                DateiLoeschen("tMedienDatei", "kMedienDatei", oEntfernt.kMedienDatei, "tMedienDateiSprache", "tMedienDateiShop", "tMedienDateiAttribut");
+            lMedienDateienGespeichert = lAktuell.Select(m => m.kArtikel == kArtikel ? m : new ArtikelDateien.ArtikelMedienDatei(
+                DateiKopieren("tMedienDatei", "kMedienDatei", m.kMedienDatei, ("tMedienDateiSprache", null), ("tMedienDateiShop", null), ("tMedienDateiAttribut", "kMedienDateiAttribut")),
+                kArtikel, m.StandardName)).ToList();
+            _medienDateien = lMedienDateienGespeichert.Cast<ArtikelDateien.IArtikelMedienDatei>().ToList();
+        }
+
+        /// <summary>
+        /// Die Uploads des Artikels (tArtikelUpload: die Dateien, die ein Käufer mit dem Artikel hochlädt) mit ihrem Namen in
+        /// der Standardsprache (tArtikelUploadSprache), beim ersten Lesen geladen.
+        /// </summary>
+        public IList<ArtikelDateien.IArtikelUpload> UploadDateien
+        {
+            get
             {
-                DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tMedienDateiSprache WHERE kMedienDatei = @kMedienDatei; " +
-                    "DELETE FROM dbo.tMedienDateiShop WHERE kMedienDatei = @kMedienDatei; DELETE FROM dbo.tMedienDateiAttribut WHERE kMedienDatei = @kMedienDatei; " +
-                    "DELETE FROM dbo.tMedienDatei WHERE kMedienDatei = @kMedienDatei; COMMIT;", new pelriTix("@kMedienDatei", oEntfernt.kMedienDatei));
-            }
-            var lNeu = new List<ArtikelDateien.ArtikelMedienDatei>();
-            foreach (ArtikelDateien.ArtikelMedienDatei oDatei in lAktuell)
-            {
-                if (oDatei.kArtikel == kArtikel)
+                if (_uploads == null)
                 {
-                    lNeu.Add(oDatei);
-                    continue;
+                    lUploadsGespeichert = new List<ArtikelDateien.ArtikelUpload>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tArtikelUpload.kArtikelUpload, ISNULL(tArtikelUploadSprache.cName, '') AS cName FROM dbo.tArtikelUpload " +
+                            "LEFT JOIN dbo.tArtikelUploadSprache ON tArtikelUploadSprache.kArtikelUpload = tArtikelUpload.kArtikelUpload " +
+                            "AND tArtikelUploadSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
+                            "WHERE tArtikelUpload.kArtikel = @kArtikel ORDER BY tArtikelUpload.nSort, tArtikelUpload.kArtikelUpload",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            lUploadsGespeichert.Add(new ArtikelDateien.ArtikelUpload(Convert.ToInt32(oZeile["kArtikelUpload"]), kArtikel, Convert.ToString(oZeile["cName"])));
+                        }
+                    }
+                    _uploads = lUploadsGespeichert.Cast<ArtikelDateien.IArtikelUpload>().ToList();
                 }
-                // A media file of another article (a copy's source) becomes a row of its own, with its names, shops and attributes.
-                int kNeu = Convert.ToInt32(DB.getScalar(
-                    "SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; " +
-                    "SELECT * INTO #Datei FROM dbo.tMedienDatei WHERE kMedienDatei = @kQuelle; ALTER TABLE #Datei DROP COLUMN kMedienDatei; " +
-                    "UPDATE #Datei SET kArtikel = @kArtikel; INSERT INTO dbo.tMedienDatei SELECT * FROM #Datei; SET @kNeu = SCOPE_IDENTITY(); " +
-                    "SELECT * INTO #Sprache FROM dbo.tMedienDateiSprache WHERE kMedienDatei = @kQuelle; UPDATE #Sprache SET kMedienDatei = @kNeu; " +
-                    "INSERT INTO dbo.tMedienDateiSprache SELECT * FROM #Sprache; " +
-                    "SELECT * INTO #Shop FROM dbo.tMedienDateiShop WHERE kMedienDatei = @kQuelle; UPDATE #Shop SET kMedienDatei = @kNeu; " +
-                    "INSERT INTO dbo.tMedienDateiShop SELECT * FROM #Shop; " +
-                    "SELECT * INTO #Attribut FROM dbo.tMedienDateiAttribut WHERE kMedienDatei = @kQuelle; ALTER TABLE #Attribut DROP COLUMN kMedienDateiAttribut; " +
-                    "UPDATE #Attribut SET kMedienDatei = @kNeu; INSERT INTO dbo.tMedienDateiAttribut SELECT * FROM #Attribut; " +
-                    "DROP TABLE #Datei; DROP TABLE #Sprache; DROP TABLE #Shop; DROP TABLE #Attribut; COMMIT; SELECT @kNeu;",
-                    new pelriTix("@kArtikel", kArtikel), new pelriTix("@kQuelle", oDatei.kMedienDatei)), CultureInfo.InvariantCulture);
-                lNeu.Add(new ArtikelDateien.ArtikelMedienDatei(kNeu, kArtikel, oDatei.StandardName));
+                return _uploads;
             }
-            lMedienDateienGespeichert = lNeu;
-            _medienDateien = lNeu.Cast<ArtikelDateien.IArtikelMedienDatei>().ToList();
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Uploads: die entfernten werden mit ihren Namen gelöscht, die eines anderen Artikels mit diesen
+        /// als neue Zeilen unter diesem angelegt.
+        /// </summary>
+        private void UploadsSpeichern()
+        {
+            List<ArtikelDateien.ArtikelUpload> lAktuell = _uploads.OfType<ArtikelDateien.ArtikelUpload>().ToList();
+            foreach (ArtikelDateien.ArtikelUpload oEntfernt in lUploadsGespeichert.Where(u => !lAktuell.Contains(u)))
+                DateiLoeschen("tArtikelUpload", "kArtikelUpload", oEntfernt.kArtikelUpload, "tArtikelUploadSprache");
+            lUploadsGespeichert = lAktuell.Select(u => u.kArtikel == kArtikel ? u : new ArtikelDateien.ArtikelUpload(
+                DateiKopieren("tArtikelUpload", "kArtikelUpload", u.kArtikelUpload, ("tArtikelUploadSprache", null)), kArtikel, u.DefaultName)).ToList();
+            _uploads = lUploadsGespeichert.Cast<ArtikelDateien.IArtikelUpload>().ToList();
+        }
+
+        /// <summary>Löscht die Zeile einer Datei des Artikels mit ihren Zeilen in den Tabellen, die an ihrem Schlüssel hängen.</summary>
+        private static void DateiLoeschen(string cTabelle, string cSchluessel, int kDatei, params string[] aAbhaengige)
+        {
+            DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                string.Concat(aAbhaengige.Concat(new[] { cTabelle }).Select(t => "DELETE FROM dbo." + t + " WHERE " + cSchluessel + " = @" + cSchluessel + "; ")) + "COMMIT;",
+                new pelriTix("@" + cSchluessel, kDatei));
+        }
+
+        /// <summary>
+        /// Legt die Zeile einer Datei eines anderen Artikels als neue Zeile unter diesem an, mit ihren Zeilen in den Tabellen, die
+        /// an ihrem Schlüssel hängen (mit dem eigenen Schlüssel einer solchen Tabelle, wo sie einen hat); gibt den neuen Schlüssel zurück.
+        /// </summary>
+        private int DateiKopieren(string cTabelle, string cSchluessel, int kQuelle, params (string cTabelle, string cEigenerSchluessel)[] aAbhaengige)
+        {
+            return Convert.ToInt32(DB.getScalar(
+                "SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; " +
+                "SELECT * INTO #Datei FROM dbo." + cTabelle + " WHERE " + cSchluessel + " = @kQuelle; ALTER TABLE #Datei DROP COLUMN " + cSchluessel + "; " +
+                "UPDATE #Datei SET kArtikel = @kArtikel; INSERT INTO dbo." + cTabelle + " SELECT * FROM #Datei; SET @kNeu = SCOPE_IDENTITY(); DROP TABLE #Datei; " +
+                string.Concat(aAbhaengige.Select(a =>
+                    "SELECT * INTO #Zeilen FROM dbo." + a.cTabelle + " WHERE " + cSchluessel + " = @kQuelle; " +
+                    (a.cEigenerSchluessel == null ? "" : "ALTER TABLE #Zeilen DROP COLUMN " + a.cEigenerSchluessel + "; ") +
+                    "UPDATE #Zeilen SET " + cSchluessel + " = @kNeu; INSERT INTO dbo." + a.cTabelle + " SELECT * FROM #Zeilen; DROP TABLE #Zeilen; ")) +
+                "COMMIT; SELECT @kNeu;",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kQuelle", kQuelle)), CultureInfo.InvariantCulture);
         }
 
         /// <summary>Die Kombination der Variationswerte eines Kindartikels (tArtikel.kEigenschaftKombi).</summary>
@@ -802,6 +848,8 @@ namespace prireTec.classes.Models.Artikeldetails
             }
             if (_medienDateien != null)
                 MedienDateienSpeichern();
+            if (_uploads != null)
+                UploadsSpeichern();
             if (_freifelder != null)
             {
                 lFreifelderGespeichert = AttributeSpeichern(_freifelder, lFreifelderGespeichert);

@@ -200,6 +200,11 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<ArtikelDateien.IArtikelMedienDatei> MedienDateien { get; }
 
         /// <summary>
+        /// Die Uploads des Artikels: die Dateien, die ein Käufer mit ihm hochlädt (tArtikelUpload).
+        /// </summary>
+        IList<ArtikelDateien.IArtikelUpload> UploadDateien { get; }
+
+        /// <summary>
         /// Schreibt, was am Artikel geändert wurde.
         /// </summary>
         void Save();
