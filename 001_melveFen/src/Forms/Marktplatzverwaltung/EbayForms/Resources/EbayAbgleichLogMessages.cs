@@ -214,13 +214,11 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die Bestellungsimport erfolgreich für eBay-Account {0} in {1} Min {2} s und {3} ms ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die Bestellungsimport erfolgreich: {0} Bestellungen eingelesen ähnelt.
         /// </summary>
         public static string EbayAbgleich_Log_BestellimportAbgeschlossen {
             get {
-                // {0} is the account, and {1} to {3} are minutes, seconds and milliseconds. For
-                // example, "shop1", 0, 12 and 300 give "... für eBay-Account shop1 in 0 Min 12 s
-                // und 300 ms".
+                // {0} is the number of orders read, the one value its caller gives.
                 return ResourceManager.GetString("EbayAbgleich_Log_BestellimportAbgeschlossen", resourceCulture);
             }
         }
@@ -413,11 +411,11 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die Versandabgleich importiert am {0} um {1} ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die Versandabgleich importiert: {0} Ergebnisse ähnelt.
         /// </summary>
         public static string EbayAbgleich_Log_VersandZahlung_Import {
             get {
-                // {0} follows "am" and {1} follows "um". They are filled in that order.
+                // {0} is the number of results taken over, the one value its caller gives.
                 return ResourceManager.GetString("EbayAbgleich_Log_VersandZahlung_Import", resourceCulture);
             }
         }
