@@ -15,6 +15,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Aufpreise des Werts je Kundengruppe und Shop (tEigenschaftWertAufpreis), einmal gelesen.</summary>
+        [System.ComponentModel.Browsable(false)]
         public List<cylatroEigenschaftwertaufpreis> Aufpreise
         {
             get
@@ -30,6 +31,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Kundengruppen, die den Wert nicht sehen (tEigenschaftWertSichtbarkeit), einmal gelesen.</summary>
+        [System.ComponentModel.Browsable(false)]
         public List<cylatroEigenschaftwertsichtbarkeit> Sichtbarkeiten
         {
             get

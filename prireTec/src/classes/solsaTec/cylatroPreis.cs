@@ -46,6 +46,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Staffeln des Preises (tPreisDetail), nach ihrer Menge, einmal gelesen.</summary>
+        [System.ComponentModel.Browsable(false)]
         public List<cylatroPreisdetail> Staffelpreis
         {
             get

@@ -63,6 +63,7 @@ namespace prireTec.classes.solsaTec
         /// Wie die Wawi übernimmt, was der Connector des Shops schickt (tShopKonfiguration), einmal gelesen; hat der Shop noch
         /// keine Zeile, eine neue des Shops mit den Standardwerten (die Speicherer speichern sie, wenn sie sie ändern).
         /// </summary>
+        [System.ComponentModel.Browsable(false)]
         public drameTorkonfigurationList Konfiguration
         {
             get
@@ -80,6 +81,7 @@ namespace prireTec.classes.solsaTec
         private System.Collections.Generic.List<drameTorsprache> _lSprachen;
 
         /// <summary>Die Sprachen des Shops (tShopSprache), einmal gelesen.</summary>
+        [System.ComponentModel.Browsable(false)]
         public System.Collections.Generic.List<drameTorsprache> Sprachen
         {
             get
@@ -95,9 +97,11 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Kundengruppen der Wawi, unter denen der Shop seine abbildet (<see cref="Kundengruppenmapping"/>).</summary>
+        [System.ComponentModel.Browsable(false)]
         public cylatroKundengruppeList Kundengruppen => cylatroKundengruppeList.FindAll();
 
         /// <summary>Welche Kundengruppe des Shops welche der Wawi ist (tShopMappingKundengruppe).</summary>
+        [System.ComponentModel.Browsable(false)]
         public System.Collections.Generic.IEnumerable<drameTormappingkundengruppe> Kundengruppenmapping => drameTormappingkundengruppeList.FindByShop(this);
 
         /// <summary>Die Firma des Shops (tShop.kFirma; die Spalte nennt keine Datei: gewählt).</summary>
@@ -108,12 +112,14 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Firma <see cref="kFirma"/>.</summary>
+        [System.ComponentModel.Browsable(false)]
         public cylatroFirma Firma => new cylatroFirma(kFirma);
 
         /// <summary>
         /// Die Währung, in der der Connector des Shops Preise schickt (tShop.kWaehrung; die Spalte nennt keine Datei: gewählt);
         /// ohne eine solche die Standardwährung der Wawi.
         /// </summary>
+        [System.ComponentModel.Browsable(false)]
         public cylatroWaehrung ConnectorWährung
         {
             get

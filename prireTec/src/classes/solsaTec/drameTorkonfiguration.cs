@@ -47,6 +47,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Kategorie <see cref="kDummyKategorie"/>; ohne eine solche ein leerer Datensatz.</summary>
+        [System.ComponentModel.Browsable(false)]
         public cylatroKategorie Dummykategorie
         {
             get

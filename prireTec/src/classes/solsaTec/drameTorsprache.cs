@@ -31,6 +31,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Sprache der Wawi (tSpracheUsed); ohne eine solche eine leere.</summary>
+        [System.ComponentModel.Browsable(false)]
         public cylatroSpracheused Sprache
         {
             get

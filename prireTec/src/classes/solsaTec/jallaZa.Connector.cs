@@ -10,6 +10,7 @@ namespace prireTec.classes.solsaTec
         private List<cylatroEigenschaft> _lVariationseigenschaften;
 
         /// <summary>Die Variationen des Artikels (tEigenschaft), nach ihrer Stelle, einmal gelesen.</summary>
+        [System.ComponentModel.Browsable(false)]
         public List<cylatroEigenschaft> Variationseigenschaften
         {
             get
@@ -164,12 +165,15 @@ namespace prireTec.classes.solsaTec
         private List<jallaZasichtbarkeit> _lSichtbarkeiten;
 
         /// <summary>Die Preise des Artikels je Kundengruppe, Kunde und Shop (tPreis), einmal gelesen.</summary>
+        [System.ComponentModel.Browsable(false)]
         public List<cylatroPreis> Staffelpreise => _lStaffelpreise ?? (_lStaffelpreise = LiesListe<cylatroPreis>("SELECT * FROM dbo.tPreis WHERE kArtikel = @kArtikel"));
 
         /// <summary>Der Sonderpreis des Artikels (tArtikelSonderpreis), einmal gelesen.</summary>
+        [System.ComponentModel.Browsable(false)]
         public List<jallaZasonderpreis> Sonderpreise => _lSonderpreise ?? (_lSonderpreise = LiesListe<jallaZasonderpreis>("SELECT * FROM dbo.tArtikelSonderpreis WHERE kArtikel = @kArtikel"));
 
         /// <summary>Die Kundengruppen, die den Artikel in einem Shop nicht sehen (tArtikelSichtbarkeit), einmal gelesen.</summary>
+        [System.ComponentModel.Browsable(false)]
         public List<jallaZasichtbarkeit> Sichtbarkeiten => _lSichtbarkeiten ?? (_lSichtbarkeiten = LiesListe<jallaZasichtbarkeit>("SELECT * FROM dbo.tArtikelSichtbarkeit WHERE kArtikel = @kArtikel"));
 
         private List<T> LiesListe<T>(string cSQL) where T : cylatroObject, new()

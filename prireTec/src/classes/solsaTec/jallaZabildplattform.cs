@@ -90,6 +90,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Der Artikel des Bildes.</summary>
+        [System.ComponentModel.Browsable(false)]
         public jallaZa Artikel
         {
             get { return _oArtikel ?? (kArtikel > 0 ? _oArtikel = new jallaZa(kArtikel) : null); }

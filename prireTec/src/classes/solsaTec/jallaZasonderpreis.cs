@@ -108,6 +108,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Preise des Sonderpreises je Kundengruppe und Shop (tSonderpreise), einmal gelesen.</summary>
+        [System.ComponentModel.Browsable(false)]
         public System.Collections.Generic.List<cylatroSonderpreise> SonderpreisDetails
         {
             get
