@@ -6,6 +6,7 @@ namespace prireTec.classes.solsaTec
         /// Das Land der Wawi: das Land der ersten Firma (tFirma nach kFirma); ohne Firma ein leerer Datensatz. Keine Datei sagt,
         /// woran das Standardland erkannt wird: gewählt.
         /// </summary>
+        [System.ComponentModel.Browsable(false)]
         public static cylatroLand StandardLand
         {
             get

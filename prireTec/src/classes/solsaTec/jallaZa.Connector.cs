@@ -26,60 +26,70 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Maßeinheit des Grundpreises.</summary>
+        [System.ComponentModel.Browsable(false)]
         public int kGrundPreisEinheit
         {
             get { return getInt("kGrundPreisEinheit"); }
             set { set("kGrundPreisEinheit", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public int kHersteller
         {
             get { return getInt("kHersteller"); }
             set { set("kHersteller", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public int kVersandklasse
         {
             get { return getInt("kVersandklasse"); }
             set { set("kVersandklasse", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public int kMassEinheit
         {
             get { return getInt("kMassEinheit"); }
             set { set("kMassEinheit", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public int kLieferStatus
         {
             get { return getInt("kLieferStatus"); }
             set { set("kLieferStatus", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public double fMassMenge
         {
             get { return getDouble("fMassMenge"); }
             set { set("fMassMenge", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public double fGrundpreisMenge
         {
             get { return getDouble("fGrundpreisMenge"); }
             set { set("fGrundpreisMenge", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public double fBreite
         {
             get { return getDouble("fBreite"); }
             set { set("fBreite", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public double fHoehe
         {
             get { return getDouble("fHoehe"); }
             set { set("fHoehe", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public double fLaenge
         {
             get { return getDouble("fLaenge"); }
@@ -87,42 +97,49 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Der Mindestbestand (tArtikel.nMidestbestand, so schreibt die Spalte der erste Stand).</summary>
+        [System.ComponentModel.Browsable(false)]
         public double nMidestbestand
         {
             get { return getDouble("nMidestbestand"); }
             set { set("nMidestbestand", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public double nZulaufVerfuegbarMenge
         {
             get { return getDouble("nZulaufVerfuegbarMenge"); }
             set { set("nZulaufVerfuegbarMenge", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public int nLiefertageWennAusverkauft
         {
             get { return getInt("nLiefertageWennAusverkauft"); }
             set { set("nLiefertageWennAusverkauft", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public System.DateTime dMod
         {
             get { return GetDateTimeOrDefault("dMod"); }
             set { set("dMod", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public System.DateTime dErscheinungsdatum
         {
             get { return GetDateTimeOrDefault("dErscheinungsdatum"); }
             set { set("dErscheinungsdatum", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public System.DateTime dNeuImSortiment
         {
             get { return GetDateTimeOrDefault("dNeuImSortiment"); }
             set { set("dNeuImSortiment", value); }
         }
 
+        [System.ComponentModel.Browsable(false)]
         public System.DateTime dZulaufVerfuegbarAm
         {
             get { return GetDateTimeOrDefault("dZulaufVerfuegbarAm"); }
@@ -130,9 +147,11 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Wahr bei einem Kind eines Vaterartikels (kVaterArtikel &gt; 0).</summary>
+        [System.ComponentModel.Browsable(false)]
         public bool IstKindArtikel => kVaterArtikel > 0;
 
         /// <summary>Wahr bei einem Artikel mit Mindesthaltbarkeitsdatum (nMHD).</summary>
+        [System.ComponentModel.Browsable(false)]
         public bool IstMHDArtikel
         {
             get { return nMHD != 0; }
@@ -140,6 +159,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Wahr bei einem Artikel mit Chargen (nCharge).</summary>
+        [System.ComponentModel.Browsable(false)]
         public bool IstChargenArtikel
         {
             get { return nCharge != 0; }
@@ -147,6 +167,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Ob auf den Artikel Rabatt gegeben wird (cRabattfaehig "Y"; die Spalte nennt keine Datei: gewählt wie cTeilbar).</summary>
+        [System.ComponentModel.Browsable(false)]
         public bool IstRabattfähig
         {
             get { return get("cRabattfaehig", true) != "N"; }
@@ -154,6 +175,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Ob die Lieferzeit aus den Lieferzeiten der Lieferanten berechnet wird (nAutomatischeLiefertageberechnung; gewählt).</summary>
+        [System.ComponentModel.Browsable(false)]
         public bool AutomatischeLiefertageberechnung
         {
             get { return getInt("nAutomatischeLiefertageberechnung") != 0; }

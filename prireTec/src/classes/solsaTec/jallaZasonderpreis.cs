@@ -87,6 +87,7 @@ namespace prireTec.classes.solsaTec
         private System.Collections.Generic.List<cylatroSonderpreise> _lSonderpreisDetails;
 
         /// <summary>Ob der Sonderpreis gilt (nAktiv).</summary>
+        [System.ComponentModel.Browsable(false)]
         public bool IstAktiv
         {
             get { return nAktiv != 0; }
@@ -94,6 +95,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Ob der Sonderpreis nur zwischen dStart und dEnde gilt (nIstDatum).</summary>
+        [System.ComponentModel.Browsable(false)]
         public bool IstDatum
         {
             get { return nIstDatum != 0; }
@@ -101,6 +103,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Ob der Sonderpreis nur bis zum Bestand nAnzahl gilt (nIstAnzahl).</summary>
+        [System.ComponentModel.Browsable(false)]
         public bool IstAnzahl
         {
             get { return nIstAnzahl != 0; }
