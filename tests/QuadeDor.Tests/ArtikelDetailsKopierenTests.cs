@@ -199,6 +199,23 @@ namespace QuadeDor.Tests
                         uploads.Rows.Add(82, "foto");
                     return uploads;
                 }
+                if (sql == "SELECT * FROM tArtikelbildPlattform WHERE kArtikel = @kArtikel ORDER BY kArtikelbildPlattform")
+                {
+                    // The source 7 shows the picture 100 in the Wawi and 101 in the shop 3, the target 8 the picture 100 in the Wawi
+                    // and 102 in the shop 3 at the second place.
+                    var bilder = drariLin.Tests.FakeConnection.Row("kBild", 100, "kArtikel", 0, "kPlattform", 1, "kShop", 0, "nNr", 1, "nInet", 0);
+                    bilder.Rows[0]["kArtikel"] = parameters["@kArtikel"];
+                    bilder.Rows.Add((int)parameters["@kArtikel"] == 7 ? 101 : 102, parameters["@kArtikel"], 2, 3, (int)parameters["@kArtikel"] == 7 ? 1 : 2, 0);
+                    return bilder;
+                }
+                if (sql.StartsWith("SELECT tEigenschaft.kEigenschaft, ISNULL(tEigenschaftSprache.cName", StringComparison.Ordinal))
+                {
+                    // The target 8's variation "Farbe" has the value 500, shown with the picture 102.
+                    var werte = drariLin.Tests.FakeConnection.Row("kEigenschaft", 50, "cName", "Farbe", "kEigenschaftWert", 500, "fAufpreisNetto", 0m, "fGewichtDiff", 0m, "kBild", 102);
+                    if ((int)parameters["@kArtikel"] != 8)
+                        werte.Rows.Clear();
+                    return werte;
+                }
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; SELECT * INTO #Datei", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kNeu", 910);
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut", StringComparison.Ordinal))
@@ -258,7 +275,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files, 19: uploads) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files, 19: uploads, 20: pictures) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -689,6 +706,35 @@ namespace QuadeDor.Tests
                 Assert.That(kopien.Select(k => k.Value["@kQuelle"] + ">" + k.Value["@kArtikel"]), Is.EqualTo(new[] { "72>8", "73>8" }));
                 Assert.That(kopien[0].Key, Does.Contain("INSERT INTO dbo.tArtikelUploadSprache SELECT"));
                 Assert.That(fake.Statements.Any(s => s.Key.Contains("DELETE FROM dbo.tArtikelUpload")), Is.False);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_AppendedPictures_FollowTheTargetsOnTheirPlatform_AreSynchronised_AndTheVariationValuesLoseTheirPicture()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(20, 1);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
+
+                var bilder = fake.Statements.Single(s => s.Key.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; IF EXISTS (SELECT * FROM dbo.tArtikelbildPlattform", StringComparison.Ordinal));
+                Assert.That(bilder.Key, Does.Not.Contain("DELETE"));
+                Assert.That(bilder.Value.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[]
+                {
+                    "@kBild0=100", "@kPlattform0=1", "@kShop0=0", "@nNr0=1", "@nInet0=0",
+                    "@kBild1=102", "@kPlattform1=2", "@kShop1=3", "@nNr1=2", "@nInet1=1",
+                    "@kBild2=101", "@kPlattform2=2", "@kShop2=3", "@nNr2=3", "@nInet2=1", "@kArtikel=8",
+                }));
+                var wertBild = fake.Sent("UPDATE dbo.tEigenschaftWertPict").Single();
+                Assert.That(wertBild["@kBild"], Is.EqualTo(0));
+                Assert.That(wertBild["@kEigenschaftWert"], Is.EqualTo(500));
             }
             finally
             {

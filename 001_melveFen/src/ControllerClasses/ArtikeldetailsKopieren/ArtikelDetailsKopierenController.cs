@@ -57,6 +57,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyDownloadDateienStrategy(),
                 new CopyMedienDateienStrategy(),
                 new CopyUploadDateienStrategy(),
+                new CopyBilderStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

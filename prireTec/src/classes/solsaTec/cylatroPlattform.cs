@@ -22,6 +22,8 @@ namespace prireTec.classes.solsaTec
             KeinTyp = 0,
             /// <summary>Von Hand erstellt (der Auftragsimport aus einer XML-Datei).</summary>
             UserErstellt = 1,
+            /// <summary>Die eigene Plattform, die Wawi (kPlattform 1 der Bilder in tArtikelbildPlattform).</summary>
+            Eigene = 1,
             SHOP = 2,
             /// <summary>eBay Plus; die Nummer nennt keine Datei.</summary>
             eBayPlus = 3,

@@ -119,6 +119,8 @@ namespace prireTec.classes.Models.Artikeldetails
         private IList<ArtikelDateien.IArtikelMedienDatei> _medienDateien;
         private List<ArtikelDateien.ArtikelMedienDatei> lMedienDateienGespeichert;
         private IList<ArtikelDateien.IArtikelUpload> _uploads;
+        private IList<Variationen.IArtikelVariation> _variationen;
+        private List<(int kBild, int kPlattform, int kShop, int nNr, int nInet)> lBilderGespeichert;
         private List<ArtikelDateien.ArtikelUpload> lUploadsGespeichert;
         private readonly HashSet<string> lGeaendert = new HashSet<string>();
         private string _artikelnummer;
@@ -162,7 +164,100 @@ namespace prireTec.classes.Models.Artikeldetails
         public int Pk => kArtikel;
 
         /// <summary>Die Bilder des Artikels (tArtikelbildPlattform), beim ersten Lesen geladen.</summary>
-        public IList<IArtikelbild> Bilder => _bilder ?? (_bilder = kArtikel > 0 ? ArtikelbildDeltaList.GetByArtikel(kArtikel).Cast<IArtikelbild>().ToList() : new List<IArtikelbild>());
+        public IList<IArtikelbild> Bilder
+        {
+            get
+            {
+                if (_bilder == null)
+                {
+                    _bilder = kArtikel > 0 ? ArtikelbildDeltaList.GetByArtikel(kArtikel).Cast<IArtikelbild>().ToList() : new List<IArtikelbild>();
+                    lBilderGespeichert = BilderZuordnungen;
+                }
+                return _bilder;
+            }
+        }
+
+        /// <summary>Die Zuordnungen der Bilder, wie sie in tArtikelbildPlattform stehen sollen.</summary>
+        private List<(int kBild, int kPlattform, int kShop, int nNr, int nInet)> BilderZuordnungen =>
+            _bilder.Select(b => (b.kBild, (int)b.InternerPlattformTyp, b.InternePlattformNummer, b.Nummer, b.Sync ? 1 : 0)).ToList();
+
+        /// <summary>
+        /// Schreibt die gelesenen Bilder: der Artikel verliert die Zuordnungen, die nicht mehr unter ihnen sind; die anderen werden
+        /// mit ihrer Stelle und ihrer Übertragung geändert oder angelegt.
+        /// </summary>
+        private void BilderSpeichern()
+        {
+            List<(int kBild, int kPlattform, int kShop, int nNr, int nInet)> lAktuell = BilderZuordnungen;
+            var lEntfernt = lBilderGespeichert.Where(g => !lAktuell.Any(a => a.kBild == g.kBild && a.kPlattform == g.kPlattform && a.kShop == g.kShop)).ToList();
+            string Zeile(string cPraefix, int i) => "kArtikel = @kArtikel AND kBild = @" + cPraefix + "kBild" + i + " AND kPlattform = @" + cPraefix + "kPlattform" + i + " AND kShop = @" + cPraefix + "kShop" + i;
+            DB.executeCommandSQL(
+                "SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                string.Concat(lEntfernt.Select((b, i) => "DELETE FROM dbo.tArtikelbildPlattform WHERE " + Zeile("alt", i) + "; ")) +
+                string.Concat(lAktuell.Select((b, i) =>
+                    "IF EXISTS (SELECT * FROM dbo.tArtikelbildPlattform WHERE " + Zeile("", i) + ") " +
+                    "UPDATE dbo.tArtikelbildPlattform SET nNr = @nNr" + i + ", nInet = @nInet" + i + " WHERE " + Zeile("", i) + " " +
+                    "ELSE INSERT INTO dbo.tArtikelbildPlattform (kBild, kArtikel, kPlattform, kShop, nNr, nInet) VALUES (@kBild" + i + ", @kArtikel, @kPlattform" + i + ", @kShop" + i + ", @nNr" + i + ", @nInet" + i + "); ")) +
+                "COMMIT;",
+                lEntfernt.SelectMany((b, i) => new[] { new pelriTix("@altkBild" + i, b.kBild), new pelriTix("@altkPlattform" + i, b.kPlattform), new pelriTix("@altkShop" + i, b.kShop) })
+                    .Concat(lAktuell.SelectMany((b, i) => new[] { new pelriTix("@kBild" + i, b.kBild), new pelriTix("@kPlattform" + i, b.kPlattform), new pelriTix("@kShop" + i, b.kShop),
+                        new pelriTix("@nNr" + i, b.nNr), new pelriTix("@nInet" + i, b.nInet) }))
+                    .Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+            lBilderGespeichert = lAktuell;
+        }
+
+        /// <summary>
+        /// Die Variationen des Artikels (tEigenschaft) mit ihren Namen in der Standardsprache und ihren Werten mit deren Bild in
+        /// der Wawi (tEigenschaftWertPict), beim ersten Lesen geladen.
+        /// </summary>
+        public IList<Variationen.IArtikelVariation> ArtikelVariationen
+        {
+            get
+            {
+                if (_variationen == null)
+                {
+                    _variationen = new List<Variationen.IArtikelVariation>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tEigenschaft.kEigenschaft, ISNULL(tEigenschaftSprache.cName, '') AS cName, teigenschaftwert.kEigenschaftWert, " +
+                            "ISNULL(teigenschaftwert.fAufpreisNetto, 0) AS fAufpreisNetto, ISNULL(teigenschaftwert.fGewichtDiff, 0) AS fGewichtDiff, " +
+                            "ISNULL(tEigenschaftWertPict.kBild, 0) AS kBild FROM dbo.tEigenschaft " +
+                            "LEFT JOIN dbo.tEigenschaftSprache ON tEigenschaftSprache.kEigenschaft = tEigenschaft.kEigenschaft " +
+                            "AND tEigenschaftSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
+                            "LEFT JOIN dbo.teigenschaftwert ON teigenschaftwert.kEigenschaft = tEigenschaft.kEigenschaft " +
+                            "LEFT JOIN dbo.tEigenschaftWertPict ON tEigenschaftWertPict.kEigenschaftWert = teigenschaftwert.kEigenschaftWert " +
+                            "AND tEigenschaftWertPict.kPlattform = 1 AND tEigenschaftWertPict.kShop = 0 " +
+                            "WHERE tEigenschaft.kArtikel = @kArtikel ORDER BY tEigenschaft.nSort, tEigenschaft.kEigenschaft, teigenschaftwert.nSort, teigenschaftwert.kEigenschaftWert",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            int kEigenschaft = Convert.ToInt32(oZeile["kEigenschaft"]);
+                            Variationen.IArtikelVariation oVariation = _variationen.FirstOrDefault(v => v.Pk == kEigenschaft);
+                            if (oVariation == null)
+                                _variationen.Add(oVariation = new Variationen.ArtikelVariation(kEigenschaft, Convert.ToString(oZeile["cName"])));
+                            if (oZeile["kEigenschaftWert"] is DBNull)
+                                continue;
+                            oVariation.Werte.Add(new Variationen.ArtikelVariationWert(Convert.ToInt32(oZeile["kEigenschaftWert"]), oVariation,
+                                Convert.ToDouble(oZeile["fAufpreisNetto"], CultureInfo.InvariantCulture), Convert.ToDouble(oZeile["fGewichtDiff"], CultureInfo.InvariantCulture))
+                            {
+                                Image = new Variationen.ArtikelVariationWertBild(Convert.ToInt32(oZeile["kBild"])),
+                            });
+                        }
+                    }
+                }
+                return _variationen;
+            }
+        }
+
+        /// <summary>Schreibt die geänderten Bilder der Werte der gelesenen Variationen in der Wawi.</summary>
+        private void VariationsBilderSpeichern()
+        {
+            foreach (Variationen.IArtikelVariationWert oWert in _variationen.SelectMany(v => v.Werte).Where(w => w.Image != null && w.Image.InterneBildNummer != w.Image.GespeicherteBildNummer))
+            {
+                DB.executeCommandSQL("UPDATE dbo.tEigenschaftWertPict SET kBild = @kBild WHERE kEigenschaftWert = @kEigenschaftWert AND kPlattform = 1 AND kShop = 0",
+                    new pelriTix("@kBild", oWert.Image.InterneBildNummer), new pelriTix("@kEigenschaftWert", oWert.Pk));
+                oWert.Image.GespeicherteBildNummer = oWert.Image.InterneBildNummer;
+            }
+        }
 
         public double VkNetto { get => Zahl(); set => SetzeZahl(value); }
 
@@ -775,6 +870,7 @@ namespace prireTec.classes.Models.Artikeldetails
                         aBilder.Concat(new[] { new pelriTix("@kArtikel", kArtikel), new pelriTix("@kVaterArtikel", _kNeuAlsKindVon) }).ToArray());
                 }
                 _kNeuAlsKindVon = 0;
+                lBilderGespeichert = _bilder != null ? BilderZuordnungen : null;
                 lGeaendert.Remove(nameof(Artikelnummer));
                 lGeaendert.Remove(nameof(Name));
             }
@@ -850,6 +946,10 @@ namespace prireTec.classes.Models.Artikeldetails
                 MedienDateienSpeichern();
             if (_uploads != null)
                 UploadsSpeichern();
+            if (_bilder != null && lBilderGespeichert != null && !BilderZuordnungen.SequenceEqual(lBilderGespeichert))
+                BilderSpeichern();
+            if (_variationen != null)
+                VariationsBilderSpeichern();
             if (_freifelder != null)
             {
                 lFreifelderGespeichert = AttributeSpeichern(_freifelder, lFreifelderGespeichert);

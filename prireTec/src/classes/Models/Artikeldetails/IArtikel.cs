@@ -205,6 +205,11 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<ArtikelDateien.IArtikelUpload> UploadDateien { get; }
 
         /// <summary>
+        /// Die Variationen des Artikels (tEigenschaft) mit ihren Werten und deren Bildern.
+        /// </summary>
+        IList<Variationen.IArtikelVariation> ArtikelVariationen { get; }
+
+        /// <summary>
         /// Schreibt, was am Artikel geändert wurde.
         /// </summary>
         void Save();

@@ -18,6 +18,16 @@ namespace prireTec.classes.Models.Bilder
         /// <summary>Das Bild (tBild.kBild).</summary>
         public int kBild => _oZuordnung.kBild;
 
+        public int InterneBildNummer => _oZuordnung.InterneBildNummer;
+
+        public cylatroPlattform.PlattformTyp InternerPlattformTyp => (cylatroPlattform.PlattformTyp)_oZuordnung.kPlattform;
+
+        public int InternePlattformNummer => _oZuordnung.kShop;
+
+        public int Nummer { get => _oZuordnung.nNr; set => _oZuordnung.nNr = value; }
+
+        public bool Sync { get => _oZuordnung.Sync; set => _oZuordnung.Sync = value; }
+
         /// <summary>Nimmt das Bild vom Artikel: löscht seine Zuordnung (das Bild in tBild bleibt).</summary>
         public void Delete()
         {

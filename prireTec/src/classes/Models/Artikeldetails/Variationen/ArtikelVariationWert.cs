@@ -24,5 +24,8 @@ namespace prireTec.classes.Models.Artikeldetails.Variationen
         public double AufpreisNetto { get; }
 
         public double GewichtDiff { get; }
+
+        /// <summary>Das Bild des Werts in der Wawi; null, wo es nicht gelesen wurde (der Artikel liest es mit seinen Variationen).</summary>
+        public ArtikelVariationWertBild Image { get; set; }
     }
 }

@@ -21,5 +21,8 @@ namespace prireTec.classes.Models.Artikeldetails.Variationen
 
         /// <summary>Mehrgewicht (teigenschaftwert.fGewichtDiff).</summary>
         double GewichtDiff { get; }
+
+        /// <summary>Das Bild des Werts in der Wawi (tEigenschaftWertPict); null, wo es nicht gelesen wurde.</summary>
+        ArtikelVariationWertBild Image { get; }
     }
 }
