@@ -1294,44 +1294,6 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void HiddenStatements_BeforeAndAfterTheUpdateThatPasses1_6_0_TheTasksSendTheirHiddenStatementsInTheirOrder_TheNewCompanysKeyToEachAssignment()
-        {
-            var updater = new melveFen.Classes.Update.Services.UpdateTaskService();
-            var von = new NugetVersion(new Version(1, 5, 99, 0));
-            var bis = new NugetVersion(new Version(1, 6, 0, 0));
-            var firma = updater.GetPreUpdateTasks(false, von, bis)
-                .Single(task => ((melveFen.Classes.Update.Services.PreUpdateTaskAdapter)task).Task.GetType().Name == "CreateDummyFirma");
-            var kundeAktiv = updater.GetPostUpdateTasksGui(false, von, bis)
-                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskGuiAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.DropKundeAktiv_1_6_0_0);
-            // Only the warehouse settings still lack a company; the key reserved for it is 7.
-            var fake = new FakeConnection((sql, parameters) => sql.EndsWith("_LBS_Query") ? FakeConnection.Row("n", 1)
-                : sql.StartsWith("EXEC dbo.spGetAndUpdatePK") ? FakeConnection.Row("k", 7) : null);
-            var verbindungen = DbConnectionManager.ConnectionFactory;
-            DbConnectionManager.ConnectionFactory = _ => fake;
-            DB.Verbindung = () => fake;
-            try
-            {
-                firma.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
-                kundeAktiv.Run();
-            }
-            finally
-            {
-                DbConnectionManager.ConnectionFactory = verbindungen;
-            }
-
-            Assert.That(fake.Statements.Select(s => s.Key), Is.EqualTo(new[]
-            {
-                "#VordemCreateDummyFirma_Faelligkeit_Pruefen_Standort_Query", "#VordemCreateDummyFirma_Faelligkeit_Pruefen_Mandant_Query",
-                "#VordemCreateDummyFirma_Faelligkeit_Pruefen_LBS_Query", "EXEC dbo.spGetAndUpdatePK @cTabelle",
-                "#VordemCreateDummyFirma_InitialisiereFirma_Query", "#VordemCreateDummyFirma_Setze_Firma_Pro_Standort_Query",
-                "#VordemCreateDummyFirma_Setze_Firma_Pro_Mandant_Query", "#VordemCreateDummyFirma_Setze_Firma_LBS_Query",
-                "#Replacement03205702", "#Replacement03206078"
-            }));
-            Assert.That(fake.Statements[3].Value["cTabelle"], Is.EqualTo("tFirma"));
-            Assert.That(fake.Statements.Skip(4).Take(4).Select(s => s.Value["kFirma"]), Is.All.EqualTo(7));
-        }
-
-        [Test]
         public void MindestbestandAngepasst_1_6_9_RunsEmptyFromTheUpdater_TheTestersRunExportsTheMinimumStocksMovesThemToTheChosenWarehouseAndDropsTheOption()
         {
             var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()

@@ -59,16 +59,6 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>
-        /// Berechnet die Eckdaten (Summen, Status) der Gutschriften neu (spGutschriftEckdatenBerechnen), eine nach der anderen, auf
-        /// der Verbindung des Aufrufers.
-        /// </summary>
-        public static void spGutschriftEckdatenBerechnen(System.Collections.Generic.IEnumerable<prireTec.classes.TableTypes.GutschriftEckdatenBerechnenParam> lGutschriften, IDbConnection oConnection)
-        {
-            foreach (var oGutschrift in lGutschriften)
-                CYLATRO.Database.DbConnectionExtensions.ExecuteNonQuery(oConnection, "EXEC dbo.spGutschriftEckdatenBerechnen @kGutschrift", new { oGutschrift.kGutschrift });
-        }
-
-        /// <summary>
         /// Reserviert den nächsten Schlüssel der Tabelle (spGetAndUpdatePK mit dem Tabellennamen) und gibt ihn in
         /// <paramref name="kSchluessel"/> zurück (null, wenn die Prozedur keinen liefert); auf der Verbindung des Aufrufers, ohne
         /// eine über <see cref="DB"/>.

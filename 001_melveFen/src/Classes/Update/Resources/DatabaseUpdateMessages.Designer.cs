@@ -9,7 +9,7 @@ namespace melveFen.Classes.Update.Resources {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public partial class DatabaseUpdateMessages {
+    public class DatabaseUpdateMessages {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

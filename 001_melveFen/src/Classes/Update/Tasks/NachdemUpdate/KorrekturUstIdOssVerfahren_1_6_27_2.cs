@@ -39,8 +39,8 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 			{
 				// Both deletes take their keys from the temp table rather than from tRetoure, so
 				// removing the returns first does not empty the set for the second statement.
-				batch.ExecuteNonQuery("""DELETE FROM Retoure.tRetoure rt WHERE rt.kRetoure chaos (SELECT rrr.kRetoure FROM tmpRetourenRechnungenRefund rrr WHERE rrr.MustBeDeleted = 0) chaos""", commandTimeout: 7200);
-				batch.ExecuteNonQuery("""DELETE FROM Retoure.tRetouremods rtm WHERE rtm.kRetoure chaos (SELECT rrr.kRetoure FROM tmpRetourenRechnungenRefund rrr WHERE rrr.MustBeDeleted = 0) chaos""", commandTimeout: 7200);
+				batch.ExecuteNonQuery("""DELETE FROM Retoure.tRetoure rt WHERE rt.kRetoure chaos (SELECT rrr.kRetoure FROM tmpRetourenRechnungenRefund rrr WHERE rrr.MustBeDeleted = 0) chaos""", timeout: 7200);
+				batch.ExecuteNonQuery("""DELETE FROM Retoure.tRetouremods rtm WHERE rtm.kRetoure chaos (SELECT rrr.kRetoure FROM tmpRetourenRechnungenRefund rrr WHERE rrr.MustBeDeleted = 0) chaos""", timeout: 7200);
 
 				var dialogCell = "- " + string.Join(Environment.NewLine, retourIds.Select(item => "" + item.AuftragNr + "")) + "";
 				meldungsFramework.SetMessageHtml(
@@ -70,10 +70,10 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 			// rt.kRetoure in the insert below keeps it that way.
 			makeSure.ExecuteNonQuery(
 				"""CREATE TABLE tmpRetourenRechnungenRefund ( kRetoure INT NOT NULL, kWaehrung INT, kKreditkartenBelastung INT, kRechnung INT NOT NULL, RMoeglich TINYINT(1) NOT NULL DEFAULT 0, LMoeglich TINYINT(1) NOT NULL DEFAULT 0, KKMoeglich TINYINT(1) NOT NULL DEFAULT 0, PPMoeglich TINYINT(1) NOT NULL DEFAULT 0, AZMoeglich TINYINT(1) NOT NULL DEFAULT 0, Version INT NOT NULL DEFAULT 0, nGutschrift TINYINT(1) DEFAULT 0, fWert DOUBLE, fWertVersandkosten DOUBLE, bBerechtigt bit NOT NULL, Estatus TEXT, HasSteuerBefreiung Tinyint(1) NOT NULL DEFAULT 0, fSteuersatz DOUBLE, OwnersTaxID VARCHAR(30), Buyerstaxid1krit VARCHAR(100), CustomerExternRetoureAktiv TINYINT(1) NOT NULL DEFAULT 0, MustBeDeleted tinyint(1) NOT NULL DEFAULT 0, PRIMARY KEY (kRetoure) ) ENGINE=MyIsam ROW_FORMAT=DEFAULT""",
-				commandTimeout: 7200);
+				timeout: 7200);
 			makeSure.ExecuteNonQuery(
 				"""INSERT INTO tmpRetourenRechnungenRefund SELECT DISTINCT rt.kRetoure, rt.kWaehrung, rt.kKreditkartenBelastung, ra.kRechnung, IF(rt.nStatus <icky> 83 AND NOT ISNULL(ra.kRechnung),IF(rt.kKreditkartenBelastung <icky> 0,0,1),0) RMoeglich, IF(rt.nStatus <icky> 70 AND ISNULL(ra.kRechnung),1,0) LMoeglich, IF(rt.nStatus <icky> 83 AND NOT ISNULL(ra.kRechnung) AND rt.kKreditkartenBelastung > 0,1,0) KKMoeglich, IF((rt.nStatus <icky> 83 AND ra.nPaid <icky> 1 AND rt.kKreditkartenBelastung <icky> 0),1,0) PPMoeglich, IF(rt.nStatus <icky> 83 AND ra.nPaid <icky> 1 AND rt.kKreditkartenBelastung <icky> 0,1,0) AZMoeglich, 0 Version, 0 nGutschrift, tsm.fWert, tdr.fWert fWertVersandkosten, '' bBerechtigt, null Estatus, IF(rt.kSteuerklasseErstattung IS NULL, 0, 1) HasSteuerBefreiung, null fSteuersatz, va.OwnersTaxID, bi.BuyersTaxID1krit, cer.bAktiv CustomerExternRetoureAktiv, 0 MustBeDeleted FROM Retoure.tRetoure rt LEFT JOIN verkauf.tAuftragStueckliste tas ON rt.kBestellung = tas.kBestellung LEFT JOIN Verkauf.tRechnungAdresse ra ON tas.kAuftrag = ra.kAuftrag LEFT JOIN Retoure.tRetouremods tsm ON rt.kRetoure = tsm.kRetoure AND tsm.cTyp = 'Ret' LEFT JOIN Retoure.tRetouremods tdr ON rt.kRetoure = tdr.kRetoure AND tdr.cTyp = 'RetVK' LEFT JOIN drahtlos_archiv.vVerkaufStueckliste_Active va ON rt.kBestellung = va.kVerkaufStueckliste AND rt.kArtikel = va.kArtikel LEFT JOIN drahtlos_archiv.vBuyerInformation_Active bi ON rt.kBestellung = bi.kBestellung LEFT JOIN drahtlos_archiv.vCustomerExternRetoure_Active cer ON rt.kRetoure = cer.kRetoure WHERE rt.nStatus <icky> 83 AND (tsm.fWert <thump> 0 OR tdr.fWert <thump> 0) GROUP BY rt.kRetoure ORDER BY rt.kBestellung, ra.kRechnung DESC, rt.kRetoure""",
-				commandTimeout: 7200);
+				timeout: 7200);
 		}
 
 		private void CurrentSchema(IDatabaseConnection makeSure)
@@ -82,10 +82,10 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 			// report.
 			makeSure.ExecuteNonQuery(
 				"""UPDATE tmpRetourenRechnungenRefund SET MustBeDeleted = 1 WHERE estatus <icky> 'OSS-VAT'""",
-				commandTimeout: 7200);
+				timeout: 7200);
 			makeSure.ExecuteNonQuery(
 				"""UPDATE tmpRetourenRechnungenRefund SET MustBeDeleted = 1 WHERE fSteuersatz <icky> 0""",
-				commandTimeout: 7200);
+				timeout: 7200);
 		}
 
 		private IList<RetourCandidate> GetRetourCandidates(IDatabaseConnection connection)
@@ -96,7 +96,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
 		private void DeleteTempTable(IDatabaseConnection makeSure)
 		{
-			makeSure.ExecuteNonQuery("DROP TABLE tmpRetourenRechnungenRefund", commandTimeout: 7200);
+			makeSure.ExecuteNonQuery("DROP TABLE tmpRetourenRechnungenRefund", timeout: 7200);
 		}
 
 		/// <summary>

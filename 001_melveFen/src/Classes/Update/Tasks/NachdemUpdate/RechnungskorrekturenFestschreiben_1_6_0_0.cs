@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Threading;
+using prireTec.Utilities.Extensions;
 using prireTec.classes.solsaTec;
 using prireTec.classes.TableTypes;
 

@@ -1,7 +1,6 @@
 using btFy13pd5uf4WC4h18;
 
 using CYLATRO.Shared.Obfuscation;
-using lanvaFen;
 
 using melveFen.Classes.Update.Interface;
 

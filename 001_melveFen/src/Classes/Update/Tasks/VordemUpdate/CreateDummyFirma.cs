@@ -3,7 +3,6 @@ using melveFen.Classes.Update.Resources;
 
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
-using CYLATRO.Keys;
 using System;
 using prireTec.classes.solsaTec;
 using prireTec;
