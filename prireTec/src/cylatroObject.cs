@@ -722,14 +722,28 @@ namespace prireTec
                 oMember.Geaendert = false;
         }
 
+        /// <summary>Schneidet die Leerzeichen vor und nach jedem Text ab, den eine Eigenschaft des Datensatzes liest und schreibt.</summary>
+        public void TrimStringFields()
+        {
+            foreach (System.Reflection.PropertyInfo oEigenschaft in GetType().GetProperties()
+                         .Where(p => p.PropertyType == typeof(string) && p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
+            {
+                if (oEigenschaft.GetValue(this) is string cWert && cWert.Trim() != cWert)
+                    oEigenschaft.SetValue(this, cWert.Trim());
+            }
+        }
+
         /// <summary>Speichert den Datensatz (wie <see cref="saveInDB"/>).</summary>
         public void Save()
         {
             saveInDB();
         }
 
-        /// <summary>Neu anlegen, wenn der Schlüssel fehlt oder es die Zeile noch nicht gibt, sonst ändern.</summary>
-        public void saveInDB()
+        /// <summary>
+        /// Neu anlegen, wenn der Schlüssel fehlt oder es die Zeile noch nicht gibt, sonst ändern; gibt den Schlüssel zurück (bei einem
+        /// Schlüssel aus einer Spalte), sonst 0.
+        /// </summary>
+        public int saveInDB()
         {
             PruefeTabelle();
             List<cylatroMember> lSchluessel = getPKs();
@@ -742,9 +756,9 @@ namespace prireTec
                     lSchluessel.Select((m, i) => new pelriTix("@pk" + i, m.getDbWert())).ToArray()) == "0";
             }
             if (bNeu)
-                insertInDB();
-            else
-                updateInDB();
+                return insertInDB();
+            updateInDB();
+            return aPrimaerschluessel.Length == 1 ? getInt(aPrimaerschluessel[0]) : 0;
         }
 
         /// <summary>Schreibt ins Protokoll (Trace), dass der Datensatz geändert wurde, mit Tabelle, Schlüssel und Anlass.</summary>

@@ -44,6 +44,8 @@ namespace melveFen.Tests
         {
             var verbindung = DB.Verbindung;
             string cOrdner = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            // The record layer keeps a table's columns once read: this test's tExportvorlage has its own, before and after it.
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             try
             {
                 var felder = new DataTable();
@@ -57,6 +59,7 @@ namespace melveFen.Tests
                 felder.Rows.Add(5, 3, 0, "Paketklasse", "", "", "", "XL");
                 felder.Rows.Add(5, 4, 0, "Tel", "$#Kunde_Liefer_Tel#$", "", "", "0000");
                 felder.Rows.Add(5, 5, 0, "Lieferschein", "$#Lieferschein_Nummer#$", "", "", "");
+                felder.Rows.Add(5, 6, 0, "Name", "$#Kunde_Liefer_VornameName#$", "", "", "");
                 var fake = new FakeConnection((sql, p) =>
                 {
                     if (sql.StartsWith("SELECT * FROM tAdressExportFelder WHERE", StringComparison.Ordinal))
@@ -73,8 +76,6 @@ namespace melveFen.Tests
                     return null;
                 });
                 DB.Verbindung = () => fake;
-                // The record layer keeps a table's columns once read: forget another test's columns of tExportvorlage.
-                var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
                 lock (spalten)
                     spalten.Remove("tExportvorlage");
                 var alt = new cylatroAdressexportvorlage { kAdressExportVorlage = 5, cName = "Hermes", cTrennzeichen = ";", nKopfzeile = 1, cPfad = Path.Combine(cOrdner, "hermes_[Jahr].csv") };
@@ -95,11 +96,13 @@ namespace melveFen.Tests
                 new VersanddatenExportWriter(neu).Write(new[] { new VersanddatenRenderData(lieferschein, new[] { new cylatroVersand() }) });
 
                 string[] zeilen = File.ReadAllLines(Path.Combine(cOrdner, "hermes_" + DateTime.Now.Year + ".csv"));
-                Assert.That(zeilen, Is.EqualTo(new[] { "Vorname;Strasse;HausNr;Paketklasse;Tel;Lieferschein", "Max;Hauptstraße;Nr. 12a;XL;0000;LS-7" }));
+                Assert.That(zeilen, Is.EqualTo(new[] { "Vorname;Strasse;HausNr;Paketklasse;Tel;Lieferschein;Name", "Max;Hauptstraße;Nr. 12a;XL;0000;LS-7;Maxim" }));
             }
             finally
             {
                 DB.Verbindung = verbindung;
+                lock (spalten)
+                    spalten.Remove("tExportvorlage");
                 if (Directory.Exists(cOrdner))
                     Directory.Delete(cOrdner, true);
             }

@@ -16,6 +16,7 @@ using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Aktionen;
 using melveFen.Workflows.Services;
 using melveFen.Workflows.Konfiguration;
+using melveFen.Workflows.Konfiguration.Forms.UeberverkaufPlattform;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
@@ -85,6 +86,9 @@ namespace melveFen.Tests
 
         private static int _verantwortlichePerson;
 
+        /// <summary>The user's own event that the overselling workflows are stored for.</summary>
+        private const int Ueberverkauf = 612;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -139,6 +143,35 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // The overselling workflow allows article 5's overselling on eBay (30) and forbids it in the shop 4; on the Wawi's
+            // own platform (1) it changes nothing. Article 5 may be oversold on the shop 4 only.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Ueberverkauf)
+                return FakeConnection.Row("kWorkflow", 37, "cName", "Ueberverkauf", "nObjekt", 1, "nEvent", Ueberverkauf, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 37)
+                return FakeConnection.Row("kWorkflowAktion", 38, "kWorkflow", 37, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionUeberverkaufPlattform
+                {
+                    plattformModels = new List<UeberverkaufPlattformModel>
+                    {
+                        new UeberverkaufPlattformModel(Plattform(30, 0), cylatroAktionUeberverkaufPlattform.UeberverkaufModus.Aktivieren),
+                        new UeberverkaufPlattformModel(Plattform(2, 4), cylatroAktionUeberverkaufPlattform.UeberverkaufModus.Deaktivieren),
+                        new UeberverkaufPlattformModel(Plattform(1, 0), cylatroAktionUeberverkaufPlattform.UeberverkaufModus.KeineAenderung)
+                    }
+                }));
+            // The platforms of a new article, which the overselling panel offers.
+            if (sql.StartsWith("SELECT tPlattform.nPlattform AS kPlattform"))
+            {
+                var plattformen = FakeConnection.Row("kPlattform", 1, "kShop", 0, "cName", "Wawi");
+                plattformen.Rows.Add(2, 4, "Connector-Shop");
+                plattformen.Rows.Add(30, 0, "eBay");
+                return plattformen;
+            }
+            if (sql.StartsWith("SELECT Plattform.kPlattform") && Equals(parameter["@kArtikel"], 5))
+            {
+                var plattformen = FakeConnection.Row("kPlattform", 1, "kShop", 0, "cName", "Wawi", "nUeberverkaufMoeglich", 0);
+                plattformen.Rows.Add(2, 4, "Connector-Shop", 1);
+                plattformen.Rows.Add(30, 0, "eBay", 0);
+                return plattformen;
+            }
             // The article workflow makes the product compliance contact its responsible person; contact 4 is "Muster GmbH", 6 "Alpha AG".
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Verantwortlich)
                 return FakeConnection.Row("kWorkflow", 35, "cName", "Verantwortlich", "nObjekt", 1, "nEvent", Verantwortlich, "nPos", 1);
@@ -765,6 +798,74 @@ namespace melveFen.Tests
             }
 
             Assert.That(aktion.VerantwortlichePersonId, Is.EqualTo(4));
+        }
+
+        private static CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Allgemein.IArtikelPlattformUeberverkauf Plattform(int kPlattform, int kShop)
+        {
+            var plattform = Substitute.For<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Allgemein.IArtikelPlattformUeberverkauf>();
+            plattform.PlattformKey.Returns(new CYLATRO.Data.Contracts.Keys.PlattformKey(kPlattform));
+            plattform.ShopKey.Returns(kShop > 0 ? new CYLATRO.Data.Contracts.Keys.ShopKey(kShop) : null);
+            return plattform;
+        }
+
+        [Test]
+        public void UeberverkaufPlattform_SetsTheArticlesOversellingOnEachConfiguredPlatform_AndKeepsItOnTheOthers()
+        {
+            new CustomWorkflowService(WorkflowObjectId.Artikel).ExecuteCustomWorkflow(Ueberverkauf, new[] { 5 });
+            CppHooks.Instance.ValidateClosing();
+
+            var gespeichert = _connection.Sent("UPDATE dbo.tArtikelPlattformUeberverkauf")
+                .ToDictionary(p => $"{p["@kPlattform"]}/{p["@kShop"]}", p => p["@nUeberverkaufMoeglich"]);
+            Assert.That(gespeichert, Is.EquivalentTo(new Dictionary<string, object> { { "1/0", 0 }, { "2/4", 0 }, { "30/0", 1 } }));
+            Assert.That(_connection.Sent("UPDATE dbo.tArtikelPlattformUeberverkauf").Select(p => p["@kArtikel"]).Distinct(), Is.EqualTo(new object[] { 5 }));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void UeberverkaufPlattformKonfigurator_OpensEveryPlatformWithItsStoredModeInItsDialog_AndTakesTheSavedDialogsModes()
+        {
+            // eBay's overselling is stored as activated; the Wawi and the connector shop have no setting yet.
+            var aktion = new cylatroAktionUeberverkaufPlattform
+            {
+                plattformModels = new List<UeberverkaufPlattformModel> { new UeberverkaufPlattformModel(Plattform(30, 0), cylatroAktionUeberverkaufPlattform.UeberverkaufModus.Aktivieren) }
+            };
+            string[] gezeigt = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<UeberverkaufPlattformForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                System.Windows.Forms.Application.Idle -= idle;
+                try
+                {
+                    gezeigt = dialog.Controls.Find("dataListView", true).OfType<System.Windows.Forms.ListView>().Single().Items.Cast<System.Windows.Forms.ListViewItem>()
+                        .Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+                    ((privaNix.cylatroDialogFooter)dialog.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.Save).PerformClick();
+                }
+                finally
+                {
+                    if (dialog.Visible)
+                        dialog.Close();
+                }
+            };
+            IEnumerable<System.Windows.Forms.Control> Alle(System.Windows.Forms.Control control) =>
+                control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
+            System.Windows.Forms.Application.Idle += idle;
+            try
+            {
+                using (var konfigurator = new cylatroAktionUeberverkaufPlattformKonfigurator(new evneRel { nObjekt = 1 }, aktion))
+                {
+                    Alle(konfigurator).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Konfigurieren...").PerformClick();
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= idle;
+            }
+
+            Assert.That(gezeigt, Is.EqualTo(new[] { "Wawi: Keine Änderung vornehmen", "Connector-Shop: Keine Änderung vornehmen", "eBay: Aktivieren" }));
+            Assert.That(aktion.plattformModels.Select(m => $"{m.kPlattform}/{m.kShop} {m.Modus}"), Is.EqualTo(new[] { "1/0 KeineAenderung", "2/4 KeineAenderung", "30/0 Aktivieren" }));
         }
 
         [Test]
