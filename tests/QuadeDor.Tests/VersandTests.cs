@@ -427,7 +427,7 @@ namespace QuadeDor.Tests
         public void OpeningADeliveryNote_ShowsTheDeliveryNoteWindowWithTheNotesPositions()
         {
             var datenbank = new melveFen.Tests.FakeConnection((sql, parameters) =>
-                sql.StartsWith("SELECT * FROM tLieferschein ") || sql.StartsWith("SELECT * FROM dbo.tLieferschein ")
+                (sql.StartsWith("SELECT * FROM tLieferschein ") || sql.StartsWith("SELECT * FROM dbo.tLieferschein ")) && parameters.Values.Contains(70)
                     ? melveFen.Tests.FakeConnection.Row("kLieferschein", 70, "kBestellung", 9, "cLieferscheinNr", "AU-9-1")
                 : sql.StartsWith("SELECT tLieferscheinPos.*")
                     ? melveFen.Tests.FakeConnection.Row("kLieferscheinPos", 330, "kLieferschein", 70, "kBestellPos", 90, "fAnzahl", 2.0, "kArtikel", 5)

@@ -109,6 +109,8 @@ namespace melveFen.Tests
             finally
             {
                 DB.Verbindung = verbindung;
+                lock (spalten)
+                    spalten.Remove("tVersand");
             }
         }
     }
