@@ -513,6 +513,28 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EbayAbgleich_UpdatesTheSellerProfilesOnlyWhenItsOptionAsks()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("getsellerprofiles") ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oSellerProfile_arr\":\"[]\"}}")
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "{}"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal)
+                ? FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0)
+                : null);
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(importShippingProfiles: true),
+                    Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                var pfade = dienst.Requests.Select(r => r.Split('\n')[0]).ToList();
+                Assert.That(pfade, Does.Contain("POST /ebay/getsellerprofiles"));
+                Assert.That(pfade, Does.Not.Contain("POST /ebay/getshippingdiscountprofiles"), "the shipping rules' option is off");
+            });
+        }
+
+        [Test]
         public void EbayAbgleich_WhenTheServiceRefusesTheSyncsStart_LogsItsError_AndTheAccountsSyncStopsThere()
         {
             using var dienst = new EbayDienst(path => (401, "{\"errors\":[{\"code\":\"931\",\"message\":\"Das Token des Kontos ist abgelaufen.\"}]}"));

@@ -6,6 +6,7 @@ using CYLATRO.Wawi.Abgleich.Ebay.Configuration;
 using CYLATRO.Wawi.Abgleich.Ebay.Responses;
 using melveFen.Classes.Ebay.UserMessages;
 using melveFen.Classes.plattformen;
+using melveFen.Classes.plattformen.calls;
 using melveFen.Classes.plattformen.calls.ebay;
 using melveFen.Classes.plattformen.calls.ebay.CompleteSale;
 using melveFen.Classes.Marktplatzverwaltung.Ebay;
@@ -27,7 +28,7 @@ namespace melveFen.Classes.Ebay.Helper
     /// not locked and under the one eBay sync session: the steps of the first commit's sync (CallEbaySynchronize) whose
     /// calls are in the build, in its order: the sync starts at the eBay service's API (without its answer the account's
     /// sync stops there); with a time to fetch from, the service fetches the orders changed since then
-    /// (CallEbayRequestOrders); the orders it read become the account's sales, buyers and checkouts (CallEbayOrderImport);
+    /// (CallEbayRequestOrders); with the options, the seller and shipping discount profiles are updated; the orders it read become the account's sales, buyers and checkouts (CallEbayOrderImport);
     /// the queued member messages and feedback go to the eBay service; the account's user messages come into
     /// dbo.ebay_usermessagequeue, are handed to their handlers (MessageHandlerForwarder) and acknowledged up to the last one
     /// handled; with the sync's option the completed checkouts become Wawi orders; the queued payment and shipping status
@@ -94,9 +95,23 @@ namespace melveFen.Classes.Ebay.Helper
                     new CallEbayRequestOrders(ebayUser, gesamtprogress, options, apiOptions, response.SyncId).Execute();
                 }
 
-                // Stand-in: the sync's article, metadata, profile, runtime, stock, listing and negotiation steps
-                // (CallEbaySynchronize) wait on the listing upload calls and the negotiation services, which the first
-                // commit does not hold.
+                // Stand-in: the sync's article and metadata steps (CallEbaySynchronize) wait on ChangedjallaZaChecker and
+                // CallEbayHol_XX_SiteMetas, which the first commit does not hold.
+
+                // With the sync's options, the first commit's profile updates put the service's seller and shipping
+                // discount profiles in place (each for every account that is not locked, as the first commit's sync runs them).
+                if (options.ImportShippingProfiles)
+                {
+                    new EbaySellerProfilesUpdate();
+                }
+
+                if (options.UpdateShippingRules)
+                {
+                    new EbayShippingDiscountProfilesUpdate();
+                }
+
+                // Stand-in: the sync's runtime, stock, listing and negotiation steps (CallEbaySynchronize) wait on the
+                // listing upload calls and the negotiation services, which the first commit does not hold.
 
                 // The orders that the service read from eBay become the account's sales, buyers and checkouts; a failure is
                 // logged and the later steps still run.
