@@ -361,7 +361,8 @@ namespace melveFen.Tests
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
             MitDatenbank(dienst, fake, () =>
             {
-                melveFen.Classes.Ebay.Helper.EbayAbgleichService.ExecuteEbayAbgleich(0, 0, out string _);
+                var log = Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>();
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), log);
 
                 string ergebnisse = dienst.Requests.Single(r => r.StartsWith("POST /ebay/completesale/results\n", StringComparison.Ordinal));
                 var frage = Newtonsoft.Json.Linq.JObject.Parse(ergebnisse.Substring(ergebnisse.IndexOf('\n') + 1));
@@ -376,6 +377,7 @@ namespace melveFen.Tests
                 Assert.That(fake.Sent("SELECT ebay_transaction.ItemID").Single()["@kEbayUser"], Is.EqualTo(3));
                 Assert.That(fake.Inserted("Shipping.tShippingMessage", "kVersand"), Is.EqualTo(55), "eBay's refusal is logged on the sale's package");
                 Assert.That(fake.Inserted("Shipping.tShippingMessage", "cMessageContent"), Is.EqualTo("Die Sendungsnummer ist ungültig."));
+                log.Received().WriteLog(Arg.Any<string>(), "Versandabgleich importiert: 1 Ergebnisse", melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogEntry.Type.Success);
             });
         }
 
