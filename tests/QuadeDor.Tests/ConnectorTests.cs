@@ -1074,6 +1074,54 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_EinBildOhneBesitzerOderOhneBilddaten_WirdNurGemeldet()
+        {
+            // The image list (null here) names the pictures at the connector's address, known once the connector runs.
+            string adresse = null;
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                null,
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+            });
+            using (var connector = new AmazonDienst(pfad => pfad.StartsWith("/bilder/", StringComparison.Ordinal) ? Encoding.UTF8.GetBytes("kein Bild") : Encoding.UTF8.GetBytes(antworten.Dequeue() ?? "{\"jsonrpc\":\"2.0\",\"result\":["
+                + "{\"id\":{\"endpoint\":\"img-1\"},\"foreignKey\":{\"host\":0,\"endpoint\":\"p-neu\"},\"relationType\":\"Product\",\"remoteUrl\":\"" + adresse + "/bilder/a.png\",\"sort\":1},"
+                + "{\"id\":{\"endpoint\":\"img-2\"},\"foreignKey\":{\"host\":7,\"endpoint\":\"p-7\"},\"relationType\":\"Product\",\"remoteUrl\":\"" + adresse + "/bilder/b.png\",\"sort\":2}"
+                + "],\"id\":2}")))
+            {
+                adresse = connector.Adresse;
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                    sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal)
+                        ? drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken")
+                        : null);
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0), sProtokoll);
+                    // A picture of no owner and data that is no picture are reported; nothing is stored or acknowledged.
+                    StringAssert.Contains("Image 'img-1' - Empty foreign key (Artikel-Bild ohne Besitzer)", sProtokoll);
+                    StringAssert.Contains("Undefined Image (Artikel-Bild)", sProtokoll);
+                    Assert.That(fake.Statements.Where(st => st.Key.StartsWith("INSERT", StringComparison.Ordinal)), Is.Empty);
+                    Assert.That(connector.Anfragen.Any(a => a.Contains("\"method\":\"connector.ack\"")), Is.False);
+                    StringAssert.Contains("Bilder: 0 von 2 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
         /// <summary>The record layer keeps a table's columns for the whole run: this test answers them with its own.</summary>
         private static void VergissSpalten(params string[] aTabellen)
         {
