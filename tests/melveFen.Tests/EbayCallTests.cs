@@ -361,7 +361,8 @@ namespace melveFen.Tests
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
             MitDatenbank(dienst, fake, () =>
             {
-                melveFen.Classes.Ebay.Helper.EbayAbgleichService.ExecuteEbayAbgleich(0, 0, out string _);
+                var log = Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>();
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), log);
 
                 string ergebnisse = dienst.Requests.Single(r => r.StartsWith("POST /ebay/completesale/results\n", StringComparison.Ordinal));
                 var frage = Newtonsoft.Json.Linq.JObject.Parse(ergebnisse.Substring(ergebnisse.IndexOf('\n') + 1));
@@ -376,6 +377,7 @@ namespace melveFen.Tests
                 Assert.That(fake.Sent("SELECT ebay_transaction.ItemID").Single()["@kEbayUser"], Is.EqualTo(3));
                 Assert.That(fake.Inserted("Shipping.tShippingMessage", "kVersand"), Is.EqualTo(55), "eBay's refusal is logged on the sale's package");
                 Assert.That(fake.Inserted("Shipping.tShippingMessage", "cMessageContent"), Is.EqualTo("Die Sendungsnummer ist ungültig."));
+                log.Received().WriteLog(Arg.Any<string>(), "Versandabgleich importiert: 1 Ergebnisse", melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogEntry.Type.Success);
             });
         }
 
@@ -510,6 +512,28 @@ namespace melveFen.Tests
             {
                 CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
             }
+        }
+
+        [Test]
+        public void EbayAbgleich_UpdatesTheSellerProfilesOnlyWhenItsOptionAsks()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("getsellerprofiles") ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oSellerProfile_arr\":\"[]\"}}")
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "{}"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal)
+                ? FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0)
+                : null);
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(importShippingProfiles: true),
+                    Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                var pfade = dienst.Requests.Select(r => r.Split('\n')[0]).ToList();
+                Assert.That(pfade, Does.Contain("POST /ebay/getsellerprofiles"));
+                Assert.That(pfade, Does.Not.Contain("POST /ebay/getshippingdiscountprofiles"), "the shipping rules' option is off");
+            });
         }
 
         [Test]
