@@ -216,6 +216,20 @@ namespace QuadeDor.Tests
                         werte.Rows.Clear();
                     return werte;
                 }
+                if (sql.StartsWith("SELECT ISNULL(kStueckliste, 0) AS kStueckliste", StringComparison.Ordinal))
+                {
+                    // The source 7 is the bill of materials 70, the target 8 a parent of variation combinations, the target 9 neither.
+                    int kTyp = (int)parameters["@kArtikel"];
+                    return drariLin.Tests.FakeConnection.Row("kStueckliste", kTyp == 7 ? 70 : 0, "nIstVater", kTyp == 8 ? 1 : 0);
+                }
+                if (sql == "SELECT * FROM tStueckliste WHERE kStueckliste = @kStueckliste")
+                {
+                    var komponenten = drariLin.Tests.FakeConnection.Row("kStueckliste", 70, "kArtikel", 11, "fAnzahl", 2.0);
+                    komponenten.Rows.Add(70, 12, 1.0);
+                    return komponenten;
+                }
+                if (sql == "EXEC spGetAndUpdatePK @p0")
+                    return drariLin.Tests.FakeConnection.Row("k", 95);
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; SELECT * INTO #Datei", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kNeu", 910);
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut", StringComparison.Ordinal))
@@ -275,7 +289,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files, 19: uploads, 20: pictures) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files, 19: uploads, 20: pictures, 21: bill of materials) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -735,6 +749,29 @@ namespace QuadeDor.Tests
                 var wertBild = fake.Sent("UPDATE dbo.tEigenschaftWertPict").Single();
                 Assert.That(wertBild["@kBild"], Is.EqualTo(0));
                 Assert.That(wertBild["@kEigenschaftWert"], Is.EqualTo(500));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_BillOfMaterials_MakesATargetABillOfMaterialsWithTheComponents_ButNotAParentOfVariationCombinations()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(21, 1);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var neu = fake.Sent("UPDATE dbo.tArtikel SET kStueckliste").Single();
+                Assert.That(neu["@kArtikel"], Is.EqualTo(9));
+                Assert.That(neu["@kStueckliste"], Is.EqualTo(95));
+                var komponenten = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tStueckliste").Single();
+                Assert.That(komponenten.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKomponente0=11", "@fAnzahl0=2", "@kKomponente1=12", "@fAnzahl1=1", "@kStueckliste=95" }));
             }
             finally
             {

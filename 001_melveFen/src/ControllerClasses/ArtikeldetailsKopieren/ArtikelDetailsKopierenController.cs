@@ -58,6 +58,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyMedienDateienStrategy(),
                 new CopyUploadDateienStrategy(),
                 new CopyBilderStrategy(),
+                new CopyStuecklistenStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

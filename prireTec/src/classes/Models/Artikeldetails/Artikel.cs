@@ -120,6 +120,9 @@ namespace prireTec.classes.Models.Artikeldetails
         private List<ArtikelDateien.ArtikelMedienDatei> lMedienDateienGespeichert;
         private IList<ArtikelDateien.IArtikelUpload> _uploads;
         private IList<Variationen.IArtikelVariation> _variationen;
+        private ArtikelTyp _artikelTyp;
+        private int _kStueckliste;
+        private StuecklisteKonfigurator.StuecklistenKomponentenContainer _stueckliste;
         private List<(int kBild, int kPlattform, int kShop, int nNr, int nInet)> lBilderGespeichert;
         private List<ArtikelDateien.ArtikelUpload> lUploadsGespeichert;
         private readonly HashSet<string> lGeaendert = new HashSet<string>();
@@ -246,6 +249,64 @@ namespace prireTec.classes.Models.Artikeldetails
                 }
                 return _variationen;
             }
+        }
+
+        /// <summary>Die Art des Artikels, mit seiner Stückliste (tArtikel.kStueckliste) beim ersten Lesen geladen.</summary>
+        public ArtikelTyp ArtikelTyp
+        {
+            get
+            {
+                if (_artikelTyp == null)
+                {
+                    DataRow oZeile = kArtikel > 0
+                        ? DB.getSingleDataRow("SELECT ISNULL(kStueckliste, 0) AS kStueckliste, ISNULL(nIstVater, 0) AS nIstVater FROM dbo.tArtikel WHERE kArtikel = @kArtikel",
+                            new pelriTix("@kArtikel", kArtikel))
+                        : null;
+                    _kStueckliste = oZeile == null ? 0 : Convert.ToInt32(oZeile["kStueckliste"]);
+                    _artikelTyp = new ArtikelTyp(_kStueckliste > 0, oZeile != null && Convert.ToInt32(oZeile["nIstVater"]) > 0);
+                }
+                return _artikelTyp;
+            }
+        }
+
+        /// <summary>Die Komponenten der Stückliste des Artikels (tStueckliste), beim ersten Lesen geladen.</summary>
+        public StuecklisteKonfigurator.StuecklistenKomponentenContainer StuecklistenKomponentenContainer
+        {
+            get
+            {
+                if (_stueckliste == null)
+                {
+                    var lZeilen = new cylatroStuecklisteList();
+                    if (ArtikelTyp.IstStueckliste)
+                        lZeilen.fillListFromDB("SELECT * FROM tStueckliste WHERE kStueckliste = @kStueckliste", true, new pelriTix("@kStueckliste", _kStueckliste));
+                    _stueckliste = new StuecklisteKonfigurator.StuecklistenKomponentenContainer(lZeilen.Select(z => new StuecklisteKonfigurator.StuecklistenKomponente(z)));
+                }
+                return _stueckliste;
+            }
+        }
+
+        /// <summary>
+        /// Schreibt die Stückliste: ein Artikel, der Stückliste wird, bekommt einen neuen Schlüssel (spGetAndUpdatePK tStueckliste,
+        /// wie der Shop-Abgleich ihn vergibt); die Komponenten werden unter ihm neu geschrieben, jede mit ihrer Anzahl.
+        /// </summary>
+        private void StuecklisteSpeichern()
+        {
+            if (ArtikelTyp.IstStueckliste && _kStueckliste == 0)
+            {
+                _kStueckliste = int.Parse(StoredProceduresWrapper.GetScalar("spGetAndUpdatePK", "tStueckliste"));
+                DB.executeCommandSQL("UPDATE dbo.tArtikel SET kStueckliste = @kStueckliste WHERE kArtikel = @kArtikel",
+                    new pelriTix("@kStueckliste", _kStueckliste), new pelriTix("@kArtikel", kArtikel));
+            }
+            if (_stueckliste == null || !_stueckliste.IstGeaendert || _kStueckliste == 0)
+                return;
+            List<cylatroStueckliste> lKomponenten = _stueckliste.StuecklistenKomponenten.Select(k => k.CylatroStueckliste).ToList();
+            DB.executeCommandSQL(
+                "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tStueckliste WHERE kStueckliste = @kStueckliste; " +
+                string.Concat(lKomponenten.Select((k, i) => "INSERT INTO dbo.tStueckliste (kStueckliste, kArtikel, fAnzahl) VALUES (@kStueckliste, @kKomponente" + i + ", @fAnzahl" + i + "); ")) +
+                "COMMIT;",
+                lKomponenten.SelectMany((k, i) => new[] { new pelriTix("@kKomponente" + i, k.kArtikel), new pelriTix("@fAnzahl" + i, k.fAnzahl) })
+                    .Concat(new[] { new pelriTix("@kStueckliste", _kStueckliste) }).ToArray());
+            _stueckliste.IstGeaendert = false;
         }
 
         /// <summary>Schreibt die geänderten Bilder der Werte der gelesenen Variationen in der Wawi.</summary>
@@ -950,6 +1011,8 @@ namespace prireTec.classes.Models.Artikeldetails
                 BilderSpeichern();
             if (_variationen != null)
                 VariationsBilderSpeichern();
+            if (_artikelTyp != null)
+                StuecklisteSpeichern();
             if (_freifelder != null)
             {
                 lFreifelderGespeichert = AttributeSpeichern(_freifelder, lFreifelderGespeichert);

@@ -210,6 +210,16 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<Variationen.IArtikelVariation> ArtikelVariationen { get; }
 
         /// <summary>
+        /// Die Art des Artikels: Stückliste, Vater von Variationskombinationen.
+        /// </summary>
+        ArtikelTyp ArtikelTyp { get; }
+
+        /// <summary>
+        /// Die Komponenten der Stückliste des Artikels (tStueckliste unter tArtikel.kStueckliste).
+        /// </summary>
+        StuecklisteKonfigurator.StuecklistenKomponentenContainer StuecklistenKomponentenContainer { get; }
+
+        /// <summary>
         /// Schreibt, was am Artikel geändert wurde.
         /// </summary>
         void Save();

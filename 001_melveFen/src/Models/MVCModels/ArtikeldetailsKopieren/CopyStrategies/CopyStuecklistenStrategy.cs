@@ -3,7 +3,6 @@ using System.Linq;
 using prireTec.classes.Models;
 using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Artikeldetails.StuecklisteKonfigurator;
-using Jtleuro.Models.Artikeldetails;
 
 namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren.CopyStrategies
 {
