@@ -24,7 +24,7 @@ namespace QuadeDor.Tests
         private static readonly string[] Tabellen =
         {
             "tKunde", "tInetKunde", "tInetKundeShop", "tInetKundenAttribute", "tMerkmal", "tMerkmalSprache", "tMerkmalWert", "tMerkmalWertSprache",
-            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition", "tArtikelbildPlattform", "tArtikelbildPlattformSeo", "tArtikel", "tArtikelBeschreibung", "tArtikelShop", "tKategorieArtikel"
+            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition", "tArtikelbildPlattform", "tArtikelbildPlattformSeo", "tArtikel", "tArtikelBeschreibung", "tArtikelShop", "tKategorieArtikel", "tEigenschaftKombiWert"
         };
 
         [SetUp]
@@ -1118,6 +1118,102 @@ namespace QuadeDor.Tests
                 finally
                 {
                     prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_LegtEinVarkombiKindUnterSeinemVaterAn_MitDemWertDesVatersGleichenNamens()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[{\"id\":{\"endpoint\":\"p-blau\"},\"sku\":\"TISCH-BLAU\",\"masterProductId\":{\"host\":55,\"endpoint\":\"p-tisch\"},"
+                    + "\"isActive\":true,\"vat\":19,\"prices\":[{\"items\":[{\"quantity\":0,\"netPrice\":100.0}]}],"
+                    + "\"variations\":[{\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"farbe\"}],\"values\":[{\"id\":{\"endpoint\":\"v-blau\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Blau\"}]}]}],"
+                    + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tisch blau\"}]}],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM dbo.tSpracheUsed WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
+                    // The parent 55 has the variation Farbe (5) with the values Rot (50) and Blau (51), and is in the shop's category 20.
+                    if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal) && 55.Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 55, "cArtNr", "TISCH", "nIstVater", 1);
+                    if (sql.StartsWith("SELECT * FROM dbo.tEigenschaft WHERE kArtikel", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kEigenschaft", 5, "kArtikel", 55, "cName", "Farbe", "nSort", 0);
+                    if (sql.StartsWith("SELECT * FROM tEigenschaftSprache WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kEigenschaft", 5, "kSprache", 1, "cName", "Farbe");
+                    if (sql.StartsWith("SELECT * FROM dbo.teigenschaftwert WHERE kEigenschaft", StringComparison.Ordinal))
+                    {
+                        DataTable werte = drariLin.Tests.FakeConnection.Row("kEigenschaftWert", 50, "kEigenschaft", 5, "nSort", 0);
+                        werte.Rows.Add(51, 5, 1);
+                        return werte;
+                    }
+                    if (sql.StartsWith("SELECT * FROM tEigenschaftWertSprache WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kEigenschaftWert", wert, "kSprache", 1, "cName", 50.Equals(wert) ? "Rot" : "Blau");
+                    if (sql.StartsWith("SELECT * FROM tKategorieArtikel WHERE", StringComparison.Ordinal) && 55.Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 8, "kKategorie", 20, "kArtikel", 55);
+                    if (sql.StartsWith("SELECT * FROM dbo.tKategorieShop WHERE kShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKategorie", 20, "kShop", 4);
+                    if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal) && "tEigenschaftKombi".Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kNeu", 900);
+                    if (sql == "SELECT TOP 0 * FROM tArtikel")
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "kVaterArtikel", 0, "kEigenschaftKombi", 0);
+                    if (sql.StartsWith("INSERT INTO tArtikel (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 71);
+                    if (sql == "SELECT TOP 0 * FROM tEigenschaftKombiWert")
+                        return drariLin.Tests.FakeConnection.Row("kEigenschaftKombi", 0, "kEigenschaft", 0, "kEigenschaftWert", 0);
+                    if (sql == "SELECT TOP 0 * FROM tKategorieArtikel")
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 0, "kKategorie", 0, "kArtikel", 0);
+                    if (sql.StartsWith("INSERT INTO tKategorieArtikel (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 80);
+                    if (sql.StartsWith("INSERT INTO tArtikelSonderpreis (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 9);
+                    if (sql.StartsWith("SELECT tShop.kShop, CAST(", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "UeberverkaufMoeglich", false);
+                    if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 1);
+                    if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 0);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0), sProtokoll);
+                    // The child's Farbe/Blau is the parent's variation 5 and value 51 (by name): it is the new combination 900.
+                    var kombi = fake.Sent("INSERT INTO tEigenschaftKombiWert (").Single();
+                    Assert.That(kombi.Values, Is.EquivalentTo(new object[] { 900, 5, 51 }));
+                    // The child is saved under its parent with that combination, and in the parent's category.
+                    var kind = fake.Sent("UPDATE tArtikel SET").Last();
+                    Assert.That(new[] { kind.Values.Contains(55), kind.Values.Contains(900) }, Is.EqualTo(new[] { true, true }));
+                    Assert.That(new[] { fake.Inserted("tKategorieArtikel", "kArtikel"), fake.Inserted("tKategorieArtikel", "kKategorie") }, Is.EqualTo(new object[] { 71, 20 }));
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":71,\"endpoint\":\"p-blau\"}]}", connector.Anfragen[5]);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                 }
             }
         }

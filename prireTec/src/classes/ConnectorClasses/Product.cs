@@ -163,6 +163,9 @@ namespace prireTec.classes.ConnectorClasses
         /// </summary>
         public void FillVariationsForPull(jallaZa artikel, drameTor shop, string languageIso)
         {
+            // Without a language of the shop the names are the Wawi's standard language's.
+            if (string.IsNullOrEmpty(languageIso))
+                languageIso = cylatroSpracheusedList.Standard.cISO;
             int kSprache = cylatroSpracheusedList.FindByISO(languageIso).FirstOrDefault()?.kSprache ?? cylatroSpracheusedList.Standard.kSprache;
             Variations = artikel.Variationseigenschaften.OrderBy(e => e.nSort).Select(e => new ProductVariation
             {
