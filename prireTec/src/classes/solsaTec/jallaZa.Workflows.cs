@@ -14,20 +14,20 @@ namespace prireTec.classes.solsaTec
             get { return kArtikel; }
         }
 
-        /// <summary>Die Artikelnummer.</summary>
-        public string DisplayValue
+        /// <summary>Die Artikelnummer (nur über die Schnittstelle: die Ausgabe liest die öffentlichen Eigenschaften des Artikels).</summary>
+        string IBrowsableObject.DisplayValue
         {
             get { return cArtNr; }
         }
 
         /// <summary>Keine Filter: jeder Artikel kann gesucht werden.</summary>
-        public System.Collections.Generic.IEnumerable<IBrowsableObject> FilterList
+        System.Collections.Generic.IEnumerable<IBrowsableObject> IBrowsableObject.FilterList
         {
             get { return System.Linq.Enumerable.Empty<IBrowsableObject>(); }
         }
 
         /// <summary>Lädt den Artikel mit dem Schlüssel.</summary>
-        public void fillByBrowsePK(int browsePK)
+        void IBrowsableObject.fillByBrowsePK(int browsePK)
         {
             fillFromDB(browsePK);
         }
