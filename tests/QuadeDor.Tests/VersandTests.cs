@@ -34,7 +34,14 @@ namespace QuadeDor.Tests
         public void Reset()
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            // The handler of a window that never opened goes with its test.
+            foreach (EventHandler idle in pending)
+                Application.Idle -= idle;
+            pending.Clear();
         }
+
+        /// <summary>The handlers of <see cref="WhenShown"/> that the test added.</summary>
+        private static readonly List<EventHandler> pending = new List<EventHandler>();
 
         /// <summary>Runs <paramref name="work"/> on the first shown form with the title, then lets the entry point return.</summary>
         private static void WhenShown(string title, Action<Form> work)
@@ -57,6 +64,7 @@ namespace QuadeDor.Tests
                 }
             };
             Application.Idle += idle;
+            pending.Add(idle);
         }
 
         private static DataTable Table(string[] columns, params object[][] rows)
@@ -321,12 +329,19 @@ namespace QuadeDor.Tests
         /// 036's delivery note for order 9 with one open position of 2 pieces from the warehouse "Hauptlager" (2): the window opens
         /// with the position's quantity, and its "Lieferschein anlegen" creates the note and its position.
         /// </summary>
-        private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu, int nFulfillment = 0)
+        private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N")
         {
+            // A stock article: 5 pieces free in the warehouse, on its bin 20 from receipt 700.
+            DataTable eingang = melveFen.Tests.FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 5, "kWarenLagerPlatz", 20, "fAnzahlAktuell", 5.0,
+                "fAnzahlReserviertPickpos", 0.0, "cChargenNr", "");
             return new melveFen.Tests.FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1, "kKonfigitem", 0,
-                        "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", "N", "nIstMHD", 0, "nIstCHARGE", 0)
+                        "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", 0)
+                : sql.StartsWith("SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell")
+                    ? melveFen.Tests.FakeConnection.Row("fFrei", 5.0)
+                : sql.StartsWith("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang") || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang")
+                    ? eingang
                 : sql.StartsWith("SELECT * FROM tWarenLager ") || sql.StartsWith("SELECT * FROM dbo.tWarenLager ")
                     ? melveFen.Tests.FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager", "nLagerplatzVerwaltung", 0, "nFulfillment", nFulfillment)
                 : sql.StartsWith("SELECT * FROM tBestellung") || sql.StartsWith("SELECT * FROM dbo.tBestellung")
@@ -392,6 +407,41 @@ namespace QuadeDor.Tests
 
             Assert.That(new[] { datenbank.Inserted("tFulfillmentAuftrag", "kLieferschein"), datenbank.Inserted("tFulfillmentAuftrag", "kWarenlager") },
                 Is.EqualTo(new object[] { 70, 2 }));
+        }
+
+        [Test]
+        public void CYLATRO_Lieferschein_BooksAStockArticlesQuantityOutOfItsReceipt_ForTheNewPosition()
+        {
+            var datenbank = LieferscheinDatenbank(70, cLagerAktiv: "Y");
+            prireTec.DB.Verbindung = () => datenbank;
+            WhenShown("Lieferschein Bearbeiten", form => ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick());
+
+            new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+
+            var ausgang = datenbank.Sent("UPDATE tWarenLagerEingang SET fAnzahlAktuell").Single();
+            Assert.That(new[] { ausgang["@kWarenLagerEingang"], ausgang["@fAnzahl"], ausgang["@kLieferscheinPos"], ausgang["@kBuchungsart"] },
+                Is.EqualTo(new object[] { 700, 2.0, 330, 3 }));
+        }
+
+        [Test]
+        public void OpeningADeliveryNote_ShowsTheDeliveryNoteWindowWithTheNotesPositions()
+        {
+            var datenbank = new melveFen.Tests.FakeConnection((sql, parameters) =>
+                (sql.StartsWith("SELECT * FROM tLieferschein ") || sql.StartsWith("SELECT * FROM dbo.tLieferschein ")) && parameters.Values.Contains(70)
+                    ? melveFen.Tests.FakeConnection.Row("kLieferschein", 70, "kBestellung", 9, "cLieferscheinNr", "AU-9-1")
+                : sql.StartsWith("SELECT tLieferscheinPos.*")
+                    ? melveFen.Tests.FakeConnection.Row("kLieferscheinPos", 330, "kLieferschein", 70, "kBestellPos", 90, "fAnzahl", 2.0, "kArtikel", 5)
+                : sql.StartsWith("SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo")
+                    ? melveFen.Tests.FakeConnection.Row("fAnzahlOffen", 0.0)
+                : null);
+            prireTec.DB.Verbindung = () => datenbank;
+            string titel = null;
+            WhenShown("Lieferschein Bearbeiten", form => titel = form.Text);
+
+            melveFen.Classes.Versand.Auslieferung.Lieferschein.AuslieferungLieferscheinUi.OpenLieferschein(new CYLATRO.Data.Contracts.Keys.LieferscheinKey(70));
+
+            Assert.That(titel, Is.EqualTo("Lieferschein Bearbeiten"));
+            Assert.That(datenbank.Sent("SELECT tLieferscheinPos.*").Select(p => p["@kLieferschein"]), Has.Some.EqualTo(70));
         }
     }
 }

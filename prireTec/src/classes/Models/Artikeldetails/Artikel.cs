@@ -114,6 +114,14 @@ namespace prireTec.classes.Models.Artikeldetails
         private IList<jallaZaepid> _epids;
         private List<(int kSiteId, string cEpid)> lEpidsGespeichert;
         private IList<Shop.Artikel.ArtikelShop> _shops;
+        private IList<ArtikelDateien.IArtikelDownload> _downloads;
+        private List<int> lDownloadsGespeichert;
+        private IList<ArtikelDateien.IArtikelMedienDatei> _medienDateien;
+        private List<ArtikelDateien.ArtikelMedienDatei> lMedienDateienGespeichert;
+        private IList<ArtikelDateien.IArtikelUpload> _uploads;
+        private IList<Variationen.IArtikelVariation> _variationen;
+        private List<(int kBild, int kPlattform, int kShop, int nNr, int nInet)> lBilderGespeichert;
+        private List<ArtikelDateien.ArtikelUpload> lUploadsGespeichert;
         private readonly HashSet<string> lGeaendert = new HashSet<string>();
         private string _artikelnummer;
         private string _name;
@@ -156,7 +164,100 @@ namespace prireTec.classes.Models.Artikeldetails
         public int Pk => kArtikel;
 
         /// <summary>Die Bilder des Artikels (tArtikelbildPlattform), beim ersten Lesen geladen.</summary>
-        public IList<IArtikelbild> Bilder => _bilder ?? (_bilder = kArtikel > 0 ? ArtikelbildDeltaList.GetByArtikel(kArtikel).Cast<IArtikelbild>().ToList() : new List<IArtikelbild>());
+        public IList<IArtikelbild> Bilder
+        {
+            get
+            {
+                if (_bilder == null)
+                {
+                    _bilder = kArtikel > 0 ? ArtikelbildDeltaList.GetByArtikel(kArtikel).Cast<IArtikelbild>().ToList() : new List<IArtikelbild>();
+                    lBilderGespeichert = BilderZuordnungen;
+                }
+                return _bilder;
+            }
+        }
+
+        /// <summary>Die Zuordnungen der Bilder, wie sie in tArtikelbildPlattform stehen sollen.</summary>
+        private List<(int kBild, int kPlattform, int kShop, int nNr, int nInet)> BilderZuordnungen =>
+            _bilder.Select(b => (b.kBild, (int)b.InternerPlattformTyp, b.InternePlattformNummer, b.Nummer, b.Sync ? 1 : 0)).ToList();
+
+        /// <summary>
+        /// Schreibt die gelesenen Bilder: der Artikel verliert die Zuordnungen, die nicht mehr unter ihnen sind; die anderen werden
+        /// mit ihrer Stelle und ihrer Übertragung geändert oder angelegt.
+        /// </summary>
+        private void BilderSpeichern()
+        {
+            List<(int kBild, int kPlattform, int kShop, int nNr, int nInet)> lAktuell = BilderZuordnungen;
+            var lEntfernt = lBilderGespeichert.Where(g => !lAktuell.Any(a => a.kBild == g.kBild && a.kPlattform == g.kPlattform && a.kShop == g.kShop)).ToList();
+            string Zeile(string cPraefix, int i) => "kArtikel = @kArtikel AND kBild = @" + cPraefix + "kBild" + i + " AND kPlattform = @" + cPraefix + "kPlattform" + i + " AND kShop = @" + cPraefix + "kShop" + i;
+            DB.executeCommandSQL(
+                "SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                string.Concat(lEntfernt.Select((b, i) => "DELETE FROM dbo.tArtikelbildPlattform WHERE " + Zeile("alt", i) + "; ")) +
+                string.Concat(lAktuell.Select((b, i) =>
+                    "IF EXISTS (SELECT * FROM dbo.tArtikelbildPlattform WHERE " + Zeile("", i) + ") " +
+                    "UPDATE dbo.tArtikelbildPlattform SET nNr = @nNr" + i + ", nInet = @nInet" + i + " WHERE " + Zeile("", i) + " " +
+                    "ELSE INSERT INTO dbo.tArtikelbildPlattform (kBild, kArtikel, kPlattform, kShop, nNr, nInet) VALUES (@kBild" + i + ", @kArtikel, @kPlattform" + i + ", @kShop" + i + ", @nNr" + i + ", @nInet" + i + "); ")) +
+                "COMMIT;",
+                lEntfernt.SelectMany((b, i) => new[] { new pelriTix("@altkBild" + i, b.kBild), new pelriTix("@altkPlattform" + i, b.kPlattform), new pelriTix("@altkShop" + i, b.kShop) })
+                    .Concat(lAktuell.SelectMany((b, i) => new[] { new pelriTix("@kBild" + i, b.kBild), new pelriTix("@kPlattform" + i, b.kPlattform), new pelriTix("@kShop" + i, b.kShop),
+                        new pelriTix("@nNr" + i, b.nNr), new pelriTix("@nInet" + i, b.nInet) }))
+                    .Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+            lBilderGespeichert = lAktuell;
+        }
+
+        /// <summary>
+        /// Die Variationen des Artikels (tEigenschaft) mit ihren Namen in der Standardsprache und ihren Werten mit deren Bild in
+        /// der Wawi (tEigenschaftWertPict), beim ersten Lesen geladen.
+        /// </summary>
+        public IList<Variationen.IArtikelVariation> ArtikelVariationen
+        {
+            get
+            {
+                if (_variationen == null)
+                {
+                    _variationen = new List<Variationen.IArtikelVariation>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tEigenschaft.kEigenschaft, ISNULL(tEigenschaftSprache.cName, '') AS cName, teigenschaftwert.kEigenschaftWert, " +
+                            "ISNULL(teigenschaftwert.fAufpreisNetto, 0) AS fAufpreisNetto, ISNULL(teigenschaftwert.fGewichtDiff, 0) AS fGewichtDiff, " +
+                            "ISNULL(tEigenschaftWertPict.kBild, 0) AS kBild FROM dbo.tEigenschaft " +
+                            "LEFT JOIN dbo.tEigenschaftSprache ON tEigenschaftSprache.kEigenschaft = tEigenschaft.kEigenschaft " +
+                            "AND tEigenschaftSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
+                            "LEFT JOIN dbo.teigenschaftwert ON teigenschaftwert.kEigenschaft = tEigenschaft.kEigenschaft " +
+                            "LEFT JOIN dbo.tEigenschaftWertPict ON tEigenschaftWertPict.kEigenschaftWert = teigenschaftwert.kEigenschaftWert " +
+                            "AND tEigenschaftWertPict.kPlattform = 1 AND tEigenschaftWertPict.kShop = 0 " +
+                            "WHERE tEigenschaft.kArtikel = @kArtikel ORDER BY tEigenschaft.nSort, tEigenschaft.kEigenschaft, teigenschaftwert.nSort, teigenschaftwert.kEigenschaftWert",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            int kEigenschaft = Convert.ToInt32(oZeile["kEigenschaft"]);
+                            Variationen.IArtikelVariation oVariation = _variationen.FirstOrDefault(v => v.Pk == kEigenschaft);
+                            if (oVariation == null)
+                                _variationen.Add(oVariation = new Variationen.ArtikelVariation(kEigenschaft, Convert.ToString(oZeile["cName"])));
+                            if (oZeile["kEigenschaftWert"] is DBNull)
+                                continue;
+                            oVariation.Werte.Add(new Variationen.ArtikelVariationWert(Convert.ToInt32(oZeile["kEigenschaftWert"]), oVariation,
+                                Convert.ToDouble(oZeile["fAufpreisNetto"], CultureInfo.InvariantCulture), Convert.ToDouble(oZeile["fGewichtDiff"], CultureInfo.InvariantCulture))
+                            {
+                                Image = new Variationen.ArtikelVariationWertBild(Convert.ToInt32(oZeile["kBild"])),
+                            });
+                        }
+                    }
+                }
+                return _variationen;
+            }
+        }
+
+        /// <summary>Schreibt die geänderten Bilder der Werte der gelesenen Variationen in der Wawi.</summary>
+        private void VariationsBilderSpeichern()
+        {
+            foreach (Variationen.IArtikelVariationWert oWert in _variationen.SelectMany(v => v.Werte).Where(w => w.Image != null && w.Image.InterneBildNummer != w.Image.GespeicherteBildNummer))
+            {
+                DB.executeCommandSQL("UPDATE dbo.tEigenschaftWertPict SET kBild = @kBild WHERE kEigenschaftWert = @kEigenschaftWert AND kPlattform = 1 AND kShop = 0",
+                    new pelriTix("@kBild", oWert.Image.InterneBildNummer), new pelriTix("@kEigenschaftWert", oWert.Pk));
+                oWert.Image.GespeicherteBildNummer = oWert.Image.InterneBildNummer;
+            }
+        }
 
         public double VkNetto { get => Zahl(); set => SetzeZahl(value); }
 
@@ -482,6 +583,150 @@ namespace prireTec.classes.Models.Artikeldetails
             }
         }
 
+        /// <summary>
+        /// Die Downloads des Artikels (tArtikelDownload) mit ihrem Namen in der Standardsprache (tDownloadSprache), beim ersten
+        /// Lesen geladen.
+        /// </summary>
+        public IList<ArtikelDateien.IArtikelDownload> DownloadDateien
+        {
+            get
+            {
+                if (_downloads == null)
+                {
+                    _downloads = new List<ArtikelDateien.IArtikelDownload>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tArtikelDownload.kDownload, ISNULL(tDownloadSprache.cName, '') AS cName FROM dbo.tArtikelDownload " +
+                            "LEFT JOIN dbo.tDownloadSprache ON tDownloadSprache.kDownload = tArtikelDownload.kDownload " +
+                            "AND tDownloadSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
+                            "WHERE tArtikelDownload.kArtikel = @kArtikel ORDER BY tArtikelDownload.kDownload",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            _downloads.Add(new ArtikelDateien.ArtikelDownload(Convert.ToInt32(oZeile["kDownload"]), Convert.ToString(oZeile["cName"])));
+                        }
+                    }
+                    lDownloadsGespeichert = DownloadSchluessel;
+                }
+                return _downloads;
+            }
+        }
+
+        private List<int> DownloadSchluessel => _downloads.OfType<ArtikelDateien.ArtikelDownload>().Select(d => d.kDownload).Distinct().ToList();
+
+        /// <summary>
+        /// Die Mediendateien des Artikels (tMedienDatei) mit ihrem Namen in der Standardsprache (tMedienDateiSprache), beim
+        /// ersten Lesen geladen.
+        /// </summary>
+        public IList<ArtikelDateien.IArtikelMedienDatei> MedienDateien
+        {
+            get
+            {
+                if (_medienDateien == null)
+                {
+                    lMedienDateienGespeichert = new List<ArtikelDateien.ArtikelMedienDatei>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tMedienDatei.kMedienDatei, ISNULL(tMedienDateiSprache.cName, '') AS cName FROM dbo.tMedienDatei " +
+                            "LEFT JOIN dbo.tMedienDateiSprache ON tMedienDateiSprache.kMedienDatei = tMedienDatei.kMedienDatei " +
+                            "AND tMedienDateiSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
+                            "WHERE tMedienDatei.kArtikel = @kArtikel ORDER BY tMedienDatei.nSort, tMedienDatei.kMedienDatei",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            lMedienDateienGespeichert.Add(new ArtikelDateien.ArtikelMedienDatei(Convert.ToInt32(oZeile["kMedienDatei"]), kArtikel, Convert.ToString(oZeile["cName"])));
+                        }
+                    }
+                    _medienDateien = lMedienDateienGespeichert.Cast<ArtikelDateien.IArtikelMedienDatei>().ToList();
+                }
+                return _medienDateien;
+            }
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Mediendateien: die entfernten werden mit ihren Namen, Shops und Attributen gelöscht, die eines
+        /// anderen Artikels mit diesen als neue Zeilen unter diesem angelegt.
+        /// </summary>
+        private void MedienDateienSpeichern()
+        {
+            List<ArtikelDateien.ArtikelMedienDatei> lAktuell = _medienDateien.OfType<ArtikelDateien.ArtikelMedienDatei>().ToList();
+            foreach (ArtikelDateien.ArtikelMedienDatei oEntfernt in lMedienDateienGespeichert.Where(m => !lAktuell.Contains(m)))
+                DateiLoeschen("tMedienDatei", "kMedienDatei", oEntfernt.kMedienDatei, "tMedienDateiSprache", "tMedienDateiShop", "tMedienDateiAttribut");
+            lMedienDateienGespeichert = lAktuell.Select(m => m.kArtikel == kArtikel ? m : new ArtikelDateien.ArtikelMedienDatei(
+                DateiKopieren("tMedienDatei", "kMedienDatei", m.kMedienDatei, ("tMedienDateiSprache", null), ("tMedienDateiShop", null), ("tMedienDateiAttribut", "kMedienDateiAttribut")),
+                kArtikel, m.StandardName)).ToList();
+            _medienDateien = lMedienDateienGespeichert.Cast<ArtikelDateien.IArtikelMedienDatei>().ToList();
+        }
+
+        /// <summary>
+        /// Die Uploads des Artikels (tArtikelUpload: die Dateien, die ein Käufer mit dem Artikel hochlädt) mit ihrem Namen in
+        /// der Standardsprache (tArtikelUploadSprache), beim ersten Lesen geladen.
+        /// </summary>
+        public IList<ArtikelDateien.IArtikelUpload> UploadDateien
+        {
+            get
+            {
+                if (_uploads == null)
+                {
+                    lUploadsGespeichert = new List<ArtikelDateien.ArtikelUpload>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tArtikelUpload.kArtikelUpload, ISNULL(tArtikelUploadSprache.cName, '') AS cName FROM dbo.tArtikelUpload " +
+                            "LEFT JOIN dbo.tArtikelUploadSprache ON tArtikelUploadSprache.kArtikelUpload = tArtikelUpload.kArtikelUpload " +
+                            "AND tArtikelUploadSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
+                            "WHERE tArtikelUpload.kArtikel = @kArtikel ORDER BY tArtikelUpload.nSort, tArtikelUpload.kArtikelUpload",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            lUploadsGespeichert.Add(new ArtikelDateien.ArtikelUpload(Convert.ToInt32(oZeile["kArtikelUpload"]), kArtikel, Convert.ToString(oZeile["cName"])));
+                        }
+                    }
+                    _uploads = lUploadsGespeichert.Cast<ArtikelDateien.IArtikelUpload>().ToList();
+                }
+                return _uploads;
+            }
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Uploads: die entfernten werden mit ihren Namen gelöscht, die eines anderen Artikels mit diesen
+        /// als neue Zeilen unter diesem angelegt.
+        /// </summary>
+        private void UploadsSpeichern()
+        {
+            List<ArtikelDateien.ArtikelUpload> lAktuell = _uploads.OfType<ArtikelDateien.ArtikelUpload>().ToList();
+            foreach (ArtikelDateien.ArtikelUpload oEntfernt in lUploadsGespeichert.Where(u => !lAktuell.Contains(u)))
+                DateiLoeschen("tArtikelUpload", "kArtikelUpload", oEntfernt.kArtikelUpload, "tArtikelUploadSprache");
+            lUploadsGespeichert = lAktuell.Select(u => u.kArtikel == kArtikel ? u : new ArtikelDateien.ArtikelUpload(
+                DateiKopieren("tArtikelUpload", "kArtikelUpload", u.kArtikelUpload, ("tArtikelUploadSprache", null)), kArtikel, u.DefaultName)).ToList();
+            _uploads = lUploadsGespeichert.Cast<ArtikelDateien.IArtikelUpload>().ToList();
+        }
+
+        /// <summary>Löscht die Zeile einer Datei des Artikels mit ihren Zeilen in den Tabellen, die an ihrem Schlüssel hängen.</summary>
+        private static void DateiLoeschen(string cTabelle, string cSchluessel, int kDatei, params string[] aAbhaengige)
+        {
+            DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                string.Concat(aAbhaengige.Concat(new[] { cTabelle }).Select(t => "DELETE FROM dbo." + t + " WHERE " + cSchluessel + " = @" + cSchluessel + "; ")) + "COMMIT;",
+                new pelriTix("@" + cSchluessel, kDatei));
+        }
+
+        /// <summary>
+        /// Legt die Zeile einer Datei eines anderen Artikels als neue Zeile unter diesem an, mit ihren Zeilen in den Tabellen, die
+        /// an ihrem Schlüssel hängen (mit dem eigenen Schlüssel einer solchen Tabelle, wo sie einen hat); gibt den neuen Schlüssel zurück.
+        /// </summary>
+        private int DateiKopieren(string cTabelle, string cSchluessel, int kQuelle, params (string cTabelle, string cEigenerSchluessel)[] aAbhaengige)
+        {
+            return Convert.ToInt32(DB.getScalar(
+                "SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; " +
+                "SELECT * INTO #Datei FROM dbo." + cTabelle + " WHERE " + cSchluessel + " = @kQuelle; ALTER TABLE #Datei DROP COLUMN " + cSchluessel + "; " +
+                "UPDATE #Datei SET kArtikel = @kArtikel; INSERT INTO dbo." + cTabelle + " SELECT * FROM #Datei; SET @kNeu = SCOPE_IDENTITY(); DROP TABLE #Datei; " +
+                string.Concat(aAbhaengige.Select(a =>
+                    "SELECT * INTO #Zeilen FROM dbo." + a.cTabelle + " WHERE " + cSchluessel + " = @kQuelle; " +
+                    (a.cEigenerSchluessel == null ? "" : "ALTER TABLE #Zeilen DROP COLUMN " + a.cEigenerSchluessel + "; ") +
+                    "UPDATE #Zeilen SET " + cSchluessel + " = @kNeu; INSERT INTO dbo." + a.cTabelle + " SELECT * FROM #Zeilen; DROP TABLE #Zeilen; ")) +
+                "COMMIT; SELECT @kNeu;",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kQuelle", kQuelle)), CultureInfo.InvariantCulture);
+        }
+
         /// <summary>Die Kombination der Variationswerte eines Kindartikels (tArtikel.kEigenschaftKombi).</summary>
         public int? EigenschaftKombi { get => Stammwert(); set => SetzeStammwert(value); }
 
@@ -625,6 +870,7 @@ namespace prireTec.classes.Models.Artikeldetails
                         aBilder.Concat(new[] { new pelriTix("@kArtikel", kArtikel), new pelriTix("@kVaterArtikel", _kNeuAlsKindVon) }).ToArray());
                 }
                 _kNeuAlsKindVon = 0;
+                lBilderGespeichert = _bilder != null ? BilderZuordnungen : null;
                 lGeaendert.Remove(nameof(Artikelnummer));
                 lGeaendert.Remove(nameof(Name));
             }
@@ -685,6 +931,25 @@ namespace prireTec.classes.Models.Artikeldetails
             }
             if (_shops != null)
                 ShopsSpeichern();
+            if (_downloads != null && !DownloadSchluessel.SequenceEqual(lDownloadsGespeichert))
+            {
+                // The downloads are assigned anew, each once; a download stays one row of tDownload for every article.
+                List<int> lDownloads = DownloadSchluessel;
+                DB.executeCommandSQL(
+                    "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelDownload WHERE kArtikel = @kArtikel; " +
+                    string.Concat(lDownloads.Select((k, i) => "INSERT INTO dbo.tArtikelDownload (kArtikel, kDownload) VALUES (@kArtikel, @kDownload" + i + "); ")) +
+                    "COMMIT;",
+                    lDownloads.Select((k, i) => new pelriTix("@kDownload" + i, k)).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+                lDownloadsGespeichert = lDownloads;
+            }
+            if (_medienDateien != null)
+                MedienDateienSpeichern();
+            if (_uploads != null)
+                UploadsSpeichern();
+            if (_bilder != null && lBilderGespeichert != null && !BilderZuordnungen.SequenceEqual(lBilderGespeichert))
+                BilderSpeichern();
+            if (_variationen != null)
+                VariationsBilderSpeichern();
             if (_freifelder != null)
             {
                 lFreifelderGespeichert = AttributeSpeichern(_freifelder, lFreifelderGespeichert);

@@ -190,6 +190,26 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<prireTec.classes.Models.Shop.Artikel.ArtikelShop> ArtikelShopList { get; }
 
         /// <summary>
+        /// Die Downloads des Artikels (tArtikelDownload).
+        /// </summary>
+        IList<ArtikelDateien.IArtikelDownload> DownloadDateien { get; }
+
+        /// <summary>
+        /// Die Mediendateien des Artikels (tMedienDatei).
+        /// </summary>
+        IList<ArtikelDateien.IArtikelMedienDatei> MedienDateien { get; }
+
+        /// <summary>
+        /// Die Uploads des Artikels: die Dateien, die ein Käufer mit ihm hochlädt (tArtikelUpload).
+        /// </summary>
+        IList<ArtikelDateien.IArtikelUpload> UploadDateien { get; }
+
+        /// <summary>
+        /// Die Variationen des Artikels (tEigenschaft) mit ihren Werten und deren Bildern.
+        /// </summary>
+        IList<Variationen.IArtikelVariation> ArtikelVariationen { get; }
+
+        /// <summary>
         /// Schreibt, was am Artikel geändert wurde.
         /// </summary>
         void Save();
