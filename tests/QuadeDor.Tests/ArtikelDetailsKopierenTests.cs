@@ -210,10 +210,18 @@ namespace QuadeDor.Tests
                 }
                 if (sql.StartsWith("SELECT tEigenschaft.kEigenschaft, ISNULL(tEigenschaftSprache.cName", StringComparison.Ordinal))
                 {
-                    // The target 8's variation "Farbe" has the value 500, shown with the picture 102.
-                    var werte = drariLin.Tests.FakeConnection.Row("kEigenschaft", 50, "cName", "Farbe", "kEigenschaftWert", 500, "fAufpreisNetto", 0m, "fGewichtDiff", 0m, "kBild", 102);
-                    if ((int)parameters["@kArtikel"] != 8)
-                        werte.Rows.Clear();
+                    // The source 7's variations "Farbe" (rot, blau) and "Größe" (S); the target 8's "Farbe" has the value 500 "rot", shown
+                    // with the picture 102, the target 9's the value 900 "rot".
+                    var werte = drariLin.Tests.FakeConnection.Row("kEigenschaft", 50, "cName", "Farbe", "kEigenschaftWert", 500, "fAufpreisNetto", 0m, "fGewichtDiff", 0m, "kBild", 102, "cWertName", "rot");
+                    int kVariationen = (int)parameters["@kArtikel"];
+                    if (kVariationen == 9)
+                        werte.Rows[0].ItemArray = new object[] { 90, "Farbe", 900, 0m, 0m, 0, "rot" };
+                    if (kVariationen == 7)
+                    {
+                        werte.Rows[0].ItemArray = new object[] { 40, "Farbe", 400, 0m, 0m, 0, "rot" };
+                        werte.Rows.Add(40, "Farbe", 401, 0m, 0m, 0, "blau");
+                        werte.Rows.Add(41, "Größe", 410, 0m, 0m, 0, "S");
+                    }
                     return werte;
                 }
                 if (sql.StartsWith("SELECT ISNULL(kStueckliste, 0) AS kStueckliste", StringComparison.Ordinal))
@@ -289,7 +297,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files, 19: uploads, 20: pictures, 21: bill of materials) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files, 19: uploads, 20: pictures, 21: bill of materials, 22: variations) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -772,6 +780,29 @@ namespace QuadeDor.Tests
                 Assert.That(neu["@kStueckliste"], Is.EqualTo(95));
                 var komponenten = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tStueckliste").Single();
                 Assert.That(komponenten.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKomponente0=11", "@fAnzahl0=2", "@kKomponente1=12", "@fAnzahl1=1", "@kStueckliste=95" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_AppendedVariations_AddTheValuesTheTargetsVariationLacks_AndTheOtherVariations_ButNotToAParentOfCombinations()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(22, 1);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var kopien = fake.Statements.Where(s => s.Key.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; SELECT * INTO #Datei FROM dbo.t", StringComparison.OrdinalIgnoreCase))
+                    .Select(s => s.Key.Contains("INSERT INTO dbo.teigenschaftwert SELECT")
+                        ? "Wert " + s.Value["@kQuelle"] + ">" + s.Value["@kEigenschaft"]
+                        : "Variation " + s.Value["@kQuelle"] + ">" + s.Value["@kArtikel"]);
+                Assert.That(kopien, Is.EqualTo(new[] { "Wert 401>90", "Variation 41>9", "Wert 410>910" }));
             }
             finally
             {

@@ -59,6 +59,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyUploadDateienStrategy(),
                 new CopyBilderStrategy(),
                 new CopyStuecklistenStrategy(),
+                new CopyVariationenStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

@@ -120,6 +120,8 @@ namespace prireTec.classes.Models.Artikeldetails
         private List<ArtikelDateien.ArtikelMedienDatei> lMedienDateienGespeichert;
         private IList<ArtikelDateien.IArtikelUpload> _uploads;
         private IList<Variationen.IArtikelVariation> _variationen;
+        private HashSet<int> lVariationenGespeichert;
+        private HashSet<int> lWerteGespeichert;
         private ArtikelTyp _artikelTyp;
         private int _kStueckliste;
         private StuecklisteKonfigurator.StuecklistenKomponentenContainer _stueckliste;
@@ -224,10 +226,12 @@ namespace prireTec.classes.Models.Artikeldetails
                         foreach (DataRow oZeile in DB.getDataRows(
                             "SELECT tEigenschaft.kEigenschaft, ISNULL(tEigenschaftSprache.cName, '') AS cName, teigenschaftwert.kEigenschaftWert, " +
                             "ISNULL(teigenschaftwert.fAufpreisNetto, 0) AS fAufpreisNetto, ISNULL(teigenschaftwert.fGewichtDiff, 0) AS fGewichtDiff, " +
-                            "ISNULL(tEigenschaftWertPict.kBild, 0) AS kBild FROM dbo.tEigenschaft " +
+                            "ISNULL(tEigenschaftWertPict.kBild, 0) AS kBild, ISNULL(tEigenschaftWertSprache.cName, '') AS cWertName FROM dbo.tEigenschaft " +
                             "LEFT JOIN dbo.tEigenschaftSprache ON tEigenschaftSprache.kEigenschaft = tEigenschaft.kEigenschaft " +
                             "AND tEigenschaftSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
                             "LEFT JOIN dbo.teigenschaftwert ON teigenschaftwert.kEigenschaft = tEigenschaft.kEigenschaft " +
+                            "LEFT JOIN dbo.tEigenschaftWertSprache ON tEigenschaftWertSprache.kEigenschaftWert = teigenschaftwert.kEigenschaftWert " +
+                            "AND tEigenschaftWertSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
                             "LEFT JOIN dbo.tEigenschaftWertPict ON tEigenschaftWertPict.kEigenschaftWert = teigenschaftwert.kEigenschaftWert " +
                             "AND tEigenschaftWertPict.kPlattform = 1 AND tEigenschaftWertPict.kShop = 0 " +
                             "WHERE tEigenschaft.kArtikel = @kArtikel ORDER BY tEigenschaft.nSort, tEigenschaft.kEigenschaft, teigenschaftwert.nSort, teigenschaftwert.kEigenschaftWert",
@@ -239,13 +243,17 @@ namespace prireTec.classes.Models.Artikeldetails
                                 _variationen.Add(oVariation = new Variationen.ArtikelVariation(kEigenschaft, Convert.ToString(oZeile["cName"])));
                             if (oZeile["kEigenschaftWert"] is DBNull)
                                 continue;
-                            oVariation.Werte.Add(new Variationen.ArtikelVariationWert(Convert.ToInt32(oZeile["kEigenschaftWert"]), oVariation,
+                            var oWert = new Variationen.ArtikelVariationWert(Convert.ToInt32(oZeile["kEigenschaftWert"]), oVariation,
                                 Convert.ToDouble(oZeile["fAufpreisNetto"], CultureInfo.InvariantCulture), Convert.ToDouble(oZeile["fGewichtDiff"], CultureInfo.InvariantCulture))
                             {
                                 Image = new Variationen.ArtikelVariationWertBild(Convert.ToInt32(oZeile["kBild"])),
-                            });
+                            };
+                            oWert.Bezeichnungen.Add(new Variationen.ArtikelVariationWertBezeichnung(Convert.ToString(oZeile["cWertName"])));
+                            oVariation.Werte.Add(oWert);
                         }
                     }
+                    lVariationenGespeichert = new HashSet<int>(_variationen.Select(v => v.Pk));
+                    lWerteGespeichert = new HashSet<int>(_variationen.SelectMany(v => v.Werte).Select(w => w.Pk));
                 }
                 return _variationen;
             }
@@ -307,6 +315,40 @@ namespace prireTec.classes.Models.Artikeldetails
                 lKomponenten.SelectMany((k, i) => new[] { new pelriTix("@kKomponente" + i, k.kArtikel), new pelriTix("@fAnzahl" + i, k.fAnzahl) })
                     .Concat(new[] { new pelriTix("@kStueckliste", _kStueckliste) }).ToArray());
             _stueckliste.IstGeaendert = false;
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Variationen: die entfernten werden mit ihren Werten gelöscht; die eines anderen Artikels werden mit
+        /// ihren Namen und Werten unter diesem angelegt, die Werte eines anderen Artikels unter der eigenen Variation, jeder mit
+        /// seinen Namen, Aufpreisen und Sichtbarkeiten (nicht mit seinen Bildern, die einem Artikel gehören).
+        /// </summary>
+        private void VariationenSpeichern()
+        {
+            const string cWertZeilen = "IN (SELECT kEigenschaftWert FROM dbo.teigenschaftwert WHERE kEigenschaft = @kEigenschaft)";
+            foreach (int kEntfernt in lVariationenGespeichert.Where(k => _variationen.All(v => v.Pk != k)).ToList())
+            {
+                DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                    string.Concat(new[] { "tEigenschaftWertSprache", "tEigenschaftWertAufpreis", "tEigenschaftWertSichtbarkeit", "tEigenschaftWertPict" }
+                        .Select(t => "DELETE FROM dbo." + t + " WHERE kEigenschaftWert " + cWertZeilen + "; ")) +
+                    "DELETE FROM dbo.teigenschaftwert WHERE kEigenschaft = @kEigenschaft; DELETE FROM dbo.tEigenschaftSprache WHERE kEigenschaft = @kEigenschaft; " +
+                    "DELETE FROM dbo.tEigenschaft WHERE kEigenschaft = @kEigenschaft; COMMIT;", new pelriTix("@kEigenschaft", kEntfernt));
+                lVariationenGespeichert.Remove(kEntfernt);
+            }
+            foreach (Variationen.IArtikelVariation oVariation in _variationen)
+            {
+                int kEigenschaft = oVariation.Pk;
+                if (!lVariationenGespeichert.Contains(kEigenschaft))
+                {
+                    kEigenschaft = ZeileKopieren("tEigenschaft", "kEigenschaft", oVariation.Pk, "kArtikel", kArtikel, ("tEigenschaftSprache", null));
+                    lVariationenGespeichert.Add(kEigenschaft);
+                }
+                foreach (Variationen.IArtikelVariationWert oWert in oVariation.Werte.Where(w => !lWerteGespeichert.Contains(w.Pk)))
+                {
+                    lWerteGespeichert.Add(ZeileKopieren("teigenschaftwert", "kEigenschaftWert", oWert.Pk, "kEigenschaft", kEigenschaft,
+                        ("tEigenschaftWertSprache", null), ("tEigenschaftWertAufpreis", null), ("tEigenschaftWertSichtbarkeit", null)));
+                }
+            }
+            _variationen = null;
         }
 
         /// <summary>Schreibt die geänderten Bilder der Werte der gelesenen Variationen in der Wawi.</summary>
@@ -776,16 +818,25 @@ namespace prireTec.classes.Models.Artikeldetails
         /// </summary>
         private int DateiKopieren(string cTabelle, string cSchluessel, int kQuelle, params (string cTabelle, string cEigenerSchluessel)[] aAbhaengige)
         {
+            return ZeileKopieren(cTabelle, cSchluessel, kQuelle, "kArtikel", kArtikel, aAbhaengige);
+        }
+
+        /// <summary>
+        /// Legt eine Zeile als neue Zeile unter einem anderen Eltern-Schlüssel an, mit ihren Zeilen in den Tabellen, die an ihrem
+        /// Schlüssel hängen (mit dem eigenen Schlüssel einer solchen Tabelle, wo sie einen hat); gibt den neuen Schlüssel zurück.
+        /// </summary>
+        private static int ZeileKopieren(string cTabelle, string cSchluessel, int kQuelle, string cEltern, int kEltern, params (string cTabelle, string cEigenerSchluessel)[] aAbhaengige)
+        {
             return Convert.ToInt32(DB.getScalar(
                 "SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; " +
                 "SELECT * INTO #Datei FROM dbo." + cTabelle + " WHERE " + cSchluessel + " = @kQuelle; ALTER TABLE #Datei DROP COLUMN " + cSchluessel + "; " +
-                "UPDATE #Datei SET kArtikel = @kArtikel; INSERT INTO dbo." + cTabelle + " SELECT * FROM #Datei; SET @kNeu = SCOPE_IDENTITY(); DROP TABLE #Datei; " +
+                "UPDATE #Datei SET " + cEltern + " = @" + cEltern + "; INSERT INTO dbo." + cTabelle + " SELECT * FROM #Datei; SET @kNeu = SCOPE_IDENTITY(); DROP TABLE #Datei; " +
                 string.Concat(aAbhaengige.Select(a =>
                     "SELECT * INTO #Zeilen FROM dbo." + a.cTabelle + " WHERE " + cSchluessel + " = @kQuelle; " +
                     (a.cEigenerSchluessel == null ? "" : "ALTER TABLE #Zeilen DROP COLUMN " + a.cEigenerSchluessel + "; ") +
                     "UPDATE #Zeilen SET " + cSchluessel + " = @kNeu; INSERT INTO dbo." + a.cTabelle + " SELECT * FROM #Zeilen; DROP TABLE #Zeilen; ")) +
                 "COMMIT; SELECT @kNeu;",
-                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kQuelle", kQuelle)), CultureInfo.InvariantCulture);
+                new pelriTix("@" + cEltern, kEltern), new pelriTix("@kQuelle", kQuelle)), CultureInfo.InvariantCulture);
         }
 
         /// <summary>Die Kombination der Variationswerte eines Kindartikels (tArtikel.kEigenschaftKombi).</summary>
@@ -1010,7 +1061,10 @@ namespace prireTec.classes.Models.Artikeldetails
             if (_bilder != null && lBilderGespeichert != null && !BilderZuordnungen.SequenceEqual(lBilderGespeichert))
                 BilderSpeichern();
             if (_variationen != null)
+            {
                 VariationsBilderSpeichern();
+                VariationenSpeichern();
+            }
             if (_artikelTyp != null)
                 StuecklisteSpeichern();
             if (_freifelder != null)

@@ -23,6 +23,16 @@ namespace prireTec.classes.Models.Artikeldetails
             return this;
         }
 
+        /// <summary>
+        /// Ein Vater von Variationskombinationen darf keine einfachen Variationen bekommen: seine Variationen sind die seiner
+        /// Kombinationen (keine Datei nennt die Regel: gewählt, README).
+        /// </summary>
+        public ArtikelTypValidator DarfEinfacheVariationWerden()
+        {
+            _info.DarfEinfacheVariationWerden = !_artikelTyp.IstVariationsKombiVater;
+            return this;
+        }
+
         public ArtikelTypValidatorInfo Info() => _info;
     }
 }

@@ -6,5 +6,7 @@ namespace prireTec.classes.Models.Artikeldetails
     public class ArtikelTypValidatorInfo
     {
         public bool DarfStuecklisteWerden { get; set; }
+
+        public bool DarfEinfacheVariationWerden { get; set; }
     }
 }

@@ -4,7 +4,6 @@ using prireTec.classes.Models;
 using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Artikeldetails.Variationen;
 using lanvaFen.Linq;
-using Jtleuro.Models.Artikeldetails;
 
 namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren.CopyStrategies
 {

@@ -18,5 +18,9 @@ namespace prireTec.classes.Models.Artikeldetails.Variationen
         public string Name { get; }
 
         public IList<IArtikelVariationWert> Werte { get; } = new List<IArtikelVariationWert>();
+
+        public ArtikelVariationWertBezeichnung StandardBezeichnung => new ArtikelVariationWertBezeichnung(Name);
+
+        public string StandardBezeichnungAsString => Name;
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace prireTec.classes.Models.Artikeldetails.Variationen
 {
@@ -20,6 +21,8 @@ namespace prireTec.classes.Models.Artikeldetails.Variationen
         public IArtikelVariation Parent { get; }
 
         public IList<ArtikelVariationWertBezeichnung> Bezeichnungen { get; } = new List<ArtikelVariationWertBezeichnung>();
+
+        public ArtikelVariationWertBezeichnung StandardBezeichnung => Bezeichnungen.FirstOrDefault() ?? new ArtikelVariationWertBezeichnung("");
 
         public double AufpreisNetto { get; }
 

@@ -1,7 +1,7 @@
 namespace prireTec.classes.Models.Artikeldetails.Variationen
 {
     /// <summary>
-    /// Der Name eines Variationswerts (tEigenschaftWertSprache.cName).
+    /// Der Name eines Variationswerts (tEigenschaftWertSprache.cName) oder einer Variation (tEigenschaftSprache.cName).
     /// </summary>
     public class ArtikelVariationWertBezeichnung
     {

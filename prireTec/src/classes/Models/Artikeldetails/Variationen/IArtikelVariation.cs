@@ -15,5 +15,11 @@ namespace prireTec.classes.Models.Artikeldetails.Variationen
 
         /// <summary>Die Werte der Variation in ihrer Reihenfolge (teigenschaftwert.nSort).</summary>
         IList<IArtikelVariationWert> Werte { get; }
+
+        /// <summary>Der Name der Variation in der Standardsprache.</summary>
+        ArtikelVariationWertBezeichnung StandardBezeichnung { get; }
+
+        /// <summary>Der Name der Variation in der Standardsprache als Text.</summary>
+        string StandardBezeichnungAsString { get; }
     }
 }

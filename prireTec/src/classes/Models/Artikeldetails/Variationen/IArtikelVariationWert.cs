@@ -16,6 +16,9 @@ namespace prireTec.classes.Models.Artikeldetails.Variationen
         /// <summary>Die Namen des Werts (tEigenschaftWertSprache.cName der Standardsprache).</summary>
         IList<ArtikelVariationWertBezeichnung> Bezeichnungen { get; }
 
+        /// <summary>Der Name des Werts in der Standardsprache (leer, wo er keinen hat).</summary>
+        ArtikelVariationWertBezeichnung StandardBezeichnung { get; }
+
         /// <summary>Aufpreis netto (teigenschaftwert.fAufpreisNetto).</summary>
         double AufpreisNetto { get; }
 
