@@ -236,6 +236,38 @@ namespace QuadeDor.Tests
                     komponenten.Rows.Add(70, 12, 1.0);
                     return komponenten;
                 }
+                if (sql.StartsWith("SELECT fVKNetto, fAmazonVK", StringComparison.Ordinal))
+                {
+                    // The source 7 sells at 10.00, at Amazon at 12.00 and at eBay at its price, recommends 15.00 and computes its base
+                    // price by 4, without units; the targets sell at eBay at 9.00 in the sales unit 2.
+                    var preise = drariLin.Tests.FakeConnection.Row("fVKNetto", 10m, "fAmazonVK", 12m, "fEbayPreis", 0m, "fUVP", 15m, "fMassMenge", 0.25m, "fGrundpreisMenge", 1m,
+                        "fVPEWert", 4m, "kVerkaufsEinheit", 2, "cVPEEinheit", "", "kMassEinheit", 0, "kGrundPreisEinheit", 0, "nVPE", 1);
+                    if ((int)parameters["@kArtikel"] != 7)
+                        preise.Rows[0].ItemArray = new object[] { 20m, 0m, 9m, 0m, 0m, 0m, 0m, 2, "", 0, 0, 0 };
+                    else
+                        foreach (string spalte in new[] { "kVerkaufsEinheit", "cVPEEinheit", "kMassEinheit", "kGrundPreisEinheit" })
+                            preise.Rows[0][spalte] = DBNull.Value;
+                    return preise;
+                }
+                if (sql.StartsWith("SELECT tPreis.kPreis", StringComparison.Ordinal))
+                {
+                    // The source 7's price for the customer group 1 from 0 and from 10 pieces, and for the group 2 in the shop 3 without tiers.
+                    var preise = drariLin.Tests.FakeConnection.Row("kPreis", 1, "kKundenGruppe", 1, "kKunde", 0, "kShop", 0, "nAnzahlAb", 0, "fNettoPreis", 9.5m);
+                    preise.Rows.Add(1, 1, 0, 0, 10, 8m);
+                    preise.Rows.Add(2, 2, 0, 3, DBNull.Value, DBNull.Value);
+                    return preise;
+                }
+                if (sql.StartsWith("SELECT kKundenGruppe, fMindestabnahme", StringComparison.Ordinal))
+                {
+                    // The source 7 asks the customer groups 1 and 2 to take 5 and 6, the target 8 the group 1 to take 2.
+                    var abnahmen = drariLin.Tests.FakeConnection.Row("kKundenGruppe", 1, "fMindestabnahme", 2m, "fAbnahmeintervall", 1m);
+                    if ((int)parameters["@kArtikel"] == 7)
+                    {
+                        abnahmen.Rows[0].ItemArray = new object[] { 1, 5m, 5m };
+                        abnahmen.Rows.Add(2, 6m, 3m);
+                    }
+                    return abnahmen;
+                }
                 if (sql == "EXEC spGetAndUpdatePK @p0")
                     return drariLin.Tests.FakeConnection.Row("k", 95);
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; SELECT * INTO #Datei", StringComparison.Ordinal))
@@ -297,7 +329,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files, 19: uploads, 20: pictures, 21: bill of materials, 22: variations) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops, 17: downloads, 18: media files, 19: uploads, 20: pictures, 21: bill of materials, 22: variations, 23: prices) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -803,6 +835,35 @@ namespace QuadeDor.Tests
                         ? "Wert " + s.Value["@kQuelle"] + ">" + s.Value["@kEigenschaft"]
                         : "Variation " + s.Value["@kQuelle"] + ">" + s.Value["@kArtikel"]);
                 Assert.That(kopien, Is.EqualTo(new[] { "Wert 401>90", "Variation 41>9", "Wert 410>910" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+    
+        [Test]
+        public void ArtikelDetailsKopieren_Prices_ReplaceTheTargetsPriceColumnsAndCustomerGroupPrices_AppendTheTakingsOfGroupsTheTargetLacks_AndResetThePurchasePrice()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(23, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var updates = fake.Sent("UPDATE dbo.tArtikel");
+                Assert.That(updates.Select(u => u["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
+                Assert.That(new[] { "@fVKNetto", "@fAmazonVK", "@fEbayPreis", "@fUVP", "@fVPEWert", "@nVPE", "@kVerkaufsEinheit", "@fEKNetto" }.Select(p => updates[0][p]),
+                    Is.EqualTo(new object[] { 10.0, 12.0, 0.0, 15.0, 4.0, 1, DBNull.Value, 0.0 }));
+                var preise = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kPreis INT;");
+                Assert.That(preise.Select(p => p["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
+                Assert.That(preise[0].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKundenGruppe0=1", "@kKunde0=0", "@kShop0=0",
+                    "@nAnzahlAb0_0=0", "@fNettoPreis0_0=9.5", "@nAnzahlAb0_1=10", "@fNettoPreis0_1=8", "@kKundenGruppe1=2", "@kKunde1=0", "@kShop1=3" }));
+                var abnahmen = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelAbnahme").First();
+                Assert.That(abnahmen.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKundenGruppe0=1", "@fMindestabnahme0=2", "@fAbnahmeintervall0=1",
+                    "@kKundenGruppe1=2", "@fMindestabnahme1=6", "@fAbnahmeintervall1=3", "@kArtikel=8" }));
             }
             finally
             {

@@ -60,6 +60,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyBilderStrategy(),
                 new CopyStuecklistenStrategy(),
                 new CopyVariationenStrategy(),
+                new CopyPreiseStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

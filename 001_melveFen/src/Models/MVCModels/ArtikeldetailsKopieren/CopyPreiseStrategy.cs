@@ -1,3 +1,4 @@
+using melveFen.Models.MVCModels.ArtikeldetailsKopieren.CopyStrategies;
 using prireTec.classes.Models.Artikeldetails;
 
 namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren
@@ -6,7 +7,7 @@ namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren
     /// Copies the price data of one article to another; only replacing is offered, appending always
     /// throws.
     /// </summary>
-    public class CopyPreiseStrategy : ArtikelDetailCopyStrategyBase
+    internal class CopyPreiseStrategy : ArtikelDetailCopyStrategyBase
     {
         public override string DisplayName => "Preise";
 

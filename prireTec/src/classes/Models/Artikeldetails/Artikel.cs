@@ -34,11 +34,30 @@ namespace prireTec.classes.Models.Artikeldetails
         };
 
         /// <summary>
-        /// Die Spalte von tArtikel zum Verkaufspreis (gelesen mit dem Datensatz, nicht von <see cref="Laden"/>).
+        /// Die Spalte von tArtikel zu jedem Preis und jeder Menge des Grundpreises (nicht von <see cref="Laden"/> gelesen, sondern
+        /// beim ersten Lesen eines von ihnen; den Verkaufspreis liest auch der Datensatz).
         /// </summary>
         private static readonly Dictionary<string, string> dPreisSpalten = new Dictionary<string, string>
         {
             { nameof(VkNetto), "fVKNetto" },
+            { nameof(VkAmazon), "fAmazonVK" },
+            { nameof(VkeBay), "fEbayPreis" },
+            { nameof(UVP), "fUVP" },
+            { nameof(MassMenge), "fMassMenge" },
+            { nameof(GrundPreisMenge), "fGrundpreisMenge" },
+            { nameof(InternalGrundpreis), "fVPEWert" },
+        };
+
+        /// <summary>
+        /// Die Spalte von tArtikel zu jeder Einheit und zum Schalter des Grundpreises, mit den Preisen gelesen.
+        /// </summary>
+        private static readonly Dictionary<string, string> dEinheitSpalten = new Dictionary<string, string>
+        {
+            { nameof(VerkaufsEinheit), "kVerkaufsEinheit" },
+            { nameof(VpeEinheit), "cVPEEinheit" },
+            { nameof(MassEinheit), "kMassEinheit" },
+            { nameof(GrundPreisEinheit), "kGrundPreisEinheit" },
+            { nameof(GrundpreisBerechnen), "nVPE" },
         };
 
         /// <summary>
@@ -128,6 +147,12 @@ namespace prireTec.classes.Models.Artikeldetails
         private List<(int kBild, int kPlattform, int kShop, int nNr, int nInet)> lBilderGespeichert;
         private List<ArtikelDateien.ArtikelUpload> lUploadsGespeichert;
         private readonly HashSet<string> lGeaendert = new HashSet<string>();
+        /// <summary>Die Werte der Spalten aus <see cref="dEinheitSpalten"/> (Schlüssel, Name, nVPE), null für NULL.</summary>
+        private readonly Dictionary<string, object> dEinheiten = new Dictionary<string, object>();
+        private bool bPreiseGeladen;
+        private IList<ArtikelAbnahmeColumnDefinition> _abnahmen;
+        private List<(int kKundenGruppe, int kKunde, int kShop, List<(int nAnzahlAb, double fNettoPreis)> lStaffeln)> _kundenpreise;
+        private bool bKundenpreiseUebernommen;
         private string _artikelnummer;
         private string _name;
 
@@ -362,7 +387,156 @@ namespace prireTec.classes.Models.Artikeldetails
             }
         }
 
-        public double VkNetto { get => Zahl(); set => SetzeZahl(value); }
+        public double VkNetto { get => Preis(); set => SetzeZahl(value); }
+
+        public double VkAmazon { get => Preis(); set => SetzeZahl(value); }
+
+        public double VkeBay { get => Preis(); set => SetzeZahl(value); }
+
+        public double EbayOrDefaultPrice
+        {
+            get => VkeBay > 0 ? VkeBay : VkNetto;
+            set => VkeBay = value == VkNetto ? 0 : value;
+        }
+
+        public double UVP { get => Preis(); set => SetzeZahl(value); }
+
+        public double MassMenge { get => Preis(); set => SetzeZahl(value); }
+
+        public double GrundPreisMenge { get => Preis(); set => SetzeZahl(value); }
+
+        public double InternalGrundpreis { get => Preis(); set => SetzeZahl(value); }
+
+        public bool GrundpreisBerechnen
+        {
+            get => Einheitswert() is object nVPE && Convert.ToInt32(nVPE) == 1;
+            set => SetzeEinheitswert(value ? 1 : 0);
+        }
+
+        public Einheit.IEinheit VerkaufsEinheit
+        {
+            get => Einheitswert() is object k ? Einheit.VerkaufsEinheit.AlleLaden().FirstOrDefault(e => e.Pk == Convert.ToInt32(k)) : null;
+            set => SetzeEinheitswert(value?.Pk);
+        }
+
+        public Einheit.IEinheit VpeEinheit
+        {
+            get => Einheitswert() is string c && c.Length > 0 ? Einheit.VerkaufsEinheit.AlleLaden().FirstOrDefault(e => e.StandardSpracheName == c) : null;
+            set => SetzeEinheitswert(value?.StandardSpracheName);
+        }
+
+        public Einheit.Mass.IMassEinheit MassEinheit
+        {
+            get => Einheitswert() is object k ? Einheit.Mass.MassEinheit.AlleLaden().FirstOrDefault(e => e.MassEinheitId == Convert.ToInt32(k)) : null;
+            set => SetzeEinheitswert(value?.MassEinheitId);
+        }
+
+        public Einheit.Mass.IMassEinheit GrundPreisEinheit
+        {
+            get => Einheitswert() is object k ? Einheit.Mass.MassEinheit.AlleLaden().FirstOrDefault(e => e.MassEinheitId == Convert.ToInt32(k)) : null;
+            set => SetzeEinheitswert(value?.MassEinheitId);
+        }
+
+        /// <summary>Mindestabnahme und Abnahmeintervall je Kundengruppe (tArtikelAbnahme), beim ersten Lesen geladen.</summary>
+        public IList<ArtikelAbnahmeColumnDefinition> Abnahmen
+        {
+            get
+            {
+                if (_abnahmen == null)
+                {
+                    _abnahmen = new List<ArtikelAbnahmeColumnDefinition>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows("SELECT kKundenGruppe, fMindestabnahme, fAbnahmeintervall FROM dbo.tArtikelAbnahme WHERE kArtikel = @kArtikel ORDER BY kKundenGruppe",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            _abnahmen.Add(new ArtikelAbnahmeColumnDefinition
+                            {
+                                KundengruppeId = Convert.ToInt32(oZeile["kKundenGruppe"]),
+                                Mindestabnahme = Convert.ToDouble(oZeile["fMindestabnahme"], CultureInfo.InvariantCulture),
+                                Abnahmeintervall = Convert.ToDouble(oZeile["fAbnahmeintervall"], CultureInfo.InvariantCulture),
+                            });
+                        }
+                    }
+                }
+                return _abnahmen;
+            }
+        }
+
+        /// <summary>Die Preise je Kundengruppe, Kunde und Shop mit ihren Staffeln (tPreis, tPreisDetail), beim ersten Lesen geladen.</summary>
+        private List<(int kKundenGruppe, int kKunde, int kShop, List<(int nAnzahlAb, double fNettoPreis)> lStaffeln)> Kundenpreise
+        {
+            get
+            {
+                if (_kundenpreise == null)
+                {
+                    var dPreise = new Dictionary<int, (int kKundenGruppe, int kKunde, int kShop, List<(int nAnzahlAb, double fNettoPreis)> lStaffeln)>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tPreis.kPreis, tPreis.kKundenGruppe, tPreis.kKunde, tPreis.kShop, tPreisDetail.nAnzahlAb, tPreisDetail.fNettoPreis FROM dbo.tPreis " +
+                            "LEFT JOIN dbo.tPreisDetail ON tPreisDetail.kPreis = tPreis.kPreis WHERE tPreis.kArtikel = @kArtikel ORDER BY tPreis.kPreis, tPreisDetail.nAnzahlAb",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            int kPreis = Convert.ToInt32(oZeile["kPreis"]);
+                            if (!dPreise.TryGetValue(kPreis, out var oPreis))
+                            {
+                                oPreis = (Convert.ToInt32(oZeile["kKundenGruppe"]), Convert.ToInt32(oZeile["kKunde"]), Convert.ToInt32(oZeile["kShop"]), new List<(int, double)>());
+                                dPreise[kPreis] = oPreis;
+                            }
+                            if (!(oZeile["nAnzahlAb"] is DBNull))
+                                oPreis.lStaffeln.Add((Convert.ToInt32(oZeile["nAnzahlAb"]), Convert.ToDouble(oZeile["fNettoPreis"], CultureInfo.InvariantCulture)));
+                        }
+                    }
+                    _kundenpreise = dPreise.Values.ToList();
+                }
+                return _kundenpreise;
+            }
+        }
+
+        public void AdoptPricesFrom(IArtikel quelle)
+        {
+            _kundenpreise = ((Artikel)quelle).Kundenpreise.Select(p => (p.kKundenGruppe, p.kKunde, p.kShop, p.lStaffeln.ToList())).ToList();
+            bKundenpreiseUebernommen = true;
+        }
+
+        /// <summary>
+        /// Schreibt die Preise je Kundengruppe neu unter den Artikel: die alten Preise und Staffeln gehen, die gehaltenen kommen.
+        /// </summary>
+        private void KundenpreiseSpeichern()
+        {
+            var lParameter = new List<pelriTix> { new pelriTix("@kArtikel", kArtikel) };
+            var oSql = new System.Text.StringBuilder("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kPreis INT; " +
+                "DELETE FROM dbo.tPreisDetail WHERE kPreis IN (SELECT kPreis FROM dbo.tPreis WHERE kArtikel = @kArtikel); DELETE FROM dbo.tPreis WHERE kArtikel = @kArtikel; ");
+            for (int i = 0; i < _kundenpreise.Count; i++)
+            {
+                oSql.Append("INSERT INTO dbo.tPreis (kArtikel, kKundenGruppe, kKunde, kShop) VALUES (@kArtikel, @kKundenGruppe" + i + ", @kKunde" + i + ", @kShop" + i + "); SET @kPreis = SCOPE_IDENTITY(); ");
+                lParameter.AddRange(new[] { new pelriTix("@kKundenGruppe" + i, _kundenpreise[i].kKundenGruppe), new pelriTix("@kKunde" + i, _kundenpreise[i].kKunde), new pelriTix("@kShop" + i, _kundenpreise[i].kShop) });
+                for (int j = 0; j < _kundenpreise[i].lStaffeln.Count; j++)
+                {
+                    oSql.Append("INSERT INTO dbo.tPreisDetail (kPreis, nAnzahlAb, fNettoPreis) VALUES (@kPreis, @nAnzahlAb" + i + "_" + j + ", @fNettoPreis" + i + "_" + j + "); ");
+                    lParameter.Add(new pelriTix("@nAnzahlAb" + i + "_" + j, _kundenpreise[i].lStaffeln[j].nAnzahlAb));
+                    lParameter.Add(new pelriTix("@fNettoPreis" + i + "_" + j, _kundenpreise[i].lStaffeln[j].fNettoPreis));
+                }
+            }
+            DB.executeCommandSQL(oSql.Append("COMMIT;").ToString(), lParameter.ToArray());
+            bKundenpreiseUebernommen = false;
+        }
+
+        /// <summary>
+        /// Schreibt die Abnahmen neu unter den Artikel, je Kundengruppe die erste der Liste (die schon vorhandenen vor den angefügten).
+        /// </summary>
+        private void AbnahmenSpeichern()
+        {
+            List<ArtikelAbnahmeColumnDefinition> lAbnahmen = _abnahmen.GroupBy(a => a.KundengruppeId).Select(g => g.First()).ToList();
+            DB.executeCommandSQL(
+                "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelAbnahme WHERE kArtikel = @kArtikel; " +
+                string.Concat(lAbnahmen.Select((a, i) => "INSERT INTO dbo.tArtikelAbnahme (kArtikel, kKundenGruppe, fMindestabnahme, fAbnahmeintervall) " +
+                    "VALUES (@kArtikel, @kKundenGruppe" + i + ", @fMindestabnahme" + i + ", @fAbnahmeintervall" + i + "); ")) +
+                "COMMIT;",
+                lAbnahmen.SelectMany((a, i) => new[] { new pelriTix("@kKundenGruppe" + i, a.KundengruppeId), new pelriTix("@fMindestabnahme" + i, a.Mindestabnahme), new pelriTix("@fAbnahmeintervall" + i, a.Abnahmeintervall) })
+                    .Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+        }
 
         /// <summary>Die Texte des Artikels (tArtikelBeschreibung) mit ihrem Ausgabeweg und ihrer Sprache, beim ersten Lesen geladen.</summary>
         public IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> ArtikelBeschreibungen => _beschreibungen ?? (_beschreibungen = BeschreibungenLaden());
@@ -948,6 +1122,53 @@ namespace prireTec.classes.Models.Artikeldetails
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(cName));
         }
 
+        /// <summary>
+        /// Ein Preis oder eine Menge des Grundpreises; liest beim ersten Mal die Preise und Einheiten des Artikels, soweit sie nicht
+        /// schon gesetzt sind.
+        /// </summary>
+        private double Preis([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            PreiseLaden();
+            return Zahl(cName);
+        }
+
+        private object Einheitswert([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            PreiseLaden();
+            return dEinheiten.TryGetValue(cName, out object oWert) ? oWert : null;
+        }
+
+        private void SetzeEinheitswert(object oWert, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            dEinheiten[cName] = oWert;
+            lGeaendert.Add(cName);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(cName));
+        }
+
+        private void PreiseLaden()
+        {
+            if (bPreiseGeladen)
+                return;
+            bPreiseGeladen = true;
+            if (kArtikel <= 0)
+                return;
+            DataRow oZeile = DB.getSingleDataRow(
+                "SELECT " + string.Join(", ", dPreisSpalten.Values.Concat(dEinheitSpalten.Values)) + " FROM dbo.tArtikel WHERE kArtikel = @kArtikel",
+                new pelriTix("@kArtikel", kArtikel));
+            if (oZeile == null)
+                return;
+            foreach (KeyValuePair<string, string> oSpalte in dPreisSpalten)
+            {
+                if (!dZahlen.ContainsKey(oSpalte.Key) && !(oZeile[oSpalte.Value] is DBNull))
+                    dZahlen[oSpalte.Key] = Convert.ToDouble(oZeile[oSpalte.Value], CultureInfo.InvariantCulture);
+            }
+            foreach (KeyValuePair<string, string> oSpalte in dEinheitSpalten)
+            {
+                if (!dEinheiten.ContainsKey(oSpalte.Key))
+                    dEinheiten[oSpalte.Key] = oZeile[oSpalte.Value] is DBNull ? null : oZeile[oSpalte.Value];
+            }
+        }
+
         private double Zahl([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
         {
             return dZahlen.TryGetValue(cName, out double fWert) ? fWert : 0;
@@ -962,7 +1183,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
-        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise, die gelesenen Lieferanten in tLiefArtikel, die gelesenen Attribute und eigenen Felder in tArtikelAttribut, die geänderten ePIDs in tArtikelEpid, die gelesenen Webshops in tArtikelShop und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
+        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise, die gelesenen Lieferanten in tLiefArtikel, die gelesenen Attribute und eigenen Felder in tArtikelAttribut, die geänderten ePIDs in tArtikelEpid, die gelesenen Webshops in tArtikelShop, die gelesenen Abnahmen in tArtikelAbnahme, die übernommenen Preise je Kundengruppe in tPreis und tPreisDetail und die geänderten Maße, Gewichte, Preise, Einheiten, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
         public void Save()
@@ -1067,6 +1288,10 @@ namespace prireTec.classes.Models.Artikeldetails
             }
             if (_artikelTyp != null)
                 StuecklisteSpeichern();
+            if (_abnahmen != null)
+                AbnahmenSpeichern();
+            if (bKundenpreiseUebernommen)
+                KundenpreiseSpeichern();
             if (_freifelder != null)
             {
                 lFreifelderGespeichert = AttributeSpeichern(_freifelder, lFreifelderGespeichert);
@@ -1087,6 +1312,8 @@ namespace prireTec.classes.Models.Artikeldetails
                     .Select(s => new KeyValuePair<string, object>(s.Value, dLageroptionen[s.Key] ?? DBNull.Value)))
                 .Concat(dStammSpalten.Concat(dKombiSpalten).Where(s => lGeaendert.Contains(s.Key))
                     .Select(s => new KeyValuePair<string, object>(s.Value, dStammdaten[s.Key] ?? DBNull.Value)))
+                .Concat(dEinheitSpalten.Where(s => lGeaendert.Contains(s.Key))
+                    .Select(s => new KeyValuePair<string, object>(s.Value, dEinheiten[s.Key] ?? DBNull.Value)))
                 .Concat(dTextSpalten.Where(s => lGeaendert.Contains(s.Key))
                     .Select(s => new KeyValuePair<string, object>(s.Value, (s.Key == nameof(Barcode) ? Barcode : s.Key == nameof(Artikelnummer) ? Artikelnummer : Text(s.Key)) ?? "")))
                 .ToList();

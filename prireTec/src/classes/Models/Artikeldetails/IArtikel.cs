@@ -45,6 +45,78 @@ namespace prireTec.classes.Models.Artikeldetails
         double VkNetto { get; set; }
 
         /// <summary>
+        /// Verkaufspreis bei Amazon (tArtikel.fAmazonVK).
+        /// </summary>
+        double VkAmazon { get; set; }
+
+        /// <summary>
+        /// Verkaufspreis bei eBay (tArtikel.fEbayPreis), 0 wenn der Artikel dort zum Verkaufspreis netto angeboten wird.
+        /// </summary>
+        double VkeBay { get; set; }
+
+        /// <summary>
+        /// Der Preis bei eBay: der eigene eBay-Preis, ohne ihn der Verkaufspreis netto. Ein Wert gleich dem Verkaufspreis
+        /// netto setzt den eigenen eBay-Preis zurück (0).
+        /// </summary>
+        double EbayOrDefaultPrice { get; set; }
+
+        /// <summary>
+        /// Unverbindliche Preisempfehlung (tArtikel.fUVP).
+        /// </summary>
+        double UVP { get; set; }
+
+        /// <summary>
+        /// Die Verkaufseinheit (tArtikel.kVerkaufsEinheit), null ohne eine.
+        /// </summary>
+        Einheit.IEinheit VerkaufsEinheit { get; set; }
+
+        /// <summary>
+        /// Die Einheit der Verpackung (tArtikel.cVPEEinheit, ihr Name in der Standardsprache), null ohne eine.
+        /// </summary>
+        Einheit.IEinheit VpeEinheit { get; set; }
+
+        /// <summary>
+        /// Die Maßeinheit des Inhalts (tArtikel.kMassEinheit), null ohne eine.
+        /// </summary>
+        Einheit.Mass.IMassEinheit MassEinheit { get; set; }
+
+        /// <summary>
+        /// Der Inhalt in der Maßeinheit (tArtikel.fMassMenge).
+        /// </summary>
+        double MassMenge { get; set; }
+
+        /// <summary>
+        /// Die Menge, auf die sich der Grundpreis bezieht (tArtikel.fGrundpreisMenge).
+        /// </summary>
+        double GrundPreisMenge { get; set; }
+
+        /// <summary>
+        /// Die Maßeinheit des Grundpreises (tArtikel.kGrundPreisEinheit), null ohne eine.
+        /// </summary>
+        Einheit.Mass.IMassEinheit GrundPreisEinheit { get; set; }
+
+        /// <summary>
+        /// Der Wert der Verpackungseinheit, durch den der Grundpreis gerechnet wird (tArtikel.fVPEWert).
+        /// </summary>
+        double InternalGrundpreis { get; set; }
+
+        /// <summary>
+        /// Wahr, wenn der Grundpreis des Artikels berechnet und angegeben wird (tArtikel.nVPE = 1).
+        /// </summary>
+        bool GrundpreisBerechnen { get; set; }
+
+        /// <summary>
+        /// Mindestabnahme und Abnahmeintervall je Kundengruppe (tArtikelAbnahme).
+        /// </summary>
+        IList<ArtikelAbnahmeColumnDefinition> Abnahmen { get; }
+
+        /// <summary>
+        /// Übernimmt die Preise des anderen Artikels je Kundengruppe, Kunde und Shop mit ihren Staffeln (tPreis, tPreisDetail)
+        /// an Stelle der eigenen; <see cref="Save"/> schreibt sie.
+        /// </summary>
+        void AdoptPricesFrom(IArtikel quelle);
+
+        /// <summary>
         /// Durchschnittlicher Einkaufspreis netto (tArtikel.fEKNetto).
         /// </summary>
         double Gld { get; set; }
