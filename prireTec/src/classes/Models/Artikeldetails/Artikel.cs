@@ -6,6 +6,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.OldArtikeldetailsStructure;
+using melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Allgemein;
 using prireTec.classes.Models.Bilder;
 using prireTec.classes.Models.Logging;
 using prireTec.classes.Models.Merkmale;

@@ -108,7 +108,7 @@ namespace prireTec.classes.Models.Artikeldetails
         /// <summary>
         /// Mindestabnahme und Abnahmeintervall je Kundengruppe (tArtikelAbnahme).
         /// </summary>
-        IList<ArtikelAbnahmeColumnDefinition> Abnahmen { get; }
+        IList<melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Allgemein.ArtikelAbnahmeColumnDefinition> Abnahmen { get; }
 
         /// <summary>
         /// Übernimmt die Preise des anderen Artikels je Kundengruppe, Kunde und Shop mit ihren Staffeln (tPreis, tPreisDetail)

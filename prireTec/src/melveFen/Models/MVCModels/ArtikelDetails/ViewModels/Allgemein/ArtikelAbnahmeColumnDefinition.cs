@@ -1,4 +1,4 @@
-namespace prireTec.classes.Models.Artikeldetails
+namespace melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Allgemein
 {
     /// <summary>
     /// Eine Zeile der Abnahme eines Artikels (tArtikelAbnahme): wie viel eine Kundengruppe mindestens und in welchem Intervall
