@@ -58,22 +58,6 @@ namespace prireTec.classes.solsaTec
                 DB.executeCommandSQL("EXEC Rechnung.spRechnungEckdatenBerechnen @kRechnung", new pelriTix("@kRechnung", oRechnung.kRechnung));
         }
 
-        /// <summary>
-        /// Reserviert den nächsten Schlüssel der Tabelle (spGetAndUpdatePK mit dem Tabellennamen) und gibt ihn in
-        /// <paramref name="kSchluessel"/> zurück (null, wenn die Prozedur keinen liefert); auf der Verbindung des Aufrufers, ohne
-        /// eine über <see cref="DB"/>.
-        /// </summary>
-        public static void spGetAndUpdatePK(string cTabelle, ref int? kSchluessel, CYLATRO.Database.IDatabaseConnection oConnection)
-        {
-            if (oConnection != null)
-            {
-                kSchluessel = oConnection.ExecuteScalar<int?>("EXEC dbo.spGetAndUpdatePK @cTabelle", new { cTabelle });
-                return;
-            }
-
-            kSchluessel = int.TryParse(DB.getScalar("EXEC dbo.spGetAndUpdatePK @cTabelle", new pelriTix("@cTabelle", cTabelle)), out int kNeu) ? kNeu : (int?)null;
-        }
-
         /// <summary>Prüft die Versandboxen des Auftrags gegen die Warenlager.</summary>
         public static void spVersandBoxenWarenlagerPruefen(int kBestellung)
         {
