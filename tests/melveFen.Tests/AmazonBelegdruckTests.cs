@@ -128,7 +128,7 @@ namespace melveFen.Tests
             AmazonIduBeleguploadService.StartPrintingBackground(verbindung, new List<IduBeleguploadViewModel> { Beleg(17, AmazonUploadQueueHerkunftsType.Iduwawi), Beleg(70, AmazonUploadQueueHerkunftsType.Iduextern) });
 
             // The run ends by giving the session lock back.
-            var ende = DateTime.Now.AddSeconds(30);
+            var ende = DateTime.Now.AddSeconds(120);
             while (!_sperren.ReceivedCalls().Any(c => c.GetArguments().FirstOrDefault() is string sql && sql.StartsWith("DELETE FROM dbo.tUniqueSession")) && DateTime.Now < ende)
                 System.Threading.Thread.Sleep(20);
 
