@@ -28,3 +28,56 @@ IF COL_LENGTH(N'dbo.ebay_checkoutpos', N'fAnzahl') IS NULL
     ALTER TABLE dbo.ebay_checkoutpos ADD fAnzahl DECIMAL(25, 13) NULL;
 IF COL_LENGTH(N'dbo.ebay_checkoutpos', N'fPreis') IS NULL
     ALTER TABLE dbo.ebay_checkoutpos ADD fPreis DECIMAL(25, 13) NULL;
+
+-- The listing steps of the sync (CallEbaySynchronize with EbaySynchronizeRepository): the upload results last fetched per
+-- account, the version of a site's metadata, a listing's error flag, its automatic listing from a template and the time
+-- of its last revision on eBay.
+IF COL_LENGTH(N'dbo.ebay_user', N'kAddItemSuccessMax') IS NULL
+    ALTER TABLE dbo.ebay_user ADD kAddItemSuccessMax BIGINT NULL;
+IF COL_LENGTH(N'dbo.ebay_user', N'kAddItemErrorMax') IS NULL
+    ALTER TABLE dbo.ebay_user ADD kAddItemErrorMax BIGINT NULL;
+IF COL_LENGTH(N'dbo.ebay_user', N'nLagerbestaendeAendern') IS NULL
+    ALTER TABLE dbo.ebay_user ADD nLagerbestaendeAendern TINYINT NULL;
+IF COL_LENGTH(N'dbo.ebay_xx_sites', N'nVersion') IS NULL
+    ALTER TABLE dbo.ebay_xx_sites ADD nVersion INT NULL;
+IF COL_LENGTH(N'dbo.ebay_item', N'nFehler') IS NULL
+    ALTER TABLE dbo.ebay_item ADD nFehler TINYINT NULL;
+IF COL_LENGTH(N'dbo.ebay_item', N'nAutomatischEinstellen') IS NULL
+    ALTER TABLE dbo.ebay_item ADD nAutomatischEinstellen TINYINT NULL;
+IF COL_LENGTH(N'dbo.ebay_item', N'dLetzteAktualisierung') IS NULL
+    ALTER TABLE dbo.ebay_item ADD dLetzteAktualisierung DATETIME NULL;
+IF COL_LENGTH(N'dbo.ebay_item_adderror', N'kEbayuser') IS NULL
+    ALTER TABLE dbo.ebay_item_adderror ADD kEbayuser INT NULL;
+IF COL_LENGTH(N'dbo.ebay_item_reviseerror', N'kEbayuser') IS NULL
+    ALTER TABLE dbo.ebay_item_reviseerror ADD kEbayuser INT NULL;
+IF COL_LENGTH(N'dbo.tHintergrundDienst', N'nUpdateBilderBeschreibung') IS NULL
+    ALTER TABLE dbo.tHintergrundDienst ADD nUpdateBilderBeschreibung TINYINT NULL;
+IF COL_LENGTH(N'dbo.tHintergrundDienst', N'nEbayAuftragSofortErstellen') IS NULL
+    ALTER TABLE dbo.tHintergrundDienst ADD nEbayAuftragSofortErstellen TINYINT NULL;
+
+-- The offers to interested buyers (CallEbayNegotiationService): the listings eBay names eligible, the offers to send and
+-- what became of the sent ones.
+IF SCHEMA_ID(N'Ebay') IS NULL
+    EXEC (N'CREATE SCHEMA Ebay');
+IF OBJECT_ID(N'Ebay.tNegotiationEligibleItem', N'U') IS NULL
+    CREATE TABLE Ebay.tNegotiationEligibleItem (
+        kEbayUser INT NOT NULL,
+        nSiteId INT NOT NULL,
+        cItemId NVARCHAR(50) NOT NULL,
+        dErstellt DATETIME NOT NULL,
+        PRIMARY KEY (kEbayUser, nSiteId, cItemId));
+IF OBJECT_ID(N'Ebay.tNegotiationOffer', N'U') IS NULL
+    CREATE TABLE Ebay.tNegotiationOffer (
+        kNegotiationOffer INT IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+        kEbayUser INT NOT NULL,
+        cItemId NVARCHAR(50) NOT NULL,
+        nSiteId INT NOT NULL,
+        fRabattProzent DECIMAL(25, 13) NOT NULL,
+        cNachricht NVARCHAR(MAX) NULL,
+        nSendManually TINYINT NOT NULL DEFAULT 0,
+        dGesendet DATETIME NULL);
+IF OBJECT_ID(N'Ebay.tNegotiationOfferStatus', N'U') IS NULL
+    CREATE TABLE Ebay.tNegotiationOfferStatus (
+        kNegotiationOffer INT NOT NULL,
+        cStatus NVARCHAR(50) NOT NULL,
+        dStatus DATETIME NOT NULL);

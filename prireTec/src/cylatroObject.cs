@@ -237,6 +237,32 @@ namespace prireTec
             return decimal.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out dWert) ? (int)dWert : nStandard;
         }
 
+        /// <summary>Der Wert als lange Zahl, oder <paramref name="nStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
+        public long GetInt64OrDefault(string cName, long nStandard = 0)
+        {
+            decimal dWert;
+            return decimal.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out dWert) ? (long)dWert : nStandard;
+        }
+
+        /// <summary>
+        /// Der Datensatz als JSON-Objekt, ein Feld je Wert (mit seinem Text, wie er abgelegt ist); ohne
+        /// <paramref name="bMitLeerenWerten"/> fehlen die NULL-Werte.
+        /// </summary>
+        public string toJSON(bool bMitLeerenWerten, bool bEingerueckt)
+        {
+            var oJson = new Newtonsoft.Json.Linq.JObject();
+            foreach (cylatroMember oMember in dMembers.Values)
+            {
+                string cWert = oMember.getWert();
+                if (cWert != null || bMitLeerenWerten)
+                {
+                    oJson[oMember.Name] = cWert;
+                }
+            }
+
+            return oJson.ToString(bEingerueckt ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None);
+        }
+
         /// <summary>Der Wert als Zahl, oder <paramref name="fStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
         public double GetDoubleOrDefault(string cName, double fStandard = 0)
         {

@@ -63,7 +63,7 @@ namespace melveFen.Tests
                         }
                         var (status, text) = answer(path);
                         byte[] body = Encoding.UTF8.GetBytes(text);
-                        if (path.Contains("usermessages"))
+                        if (path.Contains("usermessages") || path.Contains("additem"))
                         {
                             var gzip = new MemoryStream();
                             using (var zip = new GZipStream(gzip, CompressionMode.Compress, true))
@@ -1131,6 +1131,204 @@ namespace melveFen.Tests
                 eingabe = "-1";
                 Assert.That(Setzen(), Is.EqualTo(System.Windows.Forms.DialogResult.Cancel));
                 Assert.That(fake.Sent("UPDATE dbo.ebay_item SET MaxQuantity").Count(), Is.EqualTo(2), "a negative quantity is not written");
+            });
+        }
+        /// <summary>The sync's answer with what waits at the service: the newest upload results and the sites' metadata versions.</summary>
+        private static string SyncAntwort(string cAdresse, string cNachrichten) =>
+            "{\"SyncId\":\"S1\",\"Settings\":{\"EAServer\":\"" + cAdresse.TrimEnd('/') + "\"}," + cNachrichten + "}";
+
+        private static System.Data.DataTable EbayKonto(int nLagerbestaendeAendern = 0) =>
+            FakeConnection.Row("kEbayuser", 3, "cName", "haendler-shop", "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0, "nLagerbestaendeAendern", nLagerbestaendeAendern);
+
+        [Test]
+        public void EbayAbgleich_HandsTheListingsToBeListedToTheService_AndItsNewerResultsMakeThemRunningOrGiveTheirErrors()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse, "\"EbayMessages\":{\"LatestAddItemSuccessId\":5}"))
+                : path.EndsWith("/additem") ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{}}")
+                : path.EndsWith("additemresults") ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oSuccess_arr\":\"[{\\\"kAddItemSuccess\\\":5,\\\"kItem\\\":7,\\\"ItemID\\\":\\\"220022\\\"}]\","
+                    + "\"oError_arr\":\"[{\\\"kAddItemError\\\":2,\\\"kItem\\\":8,\\\"ShortMessage\\\":\\\"Kategorie ungültig\\\"}]\"}}")
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return EbayKonto();
+                }
+                if (sql.StartsWith("SELECT COUNT(*) FROM dbo.ebay_item WHERE ebay_item.Type = 'L' AND ebay_item.Sent = 'N'", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("nAnzahl", 1);
+                }
+                if (sql.StartsWith("SELECT ebay_item.* FROM dbo.ebay_item WHERE ebay_item.Type = 'L' AND ebay_item.Sent = 'N'", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItem", 7, "kEbayuser", 3, "kArtikel", 12, "Title", "Tasse", "Type", "L", "Sent", "N", "Status", 0);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_item_adderror", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItemAddError", 21);
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_item_adderror")
+                {
+                    return FakeConnection.Row("kItemAddError", 1, "kItem", 0, "kEbayuser", 0, "dZeitpunkt", DateTime.Now, "ShortMessage", "", "LongMessage", "");
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                var aufrufe = dienst.Requests.Select(r => r.Split('\n')[0]).ToList();
+                Assert.That(aufrufe.IndexOf("POST /ebay/additem"), Is.GreaterThan(0).And.LessThan(aufrufe.IndexOf("POST /ebay/additemresults")), "the queued calls run after the sync's steps");
+                Assert.That(aufrufe.Last(), Is.EqualTo("POST /ebay/additemresultsack"));
+                Assert.That(dienst.Requests.Single(r => r.StartsWith("POST /ebay/additem\n", StringComparison.Ordinal)), Does.Contain("name=\"kItem\";\r\n\r\n7"));
+                var status = fake.Sent("UPDATE dbo.ebay_item SET nFehler = @nFehler, Status = @nStatus");
+                Assert.That(status.Select(p => (p["@kItem"], p["@nStatus"], p["@nFehler"])), Is.EqualTo(new[] { ((object)7, (object)1, (object)0), (8, 2, 1) }),
+                    "the handed listing waits for its result, the refused one has an error");
+                var laufend = fake.Sent("UPDATE dbo.ebay_item SET ItemID = @ItemID, Sent = 'Y', Status = @Status").Single();
+                Assert.That((laufend["@kItem"], laufend["@ItemID"], laufend["@Status"]), Is.EqualTo(((object)7, (object)"220022", (object)3)));
+                Assert.That(fake.Inserted("ebay_item_adderror", "ShortMessage"), Is.EqualTo("Kategorie ungültig"));
+                var quittung = dienst.Requests.Last();
+                Assert.That(quittung, Does.Contain("name=\"kAddItemSuccessMax\";\r\n\r\n5").And.Contain("name=\"kAddItemErrorMax\";\r\n\r\n2"));
+                Assert.That(fake.Sent("UPDATE dbo.ebay_user SET kAddItemSuccessMax").Single()["@kSuccessMax"], Is.EqualTo(5L));
+            });
+        }
+
+        [Test]
+        public void EbayAbgleich_SendsTheStockOfRunningListingsThatDiffers_OnlyWhenTheAccountAsks_AndChecksTheEndedOnes()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("reviseinventorystatus") ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{}}")
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            int lager = 1;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return EbayKonto(lager);
+                }
+                if (sql.StartsWith("SELECT ebay_item.kItem, ebay_item.ItemID, CASE", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItem", 7, "ItemID", "220022", "nMenge", 4);
+                }
+                if (sql.StartsWith("SELECT ebay_item.ItemID FROM dbo.ebay_item WHERE", StringComparison.Ordinal) && sql.Contains("EndTime < GETDATE()"))
+                {
+                    return FakeConnection.Row("ItemID", 330033L);
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                Assert.That(dienst.Requests.Single(r => r.StartsWith("POST /ebay/reviseinventorystatus\n", StringComparison.Ordinal)), Does.Contain("220022%3b4"));
+                var menge = fake.Sent("UPDATE dbo.ebay_item SET Quantity = @nMenge").Single();
+                Assert.That((menge["@kItem"], menge["@nMenge"]), Is.EqualTo(((object)7, (object)4)));
+                Assert.That(dienst.Requests.Single(r => r.StartsWith("POST /ebay/checkitemended\n", StringComparison.Ordinal)), Does.Contain("330033"));
+
+                lager = 0;
+                dienst.Requests.Clear();
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+                Assert.That(dienst.Requests.Any(r => r.StartsWith("POST /ebay/reviseinventorystatus", StringComparison.Ordinal)), Is.False, "the account's setting is off");
+            });
+        }
+
+        [Test]
+        public void EbayAbgleich_ReloadsTheMetadataOfTheSitesWhoseVersionTheServiceRaised()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize")
+                    ? (200, SyncAntwort(adresse, "\"MetaDataVersionList\":[{\"siteId\":77,\"version\":3},{\"siteId\":3,\"version\":1}]"))
+                : path.EndsWith("getsitemetas") ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"nVersion\":3,\"oCategory_arr\":\"[{\\\"CategoryId\\\":9,\\\"CategoryName\\\":\\\"Tassen\\\"}]\",\"oShippingService_arr\":\"[]\"}}")
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return EbayKonto();
+                }
+                if (sql.StartsWith("SELECT ebay_xx_sites.SiteID, ebay_xx_sites.nVersion", StringComparison.Ordinal))
+                {
+                    var seiten = FakeConnection.Row("SiteID", 77, "nVersion", 2);
+                    seiten.Rows.Add(3, 1);
+                    return seiten;
+                }
+                if (sql.StartsWith("INSERT INTO ebay_xx_categories", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kCategory", 21);
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_xx_categories")
+                {
+                    return FakeConnection.Row("kCategory", 1, "CategoryId", 0, "CategoryName", "", "SiteID", 0);
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                Assert.That(dienst.Requests.Single(r => r.StartsWith("POST /ebay/getsitemetas\n", StringComparison.Ordinal)), Does.Contain("name=\"SiteID\";\r\n\r\n77"),
+                    "only the site whose version the service raised");
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_xx_categories WHERE SiteID").Single()["@SiteID"], Is.EqualTo(77));
+                Assert.That(fake.Inserted("ebay_xx_categories", "CategoryName"), Is.EqualTo("Tassen"));
+                Assert.That(fake.Inserted("ebay_xx_categories", "SiteID"), Is.EqualTo(77));
+                var version = fake.Sent("UPDATE dbo.ebay_xx_sites SET nVersion").Single();
+                Assert.That((version["@SiteID"], version["@nVersion"]), Is.EqualTo(((object)77, (object)3)));
+            });
+        }
+
+        [Test]
+        public void EbayAbgleich_SendsTheQueuedChangesOfRunningListings_TheTakenLeaveTheQueue_TheRefusedKeepTheirError()
+        {
+            string adresse = null;
+            int aenderungen = 0;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("reviseitem") ? (++aenderungen == 1 ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{}}") : (200, "{\"cResult\":\"FAILURE\",\"cShowError\":\"Angebot gesperrt\"}"))
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return EbayKonto();
+                }
+                if (sql.StartsWith("SELECT COUNT(*) FROM dbo.ebay_geaenderte_laufende_angebote", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("nAnzahl", 2);
+                }
+                if (sql.StartsWith("SELECT ebay_item.* FROM dbo.ebay_item WHERE ebay_item.Type = 'L' AND ebay_item.Status = 3", StringComparison.Ordinal))
+                {
+                    var angebote = FakeConnection.Row("kItem", 7, "kEbayuser", 3, "ItemID", "220022", "Title", "Tasse");
+                    angebote.Rows.Add(8, 3, "220023", "Teller");
+                    return angebote;
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_geaenderte_laufende_angebote", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItem", parameters["@kItem"], "nPreise", true);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_item_reviseerror", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItemReviseError", 21);
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_item_reviseerror")
+                {
+                    return FakeConnection.Row("kItemReviseError", 1, "kItem", 0, "kEbayuser", 0, "dZeitpunkt", DateTime.Now, "ShortMessage", "", "LongMessage", "");
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                var gesendet = dienst.Requests.Where(r => r.StartsWith("POST /ebay/reviseitem\n", StringComparison.Ordinal)).ToList();
+                Assert.That(gesendet, Has.Count.EqualTo(2));
+                Assert.That(gesendet[0], Does.Contain("name=\"kItem\";\r\n\r\n7").And.Contain("nPreise"));
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_geaenderte_laufende_angebote WHERE kItem").Select(p => p["@kItem"]), Is.EqualTo(new object[] { 7 }), "only the taken one leaves the queue");
+                Assert.That(fake.Inserted("ebay_item_reviseerror", "kItem"), Is.EqualTo(8));
+                Assert.That(fake.Inserted("ebay_item_reviseerror", "ShortMessage"), Is.EqualTo("Angebot gesperrt"));
             });
         }
 }

@@ -93,6 +93,9 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.IAmazonSyncSessionService, AmazonSyncSessionService>();
             // The eBay sales and what became of them, which the eBay sync's results of the reported shipments read.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Ebay.Core.Contracts.Domain.Services.Order.IEbayOrderService, CYLATRO.Wawi.Marktplatz.Ebay.Core.Domain.Services.Order.EbayOrderService>();
+            // The eBay sync's offers to interested buyers (CallEbayNegotiationService's calls resolve them).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Abgleich.Ebay.ApplicationServices.Negotiations.NegotiationCallService, CYLATRO.Wawi.Abgleich.Ebay.ApplicationServices.Negotiations.NegotiationCallService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Ebay.Negotiation.ApplicationServices.Interfaces.INegotiationSendOfferService, CYLATRO.Wawi.Ebay.Negotiation.ApplicationServices.NegotiationSendOfferService>();
             // The voucher cloud (its stand-in), which two start-up hooks ask about the single-purpose vouchers.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudService, VoucherCloud.VoucherCloudService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudAusgabeService, VoucherCloud.VoucherCloudAusgabeService>();

@@ -141,6 +141,18 @@ namespace prireTec.classes
         /// </summary>
         public static bool UseEazyauctionDomainEbay => IstAn("UseEazyauctionDomainEbay");
 
+        /// <summary>
+        /// Wahr, wenn der eBay-Abgleich die Preisvorschläge an interessierte Käufer (Negotiation) abgleicht
+        /// (cKey = 'EazyauctionEbayNegotiationFeatureEnabled').
+        /// </summary>
+        public static bool EazyauctionEbayNegotiationFeatureEnabled => IstAn("EazyauctionEbayNegotiationFeatureEnabled");
+
+        /// <summary>
+        /// Die eBay-Angebotsnummern (durch Komma getrennt), für die der Abgleich die Negotiation immer anfragt, zur
+        /// Fehlersuche (cKey = 'EazyauctionEbayNegotiationFeatureDebuggingItemIds').
+        /// </summary>
+        public static string EazyauctionEbayNegotiationFeatureDebuggingItemIds => Wert("EazyauctionEbayNegotiationFeatureDebuggingItemIds");
+
         /// <summary>Wahr, wenn die eBay-Shopkategorien nach Namen statt nach ihrer Reihenfolge sortiert werden (cKey = 'EbaySortShopCategoriesAlphabetically').</summary>
         public static bool EbaySortShopCategoriesAlphabetically
         {

@@ -42,8 +42,20 @@ public static class EbayCalls
         set => _eaaddmUrl = value;
     }
 
-    /// <summary>#SRV# is the server the listing goes to.</summary>
-    public static string EbayCallAddItem => EaaddmUrl + "/additem/#SRV#";
+    /// <summary>#SRV# is the server the listing goes to (the base address of the sync's API, CallEbaySynchronize).</summary>
+    public static string EbayCallAddItem => "#SRV#/additem";
+
+    /// <summary>#SRV# is the server of the sync's API: a running listing's changes go there.</summary>
+    public static string EbayCallReviseItem => "#SRV#/reviseitem";
+
+    /// <summary>#SRV# is the server of the sync's API: the running listings' new quantities go there.</summary>
+    public static string EbayCallReviseInventoryStatus => "#SRV#/reviseinventorystatus";
+
+    /// <summary>The results of the listings uploaded (successes and errors) after the keys last fetched.</summary>
+    public static string EbayCallGetAddItemResults => EaaddmUrl + "/additemresults";
+
+    /// <summary>The metadata of an eBay site (categories and shipping services) with their version.</summary>
+    public static string EbayCallGetSiteMetas => EazyauctionUrl + "/getsitemetas";
 
     public static string EbayCallAddSecondChanceItem => EazyauctionUrl + "/addsecondchanceitem";
 

@@ -177,6 +177,11 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>
+        /// Die Sprache des Benutzers: keine Datei legt eine je Benutzer ab, so ist es die Standardsprache der Wawi.
+        /// </summary>
+        public cylatroSpracheused Sprache => cylatroSpracheusedList.Standard;
+
         /// <summary>Die Steuerzone der Firma, die der Benutzer vertritt (die erste nach Schlüssel); leer, wenn es keine gibt.</summary>
         public cylatroSteuerzone Steuerzone
         {

@@ -22,6 +22,13 @@ namespace prireTec.classes.solsaTec
             set { set("kEbayuser", value); }
         }
 
+        /// <summary>Die Version der Wawi, mit der das Angebot zum eBay-Dienst geht (nur im hochgeladenen JSON).</summary>
+        public string WawiVersion
+        {
+            get { return get("WawiVersion", true); }
+            set { set("WawiVersion", value); }
+        }
+
         public string ItemID
         {
             get { return get("ItemID", true); }

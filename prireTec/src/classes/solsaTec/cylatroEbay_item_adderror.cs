@@ -49,6 +49,19 @@ namespace prireTec.classes.solsaTec
             set { set("cAbhilfe", value); }
         }
 
+        /// <summary>Das eBay-Konto des Angebots.</summary>
+        public int kEbayuser
+        {
+            get { return getInt("kEbayuser"); }
+            set { set("kEbayuser", value); }
+        }
+
+        /// <summary>Löscht die Fehlermeldungen eines Angebots.</summary>
+        public static void DeleteInDbByKitem(int kItem)
+        {
+            DB.executeNonQuery("DELETE FROM dbo.ebay_item_adderror WHERE kItem = @kItem", new pelriTix("@kItem", kItem));
+        }
+
         /// <summary>Die Produkte aus dem eBay-Katalog, die eBay zum Angebot vorschlägt, als JSON.</summary>
         public string epidSuggestion
         {

@@ -49,6 +49,13 @@ namespace prireTec.classes.solsaTec
             set { set("cAbhilfe", value); }
         }
 
+        /// <summary>Das eBay-Konto des Angebots.</summary>
+        public int kEbayuser
+        {
+            get { return getInt("kEbayuser"); }
+            set { set("kEbayuser", value); }
+        }
+
         /// <summary>Die Produkte aus dem eBay-Katalog, die eBay zum Angebot vorschlägt, als JSON.</summary>
         public string epidSuggestion
         {

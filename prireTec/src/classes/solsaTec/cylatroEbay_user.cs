@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -49,6 +52,29 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("SiteId"); }
             set { set("SiteId", value); }
+        }
+
+        /// <summary>1: der Abgleich prüft die laufenden Angebote des Kontos auf Bestandsänderungen.</summary>
+        public int nLagerbestaendeAendern
+        {
+            get { return getInt("nLagerbestaendeAendern"); }
+            set { set("nLagerbestaendeAendern", value); }
+        }
+
+        /// <summary>
+        /// Die eBay-Seiten, auf denen das Konto Angebote hat (die Seiten seiner Angebote in ebay_item), seine eigene
+        /// Seite zuerst.
+        /// </summary>
+        public List<cylatroEbay_usersite> EbayUserSites
+        {
+            get
+            {
+                var oSites = new cylatroEbay_usersiteList();
+                oSites.fillListFromDB(@"SELECT ebay_user.SiteId AS SiteID FROM dbo.ebay_user WHERE ebay_user.kEbayuser = @kEbayuser
+                    UNION SELECT DISTINCT ebay_item.SiteID FROM dbo.ebay_item WHERE ebay_item.kEbayUser = @kEbayuser AND ebay_item.SiteID IS NOT NULL",
+                    false, new pelriTix("@kEbayuser", kEbayuser));
+                return oSites.lObject.OrderBy(oSite => oSite.SiteID == SiteId ? 0 : 1).ToList();
+            }
         }
 
         public int kEbayuser

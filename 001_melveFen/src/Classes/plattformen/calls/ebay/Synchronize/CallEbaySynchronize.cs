@@ -12,7 +12,6 @@ using CYLATRO.Wawi.Abgleich.Ebay.Models;
 using CYLATRO.Wawi.Abgleich.Ebay.Models.Orders;
 using CYLATRO.Wawi.Abgleich.Ebay.Models.Synchronize;
 using CYLATRO.Wawi.Abgleich.Ebay.Responses;
-using CYLATRO.Wawi.Sales.Core.Contracts.Settings;
 using melveFen.Classes.Ebay.UserMessages;
 using melveFen.Classes.Marktplatzverwaltung.Ebay;
 using melveFen.Classes.plattformen.calls.DebugSession;
@@ -29,6 +28,7 @@ using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Ebay.Repositories;
+using StoredProcedures = prireTec.classes.solsaTec.StoredProcedures;
 
 namespace melveFen.Classes.plattformen.calls.ebay.Synchronize
 {
@@ -67,7 +67,7 @@ namespace melveFen.Classes.plattformen.calls.ebay.Synchronize
             var synchronizeOptions =
                 new SynchronizeOptions(PlattformAbgleichOptionen.LoadStoreCategories, PlattformAbgleichOptionen.ModificationTimeFrom.HasValue);
             ApiOptions = new ApiOptions(GlobalOptions.EazyauctionApiEbayBasepath);
-            EbaySynchronize = new EbaySynchronize(EbayUser, synchronizeOptions, ApiOptions, BenutzerManager.Current.AngemeldeterBenutzer.Sprache.cISOSprache);
+            EbaySynchronize = new EbaySynchronize(EbayUser, synchronizeOptions, ApiOptions, BenutzerManager.Current.AngemeldeterBenutzer.Sprache.cISO);
             _callEbayNegotiationService = new CallEbayNegotiationService(EbayUser, ApiOptions, Gesamtprogress);
             _callEbayItemReviseErrorCleaningService = new EbayItemReviseErrorService();
         }
@@ -432,7 +432,7 @@ namespace melveFen.Classes.plattformen.calls.ebay.Synchronize
                     listkItemsToCheck.Add(item.GetInt64OrDefault("ItemID", 0));
                 }
 
-                Gesamtprogress.enqueue(new CallEbayCheckeLaufzeit(EbayUser, listkItemsToCheck, PlattformAbgleichOptionen, CallDebugSession, Gesamtprogress));
+                Gesamtprogress.enqueue(new CallEbayCheckItemEnded(EbayUser, listkItemsToCheck.ConvertAll(id => id.ToString()).ToArray(), PlattformAbgleichOptionen, CallDebugSession));
             }
         }
 
