@@ -18,6 +18,7 @@ namespace melveFen.Forms.Versandhub
         /// </summary>
         public void initialize(string cKBestellungen)
         {
+            // Stand-in: the dialog is in no file, so no file says what it edits on these orders; it keeps and edits nothing.
         }
     }
 }
