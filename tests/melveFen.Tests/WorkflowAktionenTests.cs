@@ -2,11 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading.Tasks;
 using cyteVo;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.FulfillmentNetwork;
 using CYLATRO.Wawi.TrackAndTrace.Contracts;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.FulfillmentResponse;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Keys;
 using melveFen.Classes.CppConnector;
 using melveFen.Models.PropertyProxy;
 using melveFen.Models.PropertyProxy.Versand;
@@ -89,6 +93,11 @@ namespace melveFen.Tests
         /// <summary>The user's own event that the overselling workflows are stored for.</summary>
         private const int Ueberverkauf = 612;
 
+        /// <summary>The user's own event that the fulfillment network's product workflows are stored for.</summary>
+        private const int DraderioProdukt = 613;
+
+        private static readonly IFulfillmentNetwork Netzwerk = Substitute.For<IFulfillmentNetwork>();
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -105,6 +114,14 @@ namespace melveFen.Tests
         private static readonly ITrackingService Tracking = Substitute.For<ITrackingService>();
 
         private FakeConnection _connection;
+
+        private class NetzwerkModule : ModuleBase
+        {
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(Netzwerk);
+            }
+        }
 
         private class TrackingModule : ModuleBase
         {
@@ -143,6 +160,11 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // The article workflow puts article 5 into the fulfillment network; it has no product id there yet.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == DraderioProdukt)
+                return FakeConnection.Row("kWorkflow", 39, "cName", "Draderio", "nObjekt", 1, "nEvent", DraderioProdukt, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 39)
+                return FakeConnection.Row("kWorkflowAktion", 40, "kWorkflow", 39, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionDraderioProduktAktualisieren()));
             // The overselling workflow allows article 5's overselling on eBay (30) and forbids it in the shop 4; on the Wawi's
             // own platform (1) it changes nothing. Article 5 may be oversold on the shop 4 only.
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Ueberverkauf)
@@ -806,6 +828,51 @@ namespace melveFen.Tests
             plattform.PlattformKey.Returns(new CYLATRO.Data.Contracts.Keys.PlattformKey(kPlattform));
             plattform.ShopKey.Returns(kShop > 0 ? new CYLATRO.Data.Contracts.Keys.ShopKey(kShop) : null);
             return plattform;
+        }
+
+        [Test]
+        public void DraderioProduktAktualisieren_SendsTheArticleToTheNetwork_AndLogsTheProductCreatedThere()
+        {
+            Netzwerk.SendProduct(Arg.Any<FulfillmentProductKey>()).Returns(Task.FromResult(new AddFulfillmentProductsResponse
+            {
+                FulfillmentProductKeys = new List<FulfillmentProductKey> { new FulfillmentProductKey(5, "JF-5") }
+            }));
+
+            MitNetzwerk(() => new CustomWorkflowService(WorkflowObjectId.Artikel).ExecuteCustomWorkflow(DraderioProdukt, new[] { 5 }));
+
+            Netzwerk.Received().SendProduct(Arg.Is<FulfillmentProductKey>(k => k.kArtikel == 5));
+            Assert.That(_connection.Sent("INSERT INTO tWorkflowLog").SelectMany(p => p.Values).OfType<string>(),
+                Has.Some.EqualTo("Produkt mit der Jfsku 'JF-5' wurde im CYLATRO-DRADERIO erstellt."));
+        }
+
+        [Test]
+        public void DraderioProduktAktualisieren_WhenTheNetworkRefusesTheArticle_LogsItsMessageAsTheActionsError()
+        {
+            Netzwerk.SendProduct(Arg.Any<FulfillmentProductKey>()).Returns(Task.FromResult(new AddFulfillmentProductsResponse
+            {
+                ShowError = "Sie können nur Artikel einstellen, welche mit Lagerbestand arbeiten."
+            }));
+
+            MitNetzwerk(() => new CustomWorkflowService(WorkflowObjectId.Artikel).ExecuteCustomWorkflow(DraderioProdukt, new[] { 5 }));
+
+            Assert.That(_connection.Sent("INSERT INTO tWorkflowLog").SelectMany(p => p.Values).OfType<string>(),
+                Has.Some.Contains("Sie können nur Artikel einstellen, welche mit Lagerbestand arbeiten."));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.EqualTo(3));
+        }
+
+        /// <summary>Runs the workflow with the fake network service, and the program's own one again after it.</summary>
+        private static void MitNetzwerk(Action workflow)
+        {
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new NetzwerkModule() });
+            try
+            {
+                workflow();
+                CppHooks.Instance.ValidateClosing();
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new CYLATRO.Wawi.FulfillmentNetworkModule.FulfillmentNetworkModule() });
+            }
         }
 
         [Test]

@@ -106,6 +106,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.PrimeLabels.IPurchasePrimeShippingLabelCommand, melveFen.Classes.CylatroShippingService.PurchasePrimeShippingLabelCommand>();
             // The merchant's delivery of fulfilment orders through the fulfillment network (Draderio.Merchant.OutboundService: the Amazon fulfilment list's tools).
             typeRegistrar.RegisterType<CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.IDraderioMerchantOutboundService, CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.DraderioMerchantOutboundService>();
+            // The merchant's articles as the network's products (Draderio.Merchant.ProductUpdateService: the workflow action "Artikel im DRADERIO einstellen/aktualisieren").
+            typeRegistrar.RegisterType<CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.IDraderioMerchantProductUpdateService, CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant.DraderioMerchantProductUpdateService>();
             // The usage data of the installed version, which a start-up hook reads once a day, and the vendor's service that takes them (a stand-in).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Repository.Contracts.IDatabaseContext, CYLATRO.Wawi.UsageData.Core.Repository.DatabaseContext>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Contracts.IUsageService, CYLATRO.Wawi.UsageData.Core.Contracts.UsageService>();

@@ -2,14 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Threading;
+using melveFen.Classes.plattformen.calls.CallHelperServices.ExecuteCall;
 using melveFen.Models.PropertyProxy.Artikel;
 using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Interfaces;
 using melveFen.Workflows.Konfiguration;
 using prireTec.classes.solsaTec;
-using prireTec.interfaces;
 using cyteVo;
 using CYLATRO.Shared.Threading;
+using CYLATRO.Wawi.Application;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Merchant.Product;
 using CreateOrUpdateResult = CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Merchant.Product.CreateOrUpdateResult;
@@ -36,7 +37,7 @@ namespace melveFen.Workflows.Aktionen
             // The cast to IBrowsableObject is not checked here; it relies on every accepted input
             // type (jallaZa or IArtikelProxy) also implementing it, otherwise this throws
             // InvalidCastException rather than a WorkflowException.
-            var updateResult = AsyncExtensions.RunSync(() => updateService.CreateOrUpdateProduct(new(((IBrowsableObject)input).BrowsePK)));
+            var updateResult = AsyncHelpers.RunSync(() => updateService.CreateOrUpdateProduct(new(((IBrowsableObject)input).BrowsePK)));
             HandleUpdateResult(updateResult, input, logger);
         }
 
@@ -48,12 +49,12 @@ namespace melveFen.Workflows.Aktionen
                 if (updateResult.Operation == CreateOrUpdateResult.OperationKind.Create)
                 {
                     var message = $"Produkt mit der Jfsku '{updateResult.Jfsku}' wurde im CYLATRO-DRADERIO erstellt.";
-                    logger.Log(evneRellogBase.LogLevel.INFO, message, input, WorkflowAktion.kWorkflow, WorkflowAktion.kWorkflowAktion);
+                    logger.Log(evneRellogBase.LogLevel.Info, message, input, WorkflowAktion.kWorkflow, WorkflowAktion.kWorkflowAktion);
                 }
                 else
                 {
                     var message = $"Produkt mit der Jfsku '{updateResult.Jfsku}' wurde im CYLATRO-DRADERIO aktualisiert.";
-                    logger.Log(evneRellogBase.LogLevel.INFO, message, input, WorkflowAktion.kWorkflow, WorkflowAktion.kWorkflowAktion);
+                    logger.Log(evneRellogBase.LogLevel.Info, message, input, WorkflowAktion.kWorkflow, WorkflowAktion.kWorkflowAktion);
                 }
             }
             else

@@ -15,6 +15,9 @@ namespace CYLATRO.Wawi.Application
             /// <summary>The delivery of fulfilment orders through the network.</summary>
             public static IDraderioMerchantOutboundService OutboundService => DiContainer.Instance.GetInstance<IDraderioMerchantOutboundService>();
 
+            /// <summary>The merchant's articles as the network's products.</summary>
+            public static IDraderioMerchantProductUpdateService ProductUpdateService => DiContainer.Instance.GetInstance<IDraderioMerchantProductUpdateService>();
+
             /// <summary>The runs of the orders' delivery, one a session.</summary>
             public static MerchantAuftragAusliefernVorgangService MerchantAuftragAusliefernVorgangService { get; } = new MerchantAuftragAusliefernVorgangService();
         }
