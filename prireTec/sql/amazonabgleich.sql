@@ -262,3 +262,23 @@ BEGIN
 END
 GO
 
+
+-- The VCS run (001 AmazonVcsInvoiceService): the Amazon orders an external document books (no file creates
+-- Rechnung.tExternerBelegTransaktion; the booking data overview reads these two columns) and the latest VCS shipment
+-- date per account and country shipped from (the first commit's BestelldatumLand; its columns are chosen).
+IF OBJECT_ID(N'Rechnung.tExternerBelegTransaktion', N'U') IS NULL
+CREATE TABLE Rechnung.tExternerBelegTransaktion (
+    kExternerBelegTransaktion INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kExternerBeleg INT NOT NULL,
+    cExterneAuftragsnummer NVARCHAR(255) NOT NULL
+);
+GO
+
+IF OBJECT_ID(N'Amazon.tBestelldatumLand', N'U') IS NULL
+CREATE TABLE Amazon.tBestelldatumLand (
+    kUser INT NOT NULL,
+    cShipFromCountry NVARCHAR(10) NOT NULL,
+    dVcsDatum DATETIME2 NOT NULL,
+    PRIMARY KEY (kUser, cShipFromCountry)
+);
+GO

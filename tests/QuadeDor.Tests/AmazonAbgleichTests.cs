@@ -324,5 +324,61 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("UPDATE dbo.pf_amazon_retourpos"), Is.Empty);
             Assert.That(fake.Sent("UPDATE tLaufendeNummern"), Is.Empty);
         }
+
+        [Test]
+        public void CYLATRO_AmazonAbgleich_ImVcsModus_HoltDieVcsPositionen_UndMachtIhrenBeleg()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1, "nVcsModus", 2);
+                if (sql.StartsWith("SELECT MAX(tVcs.kMessageId)", StringComparison.Ordinal))
+                    return FakeConnection.Row("kMessageId", 41L);
+                if (sql.StartsWith("SELECT CAST(kVcs AS BIGINT) AS kPosition", StringComparison.Ordinal))
+                    return FakeConnection.Row("kPosition", 5L, "OrderID", "302-1", "Datum", new DateTime(2026, 12, 1), "TransactionID", "T1",
+                        "Rechnungsnummer", "DE-26-7", "SKU", "Grün-1", "Menge", 2m, "Brutto", 119m, "Currency", "EUR", "nBuchungsdatenDocumenttyp", 1);
+                if (sql.StartsWith("SELECT COUNT(DISTINCT cExterneAuftragsnummer)", StringComparison.Ordinal))
+                    return FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO Rechnung.tExternerBeleg ", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 33);
+                return null;
+            });
+            const string positionen = "{\"cResult\":\"SUCCESS\",\"Entities\":[{\"MessageIdId\":42,\"OrderID\":\"302-1\",\"ShipmentDate\":\"2026-12-01T00:00:00\","
+                + "\"TransactionType\":\"SHIPMENT\",\"TransactionID\":\"T1\",\"SKU\":\"Gr\u00c3\u00bcn-1\",\"Quantity\":2,\"TaxInclusivePrice\":119.0,"
+                + "\"Currency\":\"EUR\",\"ShipFromCountry\":\"DE\",\"VatInvoiceNumber\":\"DE-26-7\"}]}";
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            using (var dienst = new AmazonDienst(pfad => pfad == "/holVCSPos.php" ? Encoding.UTF8.GetBytes(positionen)
+                : pfad == "/holSettlement.php" ? Gzip("{\"cResult\":\"SUCCESS\",\"oData\":{\"oSettlement_arr\":[],\"oSettlementPos_arr\":[]}}")
+                : Encoding.UTF8.GetBytes("<response><Result>SUCCESS</Result></response>")))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => Datenbank();
+                    DbConnectionManager.ConnectionFactory = _ => fake;
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(dienst.Anfragen.Select(a => a.Split('|')[0]), Is.EqualTo(new[] { "/init.php", "/holSettlement.php", "/holVCSPos.php" }));
+                    StringAssert.Contains("name=\"kMessageId\";\r\n\r\n41\r\n", dienst.Anfragen[2]);
+                    var position = fake.Sent("IF NOT EXISTS (SELECT 1 FROM Amazon.tVcs").Single();
+                    Assert.That(new[] { position["kUser"], position["kMessageId"], position["SKU"], position["Dokumenttyp"] }, Is.EqualTo(new object[] { 7, 42L, "Grün-1", 1 }));
+                    var beleg = fake.Sent("INSERT INTO Rechnung.tExternerBeleg ").Single();
+                    Assert.That(new[] { beleg["cBelegnummer"], beleg["fSummeBrutto"], beleg["kUser"] }, Is.EqualTo(new object[] { "DE-26-7", 119m, 7 }));
+                    Assert.That(fake.Sent("INSERT INTO Rechnung.tExternerBelegTransaktion").Single()["cExterneAuftragsnummer"], Is.EqualTo("302-1"));
+                    Assert.That(fake.Sent("UPDATE Amazon.tVcs SET kExternerBeleg").Single()["kExternerBeleg"], Is.EqualTo(33));
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    DbConnectionManager.ConnectionFactory = verbindungen;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
     }
 }

@@ -195,6 +195,32 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ManuellVerarbeiten_FromTheCoreStart_FailsAVcsLiteInvoiceWhoseOrderTheWawiLacks_UnlessItsErrorsAreIgnored()
+        {
+            WawiKernStartup.Run(0, false);
+            var service = DiContainer.Instance.GetInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Buchungsdaten.IAmazonInvoiceService>().VcsLiteService.CreationService;
+            var fake = new FakeConnection((sql, parameter) =>
+            {
+                if (sql.StartsWith("SELECT CAST(kVcsLite AS BIGINT) AS kPosition", StringComparison.Ordinal))
+                    return FakeConnection.Row("kPosition", 11L, "OrderID", "302-9", "TransactionID", "T9", "Rechnungsnummer", "RE-9", "SKU", "A-1",
+                        "Menge", 1m, "Brutto", 59.5m, "Currency", "EUR", "nBuchungsdatenDocumenttyp", 1);
+                return sql.StartsWith("INSERT INTO Rechnung.tExternerBeleg ", StringComparison.Ordinal) ? FakeConnection.Row("k", 44) : null;
+            });
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            var nummer = new CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Models.AmazonInvoiceNumber("RE-9");
+
+            Assert.That(service.ProcessInvoices(new CYLATRO.Data.Contracts.Keys.AmazonUserKey(2), nummer, false), Is.EqualTo(0));
+            var fehler = fake.Statements.Single(s => s.Key.StartsWith("UPDATE Amazon.tVcsLite SET dFehlgeschlagenUtc = SYSUTCDATETIME()", StringComparison.Ordinal)).Value;
+            Assert.That(new[] { fehler["nFehlercode"], fehler["Schluessel1"] }, Is.EqualTo(new object[] { 61510, 11L }));
+            Assert.That(fake.Statements.Any(s => s.Key.StartsWith("INSERT INTO Rechnung.tExternerBeleg ", StringComparison.Ordinal)), Is.False);
+
+            Assert.That(service.ProcessInvoices(new CYLATRO.Data.Contracts.Keys.AmazonUserKey(2), nummer, true), Is.EqualTo(44));
+            var beleg = fake.Statements.Single(s => s.Key.StartsWith("INSERT INTO Rechnung.tExternerBeleg ", StringComparison.Ordinal)).Value;
+            Assert.That(new[] { beleg["cBelegnummer"], beleg["fSummeBrutto"], beleg["cWaehrungIso"] }, Is.EqualTo(new object[] { "RE-9", 59.5m, "EUR" }));
+            Assert.That(fake.Statements.Last().Key, Does.StartWith("UPDATE Amazon.tVcsLite SET kExternerBeleg = @kExternerBeleg"));
+        }
+
+        [Test]
         public void AmazonVcsBuchungsdatenService_SendsTheOrderIdsAsNamedValuesInBatchesOf300_WithTheAccount()
         {
             var ids = Enumerable.Range(1, 301).Select(i => "302-" + i).ToList();

@@ -200,6 +200,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.AmazonKorrekturen.ApplicationServices.IPromotionsKorrekturWizardService, melveFen.Classes.Marktplatzverwaltung.Amazon.PromotionsKorrekturWizardService>();
             // The repair of the SKUs in Amazon's reports (the sync's settlement call).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services.IMarktplatzCharacterRepairService, melveFen.Classes.plattformen.calls.amazon.AmazonSpecialCharacterService>();
+            // The VCS and VCS Lite booking data and their documents (the sync's VCS calls, the marketplace window's manual processing).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Buchungsdaten.IAmazonInvoiceService, melveFen.Classes.Amazon.Buchungsdaten.AmazonInvoiceService>();
             // Amazon's seller-fulfilled Prime labels (AmazonSfpConnector): the label purchase (its stand-in), the shipping methods' settings, the orders' seller accounts.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.IPrimeShippingLabelService, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.PrimeShippingLabelService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.ISellerFulfilledPrimeShippingConfigurationRepository, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.SellerFulfilledPrimeShippingConfigurationRepository>();

@@ -12,6 +12,9 @@ namespace CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Buchungs
     {
         event EventHandler<AmazonLogChangedEventArgs> LogChanged;
 
+        /// <summary>Makes the documents of all the account's booking entries that wait for it.</summary>
+        void Run(AmazonUserKey amazonUserKey);
+
         int ProcessInvoices(AmazonUserKey amazonUserKey, AmazonInvoiceNumber invoiceNumber, bool ignoriereFehler);
 
         int ProcessInvoices(AmazonUserKey amazonUserKey, AmazonTransaktionId transaktionId, bool ignoriereFehler);

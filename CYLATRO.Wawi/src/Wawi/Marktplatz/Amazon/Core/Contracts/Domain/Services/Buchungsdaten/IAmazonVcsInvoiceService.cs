@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Dtos.Invoices;
+
 namespace CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Buchungsdaten
 {
     /// <summary>
@@ -6,5 +10,17 @@ namespace CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Buchungs
     public interface IAmazonVcsInvoiceService
     {
         IAmazonInvoiceCreationService CreationService { get; }
+
+        /// <summary>Stores the fetched VCS positions of the account; a position already stored (its message id) is kept as it is.</summary>
+        void ImportInvoices(List<AmazonVcsImportEntity> entities, AmazonUserKey amazonUserKey);
+
+        /// <summary>The failed documents of these transactions, fetched again, get another try.</summary>
+        void ResetFailedInvoices(AmazonUserKey amazonUserKey, IEnumerable<string> transactionIds);
+
+        /// <summary>Keeps the latest shipment date per country shipped from for the account.</summary>
+        void UpdateDateInBestelldatumLand(List<AmazonVcsImportEntity> entities, AmazonUserKey amazonUserKey);
+
+        /// <summary>Marks the account's documents that wait for processing as processed with the error code.</summary>
+        void SetProcessedWithErrorCode(AmazonUserKey amazonUserKey, int errorCode);
     }
 }
