@@ -1215,6 +1215,31 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EbayItemReviseErrorCleaner_AfterTheUpdateThatPasses1_5_52_DeletesTheReviseErrorsTheErrorViewNoLongerShows_InOneStatement()
+        {
+            IPostUpdateTask[] Aufgaben(int vonBuild) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 5, vonBuild, 0)), new NugetVersion(new Version(1, 6, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.EbayItemReviseErrorCleaner).ToArray();
+            var fake = new FakeConnection((sql, parameters) => null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                Assert.That(Aufgaben(52), Is.Empty);
+                Aufgaben(51).Single().Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            // Only an item's newest error (the one the error view shows) stays, and none of an item that is gone.
+            var loeschen = fake.Statements.Select(s => s.Key).Single(sql => sql.StartsWith("DELETE", StringComparison.Ordinal));
+            Assert.That(loeschen, Does.StartWith("DELETE reviseError FROM ebay_item_reviseerror"));
+            Assert.That(loeschen, Does.Contain("NOT EXISTS (SELECT 1 FROM ebay_item WHERE").And.Contain("newer.kItemReviseError > reviseError.kItemReviseError"));
+        }
+
+        [Test]
         public void ArtikelFilterEigenschaftMigration_AfterTheUpdateThatPasses1_5_10_SetsTheEanAndManufacturerIgnoreSettingOnceInEachUsersFilterSettings()
         {
             var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
