@@ -98,6 +98,9 @@ namespace melveFen.Tests
 
         private static readonly IFulfillmentNetwork Netzwerk = Substitute.For<IFulfillmentNetwork>();
 
+        /// <summary>The visibility the payment fetch's workflow gives the fetched transactions.</summary>
+        private static int _sichtbarkeit;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -160,6 +163,14 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // Before the payment fetch sorts in a transaction, its workflow drops the transaction or changes its visibility.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == (int)WorkflowObjectId.Zahlungseingang
+                && (int)parameter["@nEvent"] == (int)EventType.OnBeforeSorting)
+                return FakeConnection.Row("kWorkflow", 41, "cName", "Abruf", "nObjekt", (int)WorkflowObjectId.Zahlungseingang, "nEvent", (int)EventType.OnBeforeSorting, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 41)
+                return FakeConnection.Row("kWorkflowAktion", 42, "kWorkflow", 41, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(_sichtbarkeit < 0
+                    ? new cylatroAktionZahlungseingangNichtImportieren()
+                    : new cylatroAktionZahlungseingangSichtbarkeit { Sichtbarkeit = _sichtbarkeit }));
             // The article workflow puts article 5 into the fulfillment network; it has no product id there yet.
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == DraderioProdukt)
                 return FakeConnection.Row("kWorkflow", 39, "cName", "Draderio", "nObjekt", 1, "nEvent", DraderioProdukt, "nPos", 1);
@@ -828,6 +839,29 @@ namespace melveFen.Tests
             plattform.PlattformKey.Returns(new CYLATRO.Data.Contracts.Keys.PlattformKey(kPlattform));
             plattform.ShopKey.Returns(kShop > 0 ? new CYLATRO.Data.Contracts.Keys.ShopKey(kShop) : null);
             return plattform;
+        }
+
+        [Test]
+        public void ZahlungseingangNichtImportieren_TheFetchedTransactionIsMarkedNotToImport_BeforeTheFetchGoesOn()
+        {
+            _sichtbarkeit = -1;
+            var umsatz = new cylatroZahlungsabgleichumsatz { DisallowSaving = true };
+
+            cyteVo.cyteVo.NotifyReceiver(umsatz, EventType.OnBeforeSorting, NotifyArguments.OnlyActive);
+
+            Assert.That(umsatz.NichtImportieren, Is.True);
+        }
+
+        [Test]
+        public void ZahlungseingangSichtbarkeit_HidesTheFetchedTransaction_WithoutSavingWhatIsNotImportedYet()
+        {
+            _sichtbarkeit = 0;
+            var umsatz = new cylatroZahlungsabgleichumsatz { DisallowSaving = true, nSichtbar = true };
+
+            cyteVo.cyteVo.NotifyReceiver(umsatz, EventType.OnBeforeSorting, NotifyArguments.OnlyActive);
+
+            Assert.That(umsatz.nSichtbar, Is.False);
+            Assert.That(_connection.Sent("INSERT INTO dbo.tZahlungsabgleichUmsatz").Concat(_connection.Sent("UPDATE dbo.tZahlungsabgleichUmsatz")), Is.Empty);
         }
 
         [Test]

@@ -239,12 +239,16 @@ namespace melveFen.WawiKern
             evneRelObjektList.Instance.Register(WorkflowObjectId.Artikel, kArtikel => new prireTec.classes.solsaTec.jallaZa(kArtikel));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferantenbestellung, kLieferantenBestellung => new prireTec.classes.solsaTec.cylatroLieferantenbestellung(kLieferantenBestellung));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferschein, kLieferschein => new prireTec.classes.solsaTec.cylatroLieferschein(kLieferschein));
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Zahlungseingang, kZahlungsabgleichUmsatz => new prireTec.classes.solsaTec.cylatroZahlungsabgleichumsatz(kZahlungsabgleichUmsatz));
             var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
+            // The payment fetch reads what the workflows decided of a fetched transaction (not to import it, to hide it)
+            // right after raising its sorting event: those workflows run at once.
+            var workflowsSofort = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver(true);
             cyteVo.cyteVo.Receiver += (objekt, eventId, arguments) =>
             {
                 if (objekt is IDispatchableObjekt dispatchableObjekt)
                 {
-                    workflows.Notify(dispatchableObjekt, eventId, arguments);
+                    (eventId == (int)EventType.OnBeforeSorting ? workflowsSofort : workflows).Notify(dispatchableObjekt, eventId, arguments);
                 }
             };
         }

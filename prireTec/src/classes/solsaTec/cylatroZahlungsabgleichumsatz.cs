@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tZahlungsabgleichUmsatz: ein Umsatz eines Zahlungsabgleich-Kontos.
     /// </summary>
-    public class cylatroZahlungsabgleichumsatz : cylatroObject
+    public class cylatroZahlungsabgleichumsatz : cylatroObject, cyteVo.IDispatchableObjekt
     {
         public cylatroZahlungsabgleichumsatz()
             : base("dbo.tZahlungsabgleichUmsatz", "kZahlungsabgleichUmsatz")
@@ -42,6 +42,9 @@ namespace prireTec.classes.solsaTec
                 base.Save();
             }
         }
+
+        /// <summary>Der Schlüssel des Umsatzes, unter dem die Workflows ihn führen (0, solange ein abgerufener nicht gespeichert ist).</summary>
+        public int BrowsePK => kZahlungsabgleichUmsatz;
 
         public int kZahlungsabgleichUmsatz
         {

@@ -1,5 +1,4 @@
 using CYLATRO.Framework.Core.Tools.Attributes;
-using melveFen.Helpers;
 using melveFen.Models.MVCModels.Browser.ProxyClasses;
 using melveFen.Models.PropertyProxy.Auftrag;
 using prireTec.classes.solsaTec;

@@ -23,6 +23,9 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
         /// <summary>The packages of the delivery notes (dbo.tVersand, kVersand): chosen, the number after <see cref="Umlagerung"/>, as no file numbers them.</summary>
         Versand = 17,
 
+        /// <summary>The transactions the payment fetch gets (dbo.tZahlungsabgleichUmsatz, kZahlungsabgleichUmsatz): chosen, the number after <see cref="Versand"/>, as no file numbers them.</summary>
+        Zahlungseingang = 18,
+
         /// <summary>The customer as the contact management names it (kKunde): the same objects as <see cref="Kunde"/>.</summary>
         ContactManagement_Contact = Kunde,
 
