@@ -2,19 +2,19 @@ using CYLATRO.Database;
 
 namespace CYLATRO.Wawi.Abgleich.Ebay.Repository
 {
-    /// <summary>The errors eBay reported on changes of running listings (ebay_item_reviseerror).</summary>
+    /// <summary>
+    /// The errors that eBay reported when revising an item (ebay_item_reviseerror).
+    /// </summary>
     public static class EbayItemReviseErrorRepository
     {
         /// <summary>
-        /// Removes the errors that no longer hold: those of listings that are gone or no longer running, and those older
-        /// than the listing's last successful update (ebay_item.dLetzteAktualisierung).
+        /// Deletes the revise errors that no view shows any more: the error view shows only an item's newest error
+        /// (the highest kItemReviseError), and none of an item that no longer exists.
         /// </summary>
-        public static void RemoveOutdatedErrors(IDatabaseConnection connection)
-        {
-            connection.ExecuteNonQuery(@"DELETE ebay_item_reviseerror FROM dbo.ebay_item_reviseerror
-                LEFT JOIN dbo.ebay_item ON ebay_item.kItem = ebay_item_reviseerror.kItem
-                WHERE ebay_item.kItem IS NULL OR ebay_item.Sent <> 'Y' OR ebay_item.Status NOT IN (3, 4)
-                    OR ebay_item.dLetzteAktualisierung > ebay_item_reviseerror.dZeitpunkt");
-        }
+        public static int RemoveOutdatedErrors(IDatabaseConnection connection) =>
+            connection.ExecuteNonQuery(
+                @"DELETE reviseError FROM ebay_item_reviseerror AS reviseError
+WHERE NOT EXISTS (SELECT 1 FROM ebay_item WHERE ebay_item.kItem = reviseError.kItem)
+    OR EXISTS (SELECT 1 FROM ebay_item_reviseerror AS newer WHERE newer.kItem = reviseError.kItem AND newer.kItemReviseError > reviseError.kItemReviseError)");
     }
 }
