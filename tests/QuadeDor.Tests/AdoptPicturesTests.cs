@@ -70,5 +70,17 @@ namespace QuadeDor.Tests
                 Application.Idle -= idle;
             }
         }
+
+        [Test]
+        public void ArtikelbilderLoeschen_RemovesTheArticlesPicturesFromEveryPlatform_AndRefusesNoArticle()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => fake;
+
+            Assert.That(new CQuadeDor().CYLATRO_ArtikelbilderLoeschen("127.0.0.1,1", "Wawi", "sa", "x", 1, 0), Is.EqualTo(1));
+            Assert.That(fake.Statements, Is.Empty);
+            Assert.That(new CQuadeDor().CYLATRO_ArtikelbilderLoeschen("127.0.0.1,1", "Wawi", "sa", "x", 1, 7), Is.EqualTo(0));
+            Assert.That(fake.Sent("DELETE FROM tArtikelbildPlattform WHERE kArtikel = @kArtikel").Single()["@kArtikel"], Is.EqualTo(7));
+        }
     }
 }

@@ -89,5 +89,24 @@ namespace QuadeDor.Tests
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
         }
+
+        [Test]
+        public void GetNextEAN_HandsOutTheFirstFreeEANOfThePool_AndGebeEANWiederFrei_GivesItBack()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                sql.StartsWith("WITH e AS (SELECT TOP 1 * FROM tEAN", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("cEAN", "4006381333931") : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_GetNextEAN("127.0.0.1,1", "Wawi", "sa", "x", 1, out string cEAN), Is.EqualTo(0));
+                Assert.That(cEAN, Is.EqualTo("4006381333931"));
+                Assert.That(new CQuadeDor().CYLATRO_gebeEANWiederFrei("127.0.0.1,1", "Wawi", "sa", "x", 1, cEAN), Is.EqualTo(0));
+                Assert.That(fake.Sent("UPDATE tEAN SET nVergeben = 0").Single()["@cEAN"], Is.EqualTo("4006381333931"));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
     }
 }

@@ -86,6 +86,8 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("kWarenLagerAusgang", 41);
                 if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("SELECT kArtikel FROM dbo.tKategorieArtikel WHERE kKategorie = @kKategorie", StringComparison.Ordinal) && Equals(parameters["@kKategorie"], 4))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 7);
                 return null;
             });
         }
@@ -260,8 +262,9 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; SELECT * INTO #Artikel"), Is.Empty);
         }
 
-        [Test]
-        public void MassenVariationsKombinationenErstellen_CreatesTheMissingCombinationsOfTheListedArticles()
+        [TestCase(false)]
+        [TestCase(true)]
+        public void MassenVariationsKombinationenErstellen_CreatesTheMissingCombinationsOfTheListedArticles_OrThoseOfTheCategory(bool kategorie)
         {
             var fake = Datenbank(true);
             prireTec.DB.Verbindung = () => fake;
@@ -287,7 +290,8 @@ namespace QuadeDor.Tests
             zeit.Start();
             try
             {
-                Assert.That(new CQuadeDor().CYLATRO_MassenVariationsKombinationenErstellenByArtikelList("127.0.0.1,1", "Wawi", "sa", "x", 1, "7;x"), Is.EqualTo(0));
+                Assert.That(kategorie ? new CQuadeDor().CYLATRO_MassenVariationsKombinationenErstellenByKategorie("127.0.0.1,1", "Wawi", "sa", "x", 1, 4)
+                    : new CQuadeDor().CYLATRO_MassenVariationsKombinationenErstellenByArtikelList("127.0.0.1,1", "Wawi", "sa", "x", 1, "7;x"), Is.EqualTo(0));
             }
             finally
             {

@@ -1,6 +1,7 @@
 // The main part of the extended search dialog, which the first commit does not hold: the constructor, the localisation, the list
-// handlers the designer wires, and GUI2Filter, which writes the rules, categories, suppliers and shops the user set into the
-// caller's filter on OK. Stand-ins: the filter test, loading and saving filter templates, and filling the field lists.
+// handlers the designer wires, GUI2Filter, which writes the rules, categories, suppliers, shops and characteristics the user set
+// into the caller's filter on OK, and the filter test, which counts the articles that filter finds. Stand-ins: loading and saving
+// filter templates, and filling the field lists (see the constructor).
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -34,6 +35,11 @@ namespace melveFen.Forms.ErweiterteSuche
             cbSortierReihenfolge.Items.Add(Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_ArtikelExportFilter_aufsteigend);
             cbSortierReihenfolge.Items.Add(Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_ArtikelExportFilter_absteigend);
             cbSortierReihenfolge.SelectedIndex = 0;
+
+            // Stand-in: the field lists (cbDatenbankfeld_lv, cbAttributFeld, cbEigeneFelder, cbSortierung) and the rows of the other
+            // filters (lvSonstigerFilter) stay empty: no file names the tImportTypFeld rows the article filter offers, nor the other
+            // filters' columns and operators (the resource class holds their titles alone); so the rule, attribute and custom field
+            // tabs get no row with a field, and the sort none.
         }
 
         public void InitializeLocalizations()
@@ -254,6 +260,12 @@ namespace melveFen.Forms.ErweiterteSuche
                 cUebersicht += "\r\n" + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Alle_Shops_berücksichtigen;
             }
 
+            string cMerkmale = baueMerkmalfilter();
+            if (cMerkmale.Length > 0)
+            {
+                oFilter.lBedingungen.Add(cMerkmale);
+            }
+
             prireTec.dbArtikelFilter.dbImportTypFeld oSortierung = cbSortierung.SelectedItem as prireTec.dbArtikelFilter.dbImportTypFeld;
             if (oSortierung != null)
             {
@@ -376,17 +388,86 @@ namespace melveFen.Forms.ErweiterteSuche
             return lKeys;
         }
 
-        /// <summary>Stand-in: the filter test (counting the articles the filter finds) is not in the first commit.</summary>
-        private void btFilterTesten_Click(object sender, EventArgs e)
+        /// <summary>
+        /// The characteristic tab as one condition on tartikel. "Alle Artikel ohne Merkmal": the articles without any
+        /// characteristic. Else each row names a characteristic (tMerkmal.cName), a value in the standard language
+        /// (tMerkmalWertSprache.cWert, as the characteristic search reads it) or both, and the article must have one of the rows
+        /// (rbMerkmalEins) or all of them; empty without such a row.
+        /// </summary>
+        private string baueMerkmalfilter()
         {
+            if (cbAlleArtikelOhneMerkmal.Checked)
+            {
+                cUebersicht += "\r\n" + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Merkmalfilter + "\r\n" + cbAlleArtikelOhneMerkmal.Text;
+                return "tartikel.kArtikel NOT IN (SELECT kArtikel FROM tArtikelMerkmal)";
+            }
+
+            var lRegeln = new System.Collections.Generic.List<string>();
+            string cZeilen = string.Empty;
+            foreach (ListViewItem lvi in lvMerkmalfilter.Items)
+            {
+                string cMerkmal = lvi.Text.Trim();
+                string cWert = lvi.SubItems.Count > 1 ? lvi.SubItems[1].Text.Trim() : string.Empty;
+                if (cMerkmal.Length == 0 && cWert.Length == 0)
+                {
+                    continue;
+                }
+                var lTeile = new System.Collections.Generic.List<string>();
+                if (cMerkmal.Length > 0)
+                {
+                    lTeile.Add("tMerkmal.cName = " + oFilter.NeuerParameter(cMerkmal));
+                }
+                if (cWert.Length > 0)
+                {
+                    lTeile.Add("tMerkmalWertSprache.cWert = " + oFilter.NeuerParameter(cWert));
+                }
+                lRegeln.Add("tartikel.kArtikel IN (SELECT tArtikelMerkmal.kArtikel FROM tArtikelMerkmal"
+                    + " JOIN tMerkmal ON tMerkmal.kMerkmal = tArtikelMerkmal.kMerkmal"
+                    + " LEFT JOIN tMerkmalWertSprache ON tMerkmalWertSprache.kMerkmalWert = tArtikelMerkmal.kMerkmalWert"
+                    + " AND tMerkmalWertSprache.kSprache = (SELECT TOP 1 kSprache FROM tSpracheUsed WHERE nStandard = 1)"
+                    + " WHERE " + string.Join(" AND ", lTeile) + ")");
+                cZeilen += "\r\n" + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Merkmal + " " + cMerkmal
+                    + " " + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Merkmalwert + " " + cWert;
+            }
+            if (lRegeln.Count == 0)
+            {
+                return string.Empty;
+            }
+
+            cUebersicht += "\r\n" + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Merkmalfilter
+                + (rbMerkmalEins.Checked ? Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter___Mindestens_ein_Merkmal___Merkmalwert_muss_vorhanden_sein_
+                    : Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter___Alle_Merkmale___Merkmalwerte_müssen_vorhanden_sein_)
+                + cZeilen;
+            return "(" + string.Join(rbMerkmalEins.Checked ? ") OR (" : ") AND (", lRegeln) + ")";
         }
 
-        /// <summary>Stand-in: loading a filter template is not in the first commit.</summary>
+        /// <summary>
+        /// Counts the articles that the filter the dialog shows finds, with the joins and conditions the caller gets (on tartikel,
+        /// the values as parameters), and shows the number in the test's label.
+        /// </summary>
+        private void btFilterTesten_Click(object sender, EventArgs e)
+        {
+            GUI2Filter();
+            string cSQL = "SELECT COUNT(*) FROM tartikel " + oFilter.BaueFilterJoinStatement(false) + " " + oFilter.BaueFilterWhereStatement();
+            int nAnzahl = prireTec.DB.getScalar<int>(cSQL.TrimEnd(), oFilter.dParameter.Select(p => new prireTec.pelriTix(p.Key, p.Value)).ToArray());
+            lFilterAnzahl.Text = gibFilterText(nAnzahl);
+        }
+
+        private static string gibFilterText(int nAnzahl)
+        {
+            return Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_gibFilterText_Filtertest__Es_wurden_ + nAnzahl
+                + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_gibFilterText__Artikel_mit_diesem_Filter_gefunden_;
+        }
+
+        /// <summary>
+        /// Stand-in: loading a filter template; no file names where the templates are kept or their format (the users' search
+        /// filters' record cylatroBenutzersuchfilter and its serializer are in no file either).
+        /// </summary>
         private void btFilterLaden_Click(object sender, EventArgs e)
         {
         }
 
-        /// <summary>Stand-in: saving a filter template is not in the first commit.</summary>
+        /// <summary>Stand-in: saving a filter template; see btFilterLaden_Click.</summary>
         private void btFilterSpeichern_Click(object sender, EventArgs e)
         {
         }
