@@ -109,5 +109,20 @@ namespace QuadeDor.Tests
             Assert.That(fenster.Length, Is.EqualTo(1));
             Assert.That(fake.Sent("SET XACT_ABORT ON"), Is.Empty);
         }
+
+        [Test]
+        public void ArtikelInaktivSetzenUndAusShopEntfernen_SetsTheArticlesInactive_QueuesTheirDeletionInTheirShops_ThenTakesThemOut()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => fake;
+
+            Assert.That(new CQuadeDor().CYLATRO_ArtikelInaktivSetzenUndAusShopEntfernen("127.0.0.1,1", "Wawi", "sa", "x", 1, "12;;34"), Is.EqualTo(0));
+
+            string[] befehle = fake.Statements.Select(s => s.Key.Trim()).Where(s => !s.StartsWith("SELECT", StringComparison.Ordinal)).ToArray();
+            Assert.That(befehle, Has.Length.EqualTo(3));
+            Assert.That(befehle[0], Is.EqualTo("UPDATE tArtikel SET cAktiv = 'N' WHERE kArtikel in (12,34)"));
+            Assert.That(befehle[1], Does.StartWith("INSERT INTO dbo.tQueue").And.Contains("WHERE dbo.tArtikelShop.kArtikel IN (12,34)"));
+            Assert.That(befehle[2], Is.EqualTo("DELETE FROM dbo.tArtikelShop WHERE dbo.tArtikelShop.kArtikel in (12,34)"));
+        }
     }
 }
