@@ -1331,5 +1331,64 @@ namespace melveFen.Tests
                 Assert.That(fake.Inserted("ebay_item_reviseerror", "ShortMessage"), Is.EqualTo("Angebot gesperrt"));
             });
         }
+        [Test]
+        public void EbayAbgleich_WithNegotiationOn_KeepsTheEligibleListings_AndSendsTheAccountsOffers_ThroughTheServicesTheStartRegisters()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse, "\"EbayMessages\":{\"RequestNegotiationEligibleItems\":true}"))
+                : path.EndsWith("negotiation/eligibleitems") ? (200, "{\"EligibleItemList\":[{\"SiteId\":77,\"ItemIdList\":[\"220022\",\"220023\"]}]}")
+                : path.EndsWith("negotiation/sendoffers") ? (200, "{\"Notifications\":{\"Info\":[{\"Code\":\"1\",\"Message\":\"1 Angebot gesendet\"}]}}")
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return EbayKonto();
+                }
+                if (sql.StartsWith("SELECT ebay_user.SiteId AS SiteID FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("SiteID", 77);
+                }
+                if (sql.StartsWith("SELECT kNegotiationOffer", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kNegotiationOffer", 5, "kEbayUser", 3, "cItemId", "220022", "nSiteId", 77, "fRabattProzent", 10m, "cNachricht", "Nur heute",
+                        "SendManually", true);
+                }
+                return null;
+            });
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                MitDatenbank(dienst, fake, () =>
+                {
+                    var einstellungen = prireTec.DB.DatabaseConnectionFactory("");
+                    var mitNegotiation = Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+                    mitNegotiation.ExecuteScalar<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+                        Equals(call.ArgAt<object>(1)?.GetType().GetProperty("cKey")?.GetValue(call.ArgAt<object>(1)), "EazyauctionEbayNegotiationFeatureEnabled") ? "Y"
+                            : einstellungen.ExecuteScalar<string>(call.ArgAt<string>(0), call.ArgAt<object>(1), call.ArgAt<int?>(2)));
+                    prireTec.DB.DatabaseConnectionFactory = _ => mitNegotiation;
+
+                    melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                    var anfrage = Newtonsoft.Json.Linq.JObject.Parse(dienst.Requests.Single(r => r.StartsWith("POST /ebay/negotiation/eligibleitems\n", StringComparison.Ordinal)).Split(new[] { '\n' }, 2)[1]);
+                    Assert.That(anfrage["SiteIds"].Select(id => (int)id), Is.EqualTo(new[] { 77 }), "the account's sites");
+                    Assert.That(fake.Sent("INSERT INTO Ebay.tNegotiationEligibleItem").Select(p => p["cItemId"]), Is.EqualTo(new[] { "220022", "220023" }));
+                    var angebote = Newtonsoft.Json.Linq.JObject.Parse(dienst.Requests.Single(r => r.StartsWith("POST /ebay/negotiation/sendoffers\n", StringComparison.Ordinal)).Split(new[] { '\n' }, 2)[1]);
+                    Assert.That((string)angebote["SyncId"], Is.EqualTo("S1"));
+                    Assert.That(((string)angebote["Offers"][0]["ItemId"], (decimal)angebote["Offers"][0]["DiscountPercentage"]), Is.EqualTo(("220022", 10m)));
+                    var gesendet = fake.Sent("UPDATE Ebay.tNegotiationOffer SET nSendManually").Last();
+                    Assert.That((gesendet["kNegotiationOffer"], gesendet["SendManually"]), Is.EqualTo(((object)5, (object)false)), "a manually queued offer is sent once");
+                    Assert.That(gesendet["dGesendet"], Is.Not.Null.And.Not.EqualTo(DBNull.Value));
+                    Assert.That(fake.Sent("INSERT INTO Ebay.tNegotiationOfferStatus").Single()["cStatus"], Is.EqualTo("Gesendet"));
+                });
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+        }
 }
 }

@@ -291,12 +291,11 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die eBay Anbieter-Angebote für eBay-Account {0} in {1} Min {2}s {3}ms abgerufen ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die eBay Anbieter-Angebote abgerufen: {0} neue Angebote ähnelt.
         /// </summary>
         public static string EbayAbgleich_Log_NegotiationItemImportAbgeschlossen {
             get {
-                // There are four placeholders: {0} is the account, then minutes, seconds and
-                // milliseconds in that order.
+                // {0} is the number of new eligible listings, the one value its caller gives.
                 return ResourceManager.GetString("EbayAbgleich_Log_NegotiationItemImportAbgeschlossen", resourceCulture);
             }
         }
@@ -311,13 +310,11 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die eBay Verhandlungsaktualisierung für eBay-Account {0} wurde in {1} Min {2}s {3}ms abgerufen ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die eBay Verhandlungsaktualisierung: {0} Angebote gesendet ähnelt.
         /// </summary>
         public static string EbayAbgleich_Log_NegotiationSendOfferAbgeschlossen {
             get {
-                // The placeholders are the same as in
-                // EbayAbgleich_Log_NegotiationItemImportAbgeschlossen: the account, then three
-                // duration parts.
+                // {0} is the number of offers sent, the one value its caller gives.
                 return ResourceManager.GetString("EbayAbgleich_Log_NegotiationSendOfferAbgeschlossen", resourceCulture);
             }
         }

@@ -36,11 +36,12 @@ namespace CYLATRO.Wawi.Abgleich.Ebay.ApplicationServices.Negotiations
             return neu;
         }
 
-        /// <summary>The account's offers not sent yet.</summary>
+        /// <summary>The account's offers not sent yet (those without a status).</summary>
         public IEnumerable<NegotiationOfferEntity> GetSendOfferEntities(cylatroEbay_user ebayUser, IDatabaseConnection connection)
         {
             return connection.Query<NegotiationOfferEntity>(
-                "SELECT kNegotiationOffer, kEbayUser, cItemId, nSiteId, fRabattProzent, cNachricht, CAST(nSendManually AS BIT) AS SendManually, dGesendet FROM Ebay.tNegotiationOffer WHERE kEbayUser = @kEbayUser AND dGesendet IS NULL",
+                "SELECT kNegotiationOffer, kEbayUser, cItemId, nSiteId, fRabattProzent, cNachricht, CAST(nSendManually AS BIT) AS SendManually, dGesendet FROM Ebay.tNegotiationOffer"
+                + " WHERE kEbayUser = @kEbayUser AND NOT EXISTS (SELECT 1 FROM Ebay.tNegotiationOfferStatus WHERE tNegotiationOfferStatus.kNegotiationOffer = tNegotiationOffer.kNegotiationOffer)",
                 new { kEbayUser = ebayUser.kEbayuser });
         }
 
