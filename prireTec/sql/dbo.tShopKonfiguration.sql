@@ -24,6 +24,11 @@ IF COL_LENGTH(N'dbo.tShopKonfiguration', N'kDummyKategorie') IS NULL
 ALTER TABLE dbo.tShopKonfiguration ADD kDummyKategorie INT NOT NULL DEFAULT 0;
 GO
 
+IF COL_LENGTH(N'dbo.tShopKonfiguration', N'nKundendatenAktualisieren') IS NULL
+ALTER TABLE dbo.tShopKonfiguration ADD nKundendatenAktualisieren INT NOT NULL DEFAULT 0, nSteuerDurchWawiBerechnen INT NOT NULL DEFAULT 0,
+    nVersandSteuernDurchWawiBerechnen INT NOT NULL DEFAULT 0;
+GO
+
 -- The shop's languages (drameTor.Sprachen), one its standard language: no file names the table (chosen, README).
 IF OBJECT_ID(N'dbo.tShopSprache', N'U') IS NULL
 CREATE TABLE dbo.tShopSprache

@@ -56,7 +56,9 @@ CREATE TABLE dbo.tQueue (
     kPlattform INT NOT NULL DEFAULT 0,
     cName NVARCHAR(255) NOT NULL,
     kWert INT NOT NULL DEFAULT 0,
-    nAction SMALLINT NOT NULL DEFAULT 0
+    nAction SMALLINT NOT NULL DEFAULT 0,
+    kOption1 INT NOT NULL DEFAULT 0,
+    kOption2 INT NOT NULL DEFAULT 0
 );
 
 -- The user variables of the export templates (cylatroExportnutzervariable) and their values per company (kFirma 0: all).

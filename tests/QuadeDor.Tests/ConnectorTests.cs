@@ -234,6 +234,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
                     + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
@@ -268,7 +269,7 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[9]);
                     // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
                     Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
                     Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
@@ -277,8 +278,8 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
                     Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
                     Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
-                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[9]);
-                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[9]);
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[10]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[10]);
                     StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
                     StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
                 }
@@ -306,6 +307,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -370,7 +372,7 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tMerkmalWertSprache", "cBeschreibung"), Is.EqualTo("massiv"));
                     StringAssert.Contains("\"identities\":{\"Specific\":[{\"host\":3,\"endpoint\":\"sp-farbe\"},{\"host\":40,\"endpoint\":\"sp-material\"}],"
                         + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[3]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[9]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[10]);
                     StringAssert.Contains("Merkmale: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
@@ -396,6 +398,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -484,6 +487,7 @@ namespace QuadeDor.Tests
                     + "{\"id\":{\"endpoint\":\"c-bekannt\"},\"lastName\":\"Berg\",\"street\":\"Ufer 9a\",\"zipCode\":\"54321\",\"city\":\"Süddorf\",\"eMail\":\"TOM@example.org\"}"
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -563,6 +567,7 @@ namespace QuadeDor.Tests
                     + "{\"id\":{\"host\":13,\"endpoint\":\"c-13\"},\"customerNumber\":\"K-13\",\"lastName\":\"Neu\",\"eMail\":\"neu@example.org\"}"
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
@@ -609,7 +614,7 @@ namespace QuadeDor.Tests
                         Is.EqualTo(new object[] { "K-12", "Lind-Berg", "W-9", "Alt" }));
                     Assert.That(fake.Sent("EXEC Kunde.spKundenEigenesFeldCreateOrUpdate").Single().Values, Is.EqualTo(new object[] { 8, "Hobby", "Rudern", 12 }));
                     StringAssert.Contains("Import von Kunde 'K-13' nicht durchgeführt, da der übergebene Key bereits dem Kunden 'W-9' zugeordnet ist.", sProtokoll);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[9]);
                 }
                 finally
                 {
@@ -625,6 +630,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -670,13 +676,13 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    StringAssert.Contains("\"method\":\"payment.pull\"", connector.Anfragen[7]);
+                    StringAssert.Contains("\"method\":\"payment.pull\"", connector.Anfragen[8]);
                     // The payment of order 9 is booked on it in the method that its module names; the one without an order is not.
                     Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal)), Is.EqualTo(1));
                     Assert.That(new[] { fake.Inserted("tZahlung", "kBestellung"), fake.Inserted("tZahlung", "fBetrag"), fake.Inserted("tZahlung", "kZahlungsart"),
                         fake.Inserted("tZahlung", "cName"), fake.Inserted("tZahlung", "cExternalTransactionId"), fake.Inserted("tZahlung", "cHinweis") },
                         Is.EqualTo(new object[] { 9, 49.9m, 3, "PayPal", "TX-1", "Express" }));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"},{\"host\":0,\"endpoint\":\"pay-2\"}]}", connector.Anfragen[8]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"},{\"host\":0,\"endpoint\":\"pay-2\"}]}", connector.Anfragen[9]);
                     StringAssert.Contains("Zahlung ohne Auftragsbezug (Shop-ID: pay-2).", sProtokoll);
                     StringAssert.Contains("Zahlungen: 1 von 2 gespeichert", sProtokoll);
                 }
@@ -694,6 +700,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -741,7 +748,7 @@ namespace QuadeDor.Tests
                     var update = fake.Statements.Single(st => st.Key.StartsWith("UPDATE tZahlung SET", StringComparison.Ordinal));
                     Func<string, object> gesetzt = spalte => update.Value[System.Text.RegularExpressions.Regex.Match(update.Key, @"\[" + spalte + @"\] = (@p\d+)").Groups[1].Value];
                     Assert.That(new[] { gesetzt("kZahlungsart"), gesetzt("cName"), update.Value["@pk0"] }, Is.EqualTo(new object[] { 3, "PayPal", 40 }));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":40,\"endpoint\":\"pay-1\"}]}", connector.Anfragen[8]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":40,\"endpoint\":\"pay-1\"}]}", connector.Anfragen[9]);
                     StringAssert.Contains("Zahlung mit Transaktions-ID 'tx-1' existiert bereits. Zahlungen werden verknüpft.", sProtokoll);
                 }
                 finally
@@ -758,6 +765,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -813,7 +821,7 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen").Single().Values, Is.EqualTo(new object[] { 9 }));
                     // Both payments are booked on the order.
                     Assert.That(fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(2));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-a\"},{\"host\":14,\"endpoint\":\"pay-b\"}]}", connector.Anfragen[8]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-a\"},{\"host\":14,\"endpoint\":\"pay-b\"}]}", connector.Anfragen[9]);
                 }
                 finally
                 {
@@ -840,6 +848,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -892,8 +901,8 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    StringAssert.Contains("\"method\":\"image.pull\"", connector.Anfragen[6]);
-                    Assert.That(connector.Anfragen[7], Does.StartWith("/bilder/tisch.png|"));
+                    StringAssert.Contains("\"method\":\"image.pull\"", connector.Anfragen[7]);
+                    Assert.That(connector.Anfragen[8], Does.StartWith("/bilder/tisch.png|"));
                     // Only the shop's old link of product 7 goes; the Wawi's stays.
                     Assert.That(fake.Sent("DELETE FROM dbo.tArtikelbildPlattform").Select(p => p["@kArtikelbildPlattform"]), Is.EqualTo(new object[] { 30 }));
                     // The loaded picture is a new one in tBild, with its data and source.
@@ -908,7 +917,7 @@ namespace QuadeDor.Tests
                     Assert.That(links[0]["[cBildname]"], Is.EqualTo("Tisch"));
                     var text = fake.Sent("INSERT INTO tArtikelbildPlattformSeo (").Single();
                     Assert.That(text.Values, Is.EquivalentTo(new object[] { 41, 1, "Ein Tisch aus Eiche" }));
-                    StringAssert.Contains("\"identities\":{\"Media\":[{\"host\":41,\"endpoint\":\"img-1\"}]}", connector.Anfragen[8]);
+                    StringAssert.Contains("\"identities\":{\"Media\":[{\"host\":41,\"endpoint\":\"img-1\"}]}", connector.Anfragen[9]);
                     StringAssert.Contains("Bilder: 1 von 1 gespeichert", sProtokoll);
                 }
                 finally
@@ -934,6 +943,7 @@ namespace QuadeDor.Tests
                     + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tisch\",\"description\":\"Ein Tisch aus Eiche\"}]}],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
@@ -1027,6 +1037,7 @@ namespace QuadeDor.Tests
                     + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Anderer Tisch\"}]}],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
@@ -1087,6 +1098,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 null,
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
@@ -1138,6 +1150,7 @@ namespace QuadeDor.Tests
                     + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tisch blau\"}]}],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
@@ -1239,6 +1252,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -1262,7 +1276,7 @@ namespace QuadeDor.Tests
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(sProtokoll, Is.Empty);
                     StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[2]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[9]);
                     // The pulls run while the sync's window is open; it is closed afterwards.
                     Assert.That(offen[1], Does.Contain("AbgleichController"));
                     Assert.That(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "AbgleichController"), Is.False);
@@ -1290,6 +1304,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",

@@ -240,6 +240,20 @@ namespace CYLATRO.Entities
             kLetzteSeriennummer = Scalar<int?>(sql, parameters, connection as IDatabaseConnection);
         }
 
+        /// <summary>
+        /// Books a goods receipt as <see cref="spWarenlagerEingangSchreiben(string, int?, int?, int?, int?, decimal?, decimal?, string, string, System.DateTime?, System.DateTime?, string, int?, int?, int?, int?, int?, int?, int?, ref int?, System.Data.IDbConnection)"/>
+        /// does, on a new connection (the connector's order saver calls it so).
+        /// </summary>
+        public static void spWarenlagerEingangSchreiben(string cSeriennummer, int? kArtikel, int? kWarenLagerPlatz, int? kLieferantenBestellungPos,
+            int? kBenutzer, decimal? fAnzahl, decimal? fEKEinzel, string cLieferscheinNr, string cChargenNr, System.DateTime? dMHD,
+            System.DateTime? dHerstellungsdatum, string cKommentar, int? kLagerBenutzer, int? nReferenz, int? kWarenLagerEingang,
+            int? nPunkte, int? kTransferLagerPlatz, int? kAbholcode, int? kNeuLagerPlatz, ref int? kLetzteSeriennummer)
+        {
+            spWarenlagerEingangSchreiben(cSeriennummer, kArtikel, kWarenLagerPlatz, kLieferantenBestellungPos, kBenutzer, fAnzahl, fEKEinzel, cLieferscheinNr,
+                cChargenNr, dMHD, dHerstellungsdatum, cKommentar, kLagerBenutzer, nReferenz, kWarenLagerEingang, nPunkte, kTransferLagerPlatz, kAbholcode,
+                kNeuLagerPlatz, ref kLetzteSeriennummer, null);
+        }
+
         /// <summary>A date the procedures take: none for an unset one (the smallest value).</summary>
         private static System.DateTime? Datum(System.DateTime? datum) => datum == System.DateTime.MinValue ? null : datum;
 

@@ -51,6 +51,12 @@ namespace cyteVo
             NotifyReceiver(oObjekt, (int)eEreignis, eArgumente);
         }
 
+        /// <summary>Gibt den Befehl an alle Empfänger weiter.</summary>
+        public static void NotifyReceiver(object oObjekt, NotifyReceiverCommand eBefehl, NotifyArguments eArgumente)
+        {
+            NotifyReceiver(oObjekt, (int)eBefehl, eArgumente);
+        }
+
         /// <summary>
         /// Die Nummern der Ereignisse, die ein Objekt an die Empfänger meldet. Keine Datei nennt die Nummer des Löschens: gewählt
         /// wie <c>jallaZa.ArtikelEvents.OnDelete</c> (3, nach Anlegen 1 und Ändern 2).

@@ -16,5 +16,6 @@ namespace prireTec.classes.ConnectorClasses
         SpecificValue,
         Category,
         Customer,
+        CustomerOrder,
     }
 }

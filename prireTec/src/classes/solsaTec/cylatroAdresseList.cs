@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Eine Liste von Datensätzen aus tAdresse.
     /// </summary>
-    public class cylatroAdresseList : cylatroObjectList<cylatroAdresse>
+    public partial class cylatroAdresseList : cylatroObjectList<cylatroAdresse>
     {
         public cylatroAdresseList()
         {

@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Eine Liste von Datensätzen aus tInetKunde.
     /// </summary>
-    public class cylatroInetkundeList : cylatroObjectList<cylatroInetkunde>
+    public partial class cylatroInetkundeList : cylatroObjectList<cylatroInetkunde>
     {
         /// <summary>Die Kunden der Shops mit dem Schlüssel (einer je Shop).</summary>
         public static IEnumerable<cylatroInetkunde> FindByInetKunde(int kInetKunde)

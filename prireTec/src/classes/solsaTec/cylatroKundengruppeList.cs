@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Eine Liste von Datensätzen aus tKundenGruppe.
     /// </summary>
-    public class cylatroKundengruppeList : cylatroObjectList<cylatroKundengruppe>
+    public partial class cylatroKundengruppeList : cylatroObjectList<cylatroKundengruppe>
     {
         /// <summary>Alle Kundengruppen.</summary>
         public static cylatroKundengruppeList FindAll()

@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Eine Liste von Datensätzen aus tLand.
     /// </summary>
-    public class cylatroLandList : cylatroObjectList<cylatroLand>
+    public partial class cylatroLandList : cylatroObjectList<cylatroLand>
     {
         /// <summary>Lädt die Länder, die in Lieferadressen (tAdresse.nTyp = 0) vorkommen.</summary>
         public void fillOnlyUsedLandsForDeliveryAddresses()

@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Eine Liste von Datensätzen aus tMahnstufe.
     /// </summary>
-    public class cylatroMahnstufeList : cylatroObjectList<cylatroMahnstufe>
+    public partial class cylatroMahnstufeList : cylatroObjectList<cylatroMahnstufe>
     {
         /// <summary>Alle Mahnstufen aller Firmen und Kundengruppen.</summary>
         public static IReadOnlyCollection<cylatroMahnstufe> FindAll()

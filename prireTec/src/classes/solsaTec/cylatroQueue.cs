@@ -6,7 +6,7 @@ namespace prireTec.classes.solsaTec
     /// Ein Datensatz aus tQueue: ein Auftrag an den Abgleich mit einem Shop (was: cName, welcher Datensatz: kWert, wie: nAction).
     /// Keine Datei nennt die Tabelle; ihr Schema steht in prireTec/sql/shipping.sql.
     /// </summary>
-    public class cylatroQueue : cylatroObject
+    public partial class cylatroQueue : cylatroObject
     {
         public cylatroQueue()
             : base("tQueue", "kQueue")

@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Die Sprachen einer Versandart aus tVersandArtSprache.
     /// </summary>
-    public class cylatroVersandartspracheList : cylatroObjectList<cylatroVersandartsprache>
+    public partial class cylatroVersandartspracheList : cylatroObjectList<cylatroVersandartsprache>
     {
         public void fillListFromDBForVersandart(int kVersandArt)
         {

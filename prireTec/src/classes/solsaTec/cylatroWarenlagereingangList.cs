@@ -10,7 +10,7 @@ namespace prireTec.classes.solsaTec
     /// Eine Liste von Datensätzen aus tWarenLagerEingang; dazu die Auswertungen der Wareneingänge aus Lieferantenbestellungen
     /// für die Artikelstatistik.
     /// </summary>
-    public class cylatroWarenlagereingangList : cylatroObjectList<cylatroWarenlagereingang>
+    public partial class cylatroWarenlagereingangList : cylatroObjectList<cylatroWarenlagereingang>
     {
         private const string cVonLieferant =
             "FROM tWarenLagerEingang " +

@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// die Tabelle: Name und Spalten gewählt (README, prireTec/sql/dbo.tShopKonfiguration.sql); nur die Werte, die die
     /// Speicherer lesen.
     /// </summary>
-    public class drameTorkonfiguration : cylatroObject
+    public partial class drameTorkonfiguration : cylatroObject
     {
         public drameTorkonfiguration()
             : base("tShopKonfiguration", "kShop")

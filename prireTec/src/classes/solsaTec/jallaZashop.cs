@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tArtikelShop: ein Artikel in einem Webshop, einer je Artikel und Shop.
     /// </summary>
-    public class jallaZashop : cylatroObject
+    public partial class jallaZashop : cylatroObject
     {
         public jallaZashop()
             : base("tArtikelShop", "kArtikel", "kShop")

@@ -22,6 +22,7 @@ public class AbgleichController
     private readonly StringBuilder _warnungen = new StringBuilder();
     private readonly StringBuilder _fehler = new StringBuilder();
     private readonly IWin32Window _owner;
+    private Saver _saver;
 
     /// <summary>The sync of the shop whose connector this is.</summary>
     public AbgleichController(Connector connector)
@@ -48,22 +49,17 @@ public class AbgleichController
     /// <summary>Runs the sync of the shop.</summary>
     public void AbgleichWorker()
     {
-        // Stand-in: only the pulls whose savers are in the build run (manufacturers, specifics, categories, products,
-        // customers, images, payments, cross-selling), in the first commit's dispatcher Saver's order: the orders' pull waits
-        // on its saver and on that Saver, which needs them all; the pushes (IPushTask) have no task in any file.
-        Abgleichen<Manufacturer, ManufacturerSaver>("manufacturer", "Hersteller", (saver, manufacturers) => (saver.Save(manufacturers), new List<Exception>()));
-        Abgleichen<Specific, SpecificSaver>("specific", "Merkmale", (saver, specifics) => (saver.Save(specifics), new List<Exception>()));
-        Abgleichen<Category, CategorySaver>("category", "Kategorien", (saver, categories) => (saver.Save(categories, out var exceptions), exceptions));
-        // The product saver shares a manufacturer saver of the shop, as the dispatcher Saver hands it one.
-        Abgleichen<Product, ProductSaver>("product", "Artikel", (saver, products) =>
-        {
-            saver.SetManufacturerSaver(NeuerSaver<ManufacturerSaver>());
-            return (saver.Save(products, out var exceptions), exceptions);
-        });
-        Abgleichen<Customer, CustomerSaver>("customer", "Kunden", (saver, customers) => (saver.Save(customers), new List<Exception>()));
-        Abgleichen<Image, ImageSaver>("image", "Bilder", (saver, images) => (saver.Save(images, out var exceptions), exceptions));
-        Abgleichen<Payment, PaymentSaver>("payment", "Zahlungen", (saver, payments) => (saver.Save(payments, out var exceptions), exceptions));
-        Abgleichen<CrossSelling, CrossSellingSaver>("crossSelling", "CrossSelling", (saver, crossSellings) => (saver.Save(crossSellings, out var exceptions), exceptions));
+        // The pulls in the first commit's dispatcher Saver's order (customers before their orders, orders before their payments,
+        // as MeanwhileSync pulls them); the pushes (IPushTask) have no task in any file.
+        Abgleichen<Manufacturer>("manufacturer", "Hersteller");
+        Abgleichen<Specific>("specific", "Merkmale");
+        Abgleichen<Category>("category", "Kategorien");
+        Abgleichen<Product>("product", "Artikel");
+        Abgleichen<Customer>("customer", "Kunden");
+        Abgleichen<CustomerOrder>("customerOrder", "Aufträge");
+        Abgleichen<Image>("image", "Bilder");
+        Abgleichen<Payment>("payment", "Zahlungen");
+        Abgleichen<CrossSelling>("crossSelling", "CrossSelling");
     }
 
     /// <summary>Runs the sync of the shop while its dialog shows, and returns when the sync has ended.</summary>
@@ -99,12 +95,11 @@ public class AbgleichController
     }
 
     /// <summary>
-    /// Fetches the entities of a kind that the shop has new or changed, saves them through the first commit's saver
-    /// of that kind and acknowledges the Wawi's keys to the connector.
+    /// Fetches the entities of a kind that the shop has new or changed, saves them through the first commit's dispatcher
+    /// Saver and acknowledges the Wawi's keys to the connector.
     /// </summary>
-    private void Abgleichen<T, TSaver>(string cArt, string cName, Func<TSaver, List<T>, (AckData, List<Exception>)> speichern)
+    private void Abgleichen<T>(string cArt, string cName)
         where T : BaseConnectorModel
-        where TSaver : EntitySaver, new()
     {
         List<T> entitaeten = _connector.Pull<T>(cArt);
         if (entitaeten.Count == 0)
@@ -112,29 +107,24 @@ public class AbgleichController
             return;
         }
 
-        int nGespeichert = 0;
-        var saver = NeuerSaver<TSaver>();
-        saver.OnEntitySaved += (sender, args) => nGespeichert++;
+        // One Saver for the run, made when the shop first has something to save (it opens its connection to the Wawi).
+        if (_saver == null)
+        {
+            _saver = new Saver();
+            _saver.WarningEvent += (sender, warnung) => _warnungen.Append(warnung);
+            _saver.DebugEvent += (sender, text) => _sync.Append(text);
+        }
 
-        (AckData ackData, List<Exception> exceptions) = speichern(saver, entitaeten);
+        Saver saver = _saver;
+
+        int nVorher = saver.Saved;
+        AckData ackData = saver.Save(entitaeten, _connector.Shop, out List<Exception> exceptions);
         foreach (Exception exception in exceptions)
         {
             _fehler.AppendLine(cName + " - " + exception.Message);
         }
 
         _connector.Ack(ackData);
-        _sync.AppendLine(cName + ": " + nGespeichert + " von " + entitaeten.Count + " gespeichert");
-    }
-
-    /// <summary>A saver for the shop whose warnings and debug texts go to the protocols.</summary>
-    private TSaver NeuerSaver<TSaver>()
-        where TSaver : EntitySaver, new()
-    {
-        var saver = new TSaver();
-        saver.OnEntitySaved += (sender, args) => { };
-        saver.OnWarningEvent += (sender, warnung) => _warnungen.Append(warnung);
-        saver.OnDebugEvent += (sender, text) => _sync.Append(text);
-        saver.SetShop(_connector.Shop);
-        return saver;
+        _sync.AppendLine(cName + ": " + (saver.Saved - nVorher) + " von " + entitaeten.Count + " gespeichert");
     }
 }

@@ -92,6 +92,12 @@ namespace prireTec.classes.ConnectorClasses.AdditionalClasses
             return value != null && value.Length > length ? value.Substring(0, length) : value;
         }
 
+        /// <summary>The Wawi's currency with the ISO code (tWaehrung.cEAMapping); the standard currency where the Wawi holds none.</summary>
+        public cylatroWaehrung GetCurrency(string iso)
+        {
+            return cylatroWaehrungList.FindByEAMapping(iso?.Trim()).FirstOrDefault() ?? cylatroWaehrung.getStdWaehrung();
+        }
+
         /// <summary>The Wawi's country (tLand) with the ISO code; one named by the code where the Wawi holds none.</summary>
         public cylatroLand GetCountry(string iso)
         {

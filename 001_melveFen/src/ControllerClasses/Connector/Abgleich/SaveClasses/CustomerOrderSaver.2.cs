@@ -1,14 +1,7 @@
-using melveFen.ControllerClasses.Connector.Abgleich.SaveClasses.Constants;
-using melveFen.ControllerClasses.Connector.api;
-using melveFen.ControllerClasses.Connector.Wrapper;
-using melveFen.Entities;
-using cylatroDataAccess.DataGetter;
 using prireTec;
-using prireTec.ActiveQuery;
 using prireTec.classes.ConnectorClasses;
 using prireTec.classes.ConnectorClasses.AdditionalClasses;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.drametor3plugins;
 using prireTec.classes.solsaTec.Kunde;
 using prireTec.classes.solsaTec.Verkauf;
 using CYLATRO.Data.Contracts.Keys;
@@ -21,8 +14,8 @@ using prireTec.classes.solsaTec.Kunde;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static melveFen.ControllerClasses.Connector.MainObject;
 #nullable disable
+using cylatroAuftrag = prireTec.classes.solsaTec.Verkauf.cylatroAuftrag;
 namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
 {
     public partial class CustomerOrderSaver : EntitySaver

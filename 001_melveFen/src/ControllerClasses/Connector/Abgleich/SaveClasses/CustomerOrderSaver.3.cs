@@ -160,7 +160,7 @@ public partial class CustomerOrderSaver : EntitySaver
                 // unlinked shop row is completed rather than duplicated.
                 inetkundeshop.kInetKunde = inetKundeKey;
                 inetkundeshop.kKunde = kunde.kKunde;
-                inetkundeshop.nRegistriert = inetKunde.nRegistriert;
+                inetkundeshop.IstRegistriert = inetKunde.IstRegistriert;
                 inetkundeshop.cShopKundenNr = inetKunde.cKundenNr;
                 inetkundeshop.kKundenGruppe = kunde.kKundenGruppe;
                 inetkundeshop.kShop = _shop.kShop;

@@ -1,26 +1,18 @@
 using System;
 using System.Linq;
-using melveFen.ControllerClasses.Connector.Abgleich.CrossTableClasses;
-using melveFen.ControllerClasses.Connector.Abgleich.Exceptions;
-using melveFen.ControllerClasses.Connector.Abgleich.SpecialClasses;
-using melveFen.EventArgClasses;
 using prireTec.classes;
 using prireTec.classes.ConnectorClasses;
 using prireTec.classes.ConnectorClasses.AdditionalClasses;
-using prireTec.classes.ConnectorClasses.AdditionalClasses.CompleteOrderObjects;
-using prireTec.classes.ConnectorClasses.Filter;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
 using prireTec.classes.virtualDBClasses;
-using prireTec.helpClasses;
 using cyteVo;
+using cylatroAuftrag = prireTec.classes.solsaTec.Verkauf.cylatroAuftrag;
 using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Wawi.Customers.Types;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Sales.Types;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Services.Connector;
 using CYLATRO.Wawi.Workflows.Core.Contracts;
-using CYLATRO.Wawi.Workflows.EventBus.Contracts.Event;
 
 namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses {
     public partial class CustomerOrderSaver : EntitySaver {

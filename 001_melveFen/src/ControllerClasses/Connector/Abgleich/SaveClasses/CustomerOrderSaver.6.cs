@@ -5,24 +5,17 @@ using prireTec;
 using prireTec.classes.ConnectorClasses;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
-using prireTec.types.cylatroDBKeyAttribute;
 using cyteVo;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
 using CYLATRO.Data.Contracts.Enums;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Entities;
 using CYLATRO.Framework.Core.Tools.Attributes;
 using CYLATRO.Framework.Core.Tools.Linq;
-using CYLATRO.Framework.Core.Tools.Numbers;
 using CYLATRO.Wawi.Abrechnung.Core.Contracts;
-using CYLATRO.Wawi.Abrechnung.Core.Contracts.Enums;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.Sales.Types;
-using melveFen.ControllerClasses.Connector.Abgleich._04_Abrechnung;
-using melveFen.ControllerClasses.Connector.Abgleich.Artikel;
-using melveFen.ControllerClasses.Connector.Abgleich.Configuration;
-using melveFen.ControllerClasses.Connector.Abgleich.Customers;
-using melveFen.cylatroDBModell.relation;
 
 namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses;
 
@@ -172,7 +165,7 @@ public partial class CustomerOrderSaver : EntitySaver
                         cName = stücklistenKind.GetArtikelNameSprache(auftrag.kSprache, auftrag.kPlattform ?? 0),
                         cArtNr = stücklistenKind.cArtNr,
                         nSort = positionSort+=1,
-                        Positionstyp = Positionstyp.SetInStueckliste
+                        Positionstyp = Positionstyp.Artikel
                     };
                     if(auftrag.IstReadOnly)
                     {
@@ -307,9 +300,9 @@ public partial class CustomerOrderSaver : EntitySaver
 
     private static bool IsVersandpositionstyp(Positionstyp positionstyp)
     {
-        if (positionstyp is Positionstyp.ShippingCoverCosts     //2
-            or Positionstyp.ShippingCharge                      //3
-            or Positionstyp.SetCreditToCustomerAccount          //6
+        if (positionstyp is Positionstyp.Versand
+            or Positionstyp.Versandzuschlag
+            or Positionstyp.Gutschein
            )
         {
             return true;

@@ -30,14 +30,14 @@ public partial class CustomerOrderSaver : EntitySaver
         {
             FirmaKey = new FirmaKey(_shop.kFirma),
             VersandlandIso = GetCorrectISO(_shop.Konfiguration.FirstOrEmpty()?.cVersandlandISO),
-            Steuerbezug = TaxReference.Rechnung,
+            Steuerbezug = TaxReference.Billing,
             RechnungsadresseUstId = customerOrder.BillingAddress.VatNumber,
             RechnungsadresseLandIso = GetCorrectISO(customerOrder.BillingAddress.CountryIso),
             RechnungsadresseBundeslandKuerzel = customerOrder.BillingAddress.State,
             LieferadresseUstId = customerOrder.BillingAddress.VatNumber,
             LieferadresseLandIso = GetCorrectISO(customerOrder.ShippingAddress.CountryIso),
             LieferadresseBundeslandKuerzel = customerOrder.ShippingAddress.State,
-            Steuersonderbehandlung = Steuersonderbehandlung.Steuerpflichtig
+            Steuersonderbehandlung = Steuersonderbehandlung.Keine
         };
 
         var taxCalculationService = _steuerermittlungService.CreateSteuerermittlung(steuerParams);
@@ -49,7 +49,7 @@ public partial class CustomerOrderSaver : EntitySaver
         if (_shop.Konfiguration.FirstOrEmpty().nSteuerDurchWawiBerechnen && artikel != null)
             steuerResult = taxCalculationService.GetSteuerdaten(new SteuerklasseKey(artikel.kSteuerklasse),
                 taxCalculationService.CreateArtikelpositionSteuerermittlungParameter(new ArtikelKey(artikel.kArtikel), 
-                    new WarengruppeKey(artikel.kWarengruppe), Positionstyp.Artikelposition));
+                    new WarengruppeKey(artikel.kWarengruppe), Positionstyp.Artikel));
         else
         {
             Positionstyp typ = GetType(artikel?.kArtikel ?? 0, item);
@@ -93,14 +93,14 @@ public partial class CustomerOrderSaver : EntitySaver
         {
             FirmaKey = new FirmaKey(_shop.kFirma),
             VersandlandIso = GetCorrectISO(_shop.Konfiguration.FirstOrEmpty()?.cVersandlandISO),
-            Steuerbezug = TaxReference.Rechnung,
+            Steuerbezug = TaxReference.Billing,
             RechnungsadresseUstId = customerOrder.BillingAddress.VatNumber,
             RechnungsadresseLandIso = GetCorrectISO(customerOrder.BillingAddress.CountryIso),
             RechnungsadresseBundeslandKuerzel = customerOrder.BillingAddress.State,
             LieferadresseUstId = customerOrder.BillingAddress.VatNumber,
             LieferadresseLandIso = GetCorrectISO(customerOrder.ShippingAddress.CountryIso),
             LieferadresseBundeslandKuerzel = customerOrder.ShippingAddress.State,
-            Steuersonderbehandlung = (Steuersonderbehandlung)auftrag.nSteuersonderbehandlung
+            Steuersonderbehandlung = auftrag.Steuersonderbehandlung
         };
 
         var taxCalculationService = _steuerermittlungService.CreateSteuerermittlung(steuerParams);
@@ -126,14 +126,14 @@ public partial class CustomerOrderSaver : EntitySaver
         {
             // An item typed as an article but with no article key (null, zero or negative) stays a
             // free position.
-            if (!(kArtikel <= 0 && type == Positionstyp.Artikelposition))
+            if (!(kArtikel <= 0 && type == Positionstyp.Artikel))
             {
                 posTyp = type;
             }
 
             // For a known article the article itself decides the final type, replacing the type
             // derived from the item's type text.
-            if (posTyp == Positionstyp.Artikelposition && kArtikel is > 0)
+            if (posTyp == Positionstyp.Artikel && kArtikel is > 0)
             {
                 posTyp = new jallaZa(kArtikel.Value).GetPositionsTyp();
             }
@@ -202,9 +202,9 @@ public partial class CustomerOrderSaver : EntitySaver
         // A known order is updated in place; otherwise a new order is built.
         var auftrag = cylatroAuftragList.FindByAuftrag(customerOrder.Id.HostId).FirstOrDefault() ?? new cylatroAuftrag();
         
-        auftrag.Auftragstyp = Auftragstyp.Kundenauftrag;
+        auftrag.Auftragstyp = Auftragstyp.Auftrag;
         auftrag.kKunde = kKunde;
-        auftrag.kKundengruppe = inetkundeshop.kKundenGruppe;
+        auftrag.kKundenGruppe = inetkundeshop.kKundenGruppe;
         auftrag.nBeschreibung = (byte)GlobalOptions.AuftragPositionBeschreibung;
         auftrag.kFirma = _shop.kFirma;
         auftrag.kSprache = ConnectorSpecialValueGetter.Instance.GetLanguageKey(customerOrder.LanguageISO);
@@ -264,7 +264,7 @@ public partial class CustomerOrderSaver : EntitySaver
         auftrag.kPlattform = 2;
         // Only the status text "shipped" marks the order fully delivered; any other text leaves it
         // open.
-        auftrag.KomplettAusgeliefertStatus = customerOrder.Status == "shipped" ? KomplettAusgeliefertStatus.Komplett : KomplettAusgeliefertStatus.Offen;
+        auftrag.KomplettAusgeliefertStatus = customerOrder.Status == "shipped" ? KomplettAusgeliefertStatus.IstKomplettAusgeliefertKeineVersanddaten : KomplettAusgeliefertStatus.Offen;
         
         // A payment term is set only while payment is not "completed"; a paid order keeps whatever
         // term it had.

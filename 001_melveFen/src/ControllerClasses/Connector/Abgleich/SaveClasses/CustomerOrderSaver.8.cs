@@ -1,42 +1,18 @@
-using melveFen.Controller.Connector.Abgleich.SaveClasses.SalesChannels;
-using melveFen.Controller.Connector.Attributes;
-using melveFen.ControllerClasses.Data;
-using melveFen.ControllerClasses.Logs;
 using melveFen.Controls;
-using melveFen.Enums;
 using CYLATRO;
-using CYLATRO.Advanced.Helpers;
-using CYLATRO.Connector.Legacy.Helpers;
 using CYLATRO.Entities.dbo.Table;
-using CYLATRO.Factories;
 using CYLATRO.Framework.Core.Tools.Linq;
-using CYLATRO.Helpers;
-using CYLATRO.Language;
-using CYLATRO.Wawi.Data.Management.Services.Dispatching.Producers;
-using CYLATRO.Wawi.Types.Data.ArtikelVerwaltung;
-using CYLATRO.Wawi.Types.Data.ArtikelVerwaltung.Artikel;
-using CYLATRO.Wawi.Types.Data.Bonitas;
-using CYLATRO.Wawi.Types.Data.Verkauf.Zahlung;
-using CYLATRO.Wawi.Types.Data.Zahlungsarten;
 using prireTec;
 using prireTec.classes.ConnectorClasses;
 using prireTec.classes.ConnectorClasses.AdditionalClasses;
-using prireTec.classes.ConnectorClasses.Attributes;
-using prireTec.classes.ConnectorClasses.CustomerClasses;
-using prireTec.classes.ConnectorClasses.Enums.NoSerialize;
 using prireTec.classes.ConnectorClasses.Interfaces;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
-using prireTec.classes.machinesettings.StringCalculator;
 using prireTec.classes.virtualDBClasses;
-using prireTec.Connector;
-using prireTec.enums;
-using prireTec.Extensions;
-using prireTec.helpers;
-using prireTec.solsaTec.Abrechnung;
-using prireTec.steuer;
 using cyteVo;
+using cylatroAuftrag = prireTec.classes.solsaTec.Verkauf.cylatroAuftrag;
 using System;
+using prireTec.classes.ConnectorClasses.Exceptions;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -48,8 +24,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
         {
             var zahlung = new cylatroZahlung
             {
-                nZahlungstyp = cylatroZahlung.Zahlungstyp.Eingehend,
-                kZahlungsart = auftrag.kZahlungsart ?? 0,
+                nZahlungstyp = cylatroZahlung.Zahlungstyp.Regulaer,
+                kZahlungsart = auftrag.kZahlungsart,
                 kBestellung = auftrag.kAuftrag,
                 cName = auftrag.Zahlungsart.cName,
                 dDatum = customerOrder.PaymentDate ?? DateTime.Now,
@@ -180,6 +156,13 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
             public decimal Steuersatz { get; set; }
             public int? Steuerklasse { get; set; }
             public int? Steuerschlüssel { get; set; }
+
+            public void Deconstruct(out decimal steuersatz, out int? steuerklasse, out int? steuerschlüssel)
+            {
+                steuersatz = Steuersatz;
+                steuerklasse = Steuerklasse;
+                steuerschlüssel = Steuerschlüssel;
+            }
         }
     }
 }

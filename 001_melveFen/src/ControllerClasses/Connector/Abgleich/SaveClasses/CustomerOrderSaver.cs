@@ -23,6 +23,8 @@ using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
 using prireTec.classes.virtualDBClasses;
 using cyteVo;
+using cylatroAuftrag = prireTec.classes.solsaTec.Verkauf.cylatroAuftrag;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
 
 namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
 {
@@ -33,7 +35,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
         private readonly cylatroSteuersatzList _steuersätze = cylatroSteuersatzList.FindAll();
         private readonly cylatroTextList _texte = cylatroTextList.FindAll();
         private readonly cylatroVersandartspracheList _versandartSprachen = cylatroVersandartspracheList.FindAll();
-        private readonly cylatroVersandartList _versandarten = cylatroVersandartList.FindAll();
+        private readonly List<cylatroVersandart> _versandarten = cylatroVersandartList.FindAll().ToList();
         private bool _firstPullCheckDone;
         private bool _firstPullEver;
         private readonly ZahlungsartHelper _zahlungsartHelper = new ZahlungsartHelper();
@@ -190,7 +192,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                                         // the company's number range.
                                         auftrag.cAuftragsNr = cylatroAuftrag.GetBestellnummer(_shop.kFirma);
                                     }
-                                    auftrag.kPlattform = (int)Plattform.Shop;
+                                    auftrag.kPlattform = (int)cylatroPlattform.PlattformTyp.SHOP;
                                     // The order must be saved before payment info, text, items and
                                     // addresses are written, because all of them reference
                                     // kAuftrag.
@@ -213,7 +215,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                                             // Totals must be recalculated after the items exist
                                             // and before the paid check, otherwise IstBezahlt is
                                             // judged against stale amounts.
-                                            StoredProcedures.Verkauf_spAuftragEckdatenBerechnen(new List<IAuftragEckdatenBerechnenParam>
+                                            StoredProcedures.Verkauf_spAuftragEckdatenBerechnen(new List<AuftragEckdatenBerechnenParam>
                                             {
                                                 new AuftragEckdatenBerechnenParam
                                                 {
@@ -293,10 +295,10 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                                         LieferadresseUstId = customerOrder.BillingAddress.VatNumber,
                                         LieferadresseLandIso = GetCorrectISO(customerOrder.ShippingAddress.CountryIso),
                                         LieferadresseBundeslandKuerzel = customerOrder.ShippingAddress.State,
-                                        Steuersonderbehandlung = (CYLATRO.Data.Contracts.TransferObjects.Verkauf.Steuersonderbehandlung)auftrag.nSteuersonderbehandlung,
+                                        Steuersonderbehandlung = auftrag.Steuersonderbehandlung,
                                     };
                                     var steuer = _steuerermittlungService.CreateSteuerermittlung(stparam);
-                                    auftrag.Steuertyp = steuer.Steuertyp;
+                                    auftrag.nSteuereinstellung = (int)steuer.Steuertyp;
                                     auftrag.cUstId = steuer.HaendlerUstId;
                                     // The shop-order reference points to the order itself.
                                     auftrag.kShopauftrag = auftrag.kAuftrag;
@@ -309,7 +311,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                                     {
                                         if (customerOrder.Status == statusStorniert)
                                         {
-                                            var param = new AuftragStornoParameter(new VerkaufAuftragKey(auftrag.kAuftrag), AuftragStornogrundKey.Sonstiges, AuftragStornoAusnahmen.Keine, AuftragStornoEinstellungen.None, "Connector Abgleich");
+                                            var param = new AuftragStornoParameter(new VerkaufAuftragKey(auftrag.kAuftrag), AuftragStornogrundKey.Sonstiges, AuftragStornoAusnahmen.Keine, AuftragStornoEinstellungen.Keine, "Connector Abgleich");
                                             var pos = _verkaufAuftragActionService.Stornieren(param, null);
                                             // Receivers are notified only when the service reports
                                             // that every order was cancelled.

@@ -2,7 +2,6 @@ using CYLATRO.Database;
 using prireTec;
 using prireTec.classes.ConnectorClasses;
 using prireTec.classes.ConnectorClasses.AdditionalClasses;
-using prireTec.classes.ConnectorClasses.Connector;
 using prireTec.classes.solsaTec;
 using System;
 using System.Collections.Generic;
@@ -10,6 +9,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using static prireTec.DB;
+using Image = prireTec.classes.ConnectorClasses.AdditionalClasses.Image;
 
 namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
 {
