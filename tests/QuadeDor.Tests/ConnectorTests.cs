@@ -24,7 +24,7 @@ namespace QuadeDor.Tests
         private static readonly string[] Tabellen =
         {
             "tKunde", "tInetKunde", "tInetKundeShop", "tInetKundenAttribute", "tMerkmal", "tMerkmalSprache", "tMerkmalWert", "tMerkmalWertSprache",
-            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition", "tArtikelbildPlattform", "tArtikelbildPlattformSeo", "tArtikel", "tArtikelBeschreibung", "tArtikelShop", "tKategorieArtikel", "tEigenschaftKombiWert"
+            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition", "Verkauf.tAuftrag", "Verkauf.tAuftragAdresse", "tArtikelbildPlattform", "tArtikelbildPlattformSeo", "tArtikel", "tArtikelBeschreibung", "tArtikelShop", "tKategorieArtikel", "tEigenschaftKombiWert"
         };
 
         [SetUp]
@@ -828,6 +828,104 @@ namespace QuadeDor.Tests
                     prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                     CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                     VergissSpalten("Verkauf.tAuftragPosition");
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_LegtDenAuftragDesShopsMitKundePositionenUndAdressenAn_UndBestaetigtIhn()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[{\"id\":{\"endpoint\":\"o-1\"},\"orderNumber\":\"1001\",\"customerId\":{\"endpoint\":\"c-1\"},\"currencyIso\":\"EUR\","
+                    + "\"paymentModuleCode\":\"PayPal\",\"paymentStatus\":\"pending\",\"shippingMethodName\":\"DHL\",\"note\":\"intern\",\"customerNote\":\"Bitte klingeln\","
+                    + "\"billingAddress\":{\"id\":{\"endpoint\":\"a-1\"},\"firstName\":\"Eva\",\"lastName\":\"Lind\",\"street\":\"Hafen 1\",\"zipCode\":\"12345\","
+                    + "\"city\":\"Nordstadt\",\"countryIso\":\"DE\",\"eMail\":\"eva@example.org\"},"
+                    + "\"items\":[{\"id\":{\"endpoint\":\"i-1\"},\"type\":\"product\",\"name\":\"Tasse\",\"sku\":\"T-1\",\"quantity\":2,\"price\":10,\"vat\":19},"
+                    + "{\"id\":{\"endpoint\":\"i-2\"},\"type\":\"shipping\",\"name\":\"Versand\",\"quantity\":1,\"priceGross\":4.9,\"vat\":19}]}],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+            });
+            // The columns of the tables the order import writes.
+            var spalten = new Dictionary<string, string[]>
+            {
+                { "Verkauf.tAuftrag", new[] { "kAuftrag", "kKunde", "kShop", "kFirma", "kPlattform", "cAuftragsNr", "cExterneAuftragsnummer", "cWaehrung", "kVersandArt", "kZahlungsart", "nStorno", "kShopauftrag" } },
+                { "Verkauf.tAuftragPosition", new[] { "kAuftragPosition", "kAuftrag", "kArtikel", "cName", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "nType", "nSort" } },
+                { "Verkauf.tAuftragAdresse", new[] { "kAuftrag", "nTyp", "kKunde", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "cISO" } },
+                { "tKunde", new[] { "kKunde", "cKundenNr", "cName", "kInetKunde", "kKundenGruppe" } },
+            };
+            int kNeu = 100, kPosition = 0;
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "kFirma", 1, "cName", "Nordwind", "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql.Contains("FROM dbo.tLand") || sql.StartsWith("SELECT * FROM tLand", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("cISO", "DE", "cISO3", "DEU", "cName", "Deutschland");
+                    // The shop has ordered before; the article T-1 is the Wawi's article 7.
+                    if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal) && sql.Contains("Verkauf.tAuftrag"))
+                        return drariLin.Tests.FakeConnection.Row("n", 3);
+                    if (sql.StartsWith("SELECT * FROM dbo.tArtikel WHERE cArtNr", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tArtikel WHERE [kArtikel]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "T-1", "kSteuerklasse", 1);
+                    if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kNeu", 70);
+                    if (sql.StartsWith("SELECT * FROM tInetKunde WHERE [kInetKunde]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kInetKunde", 70, "kShop", 4, "cVorname", "Eva", "cNachname", "Lind", "cMail", "eva@example.org", "cLand", "Deutschland");
+                    if (sql.StartsWith("SELECT * FROM tKunde WHERE [kKunde]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKunde", parameters["@pk0"], "cKundenNr", "K-70", "cName", "Lind", "cEMail", "eva@example.org");
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftrag", parameters["@pk0"], "kShop", 4, "kFirma", 1, "kKunde", 100, "cExterneAuftragsnummer", "1001", "kSprache", 1);
+                    if (sql.StartsWith("EXEC [spGetNextNummer]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("cNummer", sql.Contains("'Kunde'") ? "K-70" : "AU-9");
+                    if (sql.StartsWith("SELECT TOP 0 * FROM ", StringComparison.Ordinal) && spalten.TryGetValue(sql.Substring(20), out var namen))
+                        return drariLin.Tests.FakeConnection.Row(namen.SelectMany(n => new object[] { n, n.StartsWith("c") ? (object)"" : 0 }).ToArray());
+                    // The order's positions, once the article's is saved.
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal) && kPosition > 0)
+                        return drariLin.Tests.FakeConnection.Row("kAuftragPosition", kPosition, "kAuftrag", parameters["@kAuftrag"], "kArtikel", 7, "nType", 1, "fMwSt", 19m);
+                    if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal) && kPosition == 0)
+                        kPosition = kNeu;
+                    if (sql.StartsWith("INSERT INTO", StringComparison.Ordinal) && sql.Contains("OUTPUT INSERTED"))
+                        return drariLin.Tests.FakeConnection.Row("k", kNeu++);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0), sProtokoll);
+                    StringAssert.Contains("\"method\":\"customerOrder.pull\"", connector.Anfragen[6]);
+                    // The order is the shop's, under its number from the Wawi's number range, for the new customer Eva Lind.
+                    Assert.That(new[] { fake.Inserted("tKunde", "cKundenNr"), fake.Inserted("tKunde", "cName") }, Is.EqualTo(new object[] { "K-70", "Lind" }));
+                    Assert.That(new[] { fake.Inserted("Verkauf.tAuftrag", "cExterneAuftragsnummer"), fake.Inserted("Verkauf.tAuftrag", "kShop") },
+                        Is.EqualTo(new object[] { "1001", 4 }));
+                    // The article position of the Wawi's article T-1 at its net price, then the shipping position after it.
+                    var positionen = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal)).ToList();
+                    Assert.That(positionen, Has.Count.EqualTo(2), sProtokoll);
+                    Assert.That(positionen[0].Value.Values, Is.SupersetOf(new object[] { 7, "T-1", 10m, 2m, "Tasse" }));
+                    Assert.That(positionen[1].Value.Values, Has.Member(4.9m / 1.19m).And.Member("Versand"));
+                    Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen"), Is.Not.Empty);
+                    StringAssert.Contains("\"identities\":{\"CustomerOrder\":[{\"host\":", connector.Anfragen[7]);
+                    StringAssert.Contains("\"endpoint\":\"o-1\"}]", connector.Anfragen[7]);
+                    StringAssert.Contains("Aufträge: 1 von 1 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                 }
             }
         }
