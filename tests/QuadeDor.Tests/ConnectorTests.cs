@@ -931,6 +931,63 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void CYLATRO_ConnectorAbgleich_EinAuftragMitBekannterNummerWirdNurVerknuepft_EinerMitWidersprechendenPreisenNichtImportiert()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"o-1\"},\"orderNumber\":\"1001\",\"items\":[{\"type\":\"product\",\"name\":\"Tasse\",\"quantity\":1,\"price\":10,\"vat\":19}]},"
+                    + "{\"id\":{\"endpoint\":\"o-2\"},\"orderNumber\":\"1002\",\"items\":[{\"type\":\"product\",\"name\":\"Gutschein\",\"quantity\":1,\"price\":-5,\"priceGross\":5.95}]}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "kFirma", 1, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // The shop's order 1001 is the Wawi's order 9 already.
+                    if (sql.StartsWith("SELECT tAuftrag.cExterneAuftragsnummer", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("cExterneAuftragsnummer", "1001", "kAuftrag", 9);
+                    if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal) && sql.Contains("Verkauf.tAuftrag"))
+                        return drariLin.Tests.FakeConnection.Row("n", 1);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(fake.Sent("INSERT INTO Verkauf.tAuftrag"), Is.Empty);
+                    StringAssert.Contains("\"identities\":{\"CustomerOrder\":[{\"host\":9,\"endpoint\":\"o-1\"}]}", connector.Anfragen[7]);
+                    StringAssert.Contains("Auftrag '1001' ist bereits in der Wawi vorhanden. Er wird mit dem Shop-Auftrag verknüpft.", sProtokoll);
+                    StringAssert.Contains("Auftrag 1002 hat inkonsistente Preise (positiv/negativ stimmt nicht überein). Auftrag wird nicht importiert.", sProtokoll);
+                    StringAssert.Contains("Aufträge: 1 von 2 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+
+        [Test]
         public void CYLATRO_ConnectorAbgleich_LaedtDasBildEinesArtikelsVomShop_UndLegtEsZuDenBildernDesArtikels()
         {
             byte[] png;
