@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
@@ -362,7 +363,7 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    Assert.That(dienst.Anfragen.Select(a => a.Split('|')[0]), Is.EqualTo(new[] { "/init.php", "/holSettlement.php", "/holVCSPos.php" }));
+                    Assert.That(dienst.Anfragen.Select(a => a.Split('|')[0]).Take(3), Is.EqualTo(new[] { "/init.php", "/holSettlement.php", "/holVCSPos.php" }));
                     StringAssert.Contains("name=\"kMessageId\";\r\n\r\n41\r\n", dienst.Anfragen[2]);
                     var position = fake.Sent("IF NOT EXISTS (SELECT 1 FROM Amazon.tVcs").Single();
                     Assert.That(new[] { position["kUser"], position["kMessageId"], position["SKU"], position["Dokumenttyp"] }, Is.EqualTo(new object[] { 7, 42L, "Grün-1", 1 }));
@@ -370,6 +371,62 @@ namespace QuadeDor.Tests
                     Assert.That(new[] { beleg["cBelegnummer"], beleg["fSummeBrutto"], beleg["kUser"] }, Is.EqualTo(new object[] { "DE-26-7", 119m, 7 }));
                     Assert.That(fake.Sent("INSERT INTO Rechnung.tExternerBelegTransaktion").Single()["cExterneAuftragsnummer"], Is.EqualTo("302-1"));
                     Assert.That(fake.Sent("UPDATE Amazon.tVcs SET kExternerBeleg").Single()["kExternerBeleg"], Is.EqualTo(33));
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    DbConnectionManager.ConnectionFactory = verbindungen;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_AmazonAbgleich_ImVcsModus_HoltDieVcsLiteBerichteNachDemLetzten_UndMachtIhreBelege()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1, "nVcsModus", 3, "nLastVcsLiteId", 4L);
+                if (sql.StartsWith("SELECT CAST(kVcsLite AS BIGINT) AS kPosition", StringComparison.Ordinal))
+                    return FakeConnection.Row("kPosition", 8L, "OrderID", "302-2", "TransactionID", "T2", "Rechnungsnummer", "RE-2", "SKU", "Grün-2",
+                        "Menge", 1m, "Brutto", 59.5m, "Currency", "EUR", "nBuchungsdatenDocumenttyp", 1);
+                if (sql.StartsWith("SELECT COUNT(DISTINCT cExterneAuftragsnummer)", StringComparison.Ordinal))
+                    return FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO Rechnung.tExternerBeleg ", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 45);
+                return null;
+            });
+            // The first report holds one position, the next one none: the fetch ends there.
+            var berichte = new Queue<string>(new[]
+            {
+                "{\"Id\":5,\"Data\":[{\"OrderID\":\"302-2\",\"TransactionID\":\"T2\",\"TransactionType\":\"SHIPMENT\",\"SKU\":\"Gr\u00c3\u00bcn-2\","
+                + "\"QuantityPurchased\":1,\"ItemVatInclAmount\":59.5,\"InvoiceNumber\":\"RE-2\",\"ShippingDate\":\"2026-12-02T00:00:00\",\"ShipFromCountry\":\"DE\"}]}",
+                "{\"Id\":5,\"Data\":[]}"
+            });
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            using (var dienst = new AmazonDienst(pfad => pfad == "/ea/amazon/vcs/invoice" ? Encoding.UTF8.GetBytes(berichte.Dequeue())
+                : pfad == "/holSettlement.php" ? Gzip("{\"cResult\":\"SUCCESS\",\"oData\":{\"oSettlement_arr\":[],\"oSettlementPos_arr\":[]}}")
+                : pfad == "/holVCSPos.php" ? new byte[0]
+                : Encoding.UTF8.GetBytes("<response><Result>SUCCESS</Result></response>")))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => Datenbank();
+                    DbConnectionManager.ConnectionFactory = _ => fake;
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(dienst.Adressen.Skip(3), Is.EqualTo(new[] { "/ea/amazon/vcs/invoice?lastId=4&asJson=0", "/ea/amazon/vcs/invoice?lastId=5&asJson=0" }));
+                    var position = fake.Sent("IF NOT EXISTS (SELECT 1 FROM Amazon.tVcsLite").Single();
+                    Assert.That(new[] { position["kUser"], position["SKU"], position["InvoiceNumber"], position["Dokumenttyp"] }, Is.EqualTo(new object[] { 7, "Grün-2", "RE-2", 1 }));
+                    Assert.That(fake.Sent("DECLARE @nAnzahl INT; EXEC Amazon.spRechnungsstellungFreigeben").Single()["kUser"], Is.EqualTo(7));
+                    Assert.That(fake.Sent("UPDATE Amazon.tVcsLite SET kExternerBeleg").Single()["kExternerBeleg"], Is.EqualTo(45));
                 }
                 finally
                 {

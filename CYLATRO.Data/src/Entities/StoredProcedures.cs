@@ -45,6 +45,15 @@ namespace CYLATRO.Entities
         }
 
         /// <summary>
+        /// Releases the Amazon account's orders whose invoices the Wawi makes, now that their VCS Lite data is in, for invoicing
+        /// (Amazon.spRechnungsstellungFreigeben); <paramref name="nAnzahl"/>: how many it released (its output value).
+        /// </summary>
+        public static void Amazon_spRechnungsstellungFreigeben(int kUser, ref int? nAnzahl, IDatabaseConnection connection)
+        {
+            nAnzahl = connection.ExecuteScalar<int?>("DECLARE @nAnzahl INT; EXEC Amazon.spRechnungsstellungFreigeben @kUser, @nAnzahl OUTPUT; SELECT @nAnzahl", new { kUser });
+        }
+
+        /// <summary>
         /// Builds the return positions of the Amazon account from its stored settlements (Amazon.spErstelleFbaRetourePositionen),
         /// after the sync fetched them; on the connection given, else on a new one.
         /// </summary>

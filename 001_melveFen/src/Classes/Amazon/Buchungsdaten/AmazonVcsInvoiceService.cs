@@ -98,6 +98,26 @@ VALUES (@kUser, @kMessageId, @OrderID, @OrderDate, @ShipmentDate, @TransactionTy
             }
         }
 
+        /// <summary>The VCS Lite columns, named as the positions' properties.</summary>
+        private static readonly string[] LiteSpalten = typeof(AmazonVcsLiteImportEntity).GetProperties().Select(property => property.Name).ToArray();
+
+        public void ImportInvoices(List<AmazonVcsLiteImportEntity> entities, AmazonUserKey amazonUserKey)
+        {
+            string sql = @"IF NOT EXISTS (SELECT 1 FROM Amazon.tVcsLite WHERE tVcsLite.kUser = @kUser AND tVcsLite.TransactionID = @TransactionID
+    AND ISNULL(tVcsLite.OrderItemID, '') = ISNULL(@OrderItemID, '') AND ISNULL(tVcsLite.TransactionType, '') = ISNULL(@TransactionType, ''))
+INSERT INTO Amazon.tVcsLite (kUser, nBuchungsdatenDocumenttyp, " + string.Join(", ", LiteSpalten) + @")
+VALUES (@kUser, @Dokumenttyp, " + string.Join(", ", LiteSpalten.Select(spalte => "@" + spalte)) + ")";
+            using var connection = DbConnectionManager.Current.GetDatabaseConnection();
+            foreach (var entity in entities)
+            {
+                var parameter = typeof(AmazonVcsLiteImportEntity).GetProperties().ToDictionary(property => property.Name, property =>
+                    property.GetValue(entity) is DateTime datum ? Datum(datum) : property.GetValue(entity));
+                parameter["kUser"] = amazonUserKey.kUser;
+                parameter["Dokumenttyp"] = (int)Dokumenttyp(entity.TransactionType);
+                connection.ExecuteNonQuery(sql, new Dapper.DynamicParameters(parameter));
+            }
+        }
+
         public void ResetFailedInvoices(AmazonUserKey amazonUserKey, IEnumerable<string> transactionIds)
         {
             var ids = transactionIds.Where(id => !string.IsNullOrEmpty(id)).Distinct().ToList();
@@ -112,17 +132,23 @@ WHERE kUser = @kUser AND kExternerBeleg IS NULL AND NOT ({_nichtFehlgeschlagen})
                 new { kUser = amazonUserKey.kUser, TransactionIds = ids });
         }
 
-        public void UpdateDateInBestelldatumLand(List<AmazonVcsImportEntity> entities, AmazonUserKey amazonUserKey)
+        public void UpdateDateInBestelldatumLand(List<AmazonVcsImportEntity> entities, AmazonUserKey amazonUserKey) =>
+            BestelldatumLand(entities.Select(entity => (entity.ShipFromCountry, entity.ShipmentDate)), amazonUserKey);
+
+        public void UpdateDateInBestelldatumLand(List<AmazonVcsLiteImportEntity> entities, AmazonUserKey amazonUserKey) =>
+            BestelldatumLand(entities.Where(entity => entity.ShippingDate > DateTime.MinValue).Select(entity => (entity.ShipFromCountry, entity.ShippingDate)), amazonUserKey);
+
+        private static void BestelldatumLand(IEnumerable<(string Land, DateTime Datum)> daten, AmazonUserKey amazonUserKey)
         {
             using var connection = DbConnectionManager.Current.GetDatabaseConnection();
-            foreach (var land in entities.GroupBy(entity => entity.ShipFromCountry ?? string.Empty))
+            foreach (var land in daten.GroupBy(datum => datum.Land ?? string.Empty))
             {
                 connection.ExecuteNonQuery(@"MERGE Amazon.tBestelldatumLand AS Ziel
 USING (SELECT @kUser AS kUser, @cShipFromCountry AS cShipFromCountry, @dVcsDatum AS dVcsDatum) AS Quelle
 ON Ziel.kUser = Quelle.kUser AND Ziel.cShipFromCountry = Quelle.cShipFromCountry
 WHEN MATCHED AND Ziel.dVcsDatum < Quelle.dVcsDatum THEN UPDATE SET dVcsDatum = Quelle.dVcsDatum
 WHEN NOT MATCHED THEN INSERT (kUser, cShipFromCountry, dVcsDatum) VALUES (Quelle.kUser, Quelle.cShipFromCountry, Quelle.dVcsDatum);",
-                    new { kUser = amazonUserKey.kUser, cShipFromCountry = land.Key, dVcsDatum = land.Max(entity => entity.ShipmentDate) });
+                    new { kUser = amazonUserKey.kUser, cShipFromCountry = land.Key, dVcsDatum = land.Max(datum => datum.Datum) });
             }
         }
 
@@ -140,7 +166,18 @@ WHERE kUser = @kUser AND dVerarbeitetUtc IS NULL AND kExternerBeleg IS NULL
                 new { kUser = amazonUserKey.kUser, nFehlercode = errorCode });
         }
 
-        public void Run(AmazonUserKey amazonUserKey)
+        public void SetProcessingStatus(AmazonUserKey amazonUserKey)
+        {
+            using var connection = DbConnectionManager.Current.GetDatabaseConnection();
+            connection.ExecuteNonQuery(@"UPDATE Amazon.tVcs SET dVerarbeitetUtc = SYSUTCDATETIME()
+WHERE tVcs.kUser = @kUser AND tVcs.dVerarbeitetUtc IS NULL AND tVcs.kExternerBeleg IS NULL
+    AND EXISTS (SELECT 1 FROM Amazon.tVcsLite WHERE tVcsLite.kUser = tVcs.kUser AND tVcsLite.TransactionID = tVcs.TransactionID)",
+                new { kUser = amazonUserKey.kUser });
+        }
+
+        public void Run(AmazonUserKey amazonUserKey) => Run(amazonUserKey, System.Threading.CancellationToken.None);
+
+        public void Run(AmazonUserKey amazonUserKey, System.Threading.CancellationToken cancellationToken)
         {
             using var connection = DbConnectionManager.Current.GetDatabaseConnection();
             var wartend = Positionen(connection, $"kUser = @kUser AND dVerarbeitetUtc IS NULL AND kExternerBeleg IS NULL AND nManuellVerarbeiten = 0 AND {_nichtFehlgeschlagen}",
@@ -148,6 +185,7 @@ WHERE kUser = @kUser AND dVerarbeitetUtc IS NULL AND kExternerBeleg IS NULL
             Log(AmazonLoglevel.Information, $"{wartend.Count} Positionen warten auf ihren Beleg.");
             foreach (var beleg in wartend.GroupBy(position => string.IsNullOrEmpty(position.Rechnungsnummer) ? position.TransactionID : position.Rechnungsnummer))
             {
+                cancellationToken.ThrowIfCancellationRequested();
                 Verarbeite(connection, amazonUserKey, beleg.ToList(), (AmazonDocumentType)beleg.First().nBuchungsdatenDocumenttyp, false);
             }
         }

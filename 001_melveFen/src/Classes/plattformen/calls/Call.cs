@@ -182,6 +182,13 @@ namespace melveFen.Classes.plattformen.calls
             return true;
         }
 
+        /// <summary><see cref="ExecuteCall()"/> as a GET: the address carries the call's values.</summary>
+        public bool ExecuteGetCall()
+        {
+            CallType = CallType.Get;
+            return ExecuteCall();
+        }
+
         /// <summary><see cref="ExecuteCall()"/>, unless <paramref name="cancellationToken"/> is cancelled before it starts.</summary>
         public bool ExecuteCall(CancellationToken cancellationToken)
         {

@@ -10,5 +10,7 @@ public enum CallType
     [Description("POST")]
     Post,
     [Description("DELETE")]
-    Delete
+    Delete,
+    [Description("GET")]
+    Get
 }

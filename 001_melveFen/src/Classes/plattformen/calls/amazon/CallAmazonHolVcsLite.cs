@@ -6,6 +6,7 @@ using melveFen.Classes.Amazon;
 using melveFen.Classes.Amazon.VCSSelfInvoice.Logging;
 using CYLATRO.Database;
 using CYLATRO.Entities;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Verkaufskanaele;
 using CYLATRO.Framework.Core.Tools.Logging;

@@ -9,7 +9,7 @@ namespace melveFen.Classes.plattformen.calls.amazon;
 /// <summary>
 /// The first call of an Amazon account's sync: it signs the account in at the Amazon service and,
 /// when the service lets the run go on, queues the account's further calls in the overall progress
-/// (its cancellations and shipping confirmations, then the fetch of its settlements and, in a VCS mode, of its VCS positions).
+/// (its cancellations and shipping confirmations, then the fetch of its settlements and, in a VCS mode, of its VCS and VCS Lite positions).
 /// </summary>
 public class CallAmazonInit : AmazonCall
 {
@@ -74,11 +74,12 @@ public class CallAmazonInit : AmazonCall
             _oGesamtprogress.enqueue(new CallAmazonSendeStorno(oUser, CallProgress, PlattformAbgleichOptionen, null));
             _oGesamtprogress.enqueue(new CallAmazonSendeVersand(oUser, CallProgress, PlattformAbgleichOptionen, null));
             _oGesamtprogress.enqueue(new CallAmazonHolSettlement(oUser, CallProgress, PlattformAbgleichOptionen, null));
-            // An account that takes part in Amazon's VAT calculation service fetches its VCS positions and makes their
-            // documents; the answer names no sign of new data, so each run asks.
+            // An account that takes part in Amazon's VAT calculation service fetches its VCS and VCS Lite positions and makes
+            // their documents; the answer names no sign of new data, so each run asks.
             if (oUser.VcsModus != CYLATRO.Data.Contracts.TransferObjects.Verkaufskanaele.VcsModus.None)
             {
                 _oGesamtprogress.enqueue(new CallAmazonHolVcs(oUser, CallProgress, PlattformAbgleichOptionen, null, true));
+                _oGesamtprogress.enqueue(new CallAmazonHolVcsLite(oUser, CallProgress, PlattformAbgleichOptionen, null));
             }
         }
 

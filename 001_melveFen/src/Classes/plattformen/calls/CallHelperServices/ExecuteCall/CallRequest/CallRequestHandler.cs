@@ -35,7 +35,7 @@ internal class CallRequestHandler
     public HttpWebResponse HandleInitRequest(ICallRequestModel requestModel, CancellationToken cancellationToken)
     {
         var request = (HttpWebRequest)WebRequest.Create(requestModel.URL);
-        string method = requestModel.CallType == CallType.Delete ? "DELETE" : "POST";
+        string method = requestModel.CallType == CallType.Delete ? "DELETE" : requestModel.CallType == CallType.Get ? "GET" : "POST";
         request.Method = method;
         request.KeepAlive = false;
         if (!string.IsNullOrEmpty(requestModel.Authorization))
@@ -60,7 +60,7 @@ internal class CallRequestHandler
 
         using (cancellationToken.Register(request.Abort))
         {
-            if (requestModel.CallType != CallType.Delete)
+            if (requestModel.CallType == CallType.Post)
             {
                 WriteBody(request);
             }

@@ -15,6 +15,9 @@ namespace CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Buchungs
         /// <summary>Makes the documents of all the account's booking entries that wait for it.</summary>
         void Run(AmazonUserKey amazonUserKey);
 
+        /// <summary>As <see cref="Run(AmazonUserKey)"/>; a cancelled token stops it before the next document.</summary>
+        void Run(AmazonUserKey amazonUserKey, System.Threading.CancellationToken cancellationToken);
+
         int ProcessInvoices(AmazonUserKey amazonUserKey, AmazonInvoiceNumber invoiceNumber, bool ignoriereFehler);
 
         int ProcessInvoices(AmazonUserKey amazonUserKey, AmazonTransaktionId transaktionId, bool ignoriereFehler);
