@@ -282,6 +282,50 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void CYLATRO_VersanddatenImport_ImportsTheTemplateOfTheFileTheUserChooses_AndSaysSo()
+        {
+            answer = (sql, parameters) => sql.StartsWith("INSERT INTO dbo.tAdressExportVorlage (")
+                ? drariLin.Tests.FakeConnection.Row("kAdressExportVorlage", 43)
+                : null;
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(datei, "<?xml version=\"1.0\" encoding=\"utf-8\"?><tAdressExportVorlage><cName>Eigene Vorlage</cName><cTrennzeichen>;</cTrennzeichen>"
+                + "<tAdressExportFelder><Feld><nFeldNr>0</nFeldNr><cWert>$#Kunde_Liefer_PLZ#$</cWert><cName>PLZ</cName></Feld></tAdressExportFelder></tAdressExportVorlage>");
+            string meldung = null;
+            // The user chooses the file in the open dialog, then the import's message box is closed.
+            WhenShown("Versanddaten Import", dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = datei;
+                dialog.Controls.OfType<Button>().Single(button => button.Text.Replace("&", "") == "Open").PerformClick();
+            });
+            EventHandler meldungSchliessen = null;
+            meldungSchliessen = (sender, e) =>
+            {
+                Form box = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box == null)
+                    return;
+                Application.Idle -= meldungSchliessen;
+                meldung = box.Text;
+                box.Close();
+            };
+            Application.Idle += meldungSchliessen;
+            pending.Add(meldungSchliessen);
+
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_VersanddatenImport("srv", "eazybusiness", "sa", "x", 1);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(fake.Inserted("dbo.tAdressExportVorlage", "cName"), Is.EqualTo("Eigene Vorlage"));
+                Assert.That(fake.Sent("INSERT INTO dbo.tAdressExportFelder (").Single().Values, Does.Contain(43).And.Contain("$#Kunde_Liefer_PLZ#$"));
+                Assert.That(meldung, Is.EqualTo("Versanddaten Import"));
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        [Test]
         public void CYLATRO_VersanddatenExport_WritesTheTemplateWithItsFieldsAndTheirExtensions_ToTheFileChosen()
         {
             answer = (sql, parameters) =>

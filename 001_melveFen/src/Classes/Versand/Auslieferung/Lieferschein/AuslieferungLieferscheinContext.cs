@@ -19,6 +19,7 @@ public sealed class AuslieferungLieferscheinContext : IDisposable
 
     public LieferscheinContextSerializationContext Modus { get; }
 
+    /// <summary>Holds only the notes' keys, no connection or lock: there is nothing to release.</summary>
     public void Dispose()
     {
     }
