@@ -202,6 +202,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.AmazonKorrekturen.ApplicationServices.IPromotionsKorrekturWizardService, melveFen.Classes.Marktplatzverwaltung.Amazon.PromotionsKorrekturWizardService>();
             // The repair of the SKUs in Amazon's reports (the sync's settlement call).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services.IMarktplatzCharacterRepairService, melveFen.Classes.plattformen.calls.amazon.AmazonSpecialCharacterService>();
+            // The VCS and VCS Lite booking data and their documents (the sync's VCS calls, the marketplace window's manual processing).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Buchungsdaten.IAmazonInvoiceService, melveFen.Classes.Amazon.Buchungsdaten.AmazonInvoiceService>();
             // Amazon's seller-fulfilled Prime labels (AmazonSfpConnector): the label purchase (its stand-in), the shipping methods' settings, the orders' seller accounts.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.IPrimeShippingLabelService, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.PrimeShippingLabelService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.ISellerFulfilledPrimeShippingConfigurationRepository, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.SellerFulfilledPrimeShippingConfigurationRepository>();
@@ -237,12 +239,16 @@ namespace melveFen.WawiKern
             evneRelObjektList.Instance.Register(WorkflowObjectId.Artikel, kArtikel => new prireTec.classes.solsaTec.jallaZa(kArtikel));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferantenbestellung, kLieferantenBestellung => new prireTec.classes.solsaTec.cylatroLieferantenbestellung(kLieferantenBestellung));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferschein, kLieferschein => new prireTec.classes.solsaTec.cylatroLieferschein(kLieferschein));
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Zahlungseingang, kZahlungsabgleichUmsatz => new prireTec.classes.solsaTec.cylatroZahlungsabgleichumsatz(kZahlungsabgleichUmsatz));
             var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
+            // The payment fetch reads what the workflows decided of a fetched transaction (not to import it, to hide it)
+            // right after raising its sorting event: those workflows run at once.
+            var workflowsSofort = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver(true);
             cyteVo.cyteVo.Receiver += (objekt, eventId, arguments) =>
             {
                 if (objekt is IDispatchableObjekt dispatchableObjekt)
                 {
-                    workflows.Notify(dispatchableObjekt, eventId, arguments);
+                    (eventId == (int)EventType.OnBeforeSorting ? workflowsSofort : workflows).Notify(dispatchableObjekt, eventId, arguments);
                 }
             };
         }
