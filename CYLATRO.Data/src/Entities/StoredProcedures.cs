@@ -45,6 +45,15 @@ namespace CYLATRO.Entities
         }
 
         /// <summary>
+        /// Releases the Amazon account's orders whose invoices the Wawi makes, now that their VCS Lite data is in, for invoicing
+        /// (Amazon.spRechnungsstellungFreigeben); <paramref name="nAnzahl"/>: how many it released (its output value).
+        /// </summary>
+        public static void Amazon_spRechnungsstellungFreigeben(int kUser, ref int? nAnzahl, IDatabaseConnection connection)
+        {
+            nAnzahl = connection.ExecuteScalar<int?>("DECLARE @nAnzahl INT; EXEC Amazon.spRechnungsstellungFreigeben @kUser, @nAnzahl OUTPUT; SELECT @nAnzahl", new { kUser });
+        }
+
+        /// <summary>
         /// Builds the return positions of the Amazon account from its stored settlements (Amazon.spErstelleFbaRetourePositionen),
         /// after the sync fetched them; on the connection given, else on a new one.
         /// </summary>
@@ -238,6 +247,20 @@ namespace CYLATRO.Entities
                 kTransferLagerPlatz, kAbholcode, kNeuLagerPlatz, kLetzteSeriennummer
             };
             kLetzteSeriennummer = Scalar<int?>(sql, parameters, connection as IDatabaseConnection);
+        }
+
+        /// <summary>
+        /// Books a goods receipt as <see cref="spWarenlagerEingangSchreiben(string, int?, int?, int?, int?, decimal?, decimal?, string, string, System.DateTime?, System.DateTime?, string, int?, int?, int?, int?, int?, int?, int?, ref int?, System.Data.IDbConnection)"/>
+        /// does, on a new connection (the connector's order saver calls it so).
+        /// </summary>
+        public static void spWarenlagerEingangSchreiben(string cSeriennummer, int? kArtikel, int? kWarenLagerPlatz, int? kLieferantenBestellungPos,
+            int? kBenutzer, decimal? fAnzahl, decimal? fEKEinzel, string cLieferscheinNr, string cChargenNr, System.DateTime? dMHD,
+            System.DateTime? dHerstellungsdatum, string cKommentar, int? kLagerBenutzer, int? nReferenz, int? kWarenLagerEingang,
+            int? nPunkte, int? kTransferLagerPlatz, int? kAbholcode, int? kNeuLagerPlatz, ref int? kLetzteSeriennummer)
+        {
+            spWarenlagerEingangSchreiben(cSeriennummer, kArtikel, kWarenLagerPlatz, kLieferantenBestellungPos, kBenutzer, fAnzahl, fEKEinzel, cLieferscheinNr,
+                cChargenNr, dMHD, dHerstellungsdatum, cKommentar, kLagerBenutzer, nReferenz, kWarenLagerEingang, nPunkte, kTransferLagerPlatz, kAbholcode,
+                kNeuLagerPlatz, ref kLetzteSeriennummer, null);
         }
 
         /// <summary>A date the procedures take: none for an unset one (the smallest value).</summary>
