@@ -1,7 +1,5 @@
-using melveFen.Classes.plattformen.Amazon;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Amazon;
-using prireTec.classes.solsaTec.Amazon.Einstellungen;
 using lormeDor;
 
 namespace melveFen.Classes.Amazon.VCSSelfInvoice

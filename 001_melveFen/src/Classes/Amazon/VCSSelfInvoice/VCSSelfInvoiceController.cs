@@ -1,12 +1,8 @@
 using melveFen.Classes.Amazon.VCSSelfInvoice.Logging;
-using melveFen.Classes.plattformen.Amazon;
-using melveFen.Components.SpecialTabs;
-using melveFen.Utilities;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Amazon;
 using lormeDor;
-using lanvaFen.Language;
 
 namespace melveFen.Classes.Amazon.VCSSelfInvoice
 {

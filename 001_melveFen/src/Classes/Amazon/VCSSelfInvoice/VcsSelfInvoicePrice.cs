@@ -1,4 +1,3 @@
-using melveFen.Classes.plattformen.Amazon;
 using prireTec.classes.solsaTec.Amazon;
 
 namespace melveFen.Classes.Amazon.VCSSelfInvoice

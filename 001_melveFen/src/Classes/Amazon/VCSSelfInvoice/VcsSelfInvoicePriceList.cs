@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using prireTec.classes.solsaTec.Amazon;
 using lormeDor;
-using lanvaFen.Language;
 
 namespace melveFen.Classes.Amazon.VCSSelfInvoice
 {
