@@ -24,7 +24,7 @@ namespace QuadeDor.Tests
         private static readonly string[] Tabellen =
         {
             "tKunde", "tInetKunde", "tInetKundeShop", "tInetKundenAttribute", "tMerkmal", "tMerkmalSprache", "tMerkmalWert", "tMerkmalWertSprache",
-            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition", "tArtikelbildPlattform", "tArtikelbildPlattformSeo", "tArtikel", "tArtikelBeschreibung", "tArtikelShop", "tKategorieArtikel", "tEigenschaftKombiWert"
+            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition", "Verkauf.tAuftrag", "Verkauf.tAuftragAdresse", "tArtikelbildPlattform", "tArtikelbildPlattformSeo", "tArtikel", "tArtikelBeschreibung", "tArtikelShop", "tKategorieArtikel", "tEigenschaftKombiWert"
         };
 
         [SetUp]
@@ -234,6 +234,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
                     + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
@@ -268,7 +269,7 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[9]);
                     // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
                     Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
                     Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
@@ -277,8 +278,8 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
                     Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
                     Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
-                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[9]);
-                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[9]);
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[10]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[10]);
                     StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
                     StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
                 }
@@ -306,6 +307,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -370,7 +372,7 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tMerkmalWertSprache", "cBeschreibung"), Is.EqualTo("massiv"));
                     StringAssert.Contains("\"identities\":{\"Specific\":[{\"host\":3,\"endpoint\":\"sp-farbe\"},{\"host\":40,\"endpoint\":\"sp-material\"}],"
                         + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[3]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[9]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[10]);
                     StringAssert.Contains("Merkmale: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
@@ -396,6 +398,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -484,6 +487,7 @@ namespace QuadeDor.Tests
                     + "{\"id\":{\"endpoint\":\"c-bekannt\"},\"lastName\":\"Berg\",\"street\":\"Ufer 9a\",\"zipCode\":\"54321\",\"city\":\"Süddorf\",\"eMail\":\"TOM@example.org\"}"
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -563,6 +567,7 @@ namespace QuadeDor.Tests
                     + "{\"id\":{\"host\":13,\"endpoint\":\"c-13\"},\"customerNumber\":\"K-13\",\"lastName\":\"Neu\",\"eMail\":\"neu@example.org\"}"
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
             });
@@ -609,7 +614,7 @@ namespace QuadeDor.Tests
                         Is.EqualTo(new object[] { "K-12", "Lind-Berg", "W-9", "Alt" }));
                     Assert.That(fake.Sent("EXEC Kunde.spKundenEigenesFeldCreateOrUpdate").Single().Values, Is.EqualTo(new object[] { 8, "Hobby", "Rudern", 12 }));
                     StringAssert.Contains("Import von Kunde 'K-13' nicht durchgeführt, da der übergebene Key bereits dem Kunden 'W-9' zugeordnet ist.", sProtokoll);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[9]);
                 }
                 finally
                 {
@@ -625,6 +630,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -670,13 +676,13 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    StringAssert.Contains("\"method\":\"payment.pull\"", connector.Anfragen[7]);
+                    StringAssert.Contains("\"method\":\"payment.pull\"", connector.Anfragen[8]);
                     // The payment of order 9 is booked on it in the method that its module names; the one without an order is not.
                     Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal)), Is.EqualTo(1));
                     Assert.That(new[] { fake.Inserted("tZahlung", "kBestellung"), fake.Inserted("tZahlung", "fBetrag"), fake.Inserted("tZahlung", "kZahlungsart"),
                         fake.Inserted("tZahlung", "cName"), fake.Inserted("tZahlung", "cExternalTransactionId"), fake.Inserted("tZahlung", "cHinweis") },
                         Is.EqualTo(new object[] { 9, 49.9m, 3, "PayPal", "TX-1", "Express" }));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"},{\"host\":0,\"endpoint\":\"pay-2\"}]}", connector.Anfragen[8]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"},{\"host\":0,\"endpoint\":\"pay-2\"}]}", connector.Anfragen[9]);
                     StringAssert.Contains("Zahlung ohne Auftragsbezug (Shop-ID: pay-2).", sProtokoll);
                     StringAssert.Contains("Zahlungen: 1 von 2 gespeichert", sProtokoll);
                 }
@@ -694,6 +700,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -741,7 +748,7 @@ namespace QuadeDor.Tests
                     var update = fake.Statements.Single(st => st.Key.StartsWith("UPDATE tZahlung SET", StringComparison.Ordinal));
                     Func<string, object> gesetzt = spalte => update.Value[System.Text.RegularExpressions.Regex.Match(update.Key, @"\[" + spalte + @"\] = (@p\d+)").Groups[1].Value];
                     Assert.That(new[] { gesetzt("kZahlungsart"), gesetzt("cName"), update.Value["@pk0"] }, Is.EqualTo(new object[] { 3, "PayPal", 40 }));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":40,\"endpoint\":\"pay-1\"}]}", connector.Anfragen[8]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":40,\"endpoint\":\"pay-1\"}]}", connector.Anfragen[9]);
                     StringAssert.Contains("Zahlung mit Transaktions-ID 'tx-1' existiert bereits. Zahlungen werden verknüpft.", sProtokoll);
                 }
                 finally
@@ -758,6 +765,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -813,13 +821,168 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen").Single().Values, Is.EqualTo(new object[] { 9 }));
                     // Both payments are booked on the order.
                     Assert.That(fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(2));
-                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-a\"},{\"host\":14,\"endpoint\":\"pay-b\"}]}", connector.Anfragen[8]);
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-a\"},{\"host\":14,\"endpoint\":\"pay-b\"}]}", connector.Anfragen[9]);
                 }
                 finally
                 {
                     prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                     CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                     VergissSpalten("Verkauf.tAuftragPosition");
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_LegtDenAuftragDesShopsMitKundePositionenUndAdressenAn_UndBestaetigtIhn()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[{\"id\":{\"endpoint\":\"o-1\"},\"orderNumber\":\"1001\",\"customerId\":{\"endpoint\":\"c-1\"},\"currencyIso\":\"EUR\","
+                    + "\"paymentModuleCode\":\"PayPal\",\"paymentStatus\":\"pending\",\"shippingMethodName\":\"DHL\",\"note\":\"intern\",\"customerNote\":\"Bitte klingeln\","
+                    + "\"billingAddress\":{\"id\":{\"endpoint\":\"a-1\"},\"firstName\":\"Eva\",\"lastName\":\"Lind\",\"street\":\"Hafen 1\",\"zipCode\":\"12345\","
+                    + "\"city\":\"Nordstadt\",\"countryIso\":\"DE\",\"eMail\":\"eva@example.org\"},"
+                    + "\"items\":[{\"id\":{\"endpoint\":\"i-1\"},\"type\":\"product\",\"name\":\"Tasse\",\"sku\":\"T-1\",\"quantity\":2,\"price\":10,\"vat\":19},"
+                    + "{\"id\":{\"endpoint\":\"i-2\"},\"type\":\"shipping\",\"name\":\"Versand\",\"quantity\":1,\"priceGross\":4.9,\"vat\":19}]}],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+            });
+            // The columns of the tables the order import writes.
+            var spalten = new Dictionary<string, string[]>
+            {
+                { "Verkauf.tAuftrag", new[] { "kAuftrag", "kKunde", "kShop", "kFirma", "kPlattform", "cAuftragsNr", "cExterneAuftragsnummer", "cWaehrung", "kVersandArt", "kZahlungsart", "nStorno", "kShopauftrag" } },
+                { "Verkauf.tAuftragPosition", new[] { "kAuftragPosition", "kAuftrag", "kArtikel", "cName", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "nType", "nSort" } },
+                { "Verkauf.tAuftragAdresse", new[] { "kAuftrag", "nTyp", "kKunde", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "cISO" } },
+                { "tKunde", new[] { "kKunde", "cKundenNr", "cName", "kInetKunde", "kKundenGruppe" } },
+            };
+            int kNeu = 100, kPosition = 0;
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "kFirma", 1, "cName", "Nordwind", "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql.Contains("FROM dbo.tLand") || sql.StartsWith("SELECT * FROM tLand", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("cISO", "DE", "cISO3", "DEU", "cName", "Deutschland");
+                    // The shop has ordered before; the article T-1 is the Wawi's article 7.
+                    if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal) && sql.Contains("Verkauf.tAuftrag"))
+                        return drariLin.Tests.FakeConnection.Row("n", 3);
+                    if (sql.StartsWith("SELECT * FROM dbo.tArtikel WHERE cArtNr", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tArtikel WHERE [kArtikel]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "T-1", "kSteuerklasse", 1);
+                    if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kNeu", 70);
+                    if (sql.StartsWith("SELECT * FROM tInetKunde WHERE [kInetKunde]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kInetKunde", 70, "kShop", 4, "cVorname", "Eva", "cNachname", "Lind", "cMail", "eva@example.org", "cLand", "Deutschland");
+                    if (sql.StartsWith("SELECT * FROM tKunde WHERE [kKunde]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKunde", parameters["@pk0"], "cKundenNr", "K-70", "cName", "Lind", "cEMail", "eva@example.org");
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftrag", parameters["@pk0"], "kShop", 4, "kFirma", 1, "kKunde", 100, "cExterneAuftragsnummer", "1001", "kSprache", 1);
+                    if (sql.StartsWith("EXEC [spGetNextNummer]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("cNummer", sql.Contains("'Kunde'") ? "K-70" : "AU-9");
+                    if (sql.StartsWith("SELECT TOP 0 * FROM ", StringComparison.Ordinal) && spalten.TryGetValue(sql.Substring(20), out var namen))
+                        return drariLin.Tests.FakeConnection.Row(namen.SelectMany(n => new object[] { n, n.StartsWith("c") ? (object)"" : 0 }).ToArray());
+                    // The order's positions, once the article's is saved.
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal) && kPosition > 0)
+                        return drariLin.Tests.FakeConnection.Row("kAuftragPosition", kPosition, "kAuftrag", parameters["@kAuftrag"], "kArtikel", 7, "nType", 1, "fMwSt", 19m);
+                    if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal) && kPosition == 0)
+                        kPosition = kNeu;
+                    if (sql.StartsWith("INSERT INTO", StringComparison.Ordinal) && sql.Contains("OUTPUT INSERTED"))
+                        return drariLin.Tests.FakeConnection.Row("k", kNeu++);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0), sProtokoll);
+                    StringAssert.Contains("\"method\":\"customerOrder.pull\"", connector.Anfragen[6]);
+                    // The order is the shop's, under its number from the Wawi's number range, for the new customer Eva Lind.
+                    Assert.That(new[] { fake.Inserted("tKunde", "cKundenNr"), fake.Inserted("tKunde", "cName") }, Is.EqualTo(new object[] { "K-70", "Lind" }));
+                    Assert.That(new[] { fake.Inserted("Verkauf.tAuftrag", "cExterneAuftragsnummer"), fake.Inserted("Verkauf.tAuftrag", "kShop") },
+                        Is.EqualTo(new object[] { "1001", 4 }));
+                    // The article position of the Wawi's article T-1 at its net price, then the shipping position after it.
+                    var positionen = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal)).ToList();
+                    Assert.That(positionen, Has.Count.EqualTo(2), sProtokoll);
+                    Assert.That(positionen[0].Value.Values, Is.SupersetOf(new object[] { 7, "T-1", 10m, 2m, "Tasse" }));
+                    Assert.That(positionen[1].Value.Values, Has.Member(4.9m / 1.19m).And.Member("Versand"));
+                    Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen"), Is.Not.Empty);
+                    StringAssert.Contains("\"identities\":{\"CustomerOrder\":[{\"host\":", connector.Anfragen[7]);
+                    StringAssert.Contains("\"endpoint\":\"o-1\"}]", connector.Anfragen[7]);
+                    StringAssert.Contains("Aufträge: 1 von 1 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_EinAuftragMitBekannterNummerWirdNurVerknuepft_EinerMitWidersprechendenPreisenNichtImportiert()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"o-1\"},\"orderNumber\":\"1001\",\"items\":[{\"type\":\"product\",\"name\":\"Tasse\",\"quantity\":1,\"price\":10,\"vat\":19}]},"
+                    + "{\"id\":{\"endpoint\":\"o-2\"},\"orderNumber\":\"1002\",\"items\":[{\"type\":\"product\",\"name\":\"Gutschein\",\"quantity\":1,\"price\":-5,\"priceGross\":5.95}]}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "kFirma", 1, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // The shop's order 1001 is the Wawi's order 9 already.
+                    if (sql.StartsWith("SELECT tAuftrag.cExterneAuftragsnummer", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("cExterneAuftragsnummer", "1001", "kAuftrag", 9);
+                    if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal) && sql.Contains("Verkauf.tAuftrag"))
+                        return drariLin.Tests.FakeConnection.Row("n", 1);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(fake.Sent("INSERT INTO Verkauf.tAuftrag"), Is.Empty);
+                    StringAssert.Contains("\"identities\":{\"CustomerOrder\":[{\"host\":9,\"endpoint\":\"o-1\"}]}", connector.Anfragen[7]);
+                    StringAssert.Contains("Auftrag '1001' ist bereits in der Wawi vorhanden. Er wird mit dem Shop-Auftrag verknüpft.", sProtokoll);
+                    StringAssert.Contains("Auftrag 1002 hat inkonsistente Preise (positiv/negativ stimmt nicht überein). Auftrag wird nicht importiert.", sProtokoll);
+                    StringAssert.Contains("Aufträge: 1 von 2 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                 }
             }
         }
@@ -840,6 +1003,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -892,8 +1056,8 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    StringAssert.Contains("\"method\":\"image.pull\"", connector.Anfragen[6]);
-                    Assert.That(connector.Anfragen[7], Does.StartWith("/bilder/tisch.png|"));
+                    StringAssert.Contains("\"method\":\"image.pull\"", connector.Anfragen[7]);
+                    Assert.That(connector.Anfragen[8], Does.StartWith("/bilder/tisch.png|"));
                     // Only the shop's old link of product 7 goes; the Wawi's stays.
                     Assert.That(fake.Sent("DELETE FROM dbo.tArtikelbildPlattform").Select(p => p["@kArtikelbildPlattform"]), Is.EqualTo(new object[] { 30 }));
                     // The loaded picture is a new one in tBild, with its data and source.
@@ -908,7 +1072,7 @@ namespace QuadeDor.Tests
                     Assert.That(links[0]["[cBildname]"], Is.EqualTo("Tisch"));
                     var text = fake.Sent("INSERT INTO tArtikelbildPlattformSeo (").Single();
                     Assert.That(text.Values, Is.EquivalentTo(new object[] { 41, 1, "Ein Tisch aus Eiche" }));
-                    StringAssert.Contains("\"identities\":{\"Media\":[{\"host\":41,\"endpoint\":\"img-1\"}]}", connector.Anfragen[8]);
+                    StringAssert.Contains("\"identities\":{\"Media\":[{\"host\":41,\"endpoint\":\"img-1\"}]}", connector.Anfragen[9]);
                     StringAssert.Contains("Bilder: 1 von 1 gespeichert", sProtokoll);
                 }
                 finally
@@ -934,6 +1098,7 @@ namespace QuadeDor.Tests
                     + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tisch\",\"description\":\"Ein Tisch aus Eiche\"}]}],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
@@ -1027,6 +1192,7 @@ namespace QuadeDor.Tests
                     + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Anderer Tisch\"}]}],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
@@ -1087,6 +1253,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 null,
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
@@ -1138,6 +1305,7 @@ namespace QuadeDor.Tests
                     + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tisch blau\"}]}],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
@@ -1239,6 +1407,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -1262,7 +1431,7 @@ namespace QuadeDor.Tests
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(sProtokoll, Is.Empty);
                     StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[2]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[8]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[9]);
                     // The pulls run while the sync's window is open; it is closed afterwards.
                     Assert.That(offen[1], Does.Contain("AbgleichController"));
                     Assert.That(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "AbgleichController"), Is.False);
@@ -1290,6 +1459,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
