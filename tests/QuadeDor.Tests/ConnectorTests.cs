@@ -245,6 +245,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
                     if (sql == "SELECT * FROM tXSell")
@@ -316,6 +318,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     object wert = parameters.Values.FirstOrDefault();
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
@@ -408,6 +412,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     object wert = parameters.Values.FirstOrDefault();
                     // The shop's customer group g-haendler is the Wawi's group 2.
                     if (sql.StartsWith("SELECT * FROM tShopMappingKundengruppe WHERE kShop", StringComparison.Ordinal) && 4.Equals(wert))
@@ -496,6 +502,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     object wert = parameters.Values.FirstOrDefault();
                     // The shop's customer group g-haendler is the Wawi's group 2.
                     if (sql.StartsWith("SELECT * FROM tShopMappingKundengruppe WHERE kShop", StringComparison.Ordinal) && 4.Equals(wert))
@@ -575,6 +583,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     object wert = parameters.Values.FirstOrDefault();
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cName", "Nordwind", "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
@@ -649,6 +659,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
                     // Order 9 has one position and 49.90 open; the Wawi's payment method 3 is called PayPal.
@@ -715,6 +727,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
                     // Order 9, with 49.90 open, holds payment 40 of the transaction tx-1 already, booked as Vorkasse.
@@ -785,6 +799,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
                     // Order 9 has no positions; after its placeholder position 50.00 are open.
@@ -868,6 +884,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "kFirma", 1, "cName", "Nordwind", "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
                     if (sql.Contains("FROM dbo.tLand") || sql.StartsWith("SELECT * FROM tLand", StringComparison.Ordinal))
@@ -955,6 +973,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "kFirma", 1, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
                     // The shop's order 1001 is the Wawi's order 9 already.
@@ -978,6 +998,36 @@ namespace QuadeDor.Tests
                     StringAssert.Contains("Auftrag '1001' ist bereits in der Wawi vorhanden. Er wird mit dem Shop-Auftrag verknüpft.", sProtokoll);
                     StringAssert.Contains("Auftrag 1002 hat inkonsistente Preise (positiv/negativ stimmt nicht überein). Auftrag wird nicht importiert.", sProtokoll);
                     StringAssert.Contains("Aufträge: 1 von 2 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_GleichtNichtAb_WennEinAndererClientDenConnectorAbgleichHaelt()
+        {
+            var antworten = new Queue<string>(new[] { "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}" });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                // The session of the connector sync (dbo.tUniqueSession, context ConnectorAbgleich) is another client's: the merge takes none.
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal)
+                    ? drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken")
+                    : null);
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(1));
+                    Assert.That(fake.Statements.Single(st => st.Key.Contains("MERGE dbo.tUniqueSession")).Value.Values, Has.Member("ConnectorAbgleich"));
+                    Assert.That(connector.Anfragen.Where(a => a.Contains(".pull\"")), Is.Empty);
                 }
                 finally
                 {
@@ -1022,6 +1072,8 @@ namespace QuadeDor.Tests
                 adresse = connector.Adresse;
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     object wert = parameters.Values.FirstOrDefault();
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
@@ -1107,6 +1159,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     object wert = parameters.Values.FirstOrDefault();
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
@@ -1201,6 +1255,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     object wert = parameters.Values.FirstOrDefault();
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
@@ -1265,7 +1321,7 @@ namespace QuadeDor.Tests
             {
                 adresse = connector.Adresse;
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
-                    sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal)
+                    sql.Contains("MERGE dbo.tUniqueSession") ? drariLin.Tests.FakeConnection.Row("kSession", 1) : sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal)
                         ? drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken")
                         : null);
                 try
@@ -1314,6 +1370,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     object wert = parameters.Values.FirstOrDefault();
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
@@ -1419,7 +1477,7 @@ namespace QuadeDor.Tests
                 return Encoding.UTF8.GetBytes(antworten.Dequeue());
             }))
             {
-                var fake = new drariLin.Tests.FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal)
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) => sql.Contains("MERGE dbo.tUniqueSession") ? drariLin.Tests.FakeConnection.Row("kSession", 1) : sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal)
                     ? drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken")
                     : null);
                 try
@@ -1468,6 +1526,8 @@ namespace QuadeDor.Tests
             {
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
                     if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE cISO", StringComparison.Ordinal) && "ger".Equals(parameters.Values.FirstOrDefault()))

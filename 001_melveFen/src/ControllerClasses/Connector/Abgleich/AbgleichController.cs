@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Windows.Forms;
+using melveFen.Classes.UniqueSessionManager;
 using melveFen.ControllerClasses.Connector.Abgleich.SaveClasses;
 using prireTec.classes.ConnectorClasses;
+using prireTec.classes.ConnectorClasses.Exceptions;
 using Image = prireTec.classes.ConnectorClasses.AdditionalClasses.Image;
 
 namespace melveFen.ControllerClasses.Connector.Abgleich;
@@ -49,6 +51,13 @@ public class AbgleichController
     /// <summary>Runs the sync of the shop.</summary>
     public void AbgleichWorker()
     {
+        // Only one client syncs the connector shops at a time: the first commit's session of the connector sync.
+        using var session = new UniqueConnectorSessionManager();
+        if (!session.StartSession())
+        {
+            throw new ConnectorException("Der Connector-Abgleich läuft bereits auf einem anderen Client.");
+        }
+
         // The pulls in the first commit's dispatcher Saver's order (customers before their orders, orders before their payments,
         // as MeanwhileSync pulls them); the pushes (IPushTask) have no task in any file.
         Abgleichen<Manufacturer>("manufacturer", "Hersteller");
