@@ -235,6 +235,70 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void EbayGlobaleVorlagenVerwaltung_DeleteRemovesTheSelectedTemplate_AndLogsIt()
+        {
+            var stand = new melveFen.Tests.Verbindungsstand();
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var vorher = new System.Collections.Hashtable(spalten);
+            lock (spalten)
+                spalten.Clear();
+            var fake = Datenbank();
+            var verbindung = prireTec.DB.Verbindung;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            prireTec.DB.Verbindung = () => fake;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            int zeilenDanach = -1;
+            // The question opens inside the delete handler: a timer answers it with OK.
+            var antworten = new Timer { Interval = 50 };
+            antworten.Tick += (sender, e) =>
+            {
+                foreach (Form frage in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    frage.DialogResult = DialogResult.OK;
+            };
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var verwaltung = Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayGlobaleVorlagenVerwaltung>().FirstOrDefault(f => f.Visible);
+                if (verwaltung == null || zeilenDanach >= 0)
+                    return;
+                zeilenDanach = 0;
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)verwaltung.Controls.Find("eBayArtikelLV", true).Single();
+                liste.SelectedIndices.Add(0);
+                ((privaNix.cylatroDialogFooter)verwaltung.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.Custom3).PerformClick();
+                zeilenDanach = liste.DataObjectList.Count;
+                verwaltung.Close();
+            };
+            Application.Idle += idle;
+            antworten.Start();
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_EbayGlobaleVorlagenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+                Assert.That(result, Is.EqualTo(0));
+                var loeschen = fake.Statements.Single(s => s.Key.StartsWith("DELETE FROM dbo.ebay_item", StringComparison.Ordinal));
+                Assert.That(Convert.ToInt32(loeschen.Value.Values.Single()), Is.EqualTo(12));
+                var protokoll = fake.Statements.Single(s => s.Key.StartsWith("INSERT INTO dbo.ebay_log", StringComparison.Ordinal));
+                Assert.That(Convert.ToString(protokoll.Value.Values.Single()), Does.StartWith("Angebot 12 (Tasse blau)"));
+                Assert.That(zeilenDanach, Is.EqualTo(0), "the deleted template's row leaves the list");
+            }
+            finally
+            {
+                antworten.Stop();
+                antworten.Dispose();
+                Application.Idle -= idle;
+                prireTec.DB.Verbindung = verbindung;
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+                lock (spalten)
+                {
+                    spalten.Clear();
+                    foreach (System.Collections.DictionaryEntry eintrag in vorher)
+                        spalten[eintrag.Key] = eintrag.Value;
+                }
+            }
+        }
+
+        [Test]
         public void ErstelleGlobaleVorlageAusStandardVorlage_SavesACopyOfTheStandardTemplateAsANewGlobalTemplate()
         {
             var stand = new melveFen.Tests.Verbindungsstand();
