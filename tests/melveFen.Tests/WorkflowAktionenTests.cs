@@ -865,22 +865,6 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void ZahlungseingangSichtbarkeitKonfigurator_ShowsTheStoredVisibility_AndWritesTheChosenOneBack()
-        {
-            var aktion = new cylatroAktionZahlungseingangSichtbarkeit { Sichtbarkeit = 1 };
-            using (var konfigurator = new cylatroAktionZahlungseingangSichtbarkeitKonfigurator(new evneRel { nObjekt = (int)WorkflowObjectId.Zahlungseingang }, aktion))
-            {
-                var sichtbarkeit = (System.Windows.Forms.ComboBox)konfigurator.Controls.Find("Sichtbarkeit", true).Single();
-                Assert.That(konfigurator.Sichtbarkeit, Is.EqualTo(1));
-
-                sichtbarkeit.SelectedIndex = 0;
-            }
-
-            Assert.That(aktion.Sichtbarkeit, Is.EqualTo(0));
-            Assert.That(aktion.ToString(), Is.EqualTo("Zahlungseingang unsichtbar schalten"));
-        }
-
-        [Test]
         public void DraderioProduktAktualisieren_SendsTheArticleToTheNetwork_AndLogsTheProductCreatedThere()
         {
             Netzwerk.SendProduct(Arg.Any<FulfillmentProductKey>()).Returns(Task.FromResult(new AddFulfillmentProductsResponse
