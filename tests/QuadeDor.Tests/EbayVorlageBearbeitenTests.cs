@@ -54,6 +54,15 @@ namespace QuadeDor.Tests
                 }
                 if (sql.StartsWith("SELECT TOP 0 * FROM", StringComparison.Ordinal))
                     return FakeConnection.Row("kEbayBeschreibungsTemplate", 0, "kItem", 0, "PaymentInstructions", "");
+                if (sql.Contains("FROM ebay_data_htmltemplatetagcontent"))
+                {
+                    var variablen = new DataTable();
+                    foreach (string spalte in new[] { "kEbayHtmlTemplate", "cTagName", "cTagValue", "cTagOptions" })
+                        variablen.Columns.Add(spalte, typeof(string));
+                    variablen.Rows.Add("4", "Beschreibung", "Feines Porzellan", "");
+                    variablen.Rows.Add("4", "Kurzbeschreibung", "Tasse", "");
+                    return variablen;
+                }
                 if (sql.StartsWith("SELECT COUNT(*) FROM ebay_item", StringComparison.Ordinal))
                     return FakeConnection.Row("n", 1);
                 if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal))
@@ -109,6 +118,7 @@ namespace QuadeDor.Tests
                 }
                 offen = form.Controls.Find("tbTitle", true).Single().Text + " / " + form.Controls.Find("tbTemplateName", true).Single().Text;
                 form.Controls.Find("tbTitle", true).Single().Text = "Tasse rot";
+                form.Controls.Find("tbHtmlTemplateTagValue", true).Single().Text = "Feines Porzellan, handbemalt";
                 ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
             };
             Application.Idle += idle;
@@ -136,7 +146,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void EbayVorlageAngebotErstellenBearbeiten_OpensTheTemplateInTheItemForm_AndOkSavesTheChangedTitle()
+        public void EbayVorlageAngebotErstellenBearbeiten_OpensTheTemplateInTheItemForm_AndOkSavesTheChangedTitleAndText()
         {
             var fake = OeffneUndSpeichere(0, null, out string geoeffnet, out List<string> meldungen);
 
@@ -146,6 +156,9 @@ namespace QuadeDor.Tests
             int titel = speichern.Key.IndexOf("[Title] = ", StringComparison.Ordinal) + "[Title] = ".Length;
             Assert.That(speichern.Value[speichern.Key.Substring(titel).Split(',', ' ')[0]], Is.EqualTo("Tasse rot"));
             Assert.That(Convert.ToInt32(speichern.Value["@pk0"]), Is.EqualTo(12));
+            // The design template's first text variable, shown in the texts tab, keeps what was written; the other is unchanged.
+            var text = fake.Statements.Single(s => s.Key.StartsWith("UPDATE ebay_data_htmltemplatetagcontent", StringComparison.Ordinal));
+            Assert.That(new[] { text.Value["@cTagName"], text.Value["@cTagValue"], Convert.ToString(text.Value["@kEbayItem"]) }, Is.EqualTo(new object[] { "Beschreibung", "Feines Porzellan, handbemalt", "12" }));
             Assert.That(fake.Statements.Where(s => s.Key.Contains("ebay_geaenderte_laufende_angebote")), Is.Empty, "a template is not sent to eBay");
         }
 
@@ -343,6 +356,8 @@ namespace QuadeDor.Tests
                 int name = speichern.Key.IndexOf("[TemplateName] = ", StringComparison.Ordinal) + "[TemplateName] = ".Length;
                 Assert.That(speichern.Value[speichern.Key.Substring(name).Split(',', ' ')[0]], Is.EqualTo("Tassen global"));
                 Assert.That(Convert.ToInt32(speichern.Value["@pk0"]), Is.EqualTo(40));
+                var variablen = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO ebay_data_htmltemplatetagcontent", StringComparison.Ordinal));
+                Assert.That(variablen.Select(s => s.Value["@cTagName"] + "=" + s.Value["@cTagValue"] + "@" + s.Value["@kEbayItem"]), Is.EqualTo(new[] { "Beschreibung=Feines Porzellan@40", "Kurzbeschreibung=Tasse@40" }), "the copy takes the template's text variables");
                 Assert.That(fake.Statements.Where(s => s.Key.Contains("DELETE FROM dbo.ebay_item") || s.Key.Contains("DELETE FROM ebay_item")), Is.Empty, "the standard template stays");
             }
             finally

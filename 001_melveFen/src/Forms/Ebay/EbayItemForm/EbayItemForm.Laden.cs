@@ -64,6 +64,14 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
     private readonly Encapsulator oEncapsulator = new Encapsulator();
     private readonly List<CheckBox> lPaymentMethodCheckBoxes = new List<CheckBox>();
     private cylatroObject oCheckedHtmlTemplate;
+
+    /// <summary>
+    /// The listing's design template text variables (ebay_data_htmltemplatetagcontent: kEbayHtmlTemplate, cTagName,
+    /// cTagValue, cTagOptions by kEbayItem), as loaded for <see cref="kTextvariablenItem"/>; the one shown in the texts tab.
+    /// </summary>
+    private cylatroObjectList<cylatroObject> lTextvariablen = new cylatroObjectList<cylatroObject>();
+    private int kTextvariablenItem;
+    private cylatroObject oTextvariable;
     private List<solsaTec.cylatroEbay_userprofile> lUserProfiles = new List<solsaTec.cylatroEbay_userprofile>();
     private EbayRichtlinienService _richtlinienService;
 
@@ -296,6 +304,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
         oTreeViewShopCategoryModule1 = new TreeViewShopCategoryModule(oEbayItem, tvShopCategories1, "StoreCategoryID", cbShopkategorienAlphabetisch.Checked);
         oTreeViewShopCategoryModule2 = new TreeViewShopCategoryModule(oEbayItem, tvShopCategories2, "StoreCategory2ID", cbShopkategorienAlphabetisch.Checked);
         LadeDesignvorlage();
+        LadeTextvariablen();
         LadeRichtlinien();
         tpVariations.Enabled = oArtikel.IstVaterartikel;
         if (oArtikel.IstVaterartikel)
@@ -445,11 +454,50 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
         lvDesignTemplates.setDataObjectList(lVorlagen, true);
     }
 
-    /// <summary>The chosen design template is the listing's.</summary>
+    /// <summary>The listing's text variables in the texts tab, the first one shown.</summary>
+    private void LadeTextvariablen()
+    {
+        kTextvariablenItem = oEbayItem.kItem;
+        lTextvariablen.fillListFromDB("SELECT kEbayHtmlTemplate, cTagName, cTagValue, cTagOptions FROM ebay_data_htmltemplatetagcontent WHERE kEbayItem = @kEbayItem ORDER BY cTagName",
+            true, new pelriTix("@kEbayItem", kTextvariablenItem));
+        lblTextsDesignTemplate.Text = EbayItemFormResources.EbayItemForm_Label_HTML_Template_Variablen;
+        lblTextsText.Text = EbayItemFormResources.EbayItemForm_Label_HTML_Template_Text;
+        lvHtmlTemplateTags.setListViewHeader(new List<talteNor.cylatroListViewEx.cylatroListViewExHeader> { new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, EbayItemFormResources.EbayItemForm_Label_HTML_Template_Variablen, "cTagName") { Size = 220 } });
+        lvHtmlTemplateTags.setDataObjectList(lTextvariablen, true);
+        zeigeTextvariable(lTextvariablen.FirstOrDefault());
+    }
+
+    private void zeigeTextvariable(cylatroObject oVariable)
+    {
+        oTextvariable = oVariable;
+        tbHtmlTemplateTagValue.Text = oVariable?.get("cTagValue", true) ?? string.Empty;
+        tbHtmlTemplateTagValue.Enabled = oVariable != null;
+    }
+
+    /// <summary>
+    /// The chosen design template is the listing's. The text variables: a listing saved under the key they were loaded for
+    /// gets its changed texts; a new one (a copy of a template, a listing from a template) gets all of them under its key.
+    /// </summary>
     private void saveHtmlTemplateTagContentsInDb()
     {
         if (oCheckedHtmlTemplate != null)
             oEbayItem.addOrSetMember("htmlTemplate", oCheckedHtmlTemplate.getInt("kEbayHtmlTemplate"));
+        tbHtmlTemplateTagValue_Leave(this, EventArgs.Empty);
+        foreach (cylatroObject oVariable in lTextvariablen)
+        {
+            if (oEbayItem.kItem == kTextvariablenItem)
+            {
+                if (oVariable.getMember("cTagValue").Geaendert)
+                    DB.executeCommandSQL("UPDATE ebay_data_htmltemplatetagcontent SET cTagValue = @cTagValue WHERE kEbayItem = @kEbayItem AND cTagName = @cTagName",
+                        new pelriTix("@cTagValue", oVariable.get("cTagValue", true)), new pelriTix("@kEbayItem", kTextvariablenItem), new pelriTix("@cTagName", oVariable.get("cTagName", true)));
+            }
+            else
+            {
+                DB.executeCommandSQL("INSERT INTO ebay_data_htmltemplatetagcontent (kEbayHtmlTemplate, cTagName, kEbayItem, cTagValue, cTagOptions) VALUES (@kEbayHtmlTemplate, @cTagName, @kEbayItem, @cTagValue, @cTagOptions)",
+                    new pelriTix("@kEbayHtmlTemplate", oVariable.getInt("kEbayHtmlTemplate")), new pelriTix("@cTagName", oVariable.get("cTagName", true)),
+                    new pelriTix("@kEbayItem", oEbayItem.kItem), new pelriTix("@cTagValue", oVariable.get("cTagValue", true)), new pelriTix("@cTagOptions", oVariable.get("cTagOptions", true)));
+            }
+        }
     }
 
     /// <summary>The compliance and take-back policies of the account and of the listing in the policies tab.</summary>
@@ -727,12 +775,19 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
 
     private void lvHtmlTemplateTags_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // Stand-in: the design template's text variables (ebay_data_htmltemplatetagcontent: its content column is in no file) are not listed.
+        cylatroObject oVariable = lvHtmlTemplateTags.SelectedCYLATROObjects.FirstOrDefault();
+        if (oVariable != null)
+        {
+            tbHtmlTemplateTagValue_Leave(sender, e);
+            zeigeTextvariable(oVariable);
+        }
     }
 
+    /// <summary>The text written is the shown variable's.</summary>
     private void tbHtmlTemplateTagValue_Leave(object sender, EventArgs e)
     {
-        // Stand-in: see lvHtmlTemplateTags_SelectedIndexChanged.
+        if (oTextvariable != null && oTextvariable.get("cTagValue", true) != tbHtmlTemplateTagValue.Text)
+            oTextvariable.set("cTagValue", tbHtmlTemplateTagValue.Text);
     }
 
     private void btnHtml_Click(object sender, EventArgs e)
