@@ -61,6 +61,9 @@ public class DbeSLogger : ILogger
 
     public void Error(string message, Exception exception) => Enqueue(LogeintragSchweregrad.Error, message, exception, Data);
 
+    /// <summary>A warning with an extended message (the log viewer shows it under the entry).</summary>
+    public void WarningExtendedMessage(string message, string extendedMessage) => Schreiben(LogeintragSchweregrad.Warning, message, extendedMessage, LoggingInfo.ShopId);
+
     public void ProgressLog(string message, int? percentComplete = null) => Enqueue(message, percentComplete, Data);
 
     public void Enqueue(LogeintragSchweregrad severity, string message, ILogEntryData data = null)
@@ -103,7 +106,7 @@ public class DbeSLogger : ILogger
         }
     }
 
-    private void Schreiben(LogeintragSchweregrad severity, string message, string extendedMessage, int shopId)
+    internal void Schreiben(LogeintragSchweregrad severity, string message, string extendedMessage, int shopId)
     {
         if (_parent != null)
         {
