@@ -890,11 +890,14 @@ namespace QuadeDor.Tests
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "kFirma", 1, "cName", "Nordwind", "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
                     if (sql.Contains("FROM dbo.tLand") || sql.StartsWith("SELECT * FROM tLand", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("cISO", "DE", "cISO3", "DEU", "cName", "Deutschland");
-                    // The shop has ordered before; the article T-1 is the Wawi's article 7.
+                    // These are the shop's first orders; the article T-1 is the Wawi's article 7, kept in stock that may not go below zero,
+                    // in the standard warehouse 1 (its place 5).
                     if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal) && sql.Contains("Verkauf.tAuftrag"))
-                        return drariLin.Tests.FakeConnection.Row("n", 3);
+                        return drariLin.Tests.FakeConnection.Row("n", 0);
                     if (sql.StartsWith("SELECT * FROM dbo.tArtikel WHERE cArtNr", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tArtikel WHERE [kArtikel]", StringComparison.Ordinal))
-                        return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "T-1", "kSteuerklasse", 1);
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "T-1", "kSteuerklasse", 1, "cLagerAktiv", "Y", "cLagerKleinerNull", "N");
+                    if (sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kWarenLager", 1, "kWarenLagerPlatzOhneLagerVerwaltung", 5);
                     if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kNeu", 70);
                     if (sql.StartsWith("SELECT * FROM tInetKunde WHERE [kInetKunde]", StringComparison.Ordinal))
@@ -936,6 +939,8 @@ namespace QuadeDor.Tests
                     Assert.That(positionen[0].Value.Values, Is.SupersetOf(new object[] { 7, "T-1", 10m, 2m, "Tasse" }));
                     Assert.That(positionen[1].Value.Values, Has.Member(4.9m / 1.19m).And.Member("Versand"));
                     Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen"), Is.Not.Empty);
+                    // The shop's first orders ever book the stock they sell into the standard warehouse first.
+                    Assert.That(fake.Statements.Single(st => st.Key.Contains("EXEC dbo.spWarenlagerEingangSchreiben")).Value.Values, Is.SupersetOf(new object[] { 7, 5, 2m }));
                     StringAssert.Contains("\"identities\":{\"CustomerOrder\":[{\"host\":", connector.Anfragen[7]);
                     StringAssert.Contains("\"endpoint\":\"o-1\"}]", connector.Anfragen[7]);
                     StringAssert.Contains("Aufträge: 1 von 1 gespeichert", sProtokoll);
