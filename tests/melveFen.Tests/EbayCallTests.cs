@@ -1390,5 +1390,53 @@ namespace melveFen.Tests
                 CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
             }
         }
+        [Test]
+        public void EbayAbgleich_AListingToBeListedWithoutStockOrWithPremiumSwitchedOff_GetsItsErrorBeforeTheUpload_AnOldStockErrorIsClearedFirst()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return EbayKonto();
+                }
+                if (sql.StartsWith("SELECT DISTINCT ebay_item.kItem FROM dbo.ebay_item", StringComparison.Ordinal) && Equals(parameters["@cMeldung"], "Nicht genügend Lagerbestand, um dieses Angebot einzustellen."))
+                {
+                    return FakeConnection.Row("kItem", 6);
+                }
+                if (sql.StartsWith("SELECT ebay_item.kItem FROM dbo.ebay_item", StringComparison.Ordinal) && sql.Contains("ebay_item.Quantity, 0) <= 0"))
+                {
+                    return FakeConnection.Row("kItem", 7);
+                }
+                if (sql.StartsWith("SELECT ebay_item.kItem FROM dbo.ebay_item", StringComparison.Ordinal) && sql.Contains("UsePremium") && Equals(parameters["@nStatus"], 0))
+                {
+                    return FakeConnection.Row("kItem", 8);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_item_adderror", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItemAddError", 21);
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_item_adderror")
+                {
+                    return FakeConnection.Row("kItemAddError", 1, "kItem", 0, "kEbayuser", 0, "dZeitpunkt", DateTime.Now, "ShortMessage", "", "LongMessage", "");
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_item_adderror WHERE kItem").Single()["@kItem"], Is.EqualTo(6), "the old stock error is cleared");
+                var status = fake.Sent("UPDATE dbo.ebay_item SET nFehler = @nFehler, Status = @nStatus");
+                Assert.That(status.Select(p => (p["@kItem"], p["@nFehler"], p["@nStatus"])), Is.EqualTo(new[] { ((object)6, (object)0, (object)0), (7, 1, 2), (8, 1, 2) }));
+                var fehler = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO ebay_item_adderror", StringComparison.Ordinal)).ToList();
+                Assert.That(fehler, Has.Count.EqualTo(2));
+                Assert.That(fehler[0].Value.Values, Does.Contain("Nicht genügend Lagerbestand, um dieses Angebot einzustellen."));
+                Assert.That(dienst.Requests.Any(r => r.StartsWith("POST /ebay/additem", StringComparison.Ordinal)), Is.False, "nothing is left to upload");
+            });
+        }
 }
 }
