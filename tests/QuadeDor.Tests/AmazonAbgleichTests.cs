@@ -437,5 +437,59 @@ namespace QuadeDor.Tests
                 }
             }
         }
+
+        [Test]
+        public void CYLATRO_AmazonAbgleich_MitVcsDerEigenenRechnungen_LaedtDieGedrucktenVcsLiteBelegeHoch_UndMarktSieAlsHochgeladen()
+        {
+            byte[] pdf = Encoding.ASCII.GetBytes("%PDF-1.4 Rechnung RE-2");
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1, "nVcsModus", 1);
+                if (sql.StartsWith("SELECT tVcsLiteUploadQueue.kVcsLiteUploadQueue", StringComparison.Ordinal) && Equals(parameters["UserId"], 7))
+                    return FakeConnection.Row("k", 21);
+                if (sql.StartsWith("SELECT q.kVcsLiteUploadQueue", StringComparison.Ordinal))
+                    return FakeConnection.Row("VcsLiteUploadQueueId", 21, "FileId", 3, "FileName", "RE-2.pdf", "Data", pdf, "ExternerBelegId", 45,
+                        "Belegtyp", 0, "Belegnummer", "RE-2", "OrderId", "302-2", "UserId", 7, "ShippingID", "S2", "TransactionId", "T2",
+                        "TotalAmount", 59.5m, "TotalVatAmount", 9.5m);
+                return null;
+            });
+            // The VCS Lite address answers the fetch (no report) and then the upload.
+            var antworten = new Queue<string>(new[] { "{\"Id\":0,\"Data\":[]}", "{\"status\":200,\"successful\":true,\"request_id\":\"abcdefgh1234\",\"notifications\":{}}" });
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            using (var dienst = new AmazonDienst(pfad => pfad == "/ea/amazon/vcs/invoice" ? Encoding.UTF8.GetBytes(antworten.Dequeue())
+                : pfad == "/holSettlement.php" ? Gzip("{\"cResult\":\"SUCCESS\",\"oData\":{\"oSettlement_arr\":[],\"oSettlementPos_arr\":[]}}")
+                : pfad == "/holVCSPos.php" ? new byte[0]
+                : Encoding.UTF8.GetBytes("<response><Result>SUCCESS</Result></response>")))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => Datenbank();
+                    DbConnectionManager.ConnectionFactory = _ => fake;
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(dienst.Anfragen.Select(a => a.Split('|')[0]).Skip(3), Is.EqualTo(new[] { "/ea/amazon/vcs/invoice", "/ea/amazon/vcs/invoice" }));
+                    string upload = dienst.Anfragen[4];
+                    StringAssert.Contains("name=\"invoiceArchive\"; filename=\"invoiceArchive\"\r\nContent-Type: application/zip", upload);
+                    StringAssert.Contains("\"RE-2.pdf\": {", upload);
+                    StringAssert.Contains("\"invoiceNumber\": \"RE-2\"", upload);
+                    StringAssert.Contains("\"totalAmount\": \"59.5\"", upload);
+                    var hochgeladen = fake.Sent("UPDATE Amazon.tVcsLiteUploadQueue\nSET tVcsLiteUploadQueue.nStatus = @Status, tVcsLiteUploadQueue.cMeldung = NULL, tVcsLiteUploadQueue.dUploadErfolgtUtc").Single();
+                    Assert.That(new[] { hochgeladen["Status"], hochgeladen["Ids1"] }, Is.EqualTo(new object[] { 4, 21 }));
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    DbConnectionManager.ConnectionFactory = verbindungen;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
     }
 }

@@ -178,6 +178,9 @@ namespace prireTec.classes
         /// <summary>Wie oft die Amazon-Belegupload-Listen das Hochladen eines Belegs versuchen (cKey = 'AmazonBuchungsdatenPdfMaxUploadVersuche', sonst 3).</summary>
         public static int AmazonBuchungsdatenPdfMaxUploadVersuche => Sekunden("AmazonBuchungsdatenPdfMaxUploadVersuche", 3);
 
+        /// <summary>Wie viele Minuten der Belegupload des Amazon-Abgleichs höchstens dauert, bevor er den Rest dem nächsten Lauf lässt (cKey = 'AmazonBuchungsdatenPdfMaxUploadDauer', sonst 5; gewählt).</summary>
+        public static int AmazonBuchungsdatenPdfMaxUploadDauer => Sekunden("AmazonBuchungsdatenPdfMaxUploadDauer", 5);
+
         private static int Sekunden(string cName, int nStandard)
         {
             int nSekunden;

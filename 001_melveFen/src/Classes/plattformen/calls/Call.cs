@@ -182,6 +182,16 @@ namespace melveFen.Classes.plattformen.calls
             return true;
         }
 
+        /// <summary><see cref="ExecuteCall()"/> as a POST with the upload data added (<see cref="AddUploadData"/>).</summary>
+        public bool ExecutePost()
+        {
+            CallType = CallType.Post;
+            return ExecuteCall();
+        }
+
+        /// <summary>Drops the upload data added so far.</summary>
+        public void ClearUploadData() => _callUploadDataManager.ClearUploadData();
+
         /// <summary><see cref="ExecuteCall()"/> as a GET: the address carries the call's values.</summary>
         public bool ExecuteGetCall()
         {

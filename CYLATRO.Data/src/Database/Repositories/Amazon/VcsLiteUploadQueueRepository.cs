@@ -29,5 +29,43 @@ SET tVcsLiteUploadQueue.nStatus = @Status,
 	tVcsLiteUploadQueue.dLetzteStatusAenderung = GETUTCDATE()
 WHERE tVcsLiteUploadQueue.kVcsLiteUploadQueue IN @Ids", new { Status = status, Ids = queueIds.ToList() });
         }
+
+        /// <summary>The entries uploaded: their state and the time of the upload.</summary>
+        public void SetUploadSuccessful(IEnumerable<int> queueIds, int status)
+        {
+            _connection.ExecuteNonQuery(@"UPDATE Amazon.tVcsLiteUploadQueue
+SET tVcsLiteUploadQueue.nStatus = @Status, tVcsLiteUploadQueue.cMeldung = NULL, tVcsLiteUploadQueue.dUploadErfolgtUtc = GETUTCDATE(),
+	tVcsLiteUploadQueue.dLetzteStatusAenderung = GETUTCDATE()
+WHERE tVcsLiteUploadQueue.kVcsLiteUploadQueue IN @Ids", new { Status = status, Ids = queueIds.ToList() });
+        }
+
+        /// <summary>A failed upload try of each entry.</summary>
+        public void IncreaseQueueVersuche(IEnumerable<int> queueIds)
+        {
+            _connection.ExecuteNonQuery(@"UPDATE Amazon.tVcsLiteUploadQueue SET tVcsLiteUploadQueue.nUploadVersuche = tVcsLiteUploadQueue.nUploadVersuche + 1,
+	tVcsLiteUploadQueue.dLetzteStatusAenderung = GETUTCDATE()
+WHERE tVcsLiteUploadQueue.kVcsLiteUploadQueue IN @Ids", new { Ids = queueIds.ToList() });
+        }
+
+        /// <summary>A failed upload try of the entry, with its reason.</summary>
+        public void IncreaseQueueVersucheWithMessage(int queueId, string message)
+        {
+            _connection.ExecuteNonQuery(@"UPDATE Amazon.tVcsLiteUploadQueue SET tVcsLiteUploadQueue.nUploadVersuche = tVcsLiteUploadQueue.nUploadVersuche + 1,
+	tVcsLiteUploadQueue.cMeldung = @Meldung, tVcsLiteUploadQueue.dLetzteStatusAenderung = GETUTCDATE()
+WHERE tVcsLiteUploadQueue.kVcsLiteUploadQueue = @Id", new { Meldung = message, Id = queueId });
+        }
+
+        /// <summary>The entries whose PDF is missing are printed again (<see cref="PrintAgain"/>).</summary>
+        public void PrintAgainWhenDateExpired(IEnumerable<int> queueIds, int status)
+        {
+            PrintAgain(queueIds, status);
+        }
+
+        /// <summary>The waiting entries whose Amazon account is gone get the message.</summary>
+        public void SetMessageForMissingUser(string message)
+        {
+            _connection.ExecuteNonQuery(@"UPDATE Amazon.tVcsLiteUploadQueue SET tVcsLiteUploadQueue.cMeldung = @Meldung
+WHERE tVcsLiteUploadQueue.nStatus < 4 AND NOT EXISTS (SELECT 1 FROM dbo.pf_user WHERE pf_user.kUser = tVcsLiteUploadQueue.kUser)", new { Meldung = message });
+        }
     }
 }

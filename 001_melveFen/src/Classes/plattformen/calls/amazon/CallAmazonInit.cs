@@ -81,6 +81,12 @@ public class CallAmazonInit : AmazonCall
                 _oGesamtprogress.enqueue(new CallAmazonHolVcs(oUser, CallProgress, PlattformAbgleichOptionen, null, true));
                 _oGesamtprogress.enqueue(new CallAmazonHolVcsLite(oUser, CallProgress, PlattformAbgleichOptionen, null));
             }
+
+            // With VCS of the Wawi's own invoices, the account's printed VCS Lite documents are uploaded to Amazon.
+            if (oUser.VcsModus == CYLATRO.Data.Contracts.TransferObjects.Verkaufskanaele.VcsModus.VcsCom)
+            {
+                _oGesamtprogress.enqueue(new CallAmazonSendeVcsLitePdf(oUser, CallProgress, null, PlattformAbgleichOptionen));
+            }
         }
 
         return true;

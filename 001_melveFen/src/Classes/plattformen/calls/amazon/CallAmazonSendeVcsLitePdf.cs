@@ -96,7 +96,7 @@ internal sealed class CallAmazonSendeVcsLitePdf : CallAmazonSendePdfBase
         // Je X Entity-Ids einzeln aufbereiten
         foreach (var chunk in entityIds.InSetsOf(MaxFilesPerZip))
         {
-            Queue.Enqueue(chunk);
+            Queue.Enqueue(chunk.ToList());
         }
 
         while (Queue.Count > 0)

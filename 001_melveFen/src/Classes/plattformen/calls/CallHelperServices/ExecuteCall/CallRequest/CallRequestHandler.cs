@@ -85,6 +85,18 @@ internal class CallRequestHandler
             body.Write(file.Value, 0, file.Value.Length);
         }
 
+        // The upload data (a document upload's zip, its JSON metadata and its sequence number) as parts of their own.
+        foreach (var data in _callUploadDataManager.GetAllUploadData())
+        {
+            byte[] content = data.UploadType == UploadDataType.SequenceNumber ? Encoding.UTF8.GetBytes(data.Number.ToString()) : data.Data;
+            byte[] header = Encoding.UTF8.GetBytes("\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + data.Name + "\""
+                + (data.Filename != null ? "; filename=\"" + data.Filename + "\"" : string.Empty)
+                + (data.UploadType == UploadDataType.Zip ? "\r\nContent-Type: application/zip" : data.UploadType == UploadDataType.MetadataJson ? "\r\nContent-Type: application/json" : string.Empty)
+                + "\r\n\r\n");
+            body.Write(header, 0, header.Length);
+            body.Write(content, 0, content.Length);
+        }
+
         byte[] trailer = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
         body.Write(trailer, 0, trailer.Length);
 
