@@ -1331,5 +1331,112 @@ namespace melveFen.Tests
                 Assert.That(fake.Inserted("ebay_item_reviseerror", "ShortMessage"), Is.EqualTo("Angebot gesperrt"));
             });
         }
+        [Test]
+        public void EbayAbgleich_WithNegotiationOn_KeepsTheEligibleListings_AndSendsTheAccountsOffers_ThroughTheServicesTheStartRegisters()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse, "\"EbayMessages\":{\"RequestNegotiationEligibleItems\":true}"))
+                : path.EndsWith("negotiation/eligibleitems") ? (200, "{\"EligibleItemList\":[{\"SiteId\":77,\"ItemIdList\":[\"220022\",\"220023\"]}]}")
+                : path.EndsWith("negotiation/sendoffers") ? (200, "{\"Notifications\":{\"Info\":[{\"Code\":\"1\",\"Message\":\"1 Angebot gesendet\"}]}}")
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return EbayKonto();
+                }
+                if (sql.StartsWith("SELECT ebay_user.SiteId AS SiteID FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("SiteID", 77);
+                }
+                if (sql.StartsWith("SELECT kNegotiationOffer", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kNegotiationOffer", 5, "kEbayUser", 3, "cItemId", "220022", "nSiteId", 77, "fRabattProzent", 10m, "cNachricht", "Nur heute",
+                        "SendManually", true);
+                }
+                return null;
+            });
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                MitDatenbank(dienst, fake, () =>
+                {
+                    var einstellungen = prireTec.DB.DatabaseConnectionFactory("");
+                    var mitNegotiation = Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+                    mitNegotiation.ExecuteScalar<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+                        Equals(call.ArgAt<object>(1)?.GetType().GetProperty("cKey")?.GetValue(call.ArgAt<object>(1)), "EazyauctionEbayNegotiationFeatureEnabled") ? "Y"
+                            : einstellungen.ExecuteScalar<string>(call.ArgAt<string>(0), call.ArgAt<object>(1), call.ArgAt<int?>(2)));
+                    prireTec.DB.DatabaseConnectionFactory = _ => mitNegotiation;
+
+                    melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                    var anfrage = Newtonsoft.Json.Linq.JObject.Parse(dienst.Requests.Single(r => r.StartsWith("POST /ebay/negotiation/eligibleitems\n", StringComparison.Ordinal)).Split(new[] { '\n' }, 2)[1]);
+                    Assert.That(anfrage["SiteIds"].Select(id => (int)id), Is.EqualTo(new[] { 77 }), "the account's sites");
+                    Assert.That(fake.Sent("INSERT INTO Ebay.tNegotiationEligibleItem").Select(p => p["cItemId"]), Is.EqualTo(new[] { "220022", "220023" }));
+                    var angebote = Newtonsoft.Json.Linq.JObject.Parse(dienst.Requests.Single(r => r.StartsWith("POST /ebay/negotiation/sendoffers\n", StringComparison.Ordinal)).Split(new[] { '\n' }, 2)[1]);
+                    Assert.That((string)angebote["SyncId"], Is.EqualTo("S1"));
+                    Assert.That(((string)angebote["Offers"][0]["ItemId"], (decimal)angebote["Offers"][0]["DiscountPercentage"]), Is.EqualTo(("220022", 10m)));
+                    var gesendet = fake.Sent("UPDATE Ebay.tNegotiationOffer SET nSendManually").Last();
+                    Assert.That((gesendet["kNegotiationOffer"], gesendet["SendManually"]), Is.EqualTo(((object)5, (object)false)), "a manually queued offer is sent once");
+                    Assert.That(gesendet["dGesendet"], Is.Not.Null.And.Not.EqualTo(DBNull.Value));
+                    Assert.That(fake.Sent("INSERT INTO Ebay.tNegotiationOfferStatus").Single()["cStatus"], Is.EqualTo("Gesendet"));
+                });
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+        }
+        [Test]
+        public void EbayAbgleich_AListingToBeListedWithoutStockOrWithPremiumSwitchedOff_GetsItsErrorBeforeTheUpload_AnOldStockErrorIsClearedFirst()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return EbayKonto();
+                }
+                if (sql.StartsWith("SELECT DISTINCT ebay_item.kItem FROM dbo.ebay_item", StringComparison.Ordinal) && Equals(parameters["@cMeldung"], "Nicht genügend Lagerbestand, um dieses Angebot einzustellen."))
+                {
+                    return FakeConnection.Row("kItem", 6);
+                }
+                if (sql.StartsWith("SELECT ebay_item.kItem FROM dbo.ebay_item", StringComparison.Ordinal) && sql.Contains("ebay_item.Quantity, 0) <= 0"))
+                {
+                    return FakeConnection.Row("kItem", 7);
+                }
+                if (sql.StartsWith("SELECT ebay_item.kItem FROM dbo.ebay_item", StringComparison.Ordinal) && sql.Contains("UsePremium") && Equals(parameters["@nStatus"], 0))
+                {
+                    return FakeConnection.Row("kItem", 8);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_item_adderror", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItemAddError", 21);
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_item_adderror")
+                {
+                    return FakeConnection.Row("kItemAddError", 1, "kItem", 0, "kEbayuser", 0, "dZeitpunkt", DateTime.Now, "ShortMessage", "", "LongMessage", "");
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_item_adderror WHERE kItem").Single()["@kItem"], Is.EqualTo(6), "the old stock error is cleared");
+                var status = fake.Sent("UPDATE dbo.ebay_item SET nFehler = @nFehler, Status = @nStatus");
+                Assert.That(status.Select(p => (p["@kItem"], p["@nFehler"], p["@nStatus"])), Is.EqualTo(new[] { ((object)6, (object)0, (object)0), (7, 1, 2), (8, 1, 2) }));
+                var fehler = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO ebay_item_adderror", StringComparison.Ordinal)).ToList();
+                Assert.That(fehler, Has.Count.EqualTo(2));
+                Assert.That(fehler[0].Value.Values, Does.Contain("Nicht genügend Lagerbestand, um dieses Angebot einzustellen."));
+                Assert.That(dienst.Requests.Any(r => r.StartsWith("POST /ebay/additem", StringComparison.Ordinal)), Is.False, "nothing is left to upload");
+            });
+        }
 }
 }
