@@ -373,15 +373,17 @@ namespace QuadeDor.Tests
         /// 036's delivery note for order 9 with one open position of 2 pieces from the warehouse "Hauptlager" (2): the window opens
         /// with the position's quantity, and its "Lieferschein anlegen" creates the note and its position.
         /// </summary>
-        private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N")
+        private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N", int nCharge = 0)
         {
-            // A stock article: 5 pieces free in the warehouse, on its bin 20 from receipt 700.
+            // A stock article: 5 pieces free in the warehouse, on its bin 20 from receipt 700 (of batch C-1 for a batch article).
             DataTable eingang = melveFen.Tests.FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 5, "kWarenLagerPlatz", 20, "fAnzahlAktuell", 5.0,
-                "fAnzahlReserviertPickpos", 0.0, "cChargenNr", "");
+                "fAnzahlReserviertPickpos", 0.0, "cChargenNr", nCharge == 1 ? "C-1" : "");
             return new melveFen.Tests.FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
-                    ? melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1, "kKonfigitem", 0,
-                        "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", 0)
+                    ? NurGewaehlteSpalten(sql, melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1,
+                        "kKonfigitem", 0, "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
+                        "cSeriennummernBetrag", 0, "fPackeinheit", 1.0, "fMenge", 2.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
+                        "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0))
                 : sql.StartsWith("SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell")
                     ? melveFen.Tests.FakeConnection.Row("fFrei", 5.0)
                 : sql.StartsWith("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang") || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang")
@@ -401,6 +403,68 @@ namespace QuadeDor.Tests
                 : sql == "SELECT TOP 0 * FROM tFulfillmentAuftrag"
                     ? Table(new[] { "kFulfillmentAuftrag", "kLieferschein", "kWarenlager", "kBestellung" }, new object[] { 0, 0, 0, 0 }).Clone()
                 : null);
+        }
+
+        /// <summary>The row as the database answers the query: only the columns that the query names.</summary>
+        private static DataTable NurGewaehlteSpalten(string sql, DataTable zeile)
+        {
+            foreach (DataColumn spalte in zeile.Columns.Cast<DataColumn>().ToList())
+            {
+                if (!System.Text.RegularExpressions.Regex.IsMatch(sql, @"\b" + spalte.ColumnName + @"\b"))
+                    zeile.Columns.Remove(spalte);
+            }
+            return zeile;
+        }
+
+        /// <summary>
+        /// Editing the delivery quantity of a batch article's position opens the batch dialog with what the position's row holds;
+        /// its OK gives the position the quantity with the receipt it comes from, and the note is created with it.
+        /// </summary>
+        [Test]
+        public void CYLATRO_Lieferschein_EditingABatchPositionsDeliveryQuantity_TakesTheQuantityWithTheBatchesOfTheBatchDialog()
+        {
+            var datenbank = LieferscheinDatenbank(70, cLagerAktiv: "Y", nCharge: 1);
+            prireTec.DB.Verbindung = () => datenbank;
+            cylatroLieferscheinpos position = null;
+            var meldungen = new List<string>();
+            EventHandler meldungSchliessen = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.OfType<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    meldungen.Add(box.Text);
+                    box.Close();
+                }
+            };
+            Application.Idle += meldungSchliessen;
+            pending.Add(meldungSchliessen);
+            WhenShown("Lieferschein Bearbeiten", form =>
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                position = ((cylatroLieferschein)form.GetType().GetField("oLieferschein", flags).GetValue(form)).PositionenOffen.Single();
+                // The batch dialog that the edit opens takes the quantity from the receipt with OK.
+                EventHandler chargen = null;
+                chargen = (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<melveFen.Forms.Versand.Lieferschein.LieferscheinGuiMHD_Charge_SR>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= chargen;
+                    ((privaNix.cylatroDialogFooter)dialog.Controls.Find("footer", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                };
+                Application.Idle += chargen;
+                pending.Add(chargen);
+                // The user starts to edit the position's delivery quantity (column 5) in the open positions.
+                var liste = (cylatroListViewEx)form.Controls.Find("lvOffeneAuftragsPos", true)[0];
+                var beginn = new cylatroSubItemEventArgs(new ListViewItem(), 5, 0, position, MouseButtons.None, new cylatroListViewExHeader(5, 0, "Menge"));
+                typeof(cylatroListViewEx).GetMethod("OnSubItemBeginEditing", flags).Invoke(liste, new object[] { beginn });
+                ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick();
+            });
+
+            new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+
+            Assert.That(position.WarenLagerAusgaengeAlt.Select(a => (a.kWarenLagerEingang, a.fAnzahl)), Is.EqualTo(new[] { (700, 2.0) }));
+            Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen").Single()["@fAnzahl"], Is.EqualTo(2m));
+            Assert.That(meldungen, Is.Empty);
         }
 
         [Test]

@@ -17,7 +17,7 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Die noch nicht gelieferten Positionen des Auftrags (aus <see cref="createNewFromOrder"/>), jede mit der offenen
-        /// Menge (fOffenAnzahl), der lieferbaren (fMaxQty), der zu liefernden (fAnzahl) und dem Lager (MainWarenLagerPos).
+        /// Menge (fOffenAnzahl), der lieferbaren (fMaxQty), der zu liefernden (fAnzahl) und dem Lager (MainWarenLagerPos, kLager).
         /// </summary>
         public cylatroLieferscheinposList PositionenOffen => lPositionenOffen ?? (lPositionenOffen = new cylatroLieferscheinposList());
 
@@ -43,9 +43,16 @@ namespace prireTec.classes.solsaTec
                 "SELECT tbestellpos.kBestellPos, tbestellpos.tArtikel_kArtikel AS kArtikel, tbestellpos.cArtNr, tbestellpos.cString AS cName, " +
                 "tbestellpos.nType, ISNULL(tbestellpos.kKonfigitem, 0) AS kKonfigitem, tbestellpos.nAnzahl, " +
                 "tbestellpos.nAnzahl - ISNULL(Geliefert.fAnzahl, 0) AS fOffenAnzahl, ISNULL(tArtikel.cLagerAktiv, 'N') AS cLagerAktiv, " +
-                "ISNULL(tArtikel.nMHD, 0) AS nIstMHD, ISNULL(tArtikel.nCharge, 0) AS nIstCHARGE " +
+                "ISNULL(tArtikel.nMHD, 0) AS nIstMHD, ISNULL(tArtikel.nCharge, 0) AS nIstCHARGE, " +
+                // What the window's quantity edit and its batch dialog read: serial tracking, packaging unit, the ordered quantity, the
+                // bill of materials (its head position and that position's quantity), batch and best-before flags, the quantity to deliver.
+                "ISNULL(tArtikel.nSeriennummernVerfolgung, 0) AS cSeriennummernBetrag, ISNULL(tArtikel.fPackeinheit, 0) AS fPackeinheit, " +
+                "tbestellpos.nAnzahl AS fMenge, ISNULL(tbestellpos.kBestellStueckliste, 0) AS kStueckliste, ISNULL(Stueckliste.nAnzahl, 0) AS fAnzahl_Stueckliste, " +
+                "ISNULL(tArtikel.nCharge, 0) AS kCharge, ISNULL(tArtikel.nMHD, 0) AS kMerkmalWert, " +
+                "tbestellpos.nAnzahl - ISNULL(Geliefert.fAnzahl, 0) AS fLieferMengeVSLieferung " +
                 "FROM tbestellpos " +
                 "LEFT JOIN tArtikel ON tArtikel.kArtikel = tbestellpos.tArtikel_kArtikel " +
+                "LEFT JOIN tbestellpos AS Stueckliste ON Stueckliste.kBestellPos = tbestellpos.kBestellStueckliste " +
                 "LEFT JOIN (SELECT kBestellPos, SUM(fAnzahl) AS fAnzahl FROM tLieferscheinPos GROUP BY kBestellPos) AS Geliefert ON Geliefert.kBestellPos = tbestellpos.kBestellPos " +
                 "WHERE tbestellpos.tBestellung_kBestellung = @kBestellung AND tbestellpos.nAnzahl > ISNULL(Geliefert.fAnzahl, 0) " +
                 "ORDER BY tbestellpos.kBestellPos",
@@ -87,12 +94,16 @@ namespace prireTec.classes.solsaTec
         {
             double fOffen = oPosition.getDouble("fOffenAnzahl");
             double fMax = fOffen;
+            double fFrei = 0;
             if (oPosition.get("cLagerAktiv", true) == "Y")
             {
-                double fFrei = cylatroWarenlager.FreierBestand(oPosition.getInt("MainWarenLagerPos"), oPosition.getInt("kArtikel"));
+                fFrei = cylatroWarenlager.FreierBestand(oPosition.getInt("MainWarenLagerPos"), oPosition.getInt("kArtikel"));
                 fMax = System.Math.Max(0, System.Math.Min(fOffen, fFrei));
             }
             oPosition.set("fMaxQty", fMax);
+            // The batch dialog (melveFen LieferscheinGuiMHD_Charge_SR) reads the position's warehouse as kLager and its stock there as fAngeliefert.
+            oPosition.set("kLager", oPosition.getInt("MainWarenLagerPos"));
+            oPosition.set("fAngeliefert", fFrei);
             if (!bEingabeBehalten || oPosition.fAnzahl < 0 || oPosition.fAnzahl > fMax)
                 oPosition.fAnzahl = fMax;
         }
