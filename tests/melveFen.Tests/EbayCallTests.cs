@@ -1438,5 +1438,34 @@ namespace melveFen.Tests
                 Assert.That(dienst.Requests.Any(r => r.StartsWith("POST /ebay/additem", StringComparison.Ordinal)), Is.False, "nothing is left to upload");
             });
         }
+        [Test]
+        public void EbayXxMetadatenUpdate_FromTheMainProgram_LoadsTheSiteOfEachAccountOnce_AndFailsWhenTheServiceRefuses()
+        {
+            bool ablehnen = false;
+            using var dienst = new EbayDienst(path => ablehnen ? (500, "")
+                : (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"nVersion\":4,\"oCategory_arr\":\"[]\",\"oShippingService_arr\":\"[]\"}}"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    var konten = FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "SiteId", 77);
+                    konten.Rows.Add(4, "zweitkonto", "geheim", 77);
+                    konten.Rows.Add(5, "uk", "geheim", 3);
+                    return konten;
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.CppConnector.CppConnector.Instance.EbayXxMetadatenUpdate();
+
+                Assert.That(dienst.Requests.Select(r => r.Contains("name=\"SiteID\";\r\n\r\n77") ? 77 : r.Contains("name=\"SiteID\";\r\n\r\n3") ? 3 : 0), Is.EqualTo(new[] { 77, 3 }));
+                Assert.That(dienst.Requests[0], Does.StartWith("POST /ebay/getsitemetas\n").And.Contain("name=\"euser\";\r\n\r\nhaendler"));
+                Assert.That(fake.Sent("UPDATE dbo.ebay_xx_sites SET nVersion").Select(p => p["@SiteID"]), Is.EqualTo(new object[] { 77, 3 }));
+
+                ablehnen = true;
+                Assert.That(() => melveFen.Classes.CppConnector.CppConnector.Instance.EbayXxMetadatenUpdate(), Throws.TypeOf<melveFen.Classes.CppConnector.CppException>());
+            });
+        }
 }
 }

@@ -323,8 +323,23 @@ public class CppConnector
         }
     }
 
-    // Stand-in: the eBay service is not reachable from this build.
-    public void EbayXxMetadatenUpdate() => EbayDienst(nameof(EbayXxMetadatenUpdate));
+    /// <summary>
+    /// Loads the metadata (categories and shipping services) of the eBay site of every account that is not locked from the
+    /// eBay service, through the site's first account (CallEbayHol_XX_SiteMetas); a refused call fails.
+    /// </summary>
+    public void EbayXxMetadatenUpdate()
+    {
+        var ebayUserList = new cylatroEbay_userList();
+        ebayUserList.fillListFromDB("SELECT * FROM dbo.ebay_user WHERE ebay_user.nGesperrt = 0 ORDER BY ebay_user.kEbayuser");
+        foreach (cylatroEbay_user ebayUser in ebayUserList.GroupBy(user => user.SiteId).Select(site => site.First()))
+        {
+            var oCall = new melveFen.Classes.plattformen.calls.ebay.CallEbayHol_XX_SiteMetas(ebayUser, ebayUser.SiteId) { ShowMessageBox = false };
+            if (!oCall.execute())
+            {
+                throw new CppException(nameof(EbayXxMetadatenUpdate) + ": " + oCall.Error);
+            }
+        }
+    }
 
     /// <summary>Fetches the seller profiles of every eBay account that is not locked from the eBay service.</summary>
     public void EbaySellerProfilesUpdate() => new melveFen.Classes.plattformen.calls.EbaySellerProfilesUpdate();
