@@ -103,6 +103,13 @@ namespace QuadeDor.Tests
             EventHandler idle = null;
             idle = (sender, e) =>
             {
+                // The HTML editor of the text variable is confirmed with its OK.
+                Form editor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is melveFen.Forms.HTMLEdit.IHtmlEditor);
+                if (editor != null)
+                {
+                    ((privaNix.cylatroDialogFooter)editor.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                    return;
+                }
                 // A message of the form (a failed validation) is noted and closed, so the test ends with what it said.
                 foreach (Form meldung in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is EbayItemForm)).ToList())
                 {
@@ -118,7 +125,10 @@ namespace QuadeDor.Tests
                 }
                 offen = form.Controls.Find("tbTitle", true).Single().Text + " / " + form.Controls.Find("tbTemplateName", true).Single().Text;
                 form.Controls.Find("tbTitle", true).Single().Text = "Tasse rot";
-                form.Controls.Find("tbHtmlTemplateTagValue", true).Single().Text = "Feines Porzellan, handbemalt";
+                var texte = (TabPage)form.Controls.Find("tpTexts", true).Single();
+                ((TabControl)texte.Parent).SelectedTab = texte;
+                form.Controls.Find("tbHtmlTemplateTagValue", true).Single().Text = "Feines Porzellan, handbemalt für Tee";
+                ((Button)form.Controls.Find("btnHtml", true).Single()).PerformClick();
                 ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
             };
             Application.Idle += idle;
@@ -156,9 +166,10 @@ namespace QuadeDor.Tests
             int titel = speichern.Key.IndexOf("[Title] = ", StringComparison.Ordinal) + "[Title] = ".Length;
             Assert.That(speichern.Value[speichern.Key.Substring(titel).Split(',', ' ')[0]], Is.EqualTo("Tasse rot"));
             Assert.That(Convert.ToInt32(speichern.Value["@pk0"]), Is.EqualTo(12));
-            // The design template's first text variable, shown in the texts tab, keeps what was written; the other is unchanged.
+            // The design template's first text variable, shown in the texts tab, keeps what was written and edited in the HTML
+            // editor; the other is unchanged.
             var text = fake.Statements.Single(s => s.Key.StartsWith("UPDATE ebay_data_htmltemplatetagcontent", StringComparison.Ordinal));
-            Assert.That(new[] { text.Value["@cTagName"], text.Value["@cTagValue"], Convert.ToString(text.Value["@kEbayItem"]) }, Is.EqualTo(new object[] { "Beschreibung", "Feines Porzellan, handbemalt", "12" }));
+            Assert.That(new[] { text.Value["@cTagName"], text.Value["@cTagValue"], Convert.ToString(text.Value["@kEbayItem"]) }, Is.EqualTo(new object[] { "Beschreibung", "Feines Porzellan, handbemalt f&uuml;r Tee", "12" }), "as the HTML editor handed it back");
             Assert.That(fake.Statements.Where(s => s.Key.Contains("ebay_geaenderte_laufende_angebote")), Is.Empty, "a template is not sent to eBay");
         }
 

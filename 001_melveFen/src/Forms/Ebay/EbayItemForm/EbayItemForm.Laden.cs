@@ -790,9 +790,13 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             oTextvariable.set("cTagValue", tbHtmlTemplateTagValue.Text);
     }
 
+    /// <summary>The shown text variable in the program's HTML editor; its OK keeps the edited text.</summary>
     private void btnHtml_Click(object sender, EventArgs e)
     {
-        // Stand-in: the HTML editor of a text variable is in no file.
+        if (oTextvariable == null)
+            return;
+        tbHtmlTemplateTagValue.Text = melveFen.Forms.HTMLEdit.HtmlEditorSelector.ShowHtmlEditor(tbHtmlTemplateTagValue.Text);
+        tbHtmlTemplateTagValue_Leave(sender, e);
     }
 
     #endregion
