@@ -18,8 +18,7 @@ namespace CYLATRO.Wawi.Sync.Core.Logging;
 public class DbeSLogger : ILogger
 {
     private readonly DbeSLogger _parent;
-    private int _sitzungId;
-    private LogeintragSchweregrad _schwersterEintrag = LogeintragSchweregrad.Verbose;
+    private readonly SyncLogsitzung _sitzung = new SyncLogsitzung(LogsitzungTyp.DBES);
     private readonly Fortschritt _progress = new Fortschritt();
 
     public DbeSLogger()
@@ -114,58 +113,16 @@ public class DbeSLogger : ILogger
             return;
         }
 
-        if (severity > _schwersterEintrag)
-        {
-            _schwersterEintrag = severity;
-        }
-
-        try
-        {
-            using (var connection = DB.DatabaseConnection())
-            {
-                if (_sitzungId == 0)
-                {
-                    _sitzungId = connection.ExecuteScalar<int>(
-                        "INSERT INTO Sync.tLogsitzung (nTyp, dStart, cRechnername, kBenutzer) OUTPUT INSERTED.kLogsitzung VALUES (@nTyp, @dStart, @cRechnername, @kBenutzer)",
-                        new { nTyp = (int)LogsitzungTyp.DBES, dStart = DateTime.UtcNow, cRechnername = Environment.MachineName, kBenutzer = DB.kAngemeldeterBenutzer });
-                }
-
-                connection.ExecuteNonQuery(
-                    "INSERT INTO Sync.tLogeintrag (kLogsitzung, dZeitpunkt, nSchweregrad, nQuelle, kShop, cMeldung, nErweiterterInhalt, cErweiterteMeldung, nLimit) VALUES (@kLogsitzung, @dZeitpunkt, @nSchweregrad, 0, @kShop, @cMeldung, 0, @cErweiterteMeldung, 0)",
-                    new { kLogsitzung = _sitzungId, dZeitpunkt = DateTime.UtcNow, nSchweregrad = (int)severity, kShop = shopId, cMeldung = message, cErweiterteMeldung = extendedMessage });
-            }
-        }
-        catch (Exception ex)
-        {
-            Trace.WriteLine(ex);
-        }
+        _sitzung.Schreiben(severity, message, extendedMessage, shopId);
     }
 
     /// <summary>Ends the session (a proxy's session ends with its root).</summary>
     public void Dispose()
     {
-        if (_parent != null || _sitzungId == 0)
+        if (_parent == null)
         {
-            return;
+            _sitzung.Beenden();
         }
-
-        var status = _schwersterEintrag >= LogeintragSchweregrad.Error ? LogsitzungStatus.Failure
-            : _schwersterEintrag == LogeintragSchweregrad.Warning ? LogsitzungStatus.SuccessfulWithWarning
-            : LogsitzungStatus.Successfull;
-        try
-        {
-            using (var connection = DB.DatabaseConnection())
-            {
-                connection.ExecuteNonQuery("UPDATE Sync.tLogsitzung SET dEnde = @dEnde, nStatus = @nStatus WHERE kLogsitzung = @kLogsitzung",
-                    new { dEnde = DateTime.UtcNow, nStatus = (int)status, kLogsitzung = _sitzungId });
-            }
-        }
-        catch (Exception ex)
-        {
-            Trace.WriteLine(ex);
-        }
-
-        _sitzungId = 0;
     }
 
     /// <summary>The last message and percentage of the sync, read by its dialog.</summary>
