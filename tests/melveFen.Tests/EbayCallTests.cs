@@ -1467,5 +1467,48 @@ namespace melveFen.Tests
                 Assert.That(() => melveFen.Classes.CppConnector.CppConnector.Instance.EbayXxMetadatenUpdate(), Throws.TypeOf<melveFen.Classes.CppConnector.CppException>());
             });
         }
+        [Test]
+        public void EbayAbgleich_ATemplateToListAutomatically_BecomesAListingToBeListed_InTheUsersTaxZone_AndIsLogged()
+        {
+            string adresse = null;
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return EbayKonto();
+                }
+                if (sql.StartsWith("SELECT ebay_item.kItem, ebay_item.kArtikel FROM dbo.ebay_item", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItem", 5, "kArtikel", 12);
+                }
+                if (sql.StartsWith("SELECT TOP 1 tSteuerzone.*", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kSteuerzone", 2);
+                }
+                if (sql.StartsWith("DECLARE @kItemNeu INT", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kItemNeu", 31);
+                }
+                if (sql.StartsWith("SELECT Title FROM ebay_item WHERE kItem IN(31)", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("Title", "Tasse");
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(), Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                var kopie = fake.Sent("DECLARE @kItemNeu INT").Single();
+                Assert.That((kopie["@kItem"], kopie["@kArtikel"], kopie["@kSteuerzone"]), Is.EqualTo(((object)5, (object)12, (object)2)));
+                var angebot = fake.Sent("UPDATE dbo.ebay_item SET Type = 'L', Sent = 'N'").Single();
+                Assert.That((angebot["@kNeu"], angebot["@kArtikel"]), Is.EqualTo(((object)31, (object)12)), "the copy is to be listed");
+                var log = fake.Sent("INSERT INTO dbo.ebay_logbuch").Single(p => Equals(p["@nBereich"], 3));
+                Assert.That((log["@cTitel"], log["@cText"]), Is.EqualTo(((object)"Angebote auotm. erzeugt: 1", (object)"Tasse")));
+            });
+        }
 }
 }
