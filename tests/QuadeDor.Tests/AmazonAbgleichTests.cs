@@ -21,10 +21,21 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class AmazonAbgleichTests
     {
+        private Func<string, System.Data.Common.DbConnection> _verbindungen;
+
         [SetUp]
         public void Kern()
         {
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            // The sync's document uploads read their queues on the connection manager's connection: none waits.
+            _verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => new FakeConnection((sql, parameters) => null);
+        }
+
+        [TearDown]
+        public void Verbindungen()
+        {
+            DbConnectionManager.ConnectionFactory = _verbindungen;
         }
 
         /// <summary>A connection of the database in version 1.9.6.2, which the calls post.</summary>
@@ -481,6 +492,54 @@ namespace QuadeDor.Tests
                     StringAssert.Contains("\"totalAmount\": \"59.5\"", upload);
                     var hochgeladen = fake.Sent("UPDATE Amazon.tVcsLiteUploadQueue\nSET tVcsLiteUploadQueue.nStatus = @Status, tVcsLiteUploadQueue.cMeldung = NULL, tVcsLiteUploadQueue.dUploadErfolgtUtc").Single();
                     Assert.That(new[] { hochgeladen["Status"], hochgeladen["Ids1"] }, Is.EqualTo(new object[] { 4, 21 }));
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    DbConnectionManager.ConnectionFactory = verbindungen;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_AmazonAbgleich_LaedtDieGedrucktenIduBelegeHoch_EineGutschriftMitDerNummerIhrerRechnung()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1);
+                if (sql.StartsWith("SELECT tIduUploadQueue.kIduUploadQueue", StringComparison.Ordinal) && Equals(parameters["UserId"], 7))
+                    return FakeConnection.Row("k", 31);
+                if (sql.StartsWith("SELECT q.kIduUploadQueue", StringComparison.Ordinal))
+                    return FakeConnection.Row("IduUploadQueueId", 31, "FileId", 4, "FileName", "GS-7.pdf", "Data", Encoding.ASCII.GetBytes("%PDF-1.4 Gutschrift"),
+                        "BelegId", 17, "Belegtyp", 1, "Belegnummer", "GS-7", "Bezugsbelegnummer", "RE-7", "OrderId", "302-7", "UserId", 7);
+                return null;
+            });
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            using (var dienst = new AmazonDienst(pfad => pfad == "/holSettlement.php" ? Gzip("{\"cResult\":\"SUCCESS\",\"oData\":{\"oSettlement_arr\":[],\"oSettlementPos_arr\":[]}}")
+                : pfad == "/init.php" ? Encoding.UTF8.GetBytes("<response><Result>SUCCESS</Result></response>")
+                : Encoding.UTF8.GetBytes("{\"status\":200,\"successful\":true,\"request_id\":\"abcdefgh1234\",\"notifications\":{}}")))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => Datenbank();
+                    DbConnectionManager.ConnectionFactory = _ => fake;
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(dienst.Anfragen.Count, Is.EqualTo(3));
+                    Assert.That(dienst.Adressen[2], Is.EqualTo(new Uri(AmazonCalls.AmazonCallIDUSendePDF).PathAndQuery));
+                    StringAssert.Contains("\"GS-7.pdf\": {", dienst.Anfragen[2]);
+                    StringAssert.Contains("\"invoiceNumber\": \"GS-7\"", dienst.Anfragen[2]);
+                    StringAssert.Contains("\"documentType\": \"CreditNote\"", dienst.Anfragen[2]);
+                    var hochgeladen = fake.Sent("UPDATE Amazon.tIduUploadQueue\nSET tIduUploadQueue.nStatus = @Status, tIduUploadQueue.cMeldung = NULL, tIduUploadQueue.dUploadErfolgtUtc").Single();
+                    Assert.That(new[] { hochgeladen["Status"], hochgeladen["Ids1"] }, Is.EqualTo(new object[] { 4, 31 }));
                 }
                 finally
                 {

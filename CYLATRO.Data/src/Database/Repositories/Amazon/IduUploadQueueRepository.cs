@@ -29,5 +29,43 @@ SET tIduUploadQueue.nStatus = @Status,
 	tIduUploadQueue.dLetzteStatusAenderung = GETUTCDATE()
 WHERE tIduUploadQueue.kIduUploadQueue IN @Ids", new { Status = status, Ids = queueIds.ToList() });
         }
+
+        /// <summary>The entries uploaded: their state and the time of the upload.</summary>
+        public void SetUploadSuccessful(IEnumerable<int> queueIds, int status)
+        {
+            _connection.ExecuteNonQuery(@"UPDATE Amazon.tIduUploadQueue
+SET tIduUploadQueue.nStatus = @Status, tIduUploadQueue.cMeldung = NULL, tIduUploadQueue.dUploadErfolgtUtc = GETUTCDATE(),
+	tIduUploadQueue.dLetzteStatusAenderung = GETUTCDATE()
+WHERE tIduUploadQueue.kIduUploadQueue IN @Ids", new { Status = status, Ids = queueIds.ToList() });
+        }
+
+        /// <summary>A failed upload try of each entry.</summary>
+        public void IncreaseQueueVersuche(IEnumerable<int> queueIds)
+        {
+            _connection.ExecuteNonQuery(@"UPDATE Amazon.tIduUploadQueue SET tIduUploadQueue.nUploadVersuche = tIduUploadQueue.nUploadVersuche + 1,
+	tIduUploadQueue.dLetzteStatusAenderung = GETUTCDATE()
+WHERE tIduUploadQueue.kIduUploadQueue IN @Ids", new { Ids = queueIds.ToList() });
+        }
+
+        /// <summary>A failed upload try of the entry, with its reason.</summary>
+        public void IncreaseQueueVersucheWithMessage(int queueId, string message)
+        {
+            _connection.ExecuteNonQuery(@"UPDATE Amazon.tIduUploadQueue SET tIduUploadQueue.nUploadVersuche = tIduUploadQueue.nUploadVersuche + 1,
+	tIduUploadQueue.cMeldung = @Meldung, tIduUploadQueue.dLetzteStatusAenderung = GETUTCDATE()
+WHERE tIduUploadQueue.kIduUploadQueue = @Id", new { Meldung = message, Id = queueId });
+        }
+
+        /// <summary>The entries whose PDF is missing are printed again (<see cref="PrintAgain"/>).</summary>
+        public void PrintAgainWhenDateExpired(IEnumerable<int> queueIds, int status)
+        {
+            PrintAgain(queueIds, status);
+        }
+
+        /// <summary>The waiting entries whose Amazon account is gone get the message.</summary>
+        public void SetMessageForMissingUser(string message)
+        {
+            _connection.ExecuteNonQuery(@"UPDATE Amazon.tIduUploadQueue SET tIduUploadQueue.cMeldung = @Meldung
+WHERE tIduUploadQueue.nStatus < 4 AND NOT EXISTS (SELECT 1 FROM dbo.pf_user WHERE pf_user.kUser = tIduUploadQueue.kUser)", new { Meldung = message });
+        }
     }
 }

@@ -11,6 +11,14 @@ namespace melveFen.Classes.plattformen.calls.amazon
         internal static global::System.Resources.ResourceManager ResourceManager =>
             resourceMan ??= new global::System.Resources.ResourceManager("melveFen.Classes.plattformen.calls.amazon.AmazonabgleichResources", typeof(AmazonabgleichResources).Assembly);
 
+        internal static string Dokumentupload_Idu_Callname => ResourceManager.GetString("Dokumentupload_Idu_Callname");
+
+        internal static string Dokumentupload_Idu_Logging_Ende => ResourceManager.GetString("Dokumentupload_Idu_Logging_Ende");
+
+        internal static string Dokumentupload_Idu_Logging_Start => ResourceManager.GetString("Dokumentupload_Idu_Logging_Start");
+
+        internal static string Dokumentupload_IDU_Logging_Belegdetails => ResourceManager.GetString("Dokumentupload_IDU_Logging_Belegdetails");
+
         internal static string Dokumentupload_Idu_Logging_Anzahl_Dokumente => ResourceManager.GetString("Dokumentupload_Idu_Logging_Anzahl_Dokumente");
 
         internal static string Dokumentupload_Idu_Logging_Anzahl_Dokumente_Keine => ResourceManager.GetString("Dokumentupload_Idu_Logging_Anzahl_Dokumente_Keine");

@@ -82,6 +82,9 @@ public class CallAmazonInit : AmazonCall
                 _oGesamtprogress.enqueue(new CallAmazonHolVcsLite(oUser, CallProgress, PlattformAbgleichOptionen, null));
             }
 
+            // The account's printed documents of the IDU upload queue go to Amazon (the call finds none where none wait).
+            _oGesamtprogress.enqueue(new CallAmazonSendeIduPdf(oUser, CallProgress, null, PlattformAbgleichOptionen));
+
             // With VCS of the Wawi's own invoices, the account's printed VCS Lite documents are uploaded to Amazon.
             if (oUser.VcsModus == CYLATRO.Data.Contracts.TransferObjects.Verkaufskanaele.VcsModus.VcsCom)
             {

@@ -9,9 +9,7 @@ using prireTec.classes;
 using prireTec.classes.solsaTec;
 using CYLATRO.Database;
 using CYLATRO.Database.Entities.Amazon;
-using CYLATRO.Database.Serializing;
 using CYLATRO.Framework.Core.Tools.Logging;
-using CYLATRO.Framework.Database;
 using CYLATRO.Shared.Extensions;
 using Newtonsoft.Json;
 
@@ -105,7 +103,7 @@ namespace melveFen.Classes.plattformen.calls.amazon
             // early on timeout or failure.
             foreach (var sets in ids.InSetsOf(MaxFilesPerZip))
             {
-                Queue.Enqueue(sets);
+                Queue.Enqueue(sets.ToList());
             }
 
             while (Queue.Count > 0)
