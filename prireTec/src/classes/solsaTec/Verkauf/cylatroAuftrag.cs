@@ -44,11 +44,11 @@ namespace prireTec.classes.solsaTec.Verkauf
             fillFromDB(kAuftrag);
         }
 
-        /// <summary>Der Schlüssel der Bestellung (in Abfragen über tBestellung).</summary>
+        /// <summary>Der Schlüssel der Bestellung: derselbe wie der des Auftrags (Verkauf.tAuftrag hat keine Spalte kBestellung).</summary>
         public int kBestellung
         {
-            get { return getInt("kBestellung"); }
-            set { set("kBestellung", value); }
+            get { return kAuftrag; }
+            set { kAuftrag = value; }
         }
 
         /// <summary>Die Firma, für die der Auftrag läuft.</summary>
