@@ -377,7 +377,7 @@ namespace melveFen.Tests
                 Assert.That(fake.Sent("SELECT ebay_transaction.ItemID").Single()["@kEbayUser"], Is.EqualTo(3));
                 Assert.That(fake.Inserted("Shipping.tShippingMessage", "kVersand"), Is.EqualTo(55), "eBay's refusal is logged on the sale's package");
                 Assert.That(fake.Inserted("Shipping.tShippingMessage", "cMessageContent"), Is.EqualTo("Die Sendungsnummer ist ungültig."));
-                log.Received().WriteLog(Arg.Any<string>(), "Versandabgleich importiert: 1 Ergebnisse", melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogEntry.Type.Success);
+                log.Received().WriteLog(Arg.Any<string>(), Arg.Is<string>(text => text.StartsWith("Versandabgleich importiert am ")), melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogEntry.Type.Success);
             });
         }
 

@@ -214,11 +214,13 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die Bestellungsimport erfolgreich: {0} Bestellungen eingelesen ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die Bestellungsimport erfolgreich für eBay-Account {0} in {1} Min {2} s und {3} ms ähnelt.
         /// </summary>
         public static string EbayAbgleich_Log_BestellimportAbgeschlossen {
             get {
-                // {0} is the number of orders read, the one value its caller gives.
+                // {0} is the account, and {1} to {3} are minutes, seconds and milliseconds. For
+                // example, "shop1", 0, 12 and 300 give "... für eBay-Account shop1 in 0 Min 12 s
+                // und 300 ms".
                 return ResourceManager.GetString("EbayAbgleich_Log_BestellimportAbgeschlossen", resourceCulture);
             }
         }
@@ -291,11 +293,12 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die eBay Anbieter-Angebote abgerufen: {0} neue Angebote ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die eBay Anbieter-Angebote für eBay-Account {0} in {1} Min {2}s {3}ms abgerufen ähnelt.
         /// </summary>
         public static string EbayAbgleich_Log_NegotiationItemImportAbgeschlossen {
             get {
-                // {0} is the number of new eligible listings, the one value its caller gives.
+                // There are four placeholders: {0} is the account, then minutes, seconds and
+                // milliseconds in that order.
                 return ResourceManager.GetString("EbayAbgleich_Log_NegotiationItemImportAbgeschlossen", resourceCulture);
             }
         }
@@ -310,11 +313,13 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die eBay Verhandlungsaktualisierung: {0} Angebote gesendet ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die eBay Verhandlungsaktualisierung für eBay-Account {0} wurde in {1} Min {2}s {3}ms abgerufen ähnelt.
         /// </summary>
         public static string EbayAbgleich_Log_NegotiationSendOfferAbgeschlossen {
             get {
-                // {0} is the number of offers sent, the one value its caller gives.
+                // The placeholders are the same as in
+                // EbayAbgleich_Log_NegotiationItemImportAbgeschlossen: the account, then three
+                // duration parts.
                 return ResourceManager.GetString("EbayAbgleich_Log_NegotiationSendOfferAbgeschlossen", resourceCulture);
             }
         }
@@ -408,11 +413,11 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die Versandabgleich importiert: {0} Ergebnisse ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die Versandabgleich importiert am {0} um {1} ähnelt.
         /// </summary>
         public static string EbayAbgleich_Log_VersandZahlung_Import {
             get {
-                // {0} is the number of results taken over, the one value its caller gives.
+                // {0} follows "am" and {1} follows "um". They are filled in that order.
                 return ResourceManager.GetString("EbayAbgleich_Log_VersandZahlung_Import", resourceCulture);
             }
         }

@@ -78,7 +78,7 @@ namespace melveFen.Classes.plattformen.calls.ebay.CompleteSale
 
             Gesamtprogress.LogManager.WriteLog(
                 EbayUser.cName,
-                string.Format(LogMessages.VersandZahlungImport, ResultsProcessed),
+                string.Format(LogMessages.VersandZahlungImport, DateTime.Now.ToShortDateString(), DateTime.Now.ToShortTimeString()),
                 LogEntry.Type.Success
             );
         }

@@ -39,6 +39,7 @@ namespace melveFen.Classes.plattformen.calls.ebay.Negotiation
 
         public void Execute(IDatabaseConnection connection)
         {
+            var dauer = System.Diagnostics.Stopwatch.StartNew();
             var siteIds = _ebayUser.EbayUserSites.Select(item => item.EbaySite.SiteID).ToArray();
 
             var call = new ApiCallExecutor<EbayNegotiationEligibleItemListResponse>(
@@ -49,12 +50,12 @@ namespace melveFen.Classes.plattformen.calls.ebay.Negotiation
             var cnt = _negotiationCallService.ParseEligibleItemResponseAndCalcTotalNew(_ebayUser.kEbayuser, result, connection);
             if (cnt > 0)
             {
-                _progress.LogManager.WriteLog(_ebayUser.cName, string.Format(Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogMessages.NegotiationItemImportAbgeschlossen, cnt), Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogEntry.Type.Success);
+                _progress.LogManager.WriteLog(_ebayUser.cName, string.Format(Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogMessages.NegotiationItemImportAbgeschlossen, _ebayUser.cName, (int)dauer.Elapsed.TotalMinutes, dauer.Elapsed.Seconds, dauer.Elapsed.Milliseconds), Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogEntry.Type.Success);
                 prireTec.classes.solsaTec.cylatroEbay_logbuch.doLog(
                                                                  _ebayUser.kEbayuser,
                                                                  0,
                                                                  (int)LogLevel.Info,
-                                                                 string.Format(Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogMessages.NegotiationItemImportAbgeschlossen, cnt),
+                                                                 string.Format(Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogMessages.NegotiationItemImportAbgeschlossen, _ebayUser.cName, (int)dauer.Elapsed.TotalMinutes, dauer.Elapsed.Seconds, dauer.Elapsed.Milliseconds),
                                                                  string.Join(Environment.NewLine, result.EligibleItemList.Select(x => "SiteId [" + x.SiteId.ToString() + "] ItemIds: " + string.Join(",", x.ItemIdList)))
                                                                  );
             }

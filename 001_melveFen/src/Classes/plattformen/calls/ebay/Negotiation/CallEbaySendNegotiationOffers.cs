@@ -19,6 +19,7 @@ namespace melveFen.Classes.plattformen.calls.ebay.Negotiation
         private readonly prireTec.classes.solsaTec.cylatroEbay_user _ebayUser;
         private readonly IGesamtprogress _gesamtProgress;
         private readonly ApiOptions _apiOptions;
+        private System.Diagnostics.Stopwatch _dauer;
         private readonly NegotiationCallService _negotiationCallService;
         private readonly INegotiationSendOfferService _negotiationSendOfferService;
 
@@ -50,7 +51,7 @@ namespace melveFen.Classes.plattformen.calls.ebay.Negotiation
                 }
 
                 _negotiationSendOfferService.Save(negotiationOfferDetailList.Select(e => e.OfferStatus).ToList(), connection);
-                WriteLog(string.Format(Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogMessages.NegotiationSendOfferAbgeschlossen, negotiationOfferDetailList.Count), string.Join(Environment.NewLine, negotiationOfferDetailList), Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogEntry.Type.Success);
+                WriteLog(string.Format(Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogMessages.NegotiationSendOfferAbgeschlossen, _ebayUser.cName, (int)_dauer.Elapsed.TotalMinutes, _dauer.Elapsed.Seconds, _dauer.Elapsed.Milliseconds), string.Join(Environment.NewLine, negotiationOfferDetailList), Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.LogEntry.Type.Success);
             }
         }
 
@@ -64,6 +65,7 @@ namespace melveFen.Classes.plattformen.calls.ebay.Negotiation
 
         public void Execute(EbaySynchronizeResponse response, IDatabaseConnection connection)
         {
+            _dauer = System.Diagnostics.Stopwatch.StartNew();
             var negotiationOfferList = _negotiationCallService.GetSendOfferEntities(_ebayUser, connection).ToList();
             if (!negotiationOfferList.Any())
             {

@@ -67,6 +67,7 @@ internal class CallEbayOrderImport
 
     public void Execute()
     {
+        var dauer = System.Diagnostics.Stopwatch.StartNew();
         // Deletion markers older than one year are removed before import, so only newer ones can
         // block a position.
         this._orderService.CleanTransactionDeletedOlderThanOneYear();
@@ -135,7 +136,7 @@ internal class CallEbayOrderImport
 
         } while (response.Offset + response.Limit <= response.Total);
 
-        string logMessage = string.Format(LogMessages.BestellimportAbgeschlossen, this.ordersInserted);
+        string logMessage = string.Format(LogMessages.BestellimportAbgeschlossen, this.EbayUser.cName, (int)dauer.Elapsed.TotalMinutes, dauer.Elapsed.Seconds, dauer.Elapsed.Milliseconds);
 
         this.Gesamtprogress.LogManager.WriteLog(this.EbayUser.cName, logMessage, LogEntry.Type.Success);
 
