@@ -42,9 +42,21 @@ namespace melveFen.Tests
             return layout;
         }
 
+        /// <summary>
+        /// The record layer keeps each table's columns once read: this test's layouts count, not those of a test before, and
+        /// it leaves none of its own to the tests after.
+        /// </summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Clear();
+        }
+
         [Test]
         public void Ok_OrdersTheCheckedPositionAtTheSupplier_AsADropShippingOrder_WithTheOrdersDeliveryNote()
         {
+            VergissSpalten();
             var verbindung = DB.Verbindung;
             var fake = new FakeConnection((sql, p) =>
                 sql.Contains("FROM Verkauf.tAuftragPosition")
@@ -100,6 +112,7 @@ namespace melveFen.Tests
             {
                 Application.Idle -= schliessen;
                 DB.Verbindung = verbindung;
+                VergissSpalten();
             }
         }
     }
