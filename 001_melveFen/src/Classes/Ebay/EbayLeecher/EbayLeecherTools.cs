@@ -6,9 +6,9 @@ using System.Runtime.CompilerServices;
 using prireTec.classes.solsaTec;
 
 // ReSharper disable SuggestBaseTypeForParameter
-namespace melveFen.Classes.Ebay.EbayLeecher
+namespace melveFen.Classes.Ebay.EbayLeecher.SuchStrings
 {
-    public static class EbayLeecherTools
+    public static class EbayLeecherSuchstringTools
     {
         // ReSharper disable once ParameterTypeCanBeEnumerable.Global
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -262,7 +262,7 @@ namespace melveFen.Classes.Ebay.EbayLeecher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetSubStringSafe(string sucheIn, string suchStringAnfang, string suchStringEnde)
+        public static string GetSubStringSafe(this string sucheIn, string suchStringAnfang, string suchStringEnde)
         {
             Debug.WriteLine($"             Die Text, in dem gesucht wurde, lautet:\r\n'{sucheIn}'\r\n---");
             Debug.WriteLine($"             Ich suchte den Anfangstext:\r\n'{suchStringAnfang}'");

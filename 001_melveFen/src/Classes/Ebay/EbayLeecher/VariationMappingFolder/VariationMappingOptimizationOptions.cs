@@ -1,5 +1,3 @@
-using melveFen.Resources;
-
 namespace melveFen.Classes.Ebay.EbayLeecher.VariationMappingFolder;
 
 /// <summary>
