@@ -453,10 +453,11 @@ namespace QuadeDor.Tests
                 };
                 Application.Idle += chargen;
                 pending.Add(chargen);
-                // The user starts to edit the position's delivery quantity (column 5) in the open positions.
+                // The user starts to edit the position's delivery quantity (column 5) in the open positions' row.
                 var liste = (cylatroListViewEx)form.Controls.Find("lvOffeneAuftragsPos", true)[0];
-                var beginn = new cylatroSubItemEventArgs(new ListViewItem(), 5, 0, position, MouseButtons.None, new cylatroListViewExHeader(5, 0, "Menge"));
-                typeof(cylatroListViewEx).GetMethod("OnSubItemBeginEditing", flags).Invoke(liste, new object[] { beginn });
+                Assert.That(liste.VirtualListSize, Is.EqualTo(1));
+                int spalte = Enumerable.Range(0, liste.Columns.Count).Single(i => liste.GetHeaderByIndex(i)?.HeaderID == 5);
+                liste.StartEditing(liste.GetHeaderByIndex(spalte).EditControl, liste.Items[0], spalte);
                 ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick();
             });
 

@@ -68,8 +68,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.oWarenlagerList.getAlleNormalenLagerOhneWms();
             // ListViewID 51 ties this list to its saved column settings. The colour definitions
             // below pass the same ID, so it must be set before they are built.
-            this.lvPositionen.ListViewID = 51;
-            this.lvPositionen.SettingsColumnAvailable = (mellaRel.StructsAndEnums.SettingsColumn)1;
+            this.lvOffeneAuftragsPos.ListViewID = 51;
+            this.lvOffeneAuftragsPos.SettingsColumnAvailable = (mellaRel.StructsAndEnums.SettingsColumn)1;
             {
                 // Every items column is neither sortable nor clickable, except the unit-price
                 // column. That keeps the row order as the positions were loaded.
@@ -167,7 +167,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     positionenHeader.Add(header);
                     // This runs after the header is added and uses its HeaderID, so manual editing
                     // applies to the column just defined.
-                    this.lvPositionen.SetHeaderToManualEdit(header.HeaderID);
+                    this.lvOffeneAuftragsPos.SetHeaderToManualEdit(header.HeaderID);
                 }
 
                 {
@@ -217,7 +217,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     positionenHeader.Add(header);
                 }
 
-                this.lvPositionen.setListViewHeader(positionenHeader);
+                this.lvOffeneAuftragsPos.setListViewHeader(positionenHeader);
             }
 
             {
@@ -228,7 +228,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 {
                     // Red marks order articles, light green marks an existing storage location,
                     // and orange marks a bill-of-materials quantity that cannot be anticipated.
-                    farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvPositionen.ListViewID, mellaRel.StringResources.Anzeige_de_Liste_fuer_Bestell_Artikel_markieren, "", "");
+                    farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 3, this.lvOffeneAuftragsPos.ListViewID, mellaRel.StringResources.Anzeige_de_Liste_fuer_Bestell_Artikel_markieren, "", "");
                     farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.Red, "", mellaRel.StringResources.Bestellartikel));
                     farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.LightGreen, "", mellaRel.StringResources.Lagerplatz_Vorhanden));
                     farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(3, System.Drawing.Color.Orange, "", mellaRel.StringResources.Menge_in_Stueckliste_ist_nicht_Antizipierbar));
@@ -238,14 +238,14 @@ namespace melveFen.Forms.Versand.Lieferschein
 
                 // The second legend tells warehouses with storage-location management (light grey)
                 // from those without it (dark grey).
-                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 0, this.lvPositionen.ListViewID, mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren, "", "");
+                farbe = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 0, this.lvOffeneAuftragsPos.ListViewID, mellaRel.StringResources.Anzeige_in_Tab_TN_oder_Liste_für_Artikel_markieren, "", "");
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, System.Drawing.Color.LightGray, "", mellaRel.StringResources.Warenlaeger_hat_Lagerplatzverwaltung_aktiv));
                 farbe.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, System.Drawing.Color.Gray, "", mellaRel.StringResources.Warenlaeger_hat_Lagerplatzverwaltung_nicht_aktiv));
 
                 farben.Add(farbe);
                 // The colours are set only after the headers, so the list already has its columns
                 // when the legend is attached.
-                this.lvPositionen.setListViewColors(farben);
+                this.lvOffeneAuftragsPos.setListViewColors(farben);
             }
             // Picking and stock intake both use ListViewID -99. Their colour definitions take the
             // ID from the list, so they carry -99 as well.

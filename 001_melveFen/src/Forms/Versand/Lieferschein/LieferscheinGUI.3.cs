@@ -34,7 +34,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             }
             this.oLieferschein.createNewFromOrder(kBestellung, this.WarenLagerAusgang, kWarenLager);
 
-            this.jlvOpenPositions.setDataObjectList( this.oLieferschein.PositionenOffen, false );
+            this.lvOffeneAuftragsPos.setDataObjectList( this.oLieferschein.PositionenOffen, false );
             this.jlvExportedPositions.setDataObjectList(this.oLieferschein.PositionenGeliefert, false);
 
             var bestellung = new cylatroBestellung( kBestellung );
@@ -97,9 +97,9 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // Quantities are recalculated after every position has been pointed at the
                 // preselected warehouse, because they depend on that warehouse.
                 this.oLieferschein.berechneAuslieferungsmenge();
-                this.jlvOpenPositions.setDataObjectList(this.oLieferschein.PositionenOffen, false);
+                this.lvOffeneAuftragsPos.setDataObjectList(this.oLieferschein.PositionenOffen, false);
             }
-            this.jlvOpenPositions.setDataObjectList( this.oLieferschein.PositionenOffen, false );
+            this.lvOffeneAuftragsPos.setDataObjectList( this.oLieferschein.PositionenOffen, false );
 
             if (this.oLieferschein.Auftrag.kLogistik > 0)
                 this.cbxTrackingVersandUnternehmen.SelectByValue(this.oLieferschein.Auftrag.kLogistik);
@@ -300,7 +300,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                         if(wert < 0 || wert > item.getDouble("fMaxQty") )
                         {
                             this.oLieferschein.berechneAuslieferungsmenge(item, true);
-                            this.jlvOpenPositions.setDataObjectList(this.oLieferschein.PositionenOffen, false);
+                            this.lvOffeneAuftragsPos.setDataObjectList(this.oLieferschein.PositionenOffen, false);
 
 
                         }
@@ -308,14 +308,14 @@ namespace melveFen.Forms.Versand.Lieferschein
                     else
                     {
                         this.oLieferschein.berechneAuslieferungsmenge(item, true);
-                        this.jlvOpenPositions.setDataObjectList(this.oLieferschein.PositionenOffen, false);
+                        this.lvOffeneAuftragsPos.setDataObjectList(this.oLieferschein.PositionenOffen, false);
 
                     }
                 }
                 else
                 {
                     this.oLieferschein.berechneAuslieferungsmenge(item, true);
-                    this.jlvOpenPositions.setDataObjectList(this.oLieferschein.PositionenOffen, false);
+                    this.lvOffeneAuftragsPos.setDataObjectList(this.oLieferschein.PositionenOffen, false);
 
                 }
 
@@ -336,7 +336,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     {
                         item.fAnzahl = d;
                         this.oLieferschein.berechneAuslieferungsmenge(item, true);
-                        this.jlvOpenPositions.setDataObjectList(this.oLieferschein.PositionenOffen, false);
+                        this.lvOffeneAuftragsPos.setDataObjectList(this.oLieferschein.PositionenOffen, false);
                     }
 
                     ie.Item.Selected = true;
@@ -394,7 +394,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                         item.fAnzahl = 0;
                 }
 
-                this.jlvOpenPositions.setDataObjectList(this.oLieferschein.PositionenOffen, false);
+                this.lvOffeneAuftragsPos.setDataObjectList(this.oLieferschein.PositionenOffen, false);
 
                 this.udmLs.Enabled = this.oLieferschein.isFullfillmentLieferschein(this.WarenLagerAusgang);
                 chkMehrereWarenlagerInNeuemLieferschein.Enabled = this.oLieferschein.MehrereWarenLagerAusgewaehlt;
@@ -446,7 +446,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // checked.
             if (!this.chkHinweiseAnzeigen.Enabled) this.chkHinweiseAnzeigen.Checked = false;
 
-            this.jlvOpenPositions.refreshData(false);
+            this.lvOffeneAuftragsPos.refreshData(false);
 
         }
 

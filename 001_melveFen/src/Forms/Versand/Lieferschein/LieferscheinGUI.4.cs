@@ -24,8 +24,8 @@ namespace melveFen.Forms.Versand.Lieferschein {
 		void LVProductList_AfterSelect( object c, EventArgs e ) {
 			// The serial and withdrawal lists show data only when exactly one position is
 			// selected; otherwise they are emptied.
-			if (this.LVProductList.SelectedIndices.Count == 1) {
-				ListViewItem lvi = LVProductList.getLVI( this.LVProductList.SelectedIndices[0] );
+			if (this.lvOffeneAuftragsPos.SelectedIndices.Count == 1) {
+				ListViewItem lvi = lvOffeneAuftragsPos.getLVI( this.lvOffeneAuftragsPos.SelectedIndices[0] );
 				cylatroLieferscheinpos pos = new cylatroLieferscheinpos();
 				pos.fillFromCylatroObject( (cylatroObject)lvi.Tag );
 				// Positions without stored serials or withdrawals show empty lists instead of the
@@ -46,9 +46,9 @@ namespace melveFen.Forms.Versand.Lieferschein {
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		void LVProductList_MouseDoubleClick( object c, MouseEventArgs e ) {
 			ListViewItem item;
-			int subitemIndex = this.LVProductList.GetSubItemAt( e.X, e.Y, out item );
+			int subitemIndex = this.lvOffeneAuftragsPos.GetSubItemAt( e.X, e.Y, out item );
 			if (item != null && item.Tag is cylatroObject) {
-				cylatroListViewExHeader TypeHeader = this.LVProductList.GetHeaderByIndex( subitemIndex );
+				cylatroListViewExHeader TypeHeader = this.lvOffeneAuftragsPos.GetHeaderByIndex( subitemIndex );
 				if (TypeHeader.HeaderID == 7) {
 					cylatroLieferscheinpos myLieferscheinPos = (cylatroLieferscheinpos)item.Tag;
 					cylatroListViewExFilterComboBox comboBox = (cylatroListViewExFilterComboBox)TypeHeader.EditControl;
@@ -62,7 +62,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 							);
 							comboBox.Items.Add( comboBoxItem );
 						}
-						this.LVProductList.StartEditing( comboBox, item, subitemIndex, true );
+						this.lvOffeneAuftragsPos.StartEditing( comboBox, item, subitemIndex, true );
 					} else if (this.oLieferschein.IstVersandartNachnahme) {
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
 						MessageBoxIcon icon = MessageBoxIcon.Asterisk;
@@ -308,7 +308,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 			}
 			// The list is reloaded on every path that reaches this point, so changed quantities
 			// and bins are shown.
-			this.LVProductList.setDataObjectList( oLieferschein.PositionenOffen );
+			this.lvOffeneAuftragsPos.setDataObjectList( oLieferschein.PositionenOffen );
 		}
 		#endregion
 	}

@@ -74,7 +74,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // Quantities are recalculated before both lists are rebuilt, so positions that
                 // were moved show in the correct list.
                 oLieferschein.berechneAuslieferungsmenge();
-                jlvOpenPositions.setDataObjectList(oLieferschein.PositionenOffen, false);
+                lvOffeneAuftragsPos.setDataObjectList(oLieferschein.PositionenOffen, false);
                 jlvExportedPositions.setDataObjectList(oLieferschein.PositionenGeliefert, false);
                 // Once nothing is left open, the form closes with OK because there is nothing left
                 // to ship.
@@ -171,7 +171,7 @@ namespace melveFen.Forms.Versand.Lieferschein
         private void lvWarenlagerausgang_SubItemEndEditing(object sender, cylatroSubItemEndEditingEventArgs e)
         {
             cylatroWarenlagerausgang Item = (cylatroWarenlagerausgang)e.Object;
-            cylatroLieferscheinpos P = (cylatroLieferscheinpos)jlvOpenPositions.GetObjectAt(((ListView)jlvOpenPositions).SelectedIndices[0]);
+            cylatroLieferscheinpos P = (cylatroLieferscheinpos)lvOffeneAuftragsPos.GetObjectAt(((ListView)lvOffeneAuftragsPos).SelectedIndices[0]);
             if (Item.getInt("kLieferscheinPos", false) == P.getInt("kLieferscheinPos", false))
             {
                 double D = 0;
@@ -195,7 +195,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 }
 
                 P.fAnzahl = D;
-                jlvOpenPositions.setDataObjectList(oLieferschein.PositionenOffen, false);
+                lvOffeneAuftragsPos.setDataObjectList(oLieferschein.PositionenOffen, false);
                 return;
             }
 

@@ -395,7 +395,7 @@ namespace melveFen.Forms.Versand.Lieferschein
         {
             // Clears the selection and the stored stock and warehouse output data, because the
             // earlier picks belong to the previous warehouse.
-            jlvOpenPositions.UnselectAll();
+            lvOffeneAuftragsPos.UnselectAll();
             LieferscheinSeriennummern = new Dictionary<int, bririLiaList>();
             LieferscheinWarenLagerAusgaenge = new Dictionary<int, cylatroWarenlagerausgangList>();
             int kWarenLager = 0;
@@ -440,7 +440,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 chkMehrereWarenlagerInNeuemLieferschein.Checked = false;
             }
             oLieferschein.berechneAuslieferungsmenge();
-            jlvOpenPositions.setDataObjectList<cylatroLieferscheinpos>(oLieferschein.PositionenOffen, false);
+            lvOffeneAuftragsPos.setDataObjectList<cylatroLieferscheinpos>(oLieferschein.PositionenOffen, false);
         }
 
         private void cmsPositionen_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -449,7 +449,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             {
                 ArtikelEinkaufslisteAddMultiArtikel einkaufsliste = new ArtikelEinkaufslisteAddMultiArtikel();
                 string artikel = "";
-                foreach (cylatroLieferscheinpos pos in jlvOpenPositions.SelectedCYLATROObjects)
+                foreach (cylatroLieferscheinpos pos in lvOffeneAuftragsPos.SelectedCYLATROObjects)
                 {
                     // Builds a semicolon-separated article list, e.g. "12;34;", which is added
                     // with quantity 1.
@@ -480,7 +480,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             string meldung = null;
             // Splitting is offered only when the list has rows and the order is not shipped in
             // full.
-            F14TewK0T4p.Enabled = jlvOpenPositions.VirtualListSize > 0 && !oLieferschein.bestellungWirdKomplettAusgeliefert(ref meldung, false);
+            F14TewK0T4p.Enabled = lvOffeneAuftragsPos.VirtualListSize > 0 && !oLieferschein.bestellungWirdKomplettAusgeliefert(ref meldung, false);
         }
 
         private void comboBoxCarrierService_SelectedIndexChanged(object sender, EventArgs e)

@@ -112,14 +112,10 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.XdJTSenaV43.Name = "XdJTSenaV43";
             this.txtName = new global::talteNor.DescriptionTextBox();
             this.txtName.Name = "txtName";
-            this.jlvOpenPositions = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
-            this.jlvOpenPositions.Name = "jlvOpenPositions";
             this.jlvExportedPositions = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
             this.jlvExportedPositions.Name = "jlvExportedPositions";
             this.jlvPositionenAlt = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
             this.jlvPositionenAlt.Name = "jlvPositionenAlt";
-            this.LVProductList = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
-            this.LVProductList.Name = "LVProductList";
             this.LVSNList = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
             this.LVSNList.Name = "LVSNList";
             this.LVWarenlagerausgaenge = new global::talteNor.cylatroListViewEx.cylatroListViewEx();
@@ -1286,10 +1282,8 @@ namespace melveFen.Forms.Versand.Lieferschein
         private global::talteNor.cylatroTextBox txtRetourenAvisHinweis;
         private global::talteNor.cylatroTextBox XdJTSenaV43;
         private global::talteNor.DescriptionTextBox txtName;
-        private global::talteNor.cylatroListViewEx.cylatroListViewEx jlvOpenPositions;
         private global::talteNor.cylatroListViewEx.cylatroListViewEx jlvExportedPositions;
         private global::talteNor.cylatroListViewEx.cylatroListViewEx jlvPositionenAlt;
-        private global::talteNor.cylatroListViewEx.cylatroListViewEx LVProductList;
         private global::talteNor.cylatroListViewEx.cylatroListViewEx LVSNList;
         private global::talteNor.cylatroListViewEx.cylatroListViewEx LVWarenlagerausgaenge;
         private global::talteNor.cylatroListViewEx.cylatroListViewEx MehrereWarenlagerauswahl;
