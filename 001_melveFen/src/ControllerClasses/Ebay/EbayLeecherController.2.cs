@@ -61,7 +61,7 @@ public partial class EbayLeecherController : IDisposable
             
             // Only listings still marked NEU are imported; all others are skipped but still shown
             // in the dialog count.
-            if (ebayMapitem.zuordnungsStatus != cylatroEbay_mapitem.ZuordnungsStatus.NEU)
+            if (ebayMapitem.zuordnungsStatus != cylatroEbay_mapitem.ZuordnungsStatus.Neu)
             {
                 continue;
             }

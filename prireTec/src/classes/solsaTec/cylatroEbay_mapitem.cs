@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// einem Artikel zuordnet. Den Tabellennamen nennt der Angebotsimport (TRUNCATE TABLE [ebay_mapitem]); den Schlüssel
     /// nennt keine Datei: kEbay_mapitem ist nach dem Schlüssel der Suchtexte (kEbay_mapitemSuchString) gewählt.
     /// </summary>
-    public class cylatroEbay_mapitem : cylatroObject
+    public class cylatroEbay_mapitem : cylatroEbay_mapitemBase
     {
         public cylatroEbay_mapitem()
             : base("ebay_mapitem", "kEbay_mapitem")
