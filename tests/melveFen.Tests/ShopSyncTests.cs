@@ -80,6 +80,33 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM tBestellung WHERE"))
                     return FakeConnection.Row("kBestellung", parameters["@pk0"], "tRechnung_kRechnung", 0, "cModulID", "za_shop_cylatro",
                         "kInetBestellung", 55, "kShop", 3, "kSprache", 1);
+                // The shop's faulty order 21 of shop 3 (the take-over's records); order 22 the Wawi took over before.
+                if (sql.StartsWith("SELECT * FROM dbo.tInetBestellung WHERE"))
+                    return Equals(parameters["@kInetBestellung"], 21) ? FakeConnection.Row("kInetBestellung", 21, "kShop", 3, "cBestellNr", "B-7", "dErstellt", new DateTime(2026, 12, 1),
+                        "cRechnungName", "Müller", "cRechnungVorname", "Anna", "cRechnungStrasse", "Hauptstr. 1", "cRechnungPLZ", "10115", "cRechnungOrt", "Berlin",
+                        "cRechnungLand", "Deutschland", "cRechnungMail", "anna@example.org", "cLieferStrasse", "", "cKommentar", "") : null;
+                if (sql.StartsWith("SELECT * FROM dbo.tInetBestellungPos"))
+                    return Tabelle(new[] { "cArtNr", "cName", "fAnzahl", "fVKNetto", "fMwSt" }, new object[] { "X-9", "Geschenkpapier", 1m, 2m, 19m });
+                if (sql.StartsWith("SELECT * FROM tKundenGruppe"))
+                    return Tabelle(new[] { "kKundenGruppe", "nStandard" }, new object[] { 2, 1 });
+                if (sql.Contains("nStandard = 1"))
+                    return FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                if (sql.Contains("WHERE tAuftrag.kShopauftrag = @ShopauftragId"))
+                    return FakeConnection.Row("n", parameters.Any(p => p.Key.TrimStart('@') == "ShopauftragId" && Equals(p.Value, 22)) ? 1 : 0);
+                if (sql.StartsWith("SELECT COUNT(*)"))
+                    return FakeConnection.Row("n", 0);
+                if (sql.StartsWith("SELECT TOP 0 * FROM Verkauf.tAuftragPosition"))
+                    return Tabelle(new[] { "kAuftragPosition", "kAuftrag", "kArtikel", "nType", "cArtNr", "cName", "fAnzahl", "fVkNetto", "fMwSt" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM Verkauf.tAuftragAdresse"))
+                    return Tabelle(new[] { "kAuftrag", "nTyp", "kKunde", "cName", "cStrasse" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM Verkauf.tAuftragText"))
+                    return Tabelle(new[] { "kAuftrag", "cAnmerkung" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM Verkauf.tAuftrag"))
+                    return Tabelle(new[] { "kAuftrag", "kKunde", "kShop", "kShopauftrag", "cAuftragsNr", "cExterneAuftragsnummer" });
+                if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition"))
+                    return FakeConnection.Row("kAuftragPosition", 1);
+                if (sql.StartsWith("INSERT INTO Verkauf.tAuftrag ("))
+                    return FakeConnection.Row("kAuftrag", 99);
                 return null;
             });
             prireTec.DB.Verbindung = () => _fake;
@@ -303,6 +330,37 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void OnlineshopBestellungUebernehmen_TakesTheShopsFaultyOrderOverAsAWawiOrder_AndDeletesTheShopOrder()
+        {
+            MitBestellungsuebernahme(log =>
+            {
+                OnlineshopVerwaltungServices.OnlineshopBestellungÜbernehmen(FehlerhafteBestellungen(21));
+
+                Assert.That(new[] { "kShop", "kShopauftrag", "cExterneAuftragsnummer" }.Select(spalte => _fake.Inserted("Verkauf.tAuftrag", spalte)), Is.EqualTo(new object[] { 3, 21, "B-7" }));
+                Assert.That(_fake.Sent("DELETE FROM dbo.tInetBestellung WHERE").Single().Values, Is.EqualTo(new object[] { 21, 3 }));
+                // Taken over, the Wawi's order is not looked for.
+                Assert.That(_fake.Statements.Any(s => s.Key.Contains("WHERE tAuftrag.kShopauftrag = @ShopauftragId")), Is.False);
+            });
+        }
+
+        [Test]
+        public void OnlineshopBestellungUebernehmen_DeletesAShopOrderTheWawiTookOverBefore_AndKeepsOneItCannotTakeOver()
+        {
+            MitBestellungsuebernahme(log =>
+            {
+                OnlineshopVerwaltungServices.OnlineshopBestellungÜbernehmen(FehlerhafteBestellungen(22, 23));
+
+                Assert.That(_fake.Statements.Any(s => s.Key.StartsWith("INSERT")), Is.False);
+                // Both are looked for in the Wawi's orders of their shop; only 22, found there, leaves the shop's orders.
+                Assert.That(_fake.Statements.Where(s => s.Key.Contains("WHERE tAuftrag.kShopauftrag = @ShopauftragId")).Select(s => s.Value.ToDictionary(p => p.Key.TrimStart('@'), p => p.Value))
+                    .Select(p => (p["ShopauftragId"], p["ShopId"])), Is.EqualTo(new[] { ((object)22, (object)3), (23, 3) }));
+                Assert.That(_fake.Sent("DELETE FROM dbo.tInetBestellung WHERE").Single().Values, Is.EqualTo(new object[] { 22, 3 }));
+                log.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO Sync.tLogeintrag")),
+                    Arg.Is<object>(p => ((string)p.GetType().GetProperty("cMeldung").GetValue(p) ?? "") == "Auftrag zur InetBestellungId 23 konnte nicht erstellt werden."), Arg.Any<int?>());
+            });
+        }
+
+        [Test]
         public void OnlineshopBestellungWawiUndShopLoeschen_DeletesTheFaultyOrdersInTheWawi_ThenInTheShop()
         {
             IDatabaseConnection verbindung = Verbindung();
@@ -474,6 +532,38 @@ namespace melveFen.Tests
                 new OnlineshopKundeViewModel(new prireTec.BusinessLayer.Shopverwaltung.OnlineshopKundeBase { InetKundeId = id, ShopId = 3, KundenGruppeId = 1 }, gruppen)).ToList());
         }
 
+        private static talteNor.Actions.ActionRunEventArgs<IList<OnlineshopFehlerhafteBestellungViewModel>> FehlerhafteBestellungen(params int[] ids)
+        {
+            return new talteNor.Actions.ActionRunEventArgs<IList<OnlineshopFehlerhafteBestellungViewModel>>(ids.Select(id =>
+                new OnlineshopFehlerhafteBestellungViewModel(new prireTec.BusinessLayer.Shopverwaltung.OnlineshopFehlerhafteBestellungBase { InetBestellungId = id, ShopId = 3 })).ToList());
+        }
+
+        /// <summary>
+        /// Runs the take-over of faulty orders in the container the start builds: the record layer and the facade's own
+        /// connection (DB.ConnectionFactory) answered by the fake, the sync log written to <c>log</c>.
+        /// </summary>
+        private void MitBestellungsuebernahme(Action<IDatabaseConnection> aktion)
+        {
+            var stand = new Verbindungsstand();
+            Func<string, System.Data.Common.DbConnection> verbindungen = DbConnectionManager.ConnectionFactory;
+            var log = Substitute.For<IDatabaseConnection>();
+            try
+            {
+                MitShopaktionen(() =>
+                {
+                    prireTec.DB.SetupConnection("fake", "eazybusiness", "sa", "geheim", 1);
+                    DbConnectionManager.ConnectionFactory = _ => _fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => log;
+                    aktion(log);
+                });
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+            }
+        }
+
         /// <summary>Runs the marketplace window's shop action in the container the start builds, its questions answered Yes.</summary>
         private static void MitShopaktionen(Action aktion) => MitShopaktionen(messages => aktion());
 
@@ -497,8 +587,8 @@ namespace melveFen.Tests
                 var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
                 lock (spalten)
                 {
-                    spalten.Remove("tKunde");
-                    spalten.Remove("tInetKundeShop");
+                    foreach (string tabelle in new[] { "tKunde", "tInetKundeShop", "Verkauf.tAuftrag", "Verkauf.tAuftragText", "Verkauf.tAuftragAdresse", "Verkauf.tAuftragPosition" })
+                        spalten.Remove(tabelle);
                 }
             }
         }

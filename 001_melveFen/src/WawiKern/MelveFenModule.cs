@@ -148,6 +148,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<prireTec.classes.ShopAuftrag.IShopAuftragService, prireTec.classes.ShopAuftrag.ShopAuftragService>();
             typeRegistrar.RegisterTypeInstance<prireTec.classes.ShopAuftrag.IShopAuftragOperationenWithGui, prireTec.classes.ShopAuftrag.ShopAuftragOperationenWithGui>();
             typeRegistrar.RegisterTypeInstance<prireTec.classes.ShopAuftrag.IShopAuftragOperationenWithoutGui, prireTec.classes.ShopAuftrag.ShopAuftragOperationenWithoutGui>();
+            // The sync core's facade, through which the marketplace window takes over a shop's faulty orders.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Sync.Core.Services.ISyncCoreService, melveFen.Classes.Sync.SyncCoreService>();
             typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, CoreConnector.FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();
