@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data;
 using System.Linq;
 using CYLATRO.Database;
-using CYLATRO.Framework.Core.Tools.Extensions;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.License.Core.Contracts;
@@ -69,7 +68,7 @@ WHERE tShopSubshop.nGesperrt = 0;").OrderByDescending(item => item.SubShopId).To
         /// </summary>
         private static int GetNumberOfLicensesAndTrackUsage()
         {
-            var response = IoC.DefaultDependencyResolver
+            var response = ObjectExtensions.DefaultDependencyResolver
                 .GetInstance<ILicenseService>()
                 .Request(new PosKassensystemRequest());
 

@@ -1,5 +1,5 @@
-// The members of SyncCoreService.cs (first commit) that the POS, SCX, voucher and licence sync cores call, moved here
-// unchanged; this part stays out of the build until the services they create come in (README, melveFen.csproj).
+// The members of SyncCoreService.cs (first commit) that the POS, SCX and voucher sync cores and the shop sync's multishop
+// check call, moved here unchanged; this part stays out of the build until the services they create come in (README, melveFen.csproj).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -122,23 +122,6 @@ namespace melveFen.Classes.Sync
             // pass an order read through the same connection context.
             var service = new PosOrderUpdateService(logger, shopId, connection, shopSubShopId);
             return service.DeliverAuftrag(orderEntity, auftrag);
-        }
-
-        /// <summary>
-        /// Prüft die Lizenz für die POS API und wirft eine Exception, falls keine gültige Lizenz vorhanden ist.
-        /// </summary>
-        /// <param name="shopId">die Shop ID</param>
-        /// <param name="connection">die Datenbankverbindung</param>
-        /// <param name="logger">der POS Logger</param>
-        public void CheckLicenseAndThrow(int shopId, IDbConnection connection, PosLogger logger)
-        {
-            var licenseService = new LicenseService(shopId, connection, logger);
-            // An invalid licence never returns normally: the check's message is carried inside the
-            // thrown exception.
-            if (!licenseService.CheckLicense(out var message))
-            {
-                throw new LicenceValidationException("Lizenz", message);
-            }
         }
 
         /// <summary>

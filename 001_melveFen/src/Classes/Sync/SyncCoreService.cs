@@ -46,6 +46,23 @@ namespace melveFen.Classes.Sync
     public partial class SyncCoreService : ISyncCoreService
     {
         /// <summary>
+        /// Prüft die Lizenz für die POS API und wirft eine Exception, falls keine gültige Lizenz vorhanden ist.
+        /// </summary>
+        /// <param name="shopId">die Shop ID</param>
+        /// <param name="connection">die Datenbankverbindung</param>
+        /// <param name="logger">der POS Logger</param>
+        public void CheckLicenseAndThrow(int shopId, IDbConnection connection, PosLogger logger)
+        {
+            var licenseService = new LicenseService(shopId, connection, logger);
+            // An invalid licence never returns normally: the check's message is carried inside the
+            // thrown exception.
+            if (!licenseService.CheckLicense(out var message))
+            {
+                throw new LicenceValidationException("Lizenz", message);
+            }
+        }
+
+        /// <summary>
         /// Erstellt Aufträge zu den Bestellungen aus dem Shop.
         /// </summary>
         /// <param name="inetBestellungIds">die Liste der Inet-Bestellungsids</param>
