@@ -80,11 +80,14 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM tBestellung WHERE"))
                     return FakeConnection.Row("kBestellung", parameters["@pk0"], "tRechnung_kRechnung", 0, "cModulID", "za_shop_cylatro",
                         "kInetBestellung", 55, "kShop", 3, "kSprache", 1);
-                // The shop's faulty order 21 of shop 3 (the take-over's records); order 22 the Wawi took over before.
+                // The shop's faulty orders 21 and 24 of shop 3 (the take-over's records, 24's positions unreadable); order 22 the
+                // Wawi took over before.
                 if (sql.StartsWith("SELECT * FROM dbo.tInetBestellung WHERE"))
-                    return Equals(parameters["@kInetBestellung"], 21) ? FakeConnection.Row("kInetBestellung", 21, "kShop", 3, "cBestellNr", "B-7", "dErstellt", new DateTime(2026, 12, 1),
+                    return Equals(parameters["@kInetBestellung"], 21) || Equals(parameters["@kInetBestellung"], 24) ? FakeConnection.Row("kInetBestellung", 21, "kShop", 3, "cBestellNr", "B-7", "dErstellt", new DateTime(2026, 12, 1),
                         "cRechnungName", "Müller", "cRechnungVorname", "Anna", "cRechnungStrasse", "Hauptstr. 1", "cRechnungPLZ", "10115", "cRechnungOrt", "Berlin",
                         "cRechnungLand", "Deutschland", "cRechnungMail", "anna@example.org", "cLieferStrasse", "", "cKommentar", "") : null;
+                if (sql.StartsWith("SELECT * FROM dbo.tInetBestellungPos") && Equals(parameters["@kInetBestellung"], 24))
+                    throw new InvalidOperationException("Position unlesbar");
                 if (sql.StartsWith("SELECT * FROM dbo.tInetBestellungPos"))
                     return Tabelle(new[] { "cArtNr", "cName", "fAnzahl", "fVKNetto", "fMwSt" }, new object[] { "X-9", "Geschenkpapier", 1m, 2m, 19m });
                 if (sql.StartsWith("SELECT * FROM tKundenGruppe"))
@@ -344,19 +347,22 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void OnlineshopBestellungUebernehmen_DeletesAShopOrderTheWawiTookOverBefore_AndKeepsOneItCannotTakeOver()
+        public void OnlineshopBestellungUebernehmen_DeletesAShopOrderTheWawiTookOverBefore_AndKeepsThoseItCannotTakeOver()
         {
             MitBestellungsuebernahme(log =>
             {
-                OnlineshopVerwaltungServices.OnlineshopBestellungÜbernehmen(FehlerhafteBestellungen(22, 23));
+                OnlineshopVerwaltungServices.OnlineshopBestellungÜbernehmen(FehlerhafteBestellungen(22, 23, 24));
 
-                Assert.That(_fake.Statements.Any(s => s.Key.StartsWith("INSERT")), Is.False);
-                // Both are looked for in the Wawi's orders of their shop; only 22, found there, leaves the shop's orders.
+                // 22 and 23 the shop does not hold: both are looked for in the Wawi's orders of their shop; only 22, found there, leaves the shop's orders.
                 Assert.That(_fake.Statements.Where(s => s.Key.Contains("WHERE tAuftrag.kShopauftrag = @ShopauftragId")).Select(s => s.Value.ToDictionary(p => p.Key.TrimStart('@'), p => p.Value))
                     .Select(p => (p["ShopauftragId"], p["ShopId"])), Is.EqualTo(new[] { ((object)22, (object)3), (23, 3) }));
                 Assert.That(_fake.Sent("DELETE FROM dbo.tInetBestellung WHERE").Single().Values, Is.EqualTo(new object[] { 22, 3 }));
                 log.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO Sync.tLogeintrag")),
                     Arg.Is<object>(p => ((string)p.GetType().GetProperty("cMeldung").GetValue(p) ?? "") == "Auftrag zur InetBestellungId 23 konnte nicht erstellt werden."), Arg.Any<int?>());
+                // 24 fails while it is written: the order written so far is taken back, the shop's order stays, the log says why.
+                Assert.That(_fake.Sent("DELETE FROM Verkauf.tAuftrag WHERE").Count, Is.EqualTo(1));
+                log.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO Sync.tLogeintrag")),
+                    Arg.Is<object>(p => (string)p.GetType().GetProperty("cErweiterteMeldung").GetValue(p) == "Position unlesbar"), Arg.Any<int?>());
             });
         }
 
