@@ -11,6 +11,9 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using CYLATRO.Database;
+using CYLATRO.Database.Update.Abstraction.Interfaces;
+using CYLATRO.Shared.Obfuscation;
+using CYLATRO.Shared.Versioning;
 using melveFen.Classes.Encryption;
 using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 using NSubstitute;
@@ -201,6 +204,53 @@ namespace melveFen.Tests
             Assert.That(SecureVault.Instance.TryGet(out ZahlungsabgleichTresor gelesen), Is.True);
             Assert.That(gelesen.Data.Select(data => (data.Id, data.Passwort, data.Status)),
                 Is.EquivalentTo(new[] { ("7", "PIN 12345", CredentialStatus.WrongPassword), ("Konto-4711", "PIN 54321", CredentialStatus.Valid) }));
+        }
+
+        [Test]
+        public void HbciIdentifizierungsWechsel_AfterTheUpdateThatPasses1_4_0_MovesTheFinTsLoginToItsModulesKey_AndForAUserWithoutTheSlotClearsTheSlotWithANotice()
+        {
+            var zugang = new ZahlungsabgleichTresor();
+            zugang.Data.Add(new CredentialData("12030000_anna", "PIN 12345", CredentialStatus.WrongPassword));
+            zugang.Data.Add(new CredentialData("Konto-4711", "PIN 54321"));
+            SecureVault.Instance.Set(zugang);
+            // The FinTS module 7 of bank code 12030000 and customer anna, as tZahlungsabgleichModul stores it.
+            var contact = new Galvira.FinTS.FinContact { ContactName = "Sparkasse", BankCode = "12030000", UserID = "anna", DefaultCustID = "anna", IsSynchronised = true };
+            var einstellungen = DefaultObfuscator.Instance.Obfuscate(Newtonsoft.Json.JsonConvert.SerializeObject(new melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.FinTsAccountSettings(contact)));
+            var datenbank = new FakeConnection((sql, parameters) => sql.Contains("tZahlungsabgleichModul")
+                ? FakeConnection.Row("kZahlungsabgleichModul", 7, "cModulID", melveFen.Forms.Zahlungsabgleich.Modules.ZahlungsabgleichModulId.FinTs.ToString(), "cEinstellungen", einstellungen)
+                : sql.StartsWith("SELECT * FROM tBenutzer") ? FakeConnection.Row("kBenutzer", parameters.Values.First(), "cLogin", "admin", "nAdmin", 1, "iSalt", "0f8fad5b-d9cb-469f-a165-70867728950e")
+                : null);
+            DB.Verbindung = () => datenbank;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => datenbank;
+            IPostUpdateTask[] Aufgaben(int vonMinor) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, vonMinor, 0, 0)), new NugetVersion(new Version(1, 5, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.HbciIdentifizierungsWechsel).ToArray();
+            var meldungen = Substitute.For<IMeldungsFramework>();
+            // As the program runs the update: after the core's start.
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            try
+            {
+                Assert.That(Aufgaben(4), Is.Empty);
+                Aufgaben(3).Single().Run(Substitute.For<IUpdateProgress>(), meldungen);
+
+                Assert.That(SecureVault.Instance.TryGet(out ZahlungsabgleichTresor gelesen), Is.True);
+                Assert.That(gelesen.Data.Select(data => (data.Id, data.Passwort, data.Status)),
+                    Is.EquivalentTo(new[] { ("7", "PIN 12345", CredentialStatus.WrongPassword), ("Konto-4711", "PIN 54321", CredentialStatus.Valid) }));
+                meldungen.DidNotReceiveWithAnyArgs().SetMessageWithStandardHtmlTemplate(null, null, null, null);
+
+                // A user who holds no key of the slot cannot read it: the slot goes, with a notice.
+                DB.kAngemeldeterBenutzer = 2;
+                Aufgaben(3).Single().Run(Substitute.For<IUpdateProgress>(), meldungen);
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            meldungen.Received(1).SetMessageWithStandardHtmlTemplate(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<string>(), Arg.Any<string>());
+            Assert.That(_slots, Is.Empty);
+            Assert.That(_vaults, Is.Empty);
         }
 
         /// <summary>The vault's two tables, kept in the lists, answered as SQL Server would.</summary>

@@ -63,5 +63,17 @@ namespace melveFen.Properties {
                 return ResourceManager.GetString("KundenSuchvorgang", resourceCulture);
             }
         }
+        
+        public static string Update_Update_Encryption_Datacenter_Missing {
+            get {
+                return ResourceManager.GetString("Update_Update_Encryption_Datacenter_Missing", resourceCulture);
+            }
+        }
+        
+        public static string InvalidRepaired {
+            get {
+                return ResourceManager.GetString("InvalidRepaired", resourceCulture);
+            }
+        }
     }
 }

@@ -4,7 +4,7 @@ using melveFen.Classes.Encryption.Exceptions;
 using melveFen.Classes.Update.Interface;
 using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
-using melveFen.Forms.Zahlungsabgleich.Modules.FinTS;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS;
 using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 using melveFen.Properties;
 using prireTec;
@@ -21,11 +21,11 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
     /// </summary>
     public class HbciIdentifizierungsWechsel : IPostVersionedUpdateTask
     {
-        private readonly string _vaultMessage = string.Format(Resources.Update_Update_Encryption_Datacenter_Missing, StandardUpdate.DataCenterName);
+        private readonly string _vaultMessage = string.Format(Properties.Resources.Update_Update_Encryption_Datacenter_Missing, StandardUpdate.DataCenterName);
 
         private void SetUnknownError(IMeldungsFramework framework)
         {
-            framework.SetMessageWithStandardHtmlTemplate(Resources.InvalidRepaired, "...", _vaultMessage, "");
+            framework.SetMessageWithStandardHtmlTemplate(Properties.Resources.InvalidRepaired, "...", _vaultMessage, "");
 
             // Slot 0 and its vault entries are removed after any failure, so the migration is not
             // tried again with the same unreadable data.
@@ -43,7 +43,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
             updateProgress.SetProgress(0, null);
 
             var repository = new KontoRepository();
-            var modules = repository.GetModule().ToList();
+            var modules = repository.GetAktiveModule().ToList();
 
             // An empty result means the logged-in user has no key for slot 0, which the code
             // treats as a wrong password.
@@ -67,7 +67,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
                 {
                     // FinTS modules were stored under "BankCode_DefaultCustId", other modules
                     // under their instance name; the lookup key has to match that old format.
-                    var oldInstanceName = module is FinTSController finTS
+                    var oldInstanceName = module is FinTsModul finTS
                         ? $"{finTS.BankCode}_{finTS.DefaultCustId}"
                         : module.InstanceName;
 
