@@ -96,6 +96,7 @@ namespace melveFen.Classes
                         continue;
                     }
 
+                    // dErstellt als Text wie in der Mehrfachlistung.
                     DB.executeNonQuery(
                         "INSERT INTO dbo.pf_amazon_angebot_neu (cSellerSKU, kUser, nPlattform, kArtikel, cName, fPrice, cProductId, nProductIdType, nStatus, cLetzterFehler, dErstellt) " +
                         "VALUES (@cSellerSKU, @kUser, @nPlattform, @kArtikel, @cName, @fPrice, @cProductId, @nProductIdType, @nStatus, @cLetzterFehler, @dErstellt)",
@@ -104,7 +105,7 @@ namespace melveFen.Classes
                             new pelriTix("@kArtikel", artikel["kArtikel"]), new pelriTix("@cName", artikel["cName"]), new pelriTix("@fPrice", fPreis),
                             new pelriTix("@cProductId", produktId.Key ?? ""), new pelriTix("@nProductIdType", produktId.Value),
                             new pelriTix("@nStatus", fehler.Count > 0 ? StatusFehlerhaft : 0),
-                            new pelriTix("@cLetzterFehler", fehler.Count > 0 ? (object)cFehler : DBNull.Value), new pelriTix("@dErstellt", DateTime.Now)
+                            new pelriTix("@cLetzterFehler", fehler.Count > 0 ? (object)cFehler : DBNull.Value), new pelriTix("@dErstellt", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"))
                         }).ToArray());
                 }
                 if (fehler.Count > 0)
