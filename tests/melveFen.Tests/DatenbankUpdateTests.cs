@@ -298,7 +298,49 @@ namespace melveFen.Tests
             Assert.That(Gesichert(), Is.True);
             _messages.Received().ShowMessage(Arg.Is<string>(text => text.Contains("eazybusiness") && text.Contains("eazybusiness_") && text.Contains(".bak")),
                 "CYLATRO-Wawi", MessageBoxButton.YesNo, MessageBoxIcon.Error, Arg.Any<bool>());
+            // The failure's message names the database that failed, under its title.
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.StartsWith("Folgende Datenbanken konnten nicht aktualisiert werden.") && text.Contains("eazybusiness")),
+                "Datenbankupdate Fehler", MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>());
             _restore.Received().OpenShowRestoreDb("eazybusiness", Arg.Any<string>(), Arg.Any<Action<bool>>());
+        }
+
+        [Test]
+        public void UpdateDialog_WithAChosenBackupFolderThatDoesNotExist_NamesItAndTheServersDefaultFolder_AndStartsNothing()
+        {
+            Server("1");
+            var post = new[] { PostTask("nachher", new Version(1, 6)) };
+            _tasks.GetPostUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(post);
+            var ordner = Path.Combine(_desktop, "kein-ordner");
+            // The user closes the dialog after the error.
+            _messages.When(m => m.ShowMessage(Arg.Is<string>(text => text.StartsWith("Es wurde einen ungültige Backuppfad")), "CYLATRO-Wawi", MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>()))
+                .Do(_ => Application.OpenForms.OfType<SqlUpdateChangelog>().Single().Close());
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<SqlUpdateChangelog>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    ((CheckBox)dialog.Controls.Find("cBoxChangePath", true).Single()).Checked = true;
+                    dialog.BackupPath = ordner;
+                    dialog.CylatroDialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                MitZeitgrenze(() => melveFen.Classes.CppConnector.CppConnector.Instance.DoUpdate(0));
+            }
+            finally
+            {
+                Application.Idle -= klick;
+            }
+
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("(\"" + ordner + "\")") && text.Contains("(\"/var/opt/mssql/backup\")")), "CYLATRO-Wawi",
+                MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>());
+            Assert.That(Gesichert(), Is.False);
+            Assert.That(_lauf, Is.Empty);
         }
 
         [Test]
