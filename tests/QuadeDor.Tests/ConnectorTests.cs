@@ -851,6 +851,54 @@ namespace QuadeDor.Tests
         [Test]
         public void CYLATRO_ConnectorAbgleich_LegtDenAuftragDesShopsMitKundePositionenUndAdressenAn_UndBestaetigtIhn()
         {
+            AuftragAbgleichen("{\"id\":{\"endpoint\":\"i-1\"},\"type\":\"product\",\"name\":\"Tasse\",\"sku\":\"T-1\",\"quantity\":2,\"price\":10,\"vat\":19},"
+                + "{\"id\":{\"endpoint\":\"i-2\"},\"type\":\"shipping\",\"name\":\"Versand\",\"quantity\":1,\"priceGross\":4.9,\"vat\":19}", sql => null, (fake, connector, sProtokoll) =>
+            {
+                StringAssert.Contains("\"method\":\"customerOrder.pull\"", connector.Anfragen[6]);
+                // The order is the shop's, under its number from the Wawi's number range, for the new customer Eva Lind.
+                Assert.That(new[] { fake.Inserted("tKunde", "cKundenNr"), fake.Inserted("tKunde", "cName") }, Is.EqualTo(new object[] { "K-70", "Lind" }));
+                Assert.That(new[] { fake.Inserted("Verkauf.tAuftrag", "cExterneAuftragsnummer"), fake.Inserted("Verkauf.tAuftrag", "kShop") },
+                    Is.EqualTo(new object[] { "1001", 4 }));
+                // The article position of the Wawi's article T-1 at its net price, then the shipping position after it.
+                var positionen = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal)).ToList();
+                Assert.That(positionen, Has.Count.EqualTo(2), sProtokoll);
+                Assert.That(positionen[0].Value.Values, Is.SupersetOf(new object[] { 7, "T-1", 10m, 2m, "Tasse" }));
+                Assert.That(positionen[1].Value.Values, Has.Member(4.9m / 1.19m).And.Member("Versand"));
+                Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen"), Is.Not.Empty);
+                // The shop's first orders ever book the stock they sell into the standard warehouse first.
+                Assert.That(fake.Statements.Single(st => st.Key.Contains("EXEC dbo.spWarenlagerEingangSchreiben")).Value.Values, Is.SupersetOf(new object[] { 7, 5, 2m }));
+                StringAssert.Contains("\"identities\":{\"CustomerOrder\":[{\"host\":", connector.Anfragen[7]);
+                StringAssert.Contains("\"endpoint\":\"o-1\"}]", connector.Anfragen[7]);
+                StringAssert.Contains("Aufträge: 1 von 1 gespeichert", sProtokoll);
+            });
+        }
+
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_DieVersandpositionNimmtDenHoechstenSatzDerUebrigenPositionen_NichtDenEinerAnderenVersandposition()
+        {
+            // The shop lets the Wawi work out the shipping tax; the article is taxed at 7 %. The bulky goods' shipping keeps its own
+            // 16 % (the other shipping line's is higher); the shipping at 19 % takes the highest rate of the positions that are no
+            // shipping, the article's, not the 16 % of the shipping position the saver wrote before it (nType 2).
+            AuftragAbgleichen("{\"type\":\"product\",\"name\":\"Tasse\",\"sku\":\"T-1\",\"quantity\":1,\"price\":10,\"vat\":7},"
+                + "{\"type\":\"shipping\",\"name\":\"Sperrgut\",\"quantity\":1,\"priceGross\":3,\"vat\":16},"
+                + "{\"type\":\"shipping\",\"name\":\"Versand\",\"quantity\":1,\"priceGross\":4.9,\"vat\":19}", sql =>
+                sql.StartsWith("SELECT * FROM dbo.tShopKonfiguration", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("kShop", 4, "cVersandlandISO", "DE",
+                    "nSteuerDurchWawiBerechnen", 0, "nVersandSteuernDurchWawiBerechnen", 1, "nKundendatenAktualisieren", 0, "nArtikelMergen", 0, "nBilderBeiImportLoeschen", 0, "kDummyKategorie", 0)
+                : sql.StartsWith("SELECT kSteuerklasse FROM tArtikel", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("kSteuerklasse", 2)
+                : sql.StartsWith("SELECT TOP 1 s.kSteuerschluessel", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("kSteuerschluessel", 1, "fSteuersatz", 7m)
+                : null, (fake, connector, sProtokoll) =>
+            {
+                Assert.That(GespeichertePositionen(fake).Rows.Cast<DataRow>().Select(zeile => new[] { zeile["nType"], zeile["fMwSt"] }),
+                    Is.EqualTo(new[] { new object[] { 1, 7m }, new object[] { 2, 16m }, new object[] { 2, 7m } }), sProtokoll);
+            });
+        }
+
+        /// <summary>
+        /// Runs the connector sync from the host's entry point with the shop's order 1001 of Eva Lind holding these items: these are
+        /// the shop's first orders, T-1 is the Wawi's article 7 in the standard warehouse; the Wawi holds the positions the saver writes.
+        /// </summary>
+        private static void AuftragAbgleichen(string positionen, Func<string, DataTable> weitereAntwort, Action<drariLin.Tests.FakeConnection, AmazonDienst, string> pruefe)
+        {
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
             var antworten = new Queue<string>(new[]
             {
@@ -864,8 +912,7 @@ namespace QuadeDor.Tests
                     + "\"paymentModuleCode\":\"PayPal\",\"paymentStatus\":\"pending\",\"shippingMethodName\":\"DHL\",\"note\":\"intern\",\"customerNote\":\"Bitte klingeln\","
                     + "\"billingAddress\":{\"id\":{\"endpoint\":\"a-1\"},\"firstName\":\"Eva\",\"lastName\":\"Lind\",\"street\":\"Hafen 1\",\"zipCode\":\"12345\","
                     + "\"city\":\"Nordstadt\",\"countryIso\":\"DE\",\"eMail\":\"eva@example.org\"},"
-                    + "\"items\":[{\"id\":{\"endpoint\":\"i-1\"},\"type\":\"product\",\"name\":\"Tasse\",\"sku\":\"T-1\",\"quantity\":2,\"price\":10,\"vat\":19},"
-                    + "{\"id\":{\"endpoint\":\"i-2\"},\"type\":\"shipping\",\"name\":\"Versand\",\"quantity\":1,\"priceGross\":4.9,\"vat\":19}]}],\"id\":2}",
+                    + "\"items\":[" + positionen + "]}],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -879,11 +926,14 @@ namespace QuadeDor.Tests
                 { "Verkauf.tAuftragAdresse", new[] { "kAuftrag", "nTyp", "kKunde", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "cISO" } },
                 { "tKunde", new[] { "kKunde", "cKundenNr", "cName", "kInetKunde", "kKundenGruppe" } },
             };
-            int kNeu = 100, kPosition = 0;
+            int kNeu = 100;
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
             {
-                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                drariLin.Tests.FakeConnection fake = null;
+                fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
+                    if (weitereAntwort(sql) is DataTable antwort)
+                        return antwort;
                     if (sql.Contains("MERGE dbo.tUniqueSession"))
                         return drariLin.Tests.FakeConnection.Row("kSession", 1);
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
@@ -910,11 +960,8 @@ namespace QuadeDor.Tests
                         return drariLin.Tests.FakeConnection.Row("cNummer", sql.Contains("'Kunde'") ? "K-70" : "AU-9");
                     if (sql.StartsWith("SELECT TOP 0 * FROM ", StringComparison.Ordinal) && spalten.TryGetValue(sql.Substring(20), out var namen))
                         return drariLin.Tests.FakeConnection.Row(namen.SelectMany(n => new object[] { n, n.StartsWith("c") ? (object)"" : 0 }).ToArray());
-                    // The order's positions, once the article's is saved.
-                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal) && kPosition > 0)
-                        return drariLin.Tests.FakeConnection.Row("kAuftragPosition", kPosition, "kAuftrag", parameters["@kAuftrag"], "kArtikel", 7, "nType", 1, "fMwSt", 19m);
-                    if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal) && kPosition == 0)
-                        kPosition = kNeu;
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
+                        return GespeichertePositionen(fake);
                     if (sql.StartsWith("INSERT INTO", StringComparison.Ordinal) && sql.Contains("OUTPUT INSERTED"))
                         return drariLin.Tests.FakeConnection.Row("k", kNeu++);
                     return null;
@@ -928,22 +975,7 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0), sProtokoll);
-                    StringAssert.Contains("\"method\":\"customerOrder.pull\"", connector.Anfragen[6]);
-                    // The order is the shop's, under its number from the Wawi's number range, for the new customer Eva Lind.
-                    Assert.That(new[] { fake.Inserted("tKunde", "cKundenNr"), fake.Inserted("tKunde", "cName") }, Is.EqualTo(new object[] { "K-70", "Lind" }));
-                    Assert.That(new[] { fake.Inserted("Verkauf.tAuftrag", "cExterneAuftragsnummer"), fake.Inserted("Verkauf.tAuftrag", "kShop") },
-                        Is.EqualTo(new object[] { "1001", 4 }));
-                    // The article position of the Wawi's article T-1 at its net price, then the shipping position after it.
-                    var positionen = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal)).ToList();
-                    Assert.That(positionen, Has.Count.EqualTo(2), sProtokoll);
-                    Assert.That(positionen[0].Value.Values, Is.SupersetOf(new object[] { 7, "T-1", 10m, 2m, "Tasse" }));
-                    Assert.That(positionen[1].Value.Values, Has.Member(4.9m / 1.19m).And.Member("Versand"));
-                    Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen"), Is.Not.Empty);
-                    // The shop's first orders ever book the stock they sell into the standard warehouse first.
-                    Assert.That(fake.Statements.Single(st => st.Key.Contains("EXEC dbo.spWarenlagerEingangSchreiben")).Value.Values, Is.SupersetOf(new object[] { 7, 5, 2m }));
-                    StringAssert.Contains("\"identities\":{\"CustomerOrder\":[{\"host\":", connector.Anfragen[7]);
-                    StringAssert.Contains("\"endpoint\":\"o-1\"}]", connector.Anfragen[7]);
-                    StringAssert.Contains("Aufträge: 1 von 1 gespeichert", sProtokoll);
+                    pruefe(fake, connector, sProtokoll);
                 }
                 finally
                 {
@@ -951,6 +983,26 @@ namespace QuadeDor.Tests
                     CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                 }
             }
+        }
+
+        /// <summary>The order positions the fake took in so far (kArtikel, nType, fMwSt), as the Wawi reads them back.</summary>
+        private static DataTable GespeichertePositionen(drariLin.Tests.FakeConnection fake)
+        {
+            var tabelle = new DataTable();
+            tabelle.Columns.Add("kAuftragPosition", typeof(int));
+            tabelle.Columns.Add("kArtikel", typeof(int));
+            tabelle.Columns.Add("nType", typeof(int));
+            tabelle.Columns.Add("fMwSt", typeof(decimal));
+            List<KeyValuePair<string, IDictionary<string, object>>> inserts;
+            lock (fake.Statements)
+                inserts = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO Verkauf.tAuftragPosition (", StringComparison.Ordinal)).ToList();
+            foreach (var insert in inserts)
+            {
+                var namen = insert.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                object Wert(string spalte) => insert.Value.TryGetValue("@p" + namen.IndexOf("[" + spalte + "]"), out object wert) && !(wert is DBNull) ? wert : 0;
+                tabelle.Rows.Add(100 + tabelle.Rows.Count, Convert.ToInt32(Wert("kArtikel")), Convert.ToInt32(Wert("nType")), Convert.ToDecimal(Wert("fMwSt")));
+            }
+            return tabelle;
         }
 
         [Test]

@@ -74,10 +74,10 @@ namespace WMS.Tests
                 table.Columns.Add(spalte, typeof(decimal));
             var alle = new object[][]
             {
-                new object[] { 100, 9, 2, 100, 6, 1m, 25m, 20m, 0m },
+                new object[] { 100, 9, 22, 100, 6, 1m, 25m, 20m, 0m },
                 new object[] { 101, 9, 1, 100, 6, 1m, 0m, 20m, 0m },
                 new object[] { 102, 9, 1, 0, 5, 2m, 10m, 0m, 0m },
-                new object[] { 103, 9, 4, 0, 0, 1m, 4.90m, 0m, 0m }
+                new object[] { 103, 9, 2, 0, 0, 1m, 4.90m, 0m, 0m }
             };
             foreach (var zeile in alle.Where(zeile => schluessel.Contains((int)zeile[0])))
                 table.Rows.Add(zeile);

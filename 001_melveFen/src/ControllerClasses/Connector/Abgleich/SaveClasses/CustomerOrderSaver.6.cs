@@ -300,9 +300,9 @@ public partial class CustomerOrderSaver : EntitySaver
 
     private static bool IsVersandpositionstyp(Positionstyp positionstyp)
     {
-        if (positionstyp is Positionstyp.Versand
-            or Positionstyp.Versandzuschlag
-            or Positionstyp.Gutschein
+        if (positionstyp is Positionstyp.Versand                   //2
+            or Positionstyp.Kupon                               //3
+            or Positionstyp.Versandzuschlag                     //6
            )
         {
             return true;
