@@ -8,8 +8,8 @@ namespace QuadeDor.Tests
 {
     /// <summary>
     /// The deletion of articles (CYLATRO_ArtikelLoeschen) through the container's delete service: an article on an open
-    /// pick list is named and kept, the other is deleted after asking, its Amazon offers marked for deletion; without the
-    /// right to delete articles no dialog opens.
+    /// pick list is named and kept, the other is deleted after asking, its Amazon offers marked for deletion and their stock
+    /// zeroed; without the right to delete articles no dialog opens.
     /// </summary>
     [TestFixture]
     public class ArtikelLoeschenTests
@@ -87,6 +87,7 @@ namespace QuadeDor.Tests
             string[] fenster = Loesche(fake, dialog =>
             {
                 ((CheckBox)dialog.Controls.Find("cbAmazonAngeboteEntfernen", true).Single()).Checked = true;
+                ((CheckBox)dialog.Controls.Find("cbAmazonBestandNullen", true).Single()).Checked = true;
                 ((CheckBox)dialog.Controls.Find("cbWorkflowAusfuehren", true).Single()).Checked = false;
             }, out int result);
 
@@ -96,6 +97,8 @@ namespace QuadeDor.Tests
             Assert.That(fenster[0], Is.EqualTo("ArtikelLoeschenView"));
             Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelBeschreibung").Select(p => p["@kArtikel"]), Is.EqualTo(new[] { 5 }));
             Assert.That(fake.Sent("UPDATE pf_amazon_angebot_ext SET nDelete").Select(p => p["@cSellerSKU"]), Is.EqualTo(new[] { "SKU-5" }));
+            // Their stock to send is zero.
+            Assert.That(fake.Sent("UPDATE pf_amazon_angebot_ext SET nMaxBestand = 0").Select(p => p["@kArtikel"]), Is.EqualTo(new[] { 5 }));
         }
 
         [Test]

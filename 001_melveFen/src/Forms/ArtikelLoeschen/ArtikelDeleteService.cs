@@ -88,7 +88,13 @@ namespace melveFen.Forms.ArtikelLoeschen
                     foreach (DataRow oAngebot in oAngebote.Rows)
                         new Classes.AmazonArtikelLoeschen(oAngebot["cSellerSKU"] as string);
                 }
-                // Stand-in: the Amazon stock of the offers is not set to zero (AmazonBestandNullen): no file says where it is kept.
+                // The stock the next sync sends for each offer of the article ("Max-Bestand-Neu"), as the offers' list sets it.
+                if (oOptionen.AmazonBestandNullen)
+                    DB.executeCommandSQL(
+                        "UPDATE pf_amazon_angebot_ext SET nMaxBestand = 0, dLetzteBestandAenderung = NULL FROM dbo.pf_amazon_angebot_ext " +
+                        "JOIN dbo.pf_amazon_angebot_mapping ON pf_amazon_angebot_mapping.cSellerSKU = pf_amazon_angebot_ext.cSellerSKU " +
+                        "AND pf_amazon_angebot_mapping.kUser = pf_amazon_angebot_ext.kUser WHERE pf_amazon_angebot_mapping.kArtikel = @kArtikel",
+                        new pelriTix("@kArtikel", kArtikel));
                 if (oOptionen.WorkflowAusfuehren)
                     cyteVo.cyteVo.NotifyReceiver(new jallaZa(kArtikel), (int)jallaZa.ArtikelEvents.OnDelete, NotifyArguments.Deleted);
                 DB.executeCommandSQL(

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using System.Collections.Generic;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec.classes.solsaTec;
