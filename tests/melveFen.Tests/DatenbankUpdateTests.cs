@@ -811,6 +811,39 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ListviewRechteInitialisieren_GivesTheListsTheUsersRightsToAdministerColumns_ToChangeHisOwn_AndToExport()
+        {
+            var rechte = new DataTable();
+            rechte.Columns.Add("kRecht", typeof(int));
+            rechte.Rows.Add((int)BenutzerRecht.ListViewSpalten);
+            rechte.Rows.Add((int)BenutzerRecht.ExportDaten);
+            DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("FROM dbo.tRechte") ? rechte : null);
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var vorher = talteNor.cylatroListViewEx.cylatroListViewEx.listviewRights;
+            var (eigene, spalten, export) = (prireTec.cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern,
+                prireTec.cylatroRechteVerwaltung.BenutzerDarfSpaltenEinstellungenAdministrieren, prireTec.cylatroRechteVerwaltung.BenutzerDarfDatenExportieren);
+            try
+            {
+                var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "ListviewRechteInitialisieren");
+
+                hook.Run()();
+
+                // As 034's lists and their column editors read them.
+                Assert.That(prireTec.cylatroRechteVerwaltung.BenutzerDarfSpaltenEinstellungenAdministrieren, Is.True);
+                Assert.That(prireTec.cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern, Is.False);
+                Assert.That(prireTec.cylatroRechteVerwaltung.BenutzerDarfDatenExportieren, Is.True);
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                talteNor.cylatroListViewEx.cylatroListViewEx.listviewRights = vorher;
+                prireTec.cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern = eigene;
+                prireTec.cylatroRechteVerwaltung.BenutzerDarfSpaltenEinstellungenAdministrieren = spalten;
+                prireTec.cylatroRechteVerwaltung.BenutzerDarfDatenExportieren = export;
+            }
+        }
+
+        [Test]
         public void ServicedeskCleanupHook_AtLogin_DeletesTheTicketsWithoutAMessage_LastChangedMoreThanADayAgo()
         {
             var fake = new FakeConnection((sql, parameters) => null);
