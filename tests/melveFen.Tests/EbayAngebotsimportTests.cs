@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using melveFen.Classes.Ebay.EbayLeecher;
 using melveFen.Classes.Ebay.EbayLeecher.SuchStrings;
 using NUnit.Framework;
 using prireTec.classes.solsaTec;
@@ -42,6 +45,37 @@ namespace melveFen.Tests
             Assert.AreEqual("Teller rot, 4 Stück", beschreibungen[gleicheVorlage].GetSubStringSafe(anfang.SuchString, ende.SuchString));
             // An end text that stands only before the start text gives no description.
             Assert.AreEqual("", beschreibung.GetSubStringSafe(ende.SuchString, "<div id=\"kopf\">"));
+        }
+
+        [Test]
+        public void ZuordnungPerCsv_DerKopfDerErstenSpalteSagtDenSchluessel_UndDieDateiHatGenauZweiSpalten()
+        {
+            string datei = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(datei, "SKU;Artikelnummer\nTB-300; A-1 \nTR-4;A-2\n");
+                using (var reader = new EbayLeecherCsvReader(datei))
+                {
+                    Assert.AreEqual(MappingType.Sku, reader.MappingType);
+                    Assert.IsTrue(reader.ReadNextRecord());
+                    Assert.AreEqual("TB-300", reader.CurrentEbayValue);
+                    Assert.AreEqual("A-1", reader.CurrentArtikelNummerWawi);
+                    Assert.IsTrue(reader.ReadNextRecord());
+                    Assert.IsFalse(reader.ReadNextRecord());
+                }
+
+                File.WriteAllText(datei, "ItemID,Artikelnummer\n110,A-1\n");
+                using (var reader = new EbayLeecherCsvReader(datei))
+                    Assert.AreEqual(MappingType.ItemId, reader.MappingType);
+
+                File.WriteAllText(datei, "ItemID;SKU;Artikelnummer\n110;TB-300;A-1\n");
+                var fehler = Assert.Throws<Exception>(() => new EbayLeecherCsvReader(datei));
+                StringAssert.Contains("3", fehler.Message);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
         }
     }
 }
