@@ -621,6 +621,27 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void UpsOldAuthentificationUserPasswordCheck_WarnsAfterTheLogin_OnlyWhileAShippingMethodOfTheOldUpsLoginExists()
+        {
+            var versandarten = FakeConnection.Row("kVersandArt", 1, "cName", "DHL Paket", "kShippingServiceProviderType", 1);
+            DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("tVersandArt") ? versandarten : null);
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "UpsOldAuthentificationUserPasswordCheck");
+
+            hook.Run()();
+            Assert.That(_messages.ReceivedCalls(), Is.Empty);
+
+            // A shipping method of provider type 6 (the old UPS login): the warning comes once the login is done.
+            versandarten.Rows.Add(2, "UPS Standard", 6);
+            var danach = hook.Run();
+            Assert.That(_messages.ReceivedCalls(), Is.Empty);
+            danach();
+
+            _messages.Received(1).ShowMessage(Arg.Any<string>(), "ShippingConfiguration_Hooks_Ups_OldAuthentificationUserPasswordCheck_Title", MessageBoxButton.Ok,
+                MessageBoxIcon.Warning, DialogResult.Ok, MessageBoxAutoHideMode.SameMessage,
+                Arg.Is<CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey>(key => key.Key == "UpsOldAuthentificationUserPasswordCheck_HideKey"));
+        }
+
+        [Test]
         public void PilotversionVeraltetHinweis_WarnsOnceTheProgramIsOlderThanEightWeeks()
         {
             var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "PilotversionVeraltetHinweis");
