@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Database;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungskorrektur;
+using Microsoft.Extensions.DependencyInjection;
 using melveFen.Forms.Amazon.AmazonGutschriften;
 using Microsoft.Data.SqlClient;
 using NSubstitute;
@@ -122,6 +124,96 @@ namespace melveFen.Tests
                 DB.Verbindung = verbindung;
                 DbConnectionExtensionsType.DatabaseConnectionFactory = factory;
                 anmeldung.SetValue(DbConnectionManager.Current, angemeldet);
+            }
+        }
+
+        private sealed class KorrekturModule : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly IRechnungskorrekturDialogService _korrektur;
+
+            public KorrekturModule(IRechnungskorrekturDialogService korrektur) => _korrektur = korrektur;
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar)
+            {
+                if (_korrektur == null)
+                    typeRegistrar.RegisterTypeInstance<IRechnungskorrekturDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Rechnungskorrektur.RechnungskorrekturDialogService>();
+                else
+                    typeRegistrar.AddSingleton(_korrektur);
+            }
+        }
+
+        [Test]
+        public void AmazonGutschriftenControl_OfAReturnWithSeveralCreditNotes_OpensTheOneChosenInTheSelector()
+        {
+            var fake = new FakeConnection((sql, parameter) =>
+                sql.StartsWith("SELECT * FROM Amazon.vRetouren", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kAmazonRetourPos", 6, "cOrderId", "302-2", "cRueckgabegrund", "DEFECTIVE", "cArtikelzustand", "CARRIER_DAMAGED", "nStatus", 0, "nMenge", 2)
+                    : sql.StartsWith("SELECT kRecht FROM dbo.tRechte", StringComparison.Ordinal)
+                        ? FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.BEARBEITEN_RECHNUNG)
+                        : null);
+            var verbindung = DB.Verbindung;
+            var factory = DbConnectionExtensionsType.DatabaseConnectionFactory;
+            var anmeldung = typeof(DbConnectionManager).GetField("_parameters", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var angemeldet = anmeldung.GetValue(DbConnectionManager.Current);
+            var datenbank = Substitute.For<IDatabaseConnection>();
+            datenbank.Query<RetourGutschrift>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RetourGutschrift>
+            {
+                new RetourGutschrift { GutschriftId = 11, cGutschriftNr = "GU-11" },
+                new RetourGutschrift { GutschriftId = 12, cGutschriftNr = "GU-12" }
+            });
+            var korrektur = Substitute.For<IRechnungskorrekturDialogService>();
+            DB.Verbindung = () => fake;
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => datenbank;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new KorrekturModule(korrektur) });
+            EventHandler auswahl = null;
+            try
+            {
+                var gutschriften = new MarktplatzVerwaltungDatasource().AmazonGutschriften;
+                gutschriften.StatusFilter = "0";
+                using (var form = new Form())
+                {
+                    var control = new AmazonGutschriftenControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    control.DataSource = gutschriften;
+                    var view = (AmazonGutschriftenView)typeof(AmazonGutschriftenControl).GetField("amazonGutschriftenView1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                    T Feld<T>(string name) => (T)typeof(AmazonGutschriftenView).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    var liste = Feld<DataListView>("AmazonRetourenListView");
+                    Warten(() => liste.Items.Count == 1);
+                    liste.Items[0].Selected = true;
+
+                    // The selector lists the return's two credit notes; the second is chosen and confirmed.
+                    auswahl = (_, _) =>
+                    {
+                        var selector = Application.OpenForms.OfType<AmazonGutschriftSelector>().FirstOrDefault(f => f.Visible);
+                        if (selector == null)
+                            return;
+                        Application.Idle -= auswahl;
+                        var auswahlListe = (ListView)selector.Controls.Find("lvRetourenGutschriften", true).Single();
+                        auswahlListe.Items[0].Selected = false;
+                        auswahlListe.Items[1].Selected = true;
+                        Warten(() => selector.SelectedGutschrift?.GutschriftId == 12);
+                        ((privaNix.cylatroDialogFooter)selector.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.ButtonApply).PerformClick();
+                        if (selector.Visible)
+                            selector.Close();
+                    };
+                    Application.Idle += auswahl;
+                    Feld<Button>("btGutschriftOeffnen").PerformClick();
+
+                    korrektur.Received(1).LoadKorrektur(Arg.Is<CYLATRO.Data.Contracts.Keys.GutschriftKey>(key => key.GetIdentifier() == 12));
+                }
+            }
+            finally
+            {
+                Application.Idle -= auswahl;
+                DB.Verbindung = verbindung;
+                DbConnectionExtensionsType.DatabaseConnectionFactory = factory;
+                anmeldung.SetValue(DbConnectionManager.Current, angemeldet);
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new KorrekturModule(null) });
             }
         }
 

@@ -106,6 +106,8 @@ namespace privaNix
                     case cylatroFooterType.Button1:
                     // cylatroButtonOk is the number settings' OK (Nummerneinstellungen enables it by that type).
                     case cylatroFooterType.cylatroButtonOk:
+                    // ButtonApply and ButtonCancel are the Amazon credit note selector's confirm and cancel.
+                    case cylatroFooterType.ButtonApply:
                         oButton.DialogResult = DialogResult.OK;
                         oForm.AcceptButton = oButton;
                         break;
@@ -114,6 +116,7 @@ namespace privaNix
                     case cylatroFooterType.Abbrechen:
                     case cylatroFooterType.Abort:
                     case cylatroFooterType.CancelButton:
+                    case cylatroFooterType.ButtonCancel:
                         oButton.DialogResult = DialogResult.Cancel;
                         oForm.CancelButton = oButton;
                         break;
