@@ -204,7 +204,7 @@ namespace melveFen.Tests
         /// eBay lists are marked for refresh.
         /// </summary>
         [Test]
-        public void SyncDialog_EbayButton_RunsTheEbaySyncFromItsWindow_UnderTheEbaySession()
+        public void SyncDialog_EbayButton_RunsTheEbaySyncFromItsWindow_UnderTheEbaySession_AfterClearingTheChangesOfListingsNoLongerRunning()
         {
             var fake = new FakeConnection((sql, parameters) =>
             {
@@ -251,7 +251,10 @@ namespace melveFen.Tests
                 int sitzung = sql.FindIndex(st => st.Contains("MERGE dbo.tUniqueSession"));
                 int abgleich = sql.FindIndex(st => st.StartsWith("SELECT * FROM dbo.ebay_user WHERE ebay_user.nGesperrt = 0", StringComparison.Ordinal));
                 int freigabe = sql.FindLastIndex(st => st.Contains("tUniqueSession") && !st.Contains("MERGE"));
+                int reparatur = sql.FindIndex(st => st.StartsWith("DELETE FROM dbo.ebay_geaenderte_laufende_angebote WHERE NOT EXISTS", StringComparison.Ordinal));
                 Assert.That(sitzung, Is.GreaterThanOrEqualTo(0), "the session is taken");
+                Assert.That(reparatur, Is.GreaterThan(sitzung).And.LessThan(abgleich), "the queued changes of listings no longer running leave the queue first");
+                StringAssert.Contains("ebay_item.Status = 3", sql[reparatur]);
                 Assert.That(abgleich, Is.GreaterThan(sitzung), "the window's start syncs the unlocked accounts under it");
                 Assert.That(freigabe, Is.GreaterThan(abgleich), "and gives it back once the window is closed");
                 Assert.IsTrue(dataSource.RefreshEbay);

@@ -5,6 +5,7 @@ using melveFen.Classes.plattformen.calls.ebay.Synchronize;
 using melveFen.Classes.UniqueSessionManager;
 using melveFen.Forms.Ebay.Resources;
 using melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger;
+using prireTec.classes.Models.Ebay.Repositories;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.Ebay.Helper
@@ -70,11 +71,13 @@ namespace melveFen.Classes.Ebay.Helper
         }
 
         /// <summary>
-        /// Run by the sync dialog (PlattformAbgleichController) before a manual eBay sync, under the eBay sync session.
+        /// Run by the sync dialog (PlattformAbgleichController) before a manual eBay sync, under the eBay sync session: the
+        /// queued changes (ebay_geaenderte_laufende_angebote) of listings that no longer run leave the queue, as the sync
+        /// revises running listings only.
         /// </summary>
         public static void RepairChangesConsistency()
         {
-            // Stand-in: no file says which changes it repairs or where they are kept; it repairs nothing.
+            EbaySynchronizeRepository.RemoveChangesOfItemsNotRunning();
         }
     }
 }

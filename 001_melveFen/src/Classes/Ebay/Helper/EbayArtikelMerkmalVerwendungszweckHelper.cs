@@ -1,4 +1,4 @@
-using prireTec.classes.solsaTec.cylatroMerkmalBase;
+using static prireTec.classes.solsaTec.cylatroMerkmalBase;
 
 namespace melveFen.Classes.Ebay.Helper;
 

@@ -2,10 +2,8 @@
 using System;
 using melveFen.Classes.Ebay;
 using melveFen.Classes.plattformen.calls.DebugSession;
-using melveFen.Classes.plattformen.Ebay;
 using prireTec;
 using prireTec.BusinessLayer.Marktplatzverwaltung;
-using prireTec.Extensions;
 
 namespace melveFen.Classes.plattformen.calls.ebay;
 

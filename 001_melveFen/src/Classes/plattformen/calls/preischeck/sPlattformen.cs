@@ -1,4 +1,3 @@
-using prireTec.classes.solsaTec.cylatroPreischeckBase;
 using System;
 
 namespace melveFen.Classes.plattformen.calls.preischeck

@@ -201,6 +201,16 @@ namespace prireTec.classes.Models.Ebay.Repositories
             return lAngebote.lObject;
         }
 
+        /// <summary>
+        /// Nimmt die Änderungen der Angebote aus der Warteschlange, die nicht mehr laufen (beendet, gelöscht, neu einzustellen):
+        /// der Abgleich sendet nur die Änderungen laufender Angebote (GetItemsToRevise), die der anderen warteten für immer.
+        /// </summary>
+        public static int RemoveChangesOfItemsNotRunning()
+        {
+            return DB.executeNonQuery("DELETE FROM dbo.ebay_geaenderte_laufende_angebote WHERE NOT EXISTS (SELECT 1 FROM dbo.ebay_item WHERE ebay_item.kItem = ebay_geaenderte_laufende_angebote.kItem AND "
+                + Laufend + ")");
+        }
+
         /// <summary>Nimmt ein Angebot aus der Warteschlange der Änderungen, nachdem eBay sie übernommen hat.</summary>
         public static void RemovePendingChange(int kItem)
         {
