@@ -243,6 +243,10 @@ namespace melveFen.WawiKern
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferantenbestellung, kLieferantenBestellung => new prireTec.classes.solsaTec.cylatroLieferantenbestellung(kLieferantenBestellung));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferschein, kLieferschein => new prireTec.classes.solsaTec.cylatroLieferschein(kLieferschein));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Zahlungseingang, kZahlungsabgleichUmsatz => new prireTec.classes.solsaTec.cylatroZahlungsabgleichumsatz(kZahlungsabgleichUmsatz));
+            // The manual workflows of the transfer list (034 WorkflowSplitButtonUmlagerung) and of the delivery note list's packages
+            // (WorkflowSplitButtonPaket) run on these.
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Umlagerung, kUmlagerung => new melveFen.Models.PropertyProxy.Umlagerung.UmlagerungProxy(kUmlagerung));
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Versand, kVersand => new melveFen.Models.PropertyProxy.Versand.VersandProxy(kVersand));
             var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
             // The payment fetch reads what the workflows decided of a fetched transaction (not to import it, to hide it)
             // right after raising its sorting event: those workflows run at once.

@@ -112,6 +112,8 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         lieferscheine.ActionVersandmeldungenAufrufen.Run += ActionVersandmeldungenAufrufenOnRun;
         lieferscheine.ActionCopyMessageToClipboard.Run += ActionCopyMessageToClipboard_Run;
         lieferscheine.ActionBuyPrimeLabel.Run += ActionBuyPrimeLabelRun;
+        lieferscheine.ActionLieferscheinWorkflowAusfuehren.Run += ActionLieferscheinWorkflowAusfuehrenOnRun;
+        lieferscheine.ActionPaketWorkflowAusfuehren.Run += ActionPaketWorkflowAusfuehrenOnRun;
 
         var picklisten = form.PicklistelisteControl;
         picklisten.Picklisten = DataSource.WawiPicklisten;

@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Grundlage eines Datensatzes aus tWarenLager: Schlüssel und Name des Lagers.
     /// </summary>
-    public class cylatroWarenlagerBase : cylatroObject
+    public partial class cylatroWarenlagerBase : cylatroObject
     {
         protected cylatroWarenlagerBase(string cTabelle, params string[] aPrimaerschluessel)
             : base(cTabelle, aPrimaerschluessel)

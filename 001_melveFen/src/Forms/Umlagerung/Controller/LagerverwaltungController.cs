@@ -93,6 +93,7 @@ public class LagerverwaltungController : VerwaltungBase<UmlagerungsÜbersichtFor
         View.ActionRequestTeilliefernUmlagerung.RunCompat += ActionRequestTeilliefernUmlagerungOnRun;
         View.ActionRequestKorrekturbuchungSelected.RunCompat += ActionRequestKorrekturbuchungSelectedOnRun;
         View.ActionRequestKorrekturbuchungSelectedPos.RunCompat += ActionRequestKorrekturbuchungSelectedPosOnRun;
+        View.ActionExecuteWorkflow.RunCompat += ActionExecuteWorkflowOnRun;
         // This registration is paired with UnregisterDraderioLagerUi in Dispose. Here the instance is
         // dereferenced directly, while RefreshView tolerates a null instance.
         TorveTo.Contoller.TorveToController.Instance.RegisterDraderioLagerUi(View);
@@ -110,6 +111,23 @@ public class LagerverwaltungController : VerwaltungBase<UmlagerungsÜbersichtFor
         {
             TorveTo.Contoller.TorveToController.Instance.UnregisterDraderioLagerUi();
         }
+    }
+
+    /// <summary>
+    /// The manual workflow event chosen at the transfer list's workflow button runs on each chosen transfer (as the sales
+    /// area runs those of its lists); without the right to run workflows by hand the user is told so and nothing runs.
+    /// </summary>
+    private void ActionExecuteWorkflowOnRun(object sender, cylatroActionRunEventArgs<melveFen.Workflows.WorkflowItems> e)
+    {
+        var workflowService = new melveFen.Workflows.Services.CustomWorkflowService(CYLATRO.Data.Contracts.TransferObjects.Workflow.WorkflowObjectId.Umlagerung);
+        if (!workflowService.CheckRecht())
+        {
+            this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMissingAccessAuthorization(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Workflows_ausvorgang);
+            return;
+        }
+
+        workflowService.ExecuteCustomWorkflow(e.SelectedItem.DispatcherEventInfoId, e.SelectedItem.ObjektPks);
+        RefreshView();
     }
 
     private void ActionAufEinkaufslisteSetzenOnRun(object sender, cylatroActionRunEventArgs<List<int>> e)

@@ -42,5 +42,5 @@ public class UmlagerungPositionenProxy : PropertyProxyBaseClass<cylatroUmlagerun
     [Visible(VisibleAttributeModes.DetailView | VisibleAttributeModes.BrowseView)]
     public cylatroAuftragpositionList OffeneArtikelPositionen => Auftrag.OffeneArtikelPositionen;
 
-    private cylatroAuftrag Auftrag => ((cylatroUmlagerungBase)_proxyObject).Auftrag;
+    private cylatroAuftrag Auftrag => _proxyObject.Auftrag;
 }

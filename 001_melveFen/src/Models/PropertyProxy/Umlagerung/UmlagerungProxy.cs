@@ -1,12 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using melveFen.Data.Masks.BrowseMask;
-using melveFen.Extending;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
-using prireTec.classes.solsaTec.Versand;
 using CYLATRO.Framework.Core.Tools.Attributes;
 
 namespace melveFen.Models.PropertyProxy.Umlagerung

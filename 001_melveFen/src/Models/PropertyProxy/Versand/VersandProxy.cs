@@ -11,6 +11,14 @@ namespace melveFen.Models.PropertyProxy.Versand
     public class VersandProxy : PropertyProxyBaseClass<cylatroVersand>, IDispatchableObjekt
     {
         /// <summary>
+        /// Konstruktor. Ein leeres Paket, an dem der Workflow-Editor die Eigenschaften liest.
+        /// </summary>
+        public VersandProxy()
+            : base(new cylatroVersand())
+        {
+        }
+
+        /// <summary>
         /// Konstruktor. Erstellt einen PropertyProxy für das Paket mit dem Schlüssel.
         /// </summary>
         /// <param name="kVersand">PK</param>

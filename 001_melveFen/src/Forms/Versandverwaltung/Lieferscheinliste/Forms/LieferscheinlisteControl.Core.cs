@@ -153,6 +153,12 @@ public partial class LieferscheinlisteControl
 
     public IElementAction<int> ActionLieferscheinKundeOeffnen => _actionLieferscheinKundeOeffnen;
 
+    /// <summary>A manual workflow event chosen at the notes' workflow button, with the keys of the chosen notes.</summary>
+    public IElementAction<WorkflowItems> ActionLieferscheinWorkflowAusfuehren => _actionLieferscheinWorkflowAusfuehren;
+
+    /// <summary>A manual workflow event chosen at the packages' workflow button or menu item, with the keys of the chosen packages.</summary>
+    public IElementAction<WorkflowItems> ActionPaketWorkflowAusfuehren => _actionPaketWorkflowAusfuehren;
+
     public IElementAction<IList<Lieferscheinpaket>> ActionPaketBearbeiten => _actionPaketBearbeiten;
 
     public IElementAction<IList<Lieferscheinpaket>> ActionPaketOnlineAufrufen => _actionPaketOnlineAufrufen;
