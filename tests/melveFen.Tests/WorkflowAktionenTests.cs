@@ -37,7 +37,7 @@ namespace melveFen.Tests
     [TestFixture]
     public class WorkflowAktionenTests
     {
-        private const int Versandart = 9102;
+        private const int Versandart = (int)WorkflowObjectId.Versand;
 
         /// <summary>The user's own event that the split workflows are stored for.</summary>
         private const int Splitten = 601;
@@ -392,7 +392,6 @@ namespace melveFen.Tests
         public void PaketStatus_MarksThePackageOfTheEventAsDelivered()
         {
             DiContainer.Instance.LoadModules(new ModuleBase[] { new TrackingModule() });
-            evneRelObjektList.Instance.Register((WorkflowObjectId)Versandart, kVersand => new VersandProxy(kVersand));
 
             cyteVo.cyteVo.NotifyReceiver(new VersandProxy(55), 2, NotifyArguments.None);
             CppHooks.Instance.ValidateClosing();
