@@ -642,6 +642,51 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AbonnementenCheck_WarnsAUserWithASubscriptionRight_OfTheUsersWithoutAnUnlockCode()
+        {
+            var rechte = new DataTable();
+            rechte.Columns.Add("kRecht", typeof(int));
+            DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("FROM dbo.tRechte") ? rechte
+                : sql.StartsWith("SELECT COUNT(kUser) FROM tfreischaltcode WHERE cId IS NULL") ? FakeConnection.Row("n", 2)
+                : null);
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "AbonnementenCheck");
+            var meldungen = new List<string>();
+            void Anmelden()
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                var danach = hook.Run();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (_, _) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                        {
+                            meldungen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    danach();
+                }
+            }
+
+            try
+            {
+                Anmelden();
+                Assert.That(meldungen, Is.Empty);
+
+                rechte.Rows.Add((int)BenutzerRecht.VerkaufAbonnementZuordnungAendern);
+                Anmelden();
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+
+            Assert.That(meldungen, Is.EqualTo(new[] { "Es sind noch 2 User im Wizard ohne Freischaltcode." }));
+        }
+
+        [Test]
         public void PilotversionVeraltetHinweis_WarnsOnceTheProgramIsOlderThanEightWeeks()
         {
             var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "PilotversionVeraltetHinweis");
