@@ -375,15 +375,22 @@ namespace QuadeDor.Tests
         /// </summary>
         private static melveFen.Tests.FakeConnection LieferscheinDatenbank(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N", int nCharge = 0)
         {
+            return new melveFen.Tests.FakeConnection(LieferscheinAntwort(kLieferscheinNeu, nFulfillment, cLagerAktiv, nCharge));
+        }
+
+        /// <summary>What <see cref="LieferscheinDatenbank"/> answers.</summary>
+        private static Func<string, IDictionary<string, object>, DataTable> LieferscheinAntwort(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N", int nCharge = 0)
+        {
             // A stock article: 5 pieces free in the warehouse, on its bin 20 from receipt 700 (of batch C-1 for a batch article).
             DataTable eingang = melveFen.Tests.FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 5, "kWarenLagerPlatz", 20, "fAnzahlAktuell", 5.0,
                 "fAnzahlReserviertPickpos", 0.0, "cChargenNr", nCharge == 1 ? "C-1" : "");
-            return new melveFen.Tests.FakeConnection((sql, parameters) =>
+            return (sql, parameters) =>
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? NurGewaehlteSpalten(sql, melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1,
                         "kKonfigitem", 0, "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
                         "cSeriennummernBetrag", 0, "fPackeinheit", 1.0, "fMenge", 2.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
-                        "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0))
+                        "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0, "kLieferantenBestellungPos", 0, "kLieferantenBestellung", 0, "Anzahl", 2.0,
+                        "AnzahlOffen", 2.0, "AnzahlEx", 0.0, "PosTypeExtended", "Artikel"))
                 : sql.StartsWith("SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell")
                     ? melveFen.Tests.FakeConnection.Row("fFrei", 5.0)
                 : sql.StartsWith("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang") || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang")
@@ -402,7 +409,7 @@ namespace QuadeDor.Tests
                     ? melveFen.Tests.FakeConnection.Row("kNeu", 1)
                 : sql == "SELECT TOP 0 * FROM tFulfillmentAuftrag"
                     ? Table(new[] { "kFulfillmentAuftrag", "kLieferschein", "kWarenlager", "kBestellung" }, new object[] { 0, 0, 0, 0 }).Clone()
-                : null);
+                : null;
         }
 
         /// <summary>The row as the database answers the query: only the columns that the query names.</summary>
@@ -503,6 +510,98 @@ namespace QuadeDor.Tests
             Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen"), Is.Empty);
             // The window stays open, so the user can try again.
             Assert.That(offen, Is.True);
+        }
+
+        /// <summary>The record layer keeps each table's columns once read: a test that writes records forgets them before and after.</summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Clear();
+        }
+
+        /// <summary>
+        /// The window's drop shipping ("Anlegen") hands the chosen supplier's dialog the open position that he delivers; its OK orders it
+        /// at him as a drop shipping order with the order's delivery note, and the window takes the ordered quantity.
+        /// </summary>
+        [Test]
+        public void CYLATRO_Lieferschein_DropShipping_OrdersTheOpenPositionAtTheChosenSupplier()
+        {
+            VergissSpalten();
+            var lieferschein = LieferscheinAntwort(70);
+            var datenbank = new melveFen.Tests.FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel AND tLieferant_kLieferant =")
+                    ? melveFen.Tests.FakeConnection.Row("n", 1)
+                : sql.Contains("FROM tLiefArtikel ") && sql.Contains("tLieferant_kLieferant =") && !sql.StartsWith("SELECT COUNT")
+                    ? melveFen.Tests.FakeConnection.Row("kLiefArtikel", 30, "tArtikel_kArtikel", 5, "tLieferant_kLieferant", 7, "cLiefArtNr", "H-5", "cName", "Holzschraube", "fEKNetto", 1.5)
+                : sql.Contains("FROM Verkauf.tAuftragPosition")
+                    ? melveFen.Tests.FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 2.0m)
+                : sql.StartsWith("SELECT * FROM tBestellung") || sql.StartsWith("SELECT * FROM dbo.tBestellung")
+                    ? melveFen.Tests.FakeConnection.Row("kBestellung", 9, "cBestellNr", "AU-9", "tRechnung_kRechnung", 0, "kFirma", 1, "tBenutzer_kBenutzer", 1)
+                : sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellungPos")
+                    ? Table(new[] { "kLieferantenBestellungPos", "kLieferantenBestellung", "kArtikel", "cLieferantenArtNr", "fMenge", "kLieferscheinPos" }, new object[] { 0, 0, 0, "", 0.0, 0 }).Clone()
+                : sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellung")
+                    ? Table(new[] { "kLieferantenBestellung", "kLieferant", "nDropShipping", "cBezugsAuftragsNummer", "kLieferschein" }, new object[] { 0, 0, 0, "", 0 }).Clone()
+                : sql.StartsWith("SELECT TOP 0 * FROM tLieferschein")
+                    ? Table(new[] { "kLieferschein", "kBestellung", "kLieferantenBestellung" }, new object[] { 0, 0, 0 }).Clone()
+                : lieferschein(sql, parameters));
+            prireTec.DB.Verbindung = () => datenbank;
+            var meldungen = new List<string>();
+            EventHandler meldungSchliessen = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.OfType<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    meldungen.Add(box.Text + ": " + string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    box.Close();
+                }
+            };
+            Application.Idle += meldungSchliessen;
+            pending.Add(meldungSchliessen);
+            cylatroLieferscheinpos position = null;
+            WhenShown("Lieferschein Bearbeiten", form =>
+            {
+                position = ((cylatroLieferschein)form.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PositionenOffen.Single();
+                // The supplier choice and the button: the window fills and enables them from the positions' members under names the
+                // first commit hides (LoadDropShippingSuppliers), so the test puts the supplier there and enables the button.
+                var lieferant = new cylatroLieferant();
+                lieferant.set("kLieferant", 7);
+                lieferant.set("cFirma", "Holz AG");
+                var auswahl = (ComboBox)form.GetType().GetField("t7WTe7V6cFe", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                auswahl.Items.Add(new cylatroComboBoxFilterItem("Holz AG", "7", lieferant));
+                auswahl.SelectedIndex = 0;
+                EventHandler bestellen = null;
+                bestellen = (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<melveFen.Forms.Versand.Lieferschein.LieferscheinDropShippingBestellung>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= bestellen;
+                    ((privaNix.cylatroDialogFooter)dialog.Controls.Find("dialogFooter", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                };
+                Application.Idle += bestellen;
+                pending.Add(bestellen);
+                var anlegen = (Button)form.Controls.Find("btnAnlegenAusVerkaeufe", true)[0];
+                anlegen.Enabled = true;
+                anlegen.PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+
+                Assert.That(meldungen, Is.Empty);
+                Assert.That(new[] { datenbank.Inserted("tLieferantenBestellung", "kLieferant"), datenbank.Inserted("tLieferantenBestellung", "nDropShipping"),
+                    datenbank.Inserted("tLieferantenBestellung", "cBezugsAuftragsNummer") }, Is.EqualTo(new object[] { 7, 1, "AU-9" }));
+                Assert.That(datenbank.Inserted("tLieferschein", "kBestellung"), Is.EqualTo(9));
+                Assert.That(new[] { datenbank.Inserted("tLieferantenBestellungPos", "kArtikel"), datenbank.Inserted("tLieferantenBestellungPos", "cLieferantenArtNr"),
+                    datenbank.Inserted("tLieferantenBestellungPos", "fMenge") }, Is.EqualTo(new object[] { 5, "H-5", 2.0 }));
+                // The order covers the position's quantity: the window clears its supplier order link.
+                Assert.That(position.get("kLieferantenBestellung", false), Is.EqualTo("null"));
+            }
+            finally
+            {
+                VergissSpalten();
+            }
         }
 
         [Test]

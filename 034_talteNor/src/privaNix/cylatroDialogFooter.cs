@@ -45,7 +45,7 @@ namespace privaNix
         /// <summary>Die dritte eigene Schaltfläche (<see cref="cylatroFooterType.Custom3"/>) wurde geklickt.</summary>
         public event EventHandler ClickedCustom3;
 
-        /// <summary>Eine Schaltfläche, die den Dialog abschließt, wurde geklickt: OK oder Speichern (nach <see cref="ClickedOK"/>) oder <see cref="cylatroFooterType.Close"/>.</summary>
+        /// <summary>Eine Schaltfläche, die den Dialog abschließt, wurde geklickt: Speichern (nach <see cref="ClickedOK"/>) oder <see cref="cylatroFooterType.Close"/>.</summary>
         public event EventHandler ClickedClose;
 
         /// <summary>Die Schaltfläche der Art; sie wird beim ersten Abruf angelegt.</summary>
@@ -144,7 +144,11 @@ namespace privaNix
                 || eTyp == cylatroFooterType.SpeichernSchliessen || eTyp == cylatroFooterType.Accept || eTyp == cylatroFooterType.cylatroButtonOk)
             {
                 ClickedOK?.Invoke(this, e);
-                ClickedClose?.Invoke(this, e);
+                // A save button also concludes the dialog (VersanddatenZahlungsmethoden saves on ClickedClose); an OK button does
+                // not (LieferscheinDropShippingBestellung's ClickedClose aborts).
+                if (eTyp == cylatroFooterType.Save || eTyp == cylatroFooterType.Speichern || eTyp == cylatroFooterType.Speichern_OK
+                    || eTyp == cylatroFooterType.SpeichernSchliessen)
+                    ClickedClose?.Invoke(this, e);
             }
             else if (eTyp == cylatroFooterType.Cancel || eTyp == cylatroFooterType.CANCEL || eTyp == cylatroFooterType.Abbrechen
                 || eTyp == cylatroFooterType.Abort || eTyp == cylatroFooterType.CancelButton)

@@ -49,14 +49,24 @@ namespace prireTec.classes.solsaTec
                 "ISNULL(tArtikel.nSeriennummernVerfolgung, 0) AS cSeriennummernBetrag, ISNULL(tArtikel.fPackeinheit, 0) AS fPackeinheit, " +
                 "tbestellpos.nAnzahl AS fMenge, ISNULL(tbestellpos.kBestellStueckliste, 0) AS kStueckliste, ISNULL(Stueckliste.nAnzahl, 0) AS fAnzahl_Stueckliste, " +
                 "ISNULL(tArtikel.nCharge, 0) AS kCharge, ISNULL(tArtikel.nMHD, 0) AS kMerkmalWert, " +
-                "tbestellpos.nAnzahl - ISNULL(Geliefert.fAnzahl, 0) AS fLieferMengeVSLieferung " +
+                "tbestellpos.nAnzahl - ISNULL(Geliefert.fAnzahl, 0) AS fLieferMengeVSLieferung, " +
+                // What the window's drop shipping reads: the position's drop shipping supplier order position (the drop shipping
+                // dialog links it to the delivery note position it writes for the order position: tLieferantenBestellungPos.kLieferscheinPos),
+                // the ordered, open and drop shipped quantities, and the dialog's row type (an article's).
+                "DropShipping.kLieferantenBestellungPos, DropShipping.kLieferantenBestellung, tbestellpos.nAnzahl AS Anzahl, " +
+                "tbestellpos.nAnzahl - ISNULL(Geliefert.fAnzahl, 0) AS AnzahlOffen, ISNULL(DropShipping.fMenge, 0) AS AnzahlEx, @cPosTypeArtikel AS PosTypeExtended " +
                 "FROM tbestellpos " +
                 "LEFT JOIN tArtikel ON tArtikel.kArtikel = tbestellpos.tArtikel_kArtikel " +
                 "LEFT JOIN tbestellpos AS Stueckliste ON Stueckliste.kBestellPos = tbestellpos.kBestellStueckliste " +
                 "LEFT JOIN (SELECT kBestellPos, SUM(fAnzahl) AS fAnzahl FROM tLieferscheinPos GROUP BY kBestellPos) AS Geliefert ON Geliefert.kBestellPos = tbestellpos.kBestellPos " +
+                "OUTER APPLY (SELECT MAX(tLieferantenBestellungPos.kLieferantenBestellungPos) AS kLieferantenBestellungPos, " +
+                "MAX(tLieferantenBestellungPos.kLieferantenBestellung) AS kLieferantenBestellung, SUM(tLieferantenBestellungPos.fMenge) AS fMenge " +
+                "FROM tLieferantenBestellungPos JOIN tLieferscheinPos AS DropShippingPos ON DropShippingPos.kLieferscheinPos = tLieferantenBestellungPos.kLieferscheinPos " +
+                "WHERE DropShippingPos.kBestellPos = tbestellpos.kBestellPos) AS DropShipping " +
                 "WHERE tbestellpos.tBestellung_kBestellung = @kBestellung AND tbestellpos.nAnzahl > ISNULL(Geliefert.fAnzahl, 0) " +
                 "ORDER BY tbestellpos.kBestellPos",
-                true, new pelriTix("@kBestellung", kBestellung));
+                true, new pelriTix("@kBestellung", kBestellung),
+                new pelriTix("@cPosTypeArtikel", cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Artikel]));
             foreach (cylatroLieferscheinpos oPosition in PositionenOffen)
             {
                 oPosition.set("MainWarenLagerPos", kLager);

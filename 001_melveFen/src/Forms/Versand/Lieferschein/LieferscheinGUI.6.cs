@@ -200,7 +200,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
                 // passes the condition. With no open positions, the count is 0 == 0, so it is
                 // enabled whenever any non-Online supplier exists.
                 bool bEnabled = oLieferantListe.Any() && oLieferschein.PositionenOffen.Count(value => !string.IsNullOrEmpty(value.get("MW66Yl5htrXPuH+XCNEgIA==", true)) && value.get("MW66YksttD4G/dy5898XzQ==", true) != "MW66Yl9MPPI+f8e4u/7lKQ==") == oLieferschein.PositionenOffen.Count;
-                HxjTeLdcUWY.Enabled = bEnabled;
+                btnAnlegenAusVerkaeufe.Enabled = bEnabled;
                 t7WTe7V6cFe.Enabled = bEnabled;
 
                 // When disabled, the combo box items are not cleared and keep their earlier
@@ -221,7 +221,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
                     }
                 }
             } else {
-                HxjTeLdcUWY.Enabled = true;
+                btnAnlegenAusVerkaeufe.Enabled = true;
                 t7WTe7V6cFe.Enabled = true;
                 t7WTe7V6cFe.Items.Clear();
 

@@ -148,8 +148,6 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.btnDrucken.Name = "btnDrucken";
             this.ieSTSvb6k3R = new global::System.Windows.Forms.Button();
             this.ieSTSvb6k3R.Name = "ieSTSvb6k3R";
-            this.HxjTeLdcUWY = new global::System.Windows.Forms.Button();
-            this.HxjTeLdcUWY.Name = "HxjTeLdcUWY";
             this.label12 = new global::System.Windows.Forms.Label();
             this.label12.Name = "label12";
             this.SJVTeCKaAVw = new global::System.Windows.Forms.Label();
@@ -1300,7 +1298,6 @@ namespace melveFen.Forms.Versand.Lieferschein
         private global::System.Windows.Forms.Button btnErstellen;
         private global::System.Windows.Forms.Button btnDrucken;
         private global::System.Windows.Forms.Button ieSTSvb6k3R;
-        private global::System.Windows.Forms.Button HxjTeLdcUWY;
         private global::System.Windows.Forms.Label label12;
         private global::System.Windows.Forms.Label SJVTeCKaAVw;
         private global::System.Windows.Forms.Label lblLfsFormular;
