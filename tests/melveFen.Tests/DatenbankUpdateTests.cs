@@ -621,6 +621,72 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void UpsOldAuthentificationUserPasswordCheck_WarnsAfterTheLogin_OnlyWhileAShippingMethodOfTheOldUpsLoginExists()
+        {
+            var versandarten = FakeConnection.Row("kVersandArt", 1, "cName", "DHL Paket", "kShippingServiceProviderType", 1);
+            DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("tVersandArt") ? versandarten : null);
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "UpsOldAuthentificationUserPasswordCheck");
+
+            hook.Run()();
+            Assert.That(_messages.ReceivedCalls(), Is.Empty);
+
+            // A shipping method of provider type 6 (the old UPS login): the warning comes once the login is done.
+            versandarten.Rows.Add(2, "UPS Standard", 6);
+            var danach = hook.Run();
+            Assert.That(_messages.ReceivedCalls(), Is.Empty);
+            danach();
+
+            _messages.Received(1).ShowMessage(Arg.Any<string>(), "ShippingConfiguration_Hooks_Ups_OldAuthentificationUserPasswordCheck_Title", MessageBoxButton.Ok,
+                MessageBoxIcon.Warning, DialogResult.Ok, MessageBoxAutoHideMode.SameMessage,
+                Arg.Is<CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey>(key => key.Key == "UpsOldAuthentificationUserPasswordCheck_HideKey"));
+        }
+
+        [Test]
+        public void AbonnementenCheck_WarnsAUserWithASubscriptionRight_OfTheUsersWithoutAnUnlockCode()
+        {
+            var rechte = new DataTable();
+            rechte.Columns.Add("kRecht", typeof(int));
+            DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("FROM dbo.tRechte") ? rechte
+                : sql.StartsWith("SELECT COUNT(kUser) FROM tfreischaltcode WHERE cId IS NULL") ? FakeConnection.Row("n", 2)
+                : null);
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "AbonnementenCheck");
+            var meldungen = new List<string>();
+            void Anmelden()
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                var danach = hook.Run();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (_, _) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                        {
+                            meldungen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    danach();
+                }
+            }
+
+            try
+            {
+                Anmelden();
+                Assert.That(meldungen, Is.Empty);
+
+                rechte.Rows.Add((int)BenutzerRecht.VerkaufAbonnementZuordnungAendern);
+                Anmelden();
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+
+            Assert.That(meldungen, Is.EqualTo(new[] { "Es sind noch 2 User im Wizard ohne Freischaltcode." }));
+        }
+
+        [Test]
         public void PilotversionVeraltetHinweis_WarnsOnceTheProgramIsOlderThanEightWeeks()
         {
             var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "PilotversionVeraltetHinweis");
@@ -807,6 +873,39 @@ namespace melveFen.Tests
             {
                 CYLATRO.Common.Forms.ListView.DataListView.PermissionChecker = pruefung;
                 melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+        }
+
+        [Test]
+        public void ListviewRechteInitialisieren_GivesTheListsTheUsersRightsToAdministerColumns_ToChangeHisOwn_AndToExport()
+        {
+            var rechte = new DataTable();
+            rechte.Columns.Add("kRecht", typeof(int));
+            rechte.Rows.Add((int)BenutzerRecht.ListViewSpalten);
+            rechte.Rows.Add((int)BenutzerRecht.ExportDaten);
+            DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("FROM dbo.tRechte") ? rechte : null);
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var vorher = talteNor.cylatroListViewEx.cylatroListViewEx.listviewRights;
+            var (eigene, spalten, export) = (prireTec.cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern,
+                prireTec.cylatroRechteVerwaltung.BenutzerDarfSpaltenEinstellungenAdministrieren, prireTec.cylatroRechteVerwaltung.BenutzerDarfDatenExportieren);
+            try
+            {
+                var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "ListviewRechteInitialisieren");
+
+                hook.Run()();
+
+                // As 034's lists and their column editors read them.
+                Assert.That(prireTec.cylatroRechteVerwaltung.BenutzerDarfSpaltenEinstellungenAdministrieren, Is.True);
+                Assert.That(prireTec.cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern, Is.False);
+                Assert.That(prireTec.cylatroRechteVerwaltung.BenutzerDarfDatenExportieren, Is.True);
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                talteNor.cylatroListViewEx.cylatroListViewEx.listviewRights = vorher;
+                prireTec.cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern = eigene;
+                prireTec.cylatroRechteVerwaltung.BenutzerDarfSpaltenEinstellungenAdministrieren = spalten;
+                prireTec.cylatroRechteVerwaltung.BenutzerDarfDatenExportieren = export;
             }
         }
 
