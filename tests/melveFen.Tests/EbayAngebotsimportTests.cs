@@ -2,7 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using Microsoft.Extensions.DependencyInjection;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+using MessageBoxButton = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton;
 using melveFen.Classes.Ebay.EbayLeecher;
+using melveFen.Forms.Modules;
+using melveFen.WawiKern;
+using NSubstitute;
+using privaNix;
 using melveFen.Classes.Ebay.EbayLeecher.SuchStrings;
 using NUnit.Framework;
 using prireTec.classes.solsaTec;
@@ -17,6 +28,15 @@ namespace melveFen.Tests
     [TestFixture]
     public class EbayAngebotsimportTests
     {
+        private sealed class MeldungsModul : ModuleBase
+        {
+            private readonly IMessageWindowService _meldungen;
+
+            public MeldungsModul(IMessageWindowService meldungen) => _meldungen = meldungen;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
+        }
+
         [Test]
         public void ArtikelbeschreibungExtrahieren_DieSuchtexteUmDieMarkierteBeschreibung_SchneidenSieAusJedemAngebotDerselbenVorlage()
         {
@@ -75,6 +95,32 @@ namespace melveFen.Tests
             finally
             {
                 File.Delete(datei);
+            }
+        }
+        [Test]
+        public void QuelltextMarkieren_OkNimmtDieAuswahl_OhneAuswahlSagtEsDasUndBleibtOffen()
+        {
+            var meldungen = Substitute.For<IMessageWindowService>();
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new MeldungsModul(meldungen) });
+            using (var dialog = new SelectionTextBoxDialog { TextboxText = "<div id=\"kopf\">Shop</div><div id=\"text\">Tasse blau</div>" })
+            {
+                dialog.Show();
+                // The text box takes the focus when the dialog shows and then selects all its text: that has to be over first.
+                Application.DoEvents();
+                Button ok = ((cylatroDialogFooter)dialog.Controls["df"]).getButton(cylatroFooterType.OK);
+                var text = (TextBox)dialog.Controls["tb"];
+
+                text.Select(0, 0);
+                ok.PerformClick();
+                meldungen.Received(1).ShowMessage(talteNor.Properties.Resources.SelectionTextBoxDialog_SelectionTextBoxDialog_Auswahl_leer_,
+                    Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+                Assert.AreEqual(DialogResult.None, dialog.DialogResult);
+
+                text.Select(25, 15);
+                ok.PerformClick();
+                Assert.AreEqual(DialogResult.OK, dialog.DialogResult);
+                Assert.AreEqual("<div id=\"text\">", dialog.SelectedText);
             }
         }
     }

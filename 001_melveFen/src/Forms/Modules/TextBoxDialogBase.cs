@@ -63,6 +63,16 @@ namespace melveFen.Forms.Modules
             set => tb.Text = value;
         }
 
+        /// <summary>The header's line below its title.</summary>
+        public string DialogHeaderDescription
+        {
+            get => dh.Description;
+            set => dh.Description = value;
+        }
+
+        /// <summary>The part of the text the user has selected.</summary>
+        public string SelectedText => tb.SelectedText;
+
         /// <summary>The size the dialog opens with.</summary>
         public Size InitialSize
         {
