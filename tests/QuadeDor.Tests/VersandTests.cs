@@ -379,7 +379,8 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>What <see cref="LieferscheinDatenbank"/> answers.</summary>
-        private static Func<string, IDictionary<string, object>, DataTable> LieferscheinAntwort(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N", int nCharge = 0)
+        private static Func<string, IDictionary<string, object>, DataTable> LieferscheinAntwort(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N", int nCharge = 0,
+            int nSeriennummern = 0)
         {
             // A stock article: 5 pieces free in the warehouse, on its bin 20 from receipt 700 (of batch C-1 for a batch article).
             DataTable eingang = melveFen.Tests.FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 5, "kWarenLagerPlatz", 20, "fAnzahlAktuell", 5.0,
@@ -388,9 +389,11 @@ namespace QuadeDor.Tests
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? NurGewaehlteSpalten(sql, melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1,
                         "kKonfigitem", 0, "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
-                        "cSeriennummernBetrag", 0, "fPackeinheit", 1.0, "fMenge", 2.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
+                        "cSeriennummernBetrag", nSeriennummern, "cPlausiKZ", nSeriennummern > 0 ? "SR" : "", "kCBPSeriennummernOptionsAuswahl", 0, "fPackeinheit", 1.0, "fMenge", 0.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
                         "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0, "kLieferantenBestellungPos", 0, "kLieferantenBestellung", 0, "Anzahl", 2.0,
                         "AnzahlOffen", 2.0, "AnzahlEx", 0.0, "PosTypeExtended", "Artikel"))
+                : sql.StartsWith("SELECT tLagerArtikel.* FROM tLagerArtikel")
+                    ? Table(new[] { "kLagerArtikel", "kArtikel", "cSeriennr", "kBestellPos", "kLieferscheinPos" }, new object[] { 11, 5, "S-1", 0, 0 }, new object[] { 12, 5, "S-2", 0, 0 })
                 : sql.StartsWith("SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell")
                     ? melveFen.Tests.FakeConnection.Row("fFrei", 5.0)
                 : sql.StartsWith("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang") || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang")
@@ -473,6 +476,42 @@ namespace QuadeDor.Tests
             Assert.That(position.WarenLagerAusgaengeAlt.Select(a => (a.kWarenLagerEingang, a.fAnzahl)), Is.EqualTo(new[] { (700, 2.0) }));
             Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen").Single()["@fAnzahl"], Is.EqualTo(2m));
             Assert.That(meldungen, Is.Empty);
+        }
+
+        /// <summary>
+        /// Editing the delivery quantity of a serial tracked article's position opens the batch dialog as its serial number dialog,
+        /// which offers the serials free for the article.
+        /// </summary>
+        [Test]
+        public void CYLATRO_Lieferschein_EditingASerialTrackedPositionsDeliveryQuantity_OffersTheArticlesFreeSerials()
+        {
+            prireTec.DB.Verbindung = () => new melveFen.Tests.FakeConnection(LieferscheinAntwort(70, nSeriennummern: 1));
+            string titel = null;
+            int angeboten = -1;
+            WhenShown("Lieferschein Bearbeiten", form =>
+            {
+                EventHandler seriennummern = null;
+                seriennummern = (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<melveFen.Forms.Versand.Lieferschein.LieferscheinGuiMHD_Charge_SR>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= seriennummern;
+                    titel = dialog.Controls.Find("cylatroDialogHeader1", true)[0].Text;
+                    angeboten = ((cylatroListViewEx)dialog.Controls.Find("dataVerfuegbar", true)[0]).VirtualListSize;
+                    dialog.Close();
+                };
+                Application.Idle += seriennummern;
+                pending.Add(seriennummern);
+                var liste = (cylatroListViewEx)form.Controls.Find("lvOffeneAuftragsPos", true)[0];
+                int spalte = Enumerable.Range(0, liste.Columns.Count).Single(i => liste.GetHeaderByIndex(i)?.HeaderID == 5);
+                liste.StartEditing(liste.GetHeaderByIndex(spalte).EditControl, liste.Items[0], spalte);
+            });
+
+            new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+
+            Assert.That(titel, Does.EndWith("(Seriennummernpflichtig)"));
+            Assert.That(angeboten, Is.EqualTo(2));
         }
 
         [Test]

@@ -44,12 +44,18 @@ namespace prireTec.classes.solsaTec
                 "tbestellpos.nType, ISNULL(tbestellpos.kKonfigitem, 0) AS kKonfigitem, tbestellpos.nAnzahl, " +
                 "tbestellpos.nAnzahl - ISNULL(Geliefert.fAnzahl, 0) AS fOffenAnzahl, ISNULL(tArtikel.cLagerAktiv, 'N') AS cLagerAktiv, " +
                 "ISNULL(tArtikel.nMHD, 0) AS nIstMHD, ISNULL(tArtikel.nCharge, 0) AS nIstCHARGE, " +
-                // What the window's quantity edit and its batch dialog read: serial tracking, packaging unit, the ordered quantity, the
-                // bill of materials (its head position and that position's quantity), batch and best-before flags, the quantity to deliver.
+                // What the window's quantity edit and its batch dialog read: serial tracking, packaging unit, the ordered quantity of a
+                // position in a bill of materials (the edit's packaging unit rule is the bill's: its message and its only other
+                // reader, the bill branch, say so; a plain article is edited in the list), the bill of materials (its head position
+                // and that position's quantity), batch and best-before flags, the quantity to deliver.
                 "ISNULL(tArtikel.nSeriennummernVerfolgung, 0) AS cSeriennummernBetrag, ISNULL(tArtikel.fPackeinheit, 0) AS fPackeinheit, " +
-                "tbestellpos.nAnzahl AS fMenge, ISNULL(tbestellpos.kBestellStueckliste, 0) AS kStueckliste, ISNULL(Stueckliste.nAnzahl, 0) AS fAnzahl_Stueckliste, " +
+                "CASE WHEN ISNULL(tbestellpos.kBestellStueckliste, 0) > 0 THEN tbestellpos.nAnzahl ELSE 0 END AS fMenge, ISNULL(tbestellpos.kBestellStueckliste, 0) AS kStueckliste, ISNULL(Stueckliste.nAnzahl, 0) AS fAnzahl_Stueckliste, " +
                 "ISNULL(tArtikel.nCharge, 0) AS kCharge, ISNULL(tArtikel.nMHD, 0) AS kMerkmalWert, " +
                 "tbestellpos.nAnzahl - ISNULL(Geliefert.fAnzahl, 0) AS fLieferMengeVSLieferung, " +
+                // A serial tracked article's position is the batch dialog's "SR" position (the edit sends it there for its serial
+                // tracking, and only "SR" gives it the serial numbers); its serials are the position's own, no component option's.
+                "CASE WHEN ISNULL(tArtikel.nSeriennummernVerfolgung, 0) > 0 THEN @cPlausiKZSeriennummer ELSE '' END AS cPlausiKZ, " +
+                "0 AS kCBPSeriennummernOptionsAuswahl, " +
                 // What the window's drop shipping reads: the position's drop shipping supplier order position (the drop shipping
                 // dialog links it to the delivery note position it writes for the order position: tLieferantenBestellungPos.kLieferscheinPos),
                 // the ordered, open and drop shipped quantities, and the dialog's row type (an article's).
@@ -66,7 +72,8 @@ namespace prireTec.classes.solsaTec
                 "WHERE tbestellpos.tBestellung_kBestellung = @kBestellung AND tbestellpos.nAnzahl > ISNULL(Geliefert.fAnzahl, 0) " +
                 "ORDER BY tbestellpos.kBestellPos",
                 true, new pelriTix("@kBestellung", kBestellung),
-                new pelriTix("@cPosTypeArtikel", cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Artikel]));
+                new pelriTix("@cPosTypeArtikel", cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Artikel]),
+                new pelriTix("@cPlausiKZSeriennummer", "SR"));
             foreach (cylatroLieferscheinpos oPosition in PositionenOffen)
             {
                 oPosition.set("MainWarenLagerPos", kLager);
