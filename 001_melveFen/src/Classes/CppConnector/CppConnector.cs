@@ -200,8 +200,17 @@ public class CppConnector
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void XSellinggruppenverwaltung() => HauptprogrammFenster(nameof(XSellinggruppenverwaltung));
 
-    // Stand-in: the first commit holds only this window's texts (EbayResources.EbayMarktplatzSprachverwaltungForm_*, …EbaySprachenModel_*), no form or model.
-    public void EbayMarktplatzSprachverwaltung() => HauptprogrammFenster(nameof(EbayMarktplatzSprachverwaltung));
+    /// <summary>
+    /// The languages of the eBay marketplaces (036's <c>CYLATRO_EbayMarktplatzSprachverwaltung</c>): the window written from the
+    /// first commit's texts, <c>EbayMarktplatzSprachverwaltungForm</c>.
+    /// </summary>
+    public void EbayMarktplatzSprachverwaltung()
+    {
+        using (var oForm = new melveFen.Forms.Ebay.Plattform.EbayMarktplatzSprachverwaltungForm())
+        {
+            oForm.ShowDialog(MainWindow);
+        }
+    }
 
     // Stand-in: a window of the native main program that the first commit does not hold (Forms/Einstellungen/Freifelder/WarengruppenController, in the build, is only the custom fields' choice of product groups).
     public void Warengruppenverwaltung() => HauptprogrammFenster(nameof(Warengruppenverwaltung));
