@@ -265,13 +265,21 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void CYLATRO_VersanddatenHermesNeu_ImportsTheHermesTemplate_WithItsFields_AndTheZonesOfItsCashOnDeliveryField()
+        public void CYLATRO_VersanddatenHermesNeu_ImportsTheHermesTemplate_WithItsFields_AndTheZonesOfItsCashOnDeliveryField_AndConvertsIt()
         {
             answer = (sql, parameters) => sql.StartsWith("INSERT INTO dbo.tAdressExportVorlage (")
                 ? drariLin.Tests.FakeConnection.Row("kAdressExportVorlage", 42)
+                : sql.StartsWith("SELECT * FROM tAdressExportVorlage") && parameters.Values.Contains(42)
+                    ? drariLin.Tests.FakeConnection.Row("kAdressExportVorlage", 42, "cName", "Hermes national", "cTrennzeichen", "|", "nKopfzeile", 0, "cPfad", "hermes.csv")
+                : sql == "SELECT TOP 0 * FROM tExportvorlage"
+                    ? Table(new[] { "kExportvorlage", "cName", "nType", "cFilenameTemplate", "cBodyTemplate" }, new object[] { 0, "", 0, "", "" }).Clone()
+                : sql.StartsWith("INSERT INTO tExportvorlage (")
+                    ? drariLin.Tests.FakeConnection.Row("kExportvorlage", 9)
                 : null;
+            VergissSpalten();
 
             int result = new CQuadeDor().CYLATRO_VersanddatenHermesNeu("srv", "eazybusiness", "sa", "x", 1);
+            VergissSpalten();
 
             Assert.That(result, Is.EqualTo(0));
             Assert.That(fake.Inserted("dbo.tAdressExportVorlage", "cName"), Is.EqualTo("Hermes national"));
@@ -279,6 +287,9 @@ namespace QuadeDor.Tests
             Assert.That(fake.Inserted("dbo.tAdressExportFelder", "cName"), Is.EqualTo("Zusatzinformation"));
             Assert.That(fake.Sent("INSERT INTO dbo.tAdressExportFelderErweitert (").Select(e => e["@p0"]), Is.EqualTo(new object[] { 42, 42 }));
             Assert.That(fake.Inserted("dbo.tAdressExportFelderErweitert", "cZone"), Is.EqualTo("Ausland"));
+            // Import converts what it took over into a template of the new shipping data export.
+            Assert.That(new[] { fake.Inserted("tExportvorlage", "cName"), fake.Inserted("tExportvorlage", "cFilenameTemplate") },
+                Is.EqualTo(new object[] { "Hermes national", "hermes.csv" }));
         }
 
         [Test]

@@ -64,7 +64,9 @@ namespace melveFen.Classes
         /// <summary>
         /// Übernimmt eine Vorlage aus dem XML; ist <paramref name="cXml"/> leer, wählt der Benutzer die
         /// XML-Datei aus (Abbrechen übernimmt nichts). Mit <paramref name="bMeldung"/> meldet es die
-        /// übernommene Vorlage.
+        /// übernommene Vorlage. Anders als <see cref="ImportOhneKonvertierung"/> wird die übernommene Vorlage
+        /// danach in eine Vorlage des neuen Versanddatenexports konvertiert, wie 036s
+        /// CYLATRO_VersanddatenexportvorlagenKonvertieren eine gespeicherte konvertiert.
         /// </summary>
         public static void Import(string cXml, bool bMeldung)
         {
@@ -77,7 +79,9 @@ namespace melveFen.Classes
                     cXml = System.IO.File.ReadAllText(oDialog.FileName);
                 }
             }
-            ImportOhneKonvertierung(cXml, bMeldung);
+            var oVorlage = new prireTec.classes.solsaTec.cylatroAdressexportvorlage(ImportOhneKonvertierung(cXml, bMeldung));
+            if (oVorlage.kAdressExportVorlage > 0)
+                new Tools.VersanddatenexportVorlagenKonvertieren().Konvertieren(oVorlage);
         }
 
         /// <summary>
