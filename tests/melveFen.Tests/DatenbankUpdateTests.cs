@@ -302,6 +302,8 @@ namespace melveFen.Tests
             _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.StartsWith("Folgende Datenbanken konnten nicht aktualisiert werden.") && text.Contains("eazybusiness")),
                 "Datenbankupdate Fehler", MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>());
             _restore.Received().OpenShowRestoreDb("eazybusiness", Arg.Any<string>(), Arg.Any<Action<bool>>());
+            // The error log on the desktop holds the task's error.
+            Assert.That(Directory.GetFiles(ErrorLogger.GetErrorLogger().LogPath, "*.log").Select(File.ReadAllText), Has.Some.Contains("Aufgabe fehlgeschlagen"));
         }
 
         [Test]
