@@ -400,7 +400,7 @@ namespace QuadeDor.Tests
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? NurGewaehlteSpalten(sql, melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1,
                         "kKonfigitem", 0, "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
-                        "cSeriennummernBetrag", nSeriennummern, "cPlausiKZ", nSeriennummern > 0 ? "SR" : "", "kCBPSeriennummernOptionsAuswahl", 0, "fPackeinheit", 1.0, "fMenge", 0.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
+                        "cSeriennummernBetrag", nSeriennummern, "cPlausiKZ", nSeriennummern > 0 ? parameters["@cPlausiKZSeriennummer"] : "", "kCBPSeriennummernOptionsAuswahl", 0, "fPackeinheit", 1.0, "fMenge", 0.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
                         "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0, "kLieferantenBestellungPos", 0, "kLieferantenBestellung", 0, "Anzahl", 2.0,
                         "AnzahlOffen", 2.0, "AnzahlEx", 0.0, "PosTypeExtended", "Artikel"))
                 : sql.StartsWith("SELECT tLagerArtikel.* FROM tLagerArtikel")
