@@ -223,40 +223,5 @@ namespace QuadeDor.Tests
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
         }
-
-        /// <summary>
-        /// 036 CYLATRO_ValidateClosing: the program's end waits until the mail on the mail queue is sent (its queue runs on
-        /// a background thread, which would end with the program and take the mail with it).
-        /// </summary>
-        [Test]
-        public void ValidateClosing_WaitsUntilTheQueuedMailIsSent()
-        {
-            var server = new TcpListener(IPAddress.Loopback, 0);
-            server.Start();
-            int port = ((IPEndPoint)server.LocalEndpoint).Port;
-            string betreff = "Beenden " + Guid.NewGuid().ToString("N");
-            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("tFirmaMailEinstellung")
-                ? FakeConnection.Row("kFirma", 33, "cMailAdresse", "versand@firma.de", "cBCC", "", "cSMTPServer", "127.0.0.1",
-                                     "nPort", port, "nSecure", 0, "cBenutzerName", "", "cPass", "")
-                : null);
-            try
-            {
-                var dll = new CQuadeDor();
-                Assert.That(dll.CYLATRO_SendMail("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 33, "kunde@beispiel.de", "", betreff, "Hallo", "", ""), Is.EqualTo(0));
-                Task<int> schliessen = Task.Run(() => dll.CYLATRO_ValidateClosing("127.0.0.1,1", "eazybusiness", "sa", "x", 1));
-
-                Assert.That(schliessen.Wait(1000), Is.False, "the program closed before its mail was sent");
-                string empfangen = CYLATRO_SendMailTests.Receive(server);
-                Assert.That(schliessen.Wait(30000), Is.True);
-                Assert.That(schliessen.Result, Is.EqualTo(0));
-                Assert.That(empfangen, Does.Contain(betreff));
-                Assert.That(MailQueue.Instance.Prozesse.Single(prozess => prozess.Description.Contains(betreff)).Task.Status, Is.EqualTo(TaskStatus.RanToCompletion));
-            }
-            finally
-            {
-                server.Stop();
-                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
-            }
-        }
     }
 }

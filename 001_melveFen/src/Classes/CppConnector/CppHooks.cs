@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading;
-using melveFen.Classes.Ausgabe.Queues;
 using melveFen.Classes.CppConnector.Worker;
 using melveFen.Classes.Startup;
 using melveFen.Workflows;
@@ -60,9 +59,8 @@ public class CppHooks
     public CppWorker FulfillmentNetworkWorker { get; }
 
     /// <summary>
-    /// The main program closes: waits for the passes of the workers that still run, for the workflows that run in
-    /// the background and for the mails on the mail queue, so that none is cut off. True when the program may close
-    /// (no file names a reason to refuse).
+    /// The main program closes: waits for the passes of the workers that still run and for the workflows that run in
+    /// the background, so that none is cut off. True when the program may close.
     /// </summary>
     public bool ValidateClosing()
     {
@@ -70,7 +68,6 @@ public class CppHooks
         WorkflowWorker.Stop();
         FulfillmentNetworkWorker.Stop();
         WorkflowContext.CreateInstance().WaitPendingWorkflowsAsync(CancellationToken.None).Wait();
-        MailQueue.Instance.WarteAufVersand();
         return true;
     }
 

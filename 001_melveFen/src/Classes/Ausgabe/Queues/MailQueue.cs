@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using melveFen.Classes.Ausgabe.Prozesse;
 using melveFen.Classes.Background;
 using melveFen.Classes.Mail;
@@ -50,21 +49,6 @@ namespace melveFen.Classes.Ausgabe.Queues
         public void Enqueue(IMailMessage message)
         {
             Enqueue(new MailProzess(message));
-        }
-
-        /// <summary>
-        /// Waits until the mails queued so far are sent or have failed (their queues run on background threads, which end
-        /// with the program); a failed mail keeps its error in its process.
-        /// </summary>
-        public void WarteAufVersand()
-        {
-            Task[] aVersand;
-            lock (_queues)
-            {
-                aVersand = _prozesse.Select(prozess => prozess.Task).Where(task => task != null).ToArray();
-            }
-
-            Task.WhenAll(aVersand).ContinueWith(_ => { }).Wait();
         }
     }
 }
