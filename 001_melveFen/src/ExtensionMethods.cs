@@ -21,5 +21,11 @@ namespace melveFen
 
             lValues.ToList().ForEach(hashSet.Add);
         }
+
+        /// <summary>A copy of the record to save as a new row (<see cref="prireTec.cylatroObject.getCopy{T}"/>).</summary>
+        public static T getCopy<T>(T oQuelle) where T : prireTec.cylatroObject, new()
+        {
+            return oQuelle.getCopy<T>();
+        }
     }
 }

@@ -801,12 +801,13 @@ namespace prireTec
         }
 
         /// <summary>
-        /// Eine Kopie des Datensatzes mit allen Werten außer dem Primärschlüssel: gespeichert wird sie eine neue Zeile.
+        /// Eine Kopie des Datensatzes mit allen Werten außer dem Primärschlüssel: gespeichert wird sie eine neue Zeile. Ein
+        /// zusammengesetzter Schlüssel (die Sprache einer Beschreibung, …) wird mitkopiert: der Aufrufer ändert einen seiner Teile.
         /// </summary>
         public T getCopy<T>() where T : cylatroObject, new()
         {
             T oKopie = new T();
-            oKopie.fillFromCylatroObject(this, CopyOptions.IgnorePrimaryKey);
+            oKopie.fillFromCylatroObject(this, aPrimaerschluessel.Length == 1 ? CopyOptions.IgnorePrimaryKey : CopyOptions.Nothing);
             return oKopie;
         }
 

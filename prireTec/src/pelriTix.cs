@@ -5,7 +5,7 @@ namespace prireTec
     /// <summary>
     /// Ein benannter Wert für einen SQL-Befehl (wird als SqlParameter übergeben).
     /// </summary>
-    public class pelriTix
+    public class pelriTix : CYLATRO.Database.IDbValue
     {
         public pelriTix(string cName, object oWert)
         {
@@ -30,5 +30,10 @@ namespace prireTec
 
         /// <summary>Parametername mit führendem @, wie SQL Server ihn erwartet.</summary>
         public string ParameterName => Name.StartsWith("@") ? Name : "@" + Name;
+
+        /// <summary>Der Wert, wie ihn die Abfragen der Datenbankverbindung (CYLATRO.Database) übernehmen.</summary>
+        object CYLATRO.Database.IDbValue.Value => oParameter.Value;
+
+        System.Data.DbType? CYLATRO.Database.IDbValue.DbType => oParameter.DbType;
     }
 }

@@ -1510,5 +1510,61 @@ namespace melveFen.Tests
                 Assert.That((log["@cTitel"], log["@cText"]), Is.EqualTo(((object)"Angebote auotm. erzeugt: 1", (object)"Tasse")));
             });
         }
+
+        /// <summary>A listing of the service's answer to the listing import's download (getselleritems), as eBay's Trading API names its fields.</summary>
+        private const string LeecherAngebot = "{\\\"ItemID\\\":\\\"110\\\",\\\"Title\\\":\\\"Tasse blau\\\",\\\"SKU\\\":\\\"TB-300\\\",\\\"SiteID\\\":\\\"77\\\",\\\"Currency\\\":\\\"EUR\\\","
+            + "\\\"Quantity\\\":\\\"5\\\",\\\"SellingStatus\\\":{\\\"CurrentPrice\\\":\\\"9.90\\\",\\\"QuantitySold\\\":\\\"2\\\"},\\\"Description\\\":\\\"<p>Tasse</p>\\\"}";
+
+        [Test]
+        public void EbayLeecher_LoadsTheAccountsListingsFromTheService_AndMapsANewOneToTheArticleOfItsSku()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            using var dienst = new EbayDienst(path => path.EndsWith("getselleritems")
+                ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oItem_arr\":\"[" + LeecherAngebot + "]\"}}")
+                : (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oSellerProfile_arr\":\"[]\"}}"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "Name", "haendler");
+                if (sql == "SELECT TOP 0 * FROM ebay_mapitem")
+                    return FakeConnection.Row("kEbay_mapitem", 1, "ItemID", "", "kEbayuser", 0, "cJSON", "", "nZuordnungsStatus", 0, "kArtikel", 0, "ArtikelNummer", "",
+                        "ArtikelName", "", "kKategorie", 0, "kVaterArtikel", 0, "nIstArtikelAktiv", 0, "nIstVaterArtikelAktiv", 0, "kEbay_mapitemSuchString", 0,
+                        "kEigenschaft", 0, "nVariationenMitAnderenSkus", 0);
+                if (sql.StartsWith("INSERT INTO ebay_mapitem", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbay_mapitem", 41);
+                if (sql.StartsWith("SELECT COUNT(*) FROM ebay_mapitem", StringComparison.Ordinal))
+                    return FakeConnection.Row("n", 1);
+                // The article whose number is the listing's SKU (looked up by it, then loaded by its key).
+                if (sql.StartsWith("SELECT TOP 1 * FROM tArtikel WHERE ", StringComparison.Ordinal) && parameters.Values.Contains("TB-300")
+                    || sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kArtikel", 7, "cArtNr", "TB-300", "cAktiv", "Y", "kVaterArtikel", 0);
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
+                    return FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                if (sql.StartsWith("SELECT * FROM dbo.tArtikelBeschreibung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kArtikel", 7, "kSprache", 1, "kPlattform", 1, "kShop", 0, "cName", "Becher blau");
+                if (sql.StartsWith("SELECT * FROM tKategorieArtikel", StringComparison.Ordinal))
+                    return FakeConnection.Row("kKategorie", 12, "kArtikel", 7);
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                var leecher = new melveFen.ControllerClasses.Ebay.EbayLeecherController();
+                leecher.AngeboteLaden(new melveFen.Classes.Ebay.EbayLeecher.TaskDialogState());
+
+                Assert.That(dienst.Requests.First(), Does.StartWith("POST /ebay/getselleritems\n").And.Contain("haendler"));
+                Assert.That(fake.Inserted("ebay_mapitem", "ItemID"), Is.EqualTo("110"));
+                Assert.That(fake.Inserted("ebay_mapitem", "kEbayuser"), Is.EqualTo(3));
+                // Saved with its mapping: the article of the SKU, its name and category, mapped automatically.
+                var update = fake.Statements.Last(st => st.Key.StartsWith("UPDATE ebay_mapitem SET ", StringComparison.Ordinal));
+                object Gesetzt(string spalte)
+                {
+                    string zuweisung = update.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None)
+                        .Single(a => a.StartsWith("[" + spalte + "] = ", StringComparison.Ordinal));
+                    return update.Value[zuweisung.Substring(zuweisung.IndexOf('@'))];
+                }
+                Assert.That((Gesetzt("kArtikel"), Gesetzt("ArtikelName"), Gesetzt("kKategorie"), Gesetzt("nZuordnungsStatus")),
+                    Is.EqualTo(((object)7, (object)"Becher blau", (object)12, (object)(int)cylatroEbay_mapitemBase.ZuordnungsStatus.OK_Bestand_Angeboten)));
+            });
+        }
 }
 }

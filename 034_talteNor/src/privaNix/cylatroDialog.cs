@@ -15,6 +15,16 @@ namespace privaNix
 
         public bool CloseOnEscape { get; set; } = true;
 
+        /// <summary>The largest size a dialog opens with: most of the screen's working area.</summary>
+        public static System.Drawing.Size MaxInitialDialogSize
+        {
+            get
+            {
+                System.Drawing.Rectangle bereich = Screen.PrimaryScreen?.WorkingArea ?? new System.Drawing.Rectangle(0, 0, 1024, 768);
+                return new System.Drawing.Size(bereich.Width * 4 / 5, bereich.Height * 4 / 5);
+            }
+        }
+
         private bool _closeBox = true;
 
         /// <summary>

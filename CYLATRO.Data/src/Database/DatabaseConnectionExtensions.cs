@@ -24,6 +24,16 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// <see cref="IDatabaseConnection.Query{T}(string, object, int?)"/> in the form that names the query's options and the
+        /// logging: the query runs as it is, and nothing is logged.
+        /// </summary>
+        public static IList<T> Query<T>(this IDatabaseConnection connection, string sql, object parameters, DbQueryParameters queryParameters,
+            int? commandTimeout, DbLoggingOptions loggingOptions)
+        {
+            return connection.Query<T>(sql, parameters, commandTimeout);
+        }
+
+        /// <summary>
         /// <see cref="IDatabaseConnection.ExecuteNonQuery(string, object, int?)"/> in the form that names a cancellation and the
         /// logging: the statement runs to its end once started, and nothing is logged.
         /// </summary>

@@ -141,6 +141,12 @@ namespace prireTec.classes
         /// </summary>
         public static bool UseEazyauctionDomainEbay => IstAn("UseEazyauctionDomainEbay");
 
+        /// <summary>Wahr, wenn der eBay-Angebotsimport ein Bild nur einmal zu laden versucht (cKey = 'EbayLeecherBilderLadenNur1Versuch').</summary>
+        public static bool EbayLeecherBilderLadenNur1Versuch => IstAn("EbayLeecherBilderLadenNur1Versuch");
+
+        /// <summary>Wahr, wenn der eBay-Angebotsimport abgelaufene Angebote beim Speichern nicht verwirft (cKey = 'EbayLeecherVergangeneAngeboteLoeschenUnterbinden').</summary>
+        public static bool EbayLeecherVergangeneAngeboteLoeschenUnterbinden => IstAn("EbayLeecherVergangeneAngeboteLoeschenUnterbinden");
+
         /// <summary>
         /// Wahr, wenn der eBay-Abgleich die Preisvorschläge an interessierte Käufer (Negotiation) abgleicht
         /// (cKey = 'EazyauctionEbayNegotiationFeatureEnabled').

@@ -187,6 +187,17 @@ namespace prireTec.classes
         }
 
         /// <summary>
+        /// Bucht die Menge des Artikels als Zulauf auf den Lagerplatz ein, mit dem Beleg als Kommentar, der Sitzung und dem
+        /// Verkaufspreis als Einzelpreis (die Namen, mit denen der eBay-Angebotsimport bucht).
+        /// </summary>
+        public static cylatroWarenlagereingang erzeugeWareneingang(int kArtikel, double fAnzahl, int kWarenLagerPlatz, string cLadeEinheit,
+            string belegNr = "", int sessionId = 0, double fVkNetto_orig = 0)
+        {
+            return erzeugeWareneingang(kArtikel, fAnzahl, kWarenLagerPlatz, cLadeEinheit, null, belegNr, sessionId, 0, 0, 0, fVkNetto_orig, "", null,
+                false, false, 1, cylatroBuchungsartBase.Buchungsart.Zulauf);
+        }
+
+        /// <summary>
         /// Bucht die Menge des Artikels als neuen Wareneingang auf den Lagerplatz ein und gibt ihn zurück. Mit
         /// <paramref name="bucheInitialEinkaufspreis"/> bekommt ein Artikel ohne Einkaufspreis den der Buchung. Stückliste, Plattform,
         /// Wareneingangsbeleg und Gutschrift-, Lieferartikel- und Retourenbezug nimmt sie an, bucht sie aber nicht mit.

@@ -285,12 +285,15 @@ internal class WawiViewLocator : IDisposable
 
     internal void EbayLeecher()
     {
-        // Stand-in until ControllerClasses/Ebay/EbayLeecherController compiles (the eBay area, issue 32): a plain window titled
-        // with its name, which inserts no categories (its KategorienInserted, reported through WawiCoreConnector.KategorienChanged).
-        using var ebayLeecher = new Form { Text = "EbayLeecherController" };
-        ebayLeecher.ShowDialog(MainWindow);
+        var ebayLeecher = new EbayLeecherController();
+        ebayLeecher.Run();
+        // Categories are reported even when the dialog is not confirmed with OK.
+        if (ebayLeecher.KategorienInserted)
+        {
+            WawiCoreConnector.KategorienChanged();
+        }
 
-        if (ebayLeecher.DialogResult == DialogResult.OK)
+        if (ebayLeecher.DialogErgebnis == DialogResult.OK)
         {
             // Refreshes only an existing marketplace area instead of creating one just to refresh
             // it.

@@ -73,6 +73,9 @@ public static class EbayCalls
 
     public static string EbayCallGetSellerProfiles => EazyauctionUrl + "/getsellerprofiles";
 
+    /// <summary>The running listings of an account, with their descriptions, variations and pictures (the listing import; route chosen).</summary>
+    public static string EbayCallGetSellerItems => EazyauctionUrl + "/getselleritems";
+
     public static string EbayCallGetShippingDiscountProfiles => EazyauctionUrl + "/getshippingdiscountprofiles";
 
     public static string EbayCallGetCategorySpecifics => EazyauctionUrl + "/getcategoryspecifics";

@@ -10,5 +10,7 @@ namespace melveFen.Classes.Marktplatzverwaltung
     public class MarketplaceTaxService : IMarketplaceTaxService
     {
         public ISteuerermittlungService SteuerermittlungService => this.GetDependencyResolver().GetInstance<ISteuerermittlungService>();
+
+        public ITaxCalculationService GetTaxCalculationServiceByCompanyCountry() => new TaxCalculationService(SteuerermittlungService);
     }
 }

@@ -19,16 +19,9 @@ using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Bilder;
-using prireTec.Data;
-using prireTec.DataBase.ORDBMapping;
-using prireTec.Enumerations;
 using prireTec.Ebay;
-using prireTec.Localization;
-using prireTec.Wawi;
-using CYLATRO.Mvvm.Infrastructure;
 using CYLATRO.Shared.Threading;
 using melveFen.Classes.Ebay.Helper;
-using SqlStoredProcedures;
 using Resources = melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.Resources.AngebotsImportResources;
 
 namespace melveFen.ControllerClasses.Ebay;

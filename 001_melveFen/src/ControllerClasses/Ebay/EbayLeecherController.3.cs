@@ -18,6 +18,7 @@ using prireTec.Ebay;
 using prireTec.Tools;
 using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+using EbayLeecherForm = melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm;
 
 namespace melveFen.ControllerClasses.Ebay
 {

@@ -5,7 +5,9 @@ using prireTec.Ebay;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.Ebay.ChangeTracking;
+using melveFen.Classes;
 using melveFen.Classes.Ebay.EbayLeecher;
+using melveFen.Classes.Ebay.EbayLeecher.Einstellungen;
 using melveFen.Forms.Ebay.EbayLeecher;
 using melveFen.Forms.Ebay.EbayLeecher.Resources;
 using melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.Resources;
@@ -16,10 +18,9 @@ using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Infrastructure.Ioc;
 using melveFen.Classes.Ebay.Helper;
 using melveFen.Forms.Modules;
-using melveFen.Forms.Modules.TextBoxDialog;
 using System;
 using System.Collections.Generic;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -122,7 +123,7 @@ public partial class EbayLeecherController : IDisposable
             if (string.IsNullOrEmpty(selectedText))
             {
                 DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(
-                    string.Format(Resources.EbayLeecherController_artikelBeschreibungMarkierenPlain_Auswahl_leer_));
+                    string.Format(talteNor.Properties.Resources.EbayLeecherController_artikelBeschreibungMarkierenPlain_Auswahl_leer_));
 
                 htmlSelectionWebBrowserForm.DialogResult = DialogResult.None;
             }

@@ -163,7 +163,7 @@ namespace melveFen.ControllerClasses.Ebay
             cylatroEbayDataHtmltemplatetagcontent.cTagValue = ebayMapitem.IstArtikelBeschreibungExtrahiert
                 ? this.getArtikelBeschreibungReplaced(ebayMapitem)
                 : ebayMapitem.DescriptionJSONpure;
-            cylatroEbayDataHtmltemplatetagcontent.cTagOptions = Resources.EbayLeecherController_insertEbayItemInDB_Normal;
+            cylatroEbayDataHtmltemplatetagcontent.cTagOptions = talteNor.Properties.Resources.EbayLeecherController_insertEbayItemInDB_Normal;
             cylatroEbayDataHtmltemplatetagcontent.insertInDB();
 
             // Beschreibungstemplate erstellen

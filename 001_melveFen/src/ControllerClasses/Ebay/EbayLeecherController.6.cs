@@ -216,7 +216,7 @@ public partial class EbayLeecherController : IDisposable
 
         int addMerkmal()
         {
-            var merkmal = new cylatroMerkmal { cTyp = Properties.Resources.EbayLeecherController_artikelErstellenWorkAsync_TEXT, nVerwendungszweck = cylatroMerkmal.MerkmalVerwendungszweck.ProductAttribute, nSort = 0, nGlobal = 0 };
+            var merkmal = new cylatroMerkmal { cTyp = talteNor.Properties.Resources.EbayLeecherController_artikelErstellenWorkAsync_TEXT, nVerwendungszweck = cylatroMerkmal.MerkmalVerwendungszweck.ProductAttribute, nSort = 0, nGlobal = 0 };
             merkmal.insertInDB();
             _merkmalCache.TryAdd(merkmal);
             return merkmal.kMerkmal;

@@ -1,47 +1,24 @@
 using System;
 using System.Collections.Generic;
-using DevExpress.Data.Filtering;
 using CYLATRO.Ausgabe;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Database;
-using CYLATRO.Types.Tools;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Ui;
-using CYLATRO.Wawi.Contracts.Ui.ContentTabs;
-using CYLATRO.Wawi.Contracts.Ui.Notifications;
-using CYLATRO.Wawi.Types.Localization;
-using CYLATRO.Wawi.Types.Localization.Unternehmen;
 using Microsoft.Data.SqlClient;
-using melveFen.ControllerClasses.Ausgabe;
 using talteNor;
-using melveFen.Buttons;
 using melveFen.Classes.Amazon;
 using melveFen.Classes.Ebay;
 using CYLATRO.Framework;
-using CYLATRO.Types.Math;
-using CYLATRO.Wawi.Contracts.Ui.Ebay;
-using Button = CYLATRO.Wawi.Contracts.Ui.Toolbars.Button;
 using System.Linq.Expressions;
 using System.Windows.Threading;
-using DevExpress.Xpo;
 using CYLATRO.Shared;
-using CYLATRO.Types.Database;
-using melveFen.ControllerClasses.Artikel;
-using melveFen.Enums;
-using melveFen.Functions;
-using melveFen.UserHandling;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
-using prireTec.classes.cylatroDBCollections;
-using prireTec.classes.cylatroGrid;
 using prireTec.Ebay;
-using prireTec.Kategorie;
 using prireTec.Tools;
-using prireTec.Tools.IModel;
-using prireTec.Tools.IProvider;
 using CYLATRO;
-using CYLATRO.Utils.Cryptography;
 
 #nullable enable
 

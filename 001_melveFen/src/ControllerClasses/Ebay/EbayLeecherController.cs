@@ -1,18 +1,17 @@
 using CYLATRO;
 using talteNor;
 using talteNor.Actions;
+using melveFen.Classes;
 using melveFen.Classes.Ebay.EbayLeecher;
+using melveFen.Classes.Ebay.EbayLeecher.Einstellungen;
 using melveFen.Classes.Ebay.EbayLeecher.SuchStrings;
 using melveFen.Classes.Ebay.Helper;
-using melveFen.Classes.ebayref;
 using melveFen.Classes.plattformen.calls.ebay;
-using melveFen.Controls.Ebay.EbayLeecher;
 using melveFen.ControllerClasses.ArtikelDetails;
 using melveFen.Forms.Ebay;
 using melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm;
 using melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.Resources;
 using melveFen.Forms.Ebay.EbayLeecher.Einstellungen;
-using melveFen.Forms.EbayCategorieSearch;
 using melveFen.Properties;
 using prireTec;
 using prireTec.classes.solsaTec;
@@ -20,18 +19,12 @@ using prireTec.Collections;
 using prireTec.Ebay;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.Framework.Core.Extensions;
 using CYLATRO.Shared.Extensions;
 using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.Editors.Contracts;
-using CYLATRO.Wawi.Editors.Contracts.WpfHost;
-using CYLATRO.Wawi.Editors.Contracts.WpfHost.Controls;
-using CYLATRO.Wawi.Editors.Contracts.WpfHost.Controls.Markup;
-using CYLATRO.Wawi.Editors.Contracts.WpfHost.Controls.Tables.Columns.Readonly;
-using CYLATRO.Wawi.Editors.Contracts.WpfHost.Windows;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts;
 using CYLATRO.Wawi.Login.Contracts;
 using privaNix;
@@ -42,6 +35,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+using MappingType = melveFen.Classes.Ebay.EbayLeecher.MappingType;
 
 namespace melveFen.ControllerClasses.Ebay
 {
@@ -202,7 +196,7 @@ namespace melveFen.ControllerClasses.Ebay
                 DB.executeCommandSQL(string.Format("TRUNCATE TABLE {0}", "[ebay_mapitem]"));
                 _dataSource.CompleteClear();
                 UpdateGesamtAnzahlEbayMapItems();
-                DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(AngebotsImportResources.EbayLeecherController_MessageBox_Angebote_Geloescht, iMB: false);
+                DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(AngebotsImportResources.EbayLeecherController_MessageBox_Angebote_Geloescht, throwException: false);
             };
             _ebayLeecherForm.artikelBeschreibungExtrahieren.Run += (a, b) => ArtikelBeschreibungExtrahieren();
             _ebayLeecherForm.artikelBeschreibungAnzeigen.Run += (a, b) => showHTMLinWebBrowser(getArtikelBeschreibungExtrahiert(_ebayLeecherForm.SelectedEbayMapItem), AngebotsImportResources.EbayLeecherController_String_Extrahierte_Artikelbeschreibung);
@@ -216,7 +210,7 @@ namespace melveFen.ControllerClasses.Ebay
                 // ones are ignored.
                 if (kArtikel > 0)
                 {
-                    ArtikelDetailsController.Edit(new jallaZa(kArtikel), ArtikeldetailsTabPage.Details, false, true);
+                    ArtikelDetailsController.Edit(kArtikel, ArtikeldetailsTabPage.Details, false, true);
                 }
             };
             _ebayLeecherForm.ebayAngeboteSpeichern.RunCompat += (sender, args) =>
@@ -248,7 +242,7 @@ namespace melveFen.ControllerClasses.Ebay
 
         private void ZuordnungPerCSV()
         {
-            using (OpenFileDialog openFileDialog = new OpenFileDialog { Title = Resources.EbayLeecherController_SetActions_CSV_Datei_wählen, Filter = Resources.EbayLeecherController_ZuordnungPerCSV_CSV_Dateien____csv____csv_ })
+            using (OpenFileDialog openFileDialog = new OpenFileDialog { Title = talteNor.Properties.Resources.EbayLeecherController_SetActions_CSV_Datei_wählen, Filter = talteNor.Properties.Resources.EbayLeecherController_ZuordnungPerCSV_CSV_Dateien____csv____csv_ })
             {
                 if (openFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 {
@@ -256,7 +250,7 @@ namespace melveFen.ControllerClasses.Ebay
                 }
 
                 DialogResult dialogResult = DiContainer.Instance.GetInstance<IMessageWindowService>()
-                    .ShowMessage(Resources.EbayLeecherController_ZuordnungPerCSV_Vorhandene_Zuordnungen_überschreiben_, null,
+                    .ShowMessage(talteNor.Properties.Resources.EbayLeecherController_ZuordnungPerCSV_Vorhandene_Zuordnungen_überschreiben_, null,
                         MessageBoxButton.YesNoCancel, MessageBoxIcon.Exclamation);
 
                 if (dialogResult == DialogResult.Cancel)
@@ -381,7 +375,7 @@ namespace melveFen.ControllerClasses.Ebay
                 // failure with no row errors still reaches it.
                 if (!exceptions.Any())
                 {
-                    DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(melveFen.Properties.Resources.EbayLeecherController_ZuordnungPerCSV_Zuordnung_per_CSV_abgeschlossen_, iMB: false);
+                    DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(talteNor.Properties.Resources.EbayLeecherController_ZuordnungPerCSV_Zuordnung_per_CSV_abgeschlossen_, throwException: false);
                 }
             }
         }

@@ -26,5 +26,23 @@ namespace CYLATRO.Mvvm.Threading
                 window.BeginInvoke(action);
             }
         }
+
+        public System.Threading.Tasks.Task InvokeAsync(Action action)
+        {
+            var ende = new System.Threading.Tasks.TaskCompletionSource<bool>();
+            Invoke(() =>
+            {
+                try
+                {
+                    action();
+                    ende.SetResult(true);
+                }
+                catch (Exception ex)
+                {
+                    ende.SetException(ex);
+                }
+            }, false);
+            return ende.Task;
+        }
     }
 }

@@ -28,5 +28,12 @@ namespace prireTec.classes.solsaTec
             get { return get("PaymentInstructions", true); }
             set { set("PaymentInstructions", value); }
         }
-    }
+    
+        /// <summary>Das eBay-Konto der Vorlage.</summary>
+        public int kEbayuser
+        {
+            get { return GetInt32OrDefault("kEbayuser"); }
+            set { set("kEbayuser", value); }
+        }
+}
 }

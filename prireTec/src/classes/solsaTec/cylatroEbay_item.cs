@@ -94,7 +94,11 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Wahr, wenn das Angebot Variationen hat (ihre Mengen stehen in ebay_item2kombi).</summary>
-        public bool VariationenAktiv => nVariationenAktiv > 0;
+        public bool VariationenAktiv
+        {
+            get { return nVariationenAktiv > 0; }
+            set { nVariationenAktiv = value ? 1 : 0; }
+        }
 
         public int SS_BidCount
         {

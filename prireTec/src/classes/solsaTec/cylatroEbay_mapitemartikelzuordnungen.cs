@@ -24,5 +24,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kArtikel"); }
             set { set("kArtikel", value); }
         }
-    }
+    
+        /// <summary>Der Artikel, dem das Angebot mit der Nummer zugeordnet wurde (0: keiner).</summary>
+        public static int FindArtikel(string cItemID)
+        {
+            int.TryParse(DB.getScalar("SELECT kArtikel FROM dbo.ebay_mapitemartikelzuordnungen WHERE ItemID = @ItemID", new pelriTix("@ItemID", cItemID ?? "")), out int kArtikel);
+            return kArtikel;
+        }
+}
 }

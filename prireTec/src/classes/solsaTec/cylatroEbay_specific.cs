@@ -28,5 +28,15 @@ namespace prireTec.classes.solsaTec
             get { return get("cValue", true); }
             set { set("cValue", value); }
         }
-    }
+    
+        /// <summary>
+        /// Ob der Verkäufer das Merkmal selbst angelegt hat (es steht nicht im Katalog der Kategorie). Die Spalte nennt keine
+        /// Datei: nIstBenutzerdefiniert ist nach der Eigenschaft gewählt.
+        /// </summary>
+        public bool IstBenutzerdefiniert
+        {
+            get { return GetInt32OrDefault("nIstBenutzerdefiniert") == 1; }
+            set { set("nIstBenutzerdefiniert", value ? 1 : 0); }
+        }
+}
 }

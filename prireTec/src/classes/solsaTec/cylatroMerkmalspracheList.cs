@@ -20,5 +20,14 @@ namespace prireTec.classes.solsaTec
             lNamen.fillListFromDB("SELECT * FROM tMerkmalSprache WHERE kMerkmal = @kMerkmal", true, new pelriTix("@kMerkmal", kMerkmal));
             return lNamen;
         }
-    }
+    
+        /// <summary>Die Merkmale mit dem Namen in der Sprache (wie SQL Server vergleicht, ohne Groß- und Kleinschreibung).</summary>
+        public static cylatroMerkmalspracheList FindByNameUndSprache(string cName, int kSprache)
+        {
+            var lNamen = new cylatroMerkmalspracheList();
+            lNamen.fillListFromDB("SELECT * FROM tMerkmalSprache WHERE cName = @cName AND kSprache = @kSprache", true,
+                new pelriTix("@cName", cName ?? ""), new pelriTix("@kSprache", kSprache));
+            return lNamen;
+        }
+}
 }

@@ -12,5 +12,14 @@ namespace prireTec.classes.solsaTec
             lTexte.fillListFromDB("SELECT * FROM tMerkmalWertSprache WHERE kMerkmalWert = @kMerkmalWert", true, new pelriTix("@kMerkmalWert", kMerkmalWert));
             return lTexte;
         }
-    }
+    
+        /// <summary>Die Merkmalwerte mit dem Text in der Sprache.</summary>
+        public static cylatroMerkmalwertspracheList FindByWertUndSprache(string cWert, int kSprache)
+        {
+            var lWerte = new cylatroMerkmalwertspracheList();
+            lWerte.fillListFromDB("SELECT * FROM tMerkmalWertSprache WHERE cWert = @cWert AND kSprache = @kSprache", true,
+                new pelriTix("@cWert", cWert ?? ""), new pelriTix("@kSprache", kSprache));
+            return lWerte;
+        }
+}
 }

@@ -27,7 +27,11 @@ namespace prireTec.classes.solsaTec
             SHOP = 2,
             /// <summary>eBay Plus; die Nummer nennt keine Datei.</summary>
             eBayPlus = 3,
-            eBay = 30
+            eBay = 30,
+            /// <summary>Die Standardbilder des Artikels (die der eigenen Plattform, kPlattform 1), wie der Angebotsimport sie nennt.</summary>
+            Standard = 1,
+            /// <summary>Die Bilder eines eBay-Kontos (kPlattform 30 mit kEbayUser, README tArtikelBildPlattform).</summary>
+            eBay_Store = 30
         }
 
         public string cName

@@ -13,6 +13,15 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Lädt die Zuordnung mit dem Schlüssel; ohne Datensatz bleibt der Schlüssel 0.</summary>
+        /// <summary>Eine neue Zuordnung eines Bildes zum Artikel auf der Plattform (mit dem eBay-Konto als kShop).</summary>
+        public jallaZabildplattform(int kArtikel, cylatroPlattform.PlattformTyp ePlattform, int kShop)
+            : this()
+        {
+            this.kArtikel = kArtikel;
+            kPlattform = (int)ePlattform;
+            this.kShop = kShop;
+        }
+
         public jallaZabildplattform(int kArtikelbildPlattform)
             : this()
         {

@@ -28,5 +28,11 @@ namespace prireTec.classes.solsaTec
         {
             Log(cLog, eTyp, default(Vorgang), DB.kAngemeldeterBenutzer);
         }
+
+        /// <summary>Schreibt den Text als eBay-Eintrag des angemeldeten Benutzers ins Protokoll (wie die übrigen Einträge des eBay-Angebotsimports).</summary>
+        public static void Log(string cLog)
+        {
+            Log(cLog, Typ.ebayRefresh);
+        }
     }
 }

@@ -8,11 +8,34 @@ namespace prireTec.classes.Models.Bilder
     public class Artikelbild : IArtikelbild
     {
         private readonly jallaZabildplattform _oZuordnung;
+        private readonly Bild _oBild;
 
         /// <summary>Das Artikelbild der Zuordnung.</summary>
         public Artikelbild(jallaZabildplattform oZuordnung)
         {
             _oZuordnung = oZuordnung;
+        }
+
+        /// <summary>Ein neues Bild des Artikels: <see cref="Save"/> speichert das Bild und seine Zuordnung.</summary>
+        public Artikelbild(Bild oBild, jallaZabildplattform oZuordnung)
+            : this(oZuordnung)
+        {
+            _oBild = oBild;
+        }
+
+        /// <summary>
+        /// Speichert das neue Bild (tBild) und ordnet es als nächstes Bild des Artikels auf der Plattform zu.
+        /// </summary>
+        public void Save()
+        {
+            if (_oBild != null && _oBild.InterneBildNummer == 0)
+                _oBild.Save();
+            if (_oBild != null)
+                _oZuordnung.kBild = _oBild.InterneBildNummer;
+            if (_oZuordnung.nNr == 0)
+                _oZuordnung.nNr = System.Convert.ToInt32(DB.getScalar("SELECT ISNULL(MAX(nNr), 0) + 1 FROM dbo.tArtikelbildPlattform WHERE kArtikel = @kArtikel AND kPlattform = @kPlattform AND kShop = @kShop",
+                    new pelriTix("@kArtikel", _oZuordnung.kArtikel), new pelriTix("@kPlattform", _oZuordnung.kPlattform), new pelriTix("@kShop", _oZuordnung.kShop)));
+            _oZuordnung.saveInDB();
         }
 
         /// <summary>Das Bild (tBild.kBild).</summary>

@@ -21,6 +21,15 @@ namespace melveFen.Classes.Ebay.EbayLeecher.Einstellungen
 			Beibehalten, Ueberschreiben, Addieren
 		}
 
+		/// <summary>
+		/// What saving does with a listing that already exists as a running listing (the same eBay number): skip the loaded
+		/// one, or delete the existing one (logged) and create it anew. Stored by member name.
+		/// </summary>
+		public enum AngeboteErstellenStyles
+		{
+			ExistierendeUeberspringen, ExistierendeLoeschenUndLoggen
+		}
+
 		private BestaendeExistierendProcessStyles _bestaendeExistierendProcessStyle;
 
 		public BestaendeExistierendProcessStyles BestaendeExistierendProcessStyle
@@ -118,6 +127,24 @@ namespace melveFen.Classes.Ebay.EbayLeecher.Einstellungen
             }
         }
 
+        /// <summary>What saving does with a listing that already exists (the listing import's members from here on).</summary>
+        public AngeboteErstellenStyles AngeboteErstellenStyle { get; set; }
+
+        /// <summary>One standard template per article, site and account, shared by its listings.</summary>
+        public bool MaxOneTemplatePerArticleAndSite { get; set; }
+
+        /// <summary>The quantities of new articles' auctions are reserved.</summary>
+        public bool BestaendeNeuReservieren { get; set; }
+
+        /// <summary>The quantities of existing articles' auctions are reserved.</summary>
+        public bool BestaendeExistierendReservieren { get; set; }
+
+        /// <summary>An existing article's description is overwritten by the listing's.</summary>
+        public bool ArtikelbeschreibungUeberschreiben { get; set; }
+
+        /// <summary>An existing article gets the listing's pictures as well.</summary>
+        public bool ErgaenzeBilderFuerExistierendeArtikel { get; set; }
+
         private bool _artikelMerkmaleExistierend;
         private bool _artikelMerkmaleNeu;
         private int _kWarenLagerNeu;
@@ -145,6 +172,12 @@ namespace melveFen.Classes.Ebay.EbayLeecher.Einstellungen
                 returnValues.Add("BestaendeNeuUeberverkaeufe", BestaendeNeuUeberverkaeufe.ToString());
                 returnValues.Add("KWarenLagerExistierend", KWarenLagerExistierend.ToString());
                 returnValues.Add("BestaendeExistierendProcessStyle", BestaendeExistierendProcessStyle.ToString());
+                returnValues.Add("AngeboteErstellenStyle", AngeboteErstellenStyle.ToString());
+                returnValues.Add("MaxOneTemplatePerArticleAndSite", MaxOneTemplatePerArticleAndSite.ToString());
+                returnValues.Add("BestaendeNeuReservieren", BestaendeNeuReservieren.ToString());
+                returnValues.Add("BestaendeExistierendReservieren", BestaendeExistierendReservieren.ToString());
+                returnValues.Add("ArtikelbeschreibungUeberschreiben", ArtikelbeschreibungUeberschreiben.ToString());
+                returnValues.Add("ErgaenzeBilderFuerExistierendeArtikel", ErgaenzeBilderFuerExistierendeArtikel.ToString());
 
 				return returnValues;
 			}
@@ -165,6 +198,12 @@ namespace melveFen.Classes.Ebay.EbayLeecher.Einstellungen
                 // Enum.Parse is case-sensitive here and throws on a name no longer in the enum, so
                 // stored values must match current member names.
                 if (value.TryGetValue("BestaendeExistierendProcessStyle", out tmpValue)) BestaendeExistierendProcessStyle = (BestaendeExistierendProcessStyles) Enum.Parse(typeof(BestaendeExistierendProcessStyles), tmpValue);
+                if (value.TryGetValue("AngeboteErstellenStyle", out tmpValue)) AngeboteErstellenStyle = (AngeboteErstellenStyles) Enum.Parse(typeof(AngeboteErstellenStyles), tmpValue);
+                if (value.TryGetValue("MaxOneTemplatePerArticleAndSite", out tmpValue)) MaxOneTemplatePerArticleAndSite = Convert.ToBoolean(tmpValue);
+                if (value.TryGetValue("BestaendeNeuReservieren", out tmpValue)) BestaendeNeuReservieren = Convert.ToBoolean(tmpValue);
+                if (value.TryGetValue("BestaendeExistierendReservieren", out tmpValue)) BestaendeExistierendReservieren = Convert.ToBoolean(tmpValue);
+                if (value.TryGetValue("ArtikelbeschreibungUeberschreiben", out tmpValue)) ArtikelbeschreibungUeberschreiben = Convert.ToBoolean(tmpValue);
+                if (value.TryGetValue("ErgaenzeBilderFuerExistierendeArtikel", out tmpValue)) ErgaenzeBilderFuerExistierendeArtikel = Convert.ToBoolean(tmpValue);
 			}
 		}
 
@@ -189,6 +228,12 @@ namespace melveFen.Classes.Ebay.EbayLeecher.Einstellungen
             BestaendeNeuUeberverkaeufe = ebayLeecherEinstellungen.BestaendeNeuUeberverkaeufe;
             KWarenLagerExistierend = ebayLeecherEinstellungen.KWarenLagerExistierend;
             BestaendeExistierendProcessStyle = ebayLeecherEinstellungen.BestaendeExistierendProcessStyle;
+            AngeboteErstellenStyle = ebayLeecherEinstellungen.AngeboteErstellenStyle;
+            MaxOneTemplatePerArticleAndSite = ebayLeecherEinstellungen.MaxOneTemplatePerArticleAndSite;
+            BestaendeNeuReservieren = ebayLeecherEinstellungen.BestaendeNeuReservieren;
+            BestaendeExistierendReservieren = ebayLeecherEinstellungen.BestaendeExistierendReservieren;
+            ArtikelbeschreibungUeberschreiben = ebayLeecherEinstellungen.ArtikelbeschreibungUeberschreiben;
+            ErgaenzeBilderFuerExistierendeArtikel = ebayLeecherEinstellungen.ErgaenzeBilderFuerExistierendeArtikel;
 		}
 
 		/// <summary>

@@ -36,5 +36,25 @@ namespace melveFen.Classes.Ebay.EbayLeecher.Einstellungen
                 return ebayLeecherEinstellungenDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK;
             }
         }
+
+        /// <summary>
+        /// Opens the settings on the tab (the listing import's footer button); OK takes the dialog's values into
+        /// <paramref name="dataSource"/>, which the import keeps for the user when it closes. <paramref name="owner"/> is the
+        /// window the dialog opens over (none: the active one).
+        /// </summary>
+        public bool Run(EbayLeecherEinstellungen dataSource, List<cylatroWarenlager> warenlagerList, EbayLeecherEinstellungenDialog.TabPage tabPage, System.Windows.Forms.IWin32Window owner)
+        {
+            var bearbeitet = new EbayLeecherEinstellungen();
+            bearbeitet.FillFromEbayLeecherEinstellungen(dataSource);
+            using (var ebayLeecherEinstellungenDialog = new EbayLeecherEinstellungenDialog(bearbeitet, warenlagerList) { SelectedTabPage = tabPage })
+            {
+                if (ebayLeecherEinstellungenDialog.ShowDialog(owner) != System.Windows.Forms.DialogResult.OK)
+                {
+                    return false;
+                }
+            }
+            dataSource.FillFromEbayLeecherEinstellungen(bearbeitet);
+            return true;
+        }
     }
 }

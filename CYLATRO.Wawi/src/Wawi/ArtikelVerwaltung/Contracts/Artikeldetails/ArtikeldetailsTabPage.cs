@@ -16,6 +16,9 @@ namespace CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails
         Verkaufskanaele,
 
         /// <summary>The article's details (the shipping window's positions open it).</summary>
-        Artikeldetails
+        Artikeldetails,
+
+        /// <summary>The article's details, under the name the eBay listing import opens them with.</summary>
+        Details = Artikeldetails
     }
 }

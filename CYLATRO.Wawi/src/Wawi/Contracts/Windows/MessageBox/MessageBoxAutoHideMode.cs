@@ -39,6 +39,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         /// <summary>The user may hide the message under its key in his settings; hidden, it answers with its default result (the shipping window's label cancellation).</summary>
         UserSetting,
 
+        /// <summary>The user may hide the message under its key when he closes it (the eBay listing import's hint on the description extraction).</summary>
+        Close,
+
         /// <summary>The message closes itself after a while (the fulfilment billing's success messages).</summary>
         ByTimeout,
 

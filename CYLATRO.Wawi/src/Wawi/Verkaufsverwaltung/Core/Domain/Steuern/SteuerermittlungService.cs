@@ -37,5 +37,12 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
                 })
                 .ToList();
         }
+
+        public prireTec.classes.solsaTec.cylatroSteuerklasse GetStandardSteuerklasse()
+        {
+            var steuerklasse = new prireTec.classes.solsaTec.cylatroSteuerklasse();
+            steuerklasse.fillFromDB("SELECT TOP 1 * FROM tSteuerklasse WHERE nStandard = 1 ORDER BY kSteuerklasse");
+            return steuerklasse;
+        }
     }
 }

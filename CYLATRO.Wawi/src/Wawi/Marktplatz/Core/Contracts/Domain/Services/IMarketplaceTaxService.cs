@@ -8,5 +8,8 @@ namespace CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services
     public interface IMarketplaceTaxService
     {
         ISteuerermittlungService SteuerermittlungService { get; }
+
+        /// <summary>The tax calculation by the tax rules of a company's country.</summary>
+        ITaxCalculationService GetTaxCalculationServiceByCompanyCountry();
     }
 }

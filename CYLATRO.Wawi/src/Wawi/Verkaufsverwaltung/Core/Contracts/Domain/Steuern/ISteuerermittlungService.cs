@@ -17,5 +17,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
 
         /// <summary>All tax classes, by name.</summary>
         System.Collections.Generic.IEnumerable<Steuerklasse> GetSteuerklassen();
+
+        /// <summary>The standard tax class (tSteuerklasse.nStandard = 1).</summary>
+        prireTec.classes.solsaTec.cylatroSteuerklasse GetStandardSteuerklasse();
     }
 }
