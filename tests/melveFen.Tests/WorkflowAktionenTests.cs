@@ -307,6 +307,8 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kKunde", parameter["@pk0"]);
             if (sql.StartsWith("INSERT INTO [dbo].[tHistorie]"))
                 return FakeConnection.Row("kHistorie", 1);
+            if (sql.StartsWith("SELECT * FROM tRMRetoure"))
+                return FakeConnection.Row("kRMRetoure", parameter["@pk0"], "cRetoureNr", "R-9", "kKunde", 8);
             if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag") && Equals(parameter["@kAuftrag"], 42))
                 return FakeConnection.Row("kAuftragPosition", 7, "kAuftrag", 42, "kArtikel", 5, "nType", 1, "fAnzahl", 1m, "fVkNetto", 10m, "fMwSt", 19m, "kSteuerklasse", 1, "nSort", 1);
             if (sql.StartsWith("SELECT TOP 0 * FROM Verkauf.tAuftragPosition"))
@@ -982,6 +984,28 @@ namespace melveFen.Tests
             }
 
             Assert.That(aktion.ShopKey, Is.EqualTo(4));
+        }
+
+        [Test]
+        public void Historie_OnAReturn_WritesIntoTheHistoryOfTheReturnsCustomer()
+        {
+            var stand = new Verbindungsstand();
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => _connection;
+            try
+            {
+                new CustomWorkflowService(WorkflowObjectId.Retoure).ExecuteCustomWorkflow(Historie, new[] { 9 });
+                CppHooks.Instance.ValidateClosing();
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+            }
+
+            var eintrag = _connection.Sent("INSERT INTO [dbo].[tHistorie]").Single();
+            Assert.That(new[] { eintrag["kKunde"], eintrag["kKey"], eintrag["cValue2"] }, Is.EqualTo(new object[] { 8, 9, "Retoure" }));
         }
 
         [Test]

@@ -249,6 +249,9 @@ namespace melveFen.WawiKern
             // (WorkflowSplitButtonPaket) run on these.
             evneRelObjektList.Instance.Register(WorkflowObjectId.Umlagerung, kUmlagerung => new melveFen.Models.PropertyProxy.Umlagerung.UmlagerungProxy(kUmlagerung));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Versand, kVersand => new melveFen.Models.PropertyProxy.Versand.VersandProxy(kVersand));
+            // The returns: the history action finds a return's customer through its workflow object RetoureWorkflowProxy
+            // (HistorieKundeLookUp), the manual workflows (CYLATRO_ExecuteCustomWorkflow) run on it.
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Retoure, kRMRetoure => new melveFen.Classes.Retouren.Workflows.RetoureWorkflowProxy(kRMRetoure));
             var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
             // The payment fetch reads what the workflows decided of a fetched transaction (not to import it, to hide it)
             // right after raising its sorting event: those workflows run at once.

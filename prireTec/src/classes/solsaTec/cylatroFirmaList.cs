@@ -7,6 +7,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroFirmaList : cylatroObjectList<cylatroFirma>
     {
+        /// <summary>Alle Firmen.</summary>
+        public static cylatroFirmaList FindAll()
+        {
+            return CreateAndFill<cylatroFirmaList>("SELECT * FROM tFirma", true);
+        }
+
         /// <summary>Lädt die aktiven Firmen.</summary>
         public void getAktiveFirmen()
         {

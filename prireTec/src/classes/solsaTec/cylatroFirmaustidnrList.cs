@@ -12,5 +12,14 @@ namespace prireTec.classes.solsaTec
             lNummern.fillListFromDB("SELECT * FROM tFirmaUStIdNr WHERE kFirma = @kFirma", true, new pelriTix("@kFirma", kFirma));
             return lNummern;
         }
+
+        /// <summary>Die Umsatzsteuer-Identifikationsnummern, deren Land auch als Versandland gilt (<paramref name="bAuchAlsVersandlandBetrachten"/> 1) oder nicht (0).</summary>
+        public static cylatroFirmaustidnrList FindByAuchAlsVersandlandBetrachten(int bAuchAlsVersandlandBetrachten)
+        {
+            var lNummern = new cylatroFirmaustidnrList();
+            lNummern.fillListFromDB("SELECT * FROM tFirmaUStIdNr WHERE bAuchAlsVersandlandBetrachten = @bAuchAlsVersandlandBetrachten", true,
+                new pelriTix("@bAuchAlsVersandlandBetrachten", bAuchAlsVersandlandBetrachten));
+            return lNummern;
+        }
     }
 }

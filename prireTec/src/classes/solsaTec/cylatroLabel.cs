@@ -36,6 +36,9 @@ namespace prireTec.classes.solsaTec
             set { set("cColor", value); }
         }
 
+        /// <summary>Der Schlüssel, unter dem Listen und Objektbrowser das Label führen.</summary>
+        public int BrowsePK => kLabel;
+
         /// <summary>Der Text, mit dem das Label in Listen steht: sein Name.</summary>
         public string DisplayValue
         {

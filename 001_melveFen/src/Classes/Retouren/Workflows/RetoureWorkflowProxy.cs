@@ -15,6 +15,11 @@ public class RetoureWorkflowProxy : PropertyProxyBaseClass<cylatroRmretoure>
     {
     }
 
+    /// <summary>An empty return, on which the workflow management reads the property paths of the conditions.</summary>
+    public RetoureWorkflowProxy() : base(new cylatroRmretoure())
+    {
+    }
+
     [Description("")]
     [DisplayName("--Suchen--")]
     [Visible(VisibleAttributeModes.Report)]

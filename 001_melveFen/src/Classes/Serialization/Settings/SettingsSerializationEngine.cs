@@ -8,7 +8,7 @@ using lanvaFen;
 namespace melveFen.Classes.Serialization.Settings
 {
     /// <summary>
-    /// Keeps the <see cref="IsSettingAttribute" /> properties of a <see cref="HasSettingsAttribute" /> class as the user's settings
+    /// Keeps the <see cref="IsSettingAttribute" /> properties and fields of a <see cref="HasSettingsAttribute" /> class as the user's settings
     /// (<see cref="SettingsStore" />, <see cref="NodePath.Settings" />), each under "class name.setting name".
     /// </summary>
     public sealed class SettingsSerializationEngine
@@ -18,32 +18,47 @@ namespace melveFen.Classes.Serialization.Settings
         /// <summary>Saves the settings of <paramref name="settings" />.</summary>
         public void Serialize(object settings)
         {
-            foreach (KeyValuePair<string, PropertyInfo> setting in Settings(settings))
+            foreach (KeyValuePair<string, MemberInfo> setting in Settings(settings))
             {
-                object value = setting.Value.GetValue(settings);
-                SettingsStore.Write(setting.Key, TypeDescriptor.GetConverter(setting.Value.PropertyType).ConvertToInvariantString(value), NodePath.Settings);
+                object value = setting.Value is PropertyInfo property ? property.GetValue(settings) : ((FieldInfo)setting.Value).GetValue(settings);
+                SettingsStore.Write(setting.Key, TypeDescriptor.GetConverter(Typ(setting.Value)).ConvertToInvariantString(value), NodePath.Settings);
             }
         }
 
         /// <summary>Sets the settings of <paramref name="settings" /> that the user has saved; the others keep their values.</summary>
         public void Deserialize(object settings)
         {
-            foreach (KeyValuePair<string, PropertyInfo> setting in Settings(settings))
+            foreach (KeyValuePair<string, MemberInfo> setting in Settings(settings))
             {
                 string value = SettingsStore.Read(setting.Key, NodePath.Settings);
                 if (value.Length > 0)
                 {
-                    setting.Value.SetValue(settings, TypeDescriptor.GetConverter(setting.Value.PropertyType).ConvertFromInvariantString(value));
+                    object wert = TypeDescriptor.GetConverter(Typ(setting.Value)).ConvertFromInvariantString(value);
+                    if (setting.Value is PropertyInfo property)
+                    {
+                        property.SetValue(settings, wert);
+                    }
+                    else
+                    {
+                        ((FieldInfo)setting.Value).SetValue(settings, wert);
+                    }
                 }
             }
         }
 
-        private static IEnumerable<KeyValuePair<string, PropertyInfo>> Settings(object settings)
+        /// <summary>The properties and fields marked as settings (some classes keep a setting in a private field).</summary>
+        private static IEnumerable<KeyValuePair<string, MemberInfo>> Settings(object settings)
         {
             string name = settings.GetType().GetCustomAttribute<HasSettingsAttribute>().Name;
-            return settings.GetType().GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-                .Where(property => property.GetCustomAttribute<IsSettingAttribute>() != null)
-                .Select(property => new KeyValuePair<string, PropertyInfo>(name + "." + property.GetCustomAttribute<IsSettingAttribute>().Name, property));
+            const BindingFlags alle = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+            return settings.GetType().GetProperties(alle).Cast<MemberInfo>().Concat(settings.GetType().GetFields(alle))
+                .Where(member => member.GetCustomAttribute<IsSettingAttribute>() != null)
+                .Select(member => new KeyValuePair<string, MemberInfo>(name + "." + member.GetCustomAttribute<IsSettingAttribute>().Name, member));
+        }
+
+        private static System.Type Typ(MemberInfo member)
+        {
+            return member is PropertyInfo property ? property.PropertyType : ((FieldInfo)member).FieldType;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 
 using prireTec.classes.solsaTec;
+using cylatroLabel = prireTec.classes.solsaTec.cylatroLabel;
 using CYLATRO.Framework.Core.Tools.Attributes;
 
 namespace melveFen.Models.PropertyProxy.Label;

@@ -3,9 +3,9 @@ using System;
 namespace CYLATRO.Framework.Core.Tools.Serialization.Settings
 {
     /// <summary>
-    /// Marks a property kept as a setting of the user under the name, within its class's settings.
+    /// Marks a property or field kept as a setting of the user under the name, within its class's settings.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class IsSettingAttribute : Attribute
     {
         public IsSettingAttribute(string name)
