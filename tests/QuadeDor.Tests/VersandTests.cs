@@ -67,6 +67,28 @@ namespace QuadeDor.Tests
             pending.Add(idle);
         }
 
+        /// <summary>
+        /// Runs what shows the window: a window or dialog still open after 60 s is closed, the last opened first (one a half
+        /// second), and the test fails instead of waiting for ever.
+        /// </summary>
+        private static void MitZeitgrenze(Action lauf)
+        {
+            var abgelaufen = false;
+            using (var timer = new Timer { Interval = 60000 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    abgelaufen = true;
+                    timer.Interval = 500;
+                    Application.OpenForms.OfType<Form>().LastOrDefault(f => f.Visible)?.Close();
+                };
+                timer.Start();
+                lauf();
+            }
+
+            Assert.That(abgelaufen, Is.False, "a window was still open after 60 s");
+        }
+
         private static DataTable Table(string[] columns, params object[][] rows)
         {
             var table = new DataTable();
@@ -426,12 +448,13 @@ namespace QuadeDor.Tests
                 : null;
         }
 
-        /// <summary>The row as the database answers the query: only the columns that the query names.</summary>
+        /// <summary>The row as the database answers the query: only the columns that the query's select list names.</summary>
         private static DataTable NurGewaehlteSpalten(string sql, DataTable zeile)
         {
+            string auswahl = sql.Substring(0, sql.IndexOf(" FROM tbestellpos ", StringComparison.Ordinal));
             foreach (DataColumn spalte in zeile.Columns.Cast<DataColumn>().ToList())
             {
-                if (!System.Text.RegularExpressions.Regex.IsMatch(sql, @"\b" + spalte.ColumnName + @"\b"))
+                if (!System.Text.RegularExpressions.Regex.IsMatch(auswahl, @"\b" + spalte.ColumnName + @"\b"))
                     zeile.Columns.Remove(spalte);
             }
             return zeile;
@@ -541,6 +564,28 @@ namespace QuadeDor.Tests
             Assert.That(new[] { position["@kLieferschein"], position["@kBestellPos"], position["@fAnzahl"] }, Is.EqualTo(new object[] { 70, 90, 2m }));
         }
 
+        /// <summary>A delivery quantity typed into the open position's row (column 5) is the quantity of the note's position.</summary>
+        [Test]
+        public void CYLATRO_Lieferschein_TypingAPositionsDeliveryQuantity_CreatesThePositionWithIt()
+        {
+            var datenbank = LieferscheinDatenbank(70);
+            prireTec.DB.Verbindung = () => datenbank;
+            WhenShown("Lieferschein Bearbeiten", form =>
+            {
+                var liste = (cylatroListViewEx)form.Controls.Find("lvOffeneAuftragsPos", true)[0];
+                int spalte = Enumerable.Range(0, liste.Columns.Count).Single(i => liste.GetHeaderByIndex(i)?.HeaderID == 5);
+                Control eingabe = liste.GetHeaderByIndex(spalte).EditControl;
+                liste.StartEditing(eingabe, liste.Items[0], spalte);
+                eingabe.Text = "1";
+                liste.EndEditing(true);
+                ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick();
+            });
+
+            new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+
+            Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen").Single()["@fAnzahl"], Is.EqualTo(1m));
+        }
+
         [Test]
         public void CYLATRO_Lieferschein_WritesNoPosition_WhenTheNoteIsNotCreated()
         {
@@ -637,7 +682,7 @@ namespace QuadeDor.Tests
 
             try
             {
-                new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+                MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
 
                 Assert.That(meldungen, Is.Empty);
                 Assert.That(new[] { datenbank.Inserted("tLieferantenBestellung", "kLieferant"), datenbank.Inserted("tLieferantenBestellung", "nDropShipping"),
