@@ -505,7 +505,7 @@ namespace QuadeDor.Tests
                 ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick();
             });
 
-            new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0);
+            MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
 
             Assert.That(position.WarenLagerAusgaengeAlt.Select(a => (a.kWarenLagerEingang, a.fAnzahl)), Is.EqualTo(new[] { (700, 2.0) }));
             Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen").Single()["@fAnzahl"], Is.EqualTo(2m));
