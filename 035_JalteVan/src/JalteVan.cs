@@ -94,6 +94,12 @@ namespace JalteVan.TypeDescriptor
 
         readonly List<cylatroPropertyDescriptor> _oProperties_list = new List<cylatroPropertyDescriptor>();
 
+        /// <summary>
+        /// The display names of the properties found, so that the check for a repeated name does not walk the whole
+        /// list for each field (a document's record graph gives tens of thousands of fields).
+        /// </summary>
+        readonly HashSet<string> _cDisplayNames_hash = new HashSet<string>();
+
         public cylatroTypeDescriptor(Type type)
         {
             Type          = type;
@@ -218,6 +224,7 @@ namespace JalteVan.TypeDescriptor
                 }
 
                 _oProperties_list.Add(oCylatroPropertyDescriptor);
+                _cDisplayNames_hash.Add(oCylatroPropertyDescriptor.DisplayName);
             }
 
             // Collections are expanded using the public properties of the collection type itself,
@@ -242,7 +249,7 @@ namespace JalteVan.TypeDescriptor
 
         bool ContainsProperty(cylatroPropertyDescriptor oCylatroPropertyDescriptor)
         {
-            return _oProperties_list.Any(oCCylatroPropertyDescriptor => oCCylatroPropertyDescriptor.DisplayName == oCylatroPropertyDescriptor.DisplayName);
+            return _cDisplayNames_hash.Contains(oCylatroPropertyDescriptor.DisplayName);
         }
     }
 
