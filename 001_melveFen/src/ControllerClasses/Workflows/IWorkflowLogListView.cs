@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using melveFen.Workflows.Proxy.Log;
+using melveFen.Workflows.Proxy.Log.Detail;
 
 namespace melveFen.ControllerClasses.Workflows;
 
