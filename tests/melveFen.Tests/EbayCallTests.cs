@@ -1566,5 +1566,56 @@ namespace melveFen.Tests
                     Is.EqualTo(((object)7, (object)"Becher blau", (object)12, (object)(int)cylatroEbay_mapitemBase.ZuordnungsStatus.OK_Bestand_Angeboten)));
             });
         }
+
+        [Test]
+        public void EbayLeecher_FromTheMainProgram_ShowsTheKeptListingsWithTheirMapping_AndRemovingAMappingMakesTheListingNewAgain()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_mapitem", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbay_mapitem", 41, "ItemID", "110", "kEbayuser", 3, "cJSON", LeecherAngebot.Replace("\\\"", "\""),
+                        "nZuordnungsStatus", (int)cylatroEbay_mapitemBase.ZuordnungsStatus.Einzelzuordnung, "kArtikel", 7, "ArtikelNummer", "TB-300");
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                string[] gezeigt = null, danach = null;
+                int wartend = 0;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (var fenster in System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm>().Where(f => f.Visible).ToList())
+                        {
+                            if (wartend++ == 0)
+                            {
+                                var liste = (System.Windows.Forms.ListView)fenster.Controls.Find("lvAngebote", true).Single();
+                                string[] Zeile() => liste.Items[0].SubItems.Cast<System.Windows.Forms.ListViewItem.ListViewSubItem>().Select(t => t.Text).ToArray();
+                                gezeigt = Zeile();
+                                liste.Items[0].Selected = true;
+                                fenster.zuordnungenLoeschen.Fire(fenster.SelectedEbayMapItems.ToArray());
+                                danach = Zeile();
+                                fenster.Close();
+                            }
+                            else if (wartend > 50)
+                            {
+                                fenster.Close(); // a window left open fails the test instead of hanging it
+                            }
+                        }
+                    };
+                    timer.Start();
+                    melveFen.Classes.CppConnector.CppConnector.Instance.EbayLeecher();
+                    timer.Stop();
+                }
+
+                Assert.That(gezeigt, Is.EqualTo(new[] { "110", "Tasse blau", "TB-300", (9.9).ToString("0.00") + " EUR", "3",
+                    "EbayLeecherForm_Readonly_String_Artikel_Zugeordnet_Ja", "TB-300", "EbayLeecherForm_Readonly_String_Artikelbeschreibung_Nein" }));
+                Assert.That(danach[5], Is.EqualTo("EbayLeecherForm_Readonly_String_Artikel_Zugeordnet_Nein"));
+                Assert.That(danach[6], Is.Empty);
+                Assert.That(dienst.Requests, Is.Empty, "opening the window loads nothing from eBay");
+            });
+        }
 }
 }

@@ -15,7 +15,8 @@ namespace melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm
 {
     /// <summary>
     /// The window of the eBay listing import (EbayLeecherController): the loaded listings with their mapping, the
-    /// variations of the chosen one, and the import's actions as buttons. Written from the controller's lines and the
+    /// variations of the chosen one, and the import's actions as buttons. The controller's background work changes it
+    /// too: what it shows is then brought onto the window's thread. Written from the controller's lines and the
     /// first commit's texts (<see cref="AngebotsImportResources"/> EbayLeecherForm_*, EbayResources.EbayLeecherForm_*);
     /// the first commit holds no form.
     /// </summary>
@@ -118,6 +119,11 @@ namespace melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm
             set
             {
                 _gesamtAnzahl = value;
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new Action(ZeigeAnzahl));
+                    return;
+                }
                 ZeigeAnzahl();
             }
         }
@@ -142,6 +148,11 @@ namespace melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm
         public void LinkListViews()
         {
             _linked = true;
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(OnAuswahlGeaendert));
+                return;
+            }
             OnAuswahlGeaendert();
         }
 
