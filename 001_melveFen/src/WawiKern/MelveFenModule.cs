@@ -203,6 +203,10 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices.IAmazonCustomDataArchiveService, melveFen.Classes.Amazon.AmazonCustomDataArchiveService>();
             // The PDF creation of the Amazon upload queues' documents (the marketplace window's print actions), one a run: each run adds its progress handlers.
             typeRegistrar.RegisterType<CYLATRO.Ausgabe.PdfCreator.Contracts.IPdfCreatorService, CYLATRO.Ausgabe.PdfCreator.PdfCreatorService>();
+            // The further channels' category choice and outdated categories (their stand-ins), which the marketplace window's
+            // offer and events actions open.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Scx.Contracts.Kategorien.IVerkaufskanalKategorieSelectorService, melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Kategorien.VerkaufskanalKategorieSelectorService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Scx.Contracts.IOutdatedCategoriesDialogService, melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Kategorien.OutdatedCategoriesDialogService>();
             // The wizard of the Amazon promotions' correction (its stand-in), which the global settings' button opens.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.AmazonKorrekturen.ApplicationServices.IPromotionsKorrekturWizardService, melveFen.Classes.Marktplatzverwaltung.Amazon.PromotionsKorrekturWizardService>();
             // The repair of the SKUs in Amazon's reports (the sync's settlement call).
