@@ -1,4 +1,4 @@
-// Stand-in: the check of an article's Amazon offers before it is deleted, which works through the Amazon API; the first commit does not hold it and the API cannot be had here.
+// Stand-in: 036's check of an article's Amazon offers before the main program deletes it (CYLATRO_TesteAmazonBevorArtikelGeloeschtWird); the first commit holds neither the class nor a text of it, so no file says what is checked or what follows.
 namespace melveFen.Classes
 {
     public static class AmazonAngebotLoeschen

@@ -1,4 +1,4 @@
-// Stand-in: the update of the Amazon EU accounts, which works through the Amazon API; the first commit does not hold it and the API cannot be had here.
+// Stand-in: 036's update of the Amazon EU accounts (CYLATRO_AmazonEUAccountUpdate); the first commit holds neither the class nor a text of it, and no file names what of an account it updates or the Amazon service's address for it.
 using System;
 
 namespace melveFen.Classes.plattformen.amazon

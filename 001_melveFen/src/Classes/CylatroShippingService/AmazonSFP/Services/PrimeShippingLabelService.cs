@@ -19,7 +19,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
         private const string NichtErreichbar = "Die Versand-Schnittstelle von Amazon ist nicht erreichbar.";
 
         /// <summary>
-        /// stand-in: Amazon's shipping API cannot be reached from here; each package's order gets an answer that says so.
+        /// stand-in: no file names the address or the requests of Amazon's shipping API; each package's order gets an answer that it cannot be reached.
         /// </summary>
         public IEnumerable<PurchaseShippingLabelResponse> PurchaseShippingLabels(IDatabaseConnection connection, IList<IShippingVersandPaket> packages, bool warnIfPriceExceeds)
         {
@@ -29,7 +29,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
         }
 
         /// <summary>
-        /// stand-in: Amazon's shipping API cannot be reached from here; the answer says so.
+        /// stand-in: no file names the address or the requests of Amazon's shipping API; the answer says that it cannot be reached.
         /// </summary>
         public CancelPurchaseShippingLabelResponse CancelPurchasedShippingLabel(string shipmentId, miroDex user)
         {
