@@ -33,6 +33,7 @@ namespace melveFen.Forms.Wareneingangsarchiv
             + "WHERE (@cArtNr = '' OR tArtikel.cArtNr LIKE @cArtNr + '%') "
             + "AND (@cBeleg = '' OR tWarenLagerEingang.cLieferscheinNr LIKE @cBeleg + '%' OR tLieferantenBestellung.cEigeneBestellnummer LIKE @cBeleg + '%') "
             + "AND (@cLieferant = '' OR tLieferant.cFirma LIKE @cLieferant + '%') "
+            + "AND (@kArtikel = 0 OR tWarenLagerEingang.kArtikel = @kArtikel) "
             + "ORDER BY tWarenLagerEingang.dErstellt DESC, tWarenLagerEingang.kWarenLagerEingang DESC";
 
         private TextBox tbArtikelnummer;
@@ -43,8 +44,18 @@ namespace melveFen.Forms.Wareneingangsarchiv
         private ContextMenuStrip cmsWareneingaenge;
         private cylatroDialogFooter cylatroDialogFooter1;
 
+        /// <summary>The article whose receipts alone are shown, 0 for all.</summary>
+        private readonly int _kArtikel;
+
         public WareneingangsarchivForm()
+            : this(0)
         {
+        }
+
+        /// <summary>The receipts of one article (0: of all).</summary>
+        protected WareneingangsarchivForm(int kArtikel)
+        {
+            _kArtikel = kArtikel;
             InitializeComponent();
             foreach (TextBox tbFilter in new[] { tbArtikelnummer, tbBelegnummer, tbLieferant })
             {
@@ -59,7 +70,8 @@ namespace melveFen.Forms.Wareneingangsarchiv
             DataTable oEingaenge = DB.getDataRows(cAbfrage,
                 new pelriTix("@cArtNr", tbArtikelnummer.Text.Trim()),
                 new pelriTix("@cBeleg", tbBelegnummer.Text.Trim()),
-                new pelriTix("@cLieferant", tbLieferant.Text.Trim())) ?? new DataTable();
+                new pelriTix("@cLieferant", tbLieferant.Text.Trim()),
+                new pelriTix("@kArtikel", _kArtikel)) ?? new DataTable();
             dgvWareneingaenge.Rows.Clear();
             foreach (DataRow oZeile in oEingaenge.Rows)
             {
