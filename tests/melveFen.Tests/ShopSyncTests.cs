@@ -186,6 +186,65 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void DownloadDlg_SavesANewDownloadOfTheArticle_WithItsCheckedLimits_TheChosenLanguagesTexts_AndTheChosenShop()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql == "SELECT * FROM tShop")
+                    return Tabelle(new[] { "kShop", "cName" }, new object[] { 3, "Hauptshop" }, new object[] { 5, "Zweitshop" });
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Tabelle(new[] { "kSprache", "cNameDeu" }, new object[] { 1, "Deutsch" }, new object[] { 2, "Englisch" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tDownloadSprache"))
+                    return Tabelle(new[] { "kDownload", "kSprache", "cName", "cBeschreibung" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tDownloadShop"))
+                    return Tabelle(new[] { "kDownload", "kShop" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tArtikelDownload"))
+                    return Tabelle(new[] { "kArtikel", "kDownload" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tDownload"))
+                    return Tabelle(new[] { "kDownload", "cPfad", "nAnzahl", "nSort", "nTage", "dErstellt" });
+                if (sql.StartsWith("INSERT INTO tDownload ("))
+                    return FakeConnection.Row("kDownload", 12);
+                if (sql.StartsWith("SELECT COUNT(*)"))
+                    return FakeConnection.Row("n", 0);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var dlg = new melveFen.Forms.Download.DownloadDlg(7, 0))
+                {
+                    dlg.Show();
+                    T Feld<T>(string name) where T : System.Windows.Forms.Control => (T)dlg.Controls.Find(name, true)[0];
+                    Feld<System.Windows.Forms.TextBox>("txtDatei").Text = "handbuch.pdf";
+                    Feld<System.Windows.Forms.ComboBox>("cbSprache").SelectedIndex = 1;
+                    Feld<System.Windows.Forms.TextBox>("txtName").Text = "Manual";
+                    Feld<System.Windows.Forms.ComboBox>("cbOnlineshop").SelectedIndex = 1;
+                    Feld<System.Windows.Forms.CheckBox>("chkAnzahl").Checked = true;
+                    Feld<System.Windows.Forms.NumericUpDown>("numAnzahl").Value = 3;
+                    Feld<System.Windows.Forms.NumericUpDown>("numTage").Value = 30;
+                    Feld<System.Windows.Forms.Button>("btnOk").PerformClick();
+
+                    Assert.That(dlg.DialogResult, Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                }
+
+                var download = fake.Sent("INSERT INTO tDownload (").Single();
+                Assert.That(new[] { download["@p0"], download["@p1"], download["@p2"] }, Is.EqualTo(new object[] { "handbuch.pdf", 3, 0 }), "the path, 3 downloads, the days unchecked");
+                Assert.That(fake.Sent("INSERT INTO tDownloadSprache").Single().Values, Is.EquivalentTo(new object[] { 12, 2, "Manual", "" }));
+                Assert.That(fake.Sent("INSERT INTO tDownloadShop").Single().Values, Is.EquivalentTo(new object[] { 12, 5 }));
+                Assert.That(fake.Sent("INSERT INTO tArtikelDownload").Single().Values, Is.EquivalentTo(new object[] { 7, 12 }));
+            }
+            finally
+            {
+                var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                lock (spalten)
+                {
+                    foreach (string tabelle in new[] { "tDownload", "tDownloadSprache", "tDownloadShop", "tArtikelDownload" })
+                        spalten.Remove(tabelle);
+                }
+            }
+        }
+
+        [Test]
         public void ConnectorLicence_LeavesTheMultishopLicenceOff_AsTheLicenceServerRefusesIt()
         {
             ConnectorMultiShopLicence.MultishopLizenzAktiv = true;
