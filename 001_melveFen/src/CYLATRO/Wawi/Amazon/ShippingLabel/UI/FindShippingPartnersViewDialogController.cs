@@ -49,7 +49,7 @@ namespace CYLATRO.Wawi.Amazon.ShippingLabel.UI
 
         protected override void OnInitialize()
         {
-            // stand-in: Amazon's shipping services cannot be reached from here to ask for carriers; none is found and the dialog says so.
+            // stand-in: no file names the address or the requests of Amazon's shipping services that would be asked for carriers; none is found and the dialog says so.
             DialogContentController.ShippingProviders.Clear();
             HeaderInformation.SubTitle = NichtErreichbar;
         }
