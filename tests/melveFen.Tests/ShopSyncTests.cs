@@ -245,6 +245,60 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void DownloadDlg_AnExistingDownload_ShowsTheChosenLanguagesTexts_AndChangesItsRowsWithoutANewShopOrArticleLink()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql == "SELECT * FROM tShop")
+                    return Tabelle(new[] { "kShop", "cName" }, new object[] { 3, "Hauptshop" });
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Tabelle(new[] { "kSprache", "cNameDeu" }, new object[] { 1, "Deutsch" }, new object[] { 2, "Englisch" });
+                if (sql == "SELECT * FROM dbo.tDownload")
+                    return Tabelle(new[] { "kDownload", "cPfad", "nAnzahl", "nTage" }, new object[] { 12, "alt.pdf", 0, 14 });
+                if (sql == "SELECT * FROM dbo.tDownloadSprache")
+                    return Tabelle(new[] { "kDownload", "kSprache", "cName", "cBeschreibung" }, new object[] { 12, 1, "Handbuch", "Deutsch" }, new object[] { 12, 2, "Manual", "English" });
+                if (sql == "SELECT * FROM dbo.tArtikelDownload")
+                    return Tabelle(new[] { "kArtikel", "kDownload" }, new object[] { 7, 12 });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tDownloadSprache"))
+                    return Tabelle(new[] { "kDownload", "kSprache", "cName", "cBeschreibung" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tDownload"))
+                    return Tabelle(new[] { "kDownload", "cPfad", "nAnzahl", "nSort", "nTage", "dErstellt" });
+                if (sql.StartsWith("SELECT COUNT(*)"))
+                    return FakeConnection.Row("n", 1);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var dlg = new melveFen.Forms.Download.DownloadDlg(7, 12))
+                {
+                    dlg.Show();
+                    T Feld<T>(string name) where T : System.Windows.Forms.Control => (T)dlg.Controls.Find(name, true)[0];
+                    Assert.That((Feld<System.Windows.Forms.TextBox>("txtDatei").Text, Feld<System.Windows.Forms.TextBox>("txtName").Text,
+                        Feld<System.Windows.Forms.CheckBox>("chkAnzahl").Checked, Feld<System.Windows.Forms.NumericUpDown>("numTage").Value),
+                        Is.EqualTo(("alt.pdf", "Handbuch", false, 14m)));
+                    Feld<System.Windows.Forms.ComboBox>("cbSprache").SelectedIndex = 1;
+                    Assert.That(Feld<System.Windows.Forms.TextBox>("txtBeschreibung").Text, Is.EqualTo("English"));
+                    Feld<System.Windows.Forms.TextBox>("txtName").Text = "User manual";
+                    Feld<System.Windows.Forms.Button>("btnOk").PerformClick();
+                }
+
+                Assert.That(fake.Statements.Where(s => s.Key.StartsWith("INSERT")), Is.Empty);
+                Assert.That(fake.Sent("UPDATE tDownloadSprache").Single().Values.Select(v => v?.ToString()), Has.Member("User manual").And.Member("2"), "the English text");
+                Assert.That(fake.Sent("UPDATE tDownload SET").Single().Values.Select(v => v?.ToString()), Has.Member("alt.pdf").And.Member("14"));
+            }
+            finally
+            {
+                var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                lock (spalten)
+                {
+                    foreach (string tabelle in new[] { "tDownload", "tDownloadSprache", "tDownloadShop", "tArtikelDownload" })
+                        spalten.Remove(tabelle);
+                }
+            }
+        }
+
+        [Test]
         public void ConnectorLicence_LeavesTheMultishopLicenceOff_AsTheLicenceServerRefusesIt()
         {
             ConnectorMultiShopLicence.MultishopLizenzAktiv = true;
