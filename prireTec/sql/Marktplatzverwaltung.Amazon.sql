@@ -87,3 +87,20 @@ GO
 IF OBJECT_ID(N'dbo.pf_user', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_user', N'cVcsLaender') IS NULL
 ALTER TABLE dbo.pf_user ADD cVcsLaender NVARCHAR(255) NULL;
 GO
+
+-- The global rules of the automatic price adjustment (APA) of an Amazon account on a marketplace (AmazonAPAEinstellungen,
+-- 036 CYLATRO_AmazonAPAUsersettings): the six columns of the old offers list's APASettings record; table and key chosen,
+-- README. The two numbers keep one bit for each checked box of the window.
+IF OBJECT_ID(N'dbo.pf_amazon_apa_einstellungen', N'U') IS NULL
+CREATE TABLE dbo.pf_amazon_apa_einstellungen (
+    kUser INT NOT NULL,
+    nPlattform INT NOT NULL,
+    fAPAPreisabstand FLOAT NOT NULL DEFAULT 0,
+    nIstAPAPreisabstandProzentual INT NOT NULL DEFAULT 0,
+    fAPAPreisabstandFBA FLOAT NOT NULL DEFAULT 0,
+    nIstAPAPreisabstandFBAProzentual INT NOT NULL DEFAULT 0,
+    nAPASellerPositiveFeedbackRating INT NOT NULL DEFAULT 0,
+    nAPAShippingTime INT NOT NULL DEFAULT 0,
+    PRIMARY KEY (kUser, nPlattform)
+);
+GO
