@@ -49,13 +49,17 @@ namespace LandaTro
             objekte[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kinder) + "] /Count " + seiten.Count + " >>";
 
             var pdf = new StringBuilder("%PDF-1.4\n");
+            // The bytes written so far, counted object by object (a long document has thousands).
+            int laenge = Latin1.GetByteCount(pdf.ToString());
             var stellen = new List<int>();
             for (int i = 0; i < objekte.Count; i++)
             {
-                stellen.Add(Latin1.GetByteCount(pdf.ToString()));
-                pdf.Append(i + 1).Append(" 0 obj\n").Append(objekte[i]).Append("\nendobj\n");
+                stellen.Add(laenge);
+                string objekt = (i + 1) + " 0 obj\n" + objekte[i] + "\nendobj\n";
+                pdf.Append(objekt);
+                laenge += Latin1.GetByteCount(objekt);
             }
-            int xref = Latin1.GetByteCount(pdf.ToString());
+            int xref = laenge;
             pdf.Append("xref\n0 ").Append(objekte.Count + 1).Append("\n0000000000 65535 f \n");
             foreach (int stelle in stellen) { pdf.Append(stelle.ToString("D10")).Append(" 00000 n \n"); }
             pdf.Append("trailer\n<< /Size ").Append(objekte.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");

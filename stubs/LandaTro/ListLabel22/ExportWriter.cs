@@ -18,7 +18,8 @@ namespace evrilix.ListLabel22
 
             string datei = configuration.ExportFile;
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(datei)));
-            IEnumerable<string> text = Text(variables, data, dataMember);
+            // The rows read above: a record's fields are read once (a row reads each field through its getters).
+            IEnumerable<string> text = Text(zeilen, zeilenDerTabelle);
 
             switch (configuration.ExportTarget)
             {
@@ -49,7 +50,12 @@ namespace evrilix.ListLabel22
         public static IEnumerable<string> Text(VariableCollection variables, IDataProvider data, string dataMember)
         {
             var zeilen = variables.Cast<Variable>().Select(v => new KeyValuePair<string, object>(v.Name, v.Value));
-            return zeilen.Concat(Zeilen(data, dataMember).SelectMany(z => z)).Select(z => z.Key + ": " + z.Value).ToList();
+            return Text(zeilen, Zeilen(data, dataMember));
+        }
+
+        private static List<string> Text(IEnumerable<KeyValuePair<string, object>> zeilen, List<List<KeyValuePair<string, object>>> zeilenDerTabelle)
+        {
+            return zeilen.Concat(zeilenDerTabelle.SelectMany(z => z)).Select(z => z.Key + ": " + z.Value).ToList();
         }
 
         private static List<List<KeyValuePair<string, object>>> Zeilen(IDataProvider data, string dataMember)
