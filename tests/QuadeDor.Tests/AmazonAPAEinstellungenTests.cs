@@ -51,7 +51,7 @@ namespace QuadeDor.Tests
             Assert.That(dialoge, Is.EqualTo(new[] { "AmazonAPAEinstellungen" }));
             Assert.That(rating, Is.EqualTo(new[] { true, false, true }));
             Assert.That(lieferzeit, Is.EqualTo(new[] { false, false, true, false }));
-            Assert.That(fba, Is.EqualTo("Prozentual"));
+            Assert.That(fba, Is.EqualTo("%"));
             var gespeichert = fake.Sent("UPDATE pf_amazon_apa_einstellungen SET ").Single();
             Assert.That(gespeichert.Values, Does.Contain(1.25).And.Contain(12).And.Contain(5));
             Assert.That(fake.Sent("INSERT INTO pf_amazon_apa_einstellungen"), Is.Empty);
