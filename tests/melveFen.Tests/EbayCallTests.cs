@@ -143,7 +143,7 @@ namespace melveFen.Tests
             var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             lock (spalten)
             {
-                foreach (string tabelle in new[] { "ebay_user", "ebay_buyer", "ebay_transaction", "ebay_checkout", "ebay_versand_zahlung", "Shipping.tShippingMessage" })
+                foreach (string tabelle in new[] { "ebay_user", "ebay_buyer", "ebay_transaction", "ebay_checkout", "ebay_versand_zahlung", "Shipping.tShippingMessage", "ebay_mapitem" })
                 {
                     spalten.Remove(tabelle);
                 }
@@ -1615,6 +1615,58 @@ namespace melveFen.Tests
                 Assert.That(danach[5], Is.EqualTo("EbayLeecherForm_Readonly_String_Artikel_Zugeordnet_Nein"));
                 Assert.That(danach[6], Is.Empty);
                 Assert.That(dienst.Requests, Is.Empty, "opening the window loads nothing from eBay");
+            });
+        }
+
+        [Test]
+        public void EbayLeecher_AListingWithVariations_StaysNewWhenOneOfItsVariationsHasNoChildArticle()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            // Two variations (Farbe Rot, Blau) of the article TS-1; the article has a child for Rot only.
+            const string angebot = "{\\\"ItemID\\\":\\\"120\\\",\\\"Title\\\":\\\"Shirt\\\",\\\"SKU\\\":\\\"TS-1\\\",\\\"SiteID\\\":\\\"77\\\",\\\"Variations\\\":{\\\"Variation\\\":["
+                + "{\\\"SKU\\\":\\\"TS-1_R\\\",\\\"VariationSpecifics\\\":{\\\"NameValueList\\\":[{\\\"Name\\\":\\\"Farbe\\\",\\\"Value\\\":[\\\"Rot\\\"]}]}},"
+                + "{\\\"SKU\\\":\\\"TS-1_B\\\",\\\"VariationSpecifics\\\":{\\\"NameValueList\\\":[{\\\"Name\\\":\\\"Farbe\\\",\\\"Value\\\":[\\\"Blau\\\"]}]}}]}}";
+            using var dienst = new EbayDienst(path => path.EndsWith("getselleritems")
+                ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oItem_arr\":\"[" + angebot + "]\"}}")
+                : (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oSellerProfile_arr\":\"[]\"}}"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "Name", "haendler");
+                if (sql == "SELECT TOP 0 * FROM ebay_mapitem")
+                    return FakeConnection.Row("kEbay_mapitem", 1, "ItemID", "", "kEbayuser", 0, "cJSON", "", "nZuordnungsStatus", 0, "kArtikel", 0);
+                if (sql.StartsWith("INSERT INTO ebay_mapitem", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbay_mapitem", 42);
+                if (sql.StartsWith("SELECT COUNT(*) FROM ebay_mapitem", StringComparison.Ordinal))
+                    return FakeConnection.Row("n", 1);
+                if (sql.StartsWith("SELECT TOP 1 * FROM tArtikel WHERE ", StringComparison.Ordinal) && parameters.Values.Contains("TS-1"))
+                    return FakeConnection.Row("kArtikel", 7, "cArtNr", "TS-1", "cAktiv", "Y", "kVaterArtikel", 0);
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE kVaterArtikel", StringComparison.Ordinal))
+                    return FakeConnection.Row("kArtikel", 8, "cArtNr", "TS-1_R", "kVaterArtikel", 7, "kEigenschaftKombi", 80);
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
+                    return FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                if (sql.Contains("SELECT DISTINCT dbo.tEigenschaftSprache.*"))
+                    return FakeConnection.Row("kEigenschaft", 5, "kSprache", 1, "cName", "Farbe");
+                if (sql.Contains("SELECT DISTINCT dbo.tEigenschaftWertSprache.*"))
+                {
+                    var werte = FakeConnection.Row("kEigenschaftWert", 50, "kSprache", 1, "cName", "Rot", "kEigenschaft", 5);
+                    werte.Rows.Add(51, 1, "Blau", 5);
+                    return werte;
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.tEigenschaftKombiWert", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEigenschaftKombi", 80, "kEigenschaft", 5, "kEigenschaftWert", 50);
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                new melveFen.ControllerClasses.Ebay.EbayLeecherController().AngeboteLaden(new melveFen.Classes.Ebay.EbayLeecher.TaskDialogState());
+
+                Assert.That(fake.Inserted("ebay_mapitem", "ItemID"), Is.EqualTo("120"));
+                Assert.That(fake.Statements.Any(st => st.Key.StartsWith("SELECT * FROM tArtikel WHERE kVaterArtikel", StringComparison.Ordinal)), "the children of the SKU's article were compared");
+                // Blau has no child: the listing is not mapped to the article, and it stays new.
+                var update = fake.Statements.Last(st => st.Key.StartsWith("UPDATE ebay_mapitem SET ", StringComparison.Ordinal));
+                Assert.That(update.Key, Does.Not.Contain("[kArtikel]"));
+                Assert.That(update.Value.Values, Has.No.Member((int)cylatroEbay_mapitemBase.ZuordnungsStatus.OK_Bestand_Angeboten));
             });
         }
 }
