@@ -623,23 +623,7 @@ namespace QuadeDor.Tests
         public void CYLATRO_Lieferschein_DropShipping_OrdersTheOpenPositionAtTheChosenSupplier()
         {
             VergissSpalten();
-            var lieferschein = LieferscheinAntwort(70);
-            var datenbank = new melveFen.Tests.FakeConnection((sql, parameters) =>
-                sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel AND tLieferant_kLieferant =")
-                    ? melveFen.Tests.FakeConnection.Row("n", 1)
-                : sql.Contains("FROM tLiefArtikel ") && sql.Contains("tLieferant_kLieferant =") && !sql.StartsWith("SELECT COUNT")
-                    ? melveFen.Tests.FakeConnection.Row("kLiefArtikel", 30, "tArtikel_kArtikel", 5, "tLieferant_kLieferant", 7, "cLiefArtNr", "H-5", "cName", "Holzschraube", "fEKNetto", 1.5)
-                : sql.Contains("FROM Verkauf.tAuftragPosition")
-                    ? melveFen.Tests.FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 2.0m)
-                : sql.StartsWith("SELECT * FROM tBestellung") || sql.StartsWith("SELECT * FROM dbo.tBestellung")
-                    ? melveFen.Tests.FakeConnection.Row("kBestellung", 9, "cBestellNr", "AU-9", "tRechnung_kRechnung", 0, "kFirma", 1, "tBenutzer_kBenutzer", 1)
-                : sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellungPos")
-                    ? Table(new[] { "kLieferantenBestellungPos", "kLieferantenBestellung", "kArtikel", "cLieferantenArtNr", "fMenge", "kLieferscheinPos" }, new object[] { 0, 0, 0, "", 0.0, 0 }).Clone()
-                : sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellung")
-                    ? Table(new[] { "kLieferantenBestellung", "kLieferant", "nDropShipping", "cBezugsAuftragsNummer", "kLieferschein" }, new object[] { 0, 0, 0, "", 0 }).Clone()
-                : sql.StartsWith("SELECT TOP 0 * FROM tLieferschein")
-                    ? Table(new[] { "kLieferschein", "kBestellung", "kLieferantenBestellung" }, new object[] { 0, 0, 0 }).Clone()
-                : lieferschein(sql, parameters));
+            var datenbank = DropShippingDatenbank();
             prireTec.DB.Verbindung = () => datenbank;
             var meldungen = new List<string>();
             EventHandler meldungSchliessen = (sender, e) =>
@@ -654,31 +638,7 @@ namespace QuadeDor.Tests
             pending.Add(meldungSchliessen);
             cylatroLieferscheinpos position = null;
             WhenShown("Lieferschein Bearbeiten", form =>
-            {
-                position = ((cylatroLieferschein)form.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PositionenOffen.Single();
-                // The supplier choice and the button: the window fills and enables them from the positions' members under names the
-                // first commit hides (LoadDropShippingSuppliers), so the test puts the supplier there and enables the button.
-                var lieferant = new cylatroLieferant();
-                lieferant.set("kLieferant", 7);
-                lieferant.set("cFirma", "Holz AG");
-                var auswahl = (ComboBox)form.GetType().GetField("t7WTe7V6cFe", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-                auswahl.Items.Add(new cylatroComboBoxFilterItem("Holz AG", "7", lieferant));
-                auswahl.SelectedIndex = 0;
-                EventHandler bestellen = null;
-                bestellen = (sender, e) =>
-                {
-                    Form dialog = Application.OpenForms.OfType<melveFen.Forms.Versand.Lieferschein.LieferscheinDropShippingBestellung>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null)
-                        return;
-                    Application.Idle -= bestellen;
-                    ((privaNix.cylatroDialogFooter)dialog.Controls.Find("dialogFooter", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
-                };
-                Application.Idle += bestellen;
-                pending.Add(bestellen);
-                var anlegen = (Button)form.Controls.Find("btnAnlegenAusVerkaeufe", true)[0];
-                anlegen.Enabled = true;
-                anlegen.PerformClick();
-            });
+                position = DropShippingBeimLieferanten(form, footer => footer.getButton(privaNix.cylatroFooterType.OK)));
 
             try
             {
@@ -697,6 +657,83 @@ namespace QuadeDor.Tests
             {
                 VergissSpalten();
             }
+        }
+
+        /// <summary>The drop shipping dialog's "Abbrechen" closes it without an order, and the window keeps the position's link.</summary>
+        [Test]
+        public void CYLATRO_Lieferschein_DropShipping_Abbrechen_OrdersNothing()
+        {
+            VergissSpalten();
+            var datenbank = DropShippingDatenbank();
+            prireTec.DB.Verbindung = () => datenbank;
+            cylatroLieferscheinpos position = null;
+            WhenShown("Lieferschein Bearbeiten", form =>
+                position = DropShippingBeimLieferanten(form, footer => footer.AllControls().OfType<Button>().Single(button => button.Text == "Abbrechen")));
+
+            try
+            {
+                MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
+
+                Assert.That(datenbank.Sent("INSERT INTO tLieferantenBestellung"), Is.Empty);
+                Assert.That(position.get("kLieferantenBestellung", false), Is.EqualTo("0"));
+            }
+            finally
+            {
+                VergissSpalten();
+            }
+        }
+
+        /// <summary>
+        /// The window's drop shipping at supplier 7 for the open position: the test puts the supplier into the choice and enables the
+        /// button (the window fills and enables them from the positions' members under names the first commit hides,
+        /// LoadDropShippingSuppliers), clicks it, and presses the dialog's button that <paramref name="taste"/> gives.
+        /// </summary>
+        private static cylatroLieferscheinpos DropShippingBeimLieferanten(Form form, Func<privaNix.cylatroDialogFooter, Button> taste)
+        {
+            var position = ((cylatroLieferschein)form.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PositionenOffen.Single();
+            var lieferant = new cylatroLieferant();
+            lieferant.set("kLieferant", 7);
+            lieferant.set("cFirma", "Holz AG");
+            var auswahl = (ComboBox)form.GetType().GetField("t7WTe7V6cFe", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+            auswahl.Items.Add(new cylatroComboBoxFilterItem("Holz AG", "7", lieferant));
+            auswahl.SelectedIndex = 0;
+            EventHandler bestellen = null;
+            bestellen = (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.OfType<melveFen.Forms.Versand.Lieferschein.LieferscheinDropShippingBestellung>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= bestellen;
+                taste((privaNix.cylatroDialogFooter)dialog.Controls.Find("dialogFooter", true)[0]).PerformClick();
+            };
+            Application.Idle += bestellen;
+            pending.Add(bestellen);
+            var anlegen = (Button)form.Controls.Find("btnAnlegenAusVerkaeufe", true)[0];
+            anlegen.Enabled = true;
+            anlegen.PerformClick();
+            return position;
+        }
+
+        /// <summary>What the delivery note window and the drop shipping dialog read for supplier 7's order of the open position.</summary>
+        private static melveFen.Tests.FakeConnection DropShippingDatenbank()
+        {
+            var lieferschein = LieferscheinAntwort(70);
+            return new melveFen.Tests.FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel AND tLieferant_kLieferant =")
+                    ? melveFen.Tests.FakeConnection.Row("n", 1)
+                : sql.Contains("FROM tLiefArtikel ") && sql.Contains("tLieferant_kLieferant =") && !sql.StartsWith("SELECT COUNT")
+                    ? melveFen.Tests.FakeConnection.Row("kLiefArtikel", 30, "tArtikel_kArtikel", 5, "tLieferant_kLieferant", 7, "cLiefArtNr", "H-5", "cName", "Holzschraube", "fEKNetto", 1.5)
+                : sql.Contains("FROM Verkauf.tAuftragPosition")
+                    ? melveFen.Tests.FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 2.0m)
+                : sql.StartsWith("SELECT * FROM tBestellung") || sql.StartsWith("SELECT * FROM dbo.tBestellung")
+                    ? melveFen.Tests.FakeConnection.Row("kBestellung", 9, "cBestellNr", "AU-9", "tRechnung_kRechnung", 0, "kFirma", 1, "tBenutzer_kBenutzer", 1)
+                : sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellungPos")
+                    ? Table(new[] { "kLieferantenBestellungPos", "kLieferantenBestellung", "kArtikel", "cLieferantenArtNr", "fMenge", "kLieferscheinPos" }, new object[] { 0, 0, 0, "", 0.0, 0 }).Clone()
+                : sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellung")
+                    ? Table(new[] { "kLieferantenBestellung", "kLieferant", "nDropShipping", "cBezugsAuftragsNummer", "kLieferschein" }, new object[] { 0, 0, 0, "", 0 }).Clone()
+                : sql.StartsWith("SELECT TOP 0 * FROM tLieferschein")
+                    ? Table(new[] { "kLieferschein", "kBestellung", "kLieferantenBestellung" }, new object[] { 0, 0, 0 }).Clone()
+                : lieferschein(sql, parameters));
         }
 
         [Test]
