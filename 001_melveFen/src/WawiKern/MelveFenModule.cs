@@ -203,6 +203,10 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices.IAmazonCustomDataArchiveService, melveFen.Classes.Amazon.AmazonCustomDataArchiveService>();
             // The PDF creation of the Amazon upload queues' documents (the marketplace window's print actions), one a run: each run adds its progress handlers.
             typeRegistrar.RegisterType<CYLATRO.Ausgabe.PdfCreator.Contracts.IPdfCreatorService, CYLATRO.Ausgabe.PdfCreator.PdfCreatorService>();
+            // The further channels' category choice and outdated categories (their stand-ins), which the marketplace window's
+            // offer and events actions open.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Scx.Contracts.Kategorien.IVerkaufskanalKategorieSelectorService, melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Kategorien.VerkaufskanalKategorieSelectorService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Scx.Contracts.IOutdatedCategoriesDialogService, melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Kategorien.OutdatedCategoriesDialogService>();
             // The wizard of the Amazon promotions' correction (its stand-in), which the global settings' button opens.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.AmazonKorrekturen.ApplicationServices.IPromotionsKorrekturWizardService, melveFen.Classes.Marktplatzverwaltung.Amazon.PromotionsKorrekturWizardService>();
             // The repair of the SKUs in Amazon's reports (the sync's settlement call).
@@ -249,6 +253,9 @@ namespace melveFen.WawiKern
             // (WorkflowSplitButtonPaket) run on these.
             evneRelObjektList.Instance.Register(WorkflowObjectId.Umlagerung, kUmlagerung => new melveFen.Models.PropertyProxy.Umlagerung.UmlagerungProxy(kUmlagerung));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Versand, kVersand => new melveFen.Models.PropertyProxy.Versand.VersandProxy(kVersand));
+            // The returns: the history action finds a return's customer through its workflow object RetoureWorkflowProxy
+            // (HistorieKundeLookUp), the manual workflows (CYLATRO_ExecuteCustomWorkflow) run on it.
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Retoure, kRMRetoure => new melveFen.Classes.Retouren.Workflows.RetoureWorkflowProxy(kRMRetoure));
             var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
             // The payment fetch reads what the workflows decided of a fetched transaction (not to import it, to hide it)
             // right after raising its sorting event: those workflows run at once.
