@@ -1669,5 +1669,55 @@ namespace melveFen.Tests
                 Assert.That(update.Value.Values, Has.No.Member((int)cylatroEbay_mapitemBase.ZuordnungsStatus.OK_Bestand_Angeboten));
             });
         }
+
+        [Test]
+        public void EbayLeecherEinstellungen_TheDialogsChoiceIsTakenOnOk_AndKeptForTheUser()
+        {
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = new FakeConnection((sql, parameters) => null);
+            MitDatenbank(dienst, fake, () =>
+            {
+                var einstellungen = new melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungen();
+                var lager = new List<cylatroWarenlager> { new cylatroWarenlager { kWarenLager = 1, cName = "Hauptlager" } };
+                int wartend = 0;
+                bool ergebnis;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungenDialog>().Where(f => f.Visible).ToList())
+                        {
+                            if (wartend++ == 0)
+                            {
+                                Alle(dialog).OfType<System.Windows.Forms.CheckBox>().Single(c => c.Text == "CheckBox_Einstellungen_Arbeiten_Mit_Lagerbestand").Checked = true;
+                                Alle(dialog).OfType<System.Windows.Forms.RadioButton>().Single(r => r.Text == "RadioButton_Einstellungen_Addieren").Checked = true;
+                                dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
+                            }
+                            else if (wartend > 50)
+                            {
+                                dialog.Close(); // a dialog left open fails the test instead of hanging it
+                            }
+                        }
+                    };
+                    timer.Start();
+                    ergebnis = new melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungenController().Run(einstellungen, lager,
+                        melveFen.Forms.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungenDialog.TabPage.Bestaende, null);
+                    timer.Stop();
+                }
+
+                Assert.That(ergebnis, Is.True);
+                Assert.That((einstellungen.BestaendeNeuArbeiten, einstellungen.BestaendeExistierendProcessStyle),
+                    Is.EqualTo((true, melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungen.BestaendeExistierendProcessStyles.Addieren)));
+                einstellungen.SaveInDb();
+                var gespeichert = fake.Sent("UPDATE dbo.tUsersettings SET cSetting").Single();
+                Assert.That(gespeichert["@cName"], Is.EqualTo("EbayLeecherEinstellungen"));
+                var wieder = new melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungen();
+                wieder.SerializedUsersettings = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>((string)gespeichert["@cSetting"]);
+                Assert.That((wieder.BestaendeNeuArbeiten, wieder.BestaendeExistierendProcessStyle), Is.EqualTo((einstellungen.BestaendeNeuArbeiten, einstellungen.BestaendeExistierendProcessStyle)));
+            });
+        }
+
+        private static IEnumerable<System.Windows.Forms.Control> Alle(System.Windows.Forms.Control control) =>
+            control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
 }
 }
