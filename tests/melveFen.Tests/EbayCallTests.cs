@@ -1717,6 +1717,56 @@ namespace melveFen.Tests
             });
         }
 
+        [Test]
+        public void EbayLeecher_SavingTheListings_SkipsOrDeletesAndLogsTheExistingOffersAsSet_AndDropsTheExpiredOnes()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            // 110 is already an offer in ebay_item; 111 has ended; 112 is new.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM dbo.ebay_item WHERE ItemID IN", StringComparison.Ordinal) && parameters.Values.Contains("110")
+                    ? FakeConnection.Row("kItem", 5, "ItemID", "110", "Title", "Tasse blau") : null);
+            string anmeldung = prireTec.DB.conString;
+            MitDatenbank(dienst, fake, () =>
+            {
+                prireTec.DB.conString = "Server=fake;Database=eazybusiness";
+                try
+                {
+                    var leecher = new melveFen.ControllerClasses.Ebay.EbayLeecherController();
+                    var einstellungen = (melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungen)typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController)
+                        .GetField("_ebayLeecherEinstellungen", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(leecher);
+                    // As the save's worker does (ebayAngeboteSpeichern): existing offers first, then the expired listings.
+                    List<string> Speichern(melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungen.AngeboteErstellenStyles art)
+                    {
+                        einstellungen.AngeboteErstellenStyle = art;
+                        var angebote = new List<cylatroEbay_mapitem>
+                        {
+                            new cylatroEbay_mapitem { ItemID = "110", cJSON = "{\"ItemID\":\"110\"}" },
+                            new cylatroEbay_mapitem { ItemID = "111", cJSON = "{\"ItemID\":\"111\",\"ListingDetails\":{\"EndTime\":\"2020-01-01T00:00:00Z\"}}" },
+                            new cylatroEbay_mapitem { ItemID = "112", cJSON = "{\"ItemID\":\"112\"}" },
+                        };
+                        foreach (string schritt in new[] { "CheckExistingOffers", "DeleteExpiredOffers" })
+                            typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetMethod(schritt, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                                .Invoke(leecher, new object[] { angebote });
+                        return angebote.Select(a => a.ItemID).ToList();
+                    }
+
+                    Assert.That(Speichern(melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungen.AngeboteErstellenStyles.ExistierendeUeberspringen),
+                        Is.EqualTo(new[] { "112" }));
+                    Assert.That(fake.Sent("DELETE FROM dbo.ebay_item"), Is.Empty, "a skipped listing leaves its offer");
+
+                    Assert.That(Speichern(melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungen.AngeboteErstellenStyles.ExistierendeLoeschenUndLoggen),
+                        Is.EqualTo(new[] { "110", "112" }));
+                    Assert.That(fake.Sent("DELETE FROM dbo.ebay_item").Single()["@kItem"], Is.EqualTo(5));
+                    Assert.That((string)fake.Sent("INSERT INTO dbo.ebay_log").Single()["@cLog"], Does.Contain("110").And.Contain("neu erstellt durch eBay Angebotsimport"));
+                }
+                finally
+                {
+                    prireTec.DB.conString = anmeldung;
+                }
+            });
+        }
+
         private static IEnumerable<System.Windows.Forms.Control> Alle(System.Windows.Forms.Control control) =>
             control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
 }
