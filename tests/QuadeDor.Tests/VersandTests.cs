@@ -421,7 +421,7 @@ namespace QuadeDor.Tests
             return (sql, parameters) =>
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? NurGewaehlteSpalten(sql, melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1,
-                        "kKonfigitem", 0, "nAnzahl", 2.0, "fOffenAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
+                        "kKonfigitem", 0, "nAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
                         "cSeriennummernBetrag", nSeriennummern, "cPlausiKZ", nSeriennummern > 0 ? parameters["@cPlausiKZSeriennummer"] : "", "kCBPSeriennummernOptionsAuswahl", 0, "fPackeinheit", 1.0, "fMenge", 0.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
                         "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0, "kLieferantenBestellungPos", 0, "kLieferantenBestellung", 0, "Anzahl", 2.0,
                         "AnzahlOffen", 2.0, "AnzahlEx", 0.0, "PosTypeExtended", "Artikel"))
@@ -617,7 +617,8 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// The window's drop shipping ("Anlegen") hands the chosen supplier's dialog the open position that he delivers; its OK orders it
-        /// at him as a drop shipping order with the order's delivery note, and the window takes the ordered quantity.
+        /// at him as a drop shipping order with the order's delivery note, and the window takes the ordered quantity: the order covers the
+        /// position, so the recalculation moves it to the delivered ones and, with nothing open, the window says so and closes with OK.
         /// </summary>
         [Test]
         public void CYLATRO_Lieferschein_DropShipping_OrdersTheOpenPositionAtTheChosenSupplier()
@@ -637,14 +638,18 @@ namespace QuadeDor.Tests
             Application.Idle += meldungSchliessen;
             pending.Add(meldungSchliessen);
             cylatroLieferscheinpos position = null;
+            Form fenster = null;
             WhenShown("Lieferschein Bearbeiten", form =>
-                position = DropShippingBeimLieferanten(form, footer => footer.getButton(privaNix.cylatroFooterType.OK)));
+                position = DropShippingBeimLieferanten(fenster = form, footer => footer.getButton(privaNix.cylatroFooterType.OK)));
 
             try
             {
                 MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
 
-                Assert.That(meldungen, Is.Empty);
+                Assert.That(meldungen, Has.Count.EqualTo(1));
+                Assert.That(fenster.DialogResult, Is.EqualTo(DialogResult.OK));
+                var lieferschein = (cylatroLieferschein)fenster.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(fenster);
+                Assert.That(new[] { lieferschein.PositionenOffen.Count, lieferschein.PositionenGeliefert.Count(p => p == position) }, Is.EqualTo(new[] { 0, 1 }));
                 Assert.That(new[] { datenbank.Inserted("tLieferantenBestellung", "kLieferant"), datenbank.Inserted("tLieferantenBestellung", "nDropShipping"),
                     datenbank.Inserted("tLieferantenBestellung", "cBezugsAuftragsNummer") }, Is.EqualTo(new object[] { 7, 1, "AU-9" }));
                 Assert.That(datenbank.Inserted("tLieferschein", "kBestellung"), Is.EqualTo(9));

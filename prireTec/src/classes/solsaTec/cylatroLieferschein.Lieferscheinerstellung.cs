@@ -17,7 +17,7 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Die noch nicht gelieferten Positionen des Auftrags (aus <see cref="createNewFromOrder"/>), jede mit der offenen
-        /// Menge (fOffenAnzahl), der lieferbaren (fMaxQty), der zu liefernden (fAnzahl) und dem Lager (MainWarenLagerPos, kLager).
+        /// Menge (AnzahlOffen), der lieferbaren (fMaxQty), der zu liefernden (fAnzahl) und dem Lager (MainWarenLagerPos, kLager).
         /// </summary>
         public cylatroLieferscheinposList PositionenOffen => lPositionenOffen ?? (lPositionenOffen = new cylatroLieferscheinposList());
 
@@ -42,7 +42,7 @@ namespace prireTec.classes.solsaTec
             PositionenOffen.fillListFromDB(
                 "SELECT tbestellpos.kBestellPos, tbestellpos.tArtikel_kArtikel AS kArtikel, tbestellpos.cArtNr, tbestellpos.cString AS cName, " +
                 "tbestellpos.nType, ISNULL(tbestellpos.kKonfigitem, 0) AS kKonfigitem, tbestellpos.nAnzahl, " +
-                "tbestellpos.nAnzahl - ISNULL(Geliefert.fAnzahl, 0) AS fOffenAnzahl, ISNULL(tArtikel.cLagerAktiv, 'N') AS cLagerAktiv, " +
+                "ISNULL(tArtikel.cLagerAktiv, 'N') AS cLagerAktiv, " +
                 "ISNULL(tArtikel.nMHD, 0) AS nIstMHD, ISNULL(tArtikel.nCharge, 0) AS nIstCHARGE, " +
                 // What the window's quantity edit and its batch dialog read: serial tracking, packaging unit, the ordered quantity of a
                 // position in a bill of materials (the edit's packaging unit rule is the bill's: its message and its only other
@@ -95,9 +95,19 @@ namespace prireTec.classes.solsaTec
 
         private cylatroWarenlagerList lWarenlagerAusgang;
 
-        /// <summary>Rechnet die Liefermenge jeder offenen Position neu (<see cref="berechneAuslieferungsmenge(cylatroLieferscheinpos, bool)"/>).</summary>
+        /// <summary>
+        /// Rechnet die Liefermenge jeder offenen Position neu (<see cref="berechneAuslieferungsmenge(cylatroLieferscheinpos, bool)"/>).
+        /// Eine Position, die nichts mehr offen hat oder deren Menge über der offenen steht (das Fenster zählt nach einer
+        /// Dropshipping-Bestellung, die sie ganz deckt, die bestellte Menge dazu), kommt zu den gelieferten: die Bestellung
+        /// hat ihre Lieferscheinposition geschrieben.
+        /// </summary>
         public void berechneAuslieferungsmenge()
         {
+            foreach (cylatroLieferscheinpos oPosition in PositionenOffen.Where(oPosition => oPosition.getDouble("AnzahlOffen") <= 0 || oPosition.fAnzahl > oPosition.getDouble("AnzahlOffen")).ToList())
+            {
+                PositionenOffen.Remove(oPosition);
+                PositionenGeliefert.Add(oPosition);
+            }
             foreach (cylatroLieferscheinpos oPosition in PositionenOffen)
                 berechneAuslieferungsmenge(oPosition, false);
         }
@@ -109,7 +119,7 @@ namespace prireTec.classes.solsaTec
         /// </summary>
         public void berechneAuslieferungsmenge(cylatroLieferscheinpos oPosition, bool bEingabeBehalten)
         {
-            double fOffen = oPosition.getDouble("fOffenAnzahl");
+            double fOffen = oPosition.getDouble("AnzahlOffen");
             double fMax = fOffen;
             double fFrei = 0;
             if (oPosition.get("cLagerAktiv", true) == "Y")
@@ -150,9 +160,9 @@ namespace prireTec.classes.solsaTec
         /// </summary>
         public bool bestellungWirdKomplettAusgeliefert(ref string cMeldung, bool bMitMengen)
         {
-            var lOffenBleibend = PositionenOffen.Where(oPosition => oPosition.fAnzahl < oPosition.getDouble("fOffenAnzahl")).ToList();
+            var lOffenBleibend = PositionenOffen.Where(oPosition => oPosition.fAnzahl < oPosition.getDouble("AnzahlOffen")).ToList();
             cMeldung = string.Join("\n", lOffenBleibend.Select(oPosition => bMitMengen
-                ? $"{oPosition.get("cArtNr", true)} {oPosition.get("cName", true)}: {oPosition.fAnzahl} / {oPosition.getDouble("fOffenAnzahl")}"
+                ? $"{oPosition.get("cArtNr", true)} {oPosition.get("cName", true)}: {oPosition.fAnzahl} / {oPosition.getDouble("AnzahlOffen")}"
                 : $"{oPosition.get("cArtNr", true)} {oPosition.get("cName", true)}"));
             return lOffenBleibend.Count == 0;
         }

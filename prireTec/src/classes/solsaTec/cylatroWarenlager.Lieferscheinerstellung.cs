@@ -7,13 +7,13 @@ namespace prireTec.classes.solsaTec
     public partial class cylatroWarenlager
     {
         /// <summary>
-        /// Die Zahl der Positionen, deren offene Menge (fOffenAnzahl) das Lager ganz aus seinem freien Bestand liefern kann
+        /// Die Zahl der Positionen, deren offene Menge (AnzahlOffen) das Lager ganz aus seinem freien Bestand liefern kann
         /// (der aktuelle ohne den auf Picklisten reservierten); eine Position ohne Lagerartikel (cLagerAktiv nicht "Y") zählt immer.
         /// </summary>
         public int getErfuellbarePositionen(cylatroLieferscheinposList lPositionen)
         {
             return lPositionen.Count(oPosition => oPosition.get("cLagerAktiv", true) != "Y" ||
-                FreierBestand(kWarenLager, oPosition.getInt("kArtikel")) >= oPosition.getDouble("fOffenAnzahl"));
+                FreierBestand(kWarenLager, oPosition.getInt("kArtikel")) >= oPosition.getDouble("AnzahlOffen"));
         }
 
         /// <summary>Der freie Bestand des Artikels im Lager: der aktuelle ohne den auf Picklisten reservierten.</summary>

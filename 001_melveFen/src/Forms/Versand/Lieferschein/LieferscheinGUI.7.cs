@@ -69,7 +69,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     // The loop stops at the first position shipped with less than its open
                     // quantity, so a parent listed after that position is not found and no
                     // question is asked for that group.
-                    if (posKat.fAnzahl < posKat.getDouble("fOffenAnzahl"))
+                    if (posKat.fAnzahl < posKat.getDouble("AnzahlOffen"))
                     {
                         hatNormalePosDieAusgeliefertWerdenMuss = true;
                         break;
