@@ -1767,6 +1767,65 @@ namespace melveFen.Tests
             });
         }
 
+        [Test]
+        public void EbayLeecher_ArtikelErstellen_CreatesTheArticleOfEachNewListingInTheChosenCategory_AndDeletesTheOneWhoseLaterStepFails()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWaehrung", StringComparison.Ordinal) && parameters.Values.Contains(1))
+                    return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
+                    return FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                if (sql.Contains("WHERE dbo.tArtikel.cArtNr = @articleNumber"))
+                    return FakeConnection.Row("n", 0);
+                if (sql == "SELECT TOP 0 * FROM tArtikel")
+                    return FakeConnection.Row("kArtikel", 0, "cArtNr", "", "kSteuerklasse", 0, "fVKNetto", 0.0, "cAktiv", "");
+                if (sql == "SELECT TOP 0 * FROM tArtikelBeschreibung")
+                    return FakeConnection.Row("kArtikel", 0, "kSprache", 0, "kPlattform", 0, "kShop", 0, "cName", "");
+                if (sql == "SELECT TOP 0 * FROM tKategorieArtikel")
+                    return FakeConnection.Row("kKategorieArtikel", 0, "kKategorie", 0, "kArtikel", 0);
+                if (sql.StartsWith("INSERT INTO tArtikel ", StringComparison.Ordinal))
+                    return FakeConnection.Row("kArtikel", parameters.Values.Contains("TR-1") ? 70 : 71);
+                // The second article's category cannot be saved.
+                if (sql.StartsWith("INSERT INTO tKategorieArtikel ", StringComparison.Ordinal) && parameters.Values.Contains(70))
+                    return FakeConnection.Row("kKategorieArtikel", 700);
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                var leecher = new melveFen.ControllerClasses.Ebay.EbayLeecherController();
+                var steuern = Substitute.For<CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services.IMarketplaceTaxService>();
+                steuern.SteuerermittlungService.GetStandardSteuerklasse().Returns(new cylatroSteuerklasse { kSteuerklasse = 1 });
+                steuern.GetTaxCalculationServiceByCompanyCountry().GetNetAmount(default, default, default).ReturnsForAnyArgs(call => call.ArgAt<decimal>(2) / 1.19m);
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_marketplaceTaxService", flags).SetValue(leecher, steuern);
+                var liste = (IList<cylatroEbay_mapitem>)typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_dataSource", flags).GetValue(leecher);
+                cylatroEbay_mapitem Angebot(string nummer, string sku) => new cylatroEbay_mapitem { ItemID = nummer, kEbayuser = 3, zuordnungsStatus = cylatroEbay_mapitemBase.ZuordnungsStatus.Neu,
+                    cJSON = "{\"ItemID\":\"" + nummer + "\",\"Title\":\"Tasse " + sku + "\",\"SKU\":\"" + sku + "\",\"SiteID\":\"77\",\"Currency\":\"EUR\",\"SellingStatus\":{\"CurrentPrice\":\"11.90\"}}" };
+                var angebote = new List<cylatroEbay_mapitem> { Angebot("130", "TR-1"), Angebot("131", "TR-2") };
+                foreach (var angebot in angebote)
+                    liste.Add(angebot);
+                typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_ebayLeecherForm", flags).SetValue(leecher, new melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm(liste));
+
+                // The button's work after its dialog (category 12, no eBay categories), as ArtikelErstellen runs it.
+                object ergebnis = typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetMethod("artikelErstellenAsync", flags).Invoke(leecher, new object[]
+                    { angebote, new melveFen.Classes.Ebay.EbayLeecher.MarktplatzKategorien.SiteCategorySettings(12, false),
+                      CancellationToken.None, new melveFen.Classes.Ebay.EbayLeecher.TaskDialogState() });
+
+                Assert.That(fake.Sent("INSERT INTO tArtikelBeschreibung ").First().Values, Has.Member("Tasse TR-1").And.Member(1));
+                Assert.That(fake.Sent("INSERT INTO tKategorieArtikel ").First().Values, Has.Member(12).And.Member(70));
+                Assert.That((angebote[0].kArtikel, angebote[0].ArtikelNummer, angebote[0].kKategorie, angebote[0].zuordnungsStatus),
+                    Is.EqualTo((70, "TR-1", 12, cylatroEbay_mapitemBase.ZuordnungsStatus.OK_Bestand_Angeboten)));
+                // The second one's category failed: its article is deleted again, the listing stays new and unmapped, the error is reported.
+                Assert.That(fake.Sent("DELETE FROM tArtikel ").Single().Values, Has.Member(71));
+                Assert.That((angebote[1].kArtikel, angebote[1].zuordnungsStatus), Is.EqualTo((0, cylatroEbay_mapitemBase.ZuordnungsStatus.Neu)));
+                Assert.That(((IEnumerable<Exception>)ergebnis.GetType().GetField("Exceptions").GetValue(ergebnis)).Count(), Is.EqualTo(1));
+                Assert.That(ergebnis.GetType().GetField("Mindestens1ArtikelErstellt").GetValue(ergebnis), Is.True);
+            });
+        }
+
         private static IEnumerable<System.Windows.Forms.Control> Alle(System.Windows.Forms.Control control) =>
             control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
 }
