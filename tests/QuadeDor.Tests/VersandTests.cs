@@ -664,6 +664,36 @@ namespace QuadeDor.Tests
             }
         }
 
+        /// <summary>
+        /// An order of part of the position (the window's quantity 1 of 2) lowers its open quantity: the recalculation keeps it open with
+        /// the rest as the quantity it can deliver.
+        /// </summary>
+        [Test]
+        public void CYLATRO_Lieferschein_DropShipping_OfPartOfThePosition_LeavesTheRestOpen()
+        {
+            VergissSpalten();
+            var datenbank = DropShippingDatenbank();
+            prireTec.DB.Verbindung = () => datenbank;
+            cylatroLieferscheinpos position = null;
+            WhenShown("Lieferschein Bearbeiten", form =>
+            {
+                ((cylatroLieferschein)form.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PositionenOffen.Single().fAnzahl = 1;
+                position = DropShippingBeimLieferanten(form, footer => footer.getButton(privaNix.cylatroFooterType.OK));
+            });
+
+            try
+            {
+                MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
+
+                Assert.That(datenbank.Inserted("tLieferantenBestellungPos", "fMenge"), Is.EqualTo(1.0));
+                Assert.That(new[] { position.getDouble("AnzahlOffen"), position.getDouble("fMaxQty"), position.fAnzahl }, Is.EqualTo(new[] { 1.0, 1.0, 1.0 }));
+            }
+            finally
+            {
+                VergissSpalten();
+            }
+        }
+
         /// <summary>The drop shipping dialog's "Abbrechen" closes it without an order, and the window keeps the position's link.</summary>
         [Test]
         public void CYLATRO_Lieferschein_DropShipping_Abbrechen_OrdersNothing()
