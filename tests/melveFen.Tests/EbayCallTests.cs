@@ -1826,6 +1826,60 @@ namespace melveFen.Tests
             });
         }
 
+        [Test]
+        public void EbayLeecher_ZuordnungPerCsv_ARowWhoseArticleIsMissingIsReported_AndLeavesTheListingUnmapped()
+        {
+            string datei = Path.GetTempFileName();
+            File.WriteAllText(datei, "SKU;Artikelnummer\nXX-9;FEHLT\n");
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = new FakeConnection((sql, parameters) => null);
+            try
+            {
+                MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No, nachrichten =>
+                {
+                    var leecher = new melveFen.ControllerClasses.Ebay.EbayLeecherController();
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    var liste = (IList<cylatroEbay_mapitem>)typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_dataSource", flags).GetValue(leecher);
+                    var angebot = new cylatroEbay_mapitem { ItemID = "140", kEbayuser = 3, zuordnungsStatus = cylatroEbay_mapitemBase.ZuordnungsStatus.Neu,
+                        cJSON = "{\"ItemID\":\"140\",\"Title\":\"Tasse\",\"SKU\":\"XX-9\"}" };
+                    liste.Add(angebot);
+                    typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_ebayLeecherForm", flags).SetValue(leecher, new melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm(liste));
+                    int wartend = 0;
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        // The button's file dialog: the file is chosen.
+                        timer.Tick += (sender, e) =>
+                        {
+                            foreach (var dialog in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.GetType().Name == "DialogForm").ToList())
+                            {
+                                if (wartend++ == 0)
+                                {
+                                    Alle(dialog).OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = datei;
+                                    Alle(dialog).OfType<System.Windows.Forms.Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                                }
+                                else if (wartend > 50)
+                                {
+                                    dialog.Close(); // a dialog left open fails the test instead of hanging it
+                                }
+                            }
+                        };
+                        timer.Start();
+                        typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetMethod("ZuordnungPerCSV", flags).Invoke(leecher, null);
+                        timer.Stop();
+                    }
+
+                    nachrichten.Received(1).ShowMultipleErrors(Arg.Is<AggregateException>(a => a.InnerExceptions.Single().InnerException.Message == "EbayLeecherController_Exception_Artikel_Nicht_Gefunden"), Arg.Any<string>());
+                    nachrichten.DidNotReceive().ShowMessage(talteNor.Properties.Resources.EbayLeecherController_ZuordnungPerCSV_Zuordnung_per_CSV_abgeschlossen_, Arg.Any<bool>());
+                    Assert.That((angebot.kArtikel, angebot.zuordnungsStatus), Is.EqualTo((0, cylatroEbay_mapitemBase.ZuordnungsStatus.Neu)));
+                    Assert.That(fake.Statements.Any(st => st.Key.StartsWith("SELECT TOP 1 * FROM tArtikel WHERE ", StringComparison.Ordinal) && st.Value.Values.Contains("FEHLT")), "the row's article was looked up");
+                });
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
         private static IEnumerable<System.Windows.Forms.Control> Alle(System.Windows.Forms.Control control) =>
             control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
 }
