@@ -143,7 +143,7 @@ namespace melveFen.Tests
             var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             lock (spalten)
             {
-                foreach (string tabelle in new[] { "ebay_user", "ebay_buyer", "ebay_transaction", "ebay_checkout", "ebay_versand_zahlung", "Shipping.tShippingMessage", "ebay_mapitem" })
+                foreach (string tabelle in new[] { "ebay_user", "ebay_buyer", "ebay_transaction", "ebay_checkout", "ebay_versand_zahlung", "Shipping.tShippingMessage", "ebay_mapitem", "ebay_item", "ebay_mapitemartikelzuordnungen" })
                 {
                     spalten.Remove(tabelle);
                 }
@@ -1768,6 +1768,95 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EbayLeecher_Speichern_MakesOneTemplateOfTheArticleAndARunningOfferOfEachListing_QueuesTheOneWhoseSkuDiffers_AndClosesTheWindowWithOk()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            // Two listings of the article TB-300 (7) on one site and account; 111's SKU is not the article number. The user keeps one template per article and site.
+            string Angebot(string nummer, string sku) => LeecherAngebot.Replace("\\\"", "\"").Replace("\"110\"", "\"" + nummer + "\"").Replace("\"TB-300\"", "\"" + sku + "\"");
+            int kItem = 500;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT cSetting FROM dbo.tUsersettings", StringComparison.Ordinal))
+                    return FakeConnection.Row("cSetting", "{\"MaxOneTemplatePerArticleAndSite\":\"True\"}");
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_mapitem", StringComparison.Ordinal))
+                {
+                    var angebote = FakeConnection.Row("kEbay_mapitem", 41, "ItemID", "110", "kEbayuser", 3, "cJSON", Angebot("110", "TB-300"),
+                        "nZuordnungsStatus", (int)cylatroEbay_mapitemBase.ZuordnungsStatus.Einzelzuordnung, "kArtikel", 7, "ArtikelNummer", "TB-300", "nIstArtikelAktiv", 1);
+                    angebote.Rows.Add(42, "111", 3, Angebot("111", "TB-300-B"), (int)cylatroEbay_mapitemBase.ZuordnungsStatus.Einzelzuordnung, 7, "TB-300", 1);
+                    return angebote;
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_item")
+                    return FakeConnection.Row("kItem", 0, "Type", "", "ItemID", "", "kArtikel", 0, "kTemplate", 0);
+                if (sql.StartsWith("INSERT INTO ebay_item ", StringComparison.Ordinal))
+                    return FakeConnection.Row("kItem", kItem++);
+                if (sql.StartsWith("INSERT INTO ebay_beschreibungstemplate ", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbayBeschreibungsTemplate", 1);
+                return null;
+            });
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok, nachrichten =>
+            {
+                // The save's progress window is the program's own.
+                nachrichten.HandleTask(Arg.Any<System.Threading.Tasks.Task>(), Arg.Any<string>(), Arg.Any<string>(), Arg.Any<bool>(), Arg.Any<CancellationTokenSource>(), Arg.Any<CYLATRO.Shared.IProgress>(), Arg.Any<bool>())
+                    .Returns(call => new CYLATRO.Wawi.Windows.MessageWindowService().HandleTask(call.ArgAt<System.Threading.Tasks.Task>(0), call.ArgAt<string>(1), call.ArgAt<string>(2),
+                        call.ArgAt<bool>(3), call.ArgAt<CancellationTokenSource>(4), call.ArgAt<CYLATRO.Shared.IProgress>(5), call.ArgAt<bool>(6)));
+                var leecher = new melveFen.ControllerClasses.Ebay.EbayLeecherController();
+                string anmeldung = prireTec.DB.conString;
+                prireTec.DB.conString = "Server=fake;Database=eazybusiness";
+                int wartend = 0;
+                bool vonHand = false;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (var fenster in System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm>().Where(f => f.Visible).ToList())
+                        {
+                            if (wartend++ == 0)
+                            {
+                                // "Speichern" with both listings chosen.
+                                var liste = (System.Windows.Forms.ListView)fenster.Controls.Find("lvAngebote", true).Single();
+                                foreach (System.Windows.Forms.ListViewItem zeile in liste.Items)
+                                    zeile.Selected = true;
+                                fenster.ebayAngeboteSpeichern.Fire(fenster.SelectedEbayMapItems.ToArray());
+                            }
+                            else if (wartend > 100)
+                            {
+                                vonHand = true;
+                                fenster.Close(); // a window left open fails the test instead of hanging it
+                            }
+                        }
+                    };
+                    timer.Start();
+                    try
+                    {
+                        leecher.Run();
+                    }
+                    finally
+                    {
+                        timer.Stop();
+                        prireTec.DB.conString = anmeldung;
+                    }
+                }
+
+                nachrichten.DidNotReceiveWithAnyArgs().ShowMultipleErrors(default);
+                Assert.That((leecher.DialogErgebnis, vonHand), Is.EqualTo((System.Windows.Forms.DialogResult.OK, false)), "the save's end closes the window with OK");
+                List<KeyValuePair<string, IDictionary<string, object>>> anweisungen;
+                lock (fake.Statements)
+                    anweisungen = fake.Statements.ToList();
+                object Wert(KeyValuePair<string, IDictionary<string, object>> insert, string spalte) =>
+                    insert.Value.TryGetValue("@p" + insert.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[" + spalte + "]"), out object wert) ? wert : null;
+                var items = anweisungen.Where(st => st.Key.StartsWith("INSERT INTO ebay_item ", StringComparison.Ordinal))
+                    .Select(st => (Wert(st, "Type"), Wert(st, "ItemID"), Wert(st, "kTemplate"))).ToList();
+                // The article's template first (no stored one is found), then each listing as a running offer on it: the second listing reuses the template.
+                Assert.That(items, Is.EqualTo(new[] { ((object)"V", (object)DBNull.Value, (object)null), ("L", "110", 500), ("L", "111", 500) }));
+                var warteschlange = anweisungen.Single(st => st.Key.Contains("INSERT INTO dbo.ebay_geaenderte_laufende_angebote"));
+                Assert.That(warteschlange.Value["@kItem"], Is.EqualTo(502));
+                Assert.That(warteschlange.Key, Does.Contain("nRest = 1"));
+                Assert.That(anweisungen.Where(st => st.Key.StartsWith("DELETE FROM ebay_mapitem", StringComparison.Ordinal)).SelectMany(st => st.Value.Values), Is.EquivalentTo(new object[] { 41, 42 }));
+            });
+        }
+
+        [Test]
         public void EbayLeecher_ArtikelErstellen_CreatesTheArticleOfEachNewListingInTheChosenCategory_AndDeletesTheOneWhoseLaterStepFails()
         {
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
@@ -1827,12 +1916,31 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void EbayLeecher_ZuordnungPerCsv_ARowWhoseArticleIsMissingIsReported_AndLeavesTheListingUnmapped()
+        public void EbayLeecher_ZuordnungPerCsv_MapsTheListingOfARowToItsArticle_AndRemembersIt_ARowWhoseArticleIsMissingIsReported()
         {
             string datei = Path.GetTempFileName();
-            File.WriteAllText(datei, "SKU;Artikelnummer\nXX-9;FEHLT\n");
+            File.WriteAllText(datei, "SKU;Artikelnummer\nXX-9;FEHLT\nTS-7;TB-300\n");
             using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
-            var fake = new FakeConnection((sql, parameters) => null);
+            // The article TB-300 (7) exists, is active, no parent and no partial quantity, in category 12.
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP 1 * FROM tArtikel WHERE ", StringComparison.Ordinal) && parameters.Values.Contains("TB-300")
+                    || sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kArtikel", 7, "cArtNr", "TB-300", "cAktiv", "Y", "kVaterArtikel", 0);
+                if (sql.Contains("AS ArtikelIstInaktiv"))
+                    return FakeConnection.Row("ArtikelIstInaktiv", 0, "ArtikelHatMehrAlsFuenfVariationen", 0, "ArtikelIstTeilmengenArtikel", 0);
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
+                    return FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                if (sql.StartsWith("SELECT * FROM dbo.tArtikelBeschreibung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kArtikel", 7, "kSprache", 1, "kPlattform", 1, "kShop", 0, "cName", "Becher blau");
+                if (sql.StartsWith("SELECT * FROM tKategorieArtikel", StringComparison.Ordinal))
+                    return FakeConnection.Row("kKategorie", 12, "kArtikel", 7);
+                if (sql == "SELECT TOP 0 * FROM ebay_mapitemartikelzuordnungen")
+                    return FakeConnection.Row("ItemID", "", "kArtikel", 0);
+                return null;
+            });
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
             try
             {
                 MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No, nachrichten =>
@@ -1843,6 +1951,9 @@ namespace melveFen.Tests
                     var angebot = new cylatroEbay_mapitem { ItemID = "140", kEbayuser = 3, zuordnungsStatus = cylatroEbay_mapitemBase.ZuordnungsStatus.Neu,
                         cJSON = "{\"ItemID\":\"140\",\"Title\":\"Tasse\",\"SKU\":\"XX-9\"}" };
                     liste.Add(angebot);
+                    var zugeordnet = new cylatroEbay_mapitem { ItemID = "141", kEbayuser = 3, zuordnungsStatus = cylatroEbay_mapitemBase.ZuordnungsStatus.Neu,
+                        cJSON = "{\"ItemID\":\"141\",\"Title\":\"Becher\",\"SKU\":\"TS-7\"}" };
+                    liste.Add(zugeordnet);
                     typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_ebayLeecherForm", flags).SetValue(leecher, new melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm(liste));
                     int wartend = 0;
                     using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -1872,10 +1983,15 @@ namespace melveFen.Tests
                     nachrichten.DidNotReceive().ShowMessage(talteNor.Properties.Resources.EbayLeecherController_ZuordnungPerCSV_Zuordnung_per_CSV_abgeschlossen_, Arg.Any<bool>());
                     Assert.That((angebot.kArtikel, angebot.zuordnungsStatus), Is.EqualTo((0, cylatroEbay_mapitemBase.ZuordnungsStatus.Neu)));
                     Assert.That(fake.Statements.Any(st => st.Key.StartsWith("SELECT TOP 1 * FROM tArtikel WHERE ", StringComparison.Ordinal) && st.Value.Values.Contains("FEHLT")), "the row's article was looked up");
+                    // The other row maps its listing to the article, and the mapping is remembered, as the SKU is not the article's number.
+                    Assert.That((zugeordnet.kArtikel, zugeordnet.ArtikelNummer, zugeordnet.kKategorie, zugeordnet.zuordnungsStatus),
+                        Is.EqualTo((7, "TB-300", 12, cylatroEbay_mapitemBase.ZuordnungsStatus.Einzelzuordnung)));
+                    Assert.That((fake.Inserted("ebay_mapitemartikelzuordnungen", "ItemID"), fake.Inserted("ebay_mapitemartikelzuordnungen", "kArtikel")), Is.EqualTo(((object)"141", (object)7)));
                 });
             }
             finally
             {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                 File.Delete(datei);
             }
         }

@@ -410,7 +410,7 @@ public partial class EbayLeecherController : IDisposable
 
         if (existingOfferTemplate != null)
         {
-            existingOfferTemplateItemId = existingOfferTemplate.kTemplate;
+            existingOfferTemplateItemId = existingOfferTemplate.kItem;
         }
         else
         {
