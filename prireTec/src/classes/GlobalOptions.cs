@@ -8,6 +8,9 @@ namespace prireTec.classes
         /// <summary>Wahr, wenn Pick-by-Light eingeschaltet ist (wie <see cref="solsaTec.cylatroOptions.PickByLight"/>); dann gibt es auch Regeln für die Waage.</summary>
         public static bool PickByLight => solsaTec.cylatroOptions.PickByLight;
 
+        /// <summary>Wahr, wenn Listen abwechselnd weiß und grau hinterlegt werden (wie <see cref="solsaTec.cylatroOptions.AlternierendeFarbenListviews"/>).</summary>
+        public static bool AlternierendeFarbenListviews => solsaTec.cylatroOptions.AlternierendeFarbenListviews;
+
         /// <summary>Welche Artikelbeschreibung neue Auftragspositionen übernehmen (cKey = 'AuftragPositionBeschreibung': 0 keine, 1 kurz, 2 lang).</summary>
         public static CYLATRO.Data.Contracts.TransferObjects.Verkauf.Artikelbeschreibungstyp AuftragPositionBeschreibung
         {

@@ -1,47 +1,73 @@
-using System.Drawing;
-using System.Globalization;
-using System.Linq;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Windows.Forms;
+using CYLATRO.Framework.Core.Tools.Serialization.Layout;
+using CYLATRO.Framework.Core.Tools.Serialization.Layout.Serializer;
 using lanvaFen;
+using Newtonsoft.Json;
 
 namespace melveFen.Classes.Serialization.Layout
 {
     /// <summary>
-    /// Keeps the layout of a form under a name as the user's settings (<see cref="SettingsStore" />, <see cref="NodePath.Settings" />):
-    /// its position and size, as the first commit's <c>FormLayoutSerializer</c> takes them.
+    /// Keeps the layout of a form and its controls under a name as the user's settings (<see cref="SettingsStore" />,
+    /// <see cref="NodePath.Settings" />): the first commit's serializers (<see cref="LayoutSerializerFactory" />: the form's
+    /// position and size, its tabs, split containers and lists) fill a tree of nodes, kept as JSON.
     /// </summary>
     public sealed class LayoutSerializationEngine
     {
         public static LayoutSerializationEngine Instance { get; } = new LayoutSerializationEngine();
 
-        /// <summary>Saves the position and size of <paramref name="form" /> under <paramref name="name" />.</summary>
+        private readonly ILayoutSerializerFactory _factory = new LayoutSerializerFactory();
+
+        /// <summary>Saves the layout of <paramref name="form" /> under <paramref name="name" />.</summary>
         public void Serialize(string name, Form form)
         {
-            SettingsStore.Write(Schluessel(name), string.Join(";", new[] { form.Left, form.Top, form.Width, form.Height }.Select(wert => wert.ToString(CultureInfo.InvariantCulture))), NodePath.Settings);
+            var daten = Lesen(name);
+            _factory.GetSerializer(form, daten)?.Serialize();
+            SettingsStore.Write(Schluessel(name), JsonConvert.SerializeObject(daten), NodePath.Settings);
         }
 
-        /// <summary>
-        /// Restores the position and size saved under <paramref name="name" />; only when the whole saved rectangle lies on the
-        /// virtual screen, so a form never opens off screen.
-        /// </summary>
+        /// <summary>Restores the layout saved under <paramref name="name" />; without one, the form stays as it is.</summary>
         public void Deserialize(string name, Form form)
         {
-            string[] werte = SettingsStore.Read(Schluessel(name), NodePath.Settings).Split(';');
-            if (werte.Length != 4 || !werte.All(wert => int.TryParse(wert, NumberStyles.Integer, CultureInfo.InvariantCulture, out _)))
-            {
-                return;
-            }
+            _factory.GetSerializer(form, Lesen(name))?.Deserialize();
+        }
 
-            int[] zahlen = werte.Select(wert => int.Parse(wert, CultureInfo.InvariantCulture)).ToArray();
-            var bereich = new Rectangle(zahlen[0], zahlen[1], zahlen[2], zahlen[3]);
-            if (SystemInformation.VirtualScreen.Contains(bereich))
+        private static LayoutSerializationData Lesen(string name)
+        {
+            string gespeichert = SettingsStore.Read(Schluessel(name), NodePath.Settings);
+            try
             {
-                form.StartPosition = FormStartPosition.Manual;
-                form.Location = bereich.Location;
-                form.Size = bereich.Size;
+                return JsonConvert.DeserializeObject<LayoutSerializationData>(gespeichert) ?? new LayoutSerializationData();
+            }
+            catch (JsonException e)
+            {
+                Trace.WriteLine($"WARNING: Layout {name} unreadable: {e.Message}");
+                return new LayoutSerializationData();
             }
         }
 
         private static string Schluessel(string name) => "Layout." + name;
+
+        /// <summary>One node of the stored layout: a control's value and its children's nodes by their identifiers.</summary>
+        private sealed class LayoutSerializationData : ILayoutSerializationData
+        {
+            public string Value { get; set; }
+
+            public Dictionary<string, LayoutSerializationData> Children { get; set; } = new Dictionary<string, LayoutSerializationData>();
+
+            public ILayoutSerializationData GetForChild(string identifier)
+            {
+                string schluessel = identifier ?? string.Empty;
+                if (!Children.TryGetValue(schluessel, out var kind))
+                {
+                    kind = new LayoutSerializationData();
+                    Children[schluessel] = kind;
+                }
+
+                return kind;
+            }
+        }
     }
 }

@@ -242,6 +242,8 @@ namespace CYLATRO.Common.Forms.ListView
                     Render(item);
                     Items.Add(item);
                 }
+
+                ZeilenfarbenSetzen();
             }
             finally
             {
@@ -303,6 +305,7 @@ namespace CYLATRO.Common.Forms.ListView
                 ColumnsGenerated?.Invoke(this, generated);
                 (DataSource as IListViewCollection)?.ColumnsGenerated(this, generated);
                 AddVirtualColumns(generated.Columns);
+                ZustandAnwenden();
             }
         }
 
@@ -581,6 +584,60 @@ namespace CYLATRO.Common.Forms.ListView
         private void DataSource_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             RebuildRows();
+        }
+
+        private string _zustand;
+        private bool _alternierendeFarben;
+
+        /// <summary>
+        /// The user's arrangement of the columns (each column's width and place, by its name), as the layout serializers keep
+        /// it (melveFen's ListViewLayoutSerializer).
+        /// </summary>
+        public byte[] SaveState()
+        {
+            return System.Text.Encoding.UTF8.GetBytes(string.Join("\n", Columns.Cast<ColumnHeader>()
+                .Select(column => column.Name + "\t" + column.Width + "\t" + column.DisplayIndex)));
+        }
+
+        /// <summary>
+        /// Takes the arrangement that <see cref="SaveState"/> gave (where the columns are not made yet, once they are; a column
+        /// that is no longer there is passed over), and whether the rows are shaded alternately.
+        /// </summary>
+        public void RestoreState(byte[] state, bool alternatingColors)
+        {
+            _alternierendeFarben = alternatingColors;
+            _zustand = state == null ? null : System.Text.Encoding.UTF8.GetString(state);
+            ZustandAnwenden();
+            ZeilenfarbenSetzen();
+        }
+
+        private void ZustandAnwenden()
+        {
+            if (string.IsNullOrEmpty(_zustand) || Columns.Count == 0)
+                return;
+            var spalten = _zustand.Split('\n').Select(zeile => zeile.Split('\t')).Where(teile => teile.Length == 3).ToList();
+            _zustand = null;
+            foreach (var teile in spalten)
+            {
+                var column = Columns[teile[0]];
+                if (column != null && int.TryParse(teile[1], out var breite))
+                    column.Width = breite;
+            }
+            foreach (var teile in spalten.OrderBy(teile => int.TryParse(teile[2], out var platz) ? platz : int.MaxValue))
+            {
+                var column = Columns[teile[0]];
+                if (column != null && int.TryParse(teile[2], out var platz) && platz >= 0 && platz < Columns.Count)
+                    column.DisplayIndex = platz;
+            }
+        }
+
+        /// <summary>Shades every second row light grey where the user chose alternate colours (the global settings).</summary>
+        private void ZeilenfarbenSetzen()
+        {
+            if (!_alternierendeFarben)
+                return;
+            for (var i = 0; i < Items.Count; i++)
+                Items[i].BackColor = i % 2 == 1 ? System.Drawing.Color.WhiteSmoke : BackColor;
         }
     }
 }
