@@ -104,3 +104,16 @@ CREATE TABLE dbo.pf_amazon_apa_einstellungen (
     PRIMARY KEY (kUser, nPlattform)
 );
 GO
+
+-- The template of an Amazon category (IVorlageGateway: a group's Vorlage by group name and marketplace), which every step
+-- of the Amazon listing reads: one row a field of the category's flat file, with its id, shown name, whether it is
+-- required, its definition, its valid values and the value the group gives it. No file names this store: table and
+-- columns chosen, README; cVorlage holds the table as DataTable XML with its schema.
+IF OBJECT_ID(N'dbo.pf_amazon_vorlage', N'U') IS NULL
+CREATE TABLE dbo.pf_amazon_vorlage (
+    cGroupName NVARCHAR(255) NOT NULL,
+    kPlattform INT NOT NULL,
+    cVorlage NVARCHAR(MAX) NOT NULL,
+    PRIMARY KEY (cGroupName, kPlattform)
+);
+GO

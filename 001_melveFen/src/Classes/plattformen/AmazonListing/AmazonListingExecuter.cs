@@ -1,26 +1,120 @@
-// Stand-in: the Amazon listing of one article; the first commit does not hold this screen (its factory names some twenty-five parts it lacks).
 using System.Windows.Forms;
+using melveFen.Classes.Amazon.Resources;
+using melveFen.Classes.plattformen.AmazonListing.Gateways;
+using prireTec.classes.Interfaces;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.plattformen.AmazonListing
 {
+    /// <summary>
+    /// Lists an article on Amazon: the user chooses account, marketplace and category, completes the category's fields,
+    /// and the article's listing item (pf_amazon_Item) with its values (pf_amazon_ItemMapping) waits to be sent
+    /// (Einzustellend). Items left unconfirmed by an earlier run are dropped first; a cancelled listing drops its item.
+    /// Without the GUI the article's listings are taken again from the article and wait to be sent again.
+    /// </summary>
     public class AmazonListingExecuter : IAmazonListingExecuter
     {
-        public int Execute(int kArtikel)
+        private readonly AmazonDatabaseGateway _amazonDatabaseGateway;
+        private readonly IAmazonGroupConstructor _amazonGroupConstructor;
+        private readonly IAmazonGroupFactory _amazonGroupFactory;
+        private readonly IAmazonGroupGateway _amazonGroupGateway;
+        private readonly AmazonItemMappingGateway _amazonItemMappingGateway;
+        private readonly AmazonItemDeleter _amazonItemDeleter;
+        private readonly IStaticCylatroMessageBoxCaller _cylatroMessageBoxCaller;
+        private readonly IAmazonListingEditor _amazonListingEditor;
+        private readonly AmazonItemGateway _amazonItemGateway;
+
+        public AmazonListingExecuter(AmazonDatabaseGateway amazonDatabaseGateway,
+                                     IAmazonGroupConstructor amazonGroupConstructor,
+                                     IAmazonGroupFactory amazonGroupFactory,
+                                     IAmazonGroupGateway amazonGroupGateway,
+                                     AmazonItemMappingGateway amazonItemMappingGateway,
+                                     AmazonItemDeleter amazonItemDeleter,
+                                     IStaticCylatroMessageBoxCaller cylatroMessageBoxCaller,
+                                     IAmazonListingEditor amazonListingEditor,
+                                     AmazonItemGateway amazonItemGateway)
         {
-            using (var form = new Form { Text = nameof(AmazonListingExecuter) })
-            {
-                form.ShowDialog();
-            }
-            return 0;
+            _amazonDatabaseGateway = amazonDatabaseGateway;
+            _amazonGroupConstructor = amazonGroupConstructor;
+            _amazonGroupFactory = amazonGroupFactory;
+            _amazonGroupGateway = amazonGroupGateway;
+            _amazonItemMappingGateway = amazonItemMappingGateway;
+            _amazonItemDeleter = amazonItemDeleter;
+            _cylatroMessageBoxCaller = cylatroMessageBoxCaller;
+            _amazonListingEditor = amazonListingEditor;
+            _amazonItemGateway = amazonItemGateway;
         }
 
+        /// <summary>
+        /// 0 where the article's listing waits to be sent, 1 where there is no account or the user cancelled.
+        /// </summary>
+        public int Execute(int kArtikel)
+        {
+            return ExecuteWithPredefinedAmazonGroup(kArtikel, null);
+        }
+
+        /// <summary>
+        /// As Execute, with the account, marketplace and category of the given group (null: the user chooses them).
+        /// </summary>
         public int ExecuteWithPredefinedAmazonGroup(int kArtikel, IAmazonGroup amazonGroup)
         {
-            return Execute(kArtikel);
+            if (_amazonDatabaseGateway.HasNoAmazonAccount())
+            {
+                _cylatroMessageBoxCaller.Show(AmazonCoreResources.AmazonArtikelImport_AmazonArtikelImport_Sie_haben_kein_aktives_Amazonkonto_in_den_Kontoeinstellungen_angelegt__Bitte_richten_Sie_ein_Amazonkonto_in_CYLATRO_Wawi_ein_,
+                                              MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return 1;
+            }
+            IJallaZa artikel = _amazonDatabaseGateway.GetArtikel(kArtikel);
+            _amazonItemDeleter.DeleteStatusNullItems(kArtikel);
+            if (amazonGroup == null)
+            {
+                amazonGroup = _amazonGroupConstructor.Execute(artikel);
+                if (amazonGroup == null)
+                {
+                    return 1;
+                }
+            }
+            else
+            {
+                amazonGroup.SetIntialValues(new InitialAmazonGroupValues { ArtikelKey = artikel.kArtikel, ArtikelNumber = artikel.cArtNr, ArtikelName = artikel.cName });
+                amazonGroup.LoadVorlage();
+            }
+            amazonGroup.ItemKey = _amazonItemGateway.CreateNewItem(amazonGroup);
+            if (_amazonListingEditor.EditAmazonGroup(amazonGroup, artikel, true).CancelVorgang)
+            {
+                _amazonItemDeleter.DeleteItemSilently(amazonGroup.ItemKey, kArtikel);
+                return 1;
+            }
+            Speichern(amazonGroup);
+            return 0;
         }
 
         public void ExecuteWithoutGui(int kArtikel)
         {
+            IJallaZa artikel = _amazonDatabaseGateway.GetArtikel(kArtikel);
+            foreach (ArtikelForAmazon artikelForAmazon in _amazonItemGateway.GetItemsOfArtikel(kArtikel))
+            {
+                ICylatroPfAmazonGroup group = _amazonGroupGateway.GetGroupByKey(artikelForAmazon.GroupKey);
+                if (group == null)
+                {
+                    // The category of this listing is gone: there is no template to take its fields from.
+                    continue;
+                }
+                IAmazonGroup amazonGroup = _amazonGroupFactory.Create();
+                amazonGroup.SetDataFromjtlPf_amazon_group(group);
+                amazonGroup.SetIntialValues(new InitialAmazonGroupValues { ArtikelKey = artikel.kArtikel, ArtikelNumber = artikel.cArtNr, ArtikelName = artikel.cName });
+                amazonGroup.SetArtikelForAmazonToThis(artikelForAmazon);
+                amazonGroup.LoadVorlage();
+                _amazonItemMappingGateway.LoadAmazonItemMappingsFromDb(amazonGroup);
+                _amazonListingEditor.EditAmazonGroup(amazonGroup, artikel, false);
+                Speichern(amazonGroup);
+            }
+        }
+
+        private void Speichern(IAmazonGroup amazonGroup)
+        {
+            _amazonItemMappingGateway.SaveAmazonItemMappingsToDb(amazonGroup);
+            _amazonItemGateway.SetStatusFromItemRepresentedByAmazonGroupTo(amazonGroup, cylatroPf_amazon_itemBase.Datentypname.Einzustellend);
         }
     }
 }

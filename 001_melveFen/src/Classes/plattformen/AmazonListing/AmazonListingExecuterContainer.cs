@@ -1,13 +1,36 @@
+using melveFen.Classes.plattformen.AmazonListing.Gateways;
+using melveFen.ControllerClasses.Amazon.AmazonListing;
+using melveFen.Forms.Amazon.AmazonListing;
+
 namespace melveFen.Classes.plattformen.AmazonListing
 {
     /// <summary>
-    /// Resolves the listing executer; each call gives a new one.
+    /// Resolves the listing executer; each call gives a new one with its own gateways and forms. The first commit's
+    /// AmazonListingExecuterFactory, which names the variation, image and mapping parts as well, stays out (README).
     /// </summary>
-    public class AmazonListingExecuterContainer : IAmazonListingExecuterContainer
+    public class AmazonListingExecuterContainer : IAmazonListingExecuterContainer, IAmazonListingExecuterFactory
     {
         public IAmazonListingExecuter Resolve()
         {
-            return new AmazonListingExecuter();
+            return Create();
+        }
+
+        public IAmazonListingExecuter Create()
+        {
+            var amazonDatabaseGateway = new AmazonDatabaseGateway();
+            var amazonGroupFactory = new AmazonGroupFactory();
+            var amazonGroupGateway = new AmazonGroupGateway();
+            var amazonItemGateway = new AmazonItemGateway(amazonGroupGateway);
+            return new AmazonListingExecuter(amazonDatabaseGateway,
+                                             new AmazonGroupConstructor(amazonGroupFactory,
+                                                                        new AmazonListingFirstUserinputFormController(new AmazonListingFirstUserinputForm(amazonGroupGateway))),
+                                             amazonGroupFactory,
+                                             amazonGroupGateway,
+                                             new AmazonItemMappingGateway(),
+                                             new AmazonItemDeleter(amazonItemGateway),
+                                             new StaticCylatroMessageBoxCaller(),
+                                             new AmazonListingEditor(new AmazonSkuNameAndDescriptionSetter(amazonDatabaseGateway)),
+                                             amazonItemGateway);
         }
     }
 }

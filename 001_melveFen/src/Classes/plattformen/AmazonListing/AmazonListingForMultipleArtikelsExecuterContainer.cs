@@ -1,11 +1,25 @@
-// Stand-in: resolves the Amazon listing of several articles; the first commit does not hold this screen (its factory names some twenty parts it lacks).
+using melveFen.Classes.plattformen.AmazonListing.Gateways;
+using melveFen.ControllerClasses.Amazon.AmazonListing;
+using melveFen.Forms.Amazon.AmazonListing;
+
 namespace melveFen.Classes.plattformen.AmazonListing
 {
+    /// <summary>
+    /// Resolves the listing of several articles; the articles are listed by executers of AmazonListingExecuterContainer.
+    /// </summary>
     public class AmazonListingForMultipleArtikelsExecuterContainer
     {
         public AmazonListingForMultipleArtikelsExecuter Resolve()
         {
-            return new AmazonListingForMultipleArtikelsExecuter();
+            var amazonGroupFactory = new AmazonGroupFactory();
+            var amazonGroupGateway = new AmazonGroupGateway();
+            return new AmazonListingForMultipleArtikelsExecuter(new AmazonGroupConstructor(amazonGroupFactory,
+                                                                                           new AmazonListingFirstUserinputFormController(new AmazonListingFirstUserinputForm(amazonGroupGateway))),
+                                                                new AmazonListingExecuterContainer(),
+                                                                amazonGroupFactory,
+                                                                new AmazonDatabaseGateway(),
+                                                                amazonGroupGateway,
+                                                                new StaticCylatroMessageBoxCaller());
         }
     }
 }
