@@ -34,8 +34,8 @@ namespace melveFen.Classes.Sync
             var numberOfLicenses = GetNumberOfLicensesAndTrackUsage();
             message = string.Empty;
             _logger.Debug($"Number of licenses: {numberOfLicenses}");
-            // Unblocked subshops sorted by descending subshop id, so the newest subshops are the
-            // first to lose sync when licences run short.
+            // Unblocked subshops sorted by descending subshop id, so the licences go to the newest
+            // subshops and the oldest are the first to lose sync when licences run short.
             var shops = _connection.Query<Shop>(
                 @"SELECT 
 	tShopSubshop.kShopSubshop,
