@@ -20,13 +20,18 @@ namespace melveFen.Tests
     [TestFixture]
     public class FensterLayoutTests
     {
+        private static readonly System.Reflection.FieldInfo AlternierendeFarben =
+            typeof(cylatroOptions).GetField("bAlternierendeFarbenListviews", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
         private Verbindungsstand _stand;
+        private object _alternierendeFarben;
 
         [SetUp]
         public void SetUp()
         {
             _stand = new Verbindungsstand();
-            // The global settings: lists shaded alternately.
+            // The global settings: lists shaded alternately (read anew: the program reads them once).
+            _alternierendeFarben = AlternierendeFarben.GetValue(null);
+            AlternierendeFarben.SetValue(null, null);
             DB.Verbindung = () => new FakeConnection((sql, p) => sql.StartsWith("SELECT cValue FROM tOptions", StringComparison.Ordinal) ? FakeConnection.Row("cValue", "1") : null);
         }
 
@@ -34,7 +39,7 @@ namespace melveFen.Tests
         public void TearDown()
         {
             SettingsStore.Write("Layout." + nameof(FensterLayoutTests), "", NodePath.Settings);
-            typeof(cylatroOptions).GetField("bAlternierendeFarbenListviews", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            AlternierendeFarben.SetValue(null, _alternierendeFarben);
             _stand.Zuruecksetzen();
             DB.Verbindung = DB.ConnectionFactory;
         }
