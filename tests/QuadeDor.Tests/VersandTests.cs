@@ -413,7 +413,7 @@ namespace QuadeDor.Tests
 
         /// <summary>What <see cref="LieferscheinDatenbank"/> answers.</summary>
         private static Func<string, IDictionary<string, object>, DataTable> LieferscheinAntwort(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N", int nCharge = 0,
-            int nSeriennummern = 0)
+            int nSeriennummern = 0, double fGeliefert = 0)
         {
             // A stock article: 5 pieces free in the warehouse, on its bin 20 from receipt 700 (of batch C-1 for a batch article).
             DataTable eingang = melveFen.Tests.FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 5, "kWarenLagerPlatz", 20, "fAnzahlAktuell", 5.0,
@@ -421,9 +421,9 @@ namespace QuadeDor.Tests
             return (sql, parameters) =>
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? NurGewaehlteSpalten(sql, melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1,
-                        "kKonfigitem", 0, "nAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
+                        "kKonfigitem", 0, "nAnzahl", 2.0 + fGeliefert, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
                         "cSeriennummernBetrag", nSeriennummern, "cPlausiKZ", nSeriennummern > 0 ? parameters["@cPlausiKZSeriennummer"] : "", "kCBPSeriennummernOptionsAuswahl", 0, "fPackeinheit", 1.0, "fMenge", 0.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
-                        "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0, "kLieferantenBestellungPos", 0, "kLieferantenBestellung", 0, "Anzahl", 2.0,
+                        "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0, "kLieferantenBestellungPos", 0, "kLieferantenBestellung", 0, "Anzahl", 2.0 + fGeliefert,
                         "AnzahlOffen", 2.0, "AnzahlEx", 0.0, "PosTypeExtended", "Artikel"))
                 : sql.StartsWith("SELECT tLagerArtikel.* FROM tLagerArtikel")
                     ? Table(new[] { "kLagerArtikel", "kArtikel", "cSeriennr", "kBestellPos", "kLieferscheinPos" }, new object[] { 11, 5, "S-1", 0, 0 }, new object[] { 12, 5, "S-2", 0, 0 })
@@ -665,19 +665,21 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>
-        /// An order of part of the position (the window's quantity 1 of 2) lowers its open quantity: the recalculation keeps it open with
-        /// the rest as the quantity it can deliver.
+        /// An order of part of the position (the window's quantity 1 of the 2 open of 3 ordered, 1 delivered before) lowers its open
+        /// quantity: the recalculation keeps it open with the rest as the quantity it can deliver.
         /// </summary>
         [Test]
         public void CYLATRO_Lieferschein_DropShipping_OfPartOfThePosition_LeavesTheRestOpen()
         {
             VergissSpalten();
-            var datenbank = DropShippingDatenbank();
+            var datenbank = DropShippingDatenbank(fGeliefert: 1);
             prireTec.DB.Verbindung = () => datenbank;
             cylatroLieferscheinpos position = null;
+            cylatroLieferschein lieferschein = null;
             WhenShown("Lieferschein Bearbeiten", form =>
             {
-                ((cylatroLieferschein)form.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PositionenOffen.Single().fAnzahl = 1;
+                lieferschein = (cylatroLieferschein)form.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                lieferschein.PositionenOffen.Single().fAnzahl = 1;
                 position = DropShippingBeimLieferanten(form, footer => footer.getButton(privaNix.cylatroFooterType.OK));
             });
 
@@ -686,6 +688,7 @@ namespace QuadeDor.Tests
                 MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
 
                 Assert.That(datenbank.Inserted("tLieferantenBestellungPos", "fMenge"), Is.EqualTo(1.0));
+                Assert.That(lieferschein.PositionenOffen.Contains(position), Is.True);
                 Assert.That(new[] { position.getDouble("AnzahlOffen"), position.getDouble("fMaxQty"), position.fAnzahl }, Is.EqualTo(new[] { 1.0, 1.0, 1.0 }));
             }
             finally
@@ -750,9 +753,9 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>What the delivery note window and the drop shipping dialog read for supplier 7's order of the open position.</summary>
-        private static melveFen.Tests.FakeConnection DropShippingDatenbank()
+        private static melveFen.Tests.FakeConnection DropShippingDatenbank(double fGeliefert = 0)
         {
-            var lieferschein = LieferscheinAntwort(70);
+            var lieferschein = LieferscheinAntwort(70, fGeliefert: fGeliefert);
             return new melveFen.Tests.FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel AND tLieferant_kLieferant =")
                     ? melveFen.Tests.FakeConnection.Row("n", 1)

@@ -97,13 +97,14 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Rechnet die Liefermenge jeder offenen Position neu (<see cref="berechneAuslieferungsmenge(cylatroLieferscheinpos, bool)"/>).
-        /// Eine Position, die nichts mehr offen hat oder deren Menge über der offenen steht (das Fenster zählt nach einer
-        /// Dropshipping-Bestellung, die sie ganz deckt, die bestellte Menge dazu), kommt zu den gelieferten: die Bestellung
-        /// hat ihre Lieferscheinposition geschrieben.
+        /// Eine Position, die nichts mehr offen hat oder deren Menge über der bestellten (Anzahl) steht (das Fenster zählt nach
+        /// einer Dropshipping-Bestellung, die sie ganz deckt, die bestellte Menge dazu), kommt zu den gelieferten: die Bestellung
+        /// hat ihre Lieferscheinposition geschrieben. Nach einer Teilbestellung setzt das Fenster die Menge höchstens auf die
+        /// Anzahl; der offene Rest bleibt offen.
         /// </summary>
         public void berechneAuslieferungsmenge()
         {
-            foreach (cylatroLieferscheinpos oPosition in PositionenOffen.Where(oPosition => oPosition.getDouble("AnzahlOffen") <= 0 || oPosition.fAnzahl > oPosition.getDouble("AnzahlOffen")).ToList())
+            foreach (cylatroLieferscheinpos oPosition in PositionenOffen.Where(oPosition => oPosition.getDouble("AnzahlOffen") <= 0 || oPosition.fAnzahl > oPosition.getDouble("Anzahl")).ToList())
             {
                 PositionenOffen.Remove(oPosition);
                 PositionenGeliefert.Add(oPosition);
