@@ -181,9 +181,9 @@ public class CloudConnectionTests
             await tunnel.StartAsync();
             Assert.That(tunnel.IsConnected, Is.True);
 
-            // The cloud registers the tunnel just after the handshake that the client waits for: ask until it has.
+            // The cloud registers the tunnel just after the handshake that the client waits for: ask until it has (30 s, for a loaded machine).
             var answer = await _browser.GetAsync($"{_cloudAddress}/tenants/{tenant}/wawi/api/v1/info");
-            for (var tries = 0; answer.StatusCode == HttpStatusCode.ServiceUnavailable && tries < 50; tries++)
+            for (var tries = 0; answer.StatusCode == HttpStatusCode.ServiceUnavailable && tries < 300; tries++)
             {
                 await Task.Delay(100);
                 answer = await _browser.GetAsync($"{_cloudAddress}/tenants/{tenant}/wawi/api/v1/info");

@@ -15,7 +15,7 @@ namespace QuadeDor.Tests
     {
         private readonly Func<string, IDictionary<string, object>, DataTable> answer;
 
-        public readonly StatementList Statements = new StatementList();
+        public readonly drariLin.Tests.StatementList Statements = new drariLin.Tests.StatementList();
 
         public FakeConnection(Func<string, IDictionary<string, object>, DataTable> answer)
         {
@@ -110,35 +110,6 @@ namespace QuadeDor.Tests
             }
 
             protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => connection.Run(this).CreateDataReader();
-        }
-    }
-
-    /// <summary>
-    /// The statements sent. Lists load on background threads while a test reads: LINQ reads a copy taken under the list's lock.
-    /// </summary>
-    internal sealed class StatementList : System.Collections.ObjectModel.Collection<KeyValuePair<string, IDictionary<string, object>>>, IEnumerable<KeyValuePair<string, IDictionary<string, object>>>
-    {
-        public int FindIndex(Predicate<KeyValuePair<string, IDictionary<string, object>>> match)
-        {
-            lock (this)
-                return ((List<KeyValuePair<string, IDictionary<string, object>>>)Items).FindIndex(match);
-        }
-
-        public int FindLastIndex(Predicate<KeyValuePair<string, IDictionary<string, object>>> match)
-        {
-            lock (this)
-                return ((List<KeyValuePair<string, IDictionary<string, object>>>)Items).FindLastIndex(match);
-        }
-
-        IEnumerator<KeyValuePair<string, IDictionary<string, object>>> IEnumerable<KeyValuePair<string, IDictionary<string, object>>>.GetEnumerator()
-        {
-            lock (this)
-                return ((IEnumerable<KeyValuePair<string, IDictionary<string, object>>>)Items.ToArray()).GetEnumerator();
-        }
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-        {
-            return ((IEnumerable<KeyValuePair<string, IDictionary<string, object>>>)this).GetEnumerator();
         }
     }
 }

@@ -15,7 +15,7 @@ namespace drariLin.Tests
     {
         private readonly Func<string, IDictionary<string, object>, DataTable> answer;
 
-        public readonly List<KeyValuePair<string, IDictionary<string, object>>> Statements = new List<KeyValuePair<string, IDictionary<string, object>>>();
+        public readonly StatementList Statements = new StatementList();
 
         public FakeConnection(Func<string, IDictionary<string, object>, DataTable> answer)
         {
@@ -120,6 +120,51 @@ namespace drariLin.Tests
             }
 
             protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => connection.Run(this).CreateDataReader();
+        }
+    }
+
+    /// <summary>
+    /// The statements sent. Lists load, workflows and start-up hooks run on background threads while a test reads: every
+    /// change and every read of the whole list (LINQ, foreach, ToArray, ToList) holds the list's lock, reads take a copy.
+    /// </summary>
+    internal sealed class StatementList : System.Collections.ObjectModel.Collection<KeyValuePair<string, IDictionary<string, object>>>, IEnumerable<KeyValuePair<string, IDictionary<string, object>>>
+    {
+        public int FindIndex(Predicate<KeyValuePair<string, IDictionary<string, object>>> match)
+        {
+            lock (this)
+                return ((List<KeyValuePair<string, IDictionary<string, object>>>)Items).FindIndex(match);
+        }
+
+        public int FindLastIndex(Predicate<KeyValuePair<string, IDictionary<string, object>>> match)
+        {
+            lock (this)
+                return ((List<KeyValuePair<string, IDictionary<string, object>>>)Items).FindLastIndex(match);
+        }
+
+        public KeyValuePair<string, IDictionary<string, object>>[] ToArray()
+        {
+            lock (this)
+                return ((List<KeyValuePair<string, IDictionary<string, object>>>)Items).ToArray();
+        }
+
+        public List<KeyValuePair<string, IDictionary<string, object>>> ToList() => new List<KeyValuePair<string, IDictionary<string, object>>>(ToArray());
+
+        public new IEnumerator<KeyValuePair<string, IDictionary<string, object>>> GetEnumerator() => ((IEnumerable<KeyValuePair<string, IDictionary<string, object>>>)ToArray()).GetEnumerator();
+
+        IEnumerator<KeyValuePair<string, IDictionary<string, object>>> IEnumerable<KeyValuePair<string, IDictionary<string, object>>>.GetEnumerator() => GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        protected override void InsertItem(int index, KeyValuePair<string, IDictionary<string, object>> item)
+        {
+            lock (this)
+                base.InsertItem(index, item);
+        }
+
+        protected override void ClearItems()
+        {
+            lock (this)
+                base.ClearItems();
         }
     }
 }
