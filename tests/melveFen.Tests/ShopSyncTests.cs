@@ -299,6 +299,46 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void DownloadDlg_WithoutAFile_OrWithoutAShop_SaysSoEachTime_AndSavesNothing()
+        {
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM tSpracheUsed")
+                ? Tabelle(new[] { "kSprache", "cNameDeu" }, new object[] { 1, "Deutsch" })
+                : sql == "SELECT * FROM tShop" ? Tabelle(new[] { "kShop", "cName" }, new object[] { 3, "Hauptshop" }) : null);
+            prireTec.DB.Verbindung = () => fake;
+            int meldungen = 0;
+            EventHandler schliessen = (sender, e) =>
+            {
+                var meldung = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (meldung == null)
+                    return;
+                meldungen++;
+                meldung.Close();
+            };
+            System.Windows.Forms.Application.Idle += schliessen;
+            try
+            {
+                using (var dlg = new melveFen.Forms.Download.DownloadDlg(7, 0))
+                {
+                    dlg.Show();
+                    T Feld<T>(string name) where T : System.Windows.Forms.Control => (T)dlg.Controls.Find(name, true)[0];
+                    Feld<System.Windows.Forms.Button>("btnOk").PerformClick();
+                    Feld<System.Windows.Forms.TextBox>("txtDatei").Text = "handbuch.pdf";
+                    Feld<System.Windows.Forms.ComboBox>("cbOnlineshop").SelectedIndex = -1;
+                    Feld<System.Windows.Forms.Button>("btnOk").PerformClick();
+
+                    Assert.That(dlg.DialogResult, Is.EqualTo(System.Windows.Forms.DialogResult.None));
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= schliessen;
+            }
+
+            Assert.That(meldungen, Is.EqualTo(2), "no file, then no shop");
+            Assert.That(fake.Statements.Where(s => s.Key.StartsWith("INSERT") || s.Key.StartsWith("UPDATE")), Is.Empty);
+        }
+
+        [Test]
         public void ConnectorLicence_LeavesTheMultishopLicenceOff_AsTheLicenceServerRefusesIt()
         {
             ConnectorMultiShopLicence.MultishopLizenzAktiv = true;
