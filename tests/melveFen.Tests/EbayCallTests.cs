@@ -1845,17 +1845,27 @@ namespace melveFen.Tests
                     liste.Add(angebot);
                     typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_ebayLeecherForm", flags).SetValue(leecher, new melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm(liste));
                     int wartend = 0;
+                    var dialogMeldungen = new List<string>();
                     using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
                     {
-                        // The button's file dialog: the file is chosen.
+                        // The button's file dialog: the file is chosen. The click runs after the tick, so that the timer
+                        // still ticks when the dialog answers with a message box of its own (kept, closed, chosen again).
                         timer.Tick += (sender, e) =>
                         {
+                            foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                dialogMeldungen.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                                box.Close();
+                            }
                             foreach (var dialog in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.GetType().Name == "DialogForm").ToList())
                             {
-                                if (wartend++ == 0)
+                                if (wartend++ % 10 == 2 && wartend < 40)
                                 {
-                                    Alle(dialog).OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = datei;
-                                    Alle(dialog).OfType<System.Windows.Forms.Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                                    dialog.BeginInvoke((Action)(() =>
+                                    {
+                                        Alle(dialog).OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = datei;
+                                        Alle(dialog).OfType<System.Windows.Forms.Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                                    }));
                                 }
                                 else if (wartend > 50)
                                 {
@@ -1868,6 +1878,7 @@ namespace melveFen.Tests
                         timer.Stop();
                     }
 
+                    Assert.That(wartend, Is.LessThanOrEqualTo(50), "the file dialog took no file: " + string.Join(" | ", dialogMeldungen));
                     nachrichten.Received(1).ShowMultipleErrors(Arg.Is<AggregateException>(a => a.InnerExceptions.Single().InnerException.Message == "EbayLeecherController_Exception_Artikel_Nicht_Gefunden"), Arg.Any<string>());
                     nachrichten.DidNotReceive().ShowMessage(talteNor.Properties.Resources.EbayLeecherController_ZuordnungPerCSV_Zuordnung_per_CSV_abgeschlossen_, Arg.Any<bool>());
                     Assert.That((angebot.kArtikel, angebot.zuordnungsStatus), Is.EqualTo((0, cylatroEbay_mapitemBase.ZuordnungsStatus.Neu)));
