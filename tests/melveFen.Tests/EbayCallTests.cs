@@ -1840,9 +1840,7 @@ namespace melveFen.Tests
 
                 nachrichten.DidNotReceiveWithAnyArgs().ShowMultipleErrors(default);
                 Assert.That((leecher.DialogErgebnis, vonHand), Is.EqualTo((System.Windows.Forms.DialogResult.OK, false)), "the save's end closes the window with OK");
-                List<KeyValuePair<string, IDictionary<string, object>>> anweisungen;
-                lock (fake.Statements)
-                    anweisungen = fake.Statements.ToList();
+                var anweisungen = fake.Statements.ToList();
                 object Wert(KeyValuePair<string, IDictionary<string, object>> insert, string spalte) =>
                     insert.Value.TryGetValue("@p" + insert.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[" + spalte + "]"), out object wert) ? wert : null;
                 var items = anweisungen.Where(st => st.Key.StartsWith("INSERT INTO ebay_item ", StringComparison.Ordinal))
