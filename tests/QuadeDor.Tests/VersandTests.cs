@@ -787,6 +787,66 @@ namespace QuadeDor.Tests
                 Is.EqualTo(new object[] { 70, 2 }));
         }
 
+        /// <summary>
+        /// Creating the note with a package taken in the tracking box and the address export ticked: the window's delivery note
+        /// controller (ControllerClasses.Lieferschein) writes the package with the new note's key, and the file of the chosen template
+        /// (dbo.tAdressExportVorlage; its fields by a hidden query, which like its line ends reads as the stand-in decoder's placeholder) gets the header
+        /// and the note's order as many times as the window's count says.
+        /// </summary>
+        [Test]
+        public void CYLATRO_Lieferschein_WithAPackageAndTheAddressExport_BooksThePackageWithTheNote_AndExportsItsOrder()
+        {
+            VergissSpalten();
+            string ordner = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            var felder = Table(new[] { "kAdressExportVorlage", "nFeldNr", "cName", "cWert" },
+                new object[] { 5, 0, "Vorname", "$#Kunde_Liefer_Vorname#$" }, new object[] { 5, 1, "PLZ", "$#Kunde_Liefer_PLZ#$" });
+            var lieferschein = LieferscheinAntwort(70);
+            var datenbank = new melveFen.Tests.FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tAdressExportVorlage")
+                    ? melveFen.Tests.FakeConnection.Row("kAdressExportVorlage", 5, "cName", "Hermes", "cTrennzeichen", ";", "cKomma", ",", "nKopfzeile", 1,
+                        "nZusatzzeile", 0, "nStandard", 1, "cPfad", Path.Combine(ordner, "versand.csv"))
+                : sql == "#2008536"
+                    ? felder
+                : sql.StartsWith("SELECT * FROM tLogistik")
+                    ? melveFen.Tests.FakeConnection.Row("kLogistik", 3, "cName", "DHL Paket")
+                : sql == "SELECT TOP 0 * FROM tVersand"
+                    ? Table(new[] { "kVersand", "kLieferschein", "kLogistik", "kBenutzer", "cIdentCode", "cHinweis", "dErstellt", "dVersendet" },
+                        new object[] { 0, 0, 0, 0, "", "", DateTime.MinValue, DateTime.MinValue }).Clone()
+                : sql.StartsWith("INSERT INTO tVersand (")
+                    ? melveFen.Tests.FakeConnection.Row("kVersand", 32)
+                : lieferschein(sql, parameters));
+            prireTec.DB.Verbindung = () => datenbank;
+            WhenShown("Lieferschein Bearbeiten", form =>
+            {
+                Func<string, Control> feld = name => (Control)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                // The tracking box: the carrier, the number and "Auswahl hinzufügen"; then the address export with one line a note.
+                ((CheckBox)feld("chkUseLieferschein")).Checked = true;
+                ((ComboBox)feld("cbxTrackingVersandUnternehmen")).SelectedIndex = 0;
+                feld("txtTrackingNummer").Text = "00340434";
+                typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(feld("btnAddLieferschein"), new object[] { EventArgs.Empty });
+                ((CheckBox)feld("PsNTeJxt8Qh")).Checked = true;
+                ((NumericUpDown)feld("f6ZTeTTBgGl")).Value = 1;
+                ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick();
+            });
+
+            try
+            {
+                MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
+
+                Assert.That(new[] { datenbank.Inserted("tVersand", "kLieferschein"), datenbank.Inserted("tVersand", "kLogistik"), datenbank.Inserted("tVersand", "cIdentCode") },
+                    Is.EqualTo(new object[] { 70, 3, "00340434" }));
+                string inhalt = File.ReadAllText(Path.Combine(ordner, "versand.csv"));
+                Assert.That(inhalt, Does.StartWith("Vorname;PLZ#2008668"));
+                Assert.That(inhalt.Split(new[] { "#2008700" }, StringSplitOptions.None).Length - 1, Is.EqualTo(1));
+            }
+            finally
+            {
+                VergissSpalten();
+                if (Directory.Exists(ordner))
+                    Directory.Delete(ordner, true);
+            }
+        }
+
         [Test]
         public void CYLATRO_Lieferschein_BooksAStockArticlesQuantityOutOfItsReceipt_ForTheNewPosition()
         {

@@ -21,6 +21,8 @@ namespace melveFen.Tests
     /// mapping, each tracking number tied to its delivery note ("L" + kLieferschein, dbo.tLieferschein) or package
     /// ("V" + kVersand, dbo.tVersand) and booked there through VersandSetzen on a faked connection: a new package of the
     /// carrier for a delivery note, the number on an existing package; a row whose delivery note does not exist stays unassigned.
+    /// No file of the first commit creates the worker (040's VersandWorker, which would run it, is a stand-in; README), so the
+    /// test starts it itself.
     /// </summary>
     [TestFixture]
     public class SendungsdatenImportTests
