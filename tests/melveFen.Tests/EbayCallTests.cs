@@ -143,7 +143,7 @@ namespace melveFen.Tests
             var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             lock (spalten)
             {
-                foreach (string tabelle in new[] { "ebay_user", "ebay_buyer", "ebay_transaction", "ebay_checkout", "ebay_versand_zahlung", "Shipping.tShippingMessage", "ebay_mapitem", "ebay_item", "ebay_mapitemartikelzuordnungen" })
+                foreach (string tabelle in new[] { "ebay_user", "ebay_buyer", "ebay_transaction", "ebay_checkout", "ebay_versand_zahlung", "Shipping.tShippingMessage", "ebay_mapitem", "ebay_item", "ebay_mapitemartikelzuordnungen", "ebay_mapitemsuchstrings" })
                 {
                     spalten.Remove(tabelle);
                 }
@@ -1851,6 +1851,95 @@ namespace melveFen.Tests
                 Assert.That(warteschlange.Value["@kItem"], Is.EqualTo(502));
                 Assert.That(warteschlange.Key, Does.Contain("nRest = 1"));
                 Assert.That(anweisungen.Where(st => st.Key.StartsWith("DELETE FROM ebay_mapitem", StringComparison.Ordinal)).SelectMany(st => st.Value.Values), Is.EquivalentTo(new object[] { 41, 42 }));
+            });
+        }
+
+        [Test]
+        public void EbayLeecher_ArtikelBeschreibungExtrahieren_CutsTheDescriptionBetweenTheSearchTexts_FromEachListingThatHasBoth_AndKeepsTheSearchTexts()
+        {
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql == "SELECT TOP 0 * FROM ebay_mapitemsuchstrings")
+                    return FakeConnection.Row("kEbay_mapitemSuchString", 0, "cSuchStringAnfang", "", "cSuchStringEnde", "");
+                if (sql.StartsWith("INSERT INTO ebay_mapitemsuchstrings ", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbay_mapitemSuchString", 9);
+                return null;
+            });
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok, nachrichten =>
+            {
+                var leecher = new melveFen.ControllerClasses.Ebay.EbayLeecherController();
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var liste = (IList<cylatroEbay_mapitem>)typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_dataSource", flags).GetValue(leecher);
+                cylatroEbay_mapitem Angebot(string nummer, string beschreibung) => new cylatroEbay_mapitem { ItemID = nummer, kEbayuser = 3,
+                    cJSON = Newtonsoft.Json.JsonConvert.SerializeObject(new { ItemID = nummer, Title = "Tasse", Description = beschreibung }) };
+                var angebote = new[] { Angebot("150", "<div>Kopf</div><p>Tasse aus Porzellan</p><div>Fuss</div>"),
+                    Angebot("151", "<div>Kopf</div><p>Becher</p><div>Fuss</div>"), Angebot("152", "<div>Kopf</div><p>Teller ohne Ende") };
+                foreach (var angebot in angebote)
+                    liste.Add(angebot);
+                var fenster = new melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm(liste);
+                typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_ebayLeecherForm", flags).SetValue(leecher, fenster);
+                fenster.Show();
+                ((System.Windows.Forms.ListView)fenster.Controls.Find("lvAngebote", true).Single()).Items[0].Selected = true;
+                int wartend = 0, vorschauen = 0;
+                var fehler = new List<Exception>();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // The source text's start and end marks are typed, the preview (a browser window) is looked at, then applied.
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (var vorschau in System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayLeecher.HtmlSelectionWebBrowserForm>().Where(f => f.Visible).ToList())
+                        {
+                            vorschauen++;
+                            vorschau.Close();
+                        }
+                        foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayLeecher.ArtikelBeschreibungExtrahierenForm>().Where(f => f.Visible).ToList())
+                        {
+                            try
+                            {
+                                if (wartend++ == 0)
+                                {
+                                    dialog.AnfangText = "<div>Kopf</div><p>";
+                                    dialog.EndeText = "</p><div>Fuss</div>";
+                                    // After the tick: the timer ticks again while the preview is open.
+                                    dialog.BeginInvoke((Action)(() =>
+                                    {
+                                        try
+                                        {
+                                            dialog.VorschauSource.Fire();
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            fehler.Add(ex);
+                                        }
+                                    }));
+                                }
+                                else if (vorschauen > 0 || wartend > 50)
+                                {
+                                    dialog.AnwendenSource.Fire();
+                                    dialog.Close();
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                fehler.Add(ex);
+                                dialog.Close();
+                            }
+                        }
+                    };
+                    timer.Start();
+                    typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetMethod("ArtikelBeschreibungExtrahieren", flags).Invoke(leecher, null);
+                    timer.Stop();
+                }
+                fenster.Close();
+
+                Assert.That((fehler.FirstOrDefault()?.ToString(), vorschauen), Is.EqualTo(((string)null, 1)));
+                Assert.That((fake.Inserted("ebay_mapitemsuchstrings", "cSuchStringAnfang"), fake.Inserted("ebay_mapitemsuchstrings", "cSuchStringEnde")),
+                    Is.EqualTo(((object)"<div>Kopf</div><p>", (object)"</p><div>Fuss</div>")));
+                // 150 and 151 hold both marks and get their cut descriptions; 152 lacks the end and keeps its own.
+                Assert.That(angebote.Select(a => a.kEbay_mapitemSuchString), Is.EqualTo(new[] { 9, 9, 0 }));
+                var beschreibung = typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetMethod("getArtikelBeschreibungExtrahiert", flags);
+                Assert.That(angebote.Select(a => beschreibung.Invoke(leecher, new object[] { a })), Is.EqualTo(new[] { "Tasse aus Porzellan", "Becher", "<div>Kopf</div><p>Teller ohne Ende" }));
             });
         }
 
