@@ -228,6 +228,70 @@ namespace QuadeDor.Tests
                 }
             }
         }
+
+        [Test]
+        public void CYLATRO_AmazonAbgleich_SendetDieWartendenNeuenListingsDesKontosAlsFeed_UndMarktSieAlsGesendet()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1, "nPlattform", 51);
+                if (sql == "SELECT cVersion FROM dbo.tversion")
+                    return FakeConnection.Row("cVersion", "1.9.6.2");
+                if (sql.StartsWith("SELECT kPlattform", StringComparison.Ordinal) && sql.Contains("FROM pf_amazon_Item") && parameters.Values.Contains(7))
+                    return FakeConnection.Row("kPlattform", 51);
+                if (sql.StartsWith("SELECT TOP (@nMax) kItem, kArtikel, kUser, kGroup FROM pf_amazon_Item", StringComparison.Ordinal) && Equals(parameters["@kPlattform"], 51))
+                    return FakeConnection.Row("kItem", 41, "kArtikel", 5, "kUser", 7, "kGroup", 12);
+                if (sql.StartsWith("SELECT * FROM pf_amazon_group", StringComparison.Ordinal))
+                    return FakeConnection.Row("kGroup", 12, "cName", "Shoes", "kPlattform", 51, "nAktiv", 1);
+                if (sql.StartsWith("SELECT cVorlage FROM pf_amazon_vorlage", StringComparison.Ordinal))
+                    return FakeConnection.Row("cVorlage", AmazonListingExecuterTests.Vorlage());
+                if (sql.StartsWith("SELECT cKey, cValue FROM pf_amazon_ItemMapping", StringComparison.Ordinal) && Equals(parameters["@kItem"], 41))
+                {
+                    DataTable werte = FakeConnection.Row("cKey", "item_sku", "cValue", "A-5");
+                    werte.Rows.Add("standard_price", "19.99");
+                    return werte;
+                }
+                return null;
+            });
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            using (var dienst = new AmazonDienst(pfad => pfad == "/holSettlement.php"
+                ? Gzip("{\"cResult\":\"SUCCESS\",\"oData\":{\"nKeineWeiterenDatenVorhanden\":1,\"oSettlement_arr\":[],\"oSettlementPos_arr\":[]}}")
+                : Encoding.UTF8.GetBytes("<response><Result>SUCCESS</Result></response>")))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    DbConnectionManager.ConnectionFactory = _ => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => new DatabaseConnection(fake, false);
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(dienst.Anfragen.Select(a => a.Split('|')[0]), Is.EqualTo(new[] { "/init.php", "/holSettlement.php", "/setzeFeed.php" }));
+                    StringAssert.Contains("CSV_KPL_NEUE_ANGEBOTE", dienst.Anfragen[2]);
+                    StringAssert.Contains("name=\"nPlattform\";\r\n\r\n51\r\n", dienst.Anfragen[2]);
+                    byte[] body = dienst.Rohdaten[2];
+                    int start = Enumerable.Range(0, body.Length - 1).First(i => body[i] == 0x1f && body[i + 1] == 0x8b);
+                    string feed;
+                    using (var gzip = new System.IO.Compression.GZipStream(new System.IO.MemoryStream(body, start, body.Length - start), System.IO.Compression.CompressionMode.Decompress))
+                    using (var reader = new System.IO.StreamReader(gzip))
+                        feed = reader.ReadToEnd();
+                    Assert.That(feed, Is.EqualTo("item_sku\titem_name\tproduct_description\tstandard_price\tcondition_type\r\nA-5\t\t\t19.99\tNew\r\n"));
+                    Assert.That(fake.Statements.Select(s => s.Key), Has.Member("UPDATE pf_amazon_Item SET nStatus=2,dLastTransmission = GETDATE() WHERE kItem IN (41)"));
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    string ordner = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "CYLATRO", "Amazon");
+                    if (System.IO.Directory.Exists(ordner))
+                        System.IO.Directory.Delete(ordner, true);
+                }
+            }
+        }
         /// <summary>
         /// A fake of the database with the account and one return of order 11 (two pieces of SKU-1) that has no credit
         /// note yet; the order's positions are <paramref name="positionen"/>, its invoice 71.

@@ -29,7 +29,7 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>The template of the category "Shoes": two required fields, the article's texts and a choice with the group's value.</summary>
-        private static string Vorlage()
+        internal static string Vorlage()
         {
             var vorlage = new DataTable("Vorlage");
             foreach (string spalte in new[] { "Id", "DisplayName", "AngabeObErforderlich", "GueltigeWerte", "Wert" })

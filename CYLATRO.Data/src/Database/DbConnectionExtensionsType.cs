@@ -24,6 +24,14 @@ namespace CYLATRO.Database
             return DatabaseConnectionFactory(connection).Query<T>(sql, parameters);
         }
 
+        /// <summary>
+        /// The rows of <paramref name="sql"/> as <typeparamref name="T"/> on a connection of the product's own.
+        /// </summary>
+        public static IList<T> Query<T>(IDatabaseConnection connection, string sql, object parameters = null)
+        {
+            return connection.Query<T>(sql, parameters);
+        }
+
         /// <summary>Updates the rows of the entities by their key.</summary>
         public static void Update<T>(SqlConnection connection, IEnumerable<T> entities)
         {

@@ -121,6 +121,9 @@ namespace melveFen.Classes.plattformen.calls
 
         public void AddUploadData(UploadData uploadData) => _callUploadDataManager.AddUploadData(uploadData);
 
+        /// <summary>Drops the files added for the next request.</summary>
+        public void ClearUploadFiles() => _callUploadDataManager.ClearUploadFiles();
+
         /// <summary>Sends the user and password as Basic credentials.</summary>
         public void setAuth(string cUser, string cPasswort)
         {

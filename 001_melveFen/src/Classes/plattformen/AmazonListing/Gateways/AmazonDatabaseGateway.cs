@@ -44,5 +44,27 @@ namespace melveFen.Classes.plattformen.AmazonListing.Gateways
                                 "ORDER BY CASE WHEN tArtikelBeschreibung.kPlattform = @kPlattform THEN 0 ELSE 1 END",
                                 new pelriTix("@kArtikel", artikelKey), new pelriTix("@kPlattform", plattformKey));
         }
+
+        /// <summary>
+        /// The account's items waiting to be sent on the marketplace (status one), at most max entries, oldest first.
+        /// </summary>
+        public System.Collections.Generic.List<ArtikelForAmazon> GetArtikelWithStatusOne(int plattfomKey, int kUser, int max)
+        {
+            var artikel = new System.Collections.Generic.List<ArtikelForAmazon>();
+            foreach (System.Data.DataRow row in DB.getDataRows("SELECT TOP (@nMax) kItem, kArtikel, kUser, kGroup FROM pf_amazon_Item " +
+                                                               "WHERE kPlattform = @kPlattform AND kUser = @kUser AND nStatus = @nStatus ORDER BY kItem",
+                                                               new pelriTix("@nMax", max), new pelriTix("@kPlattform", plattfomKey), new pelriTix("@kUser", kUser),
+                                                               new pelriTix("@nStatus", (short)cylatroPf_amazon_itemBase.Datentypname.TYPE_ANGEBOTE)).Rows)
+            {
+                artikel.Add(new ArtikelForAmazon
+                {
+                    ArtikelKey = System.Convert.ToInt32(row["kArtikel"]),
+                    ItemKey = System.Convert.ToInt32(row["kItem"]),
+                    UserKey = System.Convert.ToInt32(row["kUser"]),
+                    GroupKey = System.Convert.ToInt32(row["kGroup"])
+                });
+            }
+            return artikel;
+        }
     }
 }

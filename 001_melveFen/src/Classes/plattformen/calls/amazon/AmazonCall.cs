@@ -48,4 +48,23 @@ public abstract class AmazonCall : Call
         setAuth(oUser.cName, oUser.get("cAuthToken", true));
         SetPostVar("kUser", oUser.kUser);
     }
+
+    /// <summary>
+    /// The marketplace (tPlattform.nPlattform) the call works on.
+    /// </summary>
+    public int PlattformId { get; set; }
+
+    /// <summary>
+    /// The name of the marketplace that <see cref="setPlattform"/> read.
+    /// </summary>
+    public string PlattformName { get; private set; }
+
+    /// <summary>
+    /// Names the call's marketplace to the service (nPlattform) and reads its name (tPlattform.cName).
+    /// </summary>
+    protected void setPlattform()
+    {
+        SetPostVar("nPlattform", PlattformId);
+        PlattformName = cylatroPlattform.GetDisplayName(PlattformId);
+    }
 }

@@ -9,7 +9,8 @@ namespace melveFen.Classes.plattformen.calls.amazon;
 /// <summary>
 /// The first call of an Amazon account's sync: it signs the account in at the Amazon service and,
 /// when the service lets the run go on, queues the account's further calls in the overall progress
-/// (its cancellations and shipping confirmations, then the fetch of its settlements and, in a VCS mode, of its VCS and VCS Lite positions).
+/// (its cancellations and shipping confirmations, then the fetch of its settlements and, in a VCS mode, of its VCS and VCS Lite positions,
+/// then the feeds of its new listings).
 /// </summary>
 public class CallAmazonInit : AmazonCall
 {
@@ -80,6 +81,15 @@ public class CallAmazonInit : AmazonCall
             {
                 _oGesamtprogress.enqueue(new CallAmazonHolVcs(oUser, CallProgress, PlattformAbgleichOptionen, null, true));
                 _oGesamtprogress.enqueue(new CallAmazonHolVcsLite(oUser, CallProgress, PlattformAbgleichOptionen, null));
+            }
+
+            // The account's new listings that wait to be sent go to Amazon as a feed, one call a marketplace that has some.
+            using (var connection = CYLATRO.Database.DbConnectionManager.Current.GetDatabaseConnection())
+            {
+                foreach (int plattformId in CallAmazonSendeAngeboteNeu.GetAffectedPlatformIds(oUser.kUser, connection))
+                {
+                    _oGesamtprogress.enqueue(new CallAmazonSendeAngeboteNeu(oUser, CallProgress, plattformId, PlattformAbgleichOptionen, null));
+                }
             }
 
             // The account's printed documents of the IDU upload queue go to Amazon (the call finds none where none wait).
