@@ -413,7 +413,7 @@ namespace QuadeDor.Tests
 
         /// <summary>What <see cref="LieferscheinDatenbank"/> answers.</summary>
         private static Func<string, IDictionary<string, object>, DataTable> LieferscheinAntwort(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N", int nCharge = 0,
-            int nSeriennummern = 0, double fGeliefert = 0)
+            int nSeriennummern = 0, double fGeliefert = 0, string cLagerKleinerNull = "N", double fFrei = 5.0)
         {
             // A stock article: 5 pieces free in the warehouse, on its bin 20 from receipt 700 (of batch C-1 for a batch article).
             DataTable eingang = melveFen.Tests.FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 5, "kWarenLagerPlatz", 20, "fAnzahlAktuell", 5.0,
@@ -421,14 +421,14 @@ namespace QuadeDor.Tests
             return (sql, parameters) =>
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? NurGewaehlteSpalten(sql, melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1,
-                        "kKonfigitem", 0, "nAnzahl", 2.0 + fGeliefert, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
+                        "kKonfigitem", 0, "nAnzahl", 2.0 + fGeliefert, "cLagerAktiv", cLagerAktiv, "cLagerKleinerNull", cLagerKleinerNull, "nIstMHD", 0, "nIstCHARGE", nCharge,
                         "cSeriennummernBetrag", nSeriennummern, "cPlausiKZ", nSeriennummern > 0 ? parameters["@cPlausiKZSeriennummer"] : "", "kCBPSeriennummernOptionsAuswahl", 0, "fPackeinheit", 1.0, "fMenge", 0.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
                         "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0, "kLieferantenBestellungPos", 0, "kLieferantenBestellung", 0, "Anzahl", 2.0 + fGeliefert,
                         "AnzahlOffen", 2.0, "AnzahlEx", 0.0, "PosTypeExtended", "Artikel"))
                 : sql.StartsWith("SELECT tLagerArtikel.* FROM tLagerArtikel")
                     ? Table(new[] { "kLagerArtikel", "kArtikel", "cSeriennr", "kBestellPos", "kLieferscheinPos" }, new object[] { 11, 5, "S-1", 0, 0 }, new object[] { 12, 5, "S-2", 0, 0 })
                 : sql.StartsWith("SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell")
-                    ? melveFen.Tests.FakeConnection.Row("fFrei", 5.0)
+                    ? melveFen.Tests.FakeConnection.Row("fFrei", fFrei)
                 : sql.StartsWith("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang") || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang")
                     ? eingang
                 : sql.StartsWith("SELECT * FROM tWarenLager ") || sql.StartsWith("SELECT * FROM dbo.tWarenLager ")
@@ -859,6 +859,22 @@ namespace QuadeDor.Tests
             var ausgang = datenbank.Sent("UPDATE tWarenLagerEingang SET fAnzahlAktuell").Single();
             Assert.That(new[] { ausgang["@kWarenLagerEingang"], ausgang["@fAnzahl"], ausgang["@kLieferscheinPos"], ausgang["@kBuchungsart"] },
                 Is.EqualTo(new object[] { 700, 2.0, 330, 3 }));
+        }
+
+        /// <summary>
+        /// An article whose stock may go below zero (cLagerKleinerNull "Y") is delivered with its whole open quantity, though its
+        /// warehouse holds less of it free.
+        /// </summary>
+        [Test]
+        public void CYLATRO_Lieferschein_AnArticleWhoseStockMayGoBelowZero_IsDeliveredBeyondItsFreeStock()
+        {
+            var datenbank = new melveFen.Tests.FakeConnection(LieferscheinAntwort(70, cLagerAktiv: "Y", cLagerKleinerNull: "Y", fFrei: 1.0));
+            prireTec.DB.Verbindung = () => datenbank;
+            WhenShown("Lieferschein Bearbeiten", form => ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick());
+
+            MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
+
+            Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen").Single()["@fAnzahl"], Is.EqualTo(2m));
         }
 
         [Test]

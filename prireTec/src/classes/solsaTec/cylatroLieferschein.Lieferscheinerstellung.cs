@@ -42,7 +42,7 @@ namespace prireTec.classes.solsaTec
             PositionenOffen.fillListFromDB(
                 "SELECT tbestellpos.kBestellPos, tbestellpos.tArtikel_kArtikel AS kArtikel, tbestellpos.cArtNr, tbestellpos.cString AS cName, " +
                 "tbestellpos.nType, ISNULL(tbestellpos.kKonfigitem, 0) AS kKonfigitem, tbestellpos.nAnzahl, " +
-                "ISNULL(tArtikel.cLagerAktiv, 'N') AS cLagerAktiv, " +
+                "ISNULL(tArtikel.cLagerAktiv, 'N') AS cLagerAktiv, ISNULL(tArtikel.cLagerKleinerNull, 'N') AS cLagerKleinerNull, " +
                 "ISNULL(tArtikel.nMHD, 0) AS nIstMHD, ISNULL(tArtikel.nCharge, 0) AS nIstCHARGE, " +
                 // What the window's quantity edit and its batch dialog read: serial tracking, packaging unit, the ordered quantity of a
                 // position in a bill of materials (the edit's packaging unit rule is the bill's: its message and its only other
@@ -115,7 +115,8 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Rechnet die lieferbare Menge der Position (fMaxQty): die offene Menge, bei einem Lagerartikel höchstens der freie
-        /// Bestand (nicht auf Picklisten reserviert) im Lager der Position. Mit <paramref name="bEingabeBehalten"/> bleibt eine
+        /// Bestand (nicht auf Picklisten reserviert) im Lager der Position, außer er darf unter Null (cLagerKleinerNull "Y": das
+        /// Fenster liefert dann nach einer Dropshipping-Teilbestellung die ganze offene Menge). Mit <paramref name="bEingabeBehalten"/> bleibt eine
         /// eingegebene Menge zwischen 0 und fMaxQty stehen, sonst wird fMaxQty die Liefermenge.
         /// </summary>
         public void berechneAuslieferungsmenge(cylatroLieferscheinpos oPosition, bool bEingabeBehalten)
@@ -126,7 +127,8 @@ namespace prireTec.classes.solsaTec
             if (oPosition.get("cLagerAktiv", true) == "Y")
             {
                 fFrei = cylatroWarenlager.FreierBestand(oPosition.getInt("MainWarenLagerPos"), oPosition.getInt("kArtikel"));
-                fMax = System.Math.Max(0, System.Math.Min(fOffen, fFrei));
+                if (oPosition.get("cLagerKleinerNull", true) != "Y")
+                    fMax = System.Math.Max(0, System.Math.Min(fOffen, fFrei));
             }
             oPosition.set("fMaxQty", fMax);
             // The batch dialog (melveFen LieferscheinGuiMHD_Charge_SR) reads the position's warehouse as kLager and its stock there as fAngeliefert.
