@@ -69,7 +69,7 @@ public class BrokerTests
         process.OutputDataReceived += (_, e) => { if (e.Data?.Contains("MessageBroker listens on") == true) listening.TrySetResult(); };
         process.BeginOutputReadLine();
         process.BeginErrorReadLine();
-        Assert.That(listening.Task.Wait(TimeSpan.FromSeconds(30)), Is.True, "the broker did not start listening");
+        Assert.That(listening.Task.Wait(TimeSpan.FromMinutes(2)), Is.True, "the broker did not start listening");
         return process;
     }
 

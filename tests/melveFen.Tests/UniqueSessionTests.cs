@@ -76,18 +76,19 @@ namespace melveFen.Tests
         {
             var abfragen = new List<string>();
             _verbindung.Select<cylatroUniquesession>().Returns(_ => new SelectQuery<cylatroUniquesession>(_verbindung));
-            var letzter = DateTime.UtcNow.AddSeconds(-50);
+            // The last callback's age, taken when the session is read: a slow first call on a loaded machine does not age it.
+            var alter = TimeSpan.FromSeconds(50);
             _verbindung.Query<cylatroUniquesession>(Arg.Do<string>(abfragen.Add), Arg.Any<object>(), Arg.Any<int?>())
-                .Returns(_ => new List<cylatroUniquesession> { new cylatroUniquesession { kSession = 3, cContext = "Worker 2.0", dLastCallback = letzter } });
+                .Returns(_ => new List<cylatroUniquesession> { new cylatroUniquesession { kSession = 3, cContext = "Worker 2.0", dLastCallback = DateTime.UtcNow - alter } });
 
             Assert.That(UniqueAbgleichSessionManager.IsSessionValid(UniqueAbgleichSessionManager.SessionTypes.Worker20), Is.True);
             Assert.That(abfragen.Last(), Does.Contain(" FROM [eazybusiness].[dbo].[tUniqueSession] WHERE "));
 
-            letzter = DateTime.UtcNow.AddSeconds(-61);
+            alter = TimeSpan.FromSeconds(61);
             Assert.That(UniqueAbgleichSessionManager.IsSessionValid(UniqueAbgleichSessionManager.SessionTypes.Worker20), Is.False);
 
             // The other contexts are kept every 5 minutes: 9 minutes without a callback still hold the lock.
-            letzter = DateTime.UtcNow.AddMinutes(-9);
+            alter = TimeSpan.FromMinutes(9);
             Assert.That(UniqueAbgleichSessionManager.IsSessionValid(UniqueAbgleichSessionManager.SessionTypes.Shopabgleich), Is.True);
             Assert.That(abfragen.Last(), Does.Contain(" FROM dbo.tUniqueSession WHERE ").Or.Contains(" FROM [dbo].[tUniqueSession] WHERE "));
         }
