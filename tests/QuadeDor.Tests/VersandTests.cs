@@ -413,7 +413,7 @@ namespace QuadeDor.Tests
 
         /// <summary>What <see cref="LieferscheinDatenbank"/> answers.</summary>
         private static Func<string, IDictionary<string, object>, DataTable> LieferscheinAntwort(int kLieferscheinNeu, int nFulfillment = 0, string cLagerAktiv = "N", int nCharge = 0,
-            int nSeriennummern = 0)
+            int nSeriennummern = 0, double fGeliefert = 0, string cLagerKleinerNull = "N", double fFrei = 5.0)
         {
             // A stock article: 5 pieces free in the warehouse, on its bin 20 from receipt 700 (of batch C-1 for a batch article).
             DataTable eingang = melveFen.Tests.FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 5, "kWarenLagerPlatz", 20, "fAnzahlAktuell", 5.0,
@@ -421,14 +421,14 @@ namespace QuadeDor.Tests
             return (sql, parameters) =>
                 sql.StartsWith("SELECT tbestellpos.kBestellPos")
                     ? NurGewaehlteSpalten(sql, melveFen.Tests.FakeConnection.Row("kBestellPos", 90, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nType", 1,
-                        "kKonfigitem", 0, "nAnzahl", 2.0, "cLagerAktiv", cLagerAktiv, "nIstMHD", 0, "nIstCHARGE", nCharge,
+                        "kKonfigitem", 0, "nAnzahl", 2.0 + fGeliefert, "cLagerAktiv", cLagerAktiv, "cLagerKleinerNull", cLagerKleinerNull, "nIstMHD", 0, "nIstCHARGE", nCharge,
                         "cSeriennummernBetrag", nSeriennummern, "cPlausiKZ", nSeriennummern > 0 ? parameters["@cPlausiKZSeriennummer"] : "", "kCBPSeriennummernOptionsAuswahl", 0, "fPackeinheit", 1.0, "fMenge", 0.0, "kStueckliste", 0, "fAnzahl_Stueckliste", 0.0, "kCharge", nCharge,
-                        "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0, "kLieferantenBestellungPos", 0, "kLieferantenBestellung", 0, "Anzahl", 2.0,
+                        "kMerkmalWert", 0, "fLieferMengeVSLieferung", 2.0, "kLieferantenBestellungPos", 0, "kLieferantenBestellung", 0, "Anzahl", 2.0 + fGeliefert,
                         "AnzahlOffen", 2.0, "AnzahlEx", 0.0, "PosTypeExtended", "Artikel"))
                 : sql.StartsWith("SELECT tLagerArtikel.* FROM tLagerArtikel")
                     ? Table(new[] { "kLagerArtikel", "kArtikel", "cSeriennr", "kBestellPos", "kLieferscheinPos" }, new object[] { 11, 5, "S-1", 0, 0 }, new object[] { 12, 5, "S-2", 0, 0 })
                 : sql.StartsWith("SELECT ISNULL(SUM(tWarenLagerEingang.fAnzahlAktuell")
-                    ? melveFen.Tests.FakeConnection.Row("fFrei", 5.0)
+                    ? melveFen.Tests.FakeConnection.Row("fFrei", fFrei)
                 : sql.StartsWith("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang") || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang")
                     ? eingang
                 : sql.StartsWith("SELECT * FROM tWarenLager ") || sql.StartsWith("SELECT * FROM dbo.tWarenLager ")
@@ -665,19 +665,21 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>
-        /// An order of part of the position (the window's quantity 1 of 2) lowers its open quantity: the recalculation keeps it open with
-        /// the rest as the quantity it can deliver.
+        /// An order of part of the position (the window's quantity 1 of the 2 open of 3 ordered, 1 delivered before) lowers its open
+        /// quantity: the recalculation keeps it open with the rest as the quantity it can deliver.
         /// </summary>
         [Test]
         public void CYLATRO_Lieferschein_DropShipping_OfPartOfThePosition_LeavesTheRestOpen()
         {
             VergissSpalten();
-            var datenbank = DropShippingDatenbank();
+            var datenbank = DropShippingDatenbank(fGeliefert: 1);
             prireTec.DB.Verbindung = () => datenbank;
             cylatroLieferscheinpos position = null;
+            cylatroLieferschein lieferschein = null;
             WhenShown("Lieferschein Bearbeiten", form =>
             {
-                ((cylatroLieferschein)form.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PositionenOffen.Single().fAnzahl = 1;
+                lieferschein = (cylatroLieferschein)form.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                lieferschein.PositionenOffen.Single().fAnzahl = 1;
                 position = DropShippingBeimLieferanten(form, footer => footer.getButton(privaNix.cylatroFooterType.OK));
             });
 
@@ -686,6 +688,7 @@ namespace QuadeDor.Tests
                 MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
 
                 Assert.That(datenbank.Inserted("tLieferantenBestellungPos", "fMenge"), Is.EqualTo(1.0));
+                Assert.That(lieferschein.PositionenOffen.Contains(position), Is.True);
                 Assert.That(new[] { position.getDouble("AnzahlOffen"), position.getDouble("fMaxQty"), position.fAnzahl }, Is.EqualTo(new[] { 1.0, 1.0, 1.0 }));
             }
             finally
@@ -750,9 +753,9 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>What the delivery note window and the drop shipping dialog read for supplier 7's order of the open position.</summary>
-        private static melveFen.Tests.FakeConnection DropShippingDatenbank()
+        private static melveFen.Tests.FakeConnection DropShippingDatenbank(double fGeliefert = 0)
         {
-            var lieferschein = LieferscheinAntwort(70);
+            var lieferschein = LieferscheinAntwort(70, fGeliefert: fGeliefert);
             return new melveFen.Tests.FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel AND tLieferant_kLieferant =")
                     ? melveFen.Tests.FakeConnection.Row("n", 1)
@@ -784,6 +787,66 @@ namespace QuadeDor.Tests
                 Is.EqualTo(new object[] { 70, 2 }));
         }
 
+        /// <summary>
+        /// Creating the note with a package taken in the tracking box and the address export ticked: the window's delivery note
+        /// controller (ControllerClasses.Lieferschein) writes the package with the new note's key, and the file of the chosen template
+        /// (dbo.tAdressExportVorlage; its fields by a hidden query, which like its line ends reads as the stand-in decoder's placeholder) gets the header
+        /// and the note's order as many times as the window's count says.
+        /// </summary>
+        [Test]
+        public void CYLATRO_Lieferschein_WithAPackageAndTheAddressExport_BooksThePackageWithTheNote_AndExportsItsOrder()
+        {
+            VergissSpalten();
+            string ordner = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            var felder = Table(new[] { "kAdressExportVorlage", "nFeldNr", "cName", "cWert" },
+                new object[] { 5, 0, "Vorname", "$#Kunde_Liefer_Vorname#$" }, new object[] { 5, 1, "PLZ", "$#Kunde_Liefer_PLZ#$" });
+            var lieferschein = LieferscheinAntwort(70);
+            var datenbank = new melveFen.Tests.FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tAdressExportVorlage")
+                    ? melveFen.Tests.FakeConnection.Row("kAdressExportVorlage", 5, "cName", "Hermes", "cTrennzeichen", ";", "cKomma", ",", "nKopfzeile", 1,
+                        "nZusatzzeile", 0, "nStandard", 1, "cPfad", Path.Combine(ordner, "versand.csv"))
+                : sql == "#2008536"
+                    ? felder
+                : sql.StartsWith("SELECT * FROM tLogistik")
+                    ? melveFen.Tests.FakeConnection.Row("kLogistik", 3, "cName", "DHL Paket")
+                : sql == "SELECT TOP 0 * FROM tVersand"
+                    ? Table(new[] { "kVersand", "kLieferschein", "kLogistik", "kBenutzer", "cIdentCode", "cHinweis", "dErstellt", "dVersendet" },
+                        new object[] { 0, 0, 0, 0, "", "", DateTime.MinValue, DateTime.MinValue }).Clone()
+                : sql.StartsWith("INSERT INTO tVersand (")
+                    ? melveFen.Tests.FakeConnection.Row("kVersand", 32)
+                : lieferschein(sql, parameters));
+            prireTec.DB.Verbindung = () => datenbank;
+            WhenShown("Lieferschein Bearbeiten", form =>
+            {
+                Func<string, Control> feld = name => (Control)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                // The tracking box: the carrier, the number and "Auswahl hinzufügen"; then the address export with one line a note.
+                ((CheckBox)feld("chkUseLieferschein")).Checked = true;
+                ((ComboBox)feld("cbxTrackingVersandUnternehmen")).SelectedIndex = 0;
+                feld("txtTrackingNummer").Text = "00340434";
+                typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(feld("btnAddLieferschein"), new object[] { EventArgs.Empty });
+                ((CheckBox)feld("PsNTeJxt8Qh")).Checked = true;
+                ((NumericUpDown)feld("f6ZTeTTBgGl")).Value = 1;
+                ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick();
+            });
+
+            try
+            {
+                MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
+
+                Assert.That(new[] { datenbank.Inserted("tVersand", "kLieferschein"), datenbank.Inserted("tVersand", "kLogistik"), datenbank.Inserted("tVersand", "cIdentCode") },
+                    Is.EqualTo(new object[] { 70, 3, "00340434" }));
+                string inhalt = File.ReadAllText(Path.Combine(ordner, "versand.csv"));
+                Assert.That(inhalt, Does.StartWith("Vorname;PLZ#2008668"));
+                Assert.That(inhalt.Split(new[] { "#2008700" }, StringSplitOptions.None).Length - 1, Is.EqualTo(1));
+            }
+            finally
+            {
+                VergissSpalten();
+                if (Directory.Exists(ordner))
+                    Directory.Delete(ordner, true);
+            }
+        }
+
         [Test]
         public void CYLATRO_Lieferschein_BooksAStockArticlesQuantityOutOfItsReceipt_ForTheNewPosition()
         {
@@ -796,6 +859,22 @@ namespace QuadeDor.Tests
             var ausgang = datenbank.Sent("UPDATE tWarenLagerEingang SET fAnzahlAktuell").Single();
             Assert.That(new[] { ausgang["@kWarenLagerEingang"], ausgang["@fAnzahl"], ausgang["@kLieferscheinPos"], ausgang["@kBuchungsart"] },
                 Is.EqualTo(new object[] { 700, 2.0, 330, 3 }));
+        }
+
+        /// <summary>
+        /// An article whose stock may go below zero (cLagerKleinerNull "Y") is delivered with its whole open quantity, though its
+        /// warehouse holds less of it free.
+        /// </summary>
+        [Test]
+        public void CYLATRO_Lieferschein_AnArticleWhoseStockMayGoBelowZero_IsDeliveredBeyondItsFreeStock()
+        {
+            var datenbank = new melveFen.Tests.FakeConnection(LieferscheinAntwort(70, cLagerAktiv: "Y", cLagerKleinerNull: "Y", fFrei: 1.0));
+            prireTec.DB.Verbindung = () => datenbank;
+            WhenShown("Lieferschein Bearbeiten", form => ((Button)form.Controls.Find("btnOneDelivery", true)[0]).PerformClick());
+
+            MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
+
+            Assert.That(datenbank.Sent("EXEC dbo.spLieferscheinPosErstellen").Single()["@fAnzahl"], Is.EqualTo(2m));
         }
 
         [Test]

@@ -42,7 +42,7 @@ namespace prireTec.classes.solsaTec
             PositionenOffen.fillListFromDB(
                 "SELECT tbestellpos.kBestellPos, tbestellpos.tArtikel_kArtikel AS kArtikel, tbestellpos.cArtNr, tbestellpos.cString AS cName, " +
                 "tbestellpos.nType, ISNULL(tbestellpos.kKonfigitem, 0) AS kKonfigitem, tbestellpos.nAnzahl, " +
-                "ISNULL(tArtikel.cLagerAktiv, 'N') AS cLagerAktiv, " +
+                "ISNULL(tArtikel.cLagerAktiv, 'N') AS cLagerAktiv, ISNULL(tArtikel.cLagerKleinerNull, 'N') AS cLagerKleinerNull, " +
                 "ISNULL(tArtikel.nMHD, 0) AS nIstMHD, ISNULL(tArtikel.nCharge, 0) AS nIstCHARGE, " +
                 // What the window's quantity edit and its batch dialog read: serial tracking, packaging unit, the ordered quantity of a
                 // position in a bill of materials (the edit's packaging unit rule is the bill's: its message and its only other
@@ -97,13 +97,14 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Rechnet die Liefermenge jeder offenen Position neu (<see cref="berechneAuslieferungsmenge(cylatroLieferscheinpos, bool)"/>).
-        /// Eine Position, die nichts mehr offen hat oder deren Menge über der offenen steht (das Fenster zählt nach einer
-        /// Dropshipping-Bestellung, die sie ganz deckt, die bestellte Menge dazu), kommt zu den gelieferten: die Bestellung
-        /// hat ihre Lieferscheinposition geschrieben.
+        /// Eine Position, die nichts mehr offen hat oder deren Menge über der bestellten (Anzahl) steht (das Fenster zählt nach
+        /// einer Dropshipping-Bestellung, die sie ganz deckt, die bestellte Menge dazu), kommt zu den gelieferten: die Bestellung
+        /// hat ihre Lieferscheinposition geschrieben. Nach einer Teilbestellung setzt das Fenster die Menge höchstens auf die
+        /// Anzahl; der offene Rest bleibt offen.
         /// </summary>
         public void berechneAuslieferungsmenge()
         {
-            foreach (cylatroLieferscheinpos oPosition in PositionenOffen.Where(oPosition => oPosition.getDouble("AnzahlOffen") <= 0 || oPosition.fAnzahl > oPosition.getDouble("AnzahlOffen")).ToList())
+            foreach (cylatroLieferscheinpos oPosition in PositionenOffen.Where(oPosition => oPosition.getDouble("AnzahlOffen") <= 0 || oPosition.fAnzahl > oPosition.getDouble("Anzahl")).ToList())
             {
                 PositionenOffen.Remove(oPosition);
                 PositionenGeliefert.Add(oPosition);
@@ -114,7 +115,8 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Rechnet die lieferbare Menge der Position (fMaxQty): die offene Menge, bei einem Lagerartikel höchstens der freie
-        /// Bestand (nicht auf Picklisten reserviert) im Lager der Position. Mit <paramref name="bEingabeBehalten"/> bleibt eine
+        /// Bestand (nicht auf Picklisten reserviert) im Lager der Position, außer er darf unter Null (cLagerKleinerNull "Y": das
+        /// Fenster liefert dann nach einer Dropshipping-Teilbestellung die ganze offene Menge). Mit <paramref name="bEingabeBehalten"/> bleibt eine
         /// eingegebene Menge zwischen 0 und fMaxQty stehen, sonst wird fMaxQty die Liefermenge.
         /// </summary>
         public void berechneAuslieferungsmenge(cylatroLieferscheinpos oPosition, bool bEingabeBehalten)
@@ -125,7 +127,8 @@ namespace prireTec.classes.solsaTec
             if (oPosition.get("cLagerAktiv", true) == "Y")
             {
                 fFrei = cylatroWarenlager.FreierBestand(oPosition.getInt("MainWarenLagerPos"), oPosition.getInt("kArtikel"));
-                fMax = System.Math.Max(0, System.Math.Min(fOffen, fFrei));
+                if (oPosition.get("cLagerKleinerNull", true) != "Y")
+                    fMax = System.Math.Max(0, System.Math.Min(fOffen, fFrei));
             }
             oPosition.set("fMaxQty", fMax);
             // The batch dialog (melveFen LieferscheinGuiMHD_Charge_SR) reads the position's warehouse as kLager and its stock there as fAngeliefert.
