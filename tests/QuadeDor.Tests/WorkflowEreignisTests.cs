@@ -27,6 +27,10 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("kGutschrift", p["@pk0"]);
                 if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)p["@nObjekt"] == 9 && (int)p["@nEvent"] == 1)
                     return drariLin.Tests.FakeConnection.Row("kWorkflow", 9, "cName", "Gutschrift angelegt", "nObjekt", 9, "nEvent", 1, "nPos", 1);
+                if (sql.StartsWith("SELECT * FROM tRMRetourePos"))
+                    return drariLin.Tests.FakeConnection.Row("kRMRetourePos", p["@pk0"], "kRMRetoure", 9);
+                if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)p["@nObjekt"] == 14 && (int)p["@nEvent"] == 1)
+                    return drariLin.Tests.FakeConnection.Row("kWorkflow", 9, "cName", "Position angelegt", "nObjekt", 14, "nEvent", 1, "nPos", 1);
                 if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow"))
                     return drariLin.Tests.FakeConnection.Row("kWorkflowAktion", 12, "kWorkflow", 9, "nPos", 1, "cAktion", "<keineAktion/>");
                 if (sql.StartsWith("INSERT INTO tWorkflowLog"))
@@ -53,6 +57,12 @@ namespace QuadeDor.Tests
                 CppHooks.Instance.ValidateClosing();
                 Assert.That(fake.Sent("SELECT * FROM tgutschrift").Single()["@pk0"], Is.EqualTo(55));
                 Assert.That(fake.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(55));
+
+                // So is a return position (kind 14, which the returns' queue reads as tWorkflow.nObjekt = 14).
+                Assert.That(new CQuadeDor().CYLATRO_ExecuteWorkflow("127.0.0.1,1", "eazybusiness", "sa", "x", 3, 14, 77, 1, 0), Is.EqualTo(0));
+                CppHooks.Instance.ValidateClosing();
+                Assert.That(fake.Sent("SELECT * FROM tRMRetourePos").Single()["@pk0"], Is.EqualTo(77));
+                Assert.That(fake.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(77));
             }
             finally
             {

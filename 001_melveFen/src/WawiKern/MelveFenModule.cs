@@ -256,6 +256,8 @@ namespace melveFen.WawiKern
             // The returns: the history action finds a return's customer through its workflow object RetoureWorkflowProxy
             // (HistorieKundeLookUp), the manual workflows (CYLATRO_ExecuteCustomWorkflow) run on it.
             evneRelObjektList.Instance.Register(WorkflowObjectId.Retoure, kRMRetoure => new melveFen.Classes.Retouren.Workflows.RetoureWorkflowProxy(kRMRetoure));
+            // The return positions, whose workflows the returns' queue reads as tWorkflow.nObjekt = 14 (RetoureCommandProcessorRetoureExtensions).
+            evneRelObjektList.Instance.Register(WorkflowObjectId.RetourePosition, kRMRetourePos => new melveFen.Classes.Retouren.Workflows.RetourePositionWorkflowProxy(kRMRetourePos));
             var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
             // The payment fetch reads what the workflows decided of a fetched transaction (not to import it, to hide it)
             // right after raising its sorting event: those workflows run at once.

@@ -259,7 +259,7 @@ public class CppConnector
 
     public void SteuerschluesselverwaltungShow() => DiContainer.Instance.GetInstance<ITaxKeyManagementService>().OpenDialogAsync().GetAwaiter().GetResult();
 
-    /// <summary>The eBay listing import (WawiViewLocator.EbayLeecher: a stand-in until EbayLeecherController compiles, issue 32).</summary>
+    /// <summary>The eBay listing import (WawiViewLocator.EbayLeecher: the first commit's EbayLeecherController).</summary>
     public void EbayLeecher() => ViewLocator.EbayLeecher();
 
     /// <summary>
@@ -403,6 +403,7 @@ public class CppConnector
     /// <summary>The main program has finished updating the media files; no area here waits for it.</summary>
     public void MediendateienAktualisierenBeendet()
     {
+        // Stand-in: no first-commit line says what follows the host's update of the media files; nothing is refreshed.
     }
 
     /// <summary>The main program has finished editing an export template of shipping data; no area here waits for it.</summary>

@@ -15,6 +15,11 @@ public class RetourePositionWorkflowProxy : PropertyProxyBaseClass<cylatroRmreto
     {
     }
 
+    /// <summary>An empty position, on which the workflow management reads the property paths of the conditions.</summary>
+    public RetourePositionWorkflowProxy() : base(new cylatroRmretourepos())
+    {
+    }
+
     [Description("")]
     [DisplayName("--Suchen--")]
     [Visible(VisibleAttributeModes.Report)]

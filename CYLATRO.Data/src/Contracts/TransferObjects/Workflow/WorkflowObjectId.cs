@@ -14,6 +14,9 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
         Gutschrift = 9,
         Angebot = 12,
 
+        /// <summary>The positions of the returns (dbo.tRMRetourePos, kRMRetourePos).</summary>
+        RetourePosition = 14,
+
         /// <summary>The returns (dbo.tRMRetoure, kRMRetoure).</summary>
         Retoure = 15,
 
