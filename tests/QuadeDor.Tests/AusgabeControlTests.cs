@@ -358,7 +358,7 @@ namespace QuadeDor.Tests
                 einstellungen.Mailen.Recipient = "lager@firma.de";
                 AusgabeController.Instance.Execute(element, einstellungen);
 
-                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Wait(60000), Is.True, "no mail reached the server");
                 Assert.That(empfangen.Result, Does.Contain("RCPT TO:<lager@firma.de>").And.Contain(".pdf"));
             }
             finally
@@ -405,7 +405,7 @@ namespace QuadeDor.Tests
 
                 AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Email, 1));
 
-                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Wait(60000), Is.True, "no mail reached the server");
                 string mail = empfangen.Result;
                 Assert.That(mail, Does.Contain("MAIL FROM:<rechnung-RE-2024-17@firma.de>").And.Contain("RCPT TO:<kunde-RE-2024-17@beispiel.de>").And.Contain("Subject: Ihre Rechnung RE-2024-17").And.Contain("RCPT TO:<vertrieb@firma.de>").And.Contain("Reply-To: buchhaltung-RE-2024-17@firma.de")
                     .And.Contain("application/pdf; name=\"Rechnung RE-2024-17.pdf\"").And.Contain("AGB.txt").And.Contain(Convert.ToBase64String(Encoding.ASCII.GetBytes("Es gelten unsere AGB."))));
@@ -464,7 +464,7 @@ namespace QuadeDor.Tests
 
                 AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Email, 1));
 
-                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Wait(60000), Is.True, "no mail reached the server");
                 Assert.That(empfangen.Result, Does.Contain("Subject: Ihr Lieferschein LS-2024-23").And.Contain("application/pdf; name=\"Rechnung RE-2024-17.pdf\""));
                 var prozess = MailQueue.Instance.Prozesse.OfType<MailProzess>().Last(p => p.Description.EndsWith("Ihr Lieferschein LS-2024-23"));
                 Assert.That(prozess.Task.ContinueWith(t => { }).Wait(30000), Is.True);

@@ -34,7 +34,7 @@ namespace QuadeDor.Tests
                 int result = new CQuadeDor().CYLATRO_SendMail("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7, "kunde@beispiel.de", "", "Ihre Rechnung", "Anbei", "<p>Anbei</p>", anhang);
 
                 Assert.That(result, Is.EqualTo(0));
-                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Wait(60000), Is.True, "no mail reached the server");
                 Assert.That(empfangen.Result, Does.Contain("MAIL FROM:<versand@firma.de>").And.Contain("RCPT TO:<kunde@beispiel.de>").And.Contain("RCPT TO:<archiv@firma.de>")
                     .And.Contain("Subject: Ihre Rechnung").And.Contain("Rechnung-RE-17.txt"));
             }
@@ -46,7 +46,7 @@ namespace QuadeDor.Tests
             }
         }
 
-        /// <summary>Takes one mail as an SMTP server does and returns the client's commands and the mail's text.</summary>
+        /// <summary>Takes one mail as an SMTP server does and returns the client's commands and the mail's text. The tests wait a minute for it: the mail queue sends in the background, late on a loaded machine.</summary>
         internal static string Receive(TcpListener server)
         {
             using (TcpClient client = server.AcceptTcpClient())

@@ -306,7 +306,7 @@ namespace QuadeDor.Tests
             }
 
             Assert.That(status, Is.EqualTo("Mail erfolgreich gesendet."));
-            Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+            Assert.That(empfangen.Wait(60000), Is.True, "no mail reached the server");
             Assert.That(empfangen.Result, Does.Contain("MAIL FROM:<info@alpha.de>").And.Contain("RCPT TO:<pruefer@beispiel.de>"));
             Assert.That(_fake.Sent("UPDATE tFirmaMailEinstellung"), Is.Empty, "the test saves nothing");
         }

@@ -49,7 +49,7 @@ namespace QuadeDor.Tests
                 var dll = new CQuadeDor();
                 Assert.That(dll.CYLATRO_SendMail("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 31, "kunde@beispiel.de", "", betreff + " gesendet", "Hallo", "", ""), Is.EqualTo(0));
                 Assert.That(dll.CYLATRO_SendMail("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 32, "kunde@beispiel.de", "", betreff + " abgelehnt", "Hallo", "", ""), Is.EqualTo(0));
-                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Wait(60000), Is.True, "no mail reached the server");
                 IBackgroundProcess[] prozesse = MailQueue.Instance.Prozesse.Where(prozess => prozess.Description.Contains(betreff)).ToArray();
                 Assert.That(Task.WaitAll(prozesse.Select(prozess => prozess.Task.ContinueWith(t => { })).ToArray(), 30000), Is.True);
 

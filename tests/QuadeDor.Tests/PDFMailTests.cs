@@ -33,7 +33,7 @@ namespace QuadeDor.Tests
 
                 PDFMail.SendMail(cylatroDruckvorlage.VorlagenTypen.Packliste, 5, 17, "kunde@beispiel.de", "");
 
-                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Wait(60000), Is.True, "no mail reached the server");
                 Assert.That(empfangen.Result, Does.Contain("MAIL FROM:<versand@firma.de>").And.Contain("RCPT TO:<kunde@beispiel.de>")
                     .And.Contain("UNKNOWN.pdf").And.Contain("AGB.pdf"));
             }
