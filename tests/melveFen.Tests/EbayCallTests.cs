@@ -2002,30 +2002,81 @@ namespace melveFen.Tests
             });
         }
 
+        /// <summary>The article TB-300 (7): active, no parent, no partial quantity, in category 12; a listing's mapping to it can be remembered.</summary>
+        private static FakeConnection ArtikelTB300() => new FakeConnection((sql, parameters) =>
+        {
+            if (sql.StartsWith("SELECT TOP 1 * FROM tArtikel WHERE ", StringComparison.Ordinal) && parameters.Values.Contains("TB-300")
+                || sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
+                return FakeConnection.Row("kArtikel", 7, "cArtNr", "TB-300", "cAktiv", "Y", "kVaterArtikel", 0);
+            if (sql.Contains("AS ArtikelIstInaktiv"))
+                return FakeConnection.Row("ArtikelIstInaktiv", 0, "ArtikelHatMehrAlsFuenfVariationen", 0, "ArtikelIstTeilmengenArtikel", 0);
+            if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
+                return FakeConnection.Row("kSprache", 1, "nStandard", 1);
+            if (sql.StartsWith("SELECT * FROM dbo.tArtikelBeschreibung", StringComparison.Ordinal))
+                return FakeConnection.Row("kArtikel", 7, "kSprache", 1, "kPlattform", 1, "kShop", 0, "cName", "Becher blau");
+            if (sql.StartsWith("SELECT * FROM tKategorieArtikel", StringComparison.Ordinal))
+                return FakeConnection.Row("kKategorie", 12, "kArtikel", 7);
+            if (sql == "SELECT TOP 0 * FROM ebay_mapitemartikelzuordnungen")
+                return FakeConnection.Row("ItemID", "", "kArtikel", 0);
+            return null;
+        });
+
+        [Test]
+        public void EbayLeecher_ArtikelZuordnen_MapsTheChosenListingToTheArticleOfTheNumberEntered_AndRemembersIt()
+        {
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = ArtikelTB300();
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok, nachrichten =>
+            {
+                var leecher = new melveFen.ControllerClasses.Ebay.EbayLeecherController();
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var liste = (IList<cylatroEbay_mapitem>)typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_dataSource", flags).GetValue(leecher);
+                var angebot = new cylatroEbay_mapitem { ItemID = "160", kEbayuser = 3, zuordnungsStatus = cylatroEbay_mapitemBase.ZuordnungsStatus.Neu,
+                    cJSON = "{\"ItemID\":\"160\",\"Title\":\"Becher\",\"SKU\":\"XY\"}" };
+                liste.Add(angebot);
+                var fenster = new melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm(liste);
+                typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_ebayLeecherForm", flags).SetValue(leecher, fenster);
+                typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetMethod("SetActions", flags).Invoke(leecher, null);
+                fenster.Show();
+                ((System.Windows.Forms.ListView)fenster.Controls.Find("lvAngebote", true).Single()).Items[0].Selected = true;
+                int wartend = 0;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // The article's number is entered in the button's dialog and confirmed.
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Modules.TextBoxDialogBase>().Where(f => f.Visible).ToList())
+                        {
+                            if (wartend++ == 0)
+                            {
+                                dialog.TextboxText = "TB-300";
+                                dialog.BeginInvoke((Action)(() => ((privaNix.cylatroDialogFooter)dialog.Controls.Find("df", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick()));
+                            }
+                            else if (wartend > 50)
+                            {
+                                dialog.Close(); // a dialog left open fails the test instead of hanging it
+                            }
+                        }
+                    };
+                    timer.Start();
+                    fenster.artikelZuordnen.Fire(fenster.SelectedEbayMapItems.ToArray());
+                    timer.Stop();
+                }
+                fenster.Close();
+
+                Assert.That((angebot.kArtikel, angebot.ArtikelNummer, angebot.ArtikelName, angebot.kKategorie, angebot.zuordnungsStatus),
+                    Is.EqualTo((7, "TB-300", "Becher blau", 12, cylatroEbay_mapitemBase.ZuordnungsStatus.Einzelzuordnung)));
+                Assert.That((fake.Inserted("ebay_mapitemartikelzuordnungen", "ItemID"), fake.Inserted("ebay_mapitemartikelzuordnungen", "kArtikel")), Is.EqualTo(((object)"160", (object)7)));
+            });
+        }
+
         [Test]
         public void EbayLeecher_ZuordnungPerCsv_MapsTheListingOfARowToItsArticle_AndRemembersIt_ARowWhoseArticleIsMissingIsReported()
         {
             string datei = Path.GetTempFileName();
             File.WriteAllText(datei, "SKU;Artikelnummer\nXX-9;FEHLT\nTS-7;TB-300\n");
             using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
-            // The article TB-300 (7) exists, is active, no parent and no partial quantity, in category 12.
-            var fake = new FakeConnection((sql, parameters) =>
-            {
-                if (sql.StartsWith("SELECT TOP 1 * FROM tArtikel WHERE ", StringComparison.Ordinal) && parameters.Values.Contains("TB-300")
-                    || sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
-                    return FakeConnection.Row("kArtikel", 7, "cArtNr", "TB-300", "cAktiv", "Y", "kVaterArtikel", 0);
-                if (sql.Contains("AS ArtikelIstInaktiv"))
-                    return FakeConnection.Row("ArtikelIstInaktiv", 0, "ArtikelHatMehrAlsFuenfVariationen", 0, "ArtikelIstTeilmengenArtikel", 0);
-                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
-                    return FakeConnection.Row("kSprache", 1, "nStandard", 1);
-                if (sql.StartsWith("SELECT * FROM dbo.tArtikelBeschreibung", StringComparison.Ordinal))
-                    return FakeConnection.Row("kArtikel", 7, "kSprache", 1, "kPlattform", 1, "kShop", 0, "cName", "Becher blau");
-                if (sql.StartsWith("SELECT * FROM tKategorieArtikel", StringComparison.Ordinal))
-                    return FakeConnection.Row("kKategorie", 12, "kArtikel", 7);
-                if (sql == "SELECT TOP 0 * FROM ebay_mapitemartikelzuordnungen")
-                    return FakeConnection.Row("ItemID", "", "kArtikel", 0);
-                return null;
-            });
+            var fake = ArtikelTB300();
             var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
             CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
             try
