@@ -19,6 +19,14 @@ namespace prireTec.classes.solsaTec
             return lUser;
         }
 
+        /// <summary>Alle eBay-Konten.</summary>
+        public static cylatroEbay_userList FindAll()
+        {
+            var lUser = new cylatroEbay_userList();
+            lUser.fillListFromDB("SELECT * FROM ebay_user ORDER BY kEbayUser", true);
+            return lUser;
+        }
+
         /// <summary>Die ersten <paramref name="nAnzahl"/> eBay-Konten.</summary>
         public static cylatroEbay_userList FindFirst(int nAnzahl)
         {

@@ -1,5 +1,7 @@
-// Stand-in: the eBay design template management; the first commit does not hold this screen.
+// Stand-in screen: the first commit holds the design templates' list EbayVorlagen and the screens' texts, but no screen;
+// this window shows that list, removes the chosen template from it and saves it with the list's own SyncToDatabase.
 using System.Windows.Forms;
+using prireTec.classes.Models.Ebay.Repositories;
 
 namespace melveFen.Staging.EbayVorlagenVerwaltung.Presentation
 {
@@ -7,8 +9,34 @@ namespace melveFen.Staging.EbayVorlagenVerwaltung.Presentation
     {
         public static void Run()
         {
-            using (var form = new Form { Text = nameof(EbayVorlagenVerwaltung) })
+            var vorlagen = new EbayVorlagen { TemplateVorschauTemplateTagRepository = new TemplateVorschauTemplateTagRepository() };
+            vorlagen.OnUploadFailed += e =>
+                e.RetryUpload = MessageBox.Show(e.Message, nameof(EbayVorlagenVerwaltung), e.CanRetry ? MessageBoxButtons.YesNo : MessageBoxButtons.OK) == DialogResult.Yes;
+
+            using (var form = new Form { Text = nameof(EbayVorlagenVerwaltung), Width = 480, Height = 400 })
             {
+                var lbVorlagen = new ListBox { Name = "lbVorlagen", Dock = DockStyle.Fill, DataSource = vorlagen };
+                var btnLoeschen = new Button { Name = "btnLoeschen", Text = "Löschen", Dock = DockStyle.Left };
+                var btnOk = new Button { Name = "btnOk", Text = "OK", Dock = DockStyle.Right };
+                var btnAbbrechen = new Button { Name = "btnAbbrechen", Text = "Abbrechen", Dock = DockStyle.Right, DialogResult = DialogResult.Cancel };
+                var fuss = new Panel { Dock = DockStyle.Bottom, Height = 30 };
+                fuss.Controls.AddRange(new Control[] { btnLoeschen, btnAbbrechen, btnOk });
+                form.Controls.Add(lbVorlagen);
+                form.Controls.Add(fuss);
+                form.CancelButton = btnAbbrechen;
+
+                btnLoeschen.Click += (sender, e) =>
+                {
+                    if (lbVorlagen.SelectedItem is Model.EbayVorlage vorlage)
+                    {
+                        vorlagen.Remove(vorlage);
+                    }
+                };
+                btnOk.Click += (sender, e) =>
+                {
+                    vorlagen.SyncToDatabase();
+                    form.DialogResult = DialogResult.OK;
+                };
                 form.ShowDialog();
             }
         }

@@ -20,6 +20,12 @@ public class CallEbayDeleteTemplate : EbayCall
         this.SetPostVar("kEbayHtmlTemplateKunde", kEbayHtmlTemplate);
     }
 
+    /// <summary>As the template management calls it: without a debug session.</summary>
+    public CallEbayDeleteTemplate(prireTec.classes.solsaTec.cylatroEbay_user oEbayUser, int kEbayHtmlTemplate)
+        : this(oEbayUser, kEbayHtmlTemplate, null)
+    {
+    }
+
     public override bool WorkOnResult()
     {
         return true;
