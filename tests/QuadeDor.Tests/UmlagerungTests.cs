@@ -93,6 +93,27 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void FbaUmlagerungErstellen_OpensTheTransferEditor_AndReportsTheSavedTransferSoTheListReloads()
+        {
+            var fake = Datenbank();
+            idle = Bearbeite(editor =>
+            {
+                Waehle(editor, "cbQuellLager", "Hauptlager");
+                Waehle(editor, "cbZielLager", "Filiale");
+                Suche(editor, "A-5");
+                Klicke(editor, "btnOk");
+            });
+            Application.Idle += idle;
+
+            // The transfer list's button "FBA-Umlagerung erstellen" asks the start's container for the FBA dialogs.
+            bool erstellt = new object().GetDependencyResolver()
+                .GetInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbounds.IFbaInboundUiService>().ShowDialogAsync().Result;
+
+            Assert.That(erstellt, Is.True);
+            Assert.That(fake.Inserted("tUmlagerung", "kZielLager"), Is.EqualTo(2));
+        }
+
+        [Test]
         public void NeueUmlagerung_IntoTheSameWarehouse_IsRefusedAndSavesNothing()
         {
             var fake = Datenbank();

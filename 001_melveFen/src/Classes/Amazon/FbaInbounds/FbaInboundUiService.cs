@@ -8,16 +8,21 @@ using CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbound
 namespace melveFen.Classes.Amazon.FbaInbounds
 {
     /// <summary>
-    /// The FBA inbound dialog: shows a transfer's inbound (its shipment plan and last status). It changes nothing, so the
-    /// caller need not reload.
+    /// The FBA inbound dialogs: a new FBA transfer in the transfer editor; a transfer's inbound (its shipment plan and last
+    /// status), which changes nothing, so the caller need not reload.
     /// </summary>
     public class FbaInboundUiService : IFbaInboundUiService
     {
+        /// <summary>
+        /// A new FBA transfer: the first commit's transfer editor, which for a target FBA warehouse asks Amazon for the
+        /// shipment plan; true when the transfer was saved.
+        /// </summary>
         public Task<bool> ShowDialogAsync()
         {
-            // stand-in: announcing a new FBA transfer creates its shipment plan at Amazon's inbound service, which is not reached.
-            this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage("Amazons FBA-Inbound-Dienst ist nicht erreichbar.");
-            return Task.FromResult(false);
+            using (var umlagerungEditorController = new melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController())
+            {
+                return Task.FromResult(umlagerungEditorController.ShowDialog() == System.Windows.Forms.DialogResult.OK);
+            }
         }
 
         public Task<bool> ShowDialogAsync(UmlagerungKey umlagerungKey)
