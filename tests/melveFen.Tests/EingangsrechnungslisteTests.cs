@@ -432,6 +432,9 @@ namespace melveFen.Tests
             KontoRepository.Instance.Refresh(datenbank);
             string empfaenger = null;
             int angeboten = 0;
+            // The account choice's layout, which its controller keeps under the form's namespace and name after OK.
+            string layout = "Layout." + typeof(LieferantenKontoAuswaehlenForm).Namespace + nameof(LieferantenKontoAuswaehlenForm), gespeichert;
+            lanvaFen.SettingsStore.Write(layout, "", lanvaFen.NodePath.Settings);
             EventHandler idle = (sender, e) =>
             {
                 var auswahl = Application.OpenForms.OfType<LieferantenKontoAuswaehlenForm>().FirstOrDefault(f => f.Visible);
@@ -471,6 +474,8 @@ namespace melveFen.Tests
             {
                 ende.Stop();
                 Application.Idle -= idle;
+                gespeichert = lanvaFen.SettingsStore.Read(layout, lanvaFen.NodePath.Settings);
+                lanvaFen.SettingsStore.Write(layout, "", lanvaFen.NodePath.Settings);
                 modul.Rows.Clear();
                 KontoRepository.Instance.Refresh(datenbank);
                 global::melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
@@ -484,6 +489,7 @@ namespace melveFen.Tests
             Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "kZahlungsabgleichKonto"), Is.EqualTo(70), "the account that sends it");
             Assert.That(Convert.ToDecimal(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(50m));
             Assert.That(angeboten, Is.EqualTo(2), "the supplier's accounts to choose from");
+            Assert.That(gespeichert, Is.Not.Empty, "the account choice's layout kept");
             Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "cKonto"), Is.EqualTo("DE12500105170648489890"), "to the account chosen");
             Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "cVerwendungszweck"), Is.EqualTo("F-1"));
             // The payment becomes the bank transfer: still going out, booked with the account's transfer method.
