@@ -18,6 +18,8 @@ IF OBJECT_ID(N'dbo.tEbayHTMLTemplate', N'U') IS NULL
         kEbayHtmlTemplateData INT NULL,
         nDeleted BIT NOT NULL DEFAULT 0,
         nUploaded BIT NOT NULL DEFAULT 0);
+IF COL_LENGTH(N'dbo.tEbayHTMLTemplate', N'nUploaded') IS NULL
+    ALTER TABLE dbo.tEbayHTMLTemplate ADD nUploaded BIT NOT NULL DEFAULT 0;
 IF OBJECT_ID(N'dbo.tEbayHTMLTemplateTag', N'U') IS NULL
     CREATE TABLE dbo.tEbayHTMLTemplateTag (
         kEbayHtmlTemplate INT NOT NULL,

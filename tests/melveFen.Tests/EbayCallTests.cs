@@ -2145,6 +2145,48 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void EbayVorlagen_SaveUploadsTheChangedTemplateToTheServiceAndMarksItUploaded_AndDeletesTheRemovedOneThere()
+        {
+            using var dienst = new EbayDienst(path => (200, "{\"cResult\":\"SUCCESS\",\"oData\":{}}"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.Contains("FROM ebay_user"))
+                {
+                    return EbayKonto();
+                }
+                if (sql.StartsWith("SELECT v.kEbayHtmlTemplate", StringComparison.Ordinal))
+                {
+                    var vorlagen = new System.Data.DataTable();
+                    foreach (string spalte in new[] { "kEbayHtmlTemplate", "cHtmlTemplateName", "cTemplateSyteName", "kEbayHtmlTemplateData", "cHtml" })
+                        vorlagen.Columns.Add(spalte, typeof(string));
+                    vorlagen.Rows.Add("4", "Standard", "Germany", "8", "<p>{{ Titel }}</p>");
+                    vorlagen.Rows.Add("5", "alt", "Germany", "9", "<p>{{ Titel }}</p>");
+                    return vorlagen;
+                }
+                return null;
+            });
+
+            MitDatenbank(dienst, fake, () =>
+            {
+                var vorlagen = new melveFen.Staging.EbayVorlagenVerwaltung.Presentation.EbayVorlagen
+                {
+                    TemplateVorschauTemplateTagRepository = new prireTec.classes.Models.Ebay.Repositories.TemplateVorschauTemplateTagRepository(),
+                };
+                vorlagen[1].Template.HtmlContent = "<p>{{ Titel }}</p><p>{{ Preis }}</p>";
+                vorlagen.RemoveAt(0);
+                vorlagen.SyncToDatabase();
+            });
+
+            string[] anfragen;
+            lock (dienst.Requests)
+                anfragen = dienst.Requests.ToArray();
+            Assert.That(anfragen.Select(a => a.Substring(0, a.IndexOf('\n'))), Is.EqualTo(new[] { "POST /ebay/uploadtemplatefiles", "POST /ebay/deletetemplate" }));
+            Assert.That(anfragen[0], Does.Contain("name=\"kEbayHtmlTemplateKunde\";\r\n\r\n4").And.Contain("name=\"cTemplateName\";\r\n\r\nStandard"));
+            Assert.That(anfragen[1], Does.Contain("name=\"kEbayHtmlTemplateKunde\";\r\n\r\n5"));
+            Assert.That(fake.Sent("UPDATE dbo.tEbayHTMLTemplate SET nUploaded = 1").Select(w => Convert.ToInt32(w.Values.Single())), Is.EqualTo(new[] { 4 }));
+        }
+
         private static IEnumerable<System.Windows.Forms.Control> Alle(System.Windows.Forms.Control control) =>
             control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
 }
