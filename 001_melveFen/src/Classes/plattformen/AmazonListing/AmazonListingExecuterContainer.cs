@@ -17,6 +17,7 @@ namespace melveFen.Classes.plattformen.AmazonListing
 
         public IAmazonListingExecuter Create()
         {
+            // Stand-in for the first commit's AmazonListingExecuterFactory.Create: only the parts that a file holds (no variations, images or value mappings).
             var amazonDatabaseGateway = new AmazonDatabaseGateway();
             var amazonGroupFactory = new AmazonGroupFactory();
             var amazonGroupGateway = new AmazonGroupGateway();

@@ -11,6 +11,7 @@ namespace melveFen.Classes.plattformen.AmazonListing
     {
         public AmazonListingForMultipleArtikelsExecuter Resolve()
         {
+            // Stand-in for the first commit's AmazonListingForMultipleArtikelsExecuterFactory: only the parts that a file holds.
             var amazonGroupFactory = new AmazonGroupFactory();
             var amazonGroupGateway = new AmazonGroupGateway();
             return new AmazonListingForMultipleArtikelsExecuter(new AmazonGroupConstructor(amazonGroupFactory,
