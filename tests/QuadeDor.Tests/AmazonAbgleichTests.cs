@@ -230,7 +230,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void CYLATRO_AmazonAbgleich_SendetDieWartendenNeuenListingsDesKontosAlsFeed_UndMarktSieAlsGesendet()
+        public void CYLATRO_AmazonAbgleich_SendetDieWartendenNeuenListingsDesKontosMitIhrenBildernAlsFeed_UndMarktSieAlsGesendet()
         {
             var fake = new FakeConnection((sql, parameters) =>
             {
@@ -245,13 +245,18 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT * FROM pf_amazon_group", StringComparison.Ordinal))
                     return FakeConnection.Row("kGroup", 12, "cName", "Shoes", "kPlattform", 51, "nAktiv", 1);
                 if (sql.StartsWith("SELECT cVorlage FROM pf_amazon_vorlage", StringComparison.Ordinal))
-                    return FakeConnection.Row("cVorlage", AmazonListingExecuterTests.Vorlage());
+                    return FakeConnection.Row("cVorlage", AmazonListingBilderTests.Vorlage());
                 if (sql.StartsWith("SELECT cKey, cValue FROM pf_amazon_ItemMapping", StringComparison.Ordinal) && Equals(parameters["@kItem"], 41))
                 {
                     DataTable werte = FakeConnection.Row("cKey", "item_sku", "cValue", "A-5");
                     werte.Rows.Add("standard_price", "19.99");
+                    werte.Rows.Add("main_image_url", "61");
+                    werte.Rows.Add("other_image_url1", "62");
                     return werte;
                 }
+                // Image 62 holds no data any more, so only 61 goes along.
+                if (sql.StartsWith("SELECT * FROM tBild WHERE", StringComparison.Ordinal) && Equals(parameters["@pk0"], 61))
+                    return FakeConnection.Row("kBild", 61, "bBild", new byte[] { 0x89, 0x50, 0x4e, 0x47 });
                 return null;
             });
             var factory = prireTec.DB.DatabaseConnectionFactory;
@@ -278,7 +283,10 @@ namespace QuadeDor.Tests
                     using (var gzip = new System.IO.Compression.GZipStream(new System.IO.MemoryStream(body, start, body.Length - start), System.IO.Compression.CompressionMode.Decompress))
                     using (var reader = new System.IO.StreamReader(gzip))
                         feed = reader.ReadToEnd();
-                    Assert.That(feed, Is.EqualTo("item_sku\titem_name\tproduct_description\tstandard_price\tcondition_type\r\nA-5\t\t\t19.99\tNew\r\n"));
+                    Assert.That(feed, Is.EqualTo("item_sku\tmain_image_url\tother_image_url1\tother_image_url2\tstandard_price\r\nA-5\t61\t62\t\t19.99\r\n"));
+                    string anfrage = Encoding.UTF8.GetString(body);
+                    StringAssert.Contains("name=\"61\"; filename=\"61\"\r\nContent-Type: application/octet-stream\r\n\r\n\u0089PNG", Encoding.GetEncoding("ISO-8859-1").GetString(body));
+                    StringAssert.DoesNotContain("filename=\"62\"", anfrage);
                     Assert.That(fake.Statements.Select(s => s.Key), Has.Member("UPDATE pf_amazon_Item SET nStatus=2,dLastTransmission = GETDATE() WHERE kItem IN (41)"));
                 }
                 finally

@@ -29,6 +29,11 @@ namespace melveFen.Classes.plattformen.AmazonListing
         /// </summary>
         public List<KeyValuePair<string, string>> GueltigeWerte { get; set; } = new List<KeyValuePair<string, string>>();
 
+        /// <summary>
+        /// Whether the field takes an image of the article (the template's column IsAnImage).
+        /// </summary>
+        public bool IsAnImage { get; set; }
+
         public string Wert { get; set; }
 
         public int Sort { get; set; }

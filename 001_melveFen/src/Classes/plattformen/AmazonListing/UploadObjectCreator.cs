@@ -10,8 +10,8 @@ namespace melveFen.Classes.plattformen.AmazonListing
 {
     /// <summary>
     /// Makes the feeds of an account's waiting listings on a marketplace (status one, Einzustellend): one stock file a
-    /// group, whose columns are the ids of the group's template and whose lines are the items with their stored values.
-    /// No image goes along: no file holds the listing's image setter (IAmazonImageSetter), so no item names an image.
+    /// group, whose columns are the ids of the group's template and whose lines are the items with their stored values;
+    /// the images that the items' image fields name (their keys in tBild, set by AmazonImageSetter) go along with it.
     /// </summary>
     public class UploadObjectCreator
     {
@@ -66,6 +66,14 @@ namespace melveFen.Classes.plattformen.AmazonListing
                         zeile[column] = amazonGroup.GetItemWithId(column.ColumnName)?.Wert ?? "";
                     }
                     datei.Rows.Add(zeile);
+                    foreach (DataRow row in amazonGroup.Vorlage.Rows)
+                    {
+                        AmazonItem item = amazonGroup.GetItemWithId(System.Convert.ToString(row[nameof(AmazonItem.Id)]));
+                        if (item != null && item.IsAnImage && int.TryParse(item.Wert, out int bildKey) && !uploadObject.lkArtikelbild.Contains(bildKey))
+                        {
+                            uploadObject.lkArtikelbild.Add(bildKey);
+                        }
+                    }
                     uploadObject.lkItem.Add(artikel.ItemKey);
                 }
                 uploadObject.LagerBestandsdatei = File.ReadAllText(_lagerbestandsdateiCreator.Create(datei));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using melveFen.Classes.plattformen.calls.CallHelperServices;
@@ -162,10 +163,16 @@ namespace melveFen.Classes.plattformen.calls
             Error = null;
             oResultJSONObject = null;
             oStdCallResponse = new StdCallResponse();
+            // The packed payload (data.gz) is made anew; the files the call added (a feed's images) go along with it.
+            var dateien = _callUploadDataManager.GetAllUploadFiles().Where(datei => datei.Key != "data.gz").ToList();
             _callUploadDataManager.ClearUploadFiles();
             if (!string.IsNullOrEmpty(GzipFileUpload))
             {
                 _callUploadDataManager.GzipNutzdaten(GzipFileUpload);
+            }
+            foreach (var datei in dateien)
+            {
+                _callUploadDataManager.AddUploadFile(datei.Key, datei.Value);
             }
 
             ICallResponseModel response = ExecuteCallManager.ExecuteGetCall(BuildRequest());

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using CYLATRO.Framework.Core.Tools.Serialization.Settings;
+using melveFen.Classes.plattformen.AmazonListing;
 using melveFen.Classes.plattformen.AmazonListing.Gateways;
 using melveFen.Forms.Amazon.AmazonListing.Resources;
 using prireTec.classes.solsaTec;
@@ -12,11 +14,23 @@ namespace melveFen.Forms.Amazon.AmazonListing
     /// <summary>
     /// The first step of an Amazon listing: the account, its marketplace and the category (an active group of the
     /// marketplace). Laid out in code from its texts in AmazonListingResources; the marketplaces of an account are its
-    /// own (pf_user.nPlattform) and, for an EU account (nEU), those of the other active categories.
+    /// own (pf_user.nPlattform) and, for an EU account (nEU), those of the other active categories. The user's last choice
+    /// is kept as his setting (chosen names) and offered again.
     /// </summary>
+    [HasSettings("AmazonListingFirstUserinputForm")]
     public class AmazonListingFirstUserinputForm : Form
     {
         private readonly IAmazonGroupGateway _amazonGroupGateway;
+        private readonly IUserSettingGateway _userSettingGateway;
+
+        [IsSetting("Konto")]
+        private int _kontoKey;
+
+        [IsSetting("Plattform")]
+        private int _plattformKey;
+
+        [IsSetting("Kategorie")]
+        private int _groupKey;
         private readonly WPF.DialogHeader.DialogHeader dialogHeader = new WPF.DialogHeader.DialogHeader();
         private readonly ComboBox comboBoxKonto = new ComboBox { Name = "comboBoxKonto", DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly ComboBox comboBoxPlattform = new ComboBox { Name = "comboBoxPlattform", DropDownStyle = ComboBoxStyle.DropDownList };
@@ -25,15 +39,27 @@ namespace melveFen.Forms.Amazon.AmazonListing
         private readonly Button buttonAbbrechen = new Button { Name = "buttonAbbrechen", Text = "Abbrechen", DialogResult = DialogResult.Cancel };
 
         public AmazonListingFirstUserinputForm(IAmazonGroupGateway amazonGroupGateway)
+            : this(new AmazonDatabaseGateway(), new UserSettingGateway(), amazonGroupGateway)
+        {
+        }
+
+        /// <summary>
+        /// The form that the first commit's listing factories create; the accounts are read as active pf_user rows.
+        /// </summary>
+        public AmazonListingFirstUserinputForm(AmazonDatabaseGateway amazonDatabaseGateway, IUserSettingGateway userSettingGateway, IAmazonGroupGateway amazonGroupGateway)
         {
             _amazonGroupGateway = amazonGroupGateway;
+            _userSettingGateway = userSettingGateway;
+            _userSettingGateway.LoadUserSetting(this);
             InitializeComponent();
+            buttonOk.Click += (sender, e) => SaveChoice();
             comboBoxKonto.SelectedIndexChanged += (sender, e) => FillPlattformen();
             comboBoxPlattform.SelectedIndexChanged += (sender, e) => FillKategorien();
             comboBoxKategorie.SelectedIndexChanged += (sender, e) => buttonOk.Enabled = SelectedGroup != null;
             comboBoxKonto.DisplayMember = nameof(miroDex.cName);
             comboBoxKategorie.DisplayMember = nameof(cylatroPf_amazon_group.cName);
             comboBoxKonto.DataSource = miroDexList.FindByAktiv(1).ToList();
+            comboBoxKonto.SelectedItem = comboBoxKonto.Items.Cast<miroDex>().FirstOrDefault(konto => konto.kUser == _kontoKey) ?? comboBoxKonto.SelectedItem;
             if (comboBoxKonto.Items.Count == 0)
             {
                 FillPlattformen();
@@ -58,6 +84,10 @@ namespace melveFen.Forms.Amazon.AmazonListing
                 }
             }
             comboBoxPlattform.DataSource = plattformen;
+            if (plattformen.Contains(_plattformKey))
+            {
+                comboBoxPlattform.SelectedItem = _plattformKey;
+            }
             if (plattformen.Count == 0)
             {
                 FillKategorien();
@@ -69,7 +99,19 @@ namespace melveFen.Forms.Amazon.AmazonListing
             comboBoxKategorie.DataSource = comboBoxPlattform.SelectedItem is int kPlattform
                 ? _amazonGroupGateway.GetActiveAmazonGroupsForPlattform(kPlattform).Cast<cylatroPf_amazon_group>().OrderBy(group => group.cName).ToList()
                 : new List<cylatroPf_amazon_group>();
+            comboBoxKategorie.SelectedItem = comboBoxKategorie.Items.Cast<cylatroPf_amazon_group>().FirstOrDefault(group => group.kGroup == _groupKey) ?? comboBoxKategorie.SelectedItem;
             buttonOk.Enabled = SelectedGroup != null;
+        }
+
+        /// <summary>
+        /// Keeps the chosen account, marketplace and category as the user's setting.
+        /// </summary>
+        private void SaveChoice()
+        {
+            _kontoKey = SelectedKonto?.kUser ?? 0;
+            _plattformKey = comboBoxPlattform.SelectedItem is int kPlattform ? kPlattform : 0;
+            _groupKey = SelectedGroup?.kGroup ?? 0;
+            _userSettingGateway.SaveUserSettings(this);
         }
 
         private void InitializeComponent()
