@@ -78,5 +78,11 @@ namespace prireTec.classes.solsaTec.Verkauf
         {
             get { return fVkNetto * (1 + fMwSt / 100); }
         }
+
+        /// <summary>Der Bruttopreis der ganzen Position: Menge mal Bruttopreis einer Einheit, abzüglich des Rabatts.</summary>
+        public decimal BruttopreisGesamt
+        {
+            get { return Menge * BruttopreisEinzel * (1 - fRabatt / 100); }
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung.SaveZahlungBuilder;
+using CYLATRO.Wawi.Verkaufsverwaltung.Infrastructure.ApplicationServices.Builder.Zahlung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Zahlungen;
 using prireTec;
@@ -67,6 +69,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlu
             _zahlung = null;
             return zahlung;
         }
+
+        public ISaveZahlungBuilder WithSaveToDatabase() => new SaveZahlungBuilder(this);
 
         private IZahlungBuilder Set(Action<VorgangsZahlungModel> setzen)
         {

@@ -8,6 +8,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen
         /// <summary>A payment of money on the document.</summary>
         Regulaer = 0,
 
+        /// <summary>An incoming payment (money received on the document, such as a till's cash correction); no file gives its number.</summary>
+        Eingehend = 1,
+
         /// <summary>A payment paid back to the customer (an outgoing payment's refund); no file gives its number.</summary>
         AUSGANG = 2,
 

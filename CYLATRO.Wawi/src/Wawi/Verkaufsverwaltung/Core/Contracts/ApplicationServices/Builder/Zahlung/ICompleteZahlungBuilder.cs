@@ -9,5 +9,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Bui
     {
         /// <summary>The payment put together; it is not saved yet.</summary>
         IVorgangsZahlungModel Build();
+
+        /// <summary>The payment is to be saved: the save's options follow, <c>BuildAndSave</c> saves it.</summary>
+        SaveZahlungBuilder.ISaveZahlungBuilder WithSaveToDatabase();
     }
 }

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+
+namespace CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
+
+/// <summary>
+/// An order of a POS (a receipt of the till) as the POS sync receives it.
+/// </summary>
+public class OrderEntity
+{
+    /// <summary>The receipt number (the Wawi order's external order number).</summary>
+    public string ExternalOrderNumber { get; set; }
+
+    /// <summary>Whether the receipt is a deposit (a part payment); its payments are not corrected.</summary>
+    public bool IsDeposit { get; set; }
+
+    /// <summary>What was paid at the till.</summary>
+    public IList<PaymentEntity> Payments { get; set; } = new List<PaymentEntity>();
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using CYLATRO.Database.Entities.Pos;
+using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
+using melveFen.Classes.Sync.PosOrderSteps;
+using melveFen.WawiKern;
+using NUnit.Framework;
+using prireTec;
+using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Verkauf;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The POS sync's order steps (Classes/Sync/PosOrderSteps) on the Wawi order of a POS receipt, on a faked connection:
+    /// the rounding step books the difference between the order's total and what the till took as a cash payment.
+    /// </summary>
+    [TestFixture]
+    public class PosAuftragsschritteTests
+    {
+        private FakeConnection _fake;
+        private Verbindungsstand _stand;
+        private Exception _positionenFehler;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _stand = new Verbindungsstand();
+            WawiKernStartup.Run(0, false);
+            _positionenFehler = null;
+            _fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
+                {
+                    if (_positionenFehler != null)
+                        throw _positionenFehler;
+                    // 2 × 8.40 net at 19 % (19.992) and a free line: 19.99 gross once rounded.
+                    var positionen = FakeConnection.Row("kAuftragPosition", 1, "kAuftrag", 42, "fAnzahl", 2m, "fVkNetto", 8.4m, "fMwSt", 19m, "fRabatt", 0m);
+                    positionen.Rows.Add(2, 42, 1m, 0m, 0m, 0m);
+                    return positionen;
+                }
+                if (sql == "SELECT TOP 0 * FROM tZahlung")
+                    return Spalten("kZahlung", "cName", "dDatum", "fBetrag", "kBestellung", "kRechnung", "kGutschrift", "kEingangsrechnung", "kBenutzer", "kZahlungsart", "kZahlungsabgleichUmsatz",
+                        "nAnzahlung", "nKeinExport", "cHinweis", "cSKRManuell", "cExternalTransactionId", "nZahlungstyp", "nZuweisungstyp", "cZuweisungsinfo", "nZuweisungswertung");
+                if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kZahlung", 501);
+                return null;
+            });
+            DB.Verbindung = () => _fake;
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            _stand.Zuruecksetzen();
+            DB.Verbindung = DB.ConnectionFactory;
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Remove("tZahlung");
+        }
+
+        [Test]
+        public void RoundingErrorStep_BooksWhatTheTillTookTooMuchAsACashCorrectionOnTheOrder()
+        {
+            var bon = new OrderEntity { ExternalOrderNumber = "BON-7", Payments = new List<PaymentEntity> { new PaymentEntity { Amount = 15m }, new PaymentEntity { Amount = 5m } } };
+
+            new RoundingErrorStep(null, new QueueEntity { ShopId = 3 }).Run(new cylatroAuftrag { kAuftrag = 42 }, bon);
+
+            Assert.That(_fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(1));
+            Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-0.01m));
+            Assert.That(_fake.Inserted("tZahlung", "kBestellung").ToString(), Is.EqualTo("42"));
+            Assert.That(_fake.Inserted("tZahlung", "cName"), Is.EqualTo("Bar"));
+            Assert.That(_fake.Inserted("tZahlung", "cHinweis"), Is.EqualTo("Korrektur durch CYLATRO-POS"));
+            Assert.That(_fake.Inserted("tZahlung", "cExternalTransactionId"), Is.EqualTo("BON-7"));
+        }
+
+        [Test]
+        public void RoundingErrorStep_LeavesADepositAndADifferenceBelowACentAlone()
+        {
+            var anzahlung = new OrderEntity { ExternalOrderNumber = "BON-8", IsDeposit = true, Payments = new List<PaymentEntity> { new PaymentEntity { Amount = 5m } } };
+            var fastGenau = new OrderEntity { ExternalOrderNumber = "BON-9", Payments = new List<PaymentEntity> { new PaymentEntity { Amount = 19.995m } } };
+
+            new RoundingErrorStep(null, new QueueEntity { ShopId = 3 }).Run(new cylatroAuftrag { kAuftrag = 42 }, anzahlung);
+            new RoundingErrorStep(null, new QueueEntity { ShopId = 3 }).Run(new cylatroAuftrag { kAuftrag = 42 }, fastGenau);
+
+            Assert.That(_fake.Sent("INSERT INTO tZahlung"), Is.Empty);
+        }
+
+        [Test]
+        public void AFailingStep_IsThrownOn_AndItsQueueEntryKeepsTheOrderForTheNextRun()
+        {
+            _positionenFehler = new InvalidOperationException("Verbindung verloren");
+            var eintrag = new QueueEntity { ShopId = 3 };
+
+            var fehler = Assert.Throws<InvalidOperationException>(() =>
+                new RoundingErrorStep(null, eintrag).Run(new cylatroAuftrag { kAuftrag = 42 }, new OrderEntity { ExternalOrderNumber = "BON-7" }));
+
+            Assert.That(fehler.Message, Is.EqualTo("Verbindung verloren"));
+            Assert.That(eintrag.AuftragId, Is.EqualTo(42));
+            Assert.That(_fake.Sent("INSERT INTO tZahlung"), Is.Empty);
+        }
+
+        private static DataTable Spalten(params string[] columns)
+        {
+            var table = new DataTable();
+            foreach (string column in columns)
+                table.Columns.Add(column, typeof(string));
+            return table;
+        }
+    }
+}
