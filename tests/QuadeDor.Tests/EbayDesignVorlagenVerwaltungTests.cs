@@ -42,7 +42,7 @@ namespace QuadeDor.Tests
             });
         }
 
-        private static void MitDatenbank(FakeConnection fake, Action aktion)
+        internal static void MitDatenbank(FakeConnection fake, Action aktion)
         {
             var stand = new melveFen.Tests.Verbindungsstand();
             var verbindung = prireTec.DB.Verbindung;

@@ -368,12 +368,9 @@ public class CppConnector
     // Stand-in: the eBay service is not reachable from this build.
     public void EbayBilderSync() => EbayDienst(nameof(EbayBilderSync));
 
-    // Stand-in: the eBay service is not reachable from this build.
-    public string EbayRenderAngebot(int kEbay_item)
-    {
-        EbayDienst(nameof(EbayRenderAngebot));
-        return string.Empty;
-    }
+    /// <summary>The HTML of the eBay listing rendered with its design template (its texts and DotLiquid expressions filled in).</summary>
+    public string EbayRenderAngebot(int kEbay_item) =>
+        melveFen.Staging.EbayVorlagen.Renderer.EbayAngebotRenderer.EbayAngebotRenderer.RenderAngebot(kEbay_item, System.Threading.CancellationToken.None).Html;
 
     /// <summary>
     /// Changes the order's priority (036's <c>CYLATRO_AuftragsprioritaetAendern</c>): the order lists' priority menu (the first

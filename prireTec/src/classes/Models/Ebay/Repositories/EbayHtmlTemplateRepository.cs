@@ -33,6 +33,29 @@ namespace prireTec.classes.Models.Ebay.Repositories
             return lVorlagen;
         }
 
+        /// <summary>Die Vorlage <paramref name="kEbayHtmlTemplate"/> mit ihrem HTML, auch eine gelöschte; null, wenn es sie nicht gibt.</summary>
+        public cylatroEbayHtmlTemplate Find(int kEbayHtmlTemplate)
+        {
+            DataRow oZeile = DB.getSingleDataRow(
+                "SELECT v.kEbayHtmlTemplate, v.cHtmlTemplateName, v.cTemplateSyteName, v.kEbayHtmlTemplateData, d.cHtml FROM ebay_vw_htmltemplate AS v " +
+                "LEFT JOIN dbo.tEbayHTMLTemplateData AS d ON d.kEbayHtmlTemplateData = v.kEbayHtmlTemplateData WHERE v.kEbayHtmlTemplate = @kEbayHtmlTemplate",
+                new pelriTix("@kEbayHtmlTemplate", kEbayHtmlTemplate));
+            if (oZeile == null)
+            {
+                return null;
+            }
+
+            return new cylatroEbayHtmlTemplate
+            {
+                Id = Convert.ToInt32(oZeile["kEbayHtmlTemplate"]),
+                DataId = Convert.ToInt32(oZeile["kEbayHtmlTemplateData"]),
+                SiteName = Convert.ToString(oZeile["cTemplateSyteName"]),
+                Name = Convert.ToString(oZeile["cHtmlTemplateName"]),
+                HtmlContent = Convert.ToString(oZeile["cHtml"]),
+                IsDirty = false,
+            };
+        }
+
         /// <summary>Schreibt HTML und Namen der Vorlage (eine neue bekommt ihre Schlüssel); sie gilt danach als nicht hochgeladen.</summary>
         public cylatroEbayHtmlTemplate Save(cylatroEbayHtmlTemplate oVorlage)
         {
