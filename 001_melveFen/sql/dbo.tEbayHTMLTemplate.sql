@@ -2,7 +2,7 @@
 -- EbayHtmlTemplateTagRepository, TemplateVorschauTemplateTagRepository) writes them and the item form and the leecher read
 -- them through ebay_vw_htmltemplate. The first commit names tEbayHTMLTemplate.Name, the view with kEbayHtmlTemplate,
 -- cHtmlTemplateName, cTemplateSyteName, nDeleted and kEbayHtmlTemplateData, and the tags' cTagName; the rest is chosen, as
--- no file names it: the HTML's table tEbayHTMLTemplateData (cHtml), the upload mark nUploaded, the tags' table
+-- no file names it: the HTML's table tEbayHTMLTemplateData (cHtml), the upload mark nUploaded, the default template's mark nStandard (the design service's sync), the tags' table
 -- tEbayHTMLTemplateTag and the custom texts' table tEbayHTMLTemplateEigenerText (cName, cText). This script creates
 -- what a database lacks.
 
@@ -20,6 +20,8 @@ IF OBJECT_ID(N'dbo.tEbayHTMLTemplate', N'U') IS NULL
         nUploaded BIT NOT NULL DEFAULT 0);
 IF COL_LENGTH(N'dbo.tEbayHTMLTemplate', N'nUploaded') IS NULL
     ALTER TABLE dbo.tEbayHTMLTemplate ADD nUploaded BIT NOT NULL DEFAULT 0;
+IF COL_LENGTH(N'dbo.tEbayHTMLTemplate', N'nStandard') IS NULL
+    ALTER TABLE dbo.tEbayHTMLTemplate ADD nStandard BIT NOT NULL DEFAULT 0;
 IF OBJECT_ID(N'dbo.tEbayHTMLTemplateTag', N'U') IS NULL
     CREATE TABLE dbo.tEbayHTMLTemplateTag (
         kEbayHtmlTemplate INT NOT NULL,

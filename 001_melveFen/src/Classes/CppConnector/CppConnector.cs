@@ -362,8 +362,8 @@ public class CppConnector
     /// <summary>Copies the eBay template onto the article, with the settings the user chooses for the new template.</summary>
     public void CopyEbayItem(int kItemOld, int kArtikelNew) => melveFen.Classes.Ebay.Helper.CopyEbayItemHelper.CopyEbayItem(kItemOld, kArtikelNew);
 
-    // Stand-in: the eBay service is not reachable from this build.
-    public void EbayDesignVorlagenSync() => EbayDienst(nameof(EbayDesignVorlagenSync));
+    /// <summary>Synchronizes the eBay design templates with the eBay design service (EbayDesignvorlagenHelper.SynchronizeFromEA).</summary>
+    public void EbayDesignVorlagenSync() => melveFen.Classes.Ebay.Helper.EbayDesignvorlagenHelper.SynchronizeFromEA();
 
     // Stand-in: the eBay service is not reachable from this build.
     public void EbayBilderSync() => EbayDienst(nameof(EbayBilderSync));

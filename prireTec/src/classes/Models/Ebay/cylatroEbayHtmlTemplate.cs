@@ -4,7 +4,7 @@ namespace prireTec.classes.Models.Ebay
     /// Eine eBay-Designvorlage (tEbayHTMLTemplate, als ebay_vw_htmltemplate gelesen) mit ihrem HTML (tEbayHTMLTemplateData).
     /// Geändert (<see cref="IsDirty"/>) ist sie, sobald ihr HTML oder Name gesetzt oder ein eigener Text in ihr umbenannt wurde.
     /// </summary>
-    public class cylatroEbayHtmlTemplate
+    public class cylatroEbayHtmlTemplate : IEbayHtmlTemplate
     {
         private string _name;
         private string _htmlContent;
