@@ -66,6 +66,7 @@ namespace QuadeDor.Tests
         {
             var fake = Datenbank();
             List<string> gezeigt = null;
+            string[] texte = null;
             EventHandler idle = (sender, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.Find("lbVorlagen", true).Any());
@@ -73,6 +74,7 @@ namespace QuadeDor.Tests
                     return;
                 var liste = (ListBox)form.Controls.Find("lbVorlagen", true).Single();
                 gezeigt = liste.Items.Cast<object>().Select(v => v.ToString()).ToList();
+                texte = new[] { form.Text }.Concat(new[] { "btnLoeschen", "btnOk", "btnAbbrechen" }.Select(knopf => form.Controls.Find(knopf, true).Single().Text)).ToArray();
                 liste.SelectedIndex = 0;
                 ((Button)form.Controls.Find("btnLoeschen", true).Single()).PerformClick();
                 ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
@@ -89,6 +91,8 @@ namespace QuadeDor.Tests
             }
 
             Assert.That(gezeigt, Is.EqualTo(new[] { "alt", "Standard" }));
+            // The window's texts are the first commit's (EbayDesignVorlagenResources, whose values are their keys).
+            Assert.That(texte, Is.EqualTo(new[] { "EbayDesignVorlagen_HeaderTitle", "EbayVorlagenListe_Button_Loeschen", "EbayDesignVorlagen_Button_OK", "EbayDesignVorlagen_Button_Cancel" }));
             var geloescht = fake.Sent("UPDATE dbo.tEbayHTMLTemplate SET nDeleted = 1");
             Assert.That(geloescht.Select(w => Convert.ToInt32(w.Values.Single())), Is.EqualTo(new[] { 5 }));
             Assert.That(fake.Sent("UPDATE dbo.tEbayHTMLTemplateData"), Is.Empty, "nothing was changed, so nothing is written");

@@ -1855,7 +1855,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void EbayLeecher_ArtikelBeschreibungExtrahieren_CutsTheDescriptionBetweenTheSearchTexts_FromEachListingThatHasBoth_AndKeepsTheSearchTexts()
+        public void EbayLeecher_ArtikelBeschreibungExtrahieren_CutsTheDescriptionBetweenTheSearchTexts_FromEachListingThatHasBoth_AndKeepsTheSearchTexts_WhichAbbrechenDeletes()
         {
             using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
             var fake = new FakeConnection((sql, parameters) =>
@@ -1879,6 +1879,7 @@ namespace melveFen.Tests
                     liste.Add(angebot);
                 var fenster = new melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm(liste);
                 typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetField("_ebayLeecherForm", flags).SetValue(leecher, fenster);
+                typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetMethod("SetActions", flags).Invoke(leecher, null);
                 fenster.Show();
                 ((System.Windows.Forms.ListView)fenster.Controls.Find("lvAngebote", true).Single()).Items[0].Selected = true;
                 int wartend = 0, vorschauen = 0;
@@ -1940,6 +1941,10 @@ namespace melveFen.Tests
                 Assert.That(angebote.Select(a => a.kEbay_mapitemSuchString), Is.EqualTo(new[] { 9, 9, 0 }));
                 var beschreibung = typeof(melveFen.ControllerClasses.Ebay.EbayLeecherController).GetMethod("getArtikelBeschreibungExtrahiert", flags);
                 Assert.That(angebote.Select(a => beschreibung.Invoke(leecher, new object[] { a })), Is.EqualTo(new[] { "Tasse aus Porzellan", "Becher", "<div>Kopf</div><p>Teller ohne Ende" }));
+                // "Abbrechen" deletes the search texts made in this session again.
+                Assert.That(fake.Sent("DELETE FROM ebay_mapitemsuchstrings"), Is.Empty);
+                fenster.abbrechen.Fire();
+                Assert.That(fake.Sent("DELETE FROM ebay_mapitemsuchstrings").Select(w => w.Values.Single()), Is.EqualTo(new object[] { 9 }));
             });
         }
 
@@ -2143,6 +2148,204 @@ namespace melveFen.Tests
                 CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                 File.Delete(datei);
             }
+        }
+
+        /// <summary>
+        /// Opens the listing import as the main program does (CYLATRO_EbayLeecher) and hands its window to <paramref name="schritt"/>
+        /// at each tick with the tick's number, until it answers true; then the window closes. Windows left open close after 100 ticks.
+        /// </summary>
+        private static void ImLeecherFenster(Func<melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm, int, bool> schritt)
+        {
+            int tick = 0;
+            bool fertig = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var fenster in System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm>().Where(f => f.Visible).ToList())
+                    {
+                        if (++tick > 100)
+                        {
+                            foreach (var offen in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToList())
+                                offen.Close();
+                        }
+                        else if (fertig || (fertig = schritt(fenster, tick)))
+                        {
+                            fenster.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                melveFen.Classes.CppConnector.CppConnector.Instance.EbayLeecher();
+                timer.Stop();
+            }
+            Assert.That(tick, Is.LessThanOrEqualTo(100), "a window was left open");
+        }
+
+        /// <summary>The listings 110, 111, … kept in ebay_mapitem (41, 42, …): the first mapped to the article TB-300 (7) when <paramref name="ersteZugeordnet"/>.</summary>
+        private static System.Data.DataTable GespeicherteAngebote(bool ersteZugeordnet, string beschreibung, int kSuchString, params string[] nummern)
+        {
+            var angebote = FakeConnection.Row("kEbay_mapitem", 0, "ItemID", "", "kEbayuser", 3, "cJSON", "", "nZuordnungsStatus", 0, "kArtikel", 0, "ArtikelNummer", "", "kEbay_mapitemSuchString", 0);
+            angebote.Rows.Clear();
+            for (int i = 0; i < nummern.Length; i++)
+            {
+                bool zugeordnet = ersteZugeordnet && i == 0;
+                angebote.Rows.Add(41 + i, nummern[i], 3, Newtonsoft.Json.JsonConvert.SerializeObject(new { ItemID = nummern[i], Title = "Tasse", Description = beschreibung }),
+                    (int)(zugeordnet ? cylatroEbay_mapitemBase.ZuordnungsStatus.Einzelzuordnung : cylatroEbay_mapitemBase.ZuordnungsStatus.Neu), zugeordnet ? 7 : 0, zugeordnet ? "TB-300" : "", kSuchString);
+            }
+            return angebote;
+        }
+
+        private static string[] Nummern(melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.EbayLeecherForm fenster) =>
+            ((System.Windows.Forms.ListView)fenster.Controls.Find("lvAngebote", true).Single()).Items.Cast<System.Windows.Forms.ListViewItem>().Select(zeile => zeile.Text).ToArray();
+
+        [Test]
+        public void EbayLeecher_MarkierteLoeschen_DropsTheChosenListingWhenConfirmed_AlleLoeschen_EmptiesTheTableAndTheWindowUnlessCancelled()
+        {
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM dbo.ebay_mapitem", StringComparison.Ordinal) ? GespeicherteAngebote(false, "<p>Tasse</p>", 0, "110", "111", "112") : null);
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok, nachrichten =>
+            {
+                var abbrechen = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Cancel;
+                var ok = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok;
+                foreach (string frage in new[] { melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.Resources.AngebotsImportResources.EbayLeecherController_MessageBox_Markierte_Loeschen,
+                             melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.Resources.AngebotsImportResources.EbayLeecherController_MessageBox_Angebote_Angebotsimport })
+                    nachrichten.ShowMessage(frage, null, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OKCancel, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Question, true)
+                        .Returns(abbrechen, ok);
+                var gezeigt = new List<string[]>();
+                ImLeecherFenster((fenster, tick) =>
+                {
+                    ((System.Windows.Forms.ListView)fenster.Controls.Find("lvAngebote", true).Single()).Items[0].Selected = true;
+                    // Each asked twice: first cancelled, then confirmed.
+                    foreach (var aktion in new[] { fenster.markierteAngeboteLoeschen, fenster.markierteAngeboteLoeschen, fenster.alleAngeboteAusDbLoeschen, fenster.alleAngeboteAusDbLoeschen })
+                    {
+                        aktion.Fire(fenster.SelectedEbayMapItems.ToArray());
+                        gezeigt.Add(Nummern(fenster));
+                    }
+                    return true;
+                });
+
+                Assert.That(gezeigt, Is.EqualTo(new[] { new[] { "110", "111", "112" }, new[] { "111", "112" }, new[] { "111", "112" }, new string[0] }));
+                Assert.That(fake.Statements.Count(st => st.Key == "TRUNCATE TABLE [ebay_mapitem]"), Is.EqualTo(1));
+                nachrichten.Received(1).ShowMessage(melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.Resources.AngebotsImportResources.EbayLeecherController_MessageBox_Angebote_Geloescht, false);
+            });
+        }
+
+        [Test]
+        public void EbayLeecher_BeschreibungUndAngebotAnzeigen_ShowTheDescriptionCutByTheListingsStoredSearchTexts_AndTheWholeOne_ABadAddressIsReported()
+        {
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_mapitem", StringComparison.Ordinal))
+                    return GespeicherteAngebote(false, "<div>Kopf</div>\n<p>Tasse  aus Porzellan</p>", 9, "110");
+                if (sql.StartsWith("SELECT * FROM ebay_mapitemsuchstrings", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbay_mapitemSuchString", 9, "cSuchStringAnfang", "<p>", "cSuchStringEnde", "</p>", "SourceCodeBezogen", 0);
+                return null;
+            });
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok, nachrichten =>
+            {
+                var vorschauen = new List<(string Titel, string Html)>();
+                var gesehen = new HashSet<System.Windows.Forms.Form>();
+                ImLeecherFenster((fenster, tick) =>
+                {
+                    if (tick == 1)
+                    {
+                        ((System.Windows.Forms.ListView)fenster.Controls.Find("lvAngebote", true).Single()).Items[0].Selected = true;
+                        // After the tick: the button's window is modal.
+                        fenster.BeginInvoke((Action)(() => fenster.artikelBeschreibungAnzeigen.Fire(fenster.SelectedEbayMapItems.ToArray())));
+                        return false;
+                    }
+                    foreach (var vorschau in System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Ebay.EbayLeecher.HtmlSelectionWebBrowserForm>().Where(f => f.Visible && gesehen.Add(f)).ToList())
+                    {
+                        vorschauen.Add((vorschau.Text, vorschau.DocumentText));
+                        vorschau.Close();
+                        if (vorschauen.Count == 1)
+                            fenster.BeginInvoke((Action)(() => fenster.angebotAnzeigenLokal.Fire(fenster.SelectedEbayMapItems.ToArray())));
+                    }
+                    if (vorschauen.Count < 2)
+                        return false;
+                    // The listing has no address on eBay.
+                    fenster.angebotAnzeigenWeb.Fire(fenster.SelectedEbayMapItems.ToArray());
+                    return true;
+                });
+
+                Assert.That(vorschauen, Is.EqualTo(new[]
+                {
+                    ("EbayLeecherController_String_Extrahierte_Artikelbeschreibung", "Tasse aus Porzellan"),
+                    ("EbayLeecherController_String_Angebot", "<div>Kopf</div> <p>Tasse aus Porzellan</p>"),
+                }));
+                nachrichten.Received(1).ShowMessage(melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm.Resources.AngebotsImportResources.EbayLeecherController_MessageBox_Fehlerhafte_URL);
+            });
+        }
+
+        [Test]
+        public void EbayLeecher_ArtikelBearbeiten_OpensTheArticleDetailsOfTheMappedListingsArticle_AndNothingForAnUnmappedOne()
+        {
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_mapitem", StringComparison.Ordinal))
+                    return GespeicherteAngebote(true, "<p>Tasse</p>", 0, "110", "111");
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kArtikel", parameters.Values.First(), "cArtNr", "TB-300", "cName", "Becher blau", "cAktiv", "Y", "cLagerArtikel", "N");
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
+                    return FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                return null;
+            });
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok, nachrichten =>
+            {
+                var geoeffnet = new List<string>();
+                var gesehen = new HashSet<System.Windows.Forms.Form>();
+                ImLeecherFenster((fenster, tick) =>
+                {
+                    var zeilen = ((System.Windows.Forms.ListView)fenster.Controls.Find("lvAngebote", true).Single()).Items;
+                    foreach (var details in System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.ArtikelVerwaltung.Artikeldetails.ArtikelDetailsForm>().Where(f => f.Visible && gesehen.Add(f)).ToList())
+                    {
+                        geoeffnet.Add(details.Artikel.kArtikel + " " + details.Controls.Find("tx_Bezeichnung", true).Single().Text);
+                        details.Close();
+                    }
+                    // The unmapped listing 111 first, then the mapped 110; each after the tick, as the details are modal.
+                    if (tick > 2)
+                        return geoeffnet.Count > 0 || tick > 30;
+                    zeilen[tick % 2].Selected = true;
+                    zeilen[(tick + 1) % 2].Selected = false;
+                    fenster.BeginInvoke((Action)(() => fenster.artikelBearbeiten.Fire(fenster.SelectedEbayMapItems.ToArray())));
+                    return false;
+                });
+
+                Assert.That(geoeffnet, Is.EqualTo(new[] { "7 Becher blau" }));
+            });
+        }
+
+        [Test]
+        public void EbayLeecher_Uebersetzungsverwaltung_StartsTheCsvImportOfTheVariationTranslationsWithItsFileChoice()
+        {
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM dbo.ebay_mapitem", StringComparison.Ordinal) ? GespeicherteAngebote(false, "<p>Tasse</p>", 0, "110") : null);
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok, nachrichten =>
+            {
+                var dateiwahl = new List<string>();
+                var gesehen = new HashSet<System.Windows.Forms.Form>();
+                ImLeecherFenster((fenster, tick) =>
+                {
+                    if (tick == 1)
+                        fenster.BeginInvoke((Action)(() => fenster.uebersetzungsverwaltung.Fire(fenster.SelectedEbayMapItems.ToArray())));
+                    // The file dialog is cancelled: the import ends without reading.
+                    var offen = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.GetType().Name == "DialogForm").ToList();
+                    foreach (var dialog in offen.Where(gesehen.Add))
+                    {
+                        dateiwahl.Add(dialog.Text);
+                        dialog.Close();
+                    }
+                    return dateiwahl.Count > 0 && offen.Count == 0;
+                });
+
+                Assert.That(dateiwahl, Is.EqualTo(new[] { "CSV-Datei auswählen" }));
+                Assert.That(fake.Sent("UPDATE tCsvSettings"), Is.Empty, "nothing was imported");
+            });
         }
 
         [Test]

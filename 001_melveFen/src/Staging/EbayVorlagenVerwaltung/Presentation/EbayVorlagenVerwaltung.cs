@@ -1,6 +1,8 @@
 // Stand-in screen: the first commit holds the design templates' list EbayVorlagen and the screens' texts, but no screen;
-// this window shows that list, removes the chosen template from it and saves it with the list's own SyncToDatabase.
+// this window shows that list, removes the chosen template from it and saves it with the list's own SyncToDatabase,
+// under the first commit's texts of the design templates' screens.
 using System.Windows.Forms;
+using melveFen.Staging.EbayVorlagenVerwaltung.Presentation.View.Resources;
 using prireTec.classes.Models.Ebay.Repositories;
 
 namespace melveFen.Staging.EbayVorlagenVerwaltung.Presentation
@@ -11,14 +13,14 @@ namespace melveFen.Staging.EbayVorlagenVerwaltung.Presentation
         {
             var vorlagen = new EbayVorlagen { TemplateVorschauTemplateTagRepository = new TemplateVorschauTemplateTagRepository() };
             vorlagen.OnUploadFailed += e =>
-                e.RetryUpload = MessageBox.Show(e.Message, nameof(EbayVorlagenVerwaltung), e.CanRetry ? MessageBoxButtons.YesNo : MessageBoxButtons.OK) == DialogResult.Yes;
+                e.RetryUpload = MessageBox.Show(e.Message, EbayDesignVorlagenResources.EbayVorlagenVerwaltung_MessageBox_Fehler, e.CanRetry ? MessageBoxButtons.YesNo : MessageBoxButtons.OK) == DialogResult.Yes;
 
-            using (var form = new Form { Text = nameof(EbayVorlagenVerwaltung), Width = 480, Height = 400 })
+            using (var form = new Form { Text = EbayDesignVorlagenResources.EbayDesignVorlagen_HeaderTitle, Width = 480, Height = 400 })
             {
                 var lbVorlagen = new ListBox { Name = "lbVorlagen", Dock = DockStyle.Fill, DataSource = vorlagen };
-                var btnLoeschen = new Button { Name = "btnLoeschen", Text = "Löschen", Dock = DockStyle.Left };
-                var btnOk = new Button { Name = "btnOk", Text = "OK", Dock = DockStyle.Right };
-                var btnAbbrechen = new Button { Name = "btnAbbrechen", Text = "Abbrechen", Dock = DockStyle.Right, DialogResult = DialogResult.Cancel };
+                var btnLoeschen = new Button { Name = "btnLoeschen", Text = EbayDesignVorlagenResources.EbayVorlagenListe_Button_Loeschen, Dock = DockStyle.Left };
+                var btnOk = new Button { Name = "btnOk", Text = EbayDesignVorlagenResources.EbayDesignVorlagen_Button_OK, Dock = DockStyle.Right };
+                var btnAbbrechen = new Button { Name = "btnAbbrechen", Text = EbayDesignVorlagenResources.EbayDesignVorlagen_Button_Cancel, Dock = DockStyle.Right, DialogResult = DialogResult.Cancel };
                 var fuss = new Panel { Dock = DockStyle.Bottom, Height = 30 };
                 fuss.Controls.AddRange(new Control[] { btnLoeschen, btnAbbrechen, btnOk });
                 form.Controls.Add(lbVorlagen);

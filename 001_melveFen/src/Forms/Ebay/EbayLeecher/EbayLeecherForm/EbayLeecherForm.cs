@@ -77,6 +77,17 @@ namespace melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm
             Controls.Add(variationen);
             Controls.Add(knoepfe);
             Controls.Add(fuss);
+            // The listings emptied as a whole (the import's table deleted) are shown at once: the controller refreshes nothing then.
+            if (dataSource is IBindingList liste)
+            {
+                liste.ListChanged += (sender, args) =>
+                {
+                    if (args.ListChangedType == ListChangedType.Reset)
+                    {
+                        RefreshDataObjectList();
+                    }
+                };
+            }
             RefreshDataObjectList();
         }
 
