@@ -1,9 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using CYLATRO.Ausgabe.Vorlagen.Repositories;
+using CYLATRO.Ausgabe.Vorlagensets;
+using CYLATRO.Database;
 using CYLATRO.Database.Entities.Pos;
+using CYLATRO.Database.Entities.Report;
+using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
+using melveFen.Classes.Ausgabe;
 using melveFen.Classes.Sync.PosOrderSteps;
+using NSubstitute;
 using melveFen.WawiKern;
 using NUnit.Framework;
 using prireTec;
@@ -14,7 +22,8 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The POS sync's order steps (Classes/Sync/PosOrderSteps) on the Wawi order of a POS receipt, on a faked connection:
-    /// the rounding step books the difference between the order's total and what the till took as a cash payment.
+    /// the rounding step books the difference between the order's total and what the till took as a cash payment; the
+    /// invoice step puts out the order's invoices on the POS shop's receipt printer where the till asks for it.
     /// </summary>
     [TestFixture]
     public class PosAuftragsschritteTests
@@ -22,6 +31,9 @@ namespace melveFen.Tests
         private FakeConnection _fake;
         private Verbindungsstand _stand;
         private Exception _positionenFehler;
+        private Func<string, IDatabaseConnection> _logFactory;
+        private Func<Microsoft.Data.SqlClient.SqlConnection, IDatabaseConnection> _sqlFactory;
+        private List<object> _logeintraege;
 
         [SetUp]
         public void SetUp()
@@ -45,9 +57,29 @@ namespace melveFen.Tests
                         "nAnzahlung", "nKeinExport", "cHinweis", "cSKRManuell", "cExternalTransactionId", "nZahlungstyp", "nZuweisungstyp", "cZuweisungsinfo", "nZuweisungswertung");
                 if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
                     return FakeConnection.Row("kZahlung", 501);
+                if (sql.StartsWith("SELECT tRechnung.* FROM tRechnung JOIN Verkauf.tAuftragRechnung", StringComparison.Ordinal))
+                {
+                    var rechnungen = FakeConnection.Row("kRechnung", 11, "cRechnungsNr", "RE-11", "tBestellung_kBestellung", 42);
+                    rechnungen.Rows.Add(12, "RE-12", 42);
+                    return rechnungen;
+                }
+                if (sql.Contains("tShop"))
+                    return FakeConnection.Row("kShop", 3, "cName", "Kasse 1", "cBelegDrucker", "Bondrucker");
                 return null;
             });
             DB.Verbindung = () => _fake;
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            // The POS log and the output's template sets (none): the log's entries are kept.
+            _logeintraege = new List<object>();
+            var log = Substitute.For<IDatabaseConnection>();
+            log.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO Sync.tLogeintrag")), Arg.Do<object>(e => { lock (_logeintraege) _logeintraege.Add(e); }), Arg.Any<int?>()).Returns(1);
+            log.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity>());
+            _logFactory = DB.DatabaseConnectionFactory;
+            _sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => log;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => log;
+            VorlagensetRepository.ReadOnlyInstance.Refresh();
+            AusgabeController.Instance.Refresh();
         }
 
         [TearDown]
@@ -55,6 +87,10 @@ namespace melveFen.Tests
         {
             _stand.Zuruecksetzen();
             DB.Verbindung = DB.ConnectionFactory;
+            DB.DatabaseConnectionFactory = _logFactory;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _sqlFactory;
+            VorlagensetRepository.ReadOnlyInstance.Refresh();
+            AusgabeController.Instance.Refresh();
             var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             lock (spalten)
                 spalten.Remove("tZahlung");
@@ -100,6 +136,39 @@ namespace melveFen.Tests
             Assert.That(eintrag.AuftragId, Is.EqualTo(42));
             Assert.That(_fake.Sent("INSERT INTO tZahlung"), Is.Empty);
         }
+
+        [Test]
+        public void InvoicePrintStep_PutsOutEachInvoiceOfTheOrder_AndAFailingOneIsLoggedWithoutStoppingTheOthersOrTheOrder()
+        {
+            var bon = new OrderEntity { ExternalOrderNumber = "BON-7", Settings = new OrderSettings { PrintBill = true } };
+
+            using (var logger = new PosLogger(3))
+                Assert.DoesNotThrow(() => new InvoicePrintStep(null, new QueueEntity { ShopId = 3 }, logger).Run(new cylatroAuftrag { kAuftrag = 42 }, bon));
+
+            // No print template is set up here: each invoice's output fails on its own and is logged with its number.
+            List<object> eintraege;
+            lock (_logeintraege)
+                eintraege = _logeintraege.ToList();
+            Assert.That(eintraege.Select(e => Wert(e, "cMeldung")), Is.EqualTo(new[] { "Fehler beim Drucken der Rechnung RE-11", "Fehler beim Drucken der Rechnung RE-12" }));
+            Assert.That(_fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Has.Count.EqualTo(2));
+        }
+
+        [Test]
+        public void InvoicePrintStep_PutsOutNothing_WhenTheTillForbidsTheDeliveryOrAsksForNoPrint()
+        {
+            using (var logger = new PosLogger(3))
+            {
+                new InvoicePrintStep(null, new QueueEntity { ShopId = 3 }, logger).Run(new cylatroAuftrag { kAuftrag = 42 },
+                    new OrderEntity { ExternalOrderNumber = "BON-8", Settings = new OrderSettings { PrintBill = true, Deliver = false } });
+                new InvoicePrintStep(null, new QueueEntity { ShopId = 3 }, logger).Run(new cylatroAuftrag { kAuftrag = 42 },
+                    new OrderEntity { ExternalOrderNumber = "BON-9", Settings = new OrderSettings { Deliver = true } });
+            }
+
+            Assert.That(_fake.Sent("SELECT tRechnung.* FROM tRechnung"), Is.Empty);
+            Assert.That(_fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty);
+        }
+
+        private static object Wert(object werte, string name) => werte.GetType().GetProperty(name).GetValue(werte);
 
         private static DataTable Spalten(params string[] columns)
         {

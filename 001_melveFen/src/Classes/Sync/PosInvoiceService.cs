@@ -6,7 +6,7 @@ using CYLATRO.Ausgabe;
 using CYLATRO.Ausgabe.Elemente;
 using CYLATRO.Ausgabe.Einstellungen;
 using CYLATRO.Database;
-using CYLATRO.Framework.Core.Tools.Extensions;
+using melveFen.Classes.Ausgabe.Elemente;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Sync.Core.Logging;
@@ -25,7 +25,7 @@ namespace melveFen.Classes.Sync
         /// </summary>
         public static void CreateInvoice(PosOrderSettingsService settingsService, int auftragKey, PosLogger logger)
         {
-            if (settingsService.CreateBill && new solsaTecEx.RechnungCreator().TryCreate(auftragKey, out var newInvoiceKey))
+            if (settingsService.CreateBill && new solsaTecEx.RechnungCreator().TryCreate(auftragKey, out int newInvoiceKey))
             {
                 logger.Information($"Rechnung mit der Id {newInvoiceKey} zur AuftragsId {auftragKey} erzeugt.");
             }
@@ -92,7 +92,7 @@ namespace melveFen.Classes.Sync
                     }
                     catch (Exception knownException)
                     {
-                        logger.Error("Fehler beim Drucken der Rechnung "+invoice.cRechnungsnr, knownException);
+                        logger.Error("Fehler beim Drucken der Rechnung "+invoice.cRechnungsNr, knownException);
                     }
                 }
             }
@@ -134,7 +134,7 @@ namespace melveFen.Classes.Sync
                     }
                     catch (Exception knownException)
                     {
-                        logger.Error("Fehler beim Drucken der Rechnung "+invoice.cRechnungsnr, knownException);
+                        logger.Error("Fehler beim Drucken der Rechnung "+invoice.cRechnungsNr, knownException);
                     }
                 }
             }

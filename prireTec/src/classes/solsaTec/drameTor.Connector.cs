@@ -12,6 +12,13 @@ namespace prireTec.classes.solsaTec
             fillFromDB(kShop);
         }
 
+        /// <summary>Der Belegdrucker einer Kasse (POS-Shop): auf ihm druckt der POS-Abgleich die Rechnungen ihrer Aufträge.</summary>
+        public string cBelegDrucker
+        {
+            get { return get("cBelegDrucker", true); }
+            set { set("cBelegDrucker", value); }
+        }
+
         /// <summary>Die Adresse des Shops (beim Connector-Shop die Adresse seines Connectors).</summary>
         public string cServerWeb
         {

@@ -23,6 +23,11 @@ namespace melveFen.Classes.Ausgabe.Elemente
         {
         }
 
+        /// <summary>The invoice as its element; it is handed in, so nothing of it is read through the connection.</summary>
+        public RechnungAusgabeElement(cylatroRechnung element, CYLATRO.Database.IDatabaseConnection connection) : base(element)
+        {
+        }
+
         public override string Name => "Rechnung";
 
         protected override int GetKey(cylatroRechnung oVorgang)

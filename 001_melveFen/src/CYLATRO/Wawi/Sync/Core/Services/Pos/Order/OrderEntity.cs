@@ -13,6 +13,9 @@ public class OrderEntity
     /// <summary>Whether the receipt is a deposit (a part payment); its payments are not corrected.</summary>
     public bool IsDeposit { get; set; }
 
+    /// <summary>What the till asks of the Wawi for the order; null where it asks nothing.</summary>
+    public OrderSettings Settings { get; set; }
+
     /// <summary>What was paid at the till.</summary>
     public IList<PaymentEntity> Payments { get; set; } = new List<PaymentEntity>();
 }

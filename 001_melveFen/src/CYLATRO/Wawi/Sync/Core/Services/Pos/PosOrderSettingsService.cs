@@ -1,0 +1,33 @@
+using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
+using prireTec.Attributes;
+
+namespace CYLATRO.Wawi.Sync.Core.Services.Pos;
+
+/// <summary>
+/// Reads the settings of a POS order (<see cref="OrderSettings"/>) for the POS services: a setting the till leaves out
+/// counts as no.
+/// </summary>
+public class PosOrderSettingsService
+{
+    private readonly OrderSettings _settings;
+
+    public PosOrderSettingsService(OrderSettings settings)
+    {
+        _settings = settings;
+    }
+
+    /// <summary>Whether the order's invoice is created.</summary>
+    public bool CreateBill => _settings?.CreateBill ?? false;
+
+    /// <summary>Whether the order's invoices are printed on the shop's receipt printer.</summary>
+    public bool PrintBill => _settings?.PrintBill ?? false;
+
+    /// <summary>Whether the order's invoices are put out at all: the till names no other output than the print.</summary>
+    public bool RechnungAusgeben => PrintBill;
+
+    /// <summary>How the order's invoices are put out.</summary>
+    public AusgabeModus GetRechnungAusgabeModus()
+    {
+        return PrintBill ? AusgabeModus.Drucken : AusgabeModus.Keine;
+    }
+}
