@@ -245,7 +245,7 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT * FROM pf_amazon_group", StringComparison.Ordinal))
                     return FakeConnection.Row("kGroup", 12, "cName", "Shoes", "kPlattform", 51, "nAktiv", 1);
                 if (sql.StartsWith("SELECT cVorlage FROM pf_amazon_vorlage", StringComparison.Ordinal))
-                    return FakeConnection.Row("cVorlage", AmazonListingBilderTests.Vorlage());
+                    return FakeConnection.Row("cVorlage", AmazonListingFelderTests.Vorlage());
                 if (sql.StartsWith("SELECT cKey, cValue FROM pf_amazon_ItemMapping", StringComparison.Ordinal) && Equals(parameters["@kItem"], 41))
                 {
                     DataTable werte = FakeConnection.Row("cKey", "item_sku", "cValue", "A-5");

@@ -11,7 +11,8 @@ namespace melveFen.Classes.plattformen.AmazonListing
     /// An Amazon group of one listing: the article, account, marketplace and category (pf_amazon_group), and the
     /// category's template, whose rows are the items (fields) of the listing. The template's columns are the item's
     /// members of the same name (Id, DisplayName, AngabeObErforderlich, DefinitionUndVerwendung, GueltigeWerte with
-    /// the values separated by ';', Wert, IsAnImage True for an image field; chosen, README).
+    /// the values separated by ';', Wert, IsAnImage True for an image field, WawiEigenschaft the article's property
+    /// that fills the field; chosen, README).
     /// </summary>
     public class AmazonGroup : IAmazonGroup
     {
@@ -96,6 +97,7 @@ namespace melveFen.Classes.plattformen.AmazonListing
                         .Select(wert => new KeyValuePair<string, string>(wert, wert)).ToList(),
                     Wert = Text(row, nameof(AmazonItem.Wert)),
                     IsAnImage = string.Equals(Text(row, nameof(AmazonItem.IsAnImage)), bool.TrueString, StringComparison.OrdinalIgnoreCase),
+                    WawiEigenschaft = Text(row, nameof(AmazonItem.WawiEigenschaft)),
                     Sort = Items.Count
                 });
             }

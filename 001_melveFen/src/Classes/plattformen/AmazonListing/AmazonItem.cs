@@ -34,6 +34,12 @@ namespace melveFen.Classes.plattformen.AmazonListing
         /// </summary>
         public bool IsAnImage { get; set; }
 
+        /// <summary>
+        /// The property of the article that fills the field (a workflow property path as XML, the template's column
+        /// WawiEigenschaft); empty where the user fills it.
+        /// </summary>
+        public string WawiEigenschaft { get; set; }
+
         public string Wert { get; set; }
 
         public int Sort { get; set; }

@@ -5,30 +5,44 @@ using prireTec.classes.Interfaces;
 namespace melveFen.Classes.plattformen.AmazonListing
 {
     /// <summary>
-    /// Edits the group of a listing: the SKU, name and description and the images come from the article, then, with the GUI, the
-    /// basis form shows every field of the template for the user to complete. Cancelling the form cancels the listing.
+    /// Edits the group of a listing: the fields mapped to the article's properties, the SKU, name and description and the
+    /// images come from the article, then, with the GUI, the basis form shows every field of the template for the user
+    /// to complete. Cancelling the form cancels the listing.
     /// </summary>
     public class AmazonListingEditor : IAmazonListingEditor
     {
         private readonly IAmazonSkuNameAndDescriptionSetter _amazonSkuNameAndDescriptionSetter;
         private readonly IAmazonImageSetter _amazonImageSetter;
+        private readonly IAmazonItemWertSetter _amazonItemWertSetter;
 
         /// <summary>
-        /// The images come from the article's Amazon images (tArtikelbildPlattform).
+        /// The images come from the article's Amazon images (tArtikelbildPlattform), the mapped fields from the article's
+        /// properties.
         /// </summary>
         public AmazonListingEditor(IAmazonSkuNameAndDescriptionSetter amazonSkuNameAndDescriptionSetter)
-            : this(amazonSkuNameAndDescriptionSetter, new AmazonImageSetter(new Gateways.ArtikelbildPlattformGateway()))
+            : this(amazonSkuNameAndDescriptionSetter, new AmazonImageSetter(new Gateways.ArtikelbildPlattformGateway()),
+                   new AmazonItemWertSetter(new Workflows.Core.WorkflowEigenschaftListFactory(), new Gateways.AmazonDatabaseGateway(), new WawiToAmazonWertConverter()))
         {
         }
 
-        public AmazonListingEditor(IAmazonSkuNameAndDescriptionSetter amazonSkuNameAndDescriptionSetter, IAmazonImageSetter amazonImageSetter)
+        public AmazonListingEditor(IAmazonSkuNameAndDescriptionSetter amazonSkuNameAndDescriptionSetter, IAmazonImageSetter amazonImageSetter,
+                                   IAmazonItemWertSetter amazonItemWertSetter)
         {
             _amazonSkuNameAndDescriptionSetter = amazonSkuNameAndDescriptionSetter;
             _amazonImageSetter = amazonImageSetter;
+            _amazonItemWertSetter = amazonItemWertSetter;
         }
 
         public AmazonListingEditorReturnValues EditAmazonGroup(IAmazonGroup amazonGroup, IJallaZa artikel, bool executeWithGui)
         {
+            foreach (System.Data.DataRow row in amazonGroup.Vorlage.Rows)
+            {
+                AmazonItem item = amazonGroup.GetItemWithId(System.Convert.ToString(row[nameof(AmazonItem.Id)]));
+                if (item != null)
+                {
+                    _amazonItemWertSetter.SetWert(item, amazonGroup);
+                }
+            }
             _amazonSkuNameAndDescriptionSetter.SetValuesFor(amazonGroup);
             _amazonImageSetter.SetImages(amazonGroup);
             var returnValues = new AmazonListingEditorReturnValues { BasisFormDialogResult = DialogResult.OK };

@@ -9,11 +9,12 @@ using NUnit.Framework;
 namespace QuadeDor.Tests
 {
     /// <summary>
-    /// The images of an Amazon listing and the first step's remembered choice, as the main program starts the listing
+    /// The fields of an Amazon listing filled from the article (its images, its mapped properties) and the first step's
+    /// remembered choice, as the main program starts the listing
     /// (CYLATRO_AmazonListing, …WithoutGui), on the record layer's faked connection.
     /// </summary>
     [TestFixture]
-    public class AmazonListingBilderTests
+    public class AmazonListingFelderTests
     {
         private melveFen.Tests.Verbindungsstand _stand;
 
@@ -74,6 +75,47 @@ namespace QuadeDor.Tests
             Assert.That(AmazonListingExecuterTests.Werte(fake, 50), Is.EquivalentTo(new Dictionary<string, object>
             {
                 ["item_sku"] = "A-7", ["main_image_url"] = "61", ["other_image_url1"] = "62", ["standard_price"] = "25.00"
+            }));
+        }
+
+        [Test]
+        public void AmazonListingWithoutGui_FillsTheFieldsThatTheTemplateMapsToTheArticlesProperties_InAmazonsForm()
+        {
+            string Eigenschaft(string name) => new melveFen.Workflows.Core.WorkflowEigenschaftList { new melveFen.Workflows.Core.WorkflowEigenschaft(name, typeof(prireTec.classes.solsaTec.jallaZa).FullName) }.ToXml();
+            var vorlage = new DataTable("Vorlage");
+            foreach (string spalte in new[] { "Id", "DisplayName", "AngabeObErforderlich", "GueltigeWerte", "Wert", "WawiEigenschaft" })
+                vorlage.Columns.Add(spalte, typeof(string));
+            vorlage.Rows.Add("item_sku", "SKU", "Erforderlich", "", "", "");
+            vorlage.Rows.Add("external_product_id", "EAN", "Erforderlich", "", "", Eigenschaft("cBarcode"));
+            vorlage.Rows.Add("item_weight", "Gewicht", "Optional", "", "", Eigenschaft("fGewicht"));
+            vorlage.Rows.Add("standard_price", "Preis", "Erforderlich", "", "", "");
+            var xml = new StringWriter();
+            vorlage.WriteXml(xml, XmlWriteMode.WriteSchema);
+            var fake = AmazonListingExecuterTests.Datenbank((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT kItem, kUser, kGroup FROM pf_amazon_Item"))
+                    return FakeConnection.Row("kItem", 50, "kUser", 3, "kGroup", 12);
+                if (sql.StartsWith("SELECT cVorlage FROM pf_amazon_vorlage"))
+                    return FakeConnection.Row("cVorlage", xml.ToString());
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE") && Equals(p["@pk0"], 7))
+                    return FakeConnection.Row("kArtikel", 7, "cArtNr", "A-7", "nIstVater", 0, "cBarcode", "4006381333931", "fGewicht", 1.5);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                new CQuadeDor().CYLATRO_AmazonListingWithoutGui("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
+            }
+
+            Assert.That(AmazonListingExecuterTests.Werte(fake, 50), Is.EquivalentTo(new Dictionary<string, object>
+            {
+                ["item_sku"] = "A-7", ["external_product_id"] = "4006381333931", ["item_weight"] = "1.5"
             }));
         }
 
