@@ -901,6 +901,32 @@ namespace melveFen.Tests
             });
         }
         [Test]
+        public void AngeboteLoeschen_DeletesEachListingWithItsQueuedChanges_AndPreisvorschlaegeLoeschen_EachProposal_OnlyAfterTheUserAgrees()
+        {
+            using var dienst = new EbayDienst(path => (200, "<ok/>"));
+            var fake = EbayKonten();
+            var angebote = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.IEbayAngebotBase> { Angebot(41, "110041"), Angebot(42, null) };
+            var vorschlaege = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayPreisvorschlagsListe.EbayPreisvorschlagBase>
+            {
+                new prireTec.BusinessLayer.Marktplatzverwaltung.EbayPreisvorschlagsListe.EbayPreisvorschlagBase { Id = 5 },
+            };
+            foreach (var antwort in new[] { CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes })
+            {
+                MitAntwort(dienst, fake, antwort, nachrichten =>
+                {
+                    var erwartet = antwort == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes ? System.Windows.Forms.DialogResult.OK : System.Windows.Forms.DialogResult.Cancel;
+                    Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGeneralOptionsTools.AngeboteLoeschen(angebote), Is.EqualTo(erwartet));
+                    Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayPreisvorschlagTools.PreisvorschlaegeLoeschen(vorschlaege), Is.EqualTo(erwartet));
+                });
+            }
+
+            // Only the second answer (Yes) deletes: each listing, running or not, with its queued changes, and the proposal.
+            Assert.That(fake.Sent("DELETE FROM dbo.ebay_item ").Select(p => p["@kItem"]), Is.EqualTo(new object[] { 41, 42 }));
+            Assert.That(fake.Sent("DELETE FROM dbo.ebay_geaenderte_laufende_angebote").Select(p => p["@kItem"]), Is.EqualTo(new object[] { 41, 42 }));
+            Assert.That(fake.Sent("DELETE FROM dbo.ebay_bestoffer").Select(p => p["@kBestOffer"]), Is.EqualTo(new object[] { 5 }));
+        }
+
+        [Test]
         public void KundenanfrageBeantworten_QueuesTheAnswerToTheBuyersQuestion_AndMarksItAnswered_AnEmptyAnswerIsRefused()
         {
             using var dienst = new EbayDienst(path => (200, "<ok/>"));
