@@ -117,3 +117,28 @@ CREATE TABLE dbo.pf_amazon_vorlage (
     PRIMARY KEY (cGroupName, kPlattform)
 );
 GO
+
+-- The Amazon variations of the listing (IAmazonDatabaseGateway: IAmazonVariationen, the variations of a variation theme,
+-- the Wawi's variations mapped to them): an Amazon variation with the id of the flat file's field that takes its value
+-- (Color → color_name), the variations each variation theme of a category consists of, and the name of a Wawi variation
+-- (tEigenschaftSprache.cName) mapped to an Amazon variation. No file names this store: tables and columns chosen, README.
+IF OBJECT_ID(N'dbo.pf_amazon_variationen', N'U') IS NULL
+CREATE TABLE dbo.pf_amazon_variationen (
+    kAmazonVariationen INT IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL,
+    cItemId NVARCHAR(255) NOT NULL
+);
+GO
+IF OBJECT_ID(N'dbo.pf_amazon_variationtheme', N'U') IS NULL
+CREATE TABLE dbo.pf_amazon_variationtheme (
+    cVariationTheme NVARCHAR(255) NOT NULL,
+    kAmazonVariationen INT NOT NULL,
+    PRIMARY KEY (cVariationTheme, kAmazonVariationen)
+);
+GO
+IF OBJECT_ID(N'dbo.pf_amazon_variation_mapping', N'U') IS NULL
+CREATE TABLE dbo.pf_amazon_variation_mapping (
+    cWawiVariation NVARCHAR(255) NOT NULL PRIMARY KEY,
+    kAmazonVariationen INT NOT NULL
+);
+GO

@@ -48,7 +48,7 @@ namespace QuadeDor.Tests
         /// The database of one active account (3, marketplace 51) with the active category Shoes (12) there and Boots (13)
         /// on another marketplace; the articles 7 and 8; new items get the keys from 41 on.
         /// </summary>
-        private static FakeConnection Datenbank(Func<string, IDictionary<string, object>, DataTable> weitere = null)
+        internal static FakeConnection Datenbank(Func<string, IDictionary<string, object>, DataTable> weitere = null)
         {
             int kItem = 40;
             return new FakeConnection((sql, p) =>

@@ -34,7 +34,23 @@ namespace melveFen.Classes.plattformen.AmazonListing
         public string ArtikelNumber { get; set; }
         public string ArtikelName { get; set; }
         public int UserKey { get; set; }
-        public DataTable Vorlage { get; private set; }
+        private DataTable _vorlage;
+
+        /// <summary>
+        /// The template, with the items' current values in its Wert column.
+        /// </summary>
+        public DataTable Vorlage
+        {
+            get
+            {
+                if (Items.Count > 0)
+                {
+                    WriteWerteToVorlage();
+                }
+                return _vorlage;
+            }
+            private set { _vorlage = value; }
+        }
         public int GroupKey { get; set; }
         public int ItemKey { get; set; }
         public string Name { get; set; }
@@ -82,9 +98,9 @@ namespace melveFen.Classes.plattformen.AmazonListing
 
         public void LoadVorlage()
         {
-            Vorlage = _vorlageGateway.LoadVorlage(Name, PlattformKey);
             Items.Clear();
-            foreach (DataRow row in Vorlage.Rows)
+            Vorlage = _vorlageGateway.LoadVorlage(Name, PlattformKey);
+            foreach (DataRow row in _vorlage.Rows)
             {
                 Items.Add(new AmazonItem
                 {
@@ -107,15 +123,20 @@ namespace melveFen.Classes.plattformen.AmazonListing
         /// </summary>
         public void SaveVorlage()
         {
-            if (!Vorlage.Columns.Contains(nameof(AmazonItem.Wert)))
+            WriteWerteToVorlage();
+            _vorlageGateway.SaveVorlage(_vorlage, Name, PlattformKey);
+        }
+
+        private void WriteWerteToVorlage()
+        {
+            if (!_vorlage.Columns.Contains(nameof(AmazonItem.Wert)))
             {
-                Vorlage.Columns.Add(nameof(AmazonItem.Wert), typeof(string));
+                _vorlage.Columns.Add(nameof(AmazonItem.Wert), typeof(string));
             }
-            for (int i = 0; i < Items.Count && i < Vorlage.Rows.Count; i++)
+            for (int i = 0; i < Items.Count && i < _vorlage.Rows.Count; i++)
             {
-                Vorlage.Rows[i][nameof(AmazonItem.Wert)] = Items[i].Wert ?? "";
+                _vorlage.Rows[i][nameof(AmazonItem.Wert)] = Items[i].Wert ?? "";
             }
-            _vorlageGateway.SaveVorlage(Vorlage, Name, PlattformKey);
         }
 
         public void SetValidationBehaviourOfItems()

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using melveFen.Classes.plattformen.AmazonListing.Gateways;
 using melveFen.ControllerClasses.Amazon.AmazonListing;
 using prireTec.classes.Interfaces;
 
@@ -13,7 +14,9 @@ namespace melveFen.Classes.plattformen.AmazonListing
         private readonly IAmazonGroupFactory _amazonGroupFactory;
         private readonly IAmazonListingFirstUserinputFormController _amazonListingFirstUserinputFormController;
 
-        public AmazonGroupConstructor(IAmazonGroupFactory amazonGroupFactory, IAmazonListingFirstUserinputFormController amazonListingFirstUserinputFormController)
+        /// <param name="amazonDatabaseGateway">Not needed here: the article comes with the call.</param>
+        public AmazonGroupConstructor(IAmazonGroupFactory amazonGroupFactory, IAmazonListingFirstUserinputFormController amazonListingFirstUserinputFormController,
+                                      IAmazonDatabaseGateway amazonDatabaseGateway)
         {
             _amazonGroupFactory = amazonGroupFactory;
             _amazonListingFirstUserinputFormController = amazonListingFirstUserinputFormController;

@@ -32,5 +32,10 @@ namespace melveFen.Classes.plattformen.AmazonListing
         public string Wert { get; set; }
 
         public int Sort { get; set; }
+
+        /// <summary>
+        /// Whether the user may give the field a value here (false: a field that this group's variation does not take).
+        /// </summary>
+        public bool IsEnabled { get; set; } = true;
     }
 }

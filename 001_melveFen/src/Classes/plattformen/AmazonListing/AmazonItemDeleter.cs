@@ -12,7 +12,9 @@ namespace melveFen.Classes.plattformen.AmazonListing
     {
         private readonly AmazonItemGateway _amazonItemGateway;
 
-        public AmazonItemDeleter(AmazonItemGateway amazonItemGateway)
+        /// <param name="amazonDatabaseGateway">Not needed here, as the mapping gateway and the message box caller: the item gateway deletes an item with its mappings, silently.</param>
+        public AmazonItemDeleter(IAmazonDatabaseGateway amazonDatabaseGateway, AmazonItemMappingGateway amazonItemMappingGateway,
+                                 IStaticCylatroMessageBoxCaller messageBoxCaller, AmazonItemGateway amazonItemGateway)
         {
             _amazonItemGateway = amazonItemGateway;
         }

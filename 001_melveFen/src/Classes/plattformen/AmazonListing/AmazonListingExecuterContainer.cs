@@ -23,15 +23,25 @@ namespace melveFen.Classes.plattformen.AmazonListing
             var amazonGroupGateway = new AmazonGroupGateway();
             var amazonItemGateway = new AmazonItemGateway(amazonGroupGateway);
             return new AmazonListingExecuter(amazonDatabaseGateway,
-                                             new AmazonGroupConstructor(amazonGroupFactory,
-                                                                        new AmazonListingFirstUserinputFormController(new AmazonListingFirstUserinputForm(amazonGroupGateway))),
+                                             new AmazonGroupConstructor(amazonGroupFactory, FirstUserinputFormController(amazonDatabaseGateway, amazonGroupGateway), amazonDatabaseGateway),
                                              amazonGroupFactory,
                                              amazonGroupGateway,
                                              new AmazonItemMappingGateway(),
-                                             new AmazonItemDeleter(amazonItemGateway),
+                                             new AmazonItemDeleter(amazonDatabaseGateway, new AmazonItemMappingGateway(), new StaticCylatroMessageBoxCaller(), amazonItemGateway),
                                              new StaticCylatroMessageBoxCaller(),
                                              new AmazonListingEditor(new AmazonSkuNameAndDescriptionSetter(amazonDatabaseGateway)),
                                              amazonItemGateway);
+        }
+
+        /// <summary>
+        /// The first input's controller, which has the user map a father article's unmapped variations.
+        /// </summary>
+        internal static AmazonListingFirstUserinputFormController FirstUserinputFormController(AmazonDatabaseGateway amazonDatabaseGateway, AmazonGroupGateway amazonGroupGateway)
+        {
+            var variationThemeManager = new VariationThemeManager(amazonDatabaseGateway, new AmazonItemMappingGateway());
+            return new AmazonListingFirstUserinputFormController(new AmazonListingFirstUserinputForm(amazonGroupGateway),
+                                                                 new FictionalVariationControllerFactory(variationThemeManager, new WawiToAmazonVariationController(), amazonDatabaseGateway),
+                                                                 variationThemeManager);
         }
     }
 }

@@ -14,11 +14,13 @@ namespace melveFen.Classes.plattformen.AmazonListing
             // Stand-in for the first commit's AmazonListingForMultipleArtikelsExecuterFactory: only the parts that a file holds.
             var amazonGroupFactory = new AmazonGroupFactory();
             var amazonGroupGateway = new AmazonGroupGateway();
+            var amazonDatabaseGateway = new AmazonDatabaseGateway();
             return new AmazonListingForMultipleArtikelsExecuter(new AmazonGroupConstructor(amazonGroupFactory,
-                                                                                           new AmazonListingFirstUserinputFormController(new AmazonListingFirstUserinputForm(amazonGroupGateway))),
+                                                                                           AmazonListingExecuterContainer.FirstUserinputFormController(amazonDatabaseGateway, amazonGroupGateway),
+                                                                                           amazonDatabaseGateway),
                                                                 new AmazonListingExecuterContainer(),
                                                                 amazonGroupFactory,
-                                                                new AmazonDatabaseGateway(),
+                                                                amazonDatabaseGateway,
                                                                 amazonGroupGateway,
                                                                 new StaticCylatroMessageBoxCaller());
         }

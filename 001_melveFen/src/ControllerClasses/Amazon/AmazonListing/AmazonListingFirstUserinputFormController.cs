@@ -6,20 +6,30 @@ using prireTec.classes.Interfaces;
 namespace melveFen.ControllerClasses.Amazon.AmazonListing
 {
     /// <summary>
-    /// Asks for the account, marketplace and category of a listing and gives them to the group.
+    /// Asks for the account, marketplace and category of a listing and gives them to the group. A father article's
+    /// variations that are mapped to no Amazon variation are mapped by the user first.
     /// </summary>
     public class AmazonListingFirstUserinputFormController : IAmazonListingFirstUserinputFormController
     {
         private readonly AmazonListingFirstUserinputForm _amazonListingFirstUserinputForm;
+        private readonly FictionalVariationControllerFactory _fictionalVariationControllerFactory;
 
-        public AmazonListingFirstUserinputFormController(AmazonListingFirstUserinputForm amazonListingFirstUserinputForm)
+        /// <param name="variationThemeManager">Not needed here: the variation controller factory holds it.</param>
+        public AmazonListingFirstUserinputFormController(AmazonListingFirstUserinputForm amazonListingFirstUserinputForm,
+                                                         FictionalVariationControllerFactory fictionalVariationControllerFactory,
+                                                         IVariationThemeManager variationThemeManager)
         {
             _amazonListingFirstUserinputForm = amazonListingFirstUserinputForm;
+            _fictionalVariationControllerFactory = fictionalVariationControllerFactory;
         }
 
         public DialogResult RunFor(IAmazonGroup amazonGroup, IJallaZa artikel)
         {
             DialogResult result = _amazonListingFirstUserinputForm.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                result = _fictionalVariationControllerFactory.MapNotMappedVariationseigenschaften(artikel);
+            }
             if (result == DialogResult.OK)
             {
                 amazonGroup.UserKey = _amazonListingFirstUserinputForm.SelectedKonto.kUser;

@@ -46,6 +46,7 @@ namespace melveFen.Forms.Amazon.AmazonListing
                 int index = dataGridViewItems.Rows.Add(string.IsNullOrEmpty(item.DisplayName) ? item.Id : item.DisplayName, item.Wert);
                 DataGridViewRow row = dataGridViewItems.Rows[index];
                 row.Tag = item;
+                row.ReadOnly = !item.IsEnabled;
                 row.Cells[0].ToolTipText = item.DefinitionUndVerwendung;
                 if (item.IsErfordelich)
                 {

@@ -80,5 +80,30 @@ namespace melveFen.Classes.plattformen.AmazonListing.Gateways
             }
             return items;
         }
+
+        /// <summary>
+        /// The items of the child articles of the parent item's article on its account and marketplace, in its group or,
+        /// where one is given, in the group it had before.
+        /// </summary>
+        public System.Collections.Generic.List<ArtikelForAmazon> GetChilditems(int parentItemKey, int oldGroupKey = 0)
+        {
+            var items = new System.Collections.Generic.List<ArtikelForAmazon>();
+            foreach (System.Data.DataRow row in DB.getDataRows("SELECT child.kItem, child.kArtikel, child.kUser, child.kGroup FROM pf_amazon_Item parent " +
+                                                               "JOIN tArtikel ON tArtikel.kVaterArtikel = parent.kArtikel " +
+                                                               "JOIN pf_amazon_Item child ON child.kArtikel = tArtikel.kArtikel AND child.kUser = parent.kUser AND child.kPlattform = parent.kPlattform " +
+                                                               "AND child.kGroup = CASE WHEN @kGroupAlt > 0 THEN @kGroupAlt ELSE parent.kGroup END " +
+                                                               "WHERE parent.kItem = @kItem ORDER BY child.kItem",
+                                                               new pelriTix("@kItem", parentItemKey), new pelriTix("@kGroupAlt", oldGroupKey)).Rows)
+            {
+                items.Add(new ArtikelForAmazon
+                {
+                    ArtikelKey = System.Convert.ToInt32(row["kArtikel"]),
+                    ItemKey = System.Convert.ToInt32(row["kItem"]),
+                    UserKey = System.Convert.ToInt32(row["kUser"]),
+                    GroupKey = System.Convert.ToInt32(row["kGroup"])
+                });
+            }
+            return items;
+        }
     }
 }

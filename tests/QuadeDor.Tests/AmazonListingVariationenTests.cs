@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The Amazon listing of a father article with its children (CYLATRO_AmazonListing through the first commit's
+    /// AmazonListingExecuterFactory), and the mapping of the Wawi's variations to Amazon's that it rests on
+    /// (CYLATRO_AmazonListing_config_variation), on the record layer's faked connection.
+    /// </summary>
+    [TestFixture]
+    public class AmazonListingVariationenTests
+    {
+        private melveFen.Tests.Verbindungsstand _stand;
+
+        [SetUp]
+        public void SetUp() => _stand = new melveFen.Tests.Verbindungsstand();
+
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            _stand.Zuruecksetzen();
+        }
+
+        /// <summary>The template of the category with the variation fields: the themes Size, Color and SizeColor.</summary>
+        private static string Vorlage()
+        {
+            var vorlage = new DataTable("Vorlage");
+            foreach (string spalte in new[] { "Id", "DisplayName", "AngabeObErforderlich", "GueltigeWerte", "Wert" })
+                vorlage.Columns.Add(spalte, typeof(string));
+            vorlage.Rows.Add("item_sku", "SKU", "Erforderlich", "", "");
+            vorlage.Rows.Add("item_name", "Name", "Erforderlich", "", "");
+            vorlage.Rows.Add("brand_name", "Marke", "Erforderlich", "", "");
+            vorlage.Rows.Add("parent_child", "Eltern/Kind", "Optional", "parent;child", "");
+            vorlage.Rows.Add("parent_sku", "Eltern-SKU", "Optional", "", "");
+            vorlage.Rows.Add("relationship_type", "Beziehung", "Optional", "", "");
+            vorlage.Rows.Add("variation_theme", "Variante", "Optional", "Size;Color;SizeColor", "");
+            vorlage.Rows.Add("color_name", "Farbe", "Optional", "", "");
+            vorlage.Rows.Add("size_name", "Größe", "Optional", "", "");
+            var xml = new StringWriter();
+            vorlage.WriteXml(xml, XmlWriteMode.WriteSchema);
+            return xml.ToString();
+        }
+
+        /// <summary>
+        /// The father article 7 (variation Farbe, mapped to Amazon's Color, kAmazonVariationen 1; and Größe where it is
+        /// given, mapped to none) with its children 8 (rot) and 9 (blau); the Amazon variations Color (color_name) and Size
+        /// (size_name, 2); the theme Color of Color, Size of Size, SizeColor of both.
+        /// </summary>
+        private static Func<string, IDictionary<string, object>, DataTable> Vater(bool mitGroesse)
+        {
+            return (sql, p) =>
+            {
+                if (sql.StartsWith("SELECT cVorlage FROM pf_amazon_vorlage"))
+                    return FakeConnection.Row("cVorlage", Vorlage());
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel WHERE kArtikel = @kArtikel AND nIstVater = 1"))
+                    return FakeConnection.Row("n", Equals(p["@kArtikel"], 7) ? 1 : 0);
+                if (sql.StartsWith("SELECT tEigenschaftSprache.cName, ISNULL(pf_amazon_variation_mapping.kAmazonVariationen"))
+                {
+                    var variationen = FakeConnection.Row("cName", "Farbe", "kAmazonVariationen", 1);
+                    if (mitGroesse)
+                        variationen.Rows.Add("Größe", 0);
+                    return variationen;
+                }
+                if (sql.StartsWith("SELECT COUNT(*) FROM pf_amazon_variationtheme WHERE cVariationTheme = @cVariationTheme AND kAmazonVariationen"))
+                    return FakeConnection.Row("n", (string)p["@cVariationTheme"] == "Color" && Equals(p["@kAmazonVariationen"], 1) ? 1 : 0);
+                if (sql.StartsWith("SELECT COUNT(*) FROM pf_amazon_variationtheme"))
+                    return FakeConnection.Row("n", (string)p["@cVariationTheme"] == "SizeColor" ? 2 : 1);
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE kVaterArtikel"))
+                {
+                    var kinder = FakeConnection.Row("kArtikel", 8, "cArtNr", "A-8", "nIstVater", 0);
+                    kinder.Rows.Add(9, "A-9", 0);
+                    return kinder;
+                }
+                if (sql.StartsWith("SELECT tEigenschaftSprache.cName AS cEigenschaftName"))
+                    return FakeConnection.Row("cEigenschaftName", "Farbe", "cEigenschaftWertName", Equals(p["@kArtikel"], 8) ? "rot" : "blau");
+                if (sql.StartsWith("SELECT TOP 1 pf_amazon_variationen.cItemId") && (string)p["@cWawiVariation"] == "Farbe")
+                    return FakeConnection.Row("cItemId", "color_name");
+                if (sql.StartsWith("SELECT DISTINCT cItemId FROM pf_amazon_variationen"))
+                {
+                    var felder = FakeConnection.Row("cItemId", "color_name");
+                    felder.Rows.Add("size_name");
+                    return felder;
+                }
+                if (sql.StartsWith("SELECT kAmazonVariationen, cName FROM pf_amazon_variationen"))
+                {
+                    var variationen = FakeConnection.Row("kAmazonVariationen", 1, "cName", "Color");
+                    variationen.Rows.Add(2, "Size");
+                    return variationen;
+                }
+                if (sql.StartsWith("SELECT cWawiVariation, kAmazonVariationen FROM pf_amazon_variation_mapping"))
+                    return FakeConnection.Row("cWawiVariation", "Farbe", "kAmazonVariationen", 1);
+                return null;
+            };
+        }
+
+        private static Dictionary<string, object> Werte(FakeConnection fake, int kItem)
+        {
+            return fake.Sent("INSERT INTO pf_amazon_ItemMapping ").Where(p => Equals(p["@kItem"], kItem)).ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+        }
+
+        private static Control Feld(Form dialog, string name) => dialog.Controls.Find(name, true).Single();
+
+        [Test]
+        public void AmazonListing_OfAFatherWithAnUnmappedVariation_HasTheUserMapItFirst()
+        {
+            var fake = AmazonListingExecuterTests.Datenbank(Vater(true));
+            prireTec.DB.Verbindung = () => fake;
+            string[] angeboten = null;
+
+            var dialoge = LagerEinsprungTests.SchliesseDialoge(() => new CQuadeDor().CYLATRO_AmazonListing("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7), dialog =>
+            {
+                if (dialog.Name == "WawiToAmazonVariationForm")
+                {
+                    var zeilen = ((DataGridView)Feld(dialog, "dataGridViewVariationen")).Rows.Cast<DataGridViewRow>().ToList();
+                    angeboten = zeilen.Select(z => (string)z.Cells[0].Value).ToArray();
+                    zeilen[0].Cells[1].Value = "Size";
+                    ((Button)Feld(dialog, "buttonSpeichern")).PerformClick();
+                    return;
+                }
+                if (dialog.Name == "AmazonListingFirstUserinputForm")
+                    ((Button)Feld(dialog, "buttonOk")).PerformClick();
+            });
+
+            Assert.That(dialoge.Take(2), Is.EqualTo(new[] { "AmazonListingFirstUserinputForm", "WawiToAmazonVariationForm" }));
+            Assert.That(angeboten, Is.EqualTo(new[] { "Größe" }));
+            var mapping = fake.Sent("DELETE FROM pf_amazon_variation_mapping WHERE cWawiVariation = @cWawiVariation; INSERT").Single();
+            Assert.That(new[] { mapping["@cWawiVariation"], mapping["@kAmazonVariationen"] }, Is.EqualTo(new object[] { "Größe", 2 }));
+        }
+
+        [Test]
+        public void AmazonListingConfigVariation_MapsTheWawisVariations_AndDropsTheMappingOfTheEmptiedOnes()
+        {
+            var fake = AmazonListingExecuterTests.Datenbank((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT DISTINCT tEigenschaftSprache.cName"))
+                {
+                    var variationen = FakeConnection.Row("cName", "Farbe");
+                    variationen.Rows.Add("Größe");
+                    return variationen;
+                }
+                return Vater(false)(sql, p);
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] vorher = null;
+
+            var dialoge = LagerEinsprungTests.SchliesseDialoge(() => new CQuadeDor().CYLATRO_AmazonListing_config_variation("127.0.0.1,1", "eazybusiness", "sa", "x", 1), dialog =>
+            {
+                var zeilen = ((DataGridView)Feld(dialog, "dataGridViewVariationen")).Rows.Cast<DataGridViewRow>().ToList();
+                vorher = zeilen.Select(z => z.Cells[0].Value + "=" + z.Cells[1].Value).ToArray();
+                zeilen[0].Cells[1].Value = "";
+                zeilen[1].Cells[1].Value = "Size";
+                ((Button)Feld(dialog, "buttonSpeichern")).PerformClick();
+            });
+
+            Assert.That(dialoge, Is.EqualTo(new[] { "WawiToAmazonVariationForm" }));
+            Assert.That(vorher, Is.EqualTo(new[] { "Farbe=Color", "Größe=" }));
+            Assert.That(fake.Sent("DELETE FROM pf_amazon_variation_mapping WHERE cWawiVariation = @cWawiVariation").Select(p => p["@cWawiVariation"]),
+                Is.EqualTo(new object[] { "Farbe", "Größe" }));
+            Assert.That(fake.Sent("DELETE FROM pf_amazon_variation_mapping WHERE cWawiVariation = @cWawiVariation; INSERT").Single()["@kAmazonVariationen"], Is.EqualTo(2));
+        }
+    }
+}
