@@ -80,7 +80,7 @@ namespace QuadeDor.Tests
             });
         }
 
-        private static Dictionary<string, object> Werte(FakeConnection fake, int kItem)
+        internal static Dictionary<string, object> Werte(FakeConnection fake, int kItem)
         {
             return fake.Sent("INSERT INTO pf_amazon_ItemMapping ").Where(p => Equals(p["@kItem"], kItem)).ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
         }
