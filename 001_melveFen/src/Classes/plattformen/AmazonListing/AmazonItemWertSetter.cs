@@ -12,10 +12,10 @@ namespace melveFen.Classes.plattformen.AmazonListing
     public class AmazonItemWertSetter : IAmazonItemWertSetter
     {
         private readonly WorkflowEigenschaftListFactory _workflowEigenschaftListFactory;
-        private readonly AmazonDatabaseGateway _amazonDatabaseGateway;
+        private readonly IAmazonDatabaseGateway _amazonDatabaseGateway;
         private readonly IWawiToAmazonWertConverter _wawiToAmazonWertConverter;
 
-        public AmazonItemWertSetter(WorkflowEigenschaftListFactory workflowEigenschaftListFactory, AmazonDatabaseGateway amazonDatabaseGateway,
+        public AmazonItemWertSetter(WorkflowEigenschaftListFactory workflowEigenschaftListFactory, IAmazonDatabaseGateway amazonDatabaseGateway,
                                     IWawiToAmazonWertConverter wawiToAmazonWertConverter)
         {
             _workflowEigenschaftListFactory = workflowEigenschaftListFactory;
