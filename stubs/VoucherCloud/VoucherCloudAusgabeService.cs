@@ -16,5 +16,20 @@ namespace VoucherCloud
         {
             throw new InvalidOperationException("Die Voucher-Cloud ist nicht erreichbar.");
         }
+
+        public IVoucherAusgabe CreateVoucherAusgabe(CYLATRO.Data.Contracts.Keys.VerkaufAuftragPositionKey auftragPositionKey, IList<IVoucherCompleteAusgabeLite> vouchers)
+        {
+            throw new InvalidOperationException("Die Voucher-Cloud ist nicht erreichbar.");
+        }
+
+        public IVoucherCompleteAusgabeLite CreateVoucherCompleteAusgabeLite(decimal amount, string batch, string code, string pin, string voucherId, DateTime? validUntil, string seriennummer, string currencyIso)
+        {
+            throw new InvalidOperationException("Die Voucher-Cloud ist nicht erreichbar.");
+        }
+
+        public void PrintVoucher(IEnumerable<IVoucherAusgabe> voucherAusgaben, string drucker)
+        {
+            throw new InvalidOperationException("Die Voucher-Cloud ist nicht erreichbar.");
+        }
     }
 }

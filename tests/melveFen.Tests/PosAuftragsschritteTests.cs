@@ -8,7 +8,12 @@ using CYLATRO.Database;
 using CYLATRO.Database.Entities.Pos;
 using CYLATRO.Database.Entities.Report;
 using CYLATRO.Wawi.Sync.Core.Logging;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
+using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
+using Microsoft.Extensions.DependencyInjection;
 using melveFen.Classes.Ausgabe;
 using melveFen.Classes.Sync.PosOrderSteps;
 using NSubstitute;
@@ -23,7 +28,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The POS sync's order steps (Classes/Sync/PosOrderSteps) on the Wawi order of a POS receipt, on a faked connection:
     /// the rounding step books the difference between the order's total and what the till took as a cash payment; the
-    /// invoice step puts out the order's invoices on the POS shop's receipt printer where the till asks for it.
+    /// invoice step puts out the order's invoices on the POS shop's receipt printer where the till asks for it, the voucher
+    /// step the vouchers the order sold on its voucher printer.
     /// </summary>
     [TestFixture]
     public class PosAuftragsschritteTests
@@ -63,8 +69,14 @@ namespace melveFen.Tests
                     rechnungen.Rows.Add(12, "RE-12", 42);
                     return rechnungen;
                 }
+                if (sql.StartsWith("SELECT * FROM tLagerArtikel WHERE kBestellPos", StringComparison.Ordinal))
+                {
+                    var seriennummern = FakeConnection.Row("kLagerArtikel", 1, "kBestellPos", 2, "cSeriennr", "G-001");
+                    seriennummern.Rows.Add(2, 2, "G-002");
+                    return seriennummern;
+                }
                 if (sql.Contains("tShop"))
-                    return FakeConnection.Row("kShop", 3, "cName", "Kasse 1", "cBelegDrucker", "Bondrucker");
+                    return FakeConnection.Row("kShop", 3, "cName", "Kasse 1", "cBelegDrucker", "Bondrucker", "cGutscheinDrucker", "Gutscheindrucker");
                 return null;
             });
             DB.Verbindung = () => _fake;
@@ -166,6 +178,52 @@ namespace melveFen.Tests
 
             Assert.That(_fake.Sent("SELECT tRechnung.* FROM tRechnung"), Is.Empty);
             Assert.That(_fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty);
+        }
+
+        [Test]
+        public void VoucherPrintStep_PrintsAVoucherPerSerialNumberOfTheSoldVoucherPosition_OnTheShopsVoucherPrinter()
+        {
+            var cloud = Substitute.For<IVoucherCloudAusgabeService>();
+            var gedruckt = new List<IVoucherAusgabe>();
+            cloud.When(c => c.PrintVoucher(Arg.Any<IEnumerable<IVoucherAusgabe>>(), "Gutscheindrucker")).Do(c => gedruckt.AddRange(c.ArgAt<IEnumerable<IVoucherAusgabe>>(0)));
+            var gutschein = new VoucherCompleteData { Amount = 25m, Batch = "B1", Code = "CODE", Pin = "1234", VoucherId = "V-9", ValidUntil = new DateTime(2029, 12, 31) };
+            var bon = new OrderEntity
+            {
+                ExternalOrderNumber = "BON-7",
+                CurrencyIso = "EUR",
+                Settings = new OrderSettings { PrintVoucher = true },
+                OrderItems = new List<CustomerOrderItem> { new CustomerOrderItem { AuftragPositionId = 2, OrderPositionId = 2, VoucherCompleteData = gutschein } },
+            };
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(cloud) });
+            try
+            {
+                using (var logger = new PosLogger(3))
+                {
+                    new VoucherPrintStep(null, new QueueEntity { ShopId = 3 }, logger).Run(new cylatroAuftrag { kAuftrag = 42 }, bon);
+                    new VoucherPrintStep(null, new QueueEntity { ShopId = 3 }, logger).Run(new cylatroAuftrag { kAuftrag = 42 },
+                        new OrderEntity { ExternalOrderNumber = "BON-8", Settings = new OrderSettings { PrintVoucher = true, Deliver = false }, OrderItems = bon.OrderItems });
+                }
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(new VoucherCloud.VoucherCloudAusgabeService()) });
+            }
+
+            cloud.Received(1).CreateVoucherCompleteAusgabeLite(25m, "B1", "CODE", "1234", "V-9", new DateTime(2029, 12, 31), "G-001", "EUR");
+            cloud.Received(1).CreateVoucherCompleteAusgabeLite(25m, "B1", "CODE", "1234", "V-9", new DateTime(2029, 12, 31), "G-002", "EUR");
+            cloud.Received(1).CreateVoucherAusgabe(new VerkaufAuftragPositionKey(2), Arg.Is<IList<IVoucherCompleteAusgabeLite>>(l => l.Count == 2));
+            // The order whose delivery the till forbids prints nothing.
+            cloud.Received(1).PrintVoucher(Arg.Any<IEnumerable<IVoucherAusgabe>>(), Arg.Any<string>());
+            Assert.That(gedruckt, Has.Count.EqualTo(1));
+        }
+
+        private sealed class GutscheinModule : ModuleBase
+        {
+            private readonly IVoucherCloudAusgabeService _cloud;
+
+            public GutscheinModule(IVoucherCloudAusgabeService cloud) => _cloud = cloud;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_cloud);
         }
 
         private static object Wert(object werte, string name) => werte.GetType().GetProperty(name).GetValue(werte);

@@ -5,7 +5,6 @@ using CYLATRO.Wawi.Sync.Core.Logging;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Framework.Core.Tools.Extensions;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Sync.Core.Services.Pos;
@@ -34,7 +33,7 @@ namespace melveFen.Classes.Sync
                     return;
                 }
 
-                var voucherAusgabeService = IoC.DefaultDependencyResolver.GetInstance<IVoucherCloudAusgabeService>();
+                var voucherAusgabeService = ObjectExtensions.DefaultDependencyResolver.GetInstance<IVoucherCloudAusgabeService>();
 
                 // One voucher output per order item; the query is lazy, so items are only built
                 // when PrintVoucher enumerates them.

@@ -19,6 +19,13 @@ namespace prireTec.classes.solsaTec
             set { set("cBelegDrucker", value); }
         }
 
+        /// <summary>Der Gutscheindrucker einer Kasse (POS-Shop): auf ihm druckt der POS-Abgleich die Gutscheine ihrer Aufträge.</summary>
+        public string cGutscheinDrucker
+        {
+            get { return get("cGutscheinDrucker", true); }
+            set { set("cGutscheinDrucker", value); }
+        }
+
         /// <summary>Die Adresse des Shops (beim Connector-Shop die Adresse seines Connectors).</summary>
         public string cServerWeb
         {

@@ -79,6 +79,17 @@ namespace prireTec.classes.solsaTec.Verkauf
             get { return fVkNetto * (1 + fMwSt / 100); }
         }
 
+        /// <summary>Die Seriennummern, die der Position zugeordnet sind (tLagerArtikel.kBestellPos).</summary>
+        public prireTec.classes.solsaTec.bririLiaList Seriennummern
+        {
+            get
+            {
+                var lSeriennummern = new prireTec.classes.solsaTec.bririLiaList();
+                lSeriennummern.fillListFromDB("SELECT * FROM tLagerArtikel WHERE kBestellPos = @kBestellPos", true, new prireTec.pelriTix("@kBestellPos", kAuftragPosition));
+                return lSeriennummern;
+            }
+        }
+
         /// <summary>Der Bruttopreis der ganzen Position: Menge mal Bruttopreis einer Einheit, abzüglich des Rabatts.</summary>
         public decimal BruttopreisGesamt
         {

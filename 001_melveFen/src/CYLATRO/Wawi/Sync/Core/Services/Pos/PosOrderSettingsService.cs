@@ -22,6 +22,9 @@ public class PosOrderSettingsService
     /// <summary>Whether the order's invoices are printed on the shop's receipt printer.</summary>
     public bool PrintBill => _settings?.PrintBill ?? false;
 
+    /// <summary>Whether the order's vouchers are printed on the shop's voucher printer.</summary>
+    public bool PrintVoucher => _settings?.PrintVoucher ?? false;
+
     /// <summary>Whether the order's invoices are put out at all: the till names no other output than the print.</summary>
     public bool RechnungAusgeben => PrintBill;
 

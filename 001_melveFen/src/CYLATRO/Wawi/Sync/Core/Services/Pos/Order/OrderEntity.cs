@@ -13,6 +13,12 @@ public class OrderEntity
     /// <summary>Whether the receipt is a deposit (a part payment); its payments are not corrected.</summary>
     public bool IsDeposit { get; set; }
 
+    /// <summary>The currency of the receipt (ISO code).</summary>
+    public string CurrencyIso { get; set; }
+
+    /// <summary>The receipt's items.</summary>
+    public IList<CustomerOrderItem> OrderItems { get; set; } = new List<CustomerOrderItem>();
+
     /// <summary>What the till asks of the Wawi for the order; null where it asks nothing.</summary>
     public OrderSettings Settings { get; set; }
 

@@ -14,4 +14,7 @@ public class OrderSettings
 
     /// <summary>Whether the order's invoices are printed, on the POS shop's receipt printer.</summary>
     public bool? PrintBill { get; set; }
+
+    /// <summary>Whether the order's vouchers are printed, on the POS shop's voucher printer.</summary>
+    public bool? PrintVoucher { get; set; }
 }
