@@ -108,6 +108,38 @@ namespace QuadeDor.Tests
         private static Control Feld(Form dialog, string name) => dialog.Controls.Find(name, true).Single();
 
         [Test]
+        public void AmazonListing_OfAFatherArticle_ListsItAsParentWithTheFittingTheme_AndEachChildWithItsVariationValue()
+        {
+            var fake = AmazonListingExecuterTests.Datenbank(Vater(false));
+            prireTec.DB.Verbindung = () => fake;
+            bool farbeGesperrt = false;
+
+            var dialoge = LagerEinsprungTests.SchliesseDialoge(() => new CQuadeDor().CYLATRO_AmazonListing("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7), dialog =>
+            {
+                if (dialog.Name == "AmazonListingBasisForm")
+                {
+                    var zeilen = ((DataGridView)Feld(dialog, "dataGridViewItems")).Rows.Cast<DataGridViewRow>().ToList();
+                    zeilen.Single(z => (string)z.Cells[0].Value == "Marke").Cells[1].Value = "Acme";
+                    farbeGesperrt = zeilen.Single(z => (string)z.Cells[0].Value == "Farbe").ReadOnly;
+                }
+                ((Button)Feld(dialog, "buttonOk")).PerformClick();
+            });
+
+            Assert.That(dialoge, Is.EqualTo(new[] { "AmazonListingFirstUserinputForm", "AmazonListingBasisForm" }));
+            Assert.That(farbeGesperrt, Is.True, "a parent takes no variation value");
+            Assert.That(fake.Sent("INSERT INTO pf_amazon_Item ").Select(i => i["@kArtikel"]), Is.EqualTo(new object[] { 7, 8, 9 }));
+            Assert.That(Werte(fake, 41), Is.EquivalentTo(new Dictionary<string, object>
+            {
+                ["item_sku"] = "A-7", ["item_name"] = "Schuh 7", ["brand_name"] = "Acme", ["parent_child"] = "parent", ["variation_theme"] = "Color"
+            }));
+            var kind = Werte(fake, 42);
+            Assert.That(new[] { kind["item_sku"], kind["brand_name"], kind["parent_child"], kind["parent_sku"], kind["relationship_type"], kind["variation_theme"], kind["color_name"] },
+                Is.EqualTo(new[] { "A-8", "Acme", "child", "A-7", "Variation", "Color", "rot" }));
+            Assert.That(Werte(fake, 43)["color_name"], Is.EqualTo("blau"));
+            Assert.That(fake.Sent("UPDATE pf_amazon_Item SET nStatus").Select(s => s["@kItem"]), Is.EqualTo(new object[] { 41, 42, 43 }));
+        }
+
+        [Test]
         public void AmazonListing_OfAFatherWithAnUnmappedVariation_HasTheUserMapItFirst()
         {
             var fake = AmazonListingExecuterTests.Datenbank(Vater(true));

@@ -10,35 +10,41 @@ namespace melveFen.Classes.plattformen.AmazonListing
     /// Lists an article on Amazon: the user chooses account, marketplace and category, completes the category's fields,
     /// and the article's listing item (pf_amazon_Item) with its values (pf_amazon_ItemMapping) waits to be sent
     /// (Einzustellend). Items left unconfirmed by an earlier run are dropped first; a cancelled listing drops its item.
-    /// Without the GUI the article's listings are taken again from the article and wait to be sent again.
+    /// Without the GUI the article's listings are taken again from the article and wait to be sent again. A father
+    /// article is listed as the parent, with the variation theme that fits its variations, and its children with it.
     /// </summary>
     public class AmazonListingExecuter : IAmazonListingExecuter
     {
-        private readonly AmazonDatabaseGateway _amazonDatabaseGateway;
+        private readonly IAmazonItemChildrenManager _amazonItemChildrenManager;
+        private readonly IAmazonDatabaseGateway _amazonDatabaseGateway;
         private readonly IAmazonGroupConstructor _amazonGroupConstructor;
-        private readonly IAmazonGroupFactory _amazonGroupFactory;
-        private readonly IAmazonGroupGateway _amazonGroupGateway;
         private readonly AmazonItemMappingGateway _amazonItemMappingGateway;
+        private readonly IAmazonParentValueSetter _amazonParentValueSetter;
+        private readonly IVariationThemeManager _variationThemeManager;
         private readonly AmazonItemDeleter _amazonItemDeleter;
         private readonly IStaticCylatroMessageBoxCaller _cylatroMessageBoxCaller;
         private readonly IAmazonListingEditor _amazonListingEditor;
         private readonly AmazonItemGateway _amazonItemGateway;
+        private readonly IAmazonGroupFactory _amazonGroupFactory = new AmazonGroupFactory();
+        private readonly IAmazonGroupGateway _amazonGroupGateway = new AmazonGroupGateway();
 
-        public AmazonListingExecuter(AmazonDatabaseGateway amazonDatabaseGateway,
+        public AmazonListingExecuter(IAmazonItemChildrenManager amazonItemChildrenManager,
+                                     IAmazonDatabaseGateway amazonDatabaseGateway,
                                      IAmazonGroupConstructor amazonGroupConstructor,
-                                     IAmazonGroupFactory amazonGroupFactory,
-                                     IAmazonGroupGateway amazonGroupGateway,
                                      AmazonItemMappingGateway amazonItemMappingGateway,
+                                     IAmazonParentValueSetter amazonParentValueSetter,
+                                     IVariationThemeManager variationThemeManager,
                                      AmazonItemDeleter amazonItemDeleter,
                                      IStaticCylatroMessageBoxCaller cylatroMessageBoxCaller,
                                      IAmazonListingEditor amazonListingEditor,
                                      AmazonItemGateway amazonItemGateway)
         {
+            _amazonItemChildrenManager = amazonItemChildrenManager;
             _amazonDatabaseGateway = amazonDatabaseGateway;
             _amazonGroupConstructor = amazonGroupConstructor;
-            _amazonGroupFactory = amazonGroupFactory;
-            _amazonGroupGateway = amazonGroupGateway;
             _amazonItemMappingGateway = amazonItemMappingGateway;
+            _amazonParentValueSetter = amazonParentValueSetter;
+            _variationThemeManager = variationThemeManager;
             _amazonItemDeleter = amazonItemDeleter;
             _cylatroMessageBoxCaller = cylatroMessageBoxCaller;
             _amazonListingEditor = amazonListingEditor;
@@ -80,12 +86,21 @@ namespace melveFen.Classes.plattformen.AmazonListing
                 amazonGroup.LoadVorlage();
             }
             amazonGroup.ItemKey = _amazonItemGateway.CreateNewItem(amazonGroup);
+            bool isParent = _amazonDatabaseGateway.IsParentArtikel(kArtikel);
+            if (isParent)
+            {
+                _amazonParentValueSetter.SetValues(artikel, amazonGroup);
+            }
             if (_amazonListingEditor.EditAmazonGroup(amazonGroup, artikel, true).CancelVorgang)
             {
                 _amazonItemDeleter.DeleteItemSilently(amazonGroup.ItemKey, kArtikel);
                 return 1;
             }
             Speichern(amazonGroup);
+            if (isParent && IsVariationThemeComputable(amazonGroup, artikel))
+            {
+                _amazonItemChildrenManager.CreateAmazonItemsForChildren(amazonGroup, artikel);
+            }
             return 0;
         }
 
@@ -106,9 +121,29 @@ namespace melveFen.Classes.plattformen.AmazonListing
                 amazonGroup.SetArtikelForAmazonToThis(artikelForAmazon);
                 amazonGroup.LoadVorlage();
                 _amazonItemMappingGateway.LoadAmazonItemMappingsFromDb(amazonGroup);
+                bool isParent = _amazonDatabaseGateway.IsParentArtikel(kArtikel);
+                if (isParent)
+                {
+                    _amazonParentValueSetter.SetValues(artikel, amazonGroup);
+                }
                 _amazonListingEditor.EditAmazonGroup(amazonGroup, artikel, false);
                 Speichern(amazonGroup);
+                if (isParent && IsVariationThemeComputable(amazonGroup, artikel))
+                {
+                    // The children are listed again from the father's current variations.
+                    _amazonItemChildrenManager.DeleteAmazonChildrenOfParentItem(amazonGroup.ItemKey);
+                    _amazonItemChildrenManager.CreateAmazonItemsForChildren(amazonGroup, artikel);
+                }
             }
+        }
+
+        /// <summary>
+        /// The children go with the parent only where its variation theme fits the father's variations.
+        /// </summary>
+        private bool IsVariationThemeComputable(IAmazonGroup amazonGroup, IJallaZa artikel)
+        {
+            AmazonItem variationThemeItem = amazonGroup.GetItemWithId(VariationThemeManager.VariationThemeId);
+            return variationThemeItem != null && _variationThemeManager.IsVariationThemeComputable(artikel, variationThemeItem);
         }
 
         private void Speichern(IAmazonGroup amazonGroup)

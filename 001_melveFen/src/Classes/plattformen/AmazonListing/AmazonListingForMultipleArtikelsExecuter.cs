@@ -14,23 +14,19 @@ namespace melveFen.Classes.plattformen.AmazonListing
         private readonly IAmazonGroupConstructor _amazonGroupConstructor;
         private readonly IAmazonListingExecuterFactory _amazonListingExecuterFactory;
         private readonly IAmazonGroupFactory _amazonGroupFactory;
-        private readonly AmazonDatabaseGateway _amazonDatabaseGateway;
-        private readonly IAmazonGroupGateway _amazonGroupGateway;
-        private readonly IStaticCylatroMessageBoxCaller _cylatroMessageBoxCaller;
+        private readonly IAmazonDatabaseGateway _amazonDatabaseGateway;
+        private readonly IAmazonGroupGateway _amazonGroupGateway = new AmazonGroupGateway();
+        private readonly IStaticCylatroMessageBoxCaller _cylatroMessageBoxCaller = new StaticCylatroMessageBoxCaller();
 
         public AmazonListingForMultipleArtikelsExecuter(IAmazonGroupConstructor amazonGroupConstructor,
                                                        IAmazonListingExecuterFactory amazonListingExecuterFactory,
                                                        IAmazonGroupFactory amazonGroupFactory,
-                                                       AmazonDatabaseGateway amazonDatabaseGateway,
-                                                       IAmazonGroupGateway amazonGroupGateway,
-                                                       IStaticCylatroMessageBoxCaller cylatroMessageBoxCaller)
+                                                       IAmazonDatabaseGateway amazonDatabaseGateway)
         {
             _amazonGroupConstructor = amazonGroupConstructor;
             _amazonListingExecuterFactory = amazonListingExecuterFactory;
             _amazonGroupFactory = amazonGroupFactory;
             _amazonDatabaseGateway = amazonDatabaseGateway;
-            _amazonGroupGateway = amazonGroupGateway;
-            _cylatroMessageBoxCaller = cylatroMessageBoxCaller;
         }
 
         public void Execute(List<int> kArtikelList)
