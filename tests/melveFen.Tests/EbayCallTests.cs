@@ -927,6 +927,19 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EinzustellendeErneutUebertragen_ClearsTheListingErrorsOfEachListingToBeListed_AndLeavesItUnsentForTheNextSync()
+        {
+            using var dienst = new EbayDienst(path => (500, "nicht erwartet"));
+            var fake = EbayKonten();
+            MitDatenbank(dienst, fake, () => melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuVersendenTools.EinzustellendeErneutUebertragen(new[] { Angebot(43, null), Angebot(44, null) }));
+
+            var gesendet = fake.Statements.Where(st => st.Key.StartsWith("DELETE FROM dbo.ebay_item_adderror WHERE kItem = @kItem", StringComparison.Ordinal)).ToList();
+            Assert.That(gesendet.Select(st => st.Value["@kItem"]), Is.EqualTo(new object[] { 43, 44 }));
+            Assert.That(gesendet.Select(st => st.Key), Has.All.Contains("UPDATE dbo.ebay_item SET Sent = 'N' WHERE kItem = @kItem"));
+            Assert.That(dienst.Requests, Is.Empty, "the sync sends them");
+        }
+
+        [Test]
         public void KundenanfrageBeantworten_QueuesTheAnswerToTheBuyersQuestion_AndMarksItAnswered_AnEmptyAnswerIsRefused()
         {
             using var dienst = new EbayDienst(path => (200, "<ok/>"));

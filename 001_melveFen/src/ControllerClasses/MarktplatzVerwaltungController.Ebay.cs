@@ -29,17 +29,10 @@ public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzV
         }
     }
 
-    /// <summary>
-    /// Listings to be listed are sent again by the sync once their listing errors (<c>ebay_item_adderror</c>) are gone:
-    /// the errors are cleared and the listings stay unsent (<c>Sent = 'N'</c>).
-    /// </summary>
+    /// <summary>Listings to be listed are sent again by the sync once their listing errors are cleared (<see cref="EbayNeuVersendenTools"/>).</summary>
     private void EbayEinzustellendeAngeboteErneutÜbertragen(IEnumerable<EbayAngebotViewmodelBase> angebote)
     {
-        foreach (var angebot in angebote)
-        {
-            DB.executeCommandSQL("DELETE FROM dbo.ebay_item_adderror WHERE kItem = @kItem; UPDATE dbo.ebay_item SET Sent = 'N' WHERE kItem = @kItem",
-                new pelriTix("@kItem", angebot.Id));
-        }
+        EbayNeuVersendenTools.EinzustellendeErneutUebertragen(angebote.Select(angebot => (IEbayAngebotBase)angebot.Business));
         RefreshView();
     }
 

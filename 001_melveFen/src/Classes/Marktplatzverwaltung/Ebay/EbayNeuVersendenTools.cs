@@ -47,6 +47,19 @@ internal static class EbayNeuVersendenTools
         return laufende.Count > 0 ? DialogResult.OK : DialogResult.Cancel;
     }
 
+    /// <summary>
+    /// Listings to be listed are sent again by the sync once their listing errors (<c>ebay_item_adderror</c>) are gone:
+    /// the errors are cleared and the listings stay unsent (<c>Sent = 'N'</c>).
+    /// </summary>
+    internal static void EinzustellendeErneutUebertragen(IEnumerable<IEbayAngebotBase> angebote)
+    {
+        foreach (var angebot in angebote)
+        {
+            DB.executeCommandSQL("DELETE FROM dbo.ebay_item_adderror WHERE kItem = @kItem; UPDATE dbo.ebay_item SET Sent = 'N' WHERE kItem = @kItem",
+                new pelriTix("@kItem", angebot.kEbayItem));
+        }
+    }
+
     /// <summary>Queues one running listing with the groups set, keeping the groups an earlier change queued.</summary>
     internal static void Einreihen(int kItem, params string[] gruppen)
     {
