@@ -55,6 +55,16 @@ namespace prireTec.classes
             set => Setzen("ScxStartPdfCreation", value ? "1" : "0");
         }
 
+        /// <summary>Welchen Artikelnamen die Positionen eines SCX-Auftrags bekommen (cKey = 'ScxProductnameOptionsType', gewählt: keine Datei nennt ihn; ohne Wert der Name in der Auftragssprache).</summary>
+        public static CYLATRO.Data.Contracts.TransferObjects.SCX.ScxProductnameOptionsType ScxProductnameOptionsType
+        {
+            get
+            {
+                int nTyp;
+                return int.TryParse(Wert("ScxProductnameOptionsType"), out nTyp) ? (CYLATRO.Data.Contracts.TransferObjects.SCX.ScxProductnameOptionsType)nTyp : CYLATRO.Data.Contracts.TransferObjects.SCX.ScxProductnameOptionsType.AUFTRAG_SPRACHE;
+            }
+        }
+
         /// <summary>Wahr, wenn Listen jeden Filterzeitraum so speichern, wie er gewählt ist (cKey = 'StoreAnyFilterPeriod', wie die globalen Darstellungseinstellungen ihn schreiben).</summary>
         public static bool StoreAnyFilterPeriod => IstAn("StoreAnyFilterPeriod");
 
