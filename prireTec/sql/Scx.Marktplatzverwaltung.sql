@@ -88,3 +88,84 @@ IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', 
     ALTER TABLE dbo.tShopScx ADD nLoeschintervallSchwebendAngebot INT NOT NULL DEFAULT 0;
 IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'kKundenGruppe') IS NULL
     ALTER TABLE dbo.tShopScx ADD kKundenGruppe INT NOT NULL DEFAULT 0;
+
+-- The SCX order creation (001 Classes/Sync/Scx/ScxOrderCreationService and the sync core's repositories under
+-- 001 src/CYLATRO/Wawi/Sync/Core/Domain/Scx): the seller shop's channel settings it reads, the SCX orders and lines it keeps
+-- beside the Wawi's orders (SCX.tOrder/tOrderItem: kOrder, kAuftrag, cSellerId, cChannel, kOrderItem, cOrderItemId,
+-- cItemStatus, nItemPaymentStatus, cShipFromCountryIso are the first commit's names, the rest chosen), the invoice events it ties
+-- to its orders, the channels' further values, the stock the channels report and the events its notifications are about.
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'cSellerId') IS NULL
+    ALTER TABLE dbo.tShopScx ADD cSellerId NVARCHAR(255) NULL;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'cChannelDisplayName') IS NULL
+    ALTER TABLE dbo.tShopScx ADD cChannelDisplayName NVARCHAR(255) NULL;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'nRemainingQuantitySupported') IS NULL
+    ALTER TABLE dbo.tShopScx ADD nRemainingQuantitySupported BIT NOT NULL DEFAULT 0;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'kFirma') IS NULL
+    ALTER TABLE dbo.tShopScx ADD kFirma INT NULL;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'kZahlungsart') IS NULL
+    ALTER TABLE dbo.tShopScx ADD kZahlungsart INT NULL;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'kVersandart') IS NULL
+    ALTER TABLE dbo.tShopScx ADD kVersandart INT NULL;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'nInvoiceDocumentTransferType') IS NULL
+    ALTER TABLE dbo.tShopScx ADD nInvoiceDocumentTransferType TINYINT NULL;
+IF COL_LENGTH(N'SCX.tNotification', N'cEventId') IS NULL
+    ALTER TABLE SCX.tNotification ADD cEventId NVARCHAR(255) NULL;
+
+IF OBJECT_ID(N'SCX.tOrder', N'U') IS NULL
+CREATE TABLE SCX.tOrder (
+    kOrder INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kAuftrag INT NOT NULL,
+    cSellerId NVARCHAR(255) NOT NULL,
+    cChannel NVARCHAR(255) NOT NULL,
+    cEventId NVARCHAR(255) NULL,
+    cOrderStatus NVARCHAR(50) NULL,
+    cPaymentMethod NVARCHAR(255) NULL,
+    cPaymentReference NVARCHAR(255) NULL,
+    cLanguage NVARCHAR(10) NULL
+);
+
+IF OBJECT_ID(N'SCX.tOrderItem', N'U') IS NULL
+CREATE TABLE SCX.tOrderItem (
+    kOrderItem INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kOrder INT NOT NULL,
+    kAuftragPosition INT NOT NULL,
+    cOrderItemId NVARCHAR(255) NULL,
+    cType NVARCHAR(50) NULL,
+    kOffer BIGINT NULL,
+    cChannelOfferId NVARCHAR(255) NULL,
+    cShippingGroup NVARCHAR(255) NULL,
+    cItemStatus NVARCHAR(50) NULL,
+    nItemPaymentStatus TINYINT NOT NULL DEFAULT 0,
+    cShipFromCountryIso NVARCHAR(5) NULL,
+    dEstimatedShippingDate DATETIME NULL,
+    dEstimatedDeliveryDate DATETIME NULL,
+    fRemainingQuantity DECIMAL(25,13) NOT NULL DEFAULT 0,
+    nRecalculateTax BIT NOT NULL DEFAULT 0
+);
+
+IF OBJECT_ID(N'SCX.tOrderInvoiceEvent', N'U') IS NULL
+CREATE TABLE SCX.tOrderInvoiceEvent (
+    kOrderInvoiceEvent INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kShop INT NOT NULL,
+    cOrderId NVARCHAR(255) NOT NULL,
+    cEventId NVARCHAR(255) NULL,
+    kAuftrag INT NULL
+);
+
+IF OBJECT_ID(N'SCX.tOrderAdditionalData', N'U') IS NULL
+CREATE TABLE SCX.tOrderAdditionalData (
+    kOrderAdditionalData INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kAuftrag INT NULL,
+    kAuftragPosition INT NULL,
+    cKey NVARCHAR(255) NOT NULL,
+    cValue NVARCHAR(MAX) NULL
+);
+
+IF OBJECT_ID(N'dbo.tLagerbestandShop', N'U') IS NULL
+CREATE TABLE dbo.tLagerbestandShop (
+    kLagerbestandShop INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kShop INT NOT NULL,
+    cArtNr NVARCHAR(255) NOT NULL,
+    fAnzahl DECIMAL(25,13) NOT NULL DEFAULT 0,
+    dBestandsdatum DATETIME NOT NULL
+);

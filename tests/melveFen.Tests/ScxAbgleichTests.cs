@@ -10,6 +10,12 @@ using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services;
+using CYLATRO.Wawi.Sync.Core.ApplicationServices.Scx;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events.Order;
+using CYLATRO.Wawi.Sync.Core.Services.Scx.Queue;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.OnlineshopAbgleich;
 using melveFen.Forms.SCX;
@@ -43,18 +49,23 @@ namespace melveFen.Tests
         private IMessageWindowService _messages;
         private readonly List<(string Sql, object Werte)> _gesendet = new List<(string, object)>();
 
+        private IScxSellerApiClient _client;
+
         private sealed class TestModule : ModuleBase
         {
             private readonly IMessageWindowService _messages;
+            private readonly IScxSellerApiClient _client;
 
-            public TestModule(IMessageWindowService messages)
+            public TestModule(IMessageWindowService messages, IScxSellerApiClient client)
             {
                 _messages = messages;
+                _client = client;
             }
 
             public override void Configure(ITypeRegistrar typeRegistrar)
             {
                 typeRegistrar.AddSingleton(_messages);
+                typeRegistrar.AddSingleton(_client);
             }
         }
 
@@ -102,8 +113,10 @@ namespace melveFen.Tests
             DB.kAngemeldeterBenutzer = 5;
             Rechte.Instance.ClearRechte();
             _messages = Substitute.For<IMessageWindowService>();
+            _client = Substitute.For<IScxSellerApiClient>();
+            _client.GetChannelOrderEvents(default, default).ReturnsForAnyArgs(new List<ScxChannelOrderEvent>());
             WawiKernStartup.Run(0, false);
-            DiContainer.Instance.LoadModules(new[] { new TestModule(_messages) });
+            DiContainer.Instance.LoadModules(new[] { new TestModule(_messages, _client) });
         }
 
         [TearDown]
@@ -114,7 +127,7 @@ namespace melveFen.Tests
             DbConnectionExtensionsType.DatabaseConnectionFactory = _sqlFactory;
             DbConnectionManager.ConnectionFactory = _managerFactory;
             Rechte.Instance.ClearRechte();
-            DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService(), new ScxSellerApi.ScxSellerApiClient()) });
             _stand.Zuruecksetzen();
         }
 
@@ -222,6 +235,139 @@ namespace melveFen.Tests
             Assert.That(Gesendet("MERGE"), Is.Empty);
             Assert.That(Gesendet("INSERT INTO Sync.tLogsitzung"), Is.Empty);
             Assert.That(_fake.Sent("DELETE FROM dbo.tOptions"), Is.Empty);
+        }
+
+        private static readonly string[] Spalten =
+        {
+            "kKunde", "cKundenNr", "kKundenGruppe", "cMail", "cLand", "cISO", "kAdresse", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "nTyp",
+            "cHerkunft", "kSprache", "kAuftrag", "cAuftragsNr", "kFirma", "cWaehrung", "nType", "kVersandArt", "cExterneAuftragsnummer",
+            "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "cHinweis", "kBestellung"
+        };
+
+        private static ScxChannelOrderEvent Bestellung(string currency) => new ScxChannelOrderEvent
+        {
+            EventId = "E-1", OrderId = "ORD-1", SellerId = "S-1", Channel = "KAUFLAND", Currency = currency, OrderStatus = "ACCEPTED", Language = "de",
+            Buyer = new ScxOrderBuyer { Email = "anna@example.org" },
+            BillingAddress = new ScxAddress { FirstName = "Anna", LastName = "Schmidt", Street = "Hauptstr.", HouseNumber = "1", Postcode = "10115", City = "Berlin", Country = "DE" },
+            OrderItems = new List<ScxOrderItem>
+            {
+                new ScxOrderItem { OrderItemId = "OI-1", Type = "ITEM", Sku = "UNBEKANNT", Title = "Tasse", Quantity = 2, GrossPrice = 11.90m, Total = 23.80m, TaxPercent = 19m }
+            }
+        };
+
+        /// <summary>
+        /// Runs the order step of the seller shop 3 as the dialog runs a seller (its queue from <see cref="ScxQueueFactory" />, run by
+        /// <see cref="ScxAbgleichService" />) on a faked database that holds the seller shop (KAUFLAND, seller S-1) and the Wawi's data
+        /// an order takes; the record layer's tables have the columns of <see cref="Spalten" />.
+        /// </summary>
+        private FakeConnection BestellungenAbgleichen()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var vorher = new System.Collections.Hashtable(spalten);
+            lock (spalten)
+                spalten.Clear();
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT TOP 0 * FROM", StringComparison.Ordinal))
+                {
+                    var tabelle = new DataTable();
+                    foreach (string spalte in Spalten)
+                        tabelle.Columns.Add(spalte, typeof(string));
+                    return tabelle;
+                }
+                if (sql.Contains("nInvoiceDocumentTransferType"))
+                    return null;
+                if (sql.Contains("tShopScx"))
+                    return FakeConnection.Row("kShop", 3, "cChannel", "KAUFLAND", "cSellerId", "S-1", "cChannelDisplayName", "Kaufland", "kFirma", 1);
+                if (sql.Contains("tWaehrung"))
+                    return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
+                if (sql.Contains("tVersandartSprache"))
+                    return null;
+                if (sql.Contains("tversandart") || sql.Contains("tVersandArt"))
+                    return FakeConnection.Row("kVersandArt", 6, "cName", "DHL Paket", "nPrioritaet", 0, "fEKPreis", 0.0);
+                if (sql.Contains("tSpracheUsed"))
+                    return FakeConnection.Row("kSprache", 1, "cISO", "ger", "nStandard", 1);
+                if (sql.Contains("FROM tKundenGruppe"))
+                    return FakeConnection.Row("kKundenGruppe", 2);
+                if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal))
+                    return FakeConnection.Row("n", 0);
+                if (sql.StartsWith("SELECT tLand.cISO, tFirma.cUSTID FROM tFirma", StringComparison.Ordinal))
+                    return FakeConnection.Row("cISO", "DE", "cUSTID", "DE123456789");
+                if (sql.Contains("FROM tFirma"))
+                    return FakeConnection.Row("kFirma", 1, "cName", "Muster GmbH", "cLandISO", "DE");
+                if (sql.StartsWith("INSERT INTO tKunde", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 11);
+                if (sql.StartsWith("INSERT INTO tAdresse", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 12);
+                if (sql.StartsWith("INSERT INTO Verkauf.tAuftrag (", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 21);
+                if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 31);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAuftrag", 21, "cAuftragsNr", "AU-21", "cExterneAuftragsnummer", "ORD-1", "kFirma", 1, "nType", 1);
+                if (sql.StartsWith("INSERT INTO SCX.tOrder\n", StringComparison.Ordinal) || sql.StartsWith("INSERT INTO SCX.tOrder (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kOrder", 51);
+                if (sql.StartsWith("INSERT INTO SCX.tNotification (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kNotification", 61);
+                return null;
+            });
+            DB.Verbindung = () => fake;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = verbindung => new DatabaseConnection(verbindung, true);
+            try
+            {
+                var queue = ScxQueueFactory.CreateScxAbgleichQueue(new SqlConnection("Data Source=fake;Initial Catalog=eazybusiness"), Substitute.For<IScxLogger>(), 3);
+                queue.Context.StepInformationService.ShareableStepInformations.AddRange(queue.GetSyncStepInformations());
+                new ScxAbgleichService(queue, queue.Context).RunWithoutSessionTokenAsync(System.Threading.CancellationToken.None).Wait();
+                return fake;
+            }
+            finally
+            {
+                lock (spalten)
+                {
+                    spalten.Clear();
+                    foreach (System.Collections.DictionaryEntry eintrag in vorher)
+                        spalten[eintrag.Key] = eintrag.Value;
+                }
+            }
+        }
+
+        private static object Parameter(IDictionary<string, object> werte, string name) => werte.Single(w => w.Key.TrimStart('@') == name).Value;
+
+        [Test]
+        public void OrderStep_CreatesTheOrderThatScxHandsOut_KeepsItBesideTheWawisOrder_AndAcknowledgesItsEvent()
+        {
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { Bestellung("eur") });
+
+            var fake = BestellungenAbgleichen();
+
+            // The Wawi's order: the channel's order number, its unmatched line as a free position named as on the channel.
+            Assert.That(fake.Inserted("Verkauf.tAuftrag", "cExterneAuftragsnummer"), Is.EqualTo("ORD-1"));
+            Assert.That(fake.Inserted("Verkauf.tAuftragPosition", "cName"), Is.EqualTo("Tasse"));
+            // The SCX order beside it, with its line tied to the saved position.
+            var order = fake.Sent("INSERT INTO SCX.tOrder (").Single();
+            Assert.That(Parameter(order, "AuftragId"), Is.EqualTo(21));
+            Assert.That(Parameter(order, "SellerId"), Is.EqualTo("S-1"));
+            var item = fake.Sent("INSERT INTO SCX.tOrderItem (").Single();
+            Assert.That(Parameter(item, "OrderId"), Is.EqualTo(51));
+            Assert.That(Parameter(item, "AuftragPositionId"), Is.EqualTo(31));
+            Assert.That(Parameter(item, "OrderItemId"), Is.EqualTo("OI-1"));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-1" })));
+        }
+
+        [Test]
+        public void OrderStep_DropsAnOrderEventWithoutACurrency_WithOneNotice_AndAcknowledgesNothing()
+        {
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { Bestellung(null) });
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Sent("INSERT INTO Verkauf.tAuftrag ("), Is.Empty);
+            var hinweis = fake.Sent("INSERT INTO SCX.tNotification (").Single();
+            Assert.That(Parameter(hinweis, "Reference"), Is.EqualTo("ORD-1"));
+            Assert.That(Parameter(hinweis, "EventId"), Is.EqualTo("E-1"));
+            Assert.That(fake.Sent("INSERT INTO SCX.tNotificationDetail").Single().Values.OfType<string>().Single(), Does.Contain("ORD-1"));
+            _client.DidNotReceiveWithAnyArgs().AcknowledgeEvents(default, default);
         }
 
         [Test]

@@ -104,6 +104,11 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Contracts.IGutscheinEntwertenDialogService, melveFen.Classes.Verkaufsverwaltung.GutscheinEntwertenDialogService>();
             // The tracking cloud (its stand-in), which the tracking worker, the shipping window and the package status action use.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.TrackAndTrace.Contracts.ITrackingService, TrackingCloud.TrackingService>();
+            // SCX's seller API client (its stand-in), which the SCX sync's order step asks for the sellers' new orders; the order
+            // creation's extra data and the languages it looks up.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.IScxSellerApiClient, ScxSellerApi.ScxSellerApiClient>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.IScxAdditionalDataService, CYLATRO.Wawi.Sync.Core.Domain.Scx.Services.ScxAdditionalDataService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization.ILanguageService, CYLATRO.Wawi.Sync.Core.Domain.Scx.Services.LanguageService>();
             // The shipping window's deletion of the fulfillment network's delivery notes and its purchase of a Prime label above the limit.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.IDraderioFulfillerDeliveryUiService, CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.DraderioFulfillerDeliveryUiService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.PrimeLabels.IPurchasePrimeShippingLabelCommand, melveFen.Classes.CylatroShippingService.PurchasePrimeShippingLabelCommand>();

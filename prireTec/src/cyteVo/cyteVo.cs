@@ -90,6 +90,12 @@ namespace cyteVo
             return Receiver != null;
         }
 
+        /// <summary>Wie <see cref="somethingToDo(int, int)"/> für die Art eines Workflow-Objekts.</summary>
+        public static bool somethingToDo(CYLATRO.Data.Contracts.TransferObjects.Workflow.WorkflowObjectId eObjektart, int nEreignis)
+        {
+            return somethingToDo((int)eObjektart, nEreignis);
+        }
+
         /// <summary>Wahr, wenn ein Empfänger angemeldet ist, der die Aktion an der Objektart erfahren kann.</summary>
         public static bool IsSomethingToDo(cyteVoObjktyp eObjekttyp, NotifyAktion eAktion)
         {

@@ -21,5 +21,11 @@ namespace lanvaFen
         {
             return CYLATRO.Framework.Core.Tools.EnumHelper.GetEnumDisplayValue(eWert);
         }
+
+        /// <summary>Der Enum-Wert, dessen [Description] der Text ist; eine <see cref="ArgumentException"/>, wenn keiner ihn trägt.</summary>
+        public static T GetEnumFromDescription<T>(string cBeschreibung) where T : struct, Enum
+        {
+            return CYLATRO.Framework.Core.Tools.EnumHelper.GetEnumFromDescription<T>(cBeschreibung);
+        }
     }
 }

@@ -12,7 +12,10 @@ namespace prireTec.classes.solsaTec
         public enum Zahlungstyp
         {
             Regulaer = 0,
-            Aktiv = 1
+            Aktiv = 1,
+
+            /// <summary>Eine Zahlung, deren Art der Kanal nicht nennt (die SCX-Auftragsanlage; die Zahl ist gewählt).</summary>
+            Unknown = 2
         }
 
         public cylatroZahlungBase(string cTabelle, params string[] aPrimaerschluessel)

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.StoredProcedures;
 using cyteVo;
-using lanvaFen.Logging;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Database;
@@ -14,7 +12,7 @@ using CYLATRO.Database.Structure;
 using melveFen.Forms.SCX;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
-using prireTec.classes.TableTypes.Verkauf;
+using CYLATRO.Entities.TableTypes.Verkauf;
 
 namespace melveFen.Classes.Sync.Scx
 {
@@ -58,7 +56,7 @@ namespace melveFen.Classes.Sync.Scx
             // carry whatever kLieferschein the note holds after the failed call.
             try
             {
-                prireTec.classes.solsaTec.StoredProcedures.Versand_spLieferscheinErstellen(deliveryNote);
+                prireTec.classes.solsaTec.StoredProceduresWrapper.Versand_spLieferscheinErstellen(deliveryNote);
             }
             catch (Exception exception)
             {
@@ -68,7 +66,7 @@ namespace melveFen.Classes.Sync.Scx
             // Only normal and free-text positions with a positive quantity become delivery note
             // items; other types and zero quantities are skipped.
             var aufNew = deliveryOrderItems
-                .Where(pos => (pos.Positionstyp == Positionstyp.Normal || pos.Positionstyp == Positionstyp.FreeText) && pos.Menge > 0.0M)
+                .Where(pos => (pos.Positionstyp == Positionstyp.Artikel || pos.Positionstyp == Positionstyp.Freitext) && pos.Menge > 0.0M)
                 .Select(pos => {
                     var lieferscheinpos = new cylatroLieferscheinpos();
                     lieferscheinpos.kLieferschein = deliveryNote.kLieferschein;
@@ -87,7 +85,7 @@ namespace melveFen.Classes.Sync.Scx
                 // items are still written.
                 try
                 {
-                    prireTec.classes.solsaTec.StoredProcedures.Versand_spLieferscheinPosErstellen(newPos);
+                    prireTec.classes.solsaTec.StoredProceduresWrapper.Versand_spLieferscheinPosErstellen(newPos);
                 }
                 catch (Exception exception)
                 {
@@ -111,7 +109,7 @@ namespace melveFen.Classes.Sync.Scx
                 // Order totals are recalculated after the note and shipment exist so the figures
                 // include the delivered quantities; a failure is only logged.
                 prireTec.classes.solsaTec.StoredProcedures.Verkauf_spAuftragEckdatenBerechnen(
-                    new List<IAuftragEckdatenBerechnenParam>()
+                    new List<AuftragEckdatenBerechnenParam>()
                     {
                         new AuftragEckdatenBerechnenParam()
                         {

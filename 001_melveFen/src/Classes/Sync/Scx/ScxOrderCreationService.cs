@@ -4,17 +4,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Threading;
 using prireTec;
-using prireTec.BusinessLayer.Marktplatzverwaltung.SCXGeneral;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Contracts.Enums;
 using prireTec.classes.solsaTec;
 using prireTec.classes.virtualDBClasses;
 using cyteVo;
-using lanvaFen.Logging;
 using CYLATRO.Database;
 using CYLATRO.Database.Entities.Dbo;
 using CYLATRO.Shared.Exceptions;
-using CYLATRO.Wawi.CoreConnector.Contracts.Domain.Auftrag;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
-using CYLATRO.Wawi.KundenAdressen.Core.Contracts.Domain.Adressen;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Models;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services;
 using CYLATRO.Wawi.Sync.Core.ApplicationServices.Scx;
@@ -25,35 +23,23 @@ using CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Repositories;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Services;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
-using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Repositories;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services;
-using CYLATRO.Wawi.Sync.Core.Services.Base;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
 using CYLATRO.Infrastructure.Ioc;
-using prireTec.DbaLayer.Logging.Sync.Repository.Business;
+using CYLATRO.Data.Contracts.TransferObjects.Sync;
 using melveFen.Classes.Adressen;
 
 using cyteVo.Core.Domain;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
-using CYLATRO.Database.BusinessLayer.Forms.Application.Documents;
-using CYLATRO.Database.BusinessLayer.Forms.Application.Repositories;
-using CYLATRO.Database.BusinessLayer.Marktplatz.AmazonDispo;
-using CYLATRO.Database.Repositories.Scx;
 using CYLATRO.Shared.Extensions;
-using CYLATRO.Wawi.ContactManagement.Core.Contacts.Domain.Models;
-using CYLATRO.Wawi.ContactManagement.Core.Contacts.Enums;
-using CYLATRO.Wawi.ContactManagement.Core.Contacts.Repositories;
-using CYLATRO.Wawi.CoreConnector.Contracts.Domain.Kunde;
-using CYLATRO.Wawi.EReportportal.Core.Contracts.Scx;
-using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Base;
-using CYLATRO.Wawi.Sync.Core.Mapping.Entities.Scx;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Positionen;
+using ScxOrderItem = CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events.Order.ScxOrderItem;
+using ShopEntity = CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities.ShopEntity;
 
 namespace melveFen.Classes.Sync.Scx
 {
@@ -151,7 +137,7 @@ namespace melveFen.Classes.Sync.Scx
                         continue;
                     }
                     IVerkaufAuftragService verkaufAuftragService = this.GetDependencyResolver().GetInstance<IVerkaufAuftragService>();
-                    IAuftragModel auftrag = verkaufAuftragService.CreateModel(Auftragstyp.Standard);
+                    IAuftragModel auftrag = verkaufAuftragService.CreateModel(Auftragstyp.Auftrag);
                     // The customer has to be set before the addresses, because the addresses are
                     // looked up or created for the customer id. A null customer passes 0.
                     cylatroKunde                            kunde = CreateCustomer(order, verkaufAuftragService, auftrag, shop.ChannelDisplayName);
@@ -186,7 +172,7 @@ namespace melveFen.Classes.Sync.Scx
                     _orderRepository.SyncToDatabase(_orderMappingService.GetAuftragOrderMapping(order, auftrag, orderItemWrappers, shop));
                     _logger.Debug("Scx-Orders in der Datenbank abgespeichert");
                     IVerkaufAuftragActionService verkaufAuftragActionService = this.GetDependencyResolver().GetInstance<IVerkaufAuftragActionService>();
-                    verkaufAuftragActionService.SetTextAnmerkung(verkaufAuftragKey.Yield().ToList(), Auftragstyp.Standard, order.Note);
+                    verkaufAuftragActionService.SetTextAnmerkung(verkaufAuftragKey.Yield().ToList(), Auftragstyp.Auftrag, order.Note);
                     // A payment is created only when at least one item is marked PAID. The amount
                     // is taken from the open order value, which is read before the payment is
                     // booked.
@@ -284,12 +270,12 @@ namespace melveFen.Classes.Sync.Scx
             IList<ShopEntity> scxShops = _context.DatabaseAdapter.Execute(r => r.ShopRepository.FindAll());
             _notificationService.SyncToDatabase(ordersToNotification.Select(order => new ScxNotification()
                                                                     {
-                                                                        Severity            = NotificationTypeSeverity.Error,
+                                                                        Severity            = ScxNotificationSeverity.Error,
                                                                         CreationDate        = DateTime.Now,
                                                                         EventId             = order.EventId,
                                                                         ShopId              = scxShops.FirstOrDefault(element => element.Channel.Equals(order.Channel, StringComparison.InvariantCultureIgnoreCase) && element.SellerId.Equals(order.SellerId, StringComparison.InvariantCultureIgnoreCase))?.ShopId ?? 0,
                                                                         Reference           = order.OrderId                                                  ?? string.Empty,
-                                                                        Type                = NotificationReferenceType.Order,
+                                                                        Type                = ScxNotificationType.NotificationIncomingOrder,
                                                                         NotificationDetails = [
                                                                                                   new ScxNotificationDetail()
                                                                                                   {

@@ -17,11 +17,12 @@ using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
 using prireTec;
-using prireTec.BusinessLayer.Marktplatzverwaltung.SCXGeneral;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Contracts.Enums;
 using prireTec.classes.solsaTec;
-using prireTec.DbaLayer.Logging.Sync.Repository.Business;
+using CYLATRO.Data.Contracts.TransferObjects.Sync;
 using lanvaFen;
-using lanvaFen.Logging;
+using ShopEntity = CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities.ShopEntity;
+using melveFen.Classes.Sync.Scx.Services;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Result;
@@ -83,7 +84,7 @@ namespace melveFen.Classes.Sync.Scx
             // matching GetCountry.
             var lagerland = cylatroLandList.FindByISO(address.Country).FirstOrDefault();
 
-            return new AdressfelderDto
+            return new CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Adressen.Adressfelder
             {
                 Vorname = address.FirstName,
                 Name = address.LastName,
@@ -212,7 +213,7 @@ namespace melveFen.Classes.Sync.Scx
             var zahlung = new cylatroZahlung
             {
                 kZahlungsart = zahlungsart?.kZahlungsart ?? 0,
-                fBetrag = (double)order.OrderItems
+                fBetrag = order.OrderItems
                     .Where(item =>
                         (item.ItemPaymentStatus != null && item.ItemPaymentStatus.Equals("PAID", StringComparison.InvariantCultureIgnoreCase)) ||
                         (item.Type != null && (item.Type.Equals("SHIPPING") || item.Type.Equals("PAYMENT"))))
@@ -333,8 +334,8 @@ namespace melveFen.Classes.Sync.Scx
             // external.
             if (invoiceDocumentTransferType == ScxInvoiceDocumentTransferType.ScxExternInvoiceDocumentTransferType)
             {
-                auftrag.Auftrag.IstReadOnly = ReadOnlyTyp.ReadOnly;
-                auftrag.Auftrag.IstExterneRechnung = ExterneRechnungTyp.ReadOnly;
+                auftrag.Auftrag.IstReadOnly = prireTec.classes.solsaTec.Verkauf.cylatroAuftragBase.ReadOnlyTyp.ReadOnly;
+                auftrag.Auftrag.IstExterneRechnung = prireTec.classes.solsaTec.Verkauf.cylatroAuftragBase.ExterneRechnungTyp.ReadOnly;
             }
 
             if (zahlungsart != null)
@@ -507,7 +508,7 @@ namespace melveFen.Classes.Sync.Scx
                 // the channel's value.
                 scxOrderItem.ItemPaymentStatus = "PENDING";
 
-                var position = verkaufAuftragService.AddPosition(auftrag, Positionstyp.Versandkosten).AuftragPositionModel;
+                var position = verkaufAuftragService.AddPosition(auftrag, Positionstyp.Versand).AuftragPositionModel;
 
                 var taxPercent = scxOrderItem.TaxPercent ?? position.MwSt;
                 decimal divider = taxPercent / 100 + 1;

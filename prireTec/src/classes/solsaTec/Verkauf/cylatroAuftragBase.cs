@@ -11,7 +11,10 @@ namespace prireTec.classes.solsaTec.Verkauf
             Nein = 0,
 
             /// <summary>Schreibgeschützt, weil die Rechnung gesperrt ist (extern erstellt: 013's ReadOnlyType.InvoicedExternally, 1).</summary>
-            IstInvoiceLocked = 1
+            IstInvoiceLocked = 1,
+
+            /// <summary>Schreibgeschützt, wie die SCX-Auftragsanlage Aufträge mit extern erstellter Rechnung anlegt (013's ReadOnlyType.ChangesForbidden, 2; die Zahl ist gewählt).</summary>
+            ReadOnly = 2
         }
 
         /// <summary>Ob die Rechnung des Auftrags außerhalb der Wawi erstellt wurde (nIstExterneRechnung); Nein ist 0.</summary>
@@ -20,7 +23,10 @@ namespace prireTec.classes.solsaTec.Verkauf
             Nein = 0,
 
             /// <summary>Nur die Rechnung wird extern erstellt, die übrige Ausgabe in der Wawi (013's ExternalSalesInvoiceType.NoInvoice, 2).</summary>
-            JaNurRechnungExtern = 2
+            JaNurRechnungExtern = 2,
+
+            /// <summary>Rechnung und Ausgabe extern, wie die SCX-Auftragsanlage es setzt (013's ExternalSalesInvoiceType.NoInvoiceNoOutput, 1; die Zahl ist gewählt).</summary>
+            ReadOnly = 1
         }
 
         public cylatroAuftragBase(string cTabelle, params string[] aPrimaerschluessel)

@@ -258,6 +258,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
             int nSort = 0;
             foreach (AuftragPositionModel position in model.Positionen)
                 SpeicherePosition(position, kAuftrag, ++nSort);
+            SpeichereEigeneFelder(model, kAuftrag);
 
             // Stand-in: no file names where the shipping boxes keep the delivery address; UpdateVersandBoxen changes nothing.
             if (options.NotifyWorkflows)
@@ -269,6 +270,31 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
                     cyteVo.cyteVo.NotifyReceiver(new DispatchableAuftrag(kAuftrag), 1, eArgument);
             }
             return kopf.AuftragKey;
+        }
+
+        /// <summary>
+        /// Writes the custom fields' values set on the order (Verkauf.tAuftragAttribut, the value language-neutral in
+        /// Verkauf.tAuftragAttributSprache with kSprache 0); a field the order already has gets the new value.
+        /// </summary>
+        private static void SpeichereEigeneFelder(AuftragModel auftrag, int kAuftrag)
+        {
+            foreach (AuftragEigenesFeld feld in auftrag.EigeneFelder.Values)
+            {
+                var oAttribut = new cylatroAuftragattribut();
+                if (!oAttribut.fillFromDB("SELECT * FROM Verkauf.tAuftragAttribut WHERE kAuftrag = @kAuftrag AND kAttribut = @kAttribut",
+                        new pelriTix("@kAuftrag", kAuftrag), new pelriTix("@kAttribut", feld.EigenesFeldKey.kAttribut)))
+                {
+                    oAttribut = new cylatroAuftragattribut { kAuftrag = kAuftrag, kAttribut = feld.EigenesFeldKey.kAttribut };
+                    oAttribut.insertInDB();
+                }
+                DB.executeNonQuery("DELETE FROM Verkauf.tAuftragAttributSprache WHERE kAuftragAttribut = @kAuftragAttribut",
+                    new pelriTix("@kAuftragAttribut", oAttribut.kAuftragAttribut));
+                var oWert = new cylatroAuftragattributsprache { kAuftragAttribut = oAttribut.kAuftragAttribut, kSprache = 0, cWertVarchar = feld.WertVarchar };
+                oWert.set("nWertInt", feld.WertInt);
+                oWert.set("fWertDecimal", feld.WertDecimal);
+                oWert.set("dWertDateTime", feld.WertDateTime);
+                oWert.insertInDB();
+            }
         }
 
         private static void SpeichereAdresse(AuftragModel auftrag, int kAuftrag, AdressTyp adressTyp, IAdressfelder adresse)

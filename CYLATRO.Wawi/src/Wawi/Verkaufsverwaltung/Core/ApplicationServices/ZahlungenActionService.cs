@@ -86,6 +86,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
             return gespeichert;
         }
 
+        public decimal GetOffenenAuftragswert(VerkaufAuftragKey auftragKey)
+        {
+            return Convert.ToDecimal(DB.getScalar(OffenerAuftragswertQuery, new pelriTix("@kBestellung", auftragKey.kAuftrag)), System.Globalization.CultureInfo.CurrentCulture);
+        }
+
         public IZahlungBuilder GetZahlungBuilder()
         {
             return new ZahlungBuilder();

@@ -34,6 +34,18 @@ public class ScxSqlLoggerAdapter
         return Capture(sql, database => database.Query<T>(sql, parameters));
     }
 
+    /// <summary>The first column of the first row of <paramref name="sql"/>.</summary>
+    public T CaptureSqlScalar<T>(string sql, object parameters = null)
+    {
+        return Capture(sql, database => database.ExecuteScalar<T>(sql, parameters));
+    }
+
+    /// <summary>Runs <paramref name="sql"/>; the number of rows changed.</summary>
+    public int CaptureSqlNonQuery(string sql, object parameters = null)
+    {
+        return Capture(sql, database => database.ExecuteNonQuery(sql, parameters));
+    }
+
     private TResult Capture<TResult>(string sql, Func<IDatabaseConnection, TResult> run)
     {
         var stopwatch = Stopwatch.StartNew();

@@ -45,10 +45,10 @@ public class SyncStepInformation
         Changed?.Invoke(this, EventArgs.Empty);
     }
 
-    /// <summary>One more item received, sent or deleted.</summary>
+    /// <summary>One more item received (or created from what was received), sent or deleted.</summary>
     public void AddProcessed(SyncStepMode mode)
     {
-        if (mode.HasFlag(SyncStepMode.EMPFANGEN))
+        if (mode.HasFlag(SyncStepMode.EMPFANGEN) || mode.HasFlag(SyncStepMode.Create))
         {
             ProcessedReceiveItems++;
         }

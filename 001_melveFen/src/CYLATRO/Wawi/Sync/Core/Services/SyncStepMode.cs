@@ -12,4 +12,7 @@ public enum SyncStepMode
     EMPFANGEN = 1,
     GESENDET = 2,
     DELETE = 4,
+
+    /// <summary>Items created in the Wawi from what the step received (the SCX order creation); they count as received.</summary>
+    Create = 8,
 }

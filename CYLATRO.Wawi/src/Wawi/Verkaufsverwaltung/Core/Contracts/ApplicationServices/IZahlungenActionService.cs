@@ -23,6 +23,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         System.Collections.Generic.IList<IVorgangsZahlungModel> CreateNewZahlungUnsynchronised(System.Collections.Generic.IEnumerable<IVorgangsZahlungModel> zahlungen,
             bool attachment, bool synced, IDatabaseConnection databaseMaster = null);
 
+        /// <summary>The order's open value: the value of its positions less its payments.</summary>
+        decimal GetOffenenAuftragswert(VerkaufAuftragKey auftragKey);
+
         /// <summary>A builder for a new payment.</summary>
         IZahlungBuilder GetZahlungBuilder();
 

@@ -24,6 +24,15 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Auftrag
 
         public Auftragstyp Auftragstyp { get; }
 
+        /// <summary>The custom fields' values set on the order, by field (saved with it).</summary>
+        public Dictionary<int, AuftragEigenesFeld> EigeneFelder { get; } = new Dictionary<int, AuftragEigenesFeld>();
+
+        public void ApplyEigeneFelder(IList<AuftragEigenesFeld> eigeneFelder)
+        {
+            foreach (var feld in eigeneFelder)
+                EigeneFelder[feld.EigenesFeldKey.kAttribut] = feld;
+        }
+
         public AuftragKopfModel Kopf { get; }
 
         public IAuftragKopfModel Auftrag => Kopf;

@@ -14,6 +14,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlu
     {
         private VorgangsZahlungModel _zahlung;
 
+        public IVorgangsZahlungModel CopyFromCylatroZahlung(prireTec.classes.solsaTec.cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung)
+        {
+            return new VorgangsZahlungModel(zahlung, voucherEinloesung);
+        }
+
         public IZahlungBuilder CreateNew(Zahlungstyp zahlungstyp)
         {
             _zahlung = new VorgangsZahlungModel { Zahlungstyp = zahlungstyp, ZahlungsartModel = new ZahlungsartModel() };

@@ -27,5 +27,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag
 
         /// <summary>The positions in their order (Verkauf.tAuftragPosition).</summary>
         IReadOnlyList<IAuftragPositionModel> GetPositionen();
+
+        /// <summary>Sets the values of custom fields on the order (one per field; a later value of a field replaces it), saved with it.</summary>
+        void ApplyEigeneFelder(IList<AuftragEigenesFeld> eigeneFelder);
     }
 }

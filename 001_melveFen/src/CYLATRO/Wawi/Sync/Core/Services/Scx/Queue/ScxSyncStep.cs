@@ -1,4 +1,8 @@
+using System.Linq;
 using System.Threading;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls;
+using melveFen.Classes.Sync.Scx;
 
 namespace CYLATRO.Wawi.Sync.Core.Services.Scx.Queue;
 
@@ -22,13 +26,30 @@ public class ScxSyncStep : ISyncStep
     public SyncStepInformation StepInformation { get; }
 
     /// <summary>
-    /// Runs the step for the queue's seller shop.
+    /// Runs the step for the queue's seller shop. The order step asks SCX's seller API (the client the start registers) for
+    /// the shop's new channel order events, hands them (where there are any) to the first commit's order creation, and acknowledges the events it
+    /// took (the orders created, or found already created); the others SCX hands out again.
     /// </summary>
     public virtual void Run(ScxContext context, CancellationToken cancellationToken)
     {
-        // Stand-in: the seller's channel order events would be fetched from SCX and handed to the first commit's order
-        // creation (Classes/Sync/Scx/ScxOrderCreationService); the SCX API client, its events and the order creation's
-        // context and repositories are in no file, so the step receives nothing.
         cancellationToken.ThrowIfCancellationRequested();
+        if (SyncStepType != SyncStepType.Order)
+        {
+            return;
+        }
+
+        var client = this.GetDependencyResolver().GetInstance<IScxSellerApiClient>();
+        var events = client.GetChannelOrderEvents(context.ShopId, cancellationToken);
+        context.Logger.Debug($"{events.Count} Auftragsereignisse von SCX empfangen");
+        if (events.Count == 0)
+        {
+            return;
+        }
+
+        var taken = new ScxOrderCreationService(context).CreateScxAuftrag(events, cancellationToken);
+        if (taken.Any())
+        {
+            client.AcknowledgeEvents(context.ShopId, taken);
+        }
     }
 }

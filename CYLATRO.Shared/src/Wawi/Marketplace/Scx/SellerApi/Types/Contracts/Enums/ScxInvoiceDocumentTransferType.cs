@@ -5,6 +5,9 @@ namespace CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Contracts.Enums
     /// </summary>
     public enum ScxInvoiceDocumentTransferType
     {
-        ScxExternInvoiceDocumentTransferType
+        ScxExternInvoiceDocumentTransferType,
+
+        /// <summary>The Wawi makes the invoice (chosen: the first commit names only the external kind).</summary>
+        ScxWawiInvoiceDocumentTransferType
     }
 }

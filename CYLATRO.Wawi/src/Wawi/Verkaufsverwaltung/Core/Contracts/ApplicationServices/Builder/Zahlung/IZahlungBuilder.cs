@@ -9,6 +9,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Bui
     /// </summary>
     public interface IZahlungBuilder
     {
+        /// <summary>The payment record as a payment to save (paid by the voucher redeemed, where there is one).</summary>
+        IVorgangsZahlungModel CopyFromCylatroZahlung(prireTec.classes.solsaTec.cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung);
+
         /// <summary>Starts a new payment of the kind.</summary>
         IZahlungBuilder CreateNew(Zahlungstyp zahlungstyp);
 

@@ -1,0 +1,28 @@
+using CYLATRO.Wawi.Sync.Core.Logging;
+
+namespace CYLATRO.Wawi.Sync.Core.Domain.Scx.Repositories;
+
+/// <summary>
+/// The repositories of the SCX sync core that its services reach through the context's database adapter
+/// (<c>ScxContext.DatabaseAdapter</c>; in no file, written from the order creation that calls them), each running its
+/// statements through the shop's logged statements (<see cref="ScxSqlLoggerAdapter"/>). The columns and tables that no file
+/// names are chosen (prireTec/sql/Scx.Marktplatzverwaltung.sql).
+/// </summary>
+public class ScxRepositoryCollection
+{
+    public ScxRepositoryCollection(ScxSqlLoggerAdapter sql)
+    {
+        ScxChannelRepository = new ScxChannelRepository(sql);
+        OrderRepository = new ScxOrderDataRepository(sql);
+        OrderInvoiceEventRepository = new ScxOrderInvoiceEventRepository(sql);
+        ShopRepository = new ScxShopRepository(sql);
+    }
+
+    public ScxChannelRepository ScxChannelRepository { get; }
+
+    public ScxOrderDataRepository OrderRepository { get; }
+
+    public ScxOrderInvoiceEventRepository OrderInvoiceEventRepository { get; }
+
+    public ScxShopRepository ShopRepository { get; }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Threading;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events.Order;
+
+namespace CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls
+{
+    /// <summary>
+    /// The client of SCX's seller API (the SCX host, not this program) as the SCX sync's order step calls it: the new channel
+    /// order events of a seller shop, and the acknowledgement of those the Wawi has taken, so SCX does not hand them out
+    /// again. No file holds the client or names its address, routes or wire form; the name and the two members are written
+    /// from what the order step hands on (<c>ScxOrderCreationService.CreateScxAuftrag</c>).
+    /// </summary>
+    public interface IScxSellerApiClient
+    {
+        /// <summary>The seller shop's (dbo.tShopScx.kShop) channel order events that SCX holds for it.</summary>
+        IList<ScxChannelOrderEvent> GetChannelOrderEvents(int shopId, CancellationToken cancellationToken);
+
+        /// <summary>Tells SCX that the Wawi has taken the seller shop's events.</summary>
+        void AcknowledgeEvents(int shopId, IEnumerable<string> eventIds);
+    }
+}
