@@ -29,8 +29,18 @@ namespace melveFen.Classes.plattformen.AmazonListing
         /// </summary>
         public List<KeyValuePair<string, string>> GueltigeWerte { get; set; } = new List<KeyValuePair<string, string>>();
 
+        /// <summary>
+        /// Whether the field takes an image of the article (the template's column IsAnImage).
+        /// </summary>
+        public bool IsAnImage { get; set; }
+
         public string Wert { get; set; }
 
         public int Sort { get; set; }
+
+        /// <summary>
+        /// Whether the user may give the field a value here (false: a field that this group's variation does not take).
+        /// </summary>
+        public bool IsEnabled { get; set; } = true;
     }
 }
