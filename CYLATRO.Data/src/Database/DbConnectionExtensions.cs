@@ -155,24 +155,6 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
-        /// Inserts the new entities' rows and updates the others by their key (<see cref="IDatabaseConnection.CreateOrUpdate{T}"/>)
-        /// on any connection, as <see cref="ExecuteNonQuery(IDbConnection, string, object, int?)"/> runs it.
-        /// </summary>
-        public static void CreateOrUpdate<T>(this IDbConnection connection, IEnumerable<T> entities)
-        {
-            if (connection is SqlConnection sqlConnection)
-            {
-                DbConnectionExtensionsType.DatabaseConnectionFactory(sqlConnection).CreateOrUpdate(entities);
-                return;
-            }
-
-            using (var databaseConnection = new DatabaseConnection(connection, true))
-            {
-                databaseConnection.CreateOrUpdate(entities);
-            }
-        }
-
-        /// <summary>
         /// Writes the entities' rows on any connection (the old core's <c>System.Data.SqlClient</c> one through a connection
         /// of its own, as <see cref="ExecuteNonQuery(IDbConnection, string, object, int?)"/> runs it), each insert with the
         /// time-out.
