@@ -20,6 +20,7 @@ namespace melveFen.Forms.Amazon.AmazonListing
     [HasSettings("AmazonListingFirstUserinputForm")]
     public class AmazonListingFirstUserinputForm : Form
     {
+        private readonly IAmazonDatabaseGateway _amazonDatabaseGateway;
         private readonly IAmazonGroupGateway _amazonGroupGateway;
         private readonly IUserSettingGateway _userSettingGateway;
 
@@ -44,10 +45,11 @@ namespace melveFen.Forms.Amazon.AmazonListing
         }
 
         /// <summary>
-        /// The form that the first commit's listing factories create; the accounts are read as active pf_user rows.
+        /// The form that the first commit's listing factories create; the accounts are the database gateway's active ones.
         /// </summary>
-        public AmazonListingFirstUserinputForm(AmazonDatabaseGateway amazonDatabaseGateway, IUserSettingGateway userSettingGateway, IAmazonGroupGateway amazonGroupGateway)
+        public AmazonListingFirstUserinputForm(IAmazonDatabaseGateway amazonDatabaseGateway, IUserSettingGateway userSettingGateway, IAmazonGroupGateway amazonGroupGateway)
         {
+            _amazonDatabaseGateway = amazonDatabaseGateway;
             _amazonGroupGateway = amazonGroupGateway;
             _userSettingGateway = userSettingGateway;
             _userSettingGateway.LoadUserSetting(this);
@@ -58,7 +60,7 @@ namespace melveFen.Forms.Amazon.AmazonListing
             comboBoxKategorie.SelectedIndexChanged += (sender, e) => buttonOk.Enabled = SelectedGroup != null;
             comboBoxKonto.DisplayMember = nameof(miroDex.cName);
             comboBoxKategorie.DisplayMember = nameof(cylatroPf_amazon_group.cName);
-            comboBoxKonto.DataSource = miroDexList.FindByAktiv(1).ToList();
+            comboBoxKonto.DataSource = _amazonDatabaseGateway.GetActiveUsers().Cast<miroDex>().ToList();
             comboBoxKonto.SelectedItem = comboBoxKonto.Items.Cast<miroDex>().FirstOrDefault(konto => konto.kUser == _kontoKey) ?? comboBoxKonto.SelectedItem;
             if (comboBoxKonto.Items.Count == 0)
             {
