@@ -15,16 +15,6 @@ namespace melveFen.Classes.plattformen.AmazonListing
         private readonly IAmazonImageSetter _amazonImageSetter;
         private readonly IAmazonItemWertSetter _amazonItemWertSetter;
 
-        /// <summary>
-        /// The images come from the article's Amazon images (tArtikelbildPlattform), the mapped fields from the article's
-        /// properties.
-        /// </summary>
-        public AmazonListingEditor(IAmazonSkuNameAndDescriptionSetter amazonSkuNameAndDescriptionSetter)
-            : this(amazonSkuNameAndDescriptionSetter, new AmazonImageSetter(new Gateways.ArtikelbildPlattformGateway()),
-                   new AmazonItemWertSetter(new Workflows.Core.WorkflowEigenschaftListFactory(), new Gateways.AmazonDatabaseGateway(), new WawiToAmazonWertConverter()))
-        {
-        }
-
         public AmazonListingEditor(IAmazonSkuNameAndDescriptionSetter amazonSkuNameAndDescriptionSetter, IAmazonImageSetter amazonImageSetter,
                                    IAmazonItemWertSetter amazonItemWertSetter)
         {

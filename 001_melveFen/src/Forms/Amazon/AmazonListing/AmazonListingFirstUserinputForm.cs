@@ -39,11 +39,6 @@ namespace melveFen.Forms.Amazon.AmazonListing
         private readonly Button buttonOk = new Button { Name = "buttonOk", Text = "OK", DialogResult = DialogResult.OK };
         private readonly Button buttonAbbrechen = new Button { Name = "buttonAbbrechen", Text = "Abbrechen", DialogResult = DialogResult.Cancel };
 
-        public AmazonListingFirstUserinputForm(IAmazonGroupGateway amazonGroupGateway)
-            : this(new AmazonDatabaseGateway(), new UserSettingGateway(), amazonGroupGateway)
-        {
-        }
-
         /// <summary>
         /// The form that the first commit's listing factories create; the accounts are the database gateway's active ones.
         /// </summary>
