@@ -356,6 +356,21 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void OrderStep_PutsTheShippedLinesOfTheOrderOnADeliveryNote()
+        {
+            var bestellung = Bestellung("EUR");
+            bestellung.OrderItems[0].ItemStatus = "SHIPPED";
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { bestellung });
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(Parameter(fake.Sent("EXEC dbo.spLieferscheinErstellen").Single(), "kBestellung"), Is.EqualTo(21));
+            var position = fake.Sent("EXEC dbo.spLieferscheinPosErstellen").Single();
+            Assert.That(Parameter(position, "kBestellPos"), Is.EqualTo(31));
+            Assert.That(Parameter(position, "fAnzahl"), Is.EqualTo(2m));
+        }
+
+        [Test]
         public void OrderStep_DropsAnOrderEventWithoutACurrency_WithOneNotice_AndAcknowledgesNothing()
         {
             _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { Bestellung(null) });
