@@ -140,6 +140,30 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void AmazonListingWithoutGui_OfAFatherArticle_ListsItsChildrenAgain_InPlaceOfTheirEarlierItems()
+        {
+            var fake = AmazonListingExecuterTests.Datenbank((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT kItem, kUser, kGroup FROM pf_amazon_Item"))
+                    return FakeConnection.Row("kItem", 50, "kUser", 3, "kGroup", 12);
+                if (sql.StartsWith("SELECT cKey, cValue FROM pf_amazon_ItemMapping") && Equals(p["@kItem"], 50))
+                    return FakeConnection.Row("cKey", "brand_name", "cValue", "Acme");
+                if (sql.StartsWith("SELECT child.kItem") && Equals(p["@kItem"], 50))
+                    return FakeConnection.Row("kItem", 60, "kArtikel", 8, "kUser", 3, "kGroup", 12);
+                return Vater(false)(sql, p);
+            });
+            prireTec.DB.Verbindung = () => fake;
+
+            var dialoge = LagerEinsprungTests.SchliesseDialoge(() => new CQuadeDor().CYLATRO_AmazonListingWithoutGui("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7));
+
+            Assert.That(dialoge, Is.Empty);
+            Assert.That(fake.Sent("DELETE FROM pf_amazon_ItemMapping WHERE kItem = @kItem; DELETE FROM pf_amazon_Item").Select(d => d["@kItem"]), Is.EqualTo(new object[] { 60 }));
+            Assert.That(fake.Sent("INSERT INTO pf_amazon_Item ").Select(i => i["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
+            Assert.That(new[] { Werte(fake, 50)["parent_child"], Werte(fake, 50)["variation_theme"], Werte(fake, 41)["parent_sku"], Werte(fake, 41)["brand_name"], Werte(fake, 42)["color_name"] },
+                Is.EqualTo(new[] { "parent", "Color", "A-7", "Acme", "blau" }));
+        }
+
+        [Test]
         public void AmazonListing_OfAFatherWithAnUnmappedVariation_HasTheUserMapItFirst()
         {
             var fake = AmazonListingExecuterTests.Datenbank(Vater(true));
