@@ -28,6 +28,9 @@ namespace QuadeDor.Tests
         /// <summary>The eBay number of the row (a running listing has one; a template none).</summary>
         private static string _itemId;
 
+        /// <summary>Whether the template has a home shipping service (xEbay_ShippingServiceOptions, key 70).</summary>
+        private static bool _versandart;
+
         private static DataTable Vorlage()
         {
             var tabelle = new DataTable();
@@ -52,6 +55,12 @@ namespace QuadeDor.Tests
                     liste.Rows[0]["Name"] = "Tassen global";
                     return liste;
                 }
+                if (_versandart && (sql.StartsWith("SELECT TOP 0 * FROM xEbay_ShippingServiceOptions", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM xEbay_ShippingServiceOptions", StringComparison.Ordinal)))
+                    return FakeConnection.Row("pk", 70, "fkEbayItem", 12, "ShippingService", "DE_Paket", "ShippingServiceCost", 4.9, "ShippingServicePriority", 1);
+                if (_versandart && sql.StartsWith("SELECT * FROM ebay_xx_versandarten", StringComparison.Ordinal))
+                    return FakeConnection.Row("ShippingService", "DE_Paket", "cDescription", "Paket");
+                if (sql.StartsWith("INSERT INTO xEbay_ShippingServiceOptions", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 71);
                 if (sql.StartsWith("SELECT TOP 0 * FROM", StringComparison.Ordinal))
                     return FakeConnection.Row("kEbayBeschreibungsTemplate", 0, "kItem", 0, "PaymentInstructions", "");
                 if (sql.Contains("FROM ebay_data_htmltemplatetagcontent"))
@@ -63,7 +72,7 @@ namespace QuadeDor.Tests
                     variablen.Rows.Add("4", "Kurzbeschreibung", "Tasse", "");
                     return variablen;
                 }
-                if (sql.StartsWith("SELECT COUNT(*) FROM ebay_item", StringComparison.Ordinal))
+                if (sql.StartsWith("SELECT COUNT(*) FROM ebay_item", StringComparison.Ordinal) || (_versandart && sql.StartsWith("SELECT COUNT(*) FROM xEbay_ShippingServiceOptions", StringComparison.Ordinal)))
                     return FakeConnection.Row("n", 1);
                 if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal))
                     return FakeConnection.Row("n", 0);
@@ -352,6 +361,7 @@ namespace QuadeDor.Tests
                 ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
             };
             Application.Idle += idle;
+            _versandart = true;
             try
             {
                 int result = new CQuadeDor().CYLATRO_ErstelleGlobaleVorlageAusStandardVorlage("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 12);
@@ -370,9 +380,17 @@ namespace QuadeDor.Tests
                 var variablen = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO ebay_data_htmltemplatetagcontent", StringComparison.Ordinal));
                 Assert.That(variablen.Select(s => s.Value["@cTagName"] + "=" + s.Value["@cTagValue"] + "@" + s.Value["@kEbayItem"]), Is.EqualTo(new[] { "Beschreibung=Feines Porzellan@40", "Kurzbeschreibung=Tasse@40" }), "the copy takes the template's text variables");
                 Assert.That(fake.Statements.Where(s => s.Key.Contains("DELETE FROM dbo.ebay_item") || s.Key.Contains("DELETE FROM ebay_item")), Is.Empty, "the standard template stays");
+                // The shipping service goes to the global template (its row 70 moved to 40); the standard template keeps a copy.
+                var kopie = fake.Statements.Single(s => s.Key.StartsWith("INSERT INTO xEbay_ShippingServiceOptions", StringComparison.Ordinal));
+                var spaltenKopie = kopie.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                Assert.That(new[] { kopie.Value["@p" + spaltenKopie.IndexOf("[fkEbayItem]")], kopie.Value["@p" + spaltenKopie.IndexOf("[ShippingService]")] }, Is.EqualTo(new object[] { 12, "DE_Paket" }));
+                var versandart = fake.Statements.Single(s => s.Key.StartsWith("UPDATE xEbay_ShippingServiceOptions SET", StringComparison.Ordinal));
+                int fk = versandart.Key.IndexOf("[fkEbayItem] = ", StringComparison.Ordinal) + "[fkEbayItem] = ".Length;
+                Assert.That(new[] { Convert.ToInt32(versandart.Value[versandart.Key.Substring(fk).Split(',', ' ')[0]]), Convert.ToInt32(versandart.Value["@pk0"]) }, Is.EqualTo(new[] { 40, 70 }));
             }
             finally
             {
+                _versandart = false;
                 Application.Idle -= idle;
                 prireTec.DB.Verbindung = verbindung;
                 DbConnectionManager.ConnectionFactory = verbindungen;

@@ -8,8 +8,8 @@ using NUnit.Framework;
 namespace melveFen.Tests
 {
     /// <summary>
-    /// The marketplace window's Amazon log book (its log book button opens fLogbuch): the entries that the Amazon calls
-    /// write to pf_logbuch, on the record layer's faked connection.
+    /// The marketplace window's Amazon/eBay log book (its log book button opens fLogbuch): the entries that the Amazon calls
+    /// write to pf_logbuch and the eBay calls to ebay_logbuch, on the record layer's faked connection.
     /// </summary>
     [TestFixture]
     public class AmazonLogbuchTests
@@ -54,6 +54,34 @@ namespace melveFen.Tests
                 Assert.That(abfrage.Value["@cAccount"], Is.EqualTo("Amazon DE"));
                 Assert.That(liste.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text), Is.EqualTo(new[] { "Versand abgelehnt" }));
                 Assert.That(logbuch.Controls.Find("tbDetails", true).Single().Text, Is.EqualTo("Feed 12: Sendungsnummer fehlt"));
+            }
+        }
+
+        [Test]
+        public void Logbuch_TheEbayTab_ListsTheEbayLogBooksEntriesWithTheirAccount_AndShowsTheChosenEntrysText()
+        {
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (!sql.StartsWith("SELECT TOP 1000 ebay_logbuch.dDatum"))
+                    return null;
+                var eintraege = FakeConnection.Row("dDatum", new DateTime(2026, 12, 2), "Name", "haendler-de", "cTitel", "Bestellungen eingelesen", "cText", "3 Bestellungen");
+                eintraege.Rows.Add(new DateTime(2026, 12, 1), "haendler-at", "Storno kann nicht gesetzt werden", "Auftrag 7 ist versandt");
+                return eintraege;
+            });
+            prireTec.DB.Verbindung = () => fake;
+
+            using (var logbuch = new fLogbuch())
+            {
+                logbuch.Show();
+                var liste = logbuch.Controls.Find("lvLogbuchEbay", true).OfType<ListView>().Single();
+                ((TabControl)liste.Parent.Parent).SelectedTab = (TabPage)liste.Parent;
+                Assert.That(liste.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + ": " + i.SubItems[2].Text),
+                    Is.EqualTo(new[] { "haendler-de: Bestellungen eingelesen", "haendler-at: Storno kann nicht gesetzt werden" }));
+                Assert.That(fake.Statements.Single(s => s.Key.StartsWith("SELECT TOP 1000 ebay_logbuch.dDatum")).Key, Does.EndWith(" ORDER BY ebay_logbuch.dDatum DESC, ebay_logbuch.kLogbuch DESC"));
+
+                liste.Items[1].Selected = true;
+
+                Assert.That(logbuch.Controls.Find("tbDetailsEbay", true).Single().Text, Is.EqualTo("Auftrag 7 ist versandt"));
             }
         }
     }

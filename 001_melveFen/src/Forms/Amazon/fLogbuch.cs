@@ -13,7 +13,9 @@ namespace melveFen.Forms.Amazon
     /// the keys <c>fLogbuch_*</c>): the Amazon tab lists the entries of the Amazon log book (pf_logbuch, what the Amazon
     /// calls write through <c>dbPf_logbuch.doLog</c>) with their account, newest first, narrowed by account and category
     /// (values as parameters); a chosen entry shows its details. Its button opens the log of the automatic price
-    /// adjustment (the first commit's <see cref="PreiskalkulationLogbuch" />).
+    /// adjustment (the first commit's <see cref="PreiskalkulationLogbuch" />). The eBay tab lists the entries of the eBay log
+    /// book (ebay_logbuch, what the eBay calls write through <c>cylatroEbay_logbuch.doLog</c>) with their account, newest
+    /// first; a chosen entry shows its text.
     /// </summary>
     public class fLogbuch : Form
     {
@@ -28,6 +30,7 @@ namespace melveFen.Forms.Amazon
         private readonly ListView lvLogbuch = new ListView { Name = "lvLogbuch", View = View.Details, FullRowSelect = true, MultiSelect = false, Dock = DockStyle.Fill };
         private readonly ListView lvLogbuchEbay = new ListView { Name = "lvLogbuchEbay", View = View.Details, FullRowSelect = true, Dock = DockStyle.Fill };
         private readonly TextBox tbDetails = new TextBox { Name = "tbDetails", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Bottom, Height = 90 };
+        private readonly TextBox tbDetailsEbay = new TextBox { Name = "tbDetailsEbay", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Bottom, Height = 90 };
         private readonly Button btnPreisanpassung = new Button { Name = "btnPreisanpassung", AutoSize = true };
         private readonly Button btnSchliessen = new Button { Name = "btnSchliessen", AutoSize = true, DialogResult = DialogResult.Cancel };
 
@@ -53,7 +56,18 @@ namespace melveFen.Forms.Amazon
                     logbuch.ShowDialog(this);
                 }
             };
+            lvLogbuchEbay.SelectedIndexChanged += (sender, e) =>
+                tbDetailsEbay.Text = lvLogbuchEbay.SelectedItems.Count == 1 ? (string)lvLogbuchEbay.SelectedItems[0].Tag : string.Empty;
             Laden();
+            foreach (DataRow zeile in DB.getDataRows($"SELECT TOP {MaxEintraege} ebay_logbuch.dDatum, ebay_user.Name, ebay_logbuch.cTitel, ebay_logbuch.cText"
+                                                     + " FROM dbo.ebay_logbuch LEFT JOIN dbo.ebay_user ON ebay_user.kEbayuser = ebay_logbuch.kEbayUser"
+                                                     + " ORDER BY ebay_logbuch.dDatum DESC, ebay_logbuch.kLogbuch DESC").Rows)
+            {
+                lvLogbuchEbay.Items.Add(new ListViewItem(new[]
+                {
+                    zeile.IsNull("dDatum") ? string.Empty : Convert.ToDateTime(zeile["dDatum"]).ToString("g"), Convert.ToString(zeile["Name"]), Convert.ToString(zeile["cTitel"])
+                }) { Tag = Convert.ToString(zeile["cText"]) });
+            }
         }
 
         /// <summary>Reads the Amazon entries of the chosen account and category, newest first.</summary>
@@ -125,8 +139,8 @@ namespace melveFen.Forms.Amazon
             tpAmazon.Controls.Add(lvLogbuch);
             tpAmazon.Controls.Add(tbDetails);
             tpAmazon.Controls.Add(filter);
-            // Stand-in: no file says where the eBay sync's log entries are kept (it logs to its own window only), so this list stays empty.
             tpEbay.Controls.Add(lvLogbuchEbay);
+            tpEbay.Controls.Add(tbDetailsEbay);
             tcLogbuch.TabPages.Add(tpAmazon);
             tcLogbuch.TabPages.Add(tpEbay);
             var knoepfe = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
