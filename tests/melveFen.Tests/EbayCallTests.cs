@@ -515,6 +515,43 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EbayAbgleich_ACancelledOrderReadFromTheService_MarksItsStoredSaleCancelled()
+        {
+            string adresse = null;
+            const string bestellung = "{\"OrderList\":[{\"EbayOrderId\":\"12-34567-89012\",\"OrderStatus\":{\"OrderStatus\":\"Cancelled\",\"CheckoutStatus\":\"Complete\",\"PaymentStatus\":\"NoPaymentFailure\"},\"Buyer\":{\"EiasToken\":\"nY+sHZ2\",\"EbayUserName\":\"kaeufer1\"},"
+                + "\"OrderPositionList\":[{\"EbayItemID\":\"110011\",\"EbayTransactionID\":\"T1\",\"EbaySiteID\":\"77\",\"Quantity\":2}],"
+                + "\"EbayCreatedAt\":\"2026-12-14T09:00:00\",\"EbayUpdatedAt\":\"2026-12-14T09:05:00\",\"EbayUpdatedAtTimestamp\":1797238700}],\"Offset\":0,\"Limit\":100,\"Total\":1}";
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("/orders") ? (200, bestellung)
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "{}"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal) ? FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0)
+                : sql == "SELECT TOP 0 * FROM ebay_transaction" ? Spalten("kTransaction", "ItemID", "TransactionID", "Status", "kBestellung")
+                : sql.Contains("FROM dbo.ebay_transaction") && sql.Contains("ebay_transaction.ItemID = @itemId1")
+                    ? FakeConnection.Row("kTransaction", 77, "ItemID", "110011", "TransactionID", "T1", "Status", 4, "kBestellung", 0)
+                : null);
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            try
+            {
+                MitDatenbank(dienst, fake, () =>
+                {
+                    melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(),
+                        Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                    Assert.That(fake.Updated("ebay_transaction", "Status"), Is.EqualTo(8));
+                    Assert.That(fake.Sent("INSERT INTO ebay_transaction"), Is.Empty, "no new sale");
+                });
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+        }
+
+        [Test]
         public void EbayAbgleich_UpdatesTheSellerProfilesOnlyWhenItsOptionAsks()
         {
             string adresse = null;
