@@ -29,7 +29,7 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>The template of the category with the variation fields: the themes Size, Color and SizeColor.</summary>
-        private static string Vorlage()
+        private static string Vorlage(string farben = "")
         {
             var vorlage = new DataTable("Vorlage");
             foreach (string spalte in new[] { "Id", "DisplayName", "AngabeObErforderlich", "GueltigeWerte", "Wert" })
@@ -41,7 +41,7 @@ namespace QuadeDor.Tests
             vorlage.Rows.Add("parent_sku", "Eltern-SKU", "Optional", "", "");
             vorlage.Rows.Add("relationship_type", "Beziehung", "Optional", "", "");
             vorlage.Rows.Add("variation_theme", "Variante", "Optional", "Size;Color;SizeColor", "");
-            vorlage.Rows.Add("color_name", "Farbe", "Optional", "", "");
+            vorlage.Rows.Add("color_name", "Farbe", "Optional", farben, "");
             vorlage.Rows.Add("size_name", "Größe", "Optional", "", "");
             var xml = new StringWriter();
             vorlage.WriteXml(xml, XmlWriteMode.WriteSchema);
@@ -53,12 +53,12 @@ namespace QuadeDor.Tests
         /// given, mapped to none) with its children 8 (rot) and 9 (blau); the Amazon variations Color (color_name) and Size
         /// (size_name, 2); the theme Color of Color, Size of Size, SizeColor of both.
         /// </summary>
-        private static Func<string, IDictionary<string, object>, DataTable> Vater(bool mitGroesse)
+        private static Func<string, IDictionary<string, object>, DataTable> Vater(bool mitGroesse, string farben = "")
         {
             return (sql, p) =>
             {
                 if (sql.StartsWith("SELECT cVorlage FROM pf_amazon_vorlage"))
-                    return FakeConnection.Row("cVorlage", Vorlage());
+                    return FakeConnection.Row("cVorlage", Vorlage(farben));
                 if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel WHERE kArtikel = @kArtikel AND nIstVater = 1"))
                     return FakeConnection.Row("n", Equals(p["@kArtikel"], 7) ? 1 : 0);
                 if (sql.StartsWith("SELECT tEigenschaftSprache.cName, ISNULL(pf_amazon_variation_mapping.kAmazonVariationen"))
@@ -137,6 +137,48 @@ namespace QuadeDor.Tests
                 Is.EqualTo(new[] { "A-8", "Acme", "child", "A-7", "Variation", "Color", "rot" }));
             Assert.That(Werte(fake, 43)["color_name"], Is.EqualTo("blau"));
             Assert.That(fake.Sent("UPDATE pf_amazon_Item SET nStatus").Select(s => s["@kItem"]), Is.EqualTo(new object[] { 41, 42, 43 }));
+        }
+
+        [Test]
+        public void AmazonListing_OfAFatherArticle_HasTheUserMapTheChildrensValuesAmazonDoesNotTake_AndListsThemMapped()
+        {
+            var gemappt = new Dictionary<string, string>();
+            var fake = AmazonListingExecuterTests.Datenbank((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT pf_amazon_variationen.kAmazonVariationen"))
+                    return FakeConnection.Row("kAmazonVariationen", 1, "cName", "Color", "cItemId", "color_name");
+                if (sql.StartsWith("INSERT INTO pf_amazon_mapping_variationswerte"))
+                    return FakeConnection.Row("k", 1);
+                if (sql.StartsWith("SELECT * FROM pf_amazon_mapping_variationswerte WHERE") || sql.StartsWith("SELECT TOP 0 * FROM pf_amazon_mapping_variationswerte"))
+                {
+                    var mapping = FakeConnection.Row("kMappingVariationswerte", 1, "kGroup", 12, "cWawiWert", "", "cAmazonWert", "");
+                    mapping.Rows.Clear();
+                    if (p.TryGetValue("@cWawiWert", out object wawiWert) && gemappt.ContainsKey((string)wawiWert))
+                        mapping.Rows.Add(1, 12, wawiWert, gemappt[(string)wawiWert]);
+                    return mapping;
+                }
+                return Vater(false, "Red;Blue")(sql, p);
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] zuzuordnen = null;
+
+            var dialoge = LagerEinsprungTests.SchliesseDialoge(() => new CQuadeDor().CYLATRO_AmazonListing("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7), dialog =>
+            {
+                if (dialog.Name == "MinimalWawiToAmazonValueForm")
+                {
+                    var zeilen = ((DataGridView)Feld(dialog, "dataGridViewWerte")).Rows.Cast<DataGridViewRow>().ToList();
+                    zuzuordnen = zeilen.Select(z => (string)z.Cells[0].Value).ToArray();
+                    zeilen[0].Cells[1].Value = "Red";
+                    zeilen[1].Cells[1].Value = "Blue";
+                    gemappt["rot"] = "Red";
+                    gemappt["blau"] = "Blue";
+                }
+                ((Button)Feld(dialog, "buttonOk")).PerformClick();
+            });
+
+            Assert.That(dialoge, Is.EqualTo(new[] { "AmazonListingFirstUserinputForm", "AmazonListingBasisForm", "MinimalWawiToAmazonValueForm" }));
+            Assert.That(zuzuordnen, Is.EqualTo(new[] { "rot", "blau" }));
+            Assert.That(new[] { Werte(fake, 42)["color_name"], Werte(fake, 43)["color_name"] }, Is.EqualTo(new[] { "Red", "Blue" }));
         }
 
         [Test]
