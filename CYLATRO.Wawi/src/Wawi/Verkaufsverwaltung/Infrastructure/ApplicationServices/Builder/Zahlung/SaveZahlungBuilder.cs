@@ -30,6 +30,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Infrastructure.ApplicationServices.Bui
             return this;
         }
 
+        // Stand-in: what the synchronisation of a saved payment does is in no file (IZahlungenActionService's synced flag
+        // changes nothing either), so leaving it out changes nothing.
         public ISaveZahlungBuilder WithoutSynchronisation()
         {
             return this;
