@@ -155,6 +155,15 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// Runs <paramref name="commandText"/> with the <see cref="SqlParameter"/>s on any connection, as
+        /// <see cref="ExecuteNonQuery(IDbConnection, string, object, int?)"/> runs it; the number of rows changed.
+        /// </summary>
+        public static int ExecuteNonQuery(this IDbConnection connection, string commandText, params SqlParameter[] parameters)
+        {
+            return connection.ExecuteNonQuery(commandText, (object)parameters);
+        }
+
+        /// <summary>
         /// Writes the entities' rows on any connection (the old core's <c>System.Data.SqlClient</c> one through a connection
         /// of its own, as <see cref="ExecuteNonQuery(IDbConnection, string, object, int?)"/> runs it), each insert with the
         /// time-out.

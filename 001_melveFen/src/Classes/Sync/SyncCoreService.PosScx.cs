@@ -72,23 +72,6 @@ namespace melveFen.Classes.Sync
         }
 
         /// <summary>
-        /// Storniert den in der Wawi verwendeten Auftrag anhand der POS-Bestellnummer aus
-        /// der POS API.
-        /// </summary>
-        /// <param name="orderNumber">die POS-Bestellnummer</param>
-        /// <param name="shopId">die Shop ID</param>
-        /// <param name="connection">die Datenbankverbindung</param>
-        /// <param name="poslogger">der POS Logger</param>
-        /// <returns>das Ergebnis der Auftrag-Stornierung</returns>
-        public PosBestellungResult CancelPosAuftrag(string orderNumber, int shopId, IDbConnection connection, PosLogger poslogger)
-        {
-            // Cancellation works on the POS order number alone; finding the matching Wawi order is
-            // left to the cancel service.
-            var service = new CancelPosOrderService(shopId, connection, poslogger);
-            return service.Cancel(orderNumber);
-        }
-
-        /// <summary>
         /// Bezahlt den im System verwendeten Auftrag für POS Orders anhand der Auftrag-ID.
         /// </summary>
         /// <param name="orderEntity">das Entity für den Auftrag der POS API</param>

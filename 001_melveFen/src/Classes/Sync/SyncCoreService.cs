@@ -22,6 +22,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Keys;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Classes.Sync;
+using melveFen.Classes.Sync.Pos;
 using melveFen.Classes.Sync.Scx;
 using melveFen.Classes.Sync.Vcs;
 using melveFen.Classes.UniqueSessionManager;
@@ -29,6 +30,7 @@ using melveFen.Models.PropertyProxy.Artikel;
 using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Response;
+using CYLATRO.Wawi.Sync.Core.Domain.Pos.Calls;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
@@ -60,6 +62,23 @@ namespace melveFen.Classes.Sync
             {
                 throw new LicenceValidationException("Lizenz", message);
             }
+        }
+
+        /// <summary>
+        /// Storniert den in der Wawi verwendeten Auftrag anhand der POS-Bestellnummer aus
+        /// der POS API.
+        /// </summary>
+        /// <param name="orderNumber">die POS-Bestellnummer</param>
+        /// <param name="shopId">die Shop ID</param>
+        /// <param name="connection">die Datenbankverbindung</param>
+        /// <param name="poslogger">der POS Logger</param>
+        /// <returns>das Ergebnis der Auftrag-Stornierung</returns>
+        public PosBestellungResult CancelPosAuftrag(string orderNumber, int shopId, IDbConnection connection, PosLogger poslogger)
+        {
+            // Cancellation works on the POS order number alone; finding the matching Wawi order is
+            // left to the cancel service.
+            var service = new CancelPosOrderService(shopId, connection, poslogger);
+            return service.Cancel(orderNumber);
         }
 
         /// <summary>
