@@ -233,6 +233,85 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void AmazonListing_OfAnArticleWithoutVariations_GivesItTheFictionalVariationsOfTheThemeTheUserChose_AndListsItWithThem()
+        {
+            bool geschrieben = false;
+            var fake = AmazonListingExecuterTests.Datenbank((sql, p) =>
+            {
+                string tabelle = sql.StartsWith("SELECT TOP 0 * FROM ") ? sql.Substring(20) : null;
+                if (string.Equals(tabelle, "tEigenschaft", StringComparison.OrdinalIgnoreCase))
+                    return FakeConnection.Row("kEigenschaft", 0, "kArtikel", 0, "cTyp", "", "cAktiv", "", "cWaehlbar", "", "nSort", 0);
+                if (string.Equals(tabelle, "tEigenschaftWert", StringComparison.OrdinalIgnoreCase))
+                    return FakeConnection.Row("kEigenschaftWert", 0, "kEigenschaft", 0, "cAktiv", "", "fAufpreisNetto", 0.0, "fGewichtDiff", 0.0, "nSort", 0);
+                if (string.Equals(tabelle, "tEigenschaftSprache", StringComparison.OrdinalIgnoreCase))
+                    return FakeConnection.Row("kEigenschaft", 0, "kSprache", 0, "cName", "");
+                if (string.Equals(tabelle, "tEigenschaftWertSprache", StringComparison.OrdinalIgnoreCase))
+                    return FakeConnection.Row("kEigenschaftWert", 0, "kSprache", 0, "cName", "");
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                if (sql.StartsWith("INSERT INTO tEigenschaft ("))
+                {
+                    geschrieben = true;
+                    return FakeConnection.Row("k", 70);
+                }
+                if (sql.StartsWith("INSERT INTO teigenschaftwert ("))
+                    return FakeConnection.Row("k", 80);
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel WHERE kArtikel = @kArtikel AND nIstVater = 1"))
+                    return FakeConnection.Row("n", 0);
+                if (sql.StartsWith("SELECT tEigenschaftSprache.cName, ISNULL(pf_amazon_variation_mapping.kAmazonVariationen"))
+                {
+                    var variationen = FakeConnection.Row("cName", "Size", "kAmazonVariationen", 2);
+                    if (!geschrieben)
+                        variationen.Rows.Clear();
+                    return variationen;
+                }
+                if (sql.StartsWith("SELECT tEigenschaftSprache.cName AS cEigenschaftName, tEigenschaftWertSprache.cName AS cEigenschaftWertName FROM tEigenschaft "))
+                {
+                    var werte = FakeConnection.Row("cEigenschaftName", "Size", "cEigenschaftWertName", "One Size");
+                    if (!geschrieben)
+                        werte.Rows.Clear();
+                    return werte;
+                }
+                if (sql.StartsWith("SELECT pf_amazon_variationen.kAmazonVariationen") && (string)p["@cVariationTheme"] == "Size")
+                    return FakeConnection.Row("kAmazonVariationen", 2, "cName", "Size", "cItemId", "size_name");
+                if (sql.StartsWith("SELECT COUNT(*) FROM pf_amazon_variationtheme WHERE cVariationTheme = @cVariationTheme AND kAmazonVariationen"))
+                    return FakeConnection.Row("n", (string)p["@cVariationTheme"] == "Size" && Equals(p["@kAmazonVariationen"], 2) ? 1 : 0);
+                if (sql.StartsWith("SELECT TOP 1 pf_amazon_variationen.cItemId") && (string)p["@cWawiVariation"] == "Size")
+                    return FakeConnection.Row("cItemId", "size_name");
+                return Vater(false)(sql, p);
+            });
+            prireTec.DB.Verbindung = () => fake;
+            object[] themen = null;
+            bool okOhneWert = true;
+
+            var dialoge = LagerEinsprungTests.SchliesseDialoge(() => new CQuadeDor().CYLATRO_AmazonListing("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7), dialog =>
+            {
+                if (dialog.Name == "AmazonListingFirstUserinputForm")
+                {
+                    var auswahl = (ComboBox)Feld(dialog, "comboBoxVariationTheme");
+                    themen = auswahl.Items.Cast<object>().ToArray();
+                    auswahl.SelectedItem = "Size";
+                    okOhneWert = Feld(dialog, "buttonOk").Enabled;
+                    Feld(dialog, "textBoxWert").Text = "One Size";
+                }
+                if (dialog.Name == "AmazonListingBasisForm")
+                    ((DataGridView)Feld(dialog, "dataGridViewItems")).Rows.Cast<DataGridViewRow>().Single(z => (string)z.Cells[0].Value == "Marke").Cells[1].Value = "Acme";
+                ((Button)Feld(dialog, "buttonOk")).PerformClick();
+            });
+
+            Assert.That(dialoge, Is.EqualTo(new[] { "AmazonListingFirstUserinputForm", "AmazonListingBasisForm" }));
+            Assert.That(themen, Is.EqualTo(new object[] { "", "Size", "Color", "SizeColor" }));
+            Assert.That(okOhneWert, Is.False, "each Amazon variation of the theme takes its value");
+            Assert.That(fake.Sent("INSERT INTO tEigenschaft (").Single().Values, Has.Member(7));
+            Assert.That(fake.Sent("INSERT INTO tEigenschaftSprache (").Single().Values, Has.Member("Size"));
+            Assert.That(fake.Sent("INSERT INTO tEigenschaftWertSprache (").Single().Values, Has.Member("One Size").And.Member(80));
+            var mapping = fake.Sent("DELETE FROM pf_amazon_variation_mapping WHERE cWawiVariation = @cWawiVariation; INSERT").Single();
+            Assert.That(new[] { mapping["@cWawiVariation"], mapping["@kAmazonVariationen"] }, Is.EqualTo(new object[] { "Size", 2 }));
+            var werte = Werte(fake, 41);
+            Assert.That(new[] { werte["variation_theme"], werte["size_name"] }, Is.EqualTo(new[] { "Size", "One Size" }));
+        }
+
+        [Test]
         public void AmazonListingConfigVariation_MapsTheWawisVariations_AndDropsTheMappingOfTheEmptiedOnes()
         {
             var fake = AmazonListingExecuterTests.Datenbank((sql, p) =>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using melveFen.Classes.Amazon.Resources;
 using melveFen.Classes.plattformen.AmazonListing.Gateways;
@@ -11,12 +12,14 @@ namespace melveFen.Classes.plattformen.AmazonListing
     /// and the article's listing item (pf_amazon_Item) with its values (pf_amazon_ItemMapping) waits to be sent
     /// (Einzustellend). Items left unconfirmed by an earlier run are dropped first; a cancelled listing drops its item.
     /// Without the GUI the article's listings are taken again from the article and wait to be sent again. A father
-    /// article is listed as the parent, with the variation theme that fits its variations, and its children with it.
+    /// article is listed as the parent, with the variation theme that fits its variations, and its children with it; any
+    /// other article whose variations are all mapped and of one value each (its fictional ones) takes the theme that fits
+    /// them and their values.
     /// </summary>
     public class AmazonListingExecuter : IAmazonListingExecuter
     {
         private readonly IAmazonItemChildrenManager _amazonItemChildrenManager;
-        private readonly IAmazonDatabaseGateway _amazonDatabaseGateway;
+        private readonly AmazonDatabaseGateway _amazonDatabaseGateway;
         private readonly IAmazonGroupConstructor _amazonGroupConstructor;
         private readonly AmazonItemMappingGateway _amazonItemMappingGateway;
         private readonly IAmazonParentValueSetter _amazonParentValueSetter;
@@ -29,7 +32,7 @@ namespace melveFen.Classes.plattformen.AmazonListing
         private readonly IAmazonGroupGateway _amazonGroupGateway = new AmazonGroupGateway();
 
         public AmazonListingExecuter(IAmazonItemChildrenManager amazonItemChildrenManager,
-                                     IAmazonDatabaseGateway amazonDatabaseGateway,
+                                     AmazonDatabaseGateway amazonDatabaseGateway,
                                      IAmazonGroupConstructor amazonGroupConstructor,
                                      AmazonItemMappingGateway amazonItemMappingGateway,
                                      IAmazonParentValueSetter amazonParentValueSetter,
@@ -91,6 +94,10 @@ namespace melveFen.Classes.plattformen.AmazonListing
             {
                 _amazonParentValueSetter.SetValues(artikel, amazonGroup);
             }
+            else
+            {
+                SetFictionalVariationValues(artikel, amazonGroup);
+            }
             if (_amazonListingEditor.EditAmazonGroup(amazonGroup, artikel, true).CancelVorgang)
             {
                 _amazonItemDeleter.DeleteItemSilently(amazonGroup.ItemKey, kArtikel);
@@ -126,6 +133,10 @@ namespace melveFen.Classes.plattformen.AmazonListing
                 {
                     _amazonParentValueSetter.SetValues(artikel, amazonGroup);
                 }
+                else
+                {
+                    SetFictionalVariationValues(artikel, amazonGroup);
+                }
                 _amazonListingEditor.EditAmazonGroup(amazonGroup, artikel, false);
                 Speichern(amazonGroup);
                 if (isParent && IsVariationThemeComputable(amazonGroup, artikel))
@@ -144,6 +155,28 @@ namespace melveFen.Classes.plattformen.AmazonListing
         {
             AmazonItem variationThemeItem = amazonGroup.GetItemWithId(VariationThemeManager.VariationThemeId);
             return variationThemeItem != null && _variationThemeManager.IsVariationThemeComputable(artikel, variationThemeItem);
+        }
+
+        /// <summary>
+        /// An article that is no father, with variations of one value each, all mapped to Amazon's, takes the theme that
+        /// fits them and the value of each in the field of its Amazon variation.
+        /// </summary>
+        private void SetFictionalVariationValues(IJallaZa artikel, IAmazonGroup amazonGroup)
+        {
+            Dictionary<string, string> werte = _amazonDatabaseGateway.GetEigenschaftWerteOfArtikel(artikel.kArtikel);
+            if (werte.Count == 0 || _variationThemeManager.HasArtikelNotMappedVariationseigenschaften(artikel))
+            {
+                return;
+            }
+            _variationThemeManager.SetVariationTheme(artikel, amazonGroup);
+            foreach (KeyValuePair<string, string> wert in werte)
+            {
+                AmazonItem item = amazonGroup.GetItemWithId(_amazonDatabaseGateway.GetItemIdToAddVariationValue(wert.Key));
+                if (item != null)
+                {
+                    item.Wert = wert.Value;
+                }
+            }
         }
 
         private void Speichern(IAmazonGroup amazonGroup)

@@ -7,7 +7,8 @@ namespace melveFen.ControllerClasses.Amazon.AmazonListing
 {
     /// <summary>
     /// Asks for the account, marketplace and category of a listing and gives them to the group. A father article's
-    /// variations that are mapped to no Amazon variation are mapped by the user first.
+    /// variations that are mapped to no Amazon variation are mapped by the user first; an article without variations takes
+    /// the fictional ones the user gives.
     /// </summary>
     public class AmazonListingFirstUserinputFormController : IAmazonListingFirstUserinputFormController
     {
@@ -25,6 +26,9 @@ namespace melveFen.ControllerClasses.Amazon.AmazonListing
 
         public DialogResult RunFor(IAmazonGroup amazonGroup, IJallaZa artikel)
         {
+            IFictionalVariationController fictionalVariationController = _fictionalVariationControllerFactory.CreateWith(
+                _amazonListingFirstUserinputForm.FictionalVariationUserControl, artikel, _amazonListingFirstUserinputForm);
+            fictionalVariationController.SetAmazonGroup(amazonGroup);
             DialogResult result = _amazonListingFirstUserinputForm.ShowDialog();
             if (result == DialogResult.OK)
             {
@@ -34,6 +38,11 @@ namespace melveFen.ControllerClasses.Amazon.AmazonListing
             {
                 amazonGroup.UserKey = _amazonListingFirstUserinputForm.SelectedKonto.kUser;
                 amazonGroup.SetDataFromjtlPf_amazon_group(_amazonListingFirstUserinputForm.SelectedGroup);
+                if (fictionalVariationController.HasActiveView())
+                {
+                    fictionalVariationController.AddNewMappingsToDatabase();
+                    fictionalVariationController.AddUserInputToArtikel();
+                }
             }
             return result;
         }

@@ -2,26 +2,33 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using melveFen.Classes.plattformen.AmazonListing;
 using melveFen.Classes.plattformen.AmazonListing.Gateways;
+using melveFen.Forms.Amazon.AmazonListing;
 using prireTec.classes.Interfaces;
 
 namespace melveFen.ControllerClasses.Amazon.AmazonListing
 {
     /// <summary>
-    /// The variations of the article being listed: those of a father article that are mapped to no Amazon variation go
-    /// to the minimal variation mapping dialog. Of IFictionalVariationControllerFactory (out: its view and form
-    /// interfaces are in no file) it holds the step that the first input's controller calls.
+    /// The variations of the article being listed: an article without any takes fictional ones through the controller
+    /// it creates; those of a father article that are mapped to no Amazon variation go to the minimal variation mapping
+    /// dialog.
     /// </summary>
-    public class FictionalVariationControllerFactory
+    public class FictionalVariationControllerFactory : IFictionalVariationControllerFactory
     {
         private readonly IVariationThemeManager _variationThemeManager;
         private readonly IWawiToAmazonVariationController _wawiToAmazonVariationController;
+        private readonly AmazonDatabaseGateway _amazonDatabaseGateway;
 
-        /// <param name="amazonDatabaseGateway">Not needed here: the variation theme manager reads the variations.</param>
         public FictionalVariationControllerFactory(IVariationThemeManager variationThemeManager, IWawiToAmazonVariationController wawiToAmazonVariationController,
-                                                   IAmazonDatabaseGateway amazonDatabaseGateway)
+                                                   AmazonDatabaseGateway amazonDatabaseGateway)
         {
             _variationThemeManager = variationThemeManager;
             _wawiToAmazonVariationController = wawiToAmazonVariationController;
+            _amazonDatabaseGateway = amazonDatabaseGateway;
+        }
+
+        public IFictionalVariationController CreateWith(IFictionalVariationUserControl view, IJallaZa artikel, IAmazonListingFirstUserinputForm firstUserinputForm)
+        {
+            return new FictionalVariationController(view, artikel, firstUserinputForm, _amazonDatabaseGateway);
         }
 
         /// <summary>

@@ -15,10 +15,11 @@ namespace melveFen.Forms.Amazon.AmazonListing
     /// The first step of an Amazon listing: the account, its marketplace and the category (an active group of the
     /// marketplace). Laid out in code from its texts in AmazonListingResources; the marketplaces of an account are its
     /// own (pf_user.nPlattform) and, for an EU account (nEU), those of the other active categories. The user's last choice
-    /// is kept as his setting (chosen names) and offered again.
+    /// is kept as his setting (chosen names) and offered again. Below the category an article without variations can take
+    /// fictional ones (FictionalVariationUserControl).
     /// </summary>
     [HasSettings("AmazonListingFirstUserinputForm")]
-    public class AmazonListingFirstUserinputForm : Form
+    public class AmazonListingFirstUserinputForm : Form, IAmazonListingFirstUserinputForm
     {
         private readonly IAmazonDatabaseGateway _amazonDatabaseGateway;
         private readonly IAmazonGroupGateway _amazonGroupGateway;
@@ -36,6 +37,7 @@ namespace melveFen.Forms.Amazon.AmazonListing
         private readonly ComboBox comboBoxKonto = new ComboBox { Name = "comboBoxKonto", DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly ComboBox comboBoxPlattform = new ComboBox { Name = "comboBoxPlattform", DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly ComboBox comboBoxKategorie = new ComboBox { Name = "comboBoxKategorie", DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly FictionalVariationUserControl fictionalVariationUserControl = new FictionalVariationUserControl();
         private readonly Button buttonOk = new Button { Name = "buttonOk", Text = "OK", DialogResult = DialogResult.OK };
         private readonly Button buttonAbbrechen = new Button { Name = "buttonAbbrechen", Text = "Abbrechen", DialogResult = DialogResult.Cancel };
 
@@ -52,7 +54,11 @@ namespace melveFen.Forms.Amazon.AmazonListing
             buttonOk.Click += (sender, e) => SaveChoice();
             comboBoxKonto.SelectedIndexChanged += (sender, e) => FillPlattformen();
             comboBoxPlattform.SelectedIndexChanged += (sender, e) => FillKategorien();
-            comboBoxKategorie.SelectedIndexChanged += (sender, e) => buttonOk.Enabled = SelectedGroup != null;
+            comboBoxKategorie.SelectedIndexChanged += (sender, e) =>
+            {
+                buttonOk.Enabled = SelectedGroup != null;
+                KategorieChanged?.Invoke(this, EventArgs.Empty);
+            };
             comboBoxKonto.DisplayMember = nameof(miroDex.cName);
             comboBoxKategorie.DisplayMember = nameof(cylatroPf_amazon_group.cName);
             comboBoxKonto.DataSource = _amazonDatabaseGateway.GetActiveUsers().Cast<miroDex>().ToList();
@@ -66,6 +72,15 @@ namespace melveFen.Forms.Amazon.AmazonListing
         public miroDex SelectedKonto => comboBoxKonto.SelectedItem as miroDex;
 
         public cylatroPf_amazon_group SelectedGroup => comboBoxKategorie.SelectedItem as cylatroPf_amazon_group;
+
+        public IFictionalVariationUserControl FictionalVariationUserControl => fictionalVariationUserControl;
+
+        public event EventHandler KategorieChanged;
+
+        public void EnableOk(bool enabled)
+        {
+            buttonOk.Enabled = enabled;
+        }
 
         private void FillPlattformen()
         {
@@ -116,7 +131,7 @@ namespace melveFen.Forms.Amazon.AmazonListing
             Name = nameof(AmazonListingFirstUserinputForm);
             Text = AmazonListingResources.AmazonListingFirstUserinputForm_InitializeDialogHeader__Title_;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(460, 220);
+            ClientSize = new Size(460, 346);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MinimizeBox = false;
             MaximizeBox = false;
@@ -134,8 +149,10 @@ namespace melveFen.Forms.Amazon.AmazonListing
                 Controls.Add(comboBox);
                 top += 32;
             }
-            buttonOk.Location = new Point(289, 180);
-            buttonAbbrechen.Location = new Point(370, 180);
+            fictionalVariationUserControl.Location = new Point(12, top);
+            Controls.Add(fictionalVariationUserControl);
+            buttonOk.Location = new Point(289, 306);
+            buttonAbbrechen.Location = new Point(370, 306);
             buttonOk.Enabled = false;
             Controls.Add(buttonOk);
             Controls.Add(buttonAbbrechen);

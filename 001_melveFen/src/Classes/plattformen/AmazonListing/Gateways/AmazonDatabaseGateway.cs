@@ -242,6 +242,44 @@ namespace melveFen.Classes.plattformen.AmazonListing.Gateways
             DB.executeNonQuery("DELETE FROM pf_amazon_variation_mapping WHERE cWawiVariation = @cWawiVariation", new pelriTix("@cWawiVariation", wawiVariation));
         }
 
+        /// <summary>
+        /// Gives the article a fictional variation (tEigenschaft with its name in the standard language) with its one value,
+        /// as the eBay offer import writes new variations.
+        /// </summary>
+        public void AddVariationToArtikel(int artikelKey, string variationName, string wertName)
+        {
+            int kSprache = cylatroSpracheusedList.Standard.kSprache;
+            var eigenschaft = new cylatroEigenschaft { kArtikel = artikelKey };
+            eigenschaft.SetStandardValues();
+            eigenschaft.insertInDB();
+            new cylatroEigenschaftsprache { kEigenschaft = eigenschaft.kEigenschaft, kSprache = kSprache, cName = variationName }.insertInDB();
+            var eigenschaftwert = new cylatroEigenschaftwert { kEigenschaft = eigenschaft.kEigenschaft };
+            eigenschaftwert.setStandardValues();
+            eigenschaftwert.insertInDB();
+            new cylatroEigenschaftwertsprache { kEigenschaftWert = eigenschaftwert.kEigenschaftWert, kSprache = kSprache, cName = wertName }.insertInDB();
+        }
+
+        /// <summary>
+        /// The variations of an article that have one value only (as its fictional ones), by their name in the standard
+        /// language, with that value.
+        /// </summary>
+        public Dictionary<string, string> GetEigenschaftWerteOfArtikel(int artikelKey)
+        {
+            var werte = new Dictionary<string, string>();
+            foreach (DataRow row in DB.getDataRows("SELECT tEigenschaftSprache.cName AS cEigenschaftName, tEigenschaftWertSprache.cName AS cEigenschaftWertName FROM tEigenschaft " +
+                                                   "JOIN tEigenschaftSprache ON tEigenschaftSprache.kEigenschaft = tEigenschaft.kEigenschaft " +
+                                                   "JOIN tSpracheUsed ON tSpracheUsed.kSprache = tEigenschaftSprache.kSprache AND tSpracheUsed.nStandard = 1 " +
+                                                   "JOIN tEigenschaftWert ON tEigenschaftWert.kEigenschaft = tEigenschaft.kEigenschaft " +
+                                                   "JOIN tEigenschaftWertSprache ON tEigenschaftWertSprache.kEigenschaftWert = tEigenschaftWert.kEigenschaftWert AND tEigenschaftWertSprache.kSprache = tEigenschaftSprache.kSprache " +
+                                                   "WHERE tEigenschaft.kArtikel = @kArtikel AND (SELECT COUNT(*) FROM tEigenschaftWert AS andererWert WHERE andererWert.kEigenschaft = tEigenschaft.kEigenschaft) = 1 " +
+                                                   "ORDER BY tEigenschaft.kEigenschaft",
+                                                   new pelriTix("@kArtikel", artikelKey)).Rows)
+            {
+                werte[Convert.ToString(row["cEigenschaftName"])] = Convert.ToString(row["cEigenschaftWertName"]);
+            }
+            return werte;
+        }
+
         public List<IAmazonVariationen> GetAmazonVariationsOfVariationTheme(string variationtheme)
         {
             return DB.getDataRows("SELECT pf_amazon_variationen.kAmazonVariationen, pf_amazon_variationen.cName, pf_amazon_variationen.cItemId FROM pf_amazon_variationtheme " +
