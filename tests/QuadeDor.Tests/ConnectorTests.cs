@@ -418,17 +418,18 @@ namespace QuadeDor.Tests
                     // The shop's customer group g-haendler is the Wawi's group 2.
                     if (sql.StartsWith("SELECT * FROM tShopMappingKundengruppe WHERE kShop", StringComparison.Ordinal) && 4.Equals(wert))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "kKundengruppe", 2, "cPKShop", "g-haendler");
+                    // The shop's own category 7, under which its top categories go.
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
-                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken", "kKategorie", 7);
                     if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1", StringComparison.Ordinal)
                         || (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE cISO", StringComparison.Ordinal) && "ger".Equals(wert)))
                         return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
-                    // The Wawi's category 3 "Lampen" at the top, with its text.
+                    // The Wawi's category 3 "Lampen" under the shop's category, with its text.
                     if (sql == "SELECT kKategorie FROM dbo.tKategorie")
                         return drariLin.Tests.FakeConnection.Row("kKategorie", 3);
                     if (sql == "SELECT * FROM tKategorieSprache")
                         return drariLin.Tests.FakeConnection.Row("kKategorie", 3, "kSprache", 1, "kShop", 0, "kPlattform", 1, "cName", "Lampen");
-                    if (sql.Contains("WHERE dbo.tKategorieSprache.cName = @StandardName") && sql.EndsWith("kOberKategorie = 0", StringComparison.Ordinal) && "Lampen".Equals(wert))
+                    if (sql.Contains("WHERE dbo.tKategorieSprache.cName = @StandardName") && sql.EndsWith("kOberKategorie = 7", StringComparison.Ordinal) && "Lampen".Equals(wert))
                         return drariLin.Tests.FakeConnection.Row("kKategorie", 3);
                     if (sql.StartsWith("SELECT * FROM tKategorie WHERE", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kKategorie", 3, "kOberKategorie", 0, "cName", "Lampen", "nSort", 0);
@@ -457,6 +458,7 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tConnectorKategorieTemp", "cVaterEndpointID"), Is.EqualTo("k-leuchten"));
                     var umhaengen = fake.Sent("UPDATE dbo.tKategorie SET kOberKategorie = @kKategorie").Single(p => "k-leuchten".Equals(p["@cEndpointID"]));
                     Assert.That(umhaengen["@kKategorie"], Is.EqualTo(21));
+                    Assert.That(fake.Inserted("tKategorie", "kOberKategorie"), Is.EqualTo(7), "Leuchten, a top category of the shop, under the shop's category");
                     Assert.That(fake.Sent("UPDATE tKategorie SET").Count, Is.EqualTo(1));
                     // Leuchten's text in the Wawi, its discount for the customer group 2 (the shop's g-haendler) in the shop; Lampen keeps its text.
                     Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tKategorieSprache (", StringComparison.Ordinal)), Is.EqualTo(2));
@@ -1202,7 +1204,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[{\"id\":{\"endpoint\":\"p-tisch\"},\"sku\":\" TISCH-1 \",\"ean\":\"4006381333931\",\"isActive\":true,\"vat\":19,"
-                    + "\"shippingWeight\":12.5,\"prices\":[{\"items\":[{\"quantity\":0,\"netPrice\":100.0}]}],"
+                    + "\"shippingWeight\":12.5,\"considerStock\":true,\"stockLevel\":{\"stockLevel\":3},\"prices\":[{\"items\":[{\"quantity\":0,\"netPrice\":100.0}]}],"
                     + "\"manufacturer\":{\"id\":{\"endpoint\":\"m-acme\"},\"name\":\"ACME\"},\"categories\":[{\"categoryId\":{\"host\":20}}],"
                     + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tisch\",\"description\":\"Ein Tisch aus Eiche\"}]}],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
@@ -1237,6 +1239,8 @@ namespace QuadeDor.Tests
                         return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
                     if (sql.StartsWith("SELECT kHersteller, cName, cHomepage, nSortNr FROM dbo.tHersteller", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kHersteller", 3, "cName", "Acme", "cHomepage", "", "nSortNr", (short)0);
+                    if (sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kWarenLager", 1, "kWarenLagerPlatzOhneLagerVerwaltung", 5);
                     if (sql.StartsWith("SELECT tShop.kShop, CAST(", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "UeberverkaufMoeglich", false);
                     if (sql == "SELECT TOP 0 * FROM tArtikel")
@@ -1277,6 +1281,8 @@ namespace QuadeDor.Tests
                         Is.EqualTo(new object[] { 70, 1, "Tisch", "Ein Tisch aus Eiche" }));
                     Assert.That(new[] { fake.Inserted("tArtikelShop", "kArtikel"), fake.Inserted("tArtikelShop", "kShop") }, Is.EqualTo(new object[] { 70, 4 }));
                     Assert.That(new[] { fake.Inserted("tKategorieArtikel", "kArtikel"), fake.Inserted("tKategorieArtikel", "kKategorie") }, Is.EqualTo(new object[] { 70, 20 }));
+                    // The new stock article's stock in the shop is booked into the standard warehouse.
+                    Assert.That(fake.Statements.Single(st => st.Key.Contains("EXEC dbo.spWarenlagerEingangSchreiben")).Value.Values, Is.SupersetOf(new object[] { 70, 5, 3m }));
                     StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":70,\"endpoint\":\"p-tisch\"}]}", connector.Anfragen[5]);
                     StringAssert.Contains("Artikel: 1 von 1 gespeichert", sProtokoll);
                 }

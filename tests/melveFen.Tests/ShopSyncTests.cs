@@ -186,7 +186,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void DownloadDlg_SavesANewDownloadOfTheArticle_WithItsCheckedLimits_TheChosenLanguagesTexts_AndTheChosenShop()
+        public void DownloadDlg_SavesANewDownloadOfTheArticle_WithItsCheckedLimits_TheChosenLanguagesTexts_ItsDescriptionFromTheHtmlEditor_AndTheChosenShop()
         {
             var fake = new FakeConnection((sql, parameters) =>
             {
@@ -218,6 +218,22 @@ namespace melveFen.Tests
                     Feld<System.Windows.Forms.TextBox>("txtDatei").Text = "handbuch.pdf";
                     Feld<System.Windows.Forms.ComboBox>("cbSprache").SelectedIndex = 1;
                     Feld<System.Windows.Forms.TextBox>("txtName").Text = "Manual";
+                    // The description goes through the program's HTML editor (the older one where the editor page is missing).
+                    Feld<System.Windows.Forms.TextBox>("txtBeschreibung").Text = "<p>Größe&nbsp;XL</p>";
+                    EventHandler editorOk = (sender, e) =>
+                    {
+                        var editor = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f is melveFen.Forms.HTMLEdit.IHtmlEditor);
+                        ((privaNix.cylatroDialogFooter)editor?.Controls.Find("cylatroDialogFooter1", true).Single())?.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                    };
+                    System.Windows.Forms.Application.Idle += editorOk;
+                    try
+                    {
+                        Feld<System.Windows.Forms.Button>("btnHtmlEditor").PerformClick();
+                    }
+                    finally
+                    {
+                        System.Windows.Forms.Application.Idle -= editorOk;
+                    }
                     Feld<System.Windows.Forms.ComboBox>("cbOnlineshop").SelectedIndex = 1;
                     Feld<System.Windows.Forms.CheckBox>("chkAnzahl").Checked = true;
                     Feld<System.Windows.Forms.NumericUpDown>("numAnzahl").Value = 3;
@@ -229,7 +245,7 @@ namespace melveFen.Tests
 
                 var download = fake.Sent("INSERT INTO tDownload (").Single();
                 Assert.That(new[] { download["@p0"], download["@p1"], download["@p2"] }, Is.EqualTo(new object[] { "handbuch.pdf", 3, 0 }), "the path, 3 downloads, the days unchecked");
-                Assert.That(fake.Sent("INSERT INTO tDownloadSprache").Single().Values, Is.EquivalentTo(new object[] { 12, 2, "Manual", "" }));
+                Assert.That(fake.Sent("INSERT INTO tDownloadSprache").Single().Values, Is.EquivalentTo(new object[] { 12, 2, "Manual", "<p>Gr&ouml;&szlig;e&nbsp;XL</p>" }));
                 Assert.That(fake.Sent("INSERT INTO tDownloadShop").Single().Values, Is.EquivalentTo(new object[] { 12, 5 }));
                 Assert.That(fake.Sent("INSERT INTO tArtikelDownload").Single().Values, Is.EquivalentTo(new object[] { 7, 12 }));
             }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Forms.ArtikelVerwaltung.Resources;
+using melveFen.Forms.HTMLEdit;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Forms.Download
@@ -29,6 +30,7 @@ namespace melveFen.Forms.Download
         private readonly CheckBox chkVerfuegbarkeit = new CheckBox { AutoSize = true, Text = Artikeldetails.TabDateien_Dialog_DownloadDateiHinzufuegen_Gruppe_Einstellungen_CheckboxVerfuegbarkeit, Name = nameof(chkVerfuegbarkeit) };
         private readonly NumericUpDown numTage = new NumericUpDown { Minimum = 1, Maximum = 100000, Value = 1, Name = nameof(numTage) };
         private readonly Button btnOk = new Button { Text = "OK", Name = nameof(btnOk) };
+        private readonly Button btnHtmlEditor = new Button { AutoSize = true, Text = Artikeldetails.TabDateien_Dialog_DownloadDateiHinzufuegen_Button_HtmlEditor, Name = nameof(btnHtmlEditor) };
 
         public DownloadDlg(int kArtikel, int kDownload)
         {
@@ -48,6 +50,8 @@ namespace melveFen.Forms.Download
             Zeile(Artikeldetails.TabDateien_Dialog_DownloadDateiHinzufuegen_Label_Sprache, cbSprache);
             Zeile(Artikeldetails.TabDateien_Dialog_DownloadDateiHinzufuegen_Label_Name, txtName);
             Zeile(Artikeldetails.TabDateien_Dialog_DownloadDateiHinzufuegen_Header_Beschreibung, txtBeschreibung);
+            felder.Controls.Add(new Label());
+            felder.Controls.Add(btnHtmlEditor);
             Zeile(Artikeldetails.TabDateien_Dialog_DownloadDateiHinzufuegen_Label_Onlineshop, cbOnlineshop);
             Zeile(Artikeldetails.TabDateien_Dialog_DownloadDateiHinzufuegen_Gruppe_Einstellungen_Label_DownloadsBeschraenken, chkAnzahl);
             felder.Controls.Add(new Label());
@@ -60,8 +64,9 @@ namespace melveFen.Forms.Download
             Controls.Add(felder);
             AcceptButton = btnOk;
             btnOk.Click += (sender, e) => Uebernehmen();
-            // Stand-in: the texts' preview picture (Label_Vorschaubild) and HTML editor of the description (Button_HtmlEditor)
-            // are not offered: no file names a download's picture column, and the description is kept as plain text.
+            // The description is edited in the program's HTML editor, as the other dialogs' descriptions are.
+            btnHtmlEditor.Click += (sender, e) => txtBeschreibung.Text = HtmlEditorSelector.ShowHtmlEditor(txtBeschreibung.Text);
+            // Stand-in: the texts' preview picture (Label_Vorschaubild) is not offered: no file names a download's picture column.
 
             // The shops the download may go to; with none the list says so (its fallback text) and OK refuses.
             var shops = drameTorList.FindAll().ToList();
