@@ -25,6 +25,9 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@cSeriennr", cSeriennummer ?? ""), new pelriTix("@kLagerArtikel", kLagerArtikel));
         }
 
+        /// <summary>Das Lager des Eintrags (kWarenlager).</summary>
+        public cylatroWarenlager Warenlager => new cylatroWarenlager(kWarenlager);
+
         /// <summary>Reserviert den Eintrag für die Picklistenposition (kPicklistePos).</summary>
         public void ReservierenFuerPicklistePos(int kPicklistePosition)
         {

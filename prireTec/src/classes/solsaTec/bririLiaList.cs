@@ -19,6 +19,14 @@ namespace prireTec.classes.solsaTec
             return lSeriennummern;
         }
 
+        /// <summary>Die Seriennummern des Artikels in allen Lagern, ausgelieferte eingeschlossen.</summary>
+        public static bririLiaList FindByArtikel(jallaZa oArtikel)
+        {
+            var lSeriennummern = new bririLiaList();
+            lSeriennummern.fillListFromDB("SELECT * FROM tLagerArtikel WHERE kArtikel = @kArtikel ORDER BY kLagerArtikel", true, new pelriTix("@kArtikel", oArtikel.kArtikel));
+            return lSeriennummern;
+        }
+
         /// <summary>Die Seriennummern, die mit der Lieferscheinposition ausgeliefert wurden.</summary>
         public static bririLiaList FindByLieferscheinPos(int kLieferscheinPos)
         {

@@ -446,6 +446,16 @@ namespace prireTec.classes.solsaTec
             return lEingaenge;
         }
 
+        /// <summary>Die Wareneingänge mit den Schlüsseln (kWarenLagerEingang), der erste zuerst; ohne Schlüssel keine.</summary>
+        public static cylatroWarenlagereingangList FindByWarenlagereingänge(IEnumerable<int> warenlagereingangIds)
+        {
+            var aParameter = warenlagereingangIds.Where(k => k > 0).Distinct().Select((k, i) => new pelriTix("@k" + i, k)).ToArray();
+            if (aParameter.Length == 0)
+                return new cylatroWarenlagereingangList();
+            return CreateAndFill<cylatroWarenlagereingangList>("SELECT * FROM dbo.tWarenLagerEingang WHERE kWarenLagerEingang IN (" +
+                string.Join(", ", aParameter.Select(oParameter => oParameter.ParameterName)) + ") ORDER BY kWarenLagerEingang", true, aParameter);
+        }
+
         /// <summary>Die Wareneingänge des Artikels, der erste zuerst.</summary>
         public static cylatroWarenlagereingangList FindByArtikel(jallaZa oArtikel)
         {

@@ -47,6 +47,9 @@ namespace prireTec.classes.solsaTec
             set { set("nLastschrift", value); }
         }
 
+        /// <summary>Wahr, wenn ein Auftrag der Zahlungsart vor der Zahlung geliefert werden darf (nAusliefernVorZahlung).</summary>
+        public bool IstAuslieferungVorZahlungMoeglich => nAusliefernVorZahlung == 1;
+
         public int nAusliefernVorZahlung
         {
             get { return getInt("nAusliefernVorZahlung"); }

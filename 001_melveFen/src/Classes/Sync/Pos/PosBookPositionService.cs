@@ -556,7 +556,7 @@ internal class PosBookPositionService
 
             // In this path, persistence relies on the entity's own change tracking. That covers
             // both filled blanks and newly created entries.
-            var toBeUpdated = leerSerialNumbers.Where(item => item.IsDirty).ToList();
+            var toBeUpdated = leerSerialNumbers.Where(item => item.HasChanged).ToList();
             DbConnectionManager.Current.GetDbConnection().CreateOrUpdate(toBeUpdated);
 
             var auslieferungWarenlager = toBeUpdated.GroupBy(item => item.Warenlager.kWarenLager).Select(item => new { kWarenlager = item.First().Warenlager.kWarenLager, Warenlager = new AuslieferungWarenlagerStandard(item.First().Warenlager) });

@@ -302,7 +302,7 @@ namespace melveFen.Classes.Sync.Pos
 				{
 					if (stücklistenvaterPos != null && stücklistenvaterPos.kArtikel > 0 && position.IstStücklistenKind)
 					{
-						_logger.Debug($"Stücklistenvater {stücklistenvaterPos.Artikelnummer} zu Artikel {position.Artikelnummer} ermittelt. Artikel {position.Artikelnummer} mehrfach in Auftrag vorhanden");
+						_logger.Debug($"Stücklistenvater {stücklistenvaterPos.cArtNr} zu Artikel {position.Artikelnummer} ermittelt. Artikel {position.Artikelnummer} mehrfach in Auftrag vorhanden");
 						var translatedOrderItem = itemsTranslationTable.FirstOrDefault(item => item.Key.kBestellPos == stücklistenvaterPos.kBestellPos).Value;
 						orderItem = orderEntity.OrderItems.FirstOrDefault(item => translatedOrderItem.ExternalId == item.ExternalId);
 					}
@@ -315,7 +315,7 @@ namespace melveFen.Classes.Sync.Pos
 				{
 					if (stücklistenvaterPos != null && stücklistenvaterPos.kArtikel > 0 && position.IstStücklistenKind)
 					{
-						_logger.Debug($"Stücklistenvater {stücklistenvaterPos.Artikelnummer} zu Artikel {position.Artikelnummer} ermittelt");
+						_logger.Debug($"Stücklistenvater {stücklistenvaterPos.cArtNr} zu Artikel {position.Artikelnummer} ermittelt");
 						var translatedOrderItem = itemsTranslationTable.FirstOrDefault(item => item.Key.kBestellPos == stücklistenvaterPos.kBestellPos).Value;
 						// An ExternalId of 0 means the translated item carries no usable external
 						// id, so the lookup falls back to the parent article's product id.

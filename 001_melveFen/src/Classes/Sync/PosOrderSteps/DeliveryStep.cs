@@ -5,10 +5,8 @@ using CYLATRO.Database;
 using CYLATRO.Database.Entities.Pos;
 using CYLATRO.Framework.Core.Tools.Logging;
 using System.Diagnostics;
-using melveFen.Classes.Shops;
 using melveFen.Classes.Versand.Auslieferung;
 using melveFen.Classes.Versand.Auslieferung.Warenlager;
-using melveFen.Classes.Bestellungen;
 using CYLATRO.Wawi.Sync.Core.Domain.Pos.Repositories;
 using CYLATRO.Data.Contracts.Keys;
 using melveFen.Classes.Sync;
@@ -69,7 +67,7 @@ public class DeliveryStep : PosStepBase
             {
                 string positionsInfo = string.Join(", ", deliveryInfos.Select(item =>
                     $"Position #{item.BestellposId} - Sperrungstatus: {item.SperrungStatus} - Warnungstatus: {item.WarnungStatus},{Environment.NewLine}"));
-                throw new Exception($"Der Wawi-Auftrag {auftrag.cBestellNr} mit Bonnummer {orderEntity.ExternalOrderNumber} konnte nicht ausgeliefert werden: {Environment.NewLine}{positionsInfo}");
+                throw new Exception($"Der Wawi-Auftrag {auftrag.cAuftragsNr} mit Bonnummer {orderEntity.ExternalOrderNumber} konnte nicht ausgeliefert werden: {Environment.NewLine}{positionsInfo}");
             }
             // A missing Settings object or Deliver value counts as delivery allowed.
             bool allowDelivery = orderEntity.Settings?.Deliver ?? true; //Sonderfunktion: SettingKey.Deliver

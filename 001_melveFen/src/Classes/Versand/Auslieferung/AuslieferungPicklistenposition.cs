@@ -16,7 +16,17 @@ namespace melveFen.Classes.Versand.Auslieferung
             Id = picklistenposition.kPicklistePos;
             Menge = (decimal)picklistenposition.fAnzahl;
             Pickliste = pickliste;
+            Datensatz = picklistenposition;
+            // Eine noch nicht gespeicherte Position reserviert noch keine Seriennummer.
+            if (Id == 0)
+                _seriennummern = new List<AuslieferungSeriennummer>();
         }
+
+        /// <summary>Der Datensatz der Position (tPicklistePos); ohne Schlüssel, solange die Auslieferung ihn nicht gespeichert hat.</summary>
+        internal cylatroPicklistepos Datensatz { get; }
+
+        /// <summary>Der Wareneingang, dessen Bestand die Position reserviert (kWarenlagereingang); 0 ohne Bestand.</summary>
+        public int WarenlagereingangId => Datensatz.kWarenLagerEingang;
 
         /// <summary>Die Picklistenposition (kPicklistePos).</summary>
         public int Id { get; }

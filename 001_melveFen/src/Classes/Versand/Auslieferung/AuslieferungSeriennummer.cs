@@ -1,3 +1,5 @@
+using System.Data;
+using CYLATRO.Database.Entities.WMS;
 using melveFen.Classes.Versand.Auslieferung.Warenlager;
 using prireTec.classes.solsaTec;
 
@@ -14,6 +16,24 @@ namespace melveFen.Classes.Versand.Auslieferung
         {
             _lagerartikel = lagerartikel;
             Warenlager = warenlager;
+        }
+
+        /// <summary>
+        /// Die Seriennummer, wie die Seriennummern in ihrer 2.0-Form sie lesen: derselbe Eintrag in tLagerArtikel, den die Auslieferung
+        /// wie jeden über die Datensatzschicht schreibt (die Verbindung des Lesers braucht sie dafür nicht).
+        /// </summary>
+        public AuslieferungSeriennummer(SerialNumberEntity seriennummer, AuslieferungWarenlagerBase warenlager, IDbConnection connection)
+            : this(new bririLia
+            {
+                kLagerArtikel = seriennummer.Id,
+                kArtikel = seriennummer.ArtikelId,
+                cSeriennr = seriennummer.SerialNumber,
+                kWarenlager = seriennummer.WarenlagerId,
+                kPicklistePos = seriennummer.PicklistePosId,
+                kLieferscheinPos = seriennummer.LieferscheinPosId,
+                FilledFromDB = true
+            }, warenlager)
+        {
         }
 
         /// <summary>Der Eintrag (kLagerArtikel).</summary>

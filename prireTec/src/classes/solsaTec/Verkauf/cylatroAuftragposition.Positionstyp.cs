@@ -49,6 +49,9 @@ namespace prireTec.classes.solsaTec.Verkauf
             get { return kAuftragPosition > 0 && kAuftragStueckliste == kAuftragPosition; }
         }
 
+        /// <summary>Der Kopf der Stückliste, zu der die Position gehört (kAuftragStueckliste); ohne Stückliste keiner.</summary>
+        public cylatroAuftragposition Auftragstueckliste => kAuftragStueckliste > 0 ? new cylatroAuftragposition(kAuftragStueckliste.Value) : null;
+
         /// <summary>Die Komponenten der Stückliste, deren Kopf die Position ist (Verkauf.tAuftragPosition mit ihrem kAuftragStueckliste).</summary>
         public List<cylatroAuftragposition> Komponenten
         {

@@ -12,6 +12,11 @@ namespace melveFen.Classes.Versand.Auslieferung.Auftrag
         {
             BestellungId = bestellungId;
             Positionen = positionen.ToList();
+            // Jede Komponente einer Stückliste kennt ihren Kopf.
+            foreach (var position in Positionen.Where(item => item.IstStücklistenKind))
+            {
+                position.Parent = Positionen.FirstOrDefault(item => item.Id == position.StücklisteId);
+            }
         }
 
         /// <summary>Der Auftrag (kBestellung, derselbe wie kAuftrag).</summary>

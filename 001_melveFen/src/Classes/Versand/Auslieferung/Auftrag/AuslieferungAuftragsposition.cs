@@ -42,8 +42,43 @@ namespace melveFen.Classes.Versand.Auslieferung.Auftrag
         /// <summary>Die Menge, die die Auslieferung liefert: was noch nicht geliefert ist.</summary>
         public decimal MengeZuLiefern => _mengeOffen.Value;
 
-        /// <summary>Die Picklistenpositionen der Position, die noch nicht ausgeliefert sind.</summary>
-        public IReadOnlyList<AuslieferungPicklistenposition> Picklistenpositionen { get; }
+        /// <summary>Was von der Position noch nicht geliefert ist.</summary>
+        public decimal MengeOffen => _mengeOffen.Value;
+
+        /// <summary>Die ganze Menge der Position (<see cref="cylatroAuftragposition.MengeGesamt" />).</summary>
+        public decimal MengeGesamt => _position.MengeGesamt;
+
+        public string Artikelnummer => _position.cArtNr;
+
+        public bool IstMhdArtikel => _artikel.Value.IstMHDArtikel;
+
+        public bool IstChargenartikel => _artikel.Value.IstChargenArtikel;
+
+        public bool IstSeriennummernartikel => _artikel.Value.IstSeriennummernartikel;
+
+        /// <summary>Wahr beim Kopf einer Stückliste (<see cref="cylatroAuftragposition.IstStückliste" />).</summary>
+        public bool IstStücklistenVater => _position.IstStückliste;
+
+        /// <summary>Wahr bei einer Komponente einer Stückliste: ihr Kopf ist eine andere Position (kAuftragStueckliste).</summary>
+        public bool IstStücklistenKind => _position.kAuftragStueckliste > 0 && _position.kAuftragStueckliste != _position.kAuftragPosition;
+
+        /// <summary>Der Kopf der Stückliste einer Komponente im selben Auftrag (<see cref="AuslieferungAuftrag" /> setzt ihn); sonst keiner.</summary>
+        public AuslieferungAuftragsposition Parent { get; internal set; }
+
+        /// <summary>Der Kopf der Stückliste der Position (kAuftragStueckliste); 0 ohne.</summary>
+        internal int StücklisteId => _position.kAuftragStueckliste ?? 0;
+
+        /// <summary>Der Auftrag der Position (kBestellung).</summary>
+        internal int BestellungId => _position.kAuftrag;
+
+        /// <summary>Die Picklistenpositionen der Position, die noch nicht ausgeliefert sind, mit denen, die die Auslieferung neu reserviert hat.</summary>
+        public IReadOnlyList<AuslieferungPicklistenposition> Picklistenpositionen { get; private set; }
+
+        /// <summary>Ersetzt die Picklistenpositionen der Position (ohne sie zu speichern: das tut <see cref="AuslieferungAusliefernContext.Commit" />).</summary>
+        internal void SetPicklistenpositionen(IEnumerable<AuslieferungPicklistenposition> picklistenpositionen)
+        {
+            Picklistenpositionen = picklistenpositionen.ToList();
+        }
 
         public AuslieferungSeriennummerCollection Seriennummern { get; }
 

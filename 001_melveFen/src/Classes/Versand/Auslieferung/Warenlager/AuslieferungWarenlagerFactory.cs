@@ -16,6 +16,9 @@ namespace melveFen.Classes.Versand.Auslieferung.Warenlager
         /// <summary>Alle Lager, aus denen gepickt wird.</summary>
         public IEnumerable<AuslieferungWarenlagerBase> GetAllFuerPicken() => FindFuerPicken(0);
 
+        /// <summary>Alle Lager, aus denen ausgeliefert wird: die Standard- und die WMS-Lager.</summary>
+        public IEnumerable<AuslieferungWarenlagerBase> GetAllWithWMS() => FindFuerPicken(0);
+
         /// <summary>Das Lager, wenn aus ihm gepickt wird; sonst keines.</summary>
         public IEnumerable<AuslieferungWarenlagerBase> GetFuerPicken(int kWarenlager) => kWarenlager > 0 ? FindFuerPicken(kWarenlager) : Enumerable.Empty<AuslieferungWarenlagerBase>();
 

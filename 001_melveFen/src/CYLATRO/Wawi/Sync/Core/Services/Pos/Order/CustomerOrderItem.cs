@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
 
 /// <summary>
@@ -10,6 +12,23 @@ public class CustomerOrderItem
 
     /// <summary>The Wawi order position of the item as the till knows it (kBestellPos).</summary>
     public int OrderPositionId { get; set; }
+
+    /// <summary>The item's line on the till (Pos.tAuftragPositionMapping.kPosAuftragPosition).</summary>
+    public int ExternalId { get; set; }
+
+    /// <summary>The article number the till sold the item under.</summary>
+    public string Sku { get; set; }
+
+    public decimal Quantity { get; set; }
+
+    /// <summary>The Wawi article (kArtikel) of the item, once the delivery has matched it to its order position.</summary>
+    public int ProductId { get; set; }
+
+    /// <summary>Above 0 where the item is a return (taken back at the till).</summary>
+    public int IsReturn { get; set; }
+
+    /// <summary>The serial numbers, lots and best-before dates the till handed out for the item; null where it names none.</summary>
+    public List<OrderItemDeliveryDetails> DeliveryDetails { get; set; }
 
     /// <summary>The voucher the item sold, where it sold one.</summary>
     public VoucherCompleteData VoucherCompleteData { get; set; }

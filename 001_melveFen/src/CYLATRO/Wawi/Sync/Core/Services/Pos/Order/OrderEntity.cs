@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
@@ -9,6 +10,9 @@ public class OrderEntity
 {
     /// <summary>The receipt number (the Wawi order's external order number).</summary>
     public string ExternalOrderNumber { get; set; }
+
+    /// <summary>When the till sold the receipt.</summary>
+    public DateTime CreationDate { get; set; }
 
     /// <summary>Whether the receipt is a deposit (a part payment); its payments are not corrected.</summary>
     public bool IsDeposit { get; set; }

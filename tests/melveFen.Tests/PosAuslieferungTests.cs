@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using CYLATRO.Database;
+using CYLATRO.Database.Entities.Pos;
+using CYLATRO.Wawi.Sync.Core.Logging;
+using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
+using melveFen.Classes.Sync.PosOrderSteps;
+using melveFen.WawiKern;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Verkauf;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The POS order step that delivers the Wawi order of a POS receipt (<see cref="DeliveryStep" />), run as the POS order
+    /// creation runs its steps, on a faked connection: the till's warehouse, the order's stock reserved anew through the
+    /// delivery engine (Classes/Versand/Auslieferung) and delivered by the first commit's delivery process.
+    /// </summary>
+    [TestFixture]
+    public class PosAuslieferungTests
+    {
+        private FakeConnection _fake;
+        private Verbindungsstand _stand;
+        private Func<string, IDatabaseConnection> _logFactory;
+        private Func<string, System.Data.Common.DbConnection> _verbindungen;
+        private bool _gesperrt;
+        private double _bestand;
+        private decimal _offenerWert;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _stand = new Verbindungsstand();
+            WawiKernStartup.Run(0, false);
+            DB.kAngemeldeterBenutzer = 5;
+            _gesperrt = false;
+            _bestand = 20.0;
+            _offenerWert = 0m;
+            _fake = new FakeConnection((sql, p) =>
+            {
+                // Order 9 (POS receipt BON-7): position 90, 6 of article 500 (SKU A-500, a stock article), all of it open.
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", 6m);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAuftrag", 9, "cAuftragsNr", "AU-9");
+                if (sql.StartsWith("SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo", StringComparison.Ordinal))
+                    return FakeConnection.Row("fAnzahlOffen", 6.0);
+                if (sql.StartsWith("SELECT ISNULL(SUM(Versand.vBestellPosLieferInfo.fAnzahlOffen), 0)", StringComparison.Ordinal))
+                    return FakeConnection.Row("fAnzahlOffen", 6.0);
+                // A blocked order: its position is named with the reason.
+                if (sql.StartsWith("SELECT Pos.kAuftragPosition AS kBestellPos", StringComparison.Ordinal))
+                    return _gesperrt ? FakeConnection.Row("kBestellPos", 90, "nSperrung", 6, "nWarnung", 0) : null;
+                // POS shop 3 sells from warehouse 2, whose place 21 holds entry 700 with 20 of article 500.
+                if (sql.StartsWith("SELECT tShop.kWarenlagerAusgang", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWarenlagerAusgang", 2);
+                if (sql.StartsWith("SELECT tWarenLagerPlatz.kWarenLager AS WarenlagerId", StringComparison.Ordinal))
+                    return FakeConnection.Row("WarenlagerId", 2, "WarenlagerPlatzId", 21);
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tWarenLager WHERE [kWarenLager]", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager");
+                if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE [kWarenLagerPlatz]", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWarenLagerPlatz", 21, "kWarenLager", 2);
+                if (sql.StartsWith("SELECT * FROM tArtikel", StringComparison.Ordinal))
+                    return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y");
+                if (sql.StartsWith("SELECT * FROM dbo.tWarenLagerEingang WHERE kArtikel", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]", StringComparison.Ordinal)
+                    || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", _bestand, "fAnzahlReserviertPickpos", 0.0);
+                if (sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten", StringComparison.Ordinal))
+                    return FakeConnection.Row("fOffenerWert", _offenerWert, "fWertBrutto", 60m);
+                if (sql.StartsWith("INSERT INTO tPicklistePos", StringComparison.Ordinal))
+                    return FakeConnection.Row("kPicklistePos", 77);
+                // The first commit's delivery process on the order (tBestellung) and its position.
+                if (sql.StartsWith("SELECT * FROM tBestellung WHERE [kBestellung]", StringComparison.Ordinal))
+                    return FakeConnection.Row("kBestellung", 9, "cBestellNr", "AU-9");
+                if (sql.StartsWith("SELECT * FROM tbestellpos WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kBestellPos", 90, "tBestellung_kBestellung", 9, "tArtikel_kArtikel", 500, "nAnzahl", 6.0);
+                if (sql == "SELECT TOP 0 * FROM tLieferschein")
+                    return FakeConnection.Row("kLieferschein", 0, "kBestellung", 0, "cLieferscheinNr", "", "dErstellt", DateTime.MinValue);
+                if (sql == "SELECT TOP 0 * FROM tLieferscheinPos")
+                    return FakeConnection.Row("kLieferscheinPos", 0, "kLieferschein", 0, "kBestellPos", 0, "fAnzahl", 0.0);
+                if (sql.StartsWith("INSERT INTO tLieferschein (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferschein", 33);
+                if (sql.StartsWith("INSERT INTO tLieferscheinPos (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferscheinPos", 330);
+                if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kStatus INT; INSERT INTO tPicklistePosStatus", StringComparison.Ordinal))
+                    return FakeConnection.Row("kStatus", 901);
+                return null;
+            });
+            DB.Verbindung = () => _fake;
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            _logFactory = DB.DatabaseConnectionFactory;
+            _verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => _fake;
+            DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+            VergissSpalten();
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            _stand.Zuruecksetzen();
+            DB.Verbindung = DB.ConnectionFactory;
+            DB.DatabaseConnectionFactory = _logFactory;
+            DbConnectionManager.ConnectionFactory = _verbindungen;
+            VergissSpalten();
+        }
+
+        [Test]
+        public void DeliveryStep_ReservesTheTillsStock_AndDeliversTheOrder_AsShippedOnTheDayOfTheSale()
+        {
+            var verkauft = DateTime.Today.AddDays(-2);
+            var bon = new OrderEntity { ExternalOrderNumber = "BON-7", CreationDate = verkauft, OrderItems = new List<CustomerOrderItem> { new CustomerOrderItem { Sku = "a-500", Quantity = 6m } } };
+
+            Ausliefern(new QueueEntity { ShopId = 3 }, bon);
+
+            Assert.That(_fake.Sent("UPDATE Eingang SET fAnzahlReserviertPickpos = Eingang.fAnzahlReserviertPickpos - Pos.fAnzahl FROM dbo.tWarenLagerEingang").Single().Values, Has.Member(9));
+            var reservierung = _fake.Sent("INSERT INTO tPicklistePos").Single();
+            Assert.That(new[] { reservierung["@kBestellung"], reservierung["@kBestellPos"], reservierung["@kWarenLagerEingang"], reservierung["@fAnzahl"] },
+                Is.EqualTo(new object[] { 9, 90, 700, 6.0 }));
+            Assert.That(new[] { _fake.Inserted("tLieferschein", "kBestellung"), _fake.Inserted("tLieferscheinPos", "kBestellPos"), _fake.Inserted("tLieferscheinPos", "fAnzahl") },
+                Is.EqualTo(new object[] { 9, 90, 6.0 }));
+            var ausgang = _fake.Sent("UPDATE tWarenLagerEingang SET fAnzahlAktuell").Single();
+            Assert.That(new[] { ausgang["@kWarenLagerEingang"], ausgang["@fAnzahl"], ausgang["@kLieferscheinPos"] }, Is.EqualTo(new object[] { 700, 6.0, 330 }));
+            Assert.That(_fake.Sent("INSERT INTO tVersand (kLieferschein").Single()["@kBestellung"], Is.EqualTo(9));
+            Assert.That(_fake.Sent("UPDATE tVersand SET dVersendet = @Versanddatum").Single().Values, Has.Member(verkauft));
+            Assert.That(bon.OrderItems[0].ProductId, Is.EqualTo(500));
+        }
+
+        [Test]
+        public void DeliveryStep_DeliversNothingOfABlockedOrder_NamesItsPositionAndKeepsTheOrderOnTheQueueEntry()
+        {
+            _gesperrt = true;
+            var eintrag = new QueueEntity { ShopId = 3 };
+
+            var fehler = Assert.Throws<Exception>(() => Ausliefern(eintrag, new OrderEntity { ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today }));
+
+            Assert.That(fehler.Message, Does.Contain("AU-9").And.Contain("BON-7").And.Contain("Position #90 - Sperrungstatus: AuftragGesperrt"));
+            Assert.That(eintrag.AuftragId, Is.EqualTo(9));
+            Assert.That(_fake.Sent("INSERT INTO tPicklistePos"), Is.Empty);
+            Assert.That(_fake.Sent("INSERT INTO tLieferschein ("), Is.Empty);
+        }
+
+        [Test]
+        public void DeliveryStep_DeliversNoPartOfAnUnpaidOrderThatTheTillsStockDoesNotCover_AndBooksNoMissingStock()
+        {
+            _bestand = 4.0;
+            _offenerWert = 60m;
+
+            Ausliefern(new QueueEntity { ShopId = 3 }, new OrderEntity { ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today,
+                OrderItems = new List<CustomerOrderItem> { new CustomerOrderItem { Sku = "A-500", Quantity = 6m } } });
+
+            Assert.That(_fake.Sent("INSERT INTO tPicklistePos"), Is.Empty);
+            Assert.That(_fake.Sent("INSERT INTO tLieferschein ("), Is.Empty);
+            Assert.That(_fake.Sent("SELECT tAuftragPositionMapping.*"), Is.Empty);
+        }
+
+        private void Ausliefern(QueueEntity eintrag, OrderEntity bon)
+        {
+            var auftrag = new cylatroAuftrag { kAuftrag = 9, cAuftragsNr = "AU-9" };
+            using (var verbindung = new DatabaseConnection(_fake, false))
+            using (var logger = new PosLogger(3))
+            {
+                new DeliveryStep(verbindung, eintrag, logger).Run(auftrag, bon);
+            }
+        }
+
+        /// <summary>The record layer reads a table's columns once; the delivery's tables have columns of their own here.</summary>
+        private static void VergissSpalten()
+        {
+            var columns = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (columns)
+            {
+                columns.Remove("tLieferschein");
+                columns.Remove("tLieferscheinPos");
+            }
+        }
+    }
+}
