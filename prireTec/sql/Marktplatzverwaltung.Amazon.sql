@@ -142,3 +142,14 @@ CREATE TABLE dbo.pf_amazon_variation_mapping (
     kAmazonVariationen INT NOT NULL
 );
 GO
+
+-- The comments of an Amazon account's FBA orders per language (AmazonFBAOrderComments, 036 CYLATRO_AmazonFbaKommentare), at
+-- most 1000 characters as the window says; table and columns chosen, README.
+IF OBJECT_ID(N'dbo.pf_amazon_fba_kommentar', N'U') IS NULL
+CREATE TABLE dbo.pf_amazon_fba_kommentar (
+    kUser INT NOT NULL,
+    kSprache INT NOT NULL,
+    cKommentar NVARCHAR(1000) NOT NULL DEFAULT N'',
+    PRIMARY KEY (kUser, kSprache)
+);
+GO
