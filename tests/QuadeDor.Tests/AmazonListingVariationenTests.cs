@@ -113,9 +113,12 @@ namespace QuadeDor.Tests
             var fake = AmazonListingExecuterTests.Datenbank(Vater(false));
             prireTec.DB.Verbindung = () => fake;
             bool farbeGesperrt = false;
+            bool fiktiveAngeboten = true;
 
             var dialoge = LagerEinsprungTests.SchliesseDialoge(() => new CQuadeDor().CYLATRO_AmazonListing("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7), dialog =>
             {
+                if (dialog.Name == "AmazonListingFirstUserinputForm")
+                    fiktiveAngeboten = Feld(dialog, "fictionalVariationUserControl").Visible;
                 if (dialog.Name == "AmazonListingBasisForm")
                 {
                     var zeilen = ((DataGridView)Feld(dialog, "dataGridViewItems")).Rows.Cast<DataGridViewRow>().ToList();
@@ -126,6 +129,7 @@ namespace QuadeDor.Tests
             });
 
             Assert.That(dialoge, Is.EqualTo(new[] { "AmazonListingFirstUserinputForm", "AmazonListingBasisForm" }));
+            Assert.That(fiktiveAngeboten, Is.False, "a father has variations of its own");
             Assert.That(farbeGesperrt, Is.True, "a parent takes no variation value");
             Assert.That(fake.Sent("INSERT INTO pf_amazon_Item ").Select(i => i["@kArtikel"]), Is.EqualTo(new object[] { 7, 8, 9 }));
             Assert.That(Werte(fake, 41), Is.EquivalentTo(new Dictionary<string, object>
