@@ -20,6 +20,12 @@ namespace VoucherCloud
             return null;
         }
 
+        /// <summary>No payment method: the cloud's settings cannot be read.</summary>
+        public ZahlungsartKey GetZahlungsartKeyFromClient()
+        {
+            return null;
+        }
+
         public void ReloadSettings()
         {
         }

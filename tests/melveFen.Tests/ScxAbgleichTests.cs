@@ -50,6 +50,7 @@ namespace melveFen.Tests
         private readonly List<(string Sql, object Werte)> _gesendet = new List<(string, object)>();
 
         private IScxSellerApiClient _client;
+        private bool _bestellungBekannt;
 
         private sealed class TestModule : ModuleBase
         {
@@ -74,6 +75,7 @@ namespace melveFen.Tests
         {
             _stand = new Verbindungsstand();
             _gesendet.Clear();
+            _bestellungBekannt = false;
             _dbFactory = DB.DatabaseConnectionFactory;
             _sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
             _managerFactory = DbConnectionManager.ConnectionFactory;
@@ -290,7 +292,7 @@ namespace melveFen.Tests
                 if (sql.Contains("FROM tKundenGruppe"))
                     return FakeConnection.Row("kKundenGruppe", 2);
                 if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal))
-                    return FakeConnection.Row("n", 0);
+                    return FakeConnection.Row("n", _bestellungBekannt && sql.Contains("FROM SCX.tOrder") ? 1 : 0);
                 if (sql.StartsWith("SELECT tLand.cISO, tFirma.cUSTID FROM tFirma", StringComparison.Ordinal))
                     return FakeConnection.Row("cISO", "DE", "cUSTID", "DE123456789");
                 if (sql.Contains("FROM tFirma"))
@@ -352,6 +354,19 @@ namespace melveFen.Tests
             Assert.That(Parameter(item, "OrderId"), Is.EqualTo(51));
             Assert.That(Parameter(item, "AuftragPositionId"), Is.EqualTo(31));
             Assert.That(Parameter(item, "OrderItemId"), Is.EqualTo("OI-1"));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-1" })));
+        }
+
+        [Test]
+        public void OrderStep_AcknowledgesAnOrderThatTheWawiHoldsAlready_WithoutCreatingItAgain()
+        {
+            _bestellungBekannt = true;
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { Bestellung("EUR") });
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Sent("INSERT INTO Verkauf.tAuftrag ("), Is.Empty);
+            Assert.That(fake.Sent("INSERT INTO SCX.tOrder ("), Is.Empty);
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-1" })));
         }
 

@@ -16,6 +16,9 @@ using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using CYLATRO.Wawi.License.Core.Contracts;
+using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
+using CYLATRO.Wawi.License.Core.Contracts.Domain.Response;
 using CYLATRO.Wawi.Sync.Core.Services;
 using melveFen.ControllerClasses;
 using melveFen.Forms.Marktplatzverwaltung.Onlineshops.FehlerhafteBestellungen;
@@ -348,6 +351,25 @@ namespace melveFen.Tests
             hook.Run()();
 
             Assert.That(ConnectorMultiShopLicence.MultishopLizenzAktiv, Is.False);
+        }
+
+        [Test]
+        public void SyncFacade_HasMultishopLicense_AsksTheLicenceServerQuietly_AndHoldsOnlyWhatItGrants()
+        {
+            WawiKernStartup.Run(0, false);
+            var facade = DiContainer.Instance.GetInstance<ISyncCoreService>();
+            var server = Substitute.For<ILicenseService>();
+            server.Request<MultishopResponse>(Arg.Is<LicenseRequest>(r => r is MultishopRequest && r.NurStatus)).Returns(new MultishopResponse { IsValid = true }, new MultishopResponse { IsValid = false });
+            DiContainer.Instance.LoadModules(new[] { new LizenzModule(server) });
+            try
+            {
+                Assert.That(facade.HasMultishopLicenseAsync().Result, Is.True);
+                Assert.That(facade.HasMultishopLicenseAsync().Result, Is.False);
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new LizenzModule(new CYLATRO.Wawi.License.Core.ApplicationServices.LicenseService()) });
+            }
         }
 
         [Test]
@@ -750,6 +772,15 @@ namespace melveFen.Tests
                         spalten.Remove(tabelle);
                 }
             }
+        }
+
+        private sealed class LizenzModule : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly ILicenseService _lizenz;
+
+            public LizenzModule(ILicenseService lizenz) => _lizenz = lizenz;
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_lizenz);
         }
 
         private sealed class MeldungenModule : CYLATRO.Infrastructure.Modularity.ModuleBase

@@ -236,6 +236,20 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void SyncFacade_CreateInvoice_InvoicesTheOrder_AndThrowsWhyWhereItHasItsInvoice()
+        {
+            // As the SCX sync core has its order's invoice made through the facade the start registers.
+            Rechnungsdatenbank();
+            WawiKernStartup.Run(0, false);
+            var facade = DiContainer.Instance.GetInstance<CYLATRO.Wawi.Sync.Core.Services.ISyncCoreService>();
+
+            facade.CreateInvoice(new VerkaufAuftragKey(4), null);
+
+            Assert.That(_fake.Inserted("tRechnung", "tBestellung_kBestellung"), Is.EqualTo(4));
+            Assert.That(Assert.Throws<InvalidOperationException>(() => facade.CreateInvoice(new VerkaufAuftragKey(9), null)).Message, Is.EqualTo("Bestellung AU-9 hat bereits eine Rechnung."));
+        }
+
+        [Test]
         public void RechnungService_GivesTheOrdersThatTheInvoiceBills()
         {
             Rechnungsdatenbank();

@@ -12,11 +12,14 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+using CYLATRO.Wawi.Sync.Core.Services;
+using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
 using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
 using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
 using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
@@ -43,6 +46,15 @@ namespace melveFen.Tests
         {
             // As WawiModule registers it: other tests put a fake in its place.
             public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.RegisterTypeInstance<IZahlungenActionService, ZahlungenActionService>();
+        }
+
+        private sealed class VoucherCloudModule : ModuleBase
+        {
+            private readonly IVoucherCloudService _cloud;
+
+            public VoucherCloudModule(IVoucherCloudService cloud) => _cloud = cloud;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_cloud);
         }
 
         [SetUp]
@@ -94,6 +106,9 @@ namespace melveFen.Tests
                     return Equals(parameters["@kRechnung"], 20) ? FakeConnection.Row("fOffen", 30.50m, "kAuftrag", 7) : FakeConnection.Row("fOffen", 0m, "kAuftrag", 8);
                 if (sql.StartsWith("SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl"))
                     return FakeConnection.Row("fOffen", _offenerAuftragswert);
+                // Order 7 holds the payment 501 of the transaction SCX-1.
+                if (sql.StartsWith("SELECT TOP 1 kZahlung FROM dbo.tZahlung"))
+                    return Equals(parameters["@kBestellung"], 7) && Equals(parameters["@cExternalTransactionId"], "SCX-1") ? FakeConnection.Row("kZahlung", 501) : null;
                 return null;
             });
             DB.Verbindung = () => _fake;
@@ -324,6 +339,49 @@ namespace melveFen.Tests
             Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), CultureInfo.InvariantCulture), Is.EqualTo(30.50m));
             Assert.That(_fake.Inserted("tZahlung", "cExternalTransactionId"), Is.EqualTo("VCS"));
             Assert.That(_fake.Sent("UPDATE dbo.tBestellung SET dBezahlt").Single()["@kBestellung"], Is.EqualTo(7));
+        }
+
+        [Test]
+        public void SyncFacade_CreateZahlung_SavesTheSyncsPaymentOnTheOrder_CheckZahlungExistsFindsItByItsTransaction_AndAFailedSaveIsThrown()
+        {
+            // As the sync core books a channel's payment of the whole open 30.50 on order 7 through the facade the start registers.
+            var facade = DiContainer.Instance.GetInstance<ISyncCoreService>();
+            var zahlung = new cylatroZahlung { fBetrag = 30.50m, kZahlungsart = 3, cName = "Überweisung", dDatum = new DateTime(2024, 3, 1), cExternalTransactionId = "SCX-1" };
+
+            Assert.That(facade.CreateZahlung(zahlung, 7, 30.50m, null), Is.EqualTo(501));
+            Assert.That(_fake.Inserted("tZahlung", "kBestellung"), Is.EqualTo(7));
+            Assert.That(_fake.Inserted("tZahlung", "cExternalTransactionId"), Is.EqualTo("SCX-1"));
+            Assert.That(_fake.Sent("UPDATE dbo.tBestellung SET dBezahlt").Single()["@kBestellung"], Is.EqualTo(7));
+
+            _offenerAuftragswert = 12.5m;
+            Assert.That(facade.CheckZahlungExists("SCX-1", 7, out decimal offen, out ZahlungKey zahlungKey), Is.True);
+            Assert.That((zahlungKey.kZahlung, offen), Is.EqualTo((501, 12.5m)));
+            Assert.That(facade.CheckZahlungExists("SCX-2", 7, out offen, out zahlungKey), Is.False);
+            Assert.That(zahlungKey, Is.Null);
+
+            _zahlungScheitert = true;
+            Assert.Throws<InvalidOperationException>(() => facade.CreateZahlung(zahlung, 7, 30.50m, null));
+        }
+
+        [Test]
+        public void SyncFacade_TryGetVoucherZahlungsdaten_GivesThePaymentMethodTheVoucherCloudNames_AndNoneWhereItNamesNone()
+        {
+            var cloud = Substitute.For<IVoucherCloudService>();
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new VoucherCloudModule(cloud) });
+            try
+            {
+                var facade = DiContainer.Instance.GetInstance<ISyncCoreService>();
+                Assert.That(facade.TryGetVoucherZahlungsdaten(out int zahlungsartId, out string zahlungsartName), Is.False);
+                Assert.That((zahlungsartId, zahlungsartName), Is.EqualTo((0, (string)null)));
+
+                cloud.GetZahlungsartKeyFromClient().Returns(new ZahlungsartKey(3));
+                Assert.That(facade.TryGetVoucherZahlungsdaten(out zahlungsartId, out zahlungsartName), Is.True);
+                Assert.That((zahlungsartId, zahlungsartName), Is.EqualTo((3, "Überweisung")));
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new VoucherCloudModule(new VoucherCloud.VoucherCloudService()) });
+            }
         }
     }
 }

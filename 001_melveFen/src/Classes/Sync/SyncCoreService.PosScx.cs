@@ -1,5 +1,5 @@
-// The members of SyncCoreService.cs (first commit) that the POS, SCX and voucher sync cores and the shop sync's multishop
-// check call, moved here unchanged; this part stays out of the build until the services they create come in (README, melveFen.csproj).
+// The members of SyncCoreService.cs (first commit) that the POS and SCX sync cores call, moved here unchanged; this part stays
+// out of the build until the services they create come in (README, melveFen.csproj).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -125,56 +125,6 @@ namespace melveFen.Classes.Sync
         }
 
         /// <summary>
-        /// Prüft ob Zahlungen für Aufträge existieren.
-        /// </summary>
-        /// <param name="transaktionsId">die Transaktions-ID</param>
-        /// <param name="auftragKey">der Wawi-Key für den Auftrag</param>
-        /// <param name="offenerAuftragswert">der offene Auftragswert (Ausgabeparameter)</param>
-        /// <param name="zahlungKey">der Zahlungs-Key (Ausgabeparameter)</param>
-        /// <returns>true falls die Zahlung existiert, andernfalls false</returns>
-        public bool CheckZahlungExists(string transaktionsId, int auftragKey, out decimal offenerAuftragswert, out ZahlungKey zahlungKey)
-        {
-            { var _di_result = this.GetDependencyResolver().GetInstance<IZahlungenActionService>().CheckZahlungExists(transaktionsId, new VerkaufAuftragKey(auftragKey), out offenerAuftragswert, out zahlungKey); return _di_result; }
-        }
-
-        /// <summary>
-        /// Erstellt eine neue Zahlung in der Datenbank.
-        /// </summary>
-        /// <param name="zahlung">das Zahlungsobjekt</param>
-        /// <param name="auftragKey">der Auftragschlüssel</param>
-        /// <param name="offenerAuftragswert">der offene Auftragswert</param>
-        /// <param name="voucherEinloesungen">die Voucher-Einlösungen</param>
-        /// <returns>die ID der erstellten Zahlung oder 0</returns>
-        public int CreateZahlung(cylatroZahlung zahlung, int auftragKey, decimal offenerAuftragswert, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesungen)
-        {
-            // The builder and the create call come from the same action service instance so the
-            // copied model matches the service that saves it.
-            var actionService = this.GetDependencyResolver().GetInstance<IZahlungenActionService>();
-            var zahlungBuilder = actionService.GetZahlungBuilder();
-            var model = zahlungBuilder.CopyFromCylatroZahlung(zahlung, voucherEinloesungen);
-            // The payment is saved with the PAF light override set, and the caller's open order
-            // value is used as given rather than reread.
-            var result = actionService.CreateNewZahlungSynchronised(model, new VerkaufAuftragKey(auftragKey), offenerAuftragswert, false, overridePafAmpel: true);
-            // Errors surface as exceptions here, so the zero return below only means that no
-            // matching payment was saved.
-            result.ThrowOnError();
-            // Inactive PayPal references and voucher redemptions are skipped, so the returned key
-            // is the first real payment; if only those were saved, or nothing was saved, the
-            // result is 0.
-            return result.SavedZahlungen?.FirstOrDefault(item => item.Zahlungstyp != Zahlungstyp.InaktivePayPalReference && item.Zahlungstyp != Zahlungstyp.VoucherEinloesung)?.ZahlungKey.kZahlung ?? 0;
-        }
-
-        /// <summary>
-        /// prüft ob eine Lizenz mit mehreren Shops (FN1480) vorliegt
-        /// </summary>
-        /// <returns>true bei Multishop-Lizenz</returns>
-        public async Task<bool> HasMultishopLicenseAsync(CancellationToken cancellationToken = default)
-        {
-            { var _di_result = ((LicenseResponse)
-                 (await this.GetDependencyResolver().GetInstance<ILicenseService>().RequestAsync(new MultishopRequest().Quiet(), cancellationToken).ConfigureAwait(false))).IsValid; return _di_result; }
-        }
-
-        /// <summary>
         /// Rendert ein Template für SCX-Attribute.
         /// </summary>
         /// <param name="template">das zu rendernde Template</param>
@@ -186,31 +136,6 @@ namespace melveFen.Classes.Sync
         }
 
         /// <summary>
-        /// Versucht die Zahlungsdaten für Gutscheine abzurufen.
-        /// </summary>
-        /// <param name="zahlungsartId">die Zahlungsart-ID (Ausgabeparameter)</param>
-        /// <param name="zahlungsartName">der Zahlungsart-Name (Ausgabeparameter)</param>
-        /// <returns>true falls die Daten abgefragt wurden</returns>
-        public bool TryGetVoucherZahlungsdaten(out int zahlungsartId, out string zahlungsartName)
-        {
-            var dependencyResolver = this.GetDependencyResolver();
-            var zahlungsart = dependencyResolver.GetInstance<IVoucherCloudService>().GetZahlungsartKeyFromClient();
-            if (zahlungsart.IsNullOrNew())
-            {
-                zahlungsartId = 0;
-                zahlungsartName = null;
-                return false;
-            }
-
-            zahlungsartId = zahlungsart.kZahlungsart;
-            zahlungsartName = dependencyResolver
-                        .GetInstance<IZahlungenActionService>()
-                        .GetZahlungsartModel(zahlungsart)?
-                        .ZahlungsartName;
-            return true;
-        }
-
-        /// <summary>
         /// Speichert die SCX-Rechnungsdatei.
         /// </summary>
         /// <param name="dataSource">die Datenquelle</param>
@@ -219,16 +144,6 @@ namespace melveFen.Classes.Sync
         {
             var service = new ScxOrderInvoiceService(context);
             service.SaveInvoiceFile(dataSource);
-        }
-
-        /// <summary>
-        /// Erstellt eine Rechnung für einen Auftrag.
-        /// </summary>
-        /// <param name="auftragKey">der Auftrag-Key</param>
-        /// <param name="context">der SCX-Sync-Kontext</param>
-        public void CreateInvoice(VerkaufAuftragKey auftragKey, ScxContext context)
-        {
-            this.GetDependencyResolver().GetInstance<IRechnungCreateService>().CreateRechnung(auftragKey);
         }
     }
 }

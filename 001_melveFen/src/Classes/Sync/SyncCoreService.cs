@@ -63,6 +63,46 @@ namespace melveFen.Classes.Sync
         }
 
         /// <summary>
+        /// Prüft ob Zahlungen für Aufträge existieren.
+        /// </summary>
+        /// <param name="transaktionsId">die Transaktions-ID</param>
+        /// <param name="auftragKey">der Wawi-Key für den Auftrag</param>
+        /// <param name="offenerAuftragswert">der offene Auftragswert (Ausgabeparameter)</param>
+        /// <param name="zahlungKey">der Zahlungs-Key (Ausgabeparameter)</param>
+        /// <returns>true falls die Zahlung existiert, andernfalls false</returns>
+        public bool CheckZahlungExists(string transaktionsId, int auftragKey, out decimal offenerAuftragswert, out ZahlungKey zahlungKey)
+        {
+            { var _di_result = this.GetDependencyResolver().GetInstance<IZahlungenActionService>().CheckZahlungExists(transaktionsId, new VerkaufAuftragKey(auftragKey), out offenerAuftragswert, out zahlungKey); return _di_result; }
+        }
+
+        /// <summary>
+        /// Erstellt eine neue Zahlung in der Datenbank.
+        /// </summary>
+        /// <param name="zahlung">das Zahlungsobjekt</param>
+        /// <param name="auftragKey">der Auftragschlüssel</param>
+        /// <param name="offenerAuftragswert">der offene Auftragswert</param>
+        /// <param name="voucherEinloesungen">die Voucher-Einlösungen</param>
+        /// <returns>die ID der erstellten Zahlung oder 0</returns>
+        public int CreateZahlung(cylatroZahlung zahlung, int auftragKey, decimal offenerAuftragswert, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesungen)
+        {
+            // The builder and the create call come from the same action service instance so the
+            // copied model matches the service that saves it.
+            var actionService = this.GetDependencyResolver().GetInstance<IZahlungenActionService>();
+            var zahlungBuilder = actionService.GetZahlungBuilder();
+            var model = zahlungBuilder.CopyFromCylatroZahlung(zahlung, voucherEinloesungen);
+            // The payment is saved with the PAF light override set, and the caller's open order
+            // value is used as given rather than reread.
+            var result = actionService.CreateNewZahlungSynchronised(model, new VerkaufAuftragKey(auftragKey), offenerAuftragswert, false, overridePafAmpel: true);
+            // Errors surface as exceptions here, so the zero return below only means that no
+            // matching payment was saved.
+            result.ThrowOnError();
+            // Inactive PayPal references and voucher redemptions are skipped, so the returned key
+            // is the first real payment; if only those were saved, or nothing was saved, the
+            // result is 0.
+            return result.SavedZahlungen?.FirstOrDefault(item => item.Zahlungstyp != Zahlungstyp.InaktivePayPalReference && item.Zahlungstyp != Zahlungstyp.VoucherEinloesung)?.ZahlungKey.kZahlung ?? 0;
+        }
+
+        /// <summary>
         /// Erstellt Aufträge zu den Bestellungen aus dem Shop.
         /// </summary>
         /// <param name="inetBestellungIds">die Liste der Inet-Bestellungsids</param>
@@ -187,6 +227,16 @@ WHERE tAuftrag.kShopauftrag = @ShopauftragId
         }
 
         /// <summary>
+        /// prüft ob eine Lizenz mit mehreren Shops (FN1480) vorliegt
+        /// </summary>
+        /// <returns>true bei Multishop-Lizenz</returns>
+        public async Task<bool> HasMultishopLicenseAsync(CancellationToken cancellationToken = default)
+        {
+            { var _di_result = ((LicenseResponse)
+                 (await this.GetDependencyResolver().GetInstance<ILicenseService>().RequestAsync(new MultishopRequest().Quiet(), cancellationToken).ConfigureAwait(false))).IsValid; return _di_result; }
+        }
+
+        /// <summary>
         /// Ruft den Status des Shop-Abgleich-Workers ab.
         /// </summary>
         /// <returns>der aktive Status des Workers</returns>
@@ -240,6 +290,41 @@ WHERE tAuftrag.kShopauftrag = @ShopauftragId
         {
             var duplicateService = new VcsInvoiceDuplicateService(connection);
             duplicateService.CancellInvoice(rechnungIds);
+        }
+
+        /// <summary>
+        /// Versucht die Zahlungsdaten für Gutscheine abzurufen.
+        /// </summary>
+        /// <param name="zahlungsartId">die Zahlungsart-ID (Ausgabeparameter)</param>
+        /// <param name="zahlungsartName">der Zahlungsart-Name (Ausgabeparameter)</param>
+        /// <returns>true falls die Daten abgefragt wurden</returns>
+        public bool TryGetVoucherZahlungsdaten(out int zahlungsartId, out string zahlungsartName)
+        {
+            var dependencyResolver = this.GetDependencyResolver();
+            var zahlungsart = dependencyResolver.GetInstance<IVoucherCloudService>().GetZahlungsartKeyFromClient();
+            if (zahlungsart.IsNullOrNew())
+            {
+                zahlungsartId = 0;
+                zahlungsartName = null;
+                return false;
+            }
+
+            zahlungsartId = zahlungsart.kZahlungsart;
+            zahlungsartName = dependencyResolver
+                        .GetInstance<IZahlungenActionService>()
+                        .GetZahlungsartModel(zahlungsart)?
+                        .ZahlungsartName;
+            return true;
+        }
+
+        /// <summary>
+        /// Erstellt eine Rechnung für einen Auftrag.
+        /// </summary>
+        /// <param name="auftragKey">der Auftrag-Key</param>
+        /// <param name="context">der SCX-Sync-Kontext</param>
+        public void CreateInvoice(VerkaufAuftragKey auftragKey, ScxContext context)
+        {
+            this.GetDependencyResolver().GetInstance<IRechnungCreateService>().CreateRechnung(auftragKey);
         }
     }
 }

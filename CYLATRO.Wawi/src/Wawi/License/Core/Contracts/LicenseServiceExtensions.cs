@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Response;
 
@@ -17,6 +19,14 @@ namespace CYLATRO.Wawi.License.Core.Contracts
             where TResponse : LicenseResponse, new()
         {
             return licenseService.Request<TResponse>(request);
+        }
+
+        /// <summary>
+        /// Asks for the licence of several shops without holding up the caller; a cancelled token asks nothing.
+        /// </summary>
+        public static Task<MultishopResponse> RequestAsync(this ILicenseService licenseService, MultishopRequest request, CancellationToken cancellationToken)
+        {
+            return Task.Run(() => licenseService.Request<MultishopResponse>(request), cancellationToken);
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
                     }
                 }
 
-                return new ZahlungenActionResult(true);
+                return new ZahlungenActionResult(true) { SavedZahlungen = new List<IVorgangsZahlungModel> { zahlung } };
             }
             catch (Exception exception)
             {
@@ -204,6 +204,31 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
             {
                 connection.Create(voucherEinloesungen.ToList());
             }
+        }
+
+        /// <summary>
+        /// Whether the order holds a payment (tZahlung.kBestellung) with the transaction id (tZahlung.cExternalTransactionId): the
+        /// first such payment's key, and the order's open value (<see cref="GetOffenenAuftragswert" />) either way.
+        /// </summary>
+        public bool CheckZahlungExists(string transaktionsId, VerkaufAuftragKey auftragKey, out decimal offenerAuftragswert, out ZahlungKey zahlungKey)
+        {
+            offenerAuftragswert = GetOffenenAuftragswert(auftragKey);
+            int kZahlung = DB.getScalar<int>("SELECT TOP 1 kZahlung FROM dbo.tZahlung WHERE kBestellung = @kBestellung AND cExternalTransactionId = @cExternalTransactionId ORDER BY kZahlung",
+                new pelriTix("@kBestellung", auftragKey.kAuftrag), new pelriTix("@cExternalTransactionId", transaktionsId));
+            zahlungKey = kZahlung > 0 ? new ZahlungKey(kZahlung) : null;
+            return zahlungKey != null;
+        }
+
+        /// <summary>The payment method of tZahlungsart with its name (cName); null when there is none with the key.</summary>
+        public IZahlungsartModel GetZahlungsartModel(ZahlungsartKey zahlungsartKey)
+        {
+            var zahlungsart = new ixdaZa();
+            if (IdentityKey.IsNullOrNew(zahlungsartKey) || !zahlungsart.fillFromDB(zahlungsartKey.kZahlungsart))
+            {
+                return null;
+            }
+
+            return new ZahlungsartModel { ZahlungsartKey = zahlungsartKey, ZahlungsartName = zahlungsart.cName };
         }
 
         /// <summary>

@@ -17,6 +17,9 @@ namespace CYLATRO.Wawi.VoucherCloud.Core.Contracts
         /// <summary>The article that the settings name for vouchers paid out; none when no such article is set.</summary>
         ArtikelKey GetArtikelGutscheinKey();
 
+        /// <summary>The payment method that this client's settings in the voucher cloud name for vouchers redeemed; none when there is none.</summary>
+        ZahlungsartKey GetZahlungsartKeyFromClient();
+
         /// <summary>Reads the settings from the voucher cloud anew.</summary>
         void ReloadSettings();
 

@@ -1,5 +1,9 @@
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Xml.Linq;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Sync.Core.Services.Scx;
 using CYLATRO.Wawi.Sync.Core.Logging;
 
 namespace CYLATRO.Wawi.Sync.Core.Services;
@@ -12,4 +16,19 @@ public interface ISyncCoreService
 {
     /// <summary>Creates the Wawi's orders of the shop's orders; the shop's order XML, where there is one, goes into the log of an order that fails.</summary>
     void CreateBestellungShop(List<int> inetBestellungIds, int shopId, bool istAbgleich, DbeSLogger logger, XElement xElement = null);
+
+    /// <summary>Whether the order holds a payment with the transaction id: its key, and the order's open value.</summary>
+    bool CheckZahlungExists(string transaktionsId, int auftragKey, out decimal offenerAuftragswert, out ZahlungKey zahlungKey);
+
+    /// <summary>Saves the payment on the order: the key of the payment saved, 0 where none that pays was saved.</summary>
+    int CreateZahlung(prireTec.classes.solsaTec.cylatroZahlung zahlung, int auftragKey, decimal offenerAuftragswert, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesungen);
+
+    /// <summary>Whether the licence of several shops is granted.</summary>
+    Task<bool> HasMultishopLicenseAsync(CancellationToken cancellationToken = default);
+
+    /// <summary>The payment method that the voucher cloud names for vouchers redeemed, with its name; false where it names none.</summary>
+    bool TryGetVoucherZahlungsdaten(out int zahlungsartId, out string zahlungsartName);
+
+    /// <summary>Creates and saves the invoice of the order of an SCX sync run.</summary>
+    void CreateInvoice(VerkaufAuftragKey auftragKey, ScxContext context);
 }

@@ -5,5 +5,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
     /// </summary>
     public interface IRechnungCreateService
     {
+        /// <summary>Creates and saves the invoice of the order.</summary>
+        void CreateRechnung(CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey auftragKey);
     }
 }

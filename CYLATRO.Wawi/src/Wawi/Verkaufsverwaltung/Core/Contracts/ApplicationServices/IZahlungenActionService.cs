@@ -55,5 +55,13 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 
         /// <summary>Saves the redemptions of vouchers on order positions.</summary>
         void CreateVoucherEinloesungen(System.Collections.Generic.IEnumerable<CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity> voucherEinloesungen);
+
+        /// <summary>
+        /// Whether the order holds a payment with the transaction id: its key, and the order's open value.
+        /// </summary>
+        bool CheckZahlungExists(string transaktionsId, VerkaufAuftragKey auftragKey, out decimal offenerAuftragswert, out ZahlungKey zahlungKey);
+
+        /// <summary>The payment method with its name; null when there is none with the key.</summary>
+        IZahlungsartModel GetZahlungsartModel(ZahlungsartKey zahlungsartKey);
     }
 }

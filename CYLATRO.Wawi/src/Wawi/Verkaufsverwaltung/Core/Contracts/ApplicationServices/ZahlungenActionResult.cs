@@ -11,5 +11,17 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         }
 
         public bool Success { get; }
+
+        /// <summary>The payments saved, with their keys.</summary>
+        public System.Collections.Generic.IList<Domain.Zahlungen.IVorgangsZahlungModel> SavedZahlungen { get; set; }
+
+        /// <summary>Throws where the action failed, so that the work that needs the payment stops.</summary>
+        public void ThrowOnError()
+        {
+            if (!Success)
+            {
+                throw new System.InvalidOperationException("Die Zahlung konnte nicht gespeichert werden.");
+            }
+        }
     }
 }

@@ -11,5 +11,12 @@ namespace CYLATRO.Wawi.License.Core.Contracts.Domain.Request
             NurStatus = true;
             return this;
         }
+
+        /// <summary>Asks without any message to the user.</summary>
+        public MultishopRequest Quiet()
+        {
+            NurStatus = true;
+            return this;
+        }
     }
 }

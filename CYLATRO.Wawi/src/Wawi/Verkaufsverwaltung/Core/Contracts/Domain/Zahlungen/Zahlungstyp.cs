@@ -18,6 +18,12 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen
         UmbuchungBezahlt = 3,
 
         /// <summary>An incoming payment not yet matched to a bank turnover (a shop's payment); no file gives its number.</summary>
-        EingangOffen = 4
+        EingangOffen = 4,
+
+        /// <summary>A PayPal reference that is not active (it pays nothing); no file gives its number.</summary>
+        InaktivePayPalReference = 5,
+
+        /// <summary>The redemption of a voucher on the document; no file gives its number.</summary>
+        VoucherEinloesung = 6
     }
 }
