@@ -42,6 +42,15 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void CYLATRO_IstMultiShop2ModulAktiv_MeldetDasModulAus_SolangeDerLizenzserverEsNichtLizenziert()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+
+            Assert.That(new CQuadeDor().CYLATRO_IstMultiShop2ModulAktiv("srv", "eazybusiness", "sa", "x", 1, out int nErfolg), Is.EqualTo(0));
+            Assert.That(nErfolg, Is.EqualTo(0), "the licence server's stand-in refuses the multishop licence");
+        }
+
+        [Test]
         public void CYLATRO_ConnectorInit_NenntDenShoptypDesConnectors_UndSeineAblehnungAlsFehler()
         {
             using (var connector = new AmazonDienst("{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}"))
