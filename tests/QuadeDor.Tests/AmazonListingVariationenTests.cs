@@ -26,6 +26,18 @@ namespace QuadeDor.Tests
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             _stand.Zuruecksetzen();
+            VergissSpalten();
+        }
+
+        /// <summary>The record layer keeps a table's columns for the whole run: the fictional variations' test answers those of the variation tables with its own.</summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                foreach (string tabelle in new[] { "tEigenschaft", "tEigenschaftWert", "tEigenschaftSprache", "tEigenschaftWertSprache" })
+                    spalten.Remove(tabelle);
+            }
         }
 
         /// <summary>The template of the category with the variation fields: the themes Size, Color and SizeColor.</summary>
@@ -239,6 +251,7 @@ namespace QuadeDor.Tests
         [Test]
         public void AmazonListing_OfAnArticleWithoutVariations_GivesItTheFictionalVariationsOfTheThemeTheUserChose_AndListsItWithThem()
         {
+            VergissSpalten();
             bool geschrieben = false;
             var fake = AmazonListingExecuterTests.Datenbank((sql, p) =>
             {
