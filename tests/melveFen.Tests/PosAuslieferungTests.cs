@@ -3,11 +3,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CYLATRO.Database;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database.Entities.Pos;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
 using melveFen.Classes.Sync.PosOrderSteps;
 using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
@@ -31,6 +36,7 @@ namespace melveFen.Tests
         private bool _gesperrt;
         private double _bestand;
         private decimal _offenerWert;
+        private int _positionstyp;
 
         [SetUp]
         public void SetUp()
@@ -41,11 +47,12 @@ namespace melveFen.Tests
             _gesperrt = false;
             _bestand = 20.0;
             _offenerWert = 0m;
+            _positionstyp = 0;
             _fake = new FakeConnection((sql, p) =>
             {
                 // Order 9 (POS receipt BON-7): position 90, 6 of article 500 (SKU A-500, a stock article), all of it open.
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
-                    return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", 6m);
+                    return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", 6m, "nType", _positionstyp);
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN", StringComparison.Ordinal))
                     return FakeConnection.Row("kAuftrag", 9, "cAuftragsNr", "AU-9");
                 if (sql.StartsWith("SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo", StringComparison.Ordinal))
@@ -66,6 +73,11 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kWarenLagerPlatz", 21, "kWarenLager", 2);
                 if (sql.StartsWith("SELECT * FROM tArtikel", StringComparison.Ordinal))
                     return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y");
+                // The correction receipt 701 that a paid order's missing stock is booked in as.
+                if (sql.StartsWith("INSERT INTO tWarenLagerEingang (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWarenLagerEingang", 701);
+                if (sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]", StringComparison.Ordinal) && Equals(p["@pk0"], 701))
+                    return FakeConnection.Row("kWarenLagerEingang", 701, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", 2.0, "fAnzahlReserviertPickpos", 0.0);
                 if (sql.StartsWith("SELECT * FROM dbo.tWarenLagerEingang WHERE kArtikel", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]", StringComparison.Ordinal)
                     || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang", StringComparison.Ordinal))
                     return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", _bestand, "fAnzahlReserviertPickpos", 0.0);
@@ -156,6 +168,62 @@ namespace melveFen.Tests
             Assert.That(_fake.Sent("INSERT INTO tPicklistePos"), Is.Empty);
             Assert.That(_fake.Sent("INSERT INTO tLieferschein ("), Is.Empty);
             Assert.That(_fake.Sent("SELECT tAuftragPositionMapping.*"), Is.Empty);
+        }
+
+        [Test]
+        public void DeliveryStep_BooksInWhatThePaidOrderLacks_OnTheTillsFirstPlace_AndDeliversItAll()
+        {
+            _bestand = 4.0;
+
+            Ausliefern(new QueueEntity { ShopId = 3 }, new OrderEntity { ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today,
+                OrderItems = new List<CustomerOrderItem> { new CustomerOrderItem { Sku = "A-500", Quantity = 6m } } });
+
+            var korrektur = _fake.Sent("INSERT INTO tWarenLagerEingang (").Single();
+            Assert.That(new[] { korrektur["@kArtikel"], korrektur["@fAnzahl"], korrektur["@kWarenLagerPlatz"], korrektur["@kBuchungsart"] },
+                Is.EqualTo(new object[] { 500, 2.0, 21, (int)cylatroBuchungsartBase.Buchungsart.Korrekturbuchung }));
+            Assert.That(_fake.Sent("INSERT INTO tPicklistePos").Select(r => new[] { r["@kWarenLagerEingang"], r["@fAnzahl"] }),
+                Is.EqualTo(new[] { new object[] { 700, 4.0 }, new object[] { 701, 2.0 } }));
+            Assert.That(_fake.Inserted("tLieferscheinPos", "fAnzahl"), Is.EqualTo(6.0));
+        }
+
+        [Test]
+        public void DeliveryStep_DeliversNothingWhereTheTillForbidsIt_AndDeactivatesTheVouchersItSold()
+        {
+            // Position 90 sold vouchers (type 4, whose article keeps no serial numbers: not digital); the till handed out G-1 and G-2.
+            _positionstyp = 4;
+            var cloud = Substitute.For<IVoucherCloudService>();
+            var gutscheine = Substitute.For<IVoucherPosition>();
+            cloud.CreateVoucherPosition(new VerkaufAuftragPositionKey(90), 2m, Arg.Is<IList<string>>(n => n.SequenceEqual(new[] { "G-1", "G-2" }))).Returns(gutscheine);
+            var bon = new OrderEntity
+            {
+                ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today, Settings = new OrderSettings { Deliver = false },
+                OrderItems = new List<CustomerOrderItem>
+                {
+                    new CustomerOrderItem { Sku = "A-500", Quantity = 6m, DeliveryDetails = new List<OrderItemDeliveryDetails> { new OrderItemDeliveryDetails { SerialNumber = "G-1" }, new OrderItemDeliveryDetails { SerialNumber = "G-2" } } }
+                }
+            };
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(cloud) });
+            try
+            {
+                Ausliefern(new QueueEntity { ShopId = 3 }, bon);
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(new VoucherCloud.VoucherCloudService()) });
+            }
+
+            cloud.Received(1).DeaktiviereVoucherAsync(Arg.Is<IEnumerable<IVoucherPosition>>(l => l.Single() == gutscheine));
+            Assert.That(_fake.Sent("INSERT INTO tPicklistePos"), Is.Empty);
+            Assert.That(_fake.Sent("INSERT INTO tLieferschein ("), Is.Empty);
+        }
+
+        private sealed class GutscheinModule : ModuleBase
+        {
+            private readonly IVoucherCloudService _cloud;
+
+            public GutscheinModule(IVoucherCloudService cloud) => _cloud = cloud;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_cloud);
         }
 
         private void Ausliefern(QueueEntity eintrag, OrderEntity bon)

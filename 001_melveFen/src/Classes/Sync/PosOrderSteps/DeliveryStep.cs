@@ -45,6 +45,16 @@ public class DeliveryStep : PosStepBase
         _deliveryRepository = new PosDeliveryRepository(connection);
     }
 
+    /// <summary>
+    /// The step as the POS order creation and update run it, outside the queue: the POS shop's step on an entry of its own
+    /// (which keeps the order's key when the step fails). The delivery takes its warehouses from the POS shop, so the
+    /// sub-shop (or, for the stock correction update, the warehouse) that these callers hand in is not read.
+    /// </summary>
+    public DeliveryStep(IDatabaseConnection connection, PosLogger logger, int shopId, int shopSubShopId) :
+        this(connection, new QueueEntity { ShopId = shopId }, logger)
+    {
+    }
+
     /// <inheritdoc/>
     public override void Run(cylatroAuftrag auftrag, OrderEntity orderEntity)
     {
