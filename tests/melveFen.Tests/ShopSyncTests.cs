@@ -16,6 +16,9 @@ using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using CYLATRO.Wawi.License.Core.Contracts;
+using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
+using CYLATRO.Wawi.License.Core.Contracts.Domain.Response;
 using CYLATRO.Wawi.Sync.Core.Services;
 using melveFen.ControllerClasses;
 using melveFen.Forms.Marktplatzverwaltung.Onlineshops.FehlerhafteBestellungen;
@@ -186,7 +189,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void DownloadDlg_SavesANewDownloadOfTheArticle_WithItsCheckedLimits_TheChosenLanguagesTexts_AndTheChosenShop()
+        public void DownloadDlg_SavesANewDownloadOfTheArticle_WithItsCheckedLimits_TheChosenLanguagesTexts_ItsDescriptionFromTheHtmlEditor_AndTheChosenShop()
         {
             var fake = new FakeConnection((sql, parameters) =>
             {
@@ -218,6 +221,22 @@ namespace melveFen.Tests
                     Feld<System.Windows.Forms.TextBox>("txtDatei").Text = "handbuch.pdf";
                     Feld<System.Windows.Forms.ComboBox>("cbSprache").SelectedIndex = 1;
                     Feld<System.Windows.Forms.TextBox>("txtName").Text = "Manual";
+                    // The description goes through the program's HTML editor (the older one where the editor page is missing).
+                    Feld<System.Windows.Forms.TextBox>("txtBeschreibung").Text = "<p>Größe&nbsp;XL</p>";
+                    EventHandler editorOk = (sender, e) =>
+                    {
+                        var editor = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f is melveFen.Forms.HTMLEdit.IHtmlEditor);
+                        ((privaNix.cylatroDialogFooter)editor?.Controls.Find("cylatroDialogFooter1", true).Single())?.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                    };
+                    System.Windows.Forms.Application.Idle += editorOk;
+                    try
+                    {
+                        Feld<System.Windows.Forms.Button>("btnHtmlEditor").PerformClick();
+                    }
+                    finally
+                    {
+                        System.Windows.Forms.Application.Idle -= editorOk;
+                    }
                     Feld<System.Windows.Forms.ComboBox>("cbOnlineshop").SelectedIndex = 1;
                     Feld<System.Windows.Forms.CheckBox>("chkAnzahl").Checked = true;
                     Feld<System.Windows.Forms.NumericUpDown>("numAnzahl").Value = 3;
@@ -229,7 +248,7 @@ namespace melveFen.Tests
 
                 var download = fake.Sent("INSERT INTO tDownload (").Single();
                 Assert.That(new[] { download["@p0"], download["@p1"], download["@p2"] }, Is.EqualTo(new object[] { "handbuch.pdf", 3, 0 }), "the path, 3 downloads, the days unchecked");
-                Assert.That(fake.Sent("INSERT INTO tDownloadSprache").Single().Values, Is.EquivalentTo(new object[] { 12, 2, "Manual", "" }));
+                Assert.That(fake.Sent("INSERT INTO tDownloadSprache").Single().Values, Is.EquivalentTo(new object[] { 12, 2, "Manual", "<p>Gr&ouml;&szlig;e&nbsp;XL</p>" }));
                 Assert.That(fake.Sent("INSERT INTO tDownloadShop").Single().Values, Is.EquivalentTo(new object[] { 12, 5 }));
                 Assert.That(fake.Sent("INSERT INTO tArtikelDownload").Single().Values, Is.EquivalentTo(new object[] { 7, 12 }));
             }
@@ -348,6 +367,25 @@ namespace melveFen.Tests
             hook.Run()();
 
             Assert.That(ConnectorMultiShopLicence.MultishopLizenzAktiv, Is.False);
+        }
+
+        [Test]
+        public void SyncFacade_HasMultishopLicense_AsksTheLicenceServerQuietly_AndHoldsOnlyWhatItGrants()
+        {
+            WawiKernStartup.Run(0, false);
+            var facade = DiContainer.Instance.GetInstance<ISyncCoreService>();
+            var server = Substitute.For<ILicenseService>();
+            server.Request<MultishopResponse>(Arg.Is<LicenseRequest>(r => r is MultishopRequest && r.NurStatus)).Returns(new MultishopResponse { IsValid = true }, new MultishopResponse { IsValid = false });
+            DiContainer.Instance.LoadModules(new[] { new LizenzModule(server) });
+            try
+            {
+                Assert.That(facade.HasMultishopLicenseAsync().Result, Is.True);
+                Assert.That(facade.HasMultishopLicenseAsync().Result, Is.False);
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new LizenzModule(new CYLATRO.Wawi.License.Core.ApplicationServices.LicenseService()) });
+            }
         }
 
         [Test]
@@ -750,6 +788,15 @@ namespace melveFen.Tests
                         spalten.Remove(tabelle);
                 }
             }
+        }
+
+        private sealed class LizenzModule : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly ILicenseService _lizenz;
+
+            public LizenzModule(ILicenseService lizenz) => _lizenz = lizenz;
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_lizenz);
         }
 
         private sealed class MeldungenModule : CYLATRO.Infrastructure.Modularity.ModuleBase

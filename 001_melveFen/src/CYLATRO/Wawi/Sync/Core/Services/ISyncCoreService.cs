@@ -1,8 +1,12 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Xml.Linq;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Sync.Core.Domain.Pos.Calls;
 using CYLATRO.Wawi.Sync.Core.Logging;
+using CYLATRO.Wawi.Sync.Core.Services.Scx;
 
 namespace CYLATRO.Wawi.Sync.Core.Services;
 
@@ -20,4 +24,19 @@ public interface ISyncCoreService
 
     /// <summary>Cancels the Wawi's order of the till's order number in the shop.</summary>
     PosBestellungResult CancelPosAuftrag(string orderNumber, int shopId, IDbConnection connection, PosLogger poslogger);
+
+    /// <summary>Whether the order holds a payment with the transaction id: its key, and the order's open value.</summary>
+    bool CheckZahlungExists(string transaktionsId, int auftragKey, out decimal offenerAuftragswert, out ZahlungKey zahlungKey);
+
+    /// <summary>Saves the payment on the order: the key of the payment saved, 0 where none that pays was saved.</summary>
+    int CreateZahlung(prireTec.classes.solsaTec.cylatroZahlung zahlung, int auftragKey, decimal offenerAuftragswert, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesungen);
+
+    /// <summary>Whether the licence of several shops is granted.</summary>
+    Task<bool> HasMultishopLicenseAsync(CancellationToken cancellationToken = default);
+
+    /// <summary>The payment method that the voucher cloud names for vouchers redeemed, with its name; false where it names none.</summary>
+    bool TryGetVoucherZahlungsdaten(out int zahlungsartId, out string zahlungsartName);
+
+    /// <summary>Creates and saves the invoice of the order of an SCX sync run.</summary>
+    void CreateInvoice(VerkaufAuftragKey auftragKey, ScxContext context);
 }
