@@ -37,6 +37,8 @@ namespace melveFen.Tests
         private double _bestand;
         private decimal _offenerWert;
         private int _positionstyp;
+        private decimal _menge;
+        private string _seriennummernartikel;
 
         [SetUp]
         public void SetUp()
@@ -48,17 +50,19 @@ namespace melveFen.Tests
             _bestand = 20.0;
             _offenerWert = 0m;
             _positionstyp = 0;
+            _menge = 6m;
+            _seriennummernartikel = "N";
             _fake = new FakeConnection((sql, p) =>
             {
                 // Order 9 (POS receipt BON-7): position 90, 6 of article 500 (SKU A-500, a stock article), all of it open.
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
-                    return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", 6m, "nType", _positionstyp);
+                    return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", _menge, "nType", _positionstyp);
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN", StringComparison.Ordinal))
                     return FakeConnection.Row("kAuftrag", 9, "cAuftragsNr", "AU-9");
                 if (sql.StartsWith("SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo", StringComparison.Ordinal))
-                    return FakeConnection.Row("fAnzahlOffen", 6.0);
+                    return FakeConnection.Row("fAnzahlOffen", (double)_menge);
                 if (sql.StartsWith("SELECT ISNULL(SUM(Versand.vBestellPosLieferInfo.fAnzahlOffen), 0)", StringComparison.Ordinal))
-                    return FakeConnection.Row("fAnzahlOffen", 6.0);
+                    return FakeConnection.Row("fAnzahlOffen", (double)_menge);
                 // A blocked order: its position is named with the reason.
                 if (sql.StartsWith("SELECT Pos.kAuftragPosition AS kBestellPos", StringComparison.Ordinal))
                     return _gesperrt ? FakeConnection.Row("kBestellPos", 90, "nSperrung", 6, "nWarnung", 0) : null;
@@ -72,7 +76,15 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE [kWarenLagerPlatz]", StringComparison.Ordinal))
                     return FakeConnection.Row("kWarenLagerPlatz", 21, "kWarenLager", 2);
                 if (sql.StartsWith("SELECT * FROM tArtikel", StringComparison.Ordinal))
-                    return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y");
+                    return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y", "cLagerArtikel", _seriennummernartikel);
+                // Article 500's serial numbers in warehouse 2: S-1, S-2 and S-3, all free.
+                if (sql.StartsWith("SELECT * FROM tLagerArtikel WHERE kArtikel = @kArtikel", StringComparison.Ordinal))
+                {
+                    var seriennummern = FakeConnection.Row("kLagerArtikel", 1, "kArtikel", 500, "cSeriennr", "S-1", "kWarenlager", 2, "kPicklistePos", 0, "kBestellPos", 0, "kLieferscheinPos", 0);
+                    seriennummern.Rows.Add(2, 500, "S-2", 2, 0, 0, 0);
+                    seriennummern.Rows.Add(3, 500, "S-3", 2, 0, 0, 0);
+                    return seriennummern;
+                }
                 // The correction receipt 701 that a paid order's missing stock is booked in as.
                 if (sql.StartsWith("INSERT INTO tWarenLagerEingang (", StringComparison.Ordinal))
                     return FakeConnection.Row("kWarenLagerEingang", 701);
@@ -215,6 +227,29 @@ namespace melveFen.Tests
             cloud.Received(1).DeaktiviereVoucherAsync(Arg.Is<IEnumerable<IVoucherPosition>>(l => l.Single() == gutscheine));
             Assert.That(_fake.Sent("INSERT INTO tPicklistePos"), Is.Empty);
             Assert.That(_fake.Sent("INSERT INTO tLieferschein ("), Is.Empty);
+        }
+
+        [Test]
+        public void DeliveryStep_ReservesTheSerialNumbersTheTillSold_AndBooksThemOutWithTheNotePosition()
+        {
+            _menge = 2m;
+            _seriennummernartikel = "Y";
+            var bon = new OrderEntity
+            {
+                ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today,
+                OrderItems = new List<CustomerOrderItem>
+                {
+                    new CustomerOrderItem { Sku = "A-500", Quantity = 2m, DeliveryDetails = new List<OrderItemDeliveryDetails> { new OrderItemDeliveryDetails { SerialNumber = "S-3" }, new OrderItemDeliveryDetails { SerialNumber = "S-1" } } }
+                }
+            };
+
+            Ausliefern(new QueueEntity { ShopId = 3 }, bon);
+
+            Assert.That(_fake.Sent("UPDATE tLagerArtikel SET kPicklistePos = @kPicklistePos").Select(p => new[] { p["@kLagerArtikel"], p["@kPicklistePos"] }),
+                Is.EquivalentTo(new[] { new object[] { 1, 77 }, new object[] { 3, 77 } }));
+            Assert.That(_fake.Sent("UPDATE TOP (1) tLagerArtikel SET kBestellPos = @kBestellPos, kLieferscheinPos = @kLieferscheinPos")
+                    .Select(p => new[] { p["@cSeriennr"], p["@kBestellPos"], p["@kLieferscheinPos"], p["@kWarenlager"] }),
+                Is.EquivalentTo(new[] { new object[] { "S-1", 90, 330, 2 }, new object[] { "S-3", 90, 330, 2 } }));
         }
 
         private sealed class GutscheinModule : ModuleBase

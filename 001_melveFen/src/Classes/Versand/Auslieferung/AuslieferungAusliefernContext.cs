@@ -186,7 +186,8 @@ namespace melveFen.Classes.Versand.Auslieferung
         /// Liefert die Aufträge aus: ein Auftrag, dessen offene Menge die Reservierungen nicht decken, nur, wenn Teillieferungen erlaubt
         /// sind. Je Auftrag werden die neuen Reservierungen (tPicklistePos mit dem Bestand und den Seriennummern, die sie reservieren)
         /// gespeichert, die ersetzten freigegeben, die Gutscheine aktiviert (<see cref="UseVoucherService" />) und ein Lieferschein mit
-        /// seinen Positionen und Warenausgängen geschrieben; mit <see cref="AuslieferungOptionen.VersandSetzen" /> gilt er als versandt.
+        /// seinen Positionen und Warenausgängen geschrieben, die reservierten Seriennummern mit ihren Positionen ausgebucht; mit
+        /// <see cref="AuslieferungOptionen.VersandSetzen" /> gilt er als versandt.
         /// </summary>
         public void Commit()
         {
@@ -240,6 +241,16 @@ namespace melveFen.Classes.Versand.Auslieferung
             else
             {
                 prozess.deliver(cylatroDeliveryProcess.DeliveryType.Deliver);
+            }
+
+            // Die Seriennummern, die die gelieferten Picklistenpositionen reservierten, gehen mit deren Lieferscheinposition aus dem Lager.
+            foreach (var position in auszuliefern.SelectMany(auftrag => auftrag.Positionen))
+            {
+                foreach (var picklistenposition in position.Picklistenpositionen.Where(item => item.Datensatz.kLieferscheinPos > 0 && item.Seriennummern.Any()))
+                {
+                    bririLiaList.bucheSeriennummernAus(picklistenposition.Seriennummern.Select(item => item.Seriennummer).ToList(), position.Id, position.ArtikelId,
+                        picklistenposition.Datensatz.kLieferscheinPos, picklistenposition.Datensatz.kWarenLager);
+                }
             }
 
             if (Optionen.VersandSetzen)
