@@ -153,6 +153,32 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void VcsLiteBuchungsdatenControl_ShowsTheDocuments_AndForTheChosenOneTheActionsItsStateAllows()
+        {
+            var liste = new MarktplatzVerwaltungDatasource().AmazonBuchungsdatenDatasource.VcsLiteBuchungsdaten;
+            using (var form = new Form())
+            {
+                var control = new VcsLiteBuchungsdatenControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                liste.Resume(true);
+                T Feld<T>(string name) => (T)typeof(VcsLiteBuchungsdatenControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var belege = Feld<DataListView>("dlvBuchungsdaten");
+                Warten(() => belege.Items.Count == 1);
+                lock (_fake.Statements)
+                    Assert.That(_fake.Statements.Any(s => s.Key.Contains("FROM Amazon.tVcsLite")), Is.True);
+                Assert.That(control.Controls.Find("cbAmazonUser", true).OfType<ComboBox>().Single().Items.Cast<object>(), Is.EqualTo(new[] { "haendler-de" }));
+
+                belege.Items[0].Selected = true;
+                // To be processed by hand and with orders, but with no external document yet.
+                Warten(() => !Feld<Button>("btnOpenExternalDocument").Enabled);
+                Assert.That((Feld<Button>("btnBelegErstellen").Enabled, Feld<Button>("btnOpenOrder").Enabled, Feld<Button>("btnOpenExternalDocument").Enabled,
+                    Feld<ToolStripMenuItem>("tsmiKorrekturMarkierte").Enabled), Is.EqualTo((true, true, false, true)));
+            }
+        }
+
+        [Test]
         public void VcsLiteKorrekturWizard_FromTheCoreStart_ClearsTheErrorOfTheTickedDocuments_OrLeavesThemToBeProcessedByHand()
         {
             WawiKernStartup.Run(0, false);
