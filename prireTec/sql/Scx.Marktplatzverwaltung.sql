@@ -169,3 +169,41 @@ CREATE TABLE dbo.tLagerbestandShop (
     fAnzahl DECIMAL(25,13) NOT NULL DEFAULT 0,
     dBestandsdatum DATETIME NOT NULL
 );
+
+-- The SCX invoice and credit note documents that the sync facade's SaveScxInvoiceFile keeps (001 Classes/Sync/Scx/
+-- ScxOrderInvoiceService): whether a seller shop keeps them, the invoice event's document number and kind, the files kept
+-- with the order and the invoice (Verkauf.tAuftragFile with kAuftrag and kFile, Rechnung.tRechnungFile with nDokumentTyp are
+-- the first commit's names, the rest chosen) and the SCX order's link to its document (chosen).
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'nSaveDocuments') IS NULL
+    ALTER TABLE dbo.tShopScx ADD nSaveDocuments BIT NOT NULL DEFAULT 0;
+IF COL_LENGTH(N'SCX.tOrderInvoiceEvent', N'cInvoiceNumber') IS NULL
+    ALTER TABLE SCX.tOrderInvoiceEvent ADD cInvoiceNumber NVARCHAR(255) NULL, nType TINYINT NOT NULL DEFAULT 0;
+
+IF OBJECT_ID(N'Verkauf.tAuftragFile', N'U') IS NULL
+CREATE TABLE Verkauf.tAuftragFile (
+    kAuftragFile INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kAuftrag INT NOT NULL,
+    kFile INT NOT NULL,
+    cFilename NVARCHAR(255) NULL,
+    kBenutzer INT NOT NULL DEFAULT 0,
+    nDokumentTyp INT NOT NULL DEFAULT 0
+);
+
+IF OBJECT_ID(N'Rechnung.tRechnungFile', N'U') IS NULL
+CREATE TABLE Rechnung.tRechnungFile (
+    kRechnungFile INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kRechnung INT NOT NULL,
+    kFile INT NOT NULL,
+    cFilename NVARCHAR(255) NULL,
+    kBenutzer INT NOT NULL DEFAULT 0,
+    nDokumentTyp INT NOT NULL DEFAULT 0
+);
+
+IF OBJECT_ID(N'SCX.tOrderExternalDocument', N'U') IS NULL
+CREATE TABLE SCX.tOrderExternalDocument (
+    kOrderExternalDocument INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kOrder INT NOT NULL,
+    kFile INT NOT NULL,
+    kRechnung INT NULL,
+    kGutschrift INT NULL
+);

@@ -15,6 +15,10 @@ using CYLATRO.Wawi.Sync.Core.ApplicationServices.Scx;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events.Order;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Dtos.Orders;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Dtos.Universals;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx;
+using CYLATRO.Wawi.Sync.Core.Services.Scx;
 using CYLATRO.Wawi.Sync.Core.Services.Scx.Queue;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.OnlineshopAbgleich;
@@ -27,6 +31,8 @@ using NSubstitute;
 using NUnit.Framework;
 using prireTec;
 using talteNor.Actions;
+using DokumentTyp = CYLATRO.Data.Contracts.TransferObjects.Verkauf.DokumentTyp;
+using ScxOrderInvoiceEvent = CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities.ScxOrderInvoiceEvent;
 
 namespace melveFen.Tests
 {
@@ -398,6 +404,57 @@ namespace melveFen.Tests
             Assert.That(Parameter(hinweis, "EventId"), Is.EqualTo("E-1"));
             Assert.That(fake.Sent("INSERT INTO SCX.tNotificationDetail").Single().Values.OfType<string>().Single(), Does.Contain("ORD-1"));
             _client.DidNotReceiveWithAnyArgs().AcknowledgeEvents(default, default);
+        }
+
+        private static ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse> Beleg(int id, int shop, int auftrag, string nummer, byte[] pdf) =>
+            new ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>
+            {
+                DbEntity = new ScxOrderInvoiceEvent { OrderInvoiceEventId = id, ShopId = shop, AuftragId = auftrag, OrderId = "ORD-" + auftrag, InvoiceNumber = nummer, Type = ScxInvoiceType.UseRechnung },
+                RequestEntity = new ScxInvoiceDownloadRequest(),
+                ResponseEntity = new ScxBinaryResponse { Data = pdf }
+            };
+
+        [Test]
+        public void SaveScxInvoiceFile_KeepsTheInvoiceDocumentWithItsOrderInvoiceAndScxOrder_KeepsAnEmptyDownloadForTheNextRun_AndSkipsAShopThatKeepsNone()
+        {
+            // Seller shop 3 keeps its documents, shop 4 does not; the Wawi's invoice RE-70 bills order 21, whose SCX order is 51.
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.Contains("FROM dbo.tShopScx"))
+                {
+                    var shops = new DataTable();
+                    shops.Columns.Add("kShop", typeof(int));
+                    shops.Columns.Add("cSellerId", typeof(string));
+                    shops.Columns.Add("nSaveDocuments", typeof(bool));
+                    shops.Rows.Add(3, "S-1", true);
+                    shops.Rows.Add(4, "S-2", false);
+                    return shops;
+                }
+                if (sql.StartsWith("SELECT kRechnung, cRechnungsnr FROM Rechnung.tRechnung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kRechnung", 70, "cRechnungsnr", "RE-70");
+                if (sql.StartsWith("SELECT kAuftrag, kOrder FROM SCX.tOrder", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAuftrag", 21, "kOrder", 51);
+                if (sql.StartsWith("INSERT INTO dbo.tFile", StringComparison.Ordinal))
+                    return FakeConnection.Row("kFile", 90);
+                if (sql.StartsWith("INSERT INTO [", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 1);
+                return null;
+            });
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            var pdf = new byte[] { 37, 80, 68, 70 };
+
+            DiContainer.Instance.GetInstance<CYLATRO.Wawi.Sync.Core.Services.ISyncCoreService>().SaveScxInvoiceFile(
+                new List<ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>> { Beleg(7, 3, 21, "re-70", pdf), Beleg(8, 3, 22, "RE-71", null), Beleg(9, 4, 23, "RE-72", pdf) },
+                new ScxContext(fake, Substitute.For<IScxLogger>(), 3));
+
+            Assert.That(Parameter(fake.Sent("INSERT INTO dbo.tFile").Single(), "Data"), Is.EqualTo(pdf));
+            var auftragFile = fake.Sent("INSERT INTO [Verkauf].[tAuftragFile]").Single();
+            Assert.That((Parameter(auftragFile, "AuftragId"), Parameter(auftragFile, "FileId"), Parameter(auftragFile, "Filename"), Parameter(auftragFile, "DokumentTyp")), Is.EqualTo(((object)21, (object)90, (object)"re-70.pdf", (object)(int)DokumentTyp.Rechnung)));
+            Assert.That(Parameter(fake.Sent("INSERT INTO [Rechnung].[tRechnungFile]").Single(), "RechnungId"), Is.EqualTo(70));
+            var link = fake.Sent("UPDATE SCX.tOrderExternalDocument").Single();
+            Assert.That((Parameter(link, "OrderId"), Parameter(link, "FileId"), Parameter(link, "RechnungId")), Is.EqualTo(((object)51, (object)90, (object)70)));
+            // The empty download is kept for the next run; shop 4's document is neither kept nor retried.
+            Assert.That(Parameter(fake.Sent("UPDATE SCX.tOrderInvoiceEvent").Single(), "OrderInvoiceEventId"), Is.EqualTo(8));
         }
 
         [Test]

@@ -85,6 +85,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Editors.Contracts.Repository.IFirmaDataGateway, CYLATRO.Wawi.Editors.Data.FirmaDataGateway>();
             typeRegistrar.RegisterTypeInstance<ILicenseService, LicenseService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Stammdaten.Core.Contracts.FileHandling.IFileService, CYLATRO.Wawi.Stammdaten.Core.FileHandling.FileService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.ExternalDocuments.IOrderToExternalDocumentService, CYLATRO.Wawi.Marketplace.Scx.Core.ApplicationServices.ExternalDocuments.OrderToExternalDocumentService>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));

@@ -117,16 +117,5 @@ namespace melveFen.Classes.Sync
         {
             return Template.RenderAndThrow(template, new ScxRenderData(new Artikel(artikel)));
         }
-
-        /// <summary>
-        /// Speichert die SCX-Rechnungsdatei.
-        /// </summary>
-        /// <param name="dataSource">die Datenquelle</param>
-        /// <param name="context">der SCX-Sync-Kontext</param>
-        public void SaveScxInvoiceFile(IList<ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>> dataSource, ScxContext context)
-        {
-            var service = new ScxOrderInvoiceService(context);
-            service.SaveInvoiceFile(dataSource);
-        }
     }
 }

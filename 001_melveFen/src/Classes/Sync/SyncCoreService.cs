@@ -30,7 +30,10 @@ using melveFen.Models.PropertyProxy.Artikel;
 using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Response;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Dtos.Orders;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Dtos.Universals;
 using CYLATRO.Wawi.Sync.Core.Domain.Pos.Calls;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
@@ -334,6 +337,17 @@ WHERE tAuftrag.kShopauftrag = @ShopauftragId
                         .GetZahlungsartModel(zahlungsart)?
                         .ZahlungsartName;
             return true;
+        }
+
+        /// <summary>
+        /// Speichert die SCX-Rechnungsdatei.
+        /// </summary>
+        /// <param name="dataSource">die Datenquelle</param>
+        /// <param name="context">der SCX-Sync-Kontext</param>
+        public void SaveScxInvoiceFile(IList<ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>> dataSource, ScxContext context)
+        {
+            var service = new ScxOrderInvoiceService(context);
+            service.SaveInvoiceFile(dataSource);
         }
 
         /// <summary>

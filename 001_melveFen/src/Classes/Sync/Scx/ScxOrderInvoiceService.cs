@@ -9,7 +9,6 @@ using CYLATRO.Database.Entities.Verkauf;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared.Extensions;
-using CYLATRO.Wawi.ContactManagement.Core.Contacts;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Sync;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;

@@ -7,6 +7,12 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Verkauf
     public enum DokumentTyp
     {
         /// <summary>A PDF kept with an invoice (Rechnung.tRechnungFile).</summary>
-        PDFUnterRechnung
+        PDFUnterRechnung,
+
+        /// <summary>An invoice's document from a sales channel (the SCX sync's; the number is chosen).</summary>
+        Rechnung,
+
+        /// <summary>A credit note's document from a sales channel (the SCX sync's; the number is chosen).</summary>
+        Gutschrift
     }
 }

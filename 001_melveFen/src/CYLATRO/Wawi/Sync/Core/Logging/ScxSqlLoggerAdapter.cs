@@ -46,6 +46,16 @@ public class ScxSqlLoggerAdapter
         return Capture(sql, database => database.ExecuteNonQuery(sql, parameters));
     }
 
+    /// <summary>Writes the entities (by their [Table] and [Key]): a new one is inserted, a known one updated.</summary>
+    public void CaptureCreateOrUpdate<T>(IEnumerable<T> entities)
+    {
+        Capture("CreateOrUpdate " + typeof(T).Name, database =>
+        {
+            database.CreateOrUpdate(entities);
+            return 0;
+        });
+    }
+
     private TResult Capture<TResult>(string sql, Func<IDatabaseConnection, TResult> run)
     {
         var stopwatch = Stopwatch.StartNew();

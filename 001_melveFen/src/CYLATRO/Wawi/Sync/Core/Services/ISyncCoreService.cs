@@ -4,6 +4,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Dtos.Orders;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Dtos.Universals;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
 using CYLATRO.Wawi.Sync.Core.Domain.Pos.Calls;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
@@ -36,6 +39,9 @@ public interface ISyncCoreService
 
     /// <summary>The payment method that the voucher cloud names for vouchers redeemed, with its name; false where it names none.</summary>
     bool TryGetVoucherZahlungsdaten(out int zahlungsartId, out string zahlungsartName);
+
+    /// <summary>Keeps the SCX invoice and credit note documents downloaded in a run with their orders; one that cannot be kept is kept for the next run.</summary>
+    void SaveScxInvoiceFile(IList<ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>> dataSource, ScxContext context);
 
     /// <summary>Creates and saves the invoice of the order of an SCX sync run.</summary>
     void CreateInvoice(VerkaufAuftragKey auftragKey, ScxContext context);

@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Linq;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Dtos.Shop;
 using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services;
 using CYLATRO.Wawi.Sync.Core.Logging;
 
@@ -13,6 +16,7 @@ namespace CYLATRO.Wawi.Sync.Core.Services.Scx;
 public class ScxContext
 {
     private readonly Dictionary<string, Stopwatch> _stopwatches = new Dictionary<string, Stopwatch>();
+    private IList<ScxSellerShopDto> _activeShops;
 
     public ScxContext(IDbConnection connection, IScxLogger logger, int shopId)
     {
@@ -41,6 +45,11 @@ public class ScxContext
 
         return stopwatch;
     }
+
+    /// <summary>The seller shops that are not blocked, read once a run.</summary>
+    public IList<ScxSellerShopDto> ActiveShops => _activeShops ??= DatabaseAdapter.Execute(r => r.ShopRepository.FindActive())
+        .Select(shop => new ScxSellerShopDto { ShopScx = new ShopScxDto { ShopId = new ShopKey(shop.ShopId), SellerId = shop.SellerId, SaveDocuments = shop.SaveDocuments } })
+        .ToList();
 
     /// <summary>The seller shop (dbo.tShop.kShop) that the queue syncs.</summary>
     public int ShopId { get; }

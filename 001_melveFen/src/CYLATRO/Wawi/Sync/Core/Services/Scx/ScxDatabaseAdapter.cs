@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Repositories;
 using CYLATRO.Wawi.Sync.Core.Logging;
 
@@ -11,10 +12,18 @@ namespace CYLATRO.Wawi.Sync.Core.Services.Scx;
 public class ScxDatabaseAdapter
 {
     private readonly ScxRepositoryCollection _repositories;
+    private readonly ScxSqlLoggerAdapter _sql;
 
     public ScxDatabaseAdapter(ScxSqlLoggerAdapter sql)
     {
         _repositories = new ScxRepositoryCollection(sql);
+        _sql = sql;
+    }
+
+    /// <summary>Writes the entities on the run's connection: a new one (key 0) is inserted, a known one updated.</summary>
+    public void CreateOrUpdate<T>(List<T> entities)
+    {
+        _sql.CaptureCreateOrUpdate(entities);
     }
 
     public T Execute<T>(Func<ScxRepositoryCollection, T> call)

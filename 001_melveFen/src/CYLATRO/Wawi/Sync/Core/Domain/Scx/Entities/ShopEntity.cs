@@ -39,4 +39,8 @@ public class ShopEntity
     /// <summary>The shipping method of an order whose own is not known.</summary>
     [Column("kVersandart")]
     public int? VersandartId { get; set; }
+
+    /// <summary>Whether the channel's invoice and credit note documents are kept in the Wawi.</summary>
+    [Column("nSaveDocuments")]
+    public bool SaveDocuments { get; set; }
 }

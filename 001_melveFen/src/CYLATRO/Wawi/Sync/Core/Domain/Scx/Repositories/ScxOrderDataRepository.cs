@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository.Entity;
 using CYLATRO.Wawi.Sync.Core.Logging;
 
@@ -24,5 +25,13 @@ FROM dbo.tAttribut
 JOIN dbo.tAttributSprache ON tAttributSprache.kAttribut = tAttribut.kAttribut AND tAttributSprache.kSprache = 0
 WHERE tAttribut.nBezugstyp = @Bezugstyp AND tAttributSprache.cName = @Name", new { Bezugstyp = 1, Name = "WeeePickup" });
         return attribute.Count > 0 ? attribute[0] : new ScxWawiAttributeEntity();
+    }
+
+    /// <summary>The SCX orders (SCX.tOrder) kept beside these Wawi orders; none for none.</summary>
+    public IList<ScxAuftragToOrderEntity> FindByAuftragIds(List<int> auftragIds)
+    {
+        return auftragIds.Count == 0
+            ? new List<ScxAuftragToOrderEntity>()
+            : _sql.CaptureSqlQuery<ScxAuftragToOrderEntity>("SELECT kAuftrag, kOrder FROM SCX.tOrder WHERE kAuftrag IN @AuftragIds", new { AuftragIds = auftragIds });
     }
 }

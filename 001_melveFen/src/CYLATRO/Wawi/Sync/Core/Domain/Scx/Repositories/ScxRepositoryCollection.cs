@@ -14,6 +14,9 @@ public class ScxRepositoryCollection
     {
         ScxChannelRepository = new ScxChannelRepository(sql);
         OrderRepository = new ScxOrderDataRepository(sql);
+        OrderDataRepository = OrderRepository;
+        SimpleExternalInvoiceRepository = new SimpleExternalInvoiceRepository(sql);
+        SimpleExternalInvoiceCorrectionRepository = new SimpleExternalInvoiceCorrectionRepository(sql);
         OrderInvoiceEventRepository = new ScxOrderInvoiceEventRepository(sql);
         ShopRepository = new ScxShopRepository(sql);
     }
@@ -21,6 +24,13 @@ public class ScxRepositoryCollection
     public ScxChannelRepository ScxChannelRepository { get; }
 
     public ScxOrderDataRepository OrderRepository { get; }
+
+    /// <summary>The same repository as <see cref="OrderRepository"/>, under the name the invoice documents' service gives it.</summary>
+    public ScxOrderDataRepository OrderDataRepository { get; }
+
+    public SimpleExternalInvoiceRepository SimpleExternalInvoiceRepository { get; }
+
+    public SimpleExternalInvoiceCorrectionRepository SimpleExternalInvoiceCorrectionRepository { get; }
 
     public ScxOrderInvoiceEventRepository OrderInvoiceEventRepository { get; }
 

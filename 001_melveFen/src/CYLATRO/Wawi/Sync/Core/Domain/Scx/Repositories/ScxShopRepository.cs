@@ -20,4 +20,13 @@ public class ScxShopRepository
 	tShopScx.nRemainingQuantitySupported, tShopScx.kFirma, tShopScx.kZahlungsart, tShopScx.kVersandart
 FROM dbo.tShopScx");
     }
+
+    /// <summary>The seller shops whose shop is not blocked (dbo.tShop.nGesperrt).</summary>
+    public IList<ShopEntity> FindActive()
+    {
+        return _sql.CaptureSqlQuery<ShopEntity>(@"SELECT tShopScx.kShop, tShopScx.cSellerId, tShopScx.nSaveDocuments
+FROM dbo.tShopScx
+JOIN dbo.tShop ON tShop.kShop = tShopScx.kShop
+WHERE tShop.nGesperrt = 0");
+    }
 }
