@@ -140,12 +140,15 @@ namespace melveFen.Tests
         {
             _positionenFehler = new InvalidOperationException("Verbindung verloren");
             var eintrag = new QueueEntity { ShopId = 3 };
+            var queue = Substitute.For<IDatabaseConnection>();
 
             var fehler = Assert.Throws<InvalidOperationException>(() =>
-                new RoundingErrorStep(null, eintrag).Run(new cylatroAuftrag { kAuftrag = 42 }, new OrderEntity { ExternalOrderNumber = "BON-7" }));
+                new RoundingErrorStep(queue, eintrag).Run(new cylatroAuftrag { kAuftrag = 42 }, new OrderEntity { ExternalOrderNumber = "BON-7" }));
 
             Assert.That(fehler.Message, Is.EqualTo("Verbindung verloren"));
-            Assert.That(eintrag.AuftragId, Is.EqualTo(42));
+            queue.Received(1).CreateOrUpdate(Arg.Is<IEnumerable<QueueEntity>>(e => e.Single() == eintrag));
+            Assert.That((eintrag.AuftragId, eintrag.FailedStep, eintrag.Fehler), Is.EqualTo((42, (int)CYLATRO.Wawi.Sync.Core.Services.Pos.PosStepType.RoundingErrorCorrection, "Verbindung verloren")));
+            Assert.That(eintrag.OrderData, Does.Contain("\"ExternalOrderNumber\":\"BON-7\""));
             Assert.That(_fake.Sent("INSERT INTO tZahlung"), Is.Empty);
         }
 

@@ -2,11 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.Linq;
 using CYLATRO.Database;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services;
+using CYLATRO.Wawi.Sync.Core.Services.Pos;
+using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+using melveFen.Classes.Sync.Pos;
 using melveFen.WawiKern;
 using NSubstitute;
 using NUnit.Framework;
@@ -17,7 +22,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The sync facade's POS members as the POS sync core (a host in no file) calls them: the facade from the container the
     /// start builds, each job behind the POS licence check (granted by the first commit's own check: the licence server's
-    /// stand-in refuses, which the check lets through), on a faked connection.
+    /// stand-in refuses, which the check lets through), on a faked connection; and the run of the POS queue, which resumes
+    /// the order steps of the POS orders whose steps failed.
     /// </summary>
     [TestFixture]
     public class PosFassadeTests
@@ -94,6 +100,117 @@ namespace melveFen.Tests
 
             lock (_logeintraege)
                 Assert.That(_logeintraege.Where(e => Wert(e, "nSchweregrad").Equals((int)LogeintragSchweregrad.Error)).Select(e => Wert(e, "cMeldung")), Is.EqualTo(new[] { "Storno fehlgeschlagen." }));
+        }
+
+        [Test]
+        public void PayWawiAuftrag_BooksTheTillsPaymentsOnTheOrder_AVoucherOneAsItsRedemption()
+        {
+            _antwort = Zahlungen;
+            var bon = new OrderEntity
+            {
+                ExternalOrderNumber = "BON-7", OrderNumber = "AU-42", PaymentMethodName = "Bar", Settings = new OrderSettings { CreateBill = false, PrintBill = false },
+                Payments = new List<PaymentEntity> { new PaymentEntity { Amount = 15m }, new PaymentEntity { Amount = 5m, VoucherId = "G-001", VoucherUsageId = "U-9", ExternalTransactionId = "T-3" } }
+            };
+
+            using (var logger = new PosLogger(3))
+            {
+                var result = HinterDerLizenz(3, logger).PayWawiAuftrag(bon, 3, 42, logger, 1, Verbindung());
+
+                Assert.That((result.Status, result.Message, result.ExternalOrderId), Is.EqualTo(("OK", "", "BON-7")));
+            }
+
+            // The cash payment takes the receipt's number as its transaction, the voucher one its own, as a redemption.
+            Assert.That(Eingefuegt("tZahlung", "fBetrag", "cExternalTransactionId", "nZahlungstyp", "kBestellung", "cName")
+                    .Select(z => (Convert.ToDecimal(z[0], CultureInfo.InvariantCulture), z[1], Convert.ToInt32(z[2], CultureInfo.InvariantCulture), Convert.ToInt32(z[3], CultureInfo.InvariantCulture), z[4])),
+                Is.EqualTo(new[] { (15m, (object)"BON-7", (int)Zahlungstyp.Regulaer, 42, (object)"Bar"), (5m, "T-3", (int)Zahlungstyp.VoucherEinloesung, 42, "Bar") }));
+            var einloesung = _fake.Sent("INSERT INTO [dbo].[tVoucherEinloesungen]").Single();
+            Assert.That(new[] { "UsageId", "VoucherId", "AuftragId", "ZahlungsartId" }.Select(name => einloesung.TryGetValue("@" + name, out var wert) ? wert : einloesung[name]),
+                Is.EqualTo(new object[] { "U-9", "G-001", 42, 4 }));
+        }
+
+        [Test]
+        public void PayWawiAuftrag_BooksNothing_WhenAPaymentOfTheReceiptIsOnTheOrderAlready()
+        {
+            _antwort = (sql, p) => sql.StartsWith("SELECT * FROM tZahlung WHERE kZahlung IN", StringComparison.Ordinal) ? FakeConnection.Row("kZahlung", 9, "kBestellung", 42)
+                : sql.Contains("FROM Verkauf.tAuftrag ") ? FakeConnection.Row("kAuftrag", 42, "cExterneAuftragsnummer", "bon-7") : Zahlungen(sql, p);
+            var bon = new OrderEntity { ExternalOrderNumber = "BON-7", Payments = new List<PaymentEntity> { new PaymentEntity { Amount = 15m, PaymentId = 9 }, new PaymentEntity { Amount = 5m } } };
+
+            using (var logger = new PosLogger(3))
+            {
+                var result = HinterDerLizenz(3, logger).PayWawiAuftrag(bon, 3, 42, logger, 1, Verbindung());
+
+                Assert.That((result.Status, result.Message), Is.EqualTo(("WARNING", "Es darf keine weitere Zahlung für den Auftrag erstellt werden")));
+            }
+
+            Assert.That(_fake.Sent("INSERT INTO tZahlung"), Is.Empty);
+        }
+
+        /// <summary>The payments' tables: the cash method 4 "Bar", the order's open value, the payment's columns and its key.</summary>
+        private static DataTable Zahlungen(string sql, IDictionary<string, object> parameter)
+        {
+            if (sql.Contains("FROM tZahlungsart"))
+                return FakeConnection.Row("kZahlungsart", 4, "cName", "Bar");
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
+                return FakeConnection.Row("kAuftragPosition", 1, "kAuftrag", 42, "fAnzahl", 1m, "fVkNetto", 16.81m, "fMwSt", 19m, "fRabatt", 0m);
+            if (sql == "SELECT TOP 0 * FROM tZahlung")
+            {
+                var spalten = new DataTable();
+                foreach (string spalte in new[] { "kZahlung", "cName", "dDatum", "fBetrag", "kBestellung", "kRechnung", "kGutschrift", "kEingangsrechnung", "kBenutzer", "kZahlungsart", "kZahlungsabgleichUmsatz",
+                    "nAnzahlung", "nKeinExport", "cHinweis", "cSKRManuell", "cExternalTransactionId", "nZahlungstyp", "nZuweisungstyp", "cZuweisungsinfo", "nZuweisungswertung" })
+                    spalten.Columns.Add(spalte);
+                return spalten;
+            }
+            if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
+                return FakeConnection.Row("kZahlung", 501);
+            if (sql.StartsWith("INSERT INTO [dbo].[tVoucherEinloesungen]", StringComparison.Ordinal))
+                return FakeConnection.Row("kVoucherEinloesungen", 77);
+            return null;
+        }
+
+        [Test]
+        public void PosQueue_ResumesAnEntryAtItsFailedStep_AndRemovesItOnceItsStepsRan()
+        {
+            _antwort = (sql, p) => sql.Contains("FROM [Pos].[tQueue]") ? Eintrag(PosStepType.InvoicePrint, 1)
+                : sql.Contains("FROM Verkauf.tAuftrag ") ? FakeConnection.Row("kAuftrag", 42, "cExterneAuftragsnummer", "BON-7") : null;
+
+            new PosOrderCreationQueueService(Verbindung()).Run();
+
+            Assert.That(_fake.Sent("UPDATE Pos.tQueue SET nInBearbeitung = 1").Single().Values, Is.EqualTo(new object[] { 5 }));
+            Assert.That(_fake.Sent("SELECT * FROM Verkauf.tAuftragPosition"), Is.Empty, "the rounding step before the failed one runs again");
+            Assert.That(_fake.Sent("DELETE FROM [Pos].[tQueue]").Single().Values, Is.EqualTo(new object[] { 5 }));
+        }
+
+        [Test]
+        public void PosQueue_KeepsAnEntryWhoseStepFailsAgain_WithTheStepAndOneTryMore()
+        {
+            _antwort = (sql, p) => sql.Contains("FROM [Pos].[tQueue]") ? Eintrag(PosStepType.RoundingErrorCorrection, 1)
+                : sql.Contains("FROM Verkauf.tAuftrag ") ? FakeConnection.Row("kAuftrag", 42, "cExterneAuftragsnummer", "BON-7")
+                : sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition", StringComparison.Ordinal) ? throw new InvalidOperationException("Verbindung verloren") : (DataTable)null;
+
+            new PosOrderCreationQueueService(Verbindung()).Run();
+
+            Assert.That(_fake.Sent("DELETE FROM [Pos].[tQueue]"), Is.Empty);
+            Assert.That(new[] { _fake.Updated("[Pos].[tQueue]", "nFailedStep"), _fake.Updated("[Pos].[tQueue]", "nCount"), _fake.Updated("[Pos].[tQueue]", "cFehler"), _fake.Updated("[Pos].[tQueue]", "nInBearbeitung") },
+                Is.EqualTo(new object[] { (int)PosStepType.RoundingErrorCorrection, (byte)2, "Verbindung verloren", false }));
+        }
+
+        /// <summary>The queue's entry 5 of shop 3 for the Wawi order 42 and the till's receipt BON-7, which asks for no print.</summary>
+        private static DataTable Eintrag(PosStepType failedStep, byte count) =>
+            FakeConnection.Row("kQueue", 5, "kShop", 3, "kAuftrag", 42, "nFailedStep", (int)failedStep, "cFehler", "Drucker aus", "nCount", count,
+                "cOrder", "{\"ExternalOrderNumber\":\"BON-7\",\"Settings\":{\"PrintBill\":false}}", "nInBearbeitung", false);
+
+        /// <summary>The queue's connection as the sync core hands it in (on the faked database).</summary>
+        private IDatabaseConnection Verbindung() => new DatabaseConnection((IDbConnection)_fake, false);
+
+        /// <summary>The values of the columns in each INSERT INTO the table (its columns listed, values as @p0, @p1, …).</summary>
+        private List<object[]> Eingefuegt(string table, params string[] columns)
+        {
+            lock (_fake.Statements)
+                return _fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO " + table + " (", StringComparison.Ordinal)).Select(s =>
+                {
+                    var spalten = s.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                    return columns.Select(column => s.Value["@p" + spalten.IndexOf("[" + column + "]")]).ToArray();
+                }).ToList();
         }
 
         private static object Wert(object werte, string name) => werte.GetType().GetProperty(name).GetValue(werte);

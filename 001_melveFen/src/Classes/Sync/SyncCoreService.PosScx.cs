@@ -72,24 +72,6 @@ namespace melveFen.Classes.Sync
         }
 
         /// <summary>
-        /// Bezahlt den im System verwendeten Auftrag für POS Orders anhand der Auftrag-ID.
-        /// </summary>
-        /// <param name="orderEntity">das Entity für den Auftrag der POS API</param>
-        /// <param name="shopId">die Shop ID</param>
-        /// <param name="auftragKey">der Wawi-Key für den Auftrag</param>
-        /// <param name="logger">der POS Logger</param>
-        /// <param name="shopSubShopId">die SubShop ID (falls verfügbar)</param>
-        /// <param name="connection">die Datenbankverbindung</param>
-        /// <returns>das Ergebnis der Bezahlung</returns>
-        public PosBestellungResult PayWawiAuftrag(OrderEntity orderEntity, int shopId, int auftragKey, PosLogger logger, int shopSubShopId, IDatabaseConnection connection)
-        {
-            // A fresh update service is built for each payment, carrying the subshop id along with
-            // the shop id.
-            var service = new PosOrderUpdateService(logger, shopId, connection, shopSubShopId);
-            return service.PayAuftrag(orderEntity, auftragKey);
-        }
-
-        /// <summary>
         /// Liefert den im System verwendeten Auftrag für POS Orders anhand der Auftrag-ID.
         /// </summary>
         /// <param name="orderEntity">das Entity für den Auftrag der POS API</param>

@@ -33,6 +33,7 @@ using CYLATRO.Wawi.License.Core.Contracts.Domain.Response;
 using CYLATRO.Wawi.Sync.Core.Domain.Pos.Calls;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services;
+using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
 using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
@@ -79,6 +80,24 @@ namespace melveFen.Classes.Sync
             // left to the cancel service.
             var service = new CancelPosOrderService(shopId, connection, poslogger);
             return service.Cancel(orderNumber);
+        }
+
+        /// <summary>
+        /// Bezahlt den im System verwendeten Auftrag für POS Orders anhand der Auftrag-ID.
+        /// </summary>
+        /// <param name="orderEntity">das Entity für den Auftrag der POS API</param>
+        /// <param name="shopId">die Shop ID</param>
+        /// <param name="auftragKey">der Wawi-Key für den Auftrag</param>
+        /// <param name="logger">der POS Logger</param>
+        /// <param name="shopSubShopId">die SubShop ID (falls verfügbar)</param>
+        /// <param name="connection">die Datenbankverbindung</param>
+        /// <returns>das Ergebnis der Bezahlung</returns>
+        public PosBestellungResult PayWawiAuftrag(OrderEntity orderEntity, int shopId, int auftragKey, PosLogger logger, int shopSubShopId, IDatabaseConnection connection)
+        {
+            // A fresh update service is built for each payment, carrying the subshop id along with
+            // the shop id.
+            var service = new PosOrderUpdateService(logger, shopId, connection, shopSubShopId);
+            return service.PayAuftrag(orderEntity, auftragKey);
         }
 
         /// <summary>

@@ -62,6 +62,9 @@ namespace prireTec.classes.solsaTec
             set { set("kBestellung", value); }
         }
 
+        /// <summary>Der Auftrag der Zahlung (Verkauf.tAuftrag unter kBestellung), geladen; ohne Auftrag ein leerer.</summary>
+        public Verkauf.cylatroAuftrag Auftrag => kBestellung.HasValue ? new Verkauf.cylatroAuftrag(kBestellung.Value) : new Verkauf.cylatroAuftrag();
+
         public int? kRechnung
         {
             get { return GetIntOrNull("kRechnung"); }

@@ -35,6 +35,20 @@ namespace prireTec.classes.solsaTec
             return lZahlungen;
         }
 
+        /// <summary>Die Zahlungen mit den Schlüsseln auf den Auftrag (tZahlung.kBestellung); ohne Schlüssel keine.</summary>
+        public static cylatroZahlungList FindByZahlungenAndAuftragId(IEnumerable<int> zahlungIds, int kAuftrag)
+        {
+            var lZahlungen = new cylatroZahlungList();
+            var aParameter = zahlungIds.Distinct().Select((kZahlung, i) => new pelriTix("@k" + i, kZahlung)).ToList();
+            if (aParameter.Count > 0)
+            {
+                string cIn = string.Join(", ", aParameter.Select(oParameter => oParameter.ParameterName));
+                aParameter.Add(new pelriTix("@kBestellung", kAuftrag));
+                lZahlungen.fillListFromDB("SELECT * FROM tZahlung WHERE kZahlung IN (" + cIn + ") AND kBestellung = @kBestellung", true, aParameter.ToArray());
+            }
+            return lZahlungen;
+        }
+
         /// <summary>Die Zahlungen, denen der Umsatz zugewiesen ist, nach Datum.</summary>
         public static cylatroZahlungList FindByZahlungsabgleichUmsatz(int kZahlungsabgleichUmsatz)
         {

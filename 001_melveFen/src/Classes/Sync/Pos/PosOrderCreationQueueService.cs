@@ -5,7 +5,6 @@ using CYLATRO.Database;
 using CYLATRO.Database.Entities.Pos;
 using CYLATRO.Shared.Extensions;
 using CYLATRO.Wawi.Sync.Core.Logging;
-using CYLATRO.Wawi.Sync.Core.Logging.Adapters;
 using CYLATRO.Wawi.Sync.Core.Services.Pos;
 using prireTec.classes.solsaTec.Verkauf;
 

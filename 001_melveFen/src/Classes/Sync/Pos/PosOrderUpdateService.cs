@@ -98,7 +98,7 @@ namespace melveFen.Classes.Sync.Pos
 
                     var zahlungBuilder = service
                         .GetZahlungBuilder()
-                        .CreateNew(isGutscheinEinloesung ? Zahlungstyp.Gutschein : Zahlungstyp.Zahlung)
+                        .CreateNew(isGutscheinEinloesung ? Zahlungstyp.VoucherEinloesung : Zahlungstyp.Regulaer)
                         .AssignToAuftrag(auftragsKey)
                         .WithBetrag(payment.Amount)
                         .WithZahlungsart(new ZahlungsartKey(zahlungsArt.kZahlungsart))
@@ -113,7 +113,7 @@ namespace melveFen.Classes.Sync.Pos
                     {
                         // The redemption takes the order's creation date as its redemption date,
                         // not the current time.
-                        var voucherEinloesungenEntity = new VoucherEinloesungenEntity { AuftragKey = auftragsKey, Eingeloest = orderEntity.CreationDate, VoucherId = payment.VoucherId, UsageId = payment.VoucherUsageId, Amount = payment.Amount, ZahlungId = zahlungsArt.kZahlungsart };
+                        var voucherEinloesungenEntity = new VoucherEinloesungenEntity { AuftragKey = auftragsKey, Eingeloest = orderEntity.CreationDate, VoucherId = payment.VoucherId, UsageId = payment.VoucherUsageId, Amount = payment.Amount, ZahlungsartId = zahlungsArt.kZahlungsart };
 
                         zahlungBuilder = zahlungBuilder.WithVoucherEinloesung(voucherEinloesungenEntity);
                     }

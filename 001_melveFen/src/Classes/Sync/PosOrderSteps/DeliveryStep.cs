@@ -45,6 +45,15 @@ public class DeliveryStep : PosStepBase
         _deliveryRepository = new PosDeliveryRepository(connection);
     }
 
+    /// <summary>
+    /// The step as the POS order's update runs it for the POS shop, outside the queue: a failure queues the order with
+    /// a new entry of the shop.
+    /// </summary>
+    public DeliveryStep(IDatabaseConnection connection, PosLogger logger, int shopId, int shopSubShopId) :
+        this(connection, new QueueEntity { ShopId = shopId }, logger)
+    {
+    }
+
     /// <inheritdoc/>
     public override void Run(cylatroAuftrag auftrag, OrderEntity orderEntity)
     {

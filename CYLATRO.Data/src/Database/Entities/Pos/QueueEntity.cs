@@ -5,7 +5,7 @@ namespace CYLATRO.Database.Entities.Pos
 {
     /// <summary>
     /// A POS order whose order steps are still to run (the POS sync's queue): the POS shop, the Wawi order, the step
-    /// that failed last with its error, and how often it was tried. Table and column names chosen: no file names them.
+    /// that failed last with its error, how often it was tried, and the order itself. Table and column names chosen: no file names them.
     /// </summary>
     [Table("tQueue", Schema = "Pos")]
     public class QueueEntity
@@ -32,5 +32,13 @@ namespace CYLATRO.Database.Entities.Pos
         /// <summary>How often the entry was tried.</summary>
         [Column("nCount")]
         public byte Count { get; set; }
+
+        /// <summary>The POS order whose steps are to run, as JSON (column chosen: the queue's run needs the order with the entry).</summary>
+        [Column("cOrder")]
+        public string OrderData { get; set; }
+
+        /// <summary>Whether a queue run has taken the entry (column chosen); writing the entry back releases it.</summary>
+        [Column("nInBearbeitung")]
+        public bool InBearbeitung { get; set; }
     }
 }

@@ -46,6 +46,15 @@ namespace prireTec.classes.solsaTec.Verkauf
             return lAuftraege;
         }
 
+        /// <summary>Die Aufträge mit der externen Auftragsnummer (cExterneAuftragsnummer).</summary>
+        public static cylatroAuftragList FindByExterneAuftragsnummer(string cExterneAuftragsnummer)
+        {
+            var lAuftraege = new cylatroAuftragList();
+            lAuftraege.fillListFromDB("SELECT * FROM Verkauf.tAuftrag WHERE cExterneAuftragsnummer = @cExterneAuftragsnummer", true,
+                new pelriTix("@cExterneAuftragsnummer", cExterneAuftragsnummer ?? string.Empty));
+            return lAuftraege;
+        }
+
         /// <summary>Der Auftrag mit dem Schlüssel; ohne Schlüssel keiner.</summary>
         public static cylatroAuftragList FindByAuftrag(int kAuftrag) => FindByBestellung(new[] { kAuftrag }.Where(k => k != 0));
 

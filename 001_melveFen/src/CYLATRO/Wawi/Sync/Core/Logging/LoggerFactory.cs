@@ -1,3 +1,6 @@
+using System;
+using CYLATRO.Data.Contracts.TransferObjects.Sync;
+
 namespace CYLATRO.Wawi.Sync.Core.Logging;
 
 /// <summary>
@@ -17,5 +20,14 @@ public static class LoggerFactory
         var logger = new DbeSLogger();
         logger.LoggingInfo.ShopId = shopId;
         return logger;
+    }
+
+    /// <summary>
+    /// A logger of a POS sync session that runs unattended (the POS queue's run), for the call and the module, not bound to
+    /// one POS shop; its session starts only with its first entry.
+    /// </summary>
+    public static PosLogger CreateSilentPos(SyncCallType callType, Type modul)
+    {
+        return new PosLogger(0) { CallType = callType, Modul = modul };
     }
 }

@@ -29,12 +29,16 @@ public class PosLogger : ILogger
         _parent = parent;
         ShopId = parent.ShopId;
         Modul = parent.Modul;
+        CallType = parent.CallType;
     }
 
     /// <summary>The POS shop the entries are written for.</summary>
     public int ShopId { get; set; }
 
     public Type Modul { get; set; }
+
+    /// <summary>The call of the sync that the entries belong to (their source, Sync.tLogeintrag.nQuelle).</summary>
+    public SyncCallType CallType { get; set; }
 
     public ILogEntryData Data { get; } = new LogEntryData();
 
@@ -47,6 +51,9 @@ public class PosLogger : ILogger
     }
 
     public void Debug(string message) => Schreiben(LogeintragSchweregrad.Debug, message, null, ShopId);
+
+    /// <summary>A debug entry with the data it is about (the POS order) as its extended message, in JSON.</summary>
+    public void Debug(string message, object data) => Schreiben(LogeintragSchweregrad.Debug, message, data == null ? null : Newtonsoft.Json.JsonConvert.SerializeObject(data), ShopId);
 
     public void Information(string message) => Schreiben(LogeintragSchweregrad.Info, message, null, ShopId);
 
@@ -102,7 +109,7 @@ public class PosLogger : ILogger
             return;
         }
 
-        _sitzung.Schreiben(severity, message, extendedMessage, shopId);
+        _sitzung.Schreiben(severity, message, extendedMessage, shopId, CallType);
     }
 
     /// <summary>Ends the session (a proxy's session ends with its root).</summary>

@@ -23,7 +23,7 @@ internal sealed class SyncLogsitzung
         _typ = typ;
     }
 
-    public void Schreiben(LogeintragSchweregrad severity, string message, string extendedMessage, int shopId)
+    public void Schreiben(LogeintragSchweregrad severity, string message, string extendedMessage, int shopId, SyncCallType callType = SyncCallType.Miscellaneous)
     {
         if (severity > _schwersterEintrag)
         {
@@ -42,8 +42,8 @@ internal sealed class SyncLogsitzung
                 }
 
                 connection.ExecuteNonQuery(
-                    "INSERT INTO Sync.tLogeintrag (kLogsitzung, dZeitpunkt, nSchweregrad, nQuelle, kShop, cMeldung, nErweiterterInhalt, cErweiterteMeldung, nLimit) VALUES (@kLogsitzung, @dZeitpunkt, @nSchweregrad, 0, @kShop, @cMeldung, 0, @cErweiterteMeldung, 0)",
-                    new { kLogsitzung = _sitzungId, dZeitpunkt = DateTime.UtcNow, nSchweregrad = (int)severity, kShop = shopId, cMeldung = message, cErweiterteMeldung = extendedMessage });
+                    "INSERT INTO Sync.tLogeintrag (kLogsitzung, dZeitpunkt, nSchweregrad, nQuelle, kShop, cMeldung, nErweiterterInhalt, cErweiterteMeldung, nLimit) VALUES (@kLogsitzung, @dZeitpunkt, @nSchweregrad, @nQuelle, @kShop, @cMeldung, 0, @cErweiterteMeldung, 0)",
+                    new { kLogsitzung = _sitzungId, dZeitpunkt = DateTime.UtcNow, nSchweregrad = (int)severity, nQuelle = (int)callType, kShop = shopId, cMeldung = message, cErweiterteMeldung = extendedMessage });
             }
         }
         catch (Exception ex)

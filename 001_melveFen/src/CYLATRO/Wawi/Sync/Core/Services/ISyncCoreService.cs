@@ -3,6 +3,7 @@ using System.Data;
 using System.Xml.Linq;
 using CYLATRO.Wawi.Sync.Core.Domain.Pos.Calls;
 using CYLATRO.Wawi.Sync.Core.Logging;
+using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
 
 namespace CYLATRO.Wawi.Sync.Core.Services;
 
@@ -20,4 +21,7 @@ public interface ISyncCoreService
 
     /// <summary>Cancels the Wawi's order of the till's order number in the shop.</summary>
     PosBestellungResult CancelPosAuftrag(string orderNumber, int shopId, IDbConnection connection, PosLogger poslogger);
+
+    /// <summary>Books the till's payments of the order on the Wawi's order <paramref name="auftragKey"/>, then creates and puts out its invoice as the till asks.</summary>
+    PosBestellungResult PayWawiAuftrag(OrderEntity orderEntity, int shopId, int auftragKey, PosLogger logger, int shopSubShopId, CYLATRO.Database.IDatabaseConnection connection);
 }

@@ -3,6 +3,7 @@ using System.Runtime.ExceptionServices;
 using CYLATRO.Database;
 using CYLATRO.Database.Entities.Pos;
 using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
+using Newtonsoft.Json;
 using prireTec.classes.solsaTec.Verkauf;
 
 namespace CYLATRO.Wawi.Sync.Core.Services.Pos;
@@ -33,8 +34,9 @@ public abstract class PosStepBase : IPosStep
     public abstract void Run(cylatroAuftrag auftrag, OrderEntity orderEntity);
 
     /// <summary>
-    /// Passes the step's failure on: the queue entry keeps the Wawi order it ran for (so a later run finds the order by
-    /// its key), and the exception is thrown on unchanged.
+    /// Passes the step's failure on: the step's queue entry is written (Pos.tQueue) with the step to resume at, the error,
+    /// the POS order and the Wawi order it ran for (so the queue's run finds the order by its key), and the exception is
+    /// thrown on unchanged.
     /// </summary>
     protected void HandleExceptionAndThrow(Exception exception, OrderEntity orderEntity, int auftragId)
     {
@@ -42,6 +44,11 @@ public abstract class PosStepBase : IPosStep
         {
             QueueEntity.AuftragId = auftragId;
         }
+
+        QueueEntity.FailedStep = (int)Sort;
+        QueueEntity.Fehler = exception.Message;
+        QueueEntity.OrderData = JsonConvert.SerializeObject(orderEntity);
+        Connection.CreateOrUpdate(new[] { QueueEntity });
 
         ExceptionDispatchInfo.Capture(exception).Throw();
     }

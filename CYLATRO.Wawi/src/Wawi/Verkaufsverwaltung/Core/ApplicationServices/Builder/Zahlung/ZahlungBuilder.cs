@@ -13,6 +13,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlu
     public class ZahlungBuilder : ICompleteZahlungBuilder
     {
         private VorgangsZahlungModel _zahlung;
+        private CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity _voucherEinloesung;
 
         public IVorgangsZahlungModel CopyFromCylatroZahlung(prireTec.classes.solsaTec.cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung)
         {
@@ -75,7 +76,13 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlu
             return zahlung;
         }
 
-        public ISaveZahlungBuilder WithSaveToDatabase() => new SaveZahlungBuilder(this);
+        public ICompleteZahlungBuilder WithVoucherEinloesung(CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung)
+        {
+            _voucherEinloesung = voucherEinloesung;
+            return this;
+        }
+
+        public ISaveZahlungBuilder WithSaveToDatabase() => new SaveZahlungBuilder(this, _voucherEinloesung);
 
         private IZahlungBuilder Set(Action<VorgangsZahlungModel> setzen)
         {

@@ -18,10 +18,21 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Infrastructure.ApplicationServices.Bui
         private bool _verteilen = true;
         private bool _notifyWorkflows;
         private bool _email;
+        private readonly CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity _voucherEinloesung;
+        private CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey _auftragKey;
+        private decimal? _offenerAuftragswert;
 
-        public SaveZahlungBuilder(ICompleteZahlungBuilder zahlungBuilder)
+        public SaveZahlungBuilder(ICompleteZahlungBuilder zahlungBuilder, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung = null)
         {
             _zahlungBuilder = zahlungBuilder;
+            _voucherEinloesung = voucherEinloesung;
+        }
+
+        public ISaveZahlungBuilder WithOffenerBetragSynchronisation(CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey auftragKey, decimal offenerAuftragswert)
+        {
+            _auftragKey = auftragKey;
+            _offenerAuftragswert = offenerAuftragswert;
+            return this;
         }
 
         public ISaveZahlungBuilder WithVerteilungAufOffeneVorgaenge(bool verteilen = true)
@@ -52,8 +63,14 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Infrastructure.ApplicationServices.Bui
         public ZahlungenActionResult BuildAndSave()
         {
             var zahlung = _zahlungBuilder.Build();
-            var result = ObjectExtensions.DefaultDependencyResolver.GetInstance<IZahlungenActionService>()
-                .CreateNewZahlungSynchronised(zahlung, bestaetigungsEmail: _email, zahlungVerteilen: _verteilen);
+            var service = ObjectExtensions.DefaultDependencyResolver.GetInstance<IZahlungenActionService>();
+            var result = service.CreateNewZahlungSynchronised(zahlung, _auftragKey, _offenerAuftragswert, bestaetigungsEmail: _email, zahlungVerteilen: _verteilen);
+            // The voucher's redemption is saved once its payment is.
+            if (result.Success && _voucherEinloesung != null)
+            {
+                service.CreateVoucherEinloesungen(new[] { _voucherEinloesung });
+            }
+
             if (result.Success && _notifyWorkflows && !IdentityKey.IsNullOrNew(zahlung.AuftragKey))
             {
                 cyteVo.cyteVo.NotifyReceiver(new DispatchableAuftrag(zahlung.AuftragKey.kAuftrag), cyteVo.cyteVo.NOTIFY_CLASSTYPE_ZAHLUNGSEINGANG, cyteVo.cyteVo.NOTIFY_TYPE_GUI);

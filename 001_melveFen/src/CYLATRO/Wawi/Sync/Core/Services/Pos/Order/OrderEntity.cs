@@ -28,4 +28,10 @@ public class OrderEntity
 
     /// <summary>What was paid at the till.</summary>
     public IList<PaymentEntity> Payments { get; set; } = new List<PaymentEntity>();
+
+    /// <summary>The Wawi order number the till gives the order, where it gives one (cAuftragsNr).</summary>
+    public string OrderNumber { get; set; }
+
+    /// <summary>The payment method of the receipt; a payment without its own method was paid by it.</summary>
+    public string PaymentMethodName { get; set; }
 }

@@ -12,6 +12,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Bui
         /// <summary>The order's open value is not handed in: the save reads it from the order.</summary>
         ISaveZahlungBuilder WithoutSynchronisation();
 
+        /// <summary>The order's open value before the payment, as the caller knows it, is handed in with the order.</summary>
+        ISaveZahlungBuilder WithOffenerBetragSynchronisation(CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey auftragKey, decimal offenerAuftragswert);
+
         /// <summary>Whether the workflows hear of the payment on its order.</summary>
         ISaveZahlungBuilder NotifyWorkflows(bool notify = true);
 
