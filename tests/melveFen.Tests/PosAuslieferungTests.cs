@@ -43,6 +43,9 @@ namespace melveFen.Tests
             _offenerWert = 0m;
             _fake = new FakeConnection((sql, p) =>
             {
+                // A failing step queues its order: the new queue entry's key.
+                if (sql.StartsWith("INSERT INTO [Pos].[tQueue]", StringComparison.Ordinal))
+                    return FakeConnection.Row("kQueue", 1);
                 // Order 9 (POS receipt BON-7): position 90, 6 of article 500 (SKU A-500, a stock article), all of it open.
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
                     return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", 6m);
@@ -140,6 +143,7 @@ namespace melveFen.Tests
 
             Assert.That(fehler.Message, Does.Contain("AU-9").And.Contain("BON-7").And.Contain("Position #90 - Sperrungstatus: AuftragGesperrt"));
             Assert.That(eintrag.AuftragId, Is.EqualTo(9));
+            Assert.That(_fake.Sent("INSERT INTO [Pos].[tQueue]"), Has.Count.EqualTo(1));
             Assert.That(_fake.Sent("INSERT INTO tPicklistePos"), Is.Empty);
             Assert.That(_fake.Sent("INSERT INTO tLieferschein ("), Is.Empty);
         }

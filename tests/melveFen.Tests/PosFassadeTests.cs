@@ -124,7 +124,7 @@ namespace melveFen.Tests
                     .Select(z => (Convert.ToDecimal(z[0], CultureInfo.InvariantCulture), z[1], Convert.ToInt32(z[2], CultureInfo.InvariantCulture), Convert.ToInt32(z[3], CultureInfo.InvariantCulture), z[4])),
                 Is.EqualTo(new[] { (15m, (object)"BON-7", (int)Zahlungstyp.Regulaer, 42, (object)"Bar"), (5m, "T-3", (int)Zahlungstyp.VoucherEinloesung, 42, "Bar") }));
             var einloesung = _fake.Sent("INSERT INTO [dbo].[tVoucherEinloesungen]").Single();
-            Assert.That(new[] { "UsageId", "VoucherId", "AuftragId", "ZahlungsartId" }.Select(name => einloesung.TryGetValue("@" + name, out var wert) ? wert : einloesung[name]),
+            Assert.That(new[] { "UsageId", "VoucherId", "AuftragId", "ZahlungsartId" }.Select(name => Parameter(einloesung, name)),
                 Is.EqualTo(new object[] { "U-9", "G-001", 42, 4 }));
         }
 
@@ -148,6 +148,8 @@ namespace melveFen.Tests
         /// <summary>The payments' tables: the cash method 4 "Bar", the order's open value, the payment's columns and its key.</summary>
         private static DataTable Zahlungen(string sql, IDictionary<string, object> parameter)
         {
+            if (sql.StartsWith("SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl * tBestellpos.fVKPreis)", StringComparison.Ordinal))
+                return FakeConnection.Row("fOffen", 20m);
             if (sql.Contains("FROM tZahlungsart"))
                 return FakeConnection.Row("kZahlungsart", 4, "cName", "Bar");
             if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
@@ -177,6 +179,7 @@ namespace melveFen.Tests
 
             Assert.That(_fake.Sent("UPDATE Pos.tQueue SET nInBearbeitung = 1").Single().Values, Is.EqualTo(new object[] { 5 }));
             Assert.That(_fake.Sent("SELECT * FROM Verkauf.tAuftragPosition"), Is.Empty, "the rounding step before the failed one runs again");
+            Assert.That(_fake.Sent("SELECT tRechnung.* FROM tRechnung"), Is.Not.Empty, "the failed invoice step runs again");
             Assert.That(_fake.Sent("DELETE FROM [Pos].[tQueue]").Single().Values, Is.EqualTo(new object[] { 5 }));
         }
 
@@ -190,14 +193,15 @@ namespace melveFen.Tests
             new PosOrderCreationQueueService(Verbindung()).Run();
 
             Assert.That(_fake.Sent("DELETE FROM [Pos].[tQueue]"), Is.Empty);
-            Assert.That(new[] { _fake.Updated("[Pos].[tQueue]", "nFailedStep"), _fake.Updated("[Pos].[tQueue]", "nCount"), _fake.Updated("[Pos].[tQueue]", "cFehler"), _fake.Updated("[Pos].[tQueue]", "nInBearbeitung") },
-                Is.EqualTo(new object[] { (int)PosStepType.RoundingErrorCorrection, (byte)2, "Verbindung verloren", false }));
+            var eintrag = _fake.Sent("UPDATE [Pos].[tQueue]").Last();
+            Assert.That(new[] { "Id", "FailedStep", "Count", "Fehler", "InBearbeitung" }.Select(name => Parameter(eintrag, name)),
+                Is.EqualTo(new object[] { 5, (int)PosStepType.RoundingErrorCorrection, (byte)2, "Verbindung verloren", false }));
         }
 
-        /// <summary>The queue's entry 5 of shop 3 for the Wawi order 42 and the till's receipt BON-7, which asks for no print.</summary>
+        /// <summary>The queue's entry 5 of shop 3 for the Wawi order 42 and the till's receipt BON-7, whose invoice is to be printed.</summary>
         private static DataTable Eintrag(PosStepType failedStep, byte count) =>
             FakeConnection.Row("kQueue", 5, "kShop", 3, "kAuftrag", 42, "nFailedStep", (int)failedStep, "cFehler", "Drucker aus", "nCount", count,
-                "cOrder", "{\"ExternalOrderNumber\":\"BON-7\",\"Settings\":{\"PrintBill\":false}}", "nInBearbeitung", false);
+                "cOrder", "{\"ExternalOrderNumber\":\"BON-7\",\"Settings\":{\"PrintBill\":true}}", "nInBearbeitung", false);
 
         /// <summary>The queue's connection as the sync core hands it in (on the faked database).</summary>
         private IDatabaseConnection Verbindung() => new DatabaseConnection((IDbConnection)_fake, false);
@@ -212,6 +216,9 @@ namespace melveFen.Tests
                     return columns.Select(column => s.Value["@p" + spalten.IndexOf("[" + column + "]")]).ToArray();
                 }).ToList();
         }
+
+        /// <summary>The value a statement on an entity (its members as parameters) sent for the member.</summary>
+        private static object Parameter(IDictionary<string, object> parameter, string name) => parameter.TryGetValue("@" + name, out var wert) ? wert : parameter[name];
 
         private static object Wert(object werte, string name) => werte.GetType().GetProperty(name).GetValue(werte);
     }
