@@ -26,6 +26,18 @@ namespace QuadeDor.Tests
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             _stand.Zuruecksetzen();
+            VergissSpalten();
+        }
+
+        /// <summary>The record layer keeps a table's columns for the whole run: the fictional variations' test answers those of the variation tables with its own.</summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                foreach (string tabelle in new[] { "tEigenschaft", "tEigenschaftWert", "tEigenschaftSprache", "tEigenschaftWertSprache" })
+                    spalten.Remove(tabelle);
+            }
         }
 
         /// <summary>The template of the category with the variation fields: the themes Size, Color and SizeColor.</summary>
@@ -113,9 +125,12 @@ namespace QuadeDor.Tests
             var fake = AmazonListingExecuterTests.Datenbank(Vater(false));
             prireTec.DB.Verbindung = () => fake;
             bool farbeGesperrt = false;
+            bool fiktiveAngeboten = true;
 
             var dialoge = LagerEinsprungTests.SchliesseDialoge(() => new CQuadeDor().CYLATRO_AmazonListing("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7), dialog =>
             {
+                if (dialog.Name == "AmazonListingFirstUserinputForm")
+                    fiktiveAngeboten = Feld(dialog, "fictionalVariationUserControl").Visible;
                 if (dialog.Name == "AmazonListingBasisForm")
                 {
                     var zeilen = ((DataGridView)Feld(dialog, "dataGridViewItems")).Rows.Cast<DataGridViewRow>().ToList();
@@ -126,6 +141,7 @@ namespace QuadeDor.Tests
             });
 
             Assert.That(dialoge, Is.EqualTo(new[] { "AmazonListingFirstUserinputForm", "AmazonListingBasisForm" }));
+            Assert.That(fiktiveAngeboten, Is.False, "a father has variations of its own");
             Assert.That(farbeGesperrt, Is.True, "a parent takes no variation value");
             Assert.That(fake.Sent("INSERT INTO pf_amazon_Item ").Select(i => i["@kArtikel"]), Is.EqualTo(new object[] { 7, 8, 9 }));
             Assert.That(Werte(fake, 41), Is.EquivalentTo(new Dictionary<string, object>
@@ -235,6 +251,7 @@ namespace QuadeDor.Tests
         [Test]
         public void AmazonListing_OfAnArticleWithoutVariations_GivesItTheFictionalVariationsOfTheThemeTheUserChose_AndListsItWithThem()
         {
+            VergissSpalten();
             bool geschrieben = false;
             var fake = AmazonListingExecuterTests.Datenbank((sql, p) =>
             {
