@@ -46,8 +46,9 @@ public class DeliveryStep : PosStepBase
     }
 
     /// <summary>
-    /// The step as the POS order's update runs it for the POS shop, outside the queue: a failure queues the order with
-    /// a new entry of the shop.
+    /// The step as the POS order creation and update run it, outside the queue: the POS shop's step on an entry of its own
+    /// (a failure queues the order with a new entry of the shop). The delivery takes its warehouses from the POS shop, so the
+    /// sub-shop (or, for the stock correction update, the warehouse) that these callers hand in is not read.
     /// </summary>
     public DeliveryStep(IDatabaseConnection connection, PosLogger logger, int shopId, int shopSubShopId) :
         this(connection, new QueueEntity { ShopId = shopId }, logger)
