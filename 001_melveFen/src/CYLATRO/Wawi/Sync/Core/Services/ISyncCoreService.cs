@@ -9,6 +9,7 @@ using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Dtos.Universals;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
 using CYLATRO.Wawi.Sync.Core.Domain.Pos.Calls;
 using CYLATRO.Wawi.Sync.Core.Logging;
+using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
 
 namespace CYLATRO.Wawi.Sync.Core.Services;
@@ -27,6 +28,9 @@ public interface ISyncCoreService
 
     /// <summary>Cancels the Wawi's order of the till's order number in the shop.</summary>
     PosBestellungResult CancelPosAuftrag(string orderNumber, int shopId, IDbConnection connection, PosLogger poslogger);
+
+    /// <summary>Books the till's payments of the order on the Wawi's order <paramref name="auftragKey"/>, then creates and puts out its invoice as the till asks.</summary>
+    PosBestellungResult PayWawiAuftrag(OrderEntity orderEntity, int shopId, int auftragKey, PosLogger logger, int shopSubShopId, CYLATRO.Database.IDatabaseConnection connection);
 
     /// <summary>Whether the order holds a payment with the transaction id: its key, and the order's open value.</summary>
     bool CheckZahlungExists(string transaktionsId, int auftragKey, out decimal offenerAuftragswert, out ZahlungKey zahlungKey);
