@@ -3,11 +3,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CYLATRO.Database;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database.Entities.Pos;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
 using melveFen.Classes.Sync.PosOrderSteps;
 using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
@@ -31,6 +36,9 @@ namespace melveFen.Tests
         private bool _gesperrt;
         private double _bestand;
         private decimal _offenerWert;
+        private int _positionstyp;
+        private decimal _menge;
+        private string _seriennummernartikel;
 
         [SetUp]
         public void SetUp()
@@ -41,17 +49,23 @@ namespace melveFen.Tests
             _gesperrt = false;
             _bestand = 20.0;
             _offenerWert = 0m;
+            _positionstyp = 0;
+            _menge = 6m;
+            _seriennummernartikel = "N";
             _fake = new FakeConnection((sql, p) =>
             {
+                // A failing step queues its order: the new queue entry's key.
+                if (sql.StartsWith("INSERT INTO [Pos].[tQueue]", StringComparison.Ordinal))
+                    return FakeConnection.Row("kQueue", 1);
                 // Order 9 (POS receipt BON-7): position 90, 6 of article 500 (SKU A-500, a stock article), all of it open.
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
-                    return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", 6m);
+                    return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", _menge, "nType", _positionstyp);
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN", StringComparison.Ordinal))
                     return FakeConnection.Row("kAuftrag", 9, "cAuftragsNr", "AU-9");
                 if (sql.StartsWith("SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo", StringComparison.Ordinal))
-                    return FakeConnection.Row("fAnzahlOffen", 6.0);
+                    return FakeConnection.Row("fAnzahlOffen", (double)_menge);
                 if (sql.StartsWith("SELECT ISNULL(SUM(Versand.vBestellPosLieferInfo.fAnzahlOffen), 0)", StringComparison.Ordinal))
-                    return FakeConnection.Row("fAnzahlOffen", 6.0);
+                    return FakeConnection.Row("fAnzahlOffen", (double)_menge);
                 // A blocked order: its position is named with the reason.
                 if (sql.StartsWith("SELECT Pos.kAuftragPosition AS kBestellPos", StringComparison.Ordinal))
                     return _gesperrt ? FakeConnection.Row("kBestellPos", 90, "nSperrung", 6, "nWarnung", 0) : null;
@@ -65,7 +79,20 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE [kWarenLagerPlatz]", StringComparison.Ordinal))
                     return FakeConnection.Row("kWarenLagerPlatz", 21, "kWarenLager", 2);
                 if (sql.StartsWith("SELECT * FROM tArtikel", StringComparison.Ordinal))
-                    return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y");
+                    return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y", "cLagerArtikel", _seriennummernartikel);
+                // Article 500's serial numbers in warehouse 2: S-1, S-2 and S-3, all free.
+                if (sql.StartsWith("SELECT * FROM tLagerArtikel WHERE kArtikel = @kArtikel", StringComparison.Ordinal))
+                {
+                    var seriennummern = FakeConnection.Row("kLagerArtikel", 1, "kArtikel", 500, "cSeriennr", "S-1", "kWarenlager", 2, "kPicklistePos", 0, "kBestellPos", 0, "kLieferscheinPos", 0);
+                    seriennummern.Rows.Add(2, 500, "S-2", 2, 0, 0, 0);
+                    seriennummern.Rows.Add(3, 500, "S-3", 2, 0, 0, 0);
+                    return seriennummern;
+                }
+                // The correction receipt 701 that a paid order's missing stock is booked in as.
+                if (sql.StartsWith("INSERT INTO tWarenLagerEingang (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWarenLagerEingang", 701);
+                if (sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]", StringComparison.Ordinal) && Equals(p["@pk0"], 701))
+                    return FakeConnection.Row("kWarenLagerEingang", 701, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", 2.0, "fAnzahlReserviertPickpos", 0.0);
                 if (sql.StartsWith("SELECT * FROM dbo.tWarenLagerEingang WHERE kArtikel", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]", StringComparison.Ordinal)
                     || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang", StringComparison.Ordinal))
                     return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", _bestand, "fAnzahlReserviertPickpos", 0.0);
@@ -140,6 +167,7 @@ namespace melveFen.Tests
 
             Assert.That(fehler.Message, Does.Contain("AU-9").And.Contain("BON-7").And.Contain("Position #90 - Sperrungstatus: AuftragGesperrt"));
             Assert.That(eintrag.AuftragId, Is.EqualTo(9));
+            Assert.That(_fake.Sent("INSERT INTO [Pos].[tQueue]"), Has.Count.EqualTo(1));
             Assert.That(_fake.Sent("INSERT INTO tPicklistePos"), Is.Empty);
             Assert.That(_fake.Sent("INSERT INTO tLieferschein ("), Is.Empty);
         }
@@ -156,6 +184,85 @@ namespace melveFen.Tests
             Assert.That(_fake.Sent("INSERT INTO tPicklistePos"), Is.Empty);
             Assert.That(_fake.Sent("INSERT INTO tLieferschein ("), Is.Empty);
             Assert.That(_fake.Sent("SELECT tAuftragPositionMapping.*"), Is.Empty);
+        }
+
+        [Test]
+        public void DeliveryStep_BooksInWhatThePaidOrderLacks_OnTheTillsFirstPlace_AndDeliversItAll()
+        {
+            _bestand = 4.0;
+
+            Ausliefern(new QueueEntity { ShopId = 3 }, new OrderEntity { ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today,
+                OrderItems = new List<CustomerOrderItem> { new CustomerOrderItem { Sku = "A-500", Quantity = 6m } } });
+
+            var korrektur = _fake.Sent("INSERT INTO tWarenLagerEingang (").Single();
+            Assert.That(new[] { korrektur["@kArtikel"], korrektur["@fAnzahl"], korrektur["@kWarenLagerPlatz"], korrektur["@kBuchungsart"] },
+                Is.EqualTo(new object[] { 500, 2.0, 21, (int)cylatroBuchungsartBase.Buchungsart.Korrekturbuchung }));
+            Assert.That(_fake.Sent("INSERT INTO tPicklistePos").Select(r => new[] { r["@kWarenLagerEingang"], r["@fAnzahl"] }),
+                Is.EqualTo(new[] { new object[] { 700, 4.0 }, new object[] { 701, 2.0 } }));
+            Assert.That(_fake.Inserted("tLieferscheinPos", "fAnzahl"), Is.EqualTo(6.0));
+        }
+
+        [Test]
+        public void DeliveryStep_DeliversNothingWhereTheTillForbidsIt_AndDeactivatesTheVouchersItSold()
+        {
+            // Position 90 sold vouchers (type 4, whose article keeps no serial numbers: not digital); the till handed out G-1 and G-2.
+            _positionstyp = 4;
+            var cloud = Substitute.For<IVoucherCloudService>();
+            var gutscheine = Substitute.For<IVoucherPosition>();
+            cloud.CreateVoucherPosition(new VerkaufAuftragPositionKey(90), 2m, Arg.Is<IList<string>>(n => n.SequenceEqual(new[] { "G-1", "G-2" }))).Returns(gutscheine);
+            var bon = new OrderEntity
+            {
+                ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today, Settings = new OrderSettings { Deliver = false },
+                OrderItems = new List<CustomerOrderItem>
+                {
+                    new CustomerOrderItem { Sku = "A-500", Quantity = 6m, DeliveryDetails = new List<OrderItemDeliveryDetails> { new OrderItemDeliveryDetails { SerialNumber = "G-1" }, new OrderItemDeliveryDetails { SerialNumber = "G-2" } } }
+                }
+            };
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(cloud) });
+            try
+            {
+                Ausliefern(new QueueEntity { ShopId = 3 }, bon);
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(new VoucherCloud.VoucherCloudService()) });
+            }
+
+            cloud.Received(1).DeaktiviereVoucherAsync(Arg.Is<IEnumerable<IVoucherPosition>>(l => l.Single() == gutscheine));
+            Assert.That(_fake.Sent("INSERT INTO tPicklistePos"), Is.Empty);
+            Assert.That(_fake.Sent("INSERT INTO tLieferschein ("), Is.Empty);
+        }
+
+        [Test]
+        public void DeliveryStep_ReservesTheSerialNumbersTheTillSold_AndBooksThemOutWithTheNotePosition()
+        {
+            _menge = 2m;
+            _seriennummernartikel = "Y";
+            var bon = new OrderEntity
+            {
+                ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today,
+                OrderItems = new List<CustomerOrderItem>
+                {
+                    new CustomerOrderItem { Sku = "A-500", Quantity = 2m, DeliveryDetails = new List<OrderItemDeliveryDetails> { new OrderItemDeliveryDetails { SerialNumber = "S-3" }, new OrderItemDeliveryDetails { SerialNumber = "S-1" } } }
+                }
+            };
+
+            Ausliefern(new QueueEntity { ShopId = 3 }, bon);
+
+            Assert.That(_fake.Sent("UPDATE tLagerArtikel SET kPicklistePos = @kPicklistePos").Select(p => new[] { p["@kLagerArtikel"], p["@kPicklistePos"] }),
+                Is.EquivalentTo(new[] { new object[] { 1, 77 }, new object[] { 3, 77 } }));
+            Assert.That(_fake.Sent("UPDATE TOP (1) tLagerArtikel SET kBestellPos = @kBestellPos, kLieferscheinPos = @kLieferscheinPos")
+                    .Select(p => new[] { p["@cSeriennr"], p["@kBestellPos"], p["@kLieferscheinPos"], p["@kWarenlager"] }),
+                Is.EquivalentTo(new[] { new object[] { "S-1", 90, 330, 2 }, new object[] { "S-3", 90, 330, 2 } }));
+        }
+
+        private sealed class GutscheinModule : ModuleBase
+        {
+            private readonly IVoucherCloudService _cloud;
+
+            public GutscheinModule(IVoucherCloudService cloud) => _cloud = cloud;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_cloud);
         }
 
         private void Ausliefern(QueueEntity eintrag, OrderEntity bon)

@@ -4,8 +4,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Dtos.Orders;
+using CYLATRO.Wawi.Marketplace.Scx.SellerApi.Types.Dtos.Universals;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
 using CYLATRO.Wawi.Sync.Core.Domain.Pos.Calls;
 using CYLATRO.Wawi.Sync.Core.Logging;
+using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
 
 namespace CYLATRO.Wawi.Sync.Core.Services;
@@ -25,6 +29,9 @@ public interface ISyncCoreService
     /// <summary>Cancels the Wawi's order of the till's order number in the shop.</summary>
     PosBestellungResult CancelPosAuftrag(string orderNumber, int shopId, IDbConnection connection, PosLogger poslogger);
 
+    /// <summary>Books the till's payments of the order on the Wawi's order <paramref name="auftragKey"/>, then creates and puts out its invoice as the till asks.</summary>
+    PosBestellungResult PayWawiAuftrag(OrderEntity orderEntity, int shopId, int auftragKey, PosLogger logger, int shopSubShopId, CYLATRO.Database.IDatabaseConnection connection);
+
     /// <summary>Whether the order holds a payment with the transaction id: its key, and the order's open value.</summary>
     bool CheckZahlungExists(string transaktionsId, int auftragKey, out decimal offenerAuftragswert, out ZahlungKey zahlungKey);
 
@@ -36,6 +43,9 @@ public interface ISyncCoreService
 
     /// <summary>The payment method that the voucher cloud names for vouchers redeemed, with its name; false where it names none.</summary>
     bool TryGetVoucherZahlungsdaten(out int zahlungsartId, out string zahlungsartName);
+
+    /// <summary>Keeps the SCX invoice and credit note documents downloaded in a run with their orders; one that cannot be kept is kept for the next run.</summary>
+    void SaveScxInvoiceFile(IList<ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>> dataSource, ScxContext context);
 
     /// <summary>Creates and saves the invoice of the order of an SCX sync run.</summary>
     void CreateInvoice(VerkaufAuftragKey auftragKey, ScxContext context);
