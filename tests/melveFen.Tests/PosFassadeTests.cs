@@ -145,6 +145,26 @@ namespace melveFen.Tests
             Assert.That(_fake.Sent("INSERT INTO tZahlung"), Is.Empty);
         }
 
+        [Test]
+        public void DeliverWawiAuftrag_AnswersErrorNamingTheLockedPosition_AndQueuesTheOrdersDelivery()
+        {
+            _antwort = (sql, p) => sql.StartsWith("SELECT Pos.kAuftragPosition AS kBestellPos", StringComparison.Ordinal) ? FakeConnection.Row("kBestellPos", 90, "nSperrung", 6, "nWarnung", 0)
+                : sql.StartsWith("INSERT INTO [Pos].[tQueue]", StringComparison.Ordinal) ? FakeConnection.Row("kQueue", 8) : null;
+            var bon = new OrderEntity { ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today };
+
+            using (var logger = new PosLogger(3))
+            {
+                var result = HinterDerLizenz(3, logger).DeliverWawiAuftrag(bon, 3, new prireTec.classes.solsaTec.Verkauf.cylatroAuftrag { kAuftrag = 9, cAuftragsNr = "AU-9" }, logger, 1, Verbindung());
+
+                Assert.That(result.Status, Is.EqualTo("ERROR"));
+                Assert.That(result.Message, Does.Contain("AU-9").And.Contain("Position #90"));
+            }
+
+            var eintrag = _fake.Sent("INSERT INTO [Pos].[tQueue]").Single();
+            Assert.That(new[] { "ShopId", "AuftragId", "FailedStep" }.Select(name => Parameter(eintrag, name)), Is.EqualTo(new object[] { 3, 9, (int)PosStepType.Delivery }));
+            Assert.That(_fake.Sent("INSERT INTO tLieferschein"), Is.Empty);
+        }
+
         /// <summary>The payments' tables: the cash method 4 "Bar", the order's open value, the payment's columns and its key.</summary>
         private static DataTable Zahlungen(string sql, IDictionary<string, object> parameter)
         {

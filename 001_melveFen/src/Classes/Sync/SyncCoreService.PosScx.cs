@@ -72,24 +72,6 @@ namespace melveFen.Classes.Sync
         }
 
         /// <summary>
-        /// Liefert den im System verwendeten Auftrag für POS Orders anhand der Auftrag-ID.
-        /// </summary>
-        /// <param name="orderEntity">das Entity für den Auftrag der POS API</param>
-        /// <param name="shopId">die Shop ID</param>
-        /// <param name="auftrag">der Wawi-Auftrag</param>
-        /// <param name="logger">der POS Logger</param>
-        /// <param name="shopSubShopId">die SubShop ID (falls verfügbar)</param>
-        /// <param name="connection">die Datenbankverbindung</param>
-        /// <returns>das Ergebnis der Lieferung</returns>
-        public PosBestellungResult DeliverWawiAuftrag(OrderEntity orderEntity, int shopId, cylatroAuftrag auftrag, PosLogger logger, int shopSubShopId, IDatabaseConnection connection)
-        {
-            // Delivery takes the already loaded Wawi order instead of a key, so the caller must
-            // pass an order read through the same connection context.
-            var service = new PosOrderUpdateService(logger, shopId, connection, shopSubShopId);
-            return service.DeliverAuftrag(orderEntity, auftrag);
-        }
-
-        /// <summary>
         /// Rendert ein Template für SCX-Attribute.
         /// </summary>
         /// <param name="template">das zu rendernde Template</param>

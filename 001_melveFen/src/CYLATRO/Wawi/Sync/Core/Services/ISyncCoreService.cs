@@ -32,6 +32,9 @@ public interface ISyncCoreService
     /// <summary>Books the till's payments of the order on the Wawi's order <paramref name="auftragKey"/>, then creates and puts out its invoice as the till asks.</summary>
     PosBestellungResult PayWawiAuftrag(OrderEntity orderEntity, int shopId, int auftragKey, PosLogger logger, int shopSubShopId, CYLATRO.Database.IDatabaseConnection connection);
 
+    /// <summary>Delivers the Wawi's order of the till's order from the POS shop's stock.</summary>
+    PosBestellungResult DeliverWawiAuftrag(OrderEntity orderEntity, int shopId, prireTec.classes.solsaTec.Verkauf.cylatroAuftrag auftrag, PosLogger logger, int shopSubShopId, CYLATRO.Database.IDatabaseConnection connection);
+
     /// <summary>Whether the order holds a payment with the transaction id: its key, and the order's open value.</summary>
     bool CheckZahlungExists(string transaktionsId, int auftragKey, out decimal offenerAuftragswert, out ZahlungKey zahlungKey);
 
