@@ -249,7 +249,8 @@ namespace melveFen.Tests
         {
             "kKunde", "cKundenNr", "kKundenGruppe", "cMail", "cLand", "cISO", "kAdresse", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "nTyp",
             "cHerkunft", "kSprache", "kAuftrag", "cAuftragsNr", "kFirma", "cWaehrung", "nType", "kVersandArt", "cExterneAuftragsnummer",
-            "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "cHinweis", "kBestellung"
+            "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "cHinweis", "kBestellung",
+            "kZahlung", "fBetrag", "cExternalTransactionId", "dDatum", "kZahlungsart", "kBenutzer", "nZahlungstyp"
         };
 
         private static ScxChannelOrderEvent Bestellung(string currency) => new ScxChannelOrderEvent
@@ -315,6 +316,10 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kAuftrag", 21, "cAuftragsNr", "AU-21", "cExterneAuftragsnummer", "ORD-1", "kFirma", 1, "nType", 1);
                 if (sql.StartsWith("INSERT INTO SCX.tOrder\n", StringComparison.Ordinal) || sql.StartsWith("INSERT INTO SCX.tOrder (", StringComparison.Ordinal))
                     return FakeConnection.Row("kOrder", 51);
+                if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 81);
+                if (sql.StartsWith("SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl", StringComparison.Ordinal))
+                    return FakeConnection.Row("fOffen", 23.80m);
                 if (sql.StartsWith("INSERT INTO SCX.tNotification (", StringComparison.Ordinal))
                     return FakeConnection.Row("kNotification", 61);
                 return null;
@@ -374,6 +379,22 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("INSERT INTO Verkauf.tAuftrag ("), Is.Empty);
             Assert.That(fake.Sent("INSERT INTO SCX.tOrder ("), Is.Empty);
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-1" })));
+        }
+
+        [Test]
+        public void OrderStep_BooksThePaymentOfAPaidOrder_WithThePaidLinesAmountAndTheChannelsPaymentReference()
+        {
+            var bestellung = Bestellung("EUR");
+            bestellung.PaymentReference = "PAY-1";
+            bestellung.OrderItems[0].ItemPaymentStatus = "PAID";
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { bestellung });
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(1));
+            Assert.That(fake.Inserted("tZahlung", "kBestellung"), Is.EqualTo(21));
+            Assert.That(Convert.ToDecimal(fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(23.80m));
+            Assert.That(fake.Inserted("tZahlung", "cExternalTransactionId"), Is.EqualTo("PAY-1"));
         }
 
         [Test]
