@@ -591,7 +591,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void RunShopabgleich_ListsTheShopSyncShops_AndSyncsOnlyTheFirstWithoutTheMultishopLicence()
+        public void RunShopabgleich_FromTheSyncDialogsShopButton_ListsTheShopSyncShops_SyncsOnlyTheFirstWithoutTheMultishopLicence_AndMarksTheShopsForRefresh()
         {
             var stand = new Verbindungsstand();
             Func<SqlConnection, IDatabaseConnection> sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
@@ -610,7 +610,7 @@ namespace melveFen.Tests
                     new melveFen.Forms.OnlineshopAbgleich.ShopEntity { ShopId = 7, Name = "Zweitshop", ShopTyp = ShopTyp.DBES }
                 });
             List<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichStatus> status = null;
-            EventHandler bedienen = null;
+            var plattform = new melveFen.ControllerClasses.Abgleich.PlattformAbgleichDataSource(verbindung) { SchließenNachAbgleich = true };
             try
             {
                 MitShopaktionen(messages =>
@@ -618,34 +618,52 @@ namespace melveFen.Tests
                     prireTec.DB.DatabaseConnectionFactory = _ => wawi;
                     DbConnectionExtensionsType.DatabaseConnectionFactory = _ => wawi;
                     prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
-                    var gestartet = false;
-                    bedienen = (sender, e) =>
+                    bool geklickt = false, gestartet = false;
+                    int takte = 0;
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
                     {
-                        var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichForm>().FirstOrDefault(f => f.Visible);
-                        var starten = dialog?.Controls.Find("btnAbgleichStarten", true).OfType<System.Windows.Forms.Button>().Single();
-                        if (dialog == null || (gestartet && !starten.Enabled))
-                            return;
-                        if (!gestartet)
+                        timer.Tick += (sender, e) =>
                         {
-                            gestartet = true;
-                            starten.PerformClick();
-                            return;
-                        }
-
-                        System.Windows.Forms.Application.Idle -= bedienen;
-                        status = dialog.DataSource.ShopUserDataSource.GetData().Select(shop => shop.AbgleichStatus).ToList();
-                        dialog.Close();
-                    };
-                    System.Windows.Forms.Application.Idle += bedienen;
-
-                    OnlineshopVerwaltungServices.RunShopabgleich(verbindung);
+                            var abgleich = System.Windows.Forms.Application.OpenForms.OfType<melveFen.ControllerClasses.Abgleich.PlattformAbgleichForm>().FirstOrDefault(f => f.Visible);
+                            var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichForm>().FirstOrDefault(f => f.Visible);
+                            if (++takte > 300)
+                            {
+                                dialog?.Close(); // a dialog left open fails the test instead of hanging it
+                                abgleich?.Close();
+                                return;
+                            }
+                            // The platform sync dialog's shop button opens the shop sync dialog.
+                            if (dialog == null)
+                            {
+                                if (abgleich != null && !geklickt)
+                                {
+                                    geklickt = true;
+                                    abgleich.BeginInvoke(new Action(() => ((System.Windows.Forms.Button)abgleich.Controls.Find("btnShopAbgleich", true).Single()).PerformClick()));
+                                }
+                                return;
+                            }
+                            var starten = dialog.Controls.Find("btnAbgleichStarten", true).OfType<System.Windows.Forms.Button>().Single();
+                            if (!gestartet)
+                            {
+                                gestartet = true;
+                                starten.PerformClick();
+                            }
+                            else if (starten.Enabled && status == null)
+                            {
+                                status = dialog.DataSource.ShopUserDataSource.GetData().Select(shop => shop.AbgleichStatus).ToList();
+                                dialog.Close();
+                            }
+                        };
+                        timer.Start();
+                        PlattformAbgleichController.Run(plattform);
+                        timer.Stop();
+                    }
 
                     messages.DidNotReceiveWithAnyArgs().ShowMultipleErrors(null, null);
                 });
             }
             finally
             {
-                System.Windows.Forms.Application.Idle -= bedienen;
                 ConnectorMultiShopLicence.MultishopLizenzAktiv = lizenz;
                 DbConnectionExtensionsType.DatabaseConnectionFactory = sqlFactory;
                 stand.Zuruecksetzen();
@@ -657,6 +675,8 @@ namespace melveFen.Tests
             wawi.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO Sync.tLogeintrag")),
                 Arg.Is<object>(p => ((string)p.GetType().GetProperty("cMeldung").GetValue(p) ?? "").Contains("Multishop-Lizenz")), Arg.Any<int?>());
             wawi.Received(2).ExecuteScalar<int>(Arg.Is<string>(sql => sql.StartsWith("SELECT MIN(kShop) FROM dbo.tShop")), Arg.Any<object>(), Arg.Any<int?>());
+            // The platform sync dialog closed, its caller (the marketplace window) is told to refresh its shops.
+            Assert.That(plattform.RefreshShop, Is.True);
         }
 
         [Test]
