@@ -39,6 +39,7 @@ namespace melveFen.Tests
         private int _positionstyp;
         private decimal _menge;
         private string _seriennummernartikel;
+        private bool _gutscheinVerkauft;
 
         [SetUp]
         public void SetUp()
@@ -52,8 +53,32 @@ namespace melveFen.Tests
             _positionstyp = 0;
             _menge = 6m;
             _seriennummernartikel = "N";
+            _gutscheinVerkauft = false;
             _fake = new FakeConnection((sql, p) =>
             {
+                // Order 9 also sold a digital voucher: position 91, 1 of article 501 (a voucher, type 4, whose article keeps serial
+                // numbers), in entry 702 of place 21 with its serial number G-1.
+                if (_gutscheinVerkauft)
+                {
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
+                    {
+                        var positionen = FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", 6m, "nType", 0);
+                        positionen.Rows.Add(91, 9, 501, "G-501", 1m, 4);
+                        return positionen;
+                    }
+                    if (sql.StartsWith("SELECT * FROM tArtikel WHERE [kArtikel]", StringComparison.Ordinal) && Equals(p["@pk0"], 501))
+                        return FakeConnection.Row("kArtikel", 501, "cArtNr", "G-501", "cLagerAktiv", "Y", "cLagerArtikel", "Y");
+                    if (sql.StartsWith("SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo", StringComparison.Ordinal) && Equals(p["@kBestellPos"], 91))
+                        return FakeConnection.Row("fAnzahlOffen", 1.0);
+                    if ((sql.StartsWith("SELECT * FROM dbo.tWarenLagerEingang WHERE kArtikel", StringComparison.Ordinal) && Equals(p["@kArtikel"], 501))
+                        || (sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]", StringComparison.Ordinal) && Equals(p["@pk0"], 702))
+                        || (sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang", StringComparison.Ordinal) && Equals(p["@kArtikel"], 501)))
+                        return FakeConnection.Row("kWarenLagerEingang", 702, "kArtikel", 501, "kWarenLagerPlatz", 21, "fAnzahlAktuell", 1.0, "fAnzahlReserviertPickpos", 0.0);
+                    if (sql.StartsWith("SELECT * FROM tLagerArtikel WHERE kArtikel = @kArtikel", StringComparison.Ordinal) && Equals(p["@kArtikel"], 501))
+                        return FakeConnection.Row("kLagerArtikel", 5, "kArtikel", 501, "cSeriennr", "G-1", "kWarenlager", 2, "kPicklistePos", 0, "kBestellPos", 0, "kLieferscheinPos", 0);
+                    if (sql.StartsWith("SELECT * FROM tbestellpos WHERE [kBestellPos]", StringComparison.Ordinal) && Equals(p["@pk0"], 91))
+                        return FakeConnection.Row("kBestellPos", 91, "tBestellung_kBestellung", 9, "tArtikel_kArtikel", 501, "nAnzahl", 1.0);
+                }
                 // A failing step queues its order: the new queue entry's key.
                 if (sql.StartsWith("INSERT INTO [Pos].[tQueue]", StringComparison.Ordinal))
                     return FakeConnection.Row("kQueue", 1);
@@ -254,6 +279,29 @@ namespace melveFen.Tests
             Assert.That(_fake.Sent("UPDATE TOP (1) tLagerArtikel SET kBestellPos = @kBestellPos, kLieferscheinPos = @kLieferscheinPos")
                     .Select(p => new[] { p["@cSeriennr"], p["@kBestellPos"], p["@kLieferscheinPos"], p["@kWarenlager"] }),
                 Is.EquivalentTo(new[] { new object[] { "S-1", 90, 330, 2 }, new object[] { "S-3", 90, 330, 2 } }));
+        }
+
+        [Test]
+        public void DeliveryStep_DeliversOnlyTheDigitalVouchersWhereTheTillForbidsTheDelivery_AndKeepsTheShippingDate()
+        {
+            _gutscheinVerkauft = true;
+            var bon = new OrderEntity
+            {
+                ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today.AddDays(-2), Settings = new OrderSettings { Deliver = false },
+                OrderItems = new List<CustomerOrderItem>
+                {
+                    new CustomerOrderItem { Sku = "A-500", Quantity = 6m },
+                    new CustomerOrderItem { Sku = "G-501", Quantity = 1m, DeliveryDetails = new List<OrderItemDeliveryDetails> { new OrderItemDeliveryDetails { SerialNumber = "G-1" } } }
+                }
+            };
+
+            Ausliefern(new QueueEntity { ShopId = 3 }, bon);
+
+            var reservierung = _fake.Sent("INSERT INTO tPicklistePos").Single();
+            Assert.That(new[] { reservierung["@kBestellPos"], reservierung["@kWarenLagerEingang"], reservierung["@fAnzahl"] }, Is.EqualTo(new object[] { 91, 702, 1.0 }));
+            Assert.That(_fake.Inserted("tLieferscheinPos", "kBestellPos"), Is.EqualTo(91));
+            Assert.That(_fake.Sent("UPDATE TOP (1) tLagerArtikel SET kBestellPos = @kBestellPos, kLieferscheinPos = @kLieferscheinPos").Single()["@cSeriennr"], Is.EqualTo("G-1"));
+            Assert.That(_fake.Sent("UPDATE tVersand SET dVersendet"), Is.Empty);
         }
 
         private sealed class GutscheinModule : ModuleBase
