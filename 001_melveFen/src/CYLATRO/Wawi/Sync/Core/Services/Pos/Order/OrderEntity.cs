@@ -21,7 +21,7 @@ public class OrderEntity
     public string CurrencyIso { get; set; }
 
     /// <summary>The receipt's items.</summary>
-    public IList<CustomerOrderItem> OrderItems { get; set; } = new List<CustomerOrderItem>();
+    public List<CustomerOrderItem> OrderItems { get; set; } = new List<CustomerOrderItem>();
 
     /// <summary>What the till asks of the Wawi for the order; null where it asks nothing.</summary>
     public OrderSettings Settings { get; set; }
