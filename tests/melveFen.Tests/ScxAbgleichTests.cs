@@ -250,7 +250,8 @@ namespace melveFen.Tests
             "kKunde", "cKundenNr", "kKundenGruppe", "cMail", "cLand", "cISO", "kAdresse", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "nTyp",
             "cHerkunft", "kSprache", "kAuftrag", "cAuftragsNr", "kFirma", "cWaehrung", "nType", "kVersandArt", "cExterneAuftragsnummer",
             "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "cHinweis", "kBestellung",
-            "kZahlung", "fBetrag", "cExternalTransactionId", "dDatum", "kZahlungsart", "kBenutzer", "nZahlungstyp"
+            "kZahlung", "fBetrag", "cExternalTransactionId", "dDatum", "kZahlungsart", "kBenutzer", "nZahlungstyp",
+            "kAuftragAttribut", "kAttribut", "cWertVarchar", "nWertInt", "fWertDecimal", "dWertDateTime"
         };
 
         private static ScxChannelOrderEvent Bestellung(string currency) => new ScxChannelOrderEvent
@@ -316,6 +317,10 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kAuftrag", 21, "cAuftragsNr", "AU-21", "cExterneAuftragsnummer", "ORD-1", "kFirma", 1, "nType", 1);
                 if (sql.StartsWith("INSERT INTO SCX.tOrder\n", StringComparison.Ordinal) || sql.StartsWith("INSERT INTO SCX.tOrder (", StringComparison.Ordinal))
                     return FakeConnection.Row("kOrder", 51);
+                if (sql.StartsWith("SELECT TOP 1 tAttribut.kAttribut", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAttribut", 14, "cGruppeName", "Altgeraet");
+                if (sql.StartsWith("INSERT INTO Verkauf.tAuftragAttribut (", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 41);
                 if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
                     return FakeConnection.Row("k", 81);
                 if (sql.StartsWith("SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl", StringComparison.Ordinal))
@@ -395,6 +400,19 @@ namespace melveFen.Tests
             Assert.That(fake.Inserted("tZahlung", "kBestellung"), Is.EqualTo(21));
             Assert.That(Convert.ToDecimal(fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(23.80m));
             Assert.That(fake.Inserted("tZahlung", "cExternalTransactionId"), Is.EqualTo("PAY-1"));
+        }
+
+        [Test]
+        public void OrderStep_MarksAnOrderWithAnOldDevicesPickupInTheWawisPickupField()
+        {
+            var bestellung = Bestellung("EUR");
+            bestellung.WeeePickup = true;
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { bestellung });
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That((fake.Inserted("Verkauf.tAuftragAttribut", "kAuftrag"), fake.Inserted("Verkauf.tAuftragAttribut", "kAttribut")), Is.EqualTo(((object)21, (object)14)));
+            Assert.That((fake.Inserted("Verkauf.tAuftragAttributSprache", "kAuftragAttribut"), fake.Inserted("Verkauf.tAuftragAttributSprache", "nWertInt")), Is.EqualTo(((object)41, (object)1)));
         }
 
         [Test]
