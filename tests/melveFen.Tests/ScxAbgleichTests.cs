@@ -445,18 +445,20 @@ namespace melveFen.Tests
             _client.DidNotReceiveWithAnyArgs().AcknowledgeEvents(default, default);
         }
 
-        private static ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse> Beleg(int id, int shop, int auftrag, string nummer, byte[] pdf) =>
+        private static ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse> Beleg(int id, int shop, int auftrag, string nummer, byte[] pdf,
+            ScxInvoiceType typ = ScxInvoiceType.UseRechnung) =>
             new ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>
             {
-                DbEntity = new ScxOrderInvoiceEvent { OrderInvoiceEventId = id, ShopId = shop, AuftragId = auftrag, OrderId = "ORD-" + auftrag, InvoiceNumber = nummer, Type = ScxInvoiceType.UseRechnung },
+                DbEntity = new ScxOrderInvoiceEvent { OrderInvoiceEventId = id, ShopId = shop, AuftragId = auftrag, OrderId = "ORD-" + auftrag, InvoiceNumber = nummer, Type = typ },
                 RequestEntity = new ScxInvoiceDownloadRequest(),
                 ResponseEntity = new ScxBinaryResponse { Data = pdf }
             };
 
         [Test]
-        public void SaveScxInvoiceFile_KeepsTheInvoiceDocumentWithItsOrderInvoiceAndScxOrder_KeepsAnEmptyDownloadForTheNextRun_AndSkipsAShopThatKeepsNone()
+        public void SaveScxInvoiceFile_KeepsTheInvoiceDocumentWithItsOrderInvoiceAndScxOrder_TiesACreditNotesToItsScxOrder_KeepsAnEmptyDownloadForTheNextRun_AndSkipsAShopThatKeepsNone()
         {
-            // Seller shop 3 keeps its documents, shop 4 does not; the Wawi's invoice RE-70 bills order 21, whose SCX order is 51.
+            // Seller shop 3 keeps its documents, shop 4 does not; the Wawi's invoice RE-70 bills order 21, whose SCX order is 51, and
+            // its credit note GU-5 corrects it.
             var fake = new FakeConnection((sql, p) =>
             {
                 if (sql.Contains("FROM dbo.tShopScx"))
@@ -471,6 +473,8 @@ namespace melveFen.Tests
                 }
                 if (sql.StartsWith("SELECT kRechnung, cRechnungsnr FROM Rechnung.tRechnung", StringComparison.Ordinal))
                     return FakeConnection.Row("kRechnung", 70, "cRechnungsnr", "RE-70");
+                if (sql.StartsWith("SELECT kGutschrift, cGutschriftNr FROM dbo.tGutschrift", StringComparison.Ordinal))
+                    return FakeConnection.Row("kGutschrift", 5, "cGutschriftNr", "GU-5");
                 if (sql.StartsWith("SELECT kAuftrag, kOrder FROM SCX.tOrder", StringComparison.Ordinal))
                     return FakeConnection.Row("kAuftrag", 21, "kOrder", 51);
                 if (sql.StartsWith("INSERT INTO dbo.tFile", StringComparison.Ordinal))
@@ -483,15 +487,18 @@ namespace melveFen.Tests
             var pdf = new byte[] { 37, 80, 68, 70 };
 
             DiContainer.Instance.GetInstance<CYLATRO.Wawi.Sync.Core.Services.ISyncCoreService>().SaveScxInvoiceFile(
-                new List<ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>> { Beleg(7, 3, 21, "re-70", pdf), Beleg(8, 3, 22, "RE-71", null), Beleg(9, 4, 23, "RE-72", pdf) },
+                new List<ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>> { Beleg(7, 3, 21, "re-70", pdf), Beleg(8, 3, 22, "RE-71", null), Beleg(9, 4, 23, "RE-72", pdf),
+                    Beleg(10, 3, 21, "GU-5", pdf, ScxInvoiceType.UseGutschrift) },
                 new ScxContext(fake, Substitute.For<IScxLogger>(), 3));
 
-            Assert.That(Parameter(fake.Sent("INSERT INTO dbo.tFile").Single(), "Data"), Is.EqualTo(pdf));
-            var auftragFile = fake.Sent("INSERT INTO [Verkauf].[tAuftragFile]").Single();
+            Assert.That(fake.Sent("INSERT INTO dbo.tFile").Select(p => Parameter(p, "Data")), Is.EqualTo(new[] { pdf, pdf }));
+            var auftragFile = fake.Sent("INSERT INTO [Verkauf].[tAuftragFile]").First();
             Assert.That((Parameter(auftragFile, "AuftragId"), Parameter(auftragFile, "FileId"), Parameter(auftragFile, "Filename"), Parameter(auftragFile, "DokumentTyp")), Is.EqualTo(((object)21, (object)90, (object)"re-70.pdf", (object)(int)DokumentTyp.Rechnung)));
             Assert.That(Parameter(fake.Sent("INSERT INTO [Rechnung].[tRechnungFile]").Single(), "RechnungId"), Is.EqualTo(70));
-            var link = fake.Sent("UPDATE SCX.tOrderExternalDocument").Single();
-            Assert.That((Parameter(link, "OrderId"), Parameter(link, "FileId"), Parameter(link, "RechnungId")), Is.EqualTo(((object)51, (object)90, (object)70)));
+            var links = fake.Sent("UPDATE SCX.tOrderExternalDocument");
+            Assert.That(links.Select(link => (Parameter(link, "OrderId"), Parameter(link, "RechnungId"), Parameter(link, "GutschriftId"))),
+                Is.EqualTo(new[] { ((object)51, (object)70, (object)DBNull.Value), ((object)51, (object)DBNull.Value, (object)5) }));
+            Assert.That(Parameter(fake.Sent("INSERT INTO [Verkauf].[tAuftragFile]").Last(), "DokumentTyp"), Is.EqualTo((int)DokumentTyp.Gutschrift));
             // The empty download is kept for the next run; shop 4's document is neither kept nor retried.
             Assert.That(Parameter(fake.Sent("UPDATE SCX.tOrderInvoiceEvent").Single(), "OrderInvoiceEventId"), Is.EqualTo(8));
         }
