@@ -207,3 +207,24 @@ CREATE TABLE SCX.tOrderExternalDocument (
     kRechnung INT NULL,
     kGutschrift INT NULL
 );
+
+-- The SCX order status update and its cancellations (001 Classes/Sync/Scx/ScxOrderStatusUpdateService and
+-- ScxOrderCancellation*): the seller's cancellation request and its mark on the SCX order, the answers to the channels'
+-- cancellation requests, and the channels' reason each of the Wawi's cancellation reasons stands for (all chosen).
+IF COL_LENGTH(N'SCX.tOrder', N'cOrderCancellationRequestId') IS NULL
+    ALTER TABLE SCX.tOrder ADD cOrderCancellationRequestId NVARCHAR(255) NULL;
+IF COL_LENGTH(N'SCX.tOrder', N'nCancellationRequested') IS NULL
+    ALTER TABLE SCX.tOrder ADD nCancellationRequested BIT NOT NULL DEFAULT 0;
+IF OBJECT_ID(N'Verkauf.tAuftragStornogrund', N'U') IS NOT NULL AND COL_LENGTH(N'Verkauf.tAuftragStornogrund', N'cScxMapping') IS NULL
+    ALTER TABLE Verkauf.tAuftragStornogrund ADD cScxMapping NVARCHAR(255) NULL;
+
+IF OBJECT_ID(N'SCX.tOrderCancellationEvent', N'U') IS NULL
+CREATE TABLE SCX.tOrderCancellationEvent (
+    kOrderCancellationEvent INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cChannel NVARCHAR(255) NULL,
+    cSellerId NVARCHAR(255) NULL,
+    cOrderCancellationRequestId NVARCHAR(255) NULL,
+    nType TINYINT NOT NULL,
+    cReason NVARCHAR(MAX) NULL,
+    kAuftrag INT NULL
+);

@@ -1,6 +1,7 @@
 // Stand-in for SCX's seller API client (the SCX host, not reachable here): it receives no events and acknowledges none.
 using System.Collections.Generic;
 using System.Threading;
+using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events.Order;
 
@@ -11,6 +12,12 @@ namespace ScxSellerApi
         public IList<ScxChannelOrderEvent> GetChannelOrderEvents(int shopId, CancellationToken cancellationToken)
         {
             return new List<ScxChannelOrderEvent>();
+        }
+
+        // Stand-in: the SCX host cannot be reached here, so it holds no order status updates.
+        public IList<ScxOrderStatusUpdateEvent> GetOrderStatusUpdateEvents(int shopId, CancellationToken cancellationToken)
+        {
+            return new List<ScxOrderStatusUpdateEvent>();
         }
 
         public void AcknowledgeEvents(int shopId, IEnumerable<string> eventIds)

@@ -11,6 +11,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services;
+using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders;
 using CYLATRO.Wawi.Sync.Core.ApplicationServices.Scx;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events;
@@ -123,6 +124,7 @@ namespace melveFen.Tests
             _messages = Substitute.For<IMessageWindowService>();
             _client = Substitute.For<IScxSellerApiClient>();
             _client.GetChannelOrderEvents(default, default).ReturnsForAnyArgs(new List<ScxChannelOrderEvent>());
+            _client.GetOrderStatusUpdateEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderStatusUpdateEvent>());
             WawiKernStartup.Run(0, false);
             DiContainer.Instance.LoadModules(new[] { new TestModule(_messages, _client) });
         }
@@ -443,6 +445,31 @@ namespace melveFen.Tests
             Assert.That(Parameter(hinweis, "EventId"), Is.EqualTo("E-1"));
             Assert.That(fake.Sent("INSERT INTO SCX.tNotificationDetail").Single().Values.OfType<string>().Single(), Does.Contain("ORD-1"));
             _client.DidNotReceiveWithAnyArgs().AcknowledgeEvents(default, default);
+        }
+
+        [Test]
+        public void OrderStep_WritesTheStatusOfTheLinesThatScxReports_AndAcknowledgesTheStatusUpdate()
+        {
+            _client.GetOrderStatusUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderStatusUpdateEvent>
+            {
+                new ScxOrderStatusUpdateEvent
+                {
+                    EventId = "E-2", OrderId = "ORD-1", SellerId = "S-1", Channel = "KAUFLAND", OrderStatus = "SHIPPED",
+                    OrderItems = { new ScxOrderStatusUpdateItem { OrderItemId = "OI-1", ItemStatus = "SHIPPED", PaymentStatus = "PENDING", ShipFromCountry = "DE" } }
+                }
+            });
+
+            var fake = BestellungenAbgleichen();
+
+            // The SCX order takes the channel's status; its line, found by the channel's line, the line's status and ship-from country.
+            Assert.That(Parameter(fake.Sent("UPDATE SCX.tOrder\n").Single(), "OrderStatus"), Is.EqualTo("SHIPPED"));
+            var status = fake.Sent("UPDATE SCX.tOrderItem\nSET tOrderItem.cItemStatus").Single();
+            Assert.That(Parameter(status, "ItemStatus"), Is.EqualTo("SHIPPED"));
+            Assert.That(Parameter(status, "itemId0"), Is.EqualTo("OI-1"));
+            var land = fake.Sent("UPDATE SCX.tOrderItem\nSET tOrderItem.cShipFromCountryIso").Single();
+            Assert.That(Parameter(land, "ShipFromCountry"), Is.EqualTo("DE"));
+            Assert.That(Parameter(land, "ExternalOrderId"), Is.EqualTo("ORD-1"));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-2" })));
         }
 
         private static ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse> Beleg(int id, int shop, int auftrag, string nummer, byte[] pdf,

@@ -109,6 +109,12 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.IScxSellerApiClient, ScxSellerApi.ScxSellerApiClient>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.IScxAdditionalDataService, CYLATRO.Wawi.Sync.Core.Domain.Scx.Services.ScxAdditionalDataService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization.ILanguageService, CYLATRO.Wawi.Sync.Core.Domain.Scx.Services.LanguageService>();
+            // The SCX event services' core services: the order status update's and its cancellation's.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.IScxDeliveryService, melveFen.Classes.Sync.Scx.ScxDeliveryService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.IScxShopService, CYLATRO.Wawi.Marktplatz.Scx.Core.Domain.Services.ScxShopService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Order.IScxOrderService, CYLATRO.Wawi.Marktplatz.Scx.Core.Domain.Services.Order.ScxOrderService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Payment.IScxPaymentService, CYLATRO.Wawi.Marktplatz.Scx.Core.Domain.Services.Payment.ScxPaymentService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Shop.IScxSellerShopService, CYLATRO.Wawi.Marktplatz.Scx.Core.Domain.Services.Shop.ScxSellerShopService>();
             // The shipping window's deletion of the fulfillment network's delivery notes and its purchase of a Prime label above the limit.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.IDraderioFulfillerDeliveryUiService, CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.DraderioFulfillerDeliveryUiService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.PrimeLabels.IPurchasePrimeShippingLabelCommand, melveFen.Classes.CylatroShippingService.PurchasePrimeShippingLabelCommand>();

@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tZahlung: eine Zahlung auf einen Auftrag oder eine Rechnung.
     /// </summary>
-    public class cylatroZahlung : cylatroZahlungBase
+    public class cylatroZahlung : cylatroZahlungBase, CYLATRO.Data.Contracts.TransferObjects.Verkauf.ICylatroZahlungDto
     {
         /// <summary>Wie die Zahlung ihrem Vorgang zugewiesen wurde (nZuweisungstyp).</summary>
         public enum Zuweisungstyp

@@ -13,10 +13,12 @@ using melveFen.Forms.SCX;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Entities.TableTypes.Verkauf;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services;
+using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services;
 
 namespace melveFen.Classes.Sync.Scx
 {
-    public class ScxDeliveryService
+    public class ScxDeliveryService : IScxDeliveryService
     {
         private readonly ScxContext _context;
         private readonly ScxLogger _logger;
@@ -25,6 +27,23 @@ namespace melveFen.Classes.Sync.Scx
         {
             _context = context;
             _logger = context.Logger.CreateProxy(typeof(ScxDeliveryService));
+        }
+
+        /// <summary>The service the container hands the SCX event services: each call runs with the caller's log.</summary>
+        public ScxDeliveryService()
+        {
+        }
+
+        /// <summary>
+        /// The delivery note of the shipped lines, written on a connection of its own (<see cref="DB.DatabaseConnection"/>)
+        /// into the caller's log.
+        /// </summary>
+        public void CreateLieferschein(ScxOrderDataEntity auftrag, IList<ScxDeliveryOrderItem> deliveryOrderItems, string channel, IScxLogger logger)
+        {
+            using (var connection = DB.DatabaseConnection())
+            {
+                new ScxDeliveryService(new ScxContext(connection, logger, 0)).CreateLieferschein(auftrag, deliveryOrderItems, channel);
+            }
         }
 
         /// <summary>

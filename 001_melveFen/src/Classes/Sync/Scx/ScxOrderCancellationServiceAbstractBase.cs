@@ -8,12 +8,12 @@ using CYLATRO.Wawi.Sync.Core.Domain.Scx;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Order;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository.Entity;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.Repositories;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
-using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities.Base;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Dtos.Order;
-using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Enums;
-using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Notification;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Payment;
 
 namespace melveFen.Classes.Sync.Scx
@@ -24,7 +24,7 @@ namespace melveFen.Classes.Sync.Scx
     /// </summary>
     public abstract class ScxOrderCancellationServiceAbstractBase
     {
-        private readonly CYLATRO.Wawi.Marktplatz.Scx.Logger.Core.Contracts.Domain.Services.IScxLogger _logger;
+        private readonly CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services.IScxLogger _logger;
         private readonly CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Payment.IScxPaymentService _paymentService;
         private readonly CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Shop.IScxSellerShopService _scxSellerShopService;
 
@@ -46,7 +46,7 @@ namespace melveFen.Classes.Sync.Scx
 
         public System.Collections.Generic.List<string> SetOrderCancellationDenied(System.Collections.Generic.IList<CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders.ScxOrderCancellationDeniedEvent> events)
         {
-            CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Notification.IScxNotificationService notificationService = ((CYLATRO.Infrastructure.Ioc.IDependencyResolver) this.GetInstanceResolver()).GetInstance<CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Notification.IScxNotificationService>();
+            CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification.IScxNotificationService notificationService = ((CYLATRO.Infrastructure.Ioc.IDependencyResolver) this.GetInstanceResolver()).GetInstance<CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification.IScxNotificationService>();
             // Events already present in the notification store are filtered out. When every event
             // is known, the method returns early without touching the database.
             System.Collections.Generic.List<CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders.ScxOrderCancellationDeniedEvent> newEvents = notificationService.CompareWithDatabaseAndGetOnlyNewEvents(events.ToDictionary(item => item.EventId)).ToList();
@@ -58,14 +58,14 @@ namespace melveFen.Classes.Sync.Scx
             else
                 return events.Select(item => item.EventId).ToList();
             System.Collections.Generic.IEnumerable<string> orderCancellationRequestIds = events.Select(item => item.OrderCancellationRequestId);
-            System.Collections.Generic.IList<CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository.Entity.ScxOrderDataEntity> orderDatas = this.Context.DatabaseAdapter.Execute<System.Collections.Generic.IList<CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository.Entity.ScxOrderDataEntity>>((Func<ScxRepositoryCollection, System.Collections.Generic.IList<ScxOrderDataEntity>>) (r => r.OrderDataRepository.FindByOrderCancellationRequestIds(orderCancellationRequestIds)));
-            System.Collections.Generic.IList<CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Dtos.Shop.ShopScxDto> shops = this._scxSellerShopService.FindScxShopsBySellerIds(events.Select(item => item.SellerId).Distinct().ToList());
+            System.Collections.Generic.IList<ScxOrderDataEntity> orderDatas = this.Context.DatabaseAdapter.Execute<System.Collections.Generic.IList<ScxOrderDataEntity>>((Func<ScxRepositoryCollection, System.Collections.Generic.IList<ScxOrderDataEntity>>) (r => r.OrderDataRepository.FindByOrderCancellationRequestIds(orderCancellationRequestIds)));
+            System.Collections.Generic.IList<CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Dtos.Shop.ShopScxDto> shops = this._scxSellerShopService.FindScxShopsBySellerIds(events.Select(item => item.SellerId).Distinct().ToList());
             List<ScxNotificationDto> notifications = new List<ScxNotificationDto>();
             foreach (CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders.ScxOrderCancellationDeniedEvent deniedEvent in newEvents)
             {
-                CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository.Entity.ScxOrderDataEntity scxOrderDataEntity = orderDatas.FirstOrDefault(element => element.OrderCancellationRequestId == deniedEvent.OrderCancellationRequestId);
+                ScxOrderDataEntity scxOrderDataEntity = orderDatas.FirstOrDefault(element => element.OrderCancellationRequestId == deniedEvent.OrderCancellationRequestId);
                 // Seller ids are compared case-sensitively. A missing shop gives ShopKey 0.
-                CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Dtos.Shop.ShopScxDto shopScxDto = shops.FirstOrDefault(element => element.SellerId.Equals(deniedEvent.SellerId, StringComparison.InvariantCulture));
+                CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Dtos.Shop.ShopScxDto shopScxDto = shops.FirstOrDefault(element => element.SellerId.Equals(deniedEvent.SellerId, StringComparison.InvariantCulture));
                 CYLATRO.Framework.Core.Tools.Logging.ILogger logger = (CYLATRO.Framework.Core.Tools.Logging.ILogger) this._logger;
                 // An unknown cancellation request still produces a notification, keyed by the
                 // request id, with an empty reference.
@@ -79,7 +79,7 @@ namespace melveFen.Classes.Sync.Scx
                     CreationDate = DateTime.Now,
                     EventId = deniedEvent.EventId
                 };
-                scxNotificationDto.ShopKey = new CYLATRO.Data.Contracts.Keys.ShopKey(shopScxDto?.ShopKey.kShop ?? 0);
+                scxNotificationDto.ShopKey = new CYLATRO.Data.Contracts.Keys.ShopKey(shopScxDto?.ShopId.kShop ?? 0);
                 scxNotificationDto.Reference = scxOrderDataEntity?.Reference ?? string.Empty;
                 scxNotificationDto.Type = ScxNotificationType.OrderCancellationDenied;
                 scxNotificationDto.ReferenceId = scxOrderDataEntity?.ReferenceId;
@@ -254,7 +254,7 @@ namespace melveFen.Classes.Sync.Scx
                 // zero amount books nothing.
                 if (summeZahlung < 0.0M)
                 {
-                    CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Dtos.Shop.ScxSellerShopDto scxSellerShopDto = this.Context.ActiveShops.FirstOrDefault(item => item.ShopScx.ShopKey.kShop == auftragDatas.FirstOrDefault()?.ShopId);
+                    CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Dtos.Shop.ScxSellerShopDto scxSellerShopDto = this.Context.ActiveShops.FirstOrDefault(item => item.ShopScx.ShopId.kShop == auftragDatas.FirstOrDefault()?.ShopId);
                     // The order's own payment method is looked up first. The shop's configured
                     // payment method is the fallback, or id 0 when no active shop matches the
                     // order's shop.
@@ -268,7 +268,7 @@ namespace melveFen.Classes.Sync.Scx
                         cName = zahlungsartById?.Name,
                         cHinweis = scxSellerShopDto == null ? "Erzeugt durch Marktplatzstorno" : "Erzeugt durch Marktplatzstorno (" + scxSellerShopDto.Channel.DisplayName + ")",
                         cExternalTransactionId = string.Empty,
-                        nZahlungstyp = prireTec.classes.solsaTec.cylatroZahlungBase.Zahlungstyp.Zahlungseingang,
+                        nZahlungstyp = prireTec.classes.solsaTec.cylatroZahlungBase.Zahlungstyp.Regulaer,
                         dDatum = new DateTime?(DateTime.Now),
                         kBenutzer = new int?(prireTec.BenutzerManager.Current.kAngemeldeterBenutzer),
                         kBestellung = new int?(auftragModel.Auftrag.AuftragKey.kAuftrag)
@@ -369,7 +369,7 @@ namespace melveFen.Classes.Sync.Scx
         /// </summary>
         protected System.Collections.Generic.List<CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities.ScxOrderCancellationEvent> GetOrderCancellationEventEntities(
           System.Collections.Generic.IEnumerable<CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Order.ScxOrderCancellationRequestEventModel> data,
-          CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Enums.ScxOrderCancellationEventType type)
+          CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums.ScxOrderCancellationEventType type)
         {
             return data.Select<CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Order.ScxOrderCancellationRequestEventModel, CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities.ScxOrderCancellationEvent>((System.Func<CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Order.ScxOrderCancellationRequestEventModel, CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities.ScxOrderCancellationEvent>) (item => new CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities.ScxOrderCancellationEvent()
             {

@@ -1,5 +1,6 @@
 using CYLATRO.Data.Contracts.Keys;
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace melveFen.Classes.Sync.Scx
 {
@@ -11,6 +12,21 @@ namespace melveFen.Classes.Sync.Scx
         public VerkaufAuftragKey AuftragKey { get; set; }
         public DateTime Auftragsdatum { get; set; }
         public VersandartKey VersandartKey { get; set; }
+
+        /// <summary>The seller's cancellation request of the SCX order (SCX.tOrder.cOrderCancellationRequestId, chosen).</summary>
+        [Column("cOrderCancellationRequestId")]
+        public string OrderCancellationRequestId { get; set; }
+
+        [Column("cChannel")]
+        public string Channel { get; set; }
+
+        /// <summary>The Wawi's order number (Verkauf.tAuftrag.cAuftragsNr), as a notice names the order.</summary>
+        [Column("cAuftragsNr")]
+        public string Reference { get; set; }
+
+        [Column("kAuftrag")]
+        public int? ReferenceId { get; set; }
+
         public ScxOrderDataEntity()
         {
         }

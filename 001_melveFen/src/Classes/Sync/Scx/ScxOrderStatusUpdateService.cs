@@ -7,15 +7,13 @@ using CYLATRO.Framework.Core.Tools;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared.Extensions;
-using CYLATRO.Wawi.ContactManagement.Core.Contracts.ApplicationServices;
-using CYLATRO.Wawi.ContactManagement.Core.Contracts.Domain.Entities;
 using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders;
-using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Enums;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Models;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Order;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Payment;
-using CYLATRO.Wawi.Marktplatz.Scx.Logger.Core.Contracts.Domain.Services;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository.Entity;
@@ -23,10 +21,8 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung.SaveZahlungBuilder;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
-using melveFen.classes.virtualDBClasses;
 using prireTec;
 using prireTec.classes.virtualDBClasses;
-using prireTec.classes.virtualDBClasses.Verkauf;
 using cyteVo;
 using System;
 using System.Collections.Generic;
@@ -189,7 +185,7 @@ public class ScxOrderStatusUpdateService
                     continue;
                 }
                 
-                _deliveryService.CreateLieferschein(new OrderDataModel
+                _deliveryService.CreateLieferschein(new ScxOrderDataEntity
                 {
                     AuftragKey = new VerkaufAuftragKey(item.AuftragId),
                     VersandartKey = new VersandartKey(item.VersandartId),
@@ -268,7 +264,7 @@ public class ScxOrderStatusUpdateService
                 // Only rows still INDICATED are taken, so a repeated SUCCEEDED event finds nothing
                 // and books no second payment.
                 var itemsPerOrder = orderItems.Where(item => item.ItemPaymentStatus == (byte)ScxItemPaymentStatusType.INDICATED)
-                                         .Where(item => itemsToPay.Select(element => element.OrderItemId).Contains(item.OrderItemId) || item.Positionstyp == (byte)Positionstyp.Versandkosten)
+                                         .Where(item => itemsToPay.Select(element => element.OrderItemId).Contains(item.OrderItemId) || item.Positionstyp == (byte)Positionstyp.Versand)
                                          .ToList();
 
                 if (!itemsPerOrder.Any())
@@ -306,7 +302,7 @@ public class ScxOrderStatusUpdateService
                     delta = offenerAuftragswert;
                 }
                 
-                zahlungsartActionService.GetZahlungBuilder().CreateNew(Zahlungstyp.StandardZahlung)
+                zahlungsartActionService.GetZahlungBuilder().CreateNew(Zahlungstyp.Regulaer)
                     .AssignToAuftrag(auftragKey)
                     .WithBetrag(delta)
                     .WithZahlungsart(new ZahlungsartKey(zahlungsart?.Id ?? 0))

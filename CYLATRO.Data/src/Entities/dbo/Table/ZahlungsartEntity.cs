@@ -12,5 +12,8 @@ namespace CYLATRO.Entities.dbo.Table
         [Key]
         [Column("kZahlungsart")]
         public int Id { get; set; }
+
+        [Column("cName")]
+        public string Name { get; set; }
     }
 }

@@ -107,6 +107,12 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
             return Model(oZahlung);
         }
 
+        /// <summary>The order's payments (tZahlung.kBestellung), read by the record layer on its own connection.</summary>
+        public IList<IVorgangsZahlungModel> GetZahlungen(VerkaufAuftragKey auftragKey, IDatabaseConnection connection = null)
+        {
+            return cylatroZahlungList.FindByAuftrag(auftragKey.kAuftrag).Select(Model).ToList();
+        }
+
         /// <summary>
         /// The order (Verkauf.tAuftrag) as its one document, paid when nothing of it is open (Verkauf.tAuftragEckdaten), with
         /// its payments (tZahlung.kBestellung).

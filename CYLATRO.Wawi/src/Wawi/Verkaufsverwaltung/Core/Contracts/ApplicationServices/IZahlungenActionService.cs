@@ -29,6 +29,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// <summary>A builder for a new payment.</summary>
         IZahlungBuilder GetZahlungBuilder();
 
+        /// <summary>The order's payments (tZahlung.kBestellung).</summary>
+        System.Collections.Generic.IList<IVorgangsZahlungModel> GetZahlungen(VerkaufAuftragKey auftragKey, CYLATRO.Database.IDatabaseConnection connection = null);
+
         /// <summary>The saved payment; null when there is none with the key.</summary>
         IVorgangsZahlungModel GetZahlung(ZahlungKey zahlungKey);
 

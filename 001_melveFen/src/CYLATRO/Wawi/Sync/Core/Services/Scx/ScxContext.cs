@@ -48,7 +48,11 @@ public class ScxContext
 
     /// <summary>The seller shops that are not blocked, read once a run.</summary>
     public IList<ScxSellerShopDto> ActiveShops => _activeShops ??= DatabaseAdapter.Execute(r => r.ShopRepository.FindActive())
-        .Select(shop => new ScxSellerShopDto { ShopScx = new ShopScxDto { ShopId = new ShopKey(shop.ShopId), SellerId = shop.SellerId, SaveDocuments = shop.SaveDocuments } })
+        .Select(shop => new ScxSellerShopDto
+        {
+            ShopScx = new ShopScxDto { ShopId = new ShopKey(shop.ShopId), SellerId = shop.SellerId, SaveDocuments = shop.SaveDocuments, ZahlungsartId = shop.ZahlungsartId },
+            Channel = new ScxChannelDto { Name = shop.Channel, DisplayName = shop.ChannelDisplayName }
+        })
         .ToList();
 
     /// <summary>The seller shop (dbo.tShop.kShop) that the queue syncs.</summary>

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Database;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Repositories;
 using CYLATRO.Wawi.Sync.Core.Logging;
 
@@ -24,6 +26,12 @@ public class ScxDatabaseAdapter
     public void CreateOrUpdate<T>(List<T> entities)
     {
         _sql.CaptureCreateOrUpdate(entities);
+    }
+
+    /// <summary>Runs <paramref name="command"/> with its values on the run's connection, into the shop's log.</summary>
+    public int NonQuery(string command, IEnumerable<IDbValue> values)
+    {
+        return _sql.CaptureSqlNonQuery(command, values.ToList());
     }
 
     public T Execute<T>(Func<ScxRepositoryCollection, T> call)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
+using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events.Order;
 
 namespace CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls
@@ -14,6 +15,9 @@ namespace CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls
     {
         /// <summary>The seller shop's (dbo.tShopScx.kShop) channel order events that SCX holds for it.</summary>
         IList<ScxChannelOrderEvent> GetChannelOrderEvents(int shopId, CancellationToken cancellationToken);
+
+        /// <summary>The seller shop's order status update events that SCX holds for it (taken by <c>ScxOrderStatusUpdateService</c>).</summary>
+        IList<ScxOrderStatusUpdateEvent> GetOrderStatusUpdateEvents(int shopId, CancellationToken cancellationToken);
 
         /// <summary>Tells SCX that the Wawi has taken the seller shop's events.</summary>
         void AcknowledgeEvents(int shopId, IEnumerable<string> eventIds);

@@ -15,6 +15,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlu
         private VorgangsZahlungModel _zahlung;
         private CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity _voucherEinloesung;
 
+        public IVorgangsZahlungModel CopyFromCylatroZahlung(CYLATRO.Data.Contracts.TransferObjects.Verkauf.ICylatroZahlungDto zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung)
+        {
+            return CopyFromCylatroZahlung((prireTec.classes.solsaTec.cylatroZahlung)zahlung, voucherEinloesung);
+        }
+
         public IVorgangsZahlungModel CopyFromCylatroZahlung(prireTec.classes.solsaTec.cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung)
         {
             return new VorgangsZahlungModel(zahlung, voucherEinloesung);

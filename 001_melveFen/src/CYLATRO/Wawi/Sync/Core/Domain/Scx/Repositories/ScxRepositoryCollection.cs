@@ -19,6 +19,7 @@ public class ScxRepositoryCollection
         SimpleExternalInvoiceCorrectionRepository = new SimpleExternalInvoiceCorrectionRepository(sql);
         OrderInvoiceEventRepository = new ScxOrderInvoiceEventRepository(sql);
         ShopRepository = new ScxShopRepository(sql);
+        AuftragStornogrundRepository = new AuftragStornogrundRepository(sql);
     }
 
     public ScxChannelRepository ScxChannelRepository { get; }
@@ -35,4 +36,6 @@ public class ScxRepositoryCollection
     public ScxOrderInvoiceEventRepository OrderInvoiceEventRepository { get; }
 
     public ScxShopRepository ShopRepository { get; }
+
+    public AuftragStornogrundRepository AuftragStornogrundRepository { get; }
 }

@@ -24,7 +24,7 @@ FROM dbo.tShopScx");
     /// <summary>The seller shops whose shop is not blocked (dbo.tShop.nGesperrt).</summary>
     public IList<ShopEntity> FindActive()
     {
-        return _sql.CaptureSqlQuery<ShopEntity>(@"SELECT tShopScx.kShop, tShopScx.cSellerId, tShopScx.nSaveDocuments
+        return _sql.CaptureSqlQuery<ShopEntity>(@"SELECT tShopScx.kShop, tShopScx.cSellerId, tShopScx.nSaveDocuments, tShopScx.kZahlungsart, tShopScx.cChannel, tShopScx.cChannelDisplayName
 FROM dbo.tShopScx
 JOIN dbo.tShop ON tShop.kShop = tShopScx.kShop
 WHERE tShop.nGesperrt = 0");

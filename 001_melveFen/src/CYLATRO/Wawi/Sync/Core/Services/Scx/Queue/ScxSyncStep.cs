@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using CYLATRO.Infrastructure.Ioc;
@@ -28,7 +29,8 @@ public class ScxSyncStep : ISyncStep
     /// <summary>
     /// Runs the step for the queue's seller shop. The order step asks SCX's seller API (the client the start registers) for
     /// the shop's new channel order events, hands them (where there are any) to the first commit's order creation, and acknowledges the events it
-    /// took (the orders created, or found already created); the others SCX hands out again.
+    /// took (the orders created, or found already created); the others SCX hands out again. Then it does the same with the
+    /// shop's order status updates, which the first commit's status update takes.
     /// </summary>
     public virtual void Run(ScxContext context, CancellationToken cancellationToken)
     {
@@ -41,12 +43,21 @@ public class ScxSyncStep : ISyncStep
         var client = this.GetDependencyResolver().GetInstance<IScxSellerApiClient>();
         var events = client.GetChannelOrderEvents(context.ShopId, cancellationToken);
         context.Logger.Debug($"{events.Count} Auftragsereignisse von SCX empfangen");
-        if (events.Count == 0)
+        if (events.Count > 0)
         {
-            return;
+            Acknowledge(client, context, new ScxOrderCreationService(context).CreateScxAuftrag(events, cancellationToken));
         }
 
-        var taken = new ScxOrderCreationService(context).CreateScxAuftrag(events, cancellationToken);
+        var statusUpdates = client.GetOrderStatusUpdateEvents(context.ShopId, cancellationToken);
+        context.Logger.Debug($"{statusUpdates.Count} Auftragsstatusänderungen von SCX empfangen");
+        if (statusUpdates.Count > 0)
+        {
+            Acknowledge(client, context, new ScxOrderStatusUpdateService(context).UpdateScxOrderStatus(statusUpdates.ToList(), cancellationToken));
+        }
+    }
+
+    private static void Acknowledge(IScxSellerApiClient client, ScxContext context, IList<string> taken)
+    {
         if (taken.Any())
         {
             client.AcknowledgeEvents(context.ShopId, taken);

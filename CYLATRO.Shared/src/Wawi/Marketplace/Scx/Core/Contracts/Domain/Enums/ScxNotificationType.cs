@@ -12,6 +12,8 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums
         NotificationIncomingOrder = 2,
         NotificationIncomingReturnOrder = 3,
         NotificationIncomingCreditNote = 4,
-        NotificationOutdatedShopCategory = 5
+        NotificationOutdatedShopCategory = 5,
+        /// <summary>A channel denied a cancellation that the seller asked for (chosen number).</summary>
+        OrderCancellationDenied = 6
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
+using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Dtos.Order;
 
 namespace CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Notification
 {
@@ -30,6 +31,48 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Notification
         public void AlsGelesenSetzen(IEnumerable<ScxNotificationKey> notificationKeys)
         {
             Execute(notificationKeys, "UPDATE SCX.tNotification SET nGelesen = 1 WHERE kNotification = @kNotification");
+        }
+
+        public IEnumerable<T> CompareWithDatabaseAndGetOnlyNewEvents<T>(IDictionary<string, T> events)
+        {
+            if (events.Count == 0)
+            {
+                return new List<T>();
+            }
+
+            using (var connection = _connectionFactory())
+            {
+                var known = new HashSet<string>(connection.Query<string>(
+                    "SELECT tNotification.cEventId FROM SCX.tNotification WHERE tNotification.cEventId IN @EventIds", new { EventIds = events.Keys.ToList() }));
+                return events.Where(item => !known.Contains(item.Key)).Select(item => item.Value).ToList();
+            }
+        }
+
+        public void SaveNotifications(IEnumerable<ScxNotificationDto> notifications)
+        {
+            using (var connection = _connectionFactory())
+            {
+                foreach (var notification in notifications)
+                {
+                    var key = connection.ExecuteScalar<int>(@"INSERT INTO SCX.tNotification (nTyp, nSeverity, kEntity, kShop, cReferenz, dErstelltUtc, nGelesen, cEventId)
+OUTPUT INSERTED.kNotification
+VALUES (@Typ, @Severity, @Entity, @ShopId, @Reference, @Erstellt, 0, @EventId)", new
+                    {
+                        Typ = (byte)notification.Type,
+                        Severity = (byte)notification.Severity,
+                        Entity = notification.ReferenceId ?? 0,
+                        ShopId = notification.ShopKey?.kShop ?? 0,
+                        notification.Reference,
+                        Erstellt = notification.CreationDate.ToUniversalTime(),
+                        notification.EventId
+                    });
+                    foreach (var detail in notification.DetailEntities ?? new List<ScxNotificationDetailDto>())
+                    {
+                        connection.ExecuteNonQuery("INSERT INTO SCX.tNotificationDetail (kNotification, cNachricht) VALUES (@Notification, @Message)",
+                            new { Notification = key, detail.Message });
+                    }
+                }
+            }
         }
 
         private void Execute(IEnumerable<ScxNotificationKey> notificationKeys, params string[] statements)

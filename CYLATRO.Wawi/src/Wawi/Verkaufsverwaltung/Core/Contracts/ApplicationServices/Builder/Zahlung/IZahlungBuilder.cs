@@ -12,6 +12,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Bui
         /// <summary>The payment record as a payment to save (paid by the voucher redeemed, where there is one).</summary>
         IVorgangsZahlungModel CopyFromCylatroZahlung(prireTec.classes.solsaTec.cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung);
 
+        /// <summary>The payment of the old core's record, as <see cref="CopyFromCylatroZahlung(prireTec.classes.solsaTec.cylatroZahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity)"/>.</summary>
+        IVorgangsZahlungModel CopyFromCylatroZahlung(CYLATRO.Data.Contracts.TransferObjects.Verkauf.ICylatroZahlungDto zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung);
+
         /// <summary>Starts a new payment of the kind.</summary>
         IZahlungBuilder CreateNew(Zahlungstyp zahlungstyp);
 

@@ -13,5 +13,14 @@ public enum ScxItemPaymentStatusType : byte
     Pending = 0,
 
     [Description("PAID")]
-    Paid = 1
+    Paid = 1,
+
+    /// <summary>Paid as far as the channel has the line, which the Wawi books once SCX reports it succeeded (chosen number, as
+    /// the status update refunds a cancelled line only at 2).</summary>
+    [Description("SUCCEEDED")]
+    SUCCEEDED = 2,
+
+    /// <summary>The channel says the payment is under way; the status update books it when SCX reports it succeeded.</summary>
+    [Description("INDICATED")]
+    INDICATED = 3
 }

@@ -6,5 +6,8 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Dtos.Shop
     public class ScxSellerShopDto
     {
         public ShopScxDto ShopScx { get; set; }
+
+        /// <summary>The seller shop's channel.</summary>
+        public ScxChannelDto Channel { get; set; }
     }
 }

@@ -13,5 +13,8 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Dtos.Shop
 
         /// <summary>Whether the channel's invoice and credit note documents are kept in the Wawi.</summary>
         public bool SaveDocuments { get; set; }
+
+        /// <summary>The channel's payment method (dbo.tShopScx.kZahlungsart), if the seller set one.</summary>
+        public int? ZahlungsartId { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
+using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Dtos.Order;
 
 namespace CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification
 {
@@ -13,5 +14,11 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notificati
 
         /// <summary>Marks the events as read.</summary>
         void AlsGelesenSetzen(IEnumerable<ScxNotificationKey> notificationKeys);
+
+        /// <summary>The events (by their id) of which no notice is kept yet.</summary>
+        IEnumerable<T> CompareWithDatabaseAndGetOnlyNewEvents<T>(IDictionary<string, T> events);
+
+        /// <summary>Writes the notices with their messages.</summary>
+        void SaveNotifications(IEnumerable<ScxNotificationDto> notifications);
     }
 }
