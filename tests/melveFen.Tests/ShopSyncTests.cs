@@ -576,17 +576,37 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void RunConnectorAbgleich_SyncsTheUnblockedConnectorShopsOnly_AndShowsWhyOneCannotBeReached()
+        public void RunConnectorAbgleich_FromTheSyncDialogsConnectorButton_SyncsTheUnblockedConnectorShopsOnly_ShowsWhyOneCannotBeReached_AndMarksThemForRefresh()
         {
             MitShopaktionen(messages =>
             {
                 _shop.Antwort = anfrage => "kein JSON";
-
-                OnlineshopVerwaltungServices.RunConnectorAbgleich(Verbindung());
+                var plattform = new melveFen.ControllerClasses.Abgleich.PlattformAbgleichDataSource(Verbindung()) { SchließenNachAbgleich = true };
+                int takte = 0;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // The platform sync dialog's connector button runs the connector shops' sync.
+                    timer.Tick += (sender, e) =>
+                    {
+                        var abgleich = System.Windows.Forms.Application.OpenForms.OfType<melveFen.ControllerClasses.Abgleich.PlattformAbgleichForm>().FirstOrDefault(f => f.Visible);
+                        if (abgleich == null)
+                            return;
+                        if (takte++ == 0)
+                            abgleich.BeginInvoke(new Action(() => ((System.Windows.Forms.Button)abgleich.Controls.Find("btnConnectorAbgleich", true).Single()).PerformClick()));
+                        else if (takte > 300)
+                            abgleich.Close(); // a dialog left open fails the test instead of hanging it
+                    };
+                    timer.Start();
+                    PlattformAbgleichController.Run(plattform);
+                    timer.Stop();
+                }
 
                 // Only the connector shop 4 is asked (the blocked 6 before it and the shop sync shop 3 are not), and its failure ends the run.
                 Assert.That(_shop.Pfade, Is.EqualTo(new[] { "/connector" }));
                 messages.Received(1).ShowMultipleErrors(Arg.Is<AggregateException>(e => e.InnerExceptions.Single().Message.StartsWith("Fehler beim Verbindungsaufbau")), Arg.Any<string>());
+                // The marketplace window is told to refresh its connector shops.
+                Assert.That(plattform.RefreshConnector, Is.True);
+                Assert.That(takte, Is.LessThan(300), "the dialog closed after the sync");
             });
         }
 
