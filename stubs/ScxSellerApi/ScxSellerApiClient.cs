@@ -20,6 +20,18 @@ namespace ScxSellerApi
             return new List<ScxOrderStatusUpdateEvent>();
         }
 
+        // Stand-in: the SCX host cannot be reached here, so it holds no cancellation requests.
+        public IList<ScxOrderCancellationRequestEvent> GetOrderCancellationRequestEvents(int shopId, CancellationToken cancellationToken)
+        {
+            return new List<ScxOrderCancellationRequestEvent>();
+        }
+
+        // Stand-in: the SCX host cannot be reached here, so it holds no denied cancellations.
+        public IList<ScxOrderCancellationDeniedEvent> GetOrderCancellationDeniedEvents(int shopId, CancellationToken cancellationToken)
+        {
+            return new List<ScxOrderCancellationDeniedEvent>();
+        }
+
         public void AcknowledgeEvents(int shopId, IEnumerable<string> eventIds)
         {
         }

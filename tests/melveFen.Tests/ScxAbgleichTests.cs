@@ -125,6 +125,8 @@ namespace melveFen.Tests
             _client = Substitute.For<IScxSellerApiClient>();
             _client.GetChannelOrderEvents(default, default).ReturnsForAnyArgs(new List<ScxChannelOrderEvent>());
             _client.GetOrderStatusUpdateEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderStatusUpdateEvent>());
+            _client.GetOrderCancellationRequestEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderCancellationRequestEvent>());
+            _client.GetOrderCancellationDeniedEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderCancellationDeniedEvent>());
             WawiKernStartup.Run(0, false);
             DiContainer.Instance.LoadModules(new[] { new TestModule(_messages, _client) });
         }
@@ -289,6 +291,8 @@ namespace melveFen.Tests
                 }
                 if (sql.Contains("nInvoiceDocumentTransferType"))
                     return null;
+                if (sql.StartsWith("SELECT tAuftrag.cExterneAuftragsnummer, tOrderItem.cOrderItemId", StringComparison.Ordinal))
+                    return null;
                 if (sql.Contains("tShopScx"))
                     return FakeConnection.Row("kShop", 3, "cChannel", "KAUFLAND", "cSellerId", "S-1", "cChannelDisplayName", "Kaufland", "kFirma", 1);
                 if (sql.Contains("tWaehrung"))
@@ -329,6 +333,8 @@ namespace melveFen.Tests
                     return FakeConnection.Row("fOffen", 23.80m);
                 if (sql.StartsWith("INSERT INTO SCX.tNotification (", StringComparison.Ordinal))
                     return FakeConnection.Row("kNotification", 61);
+                if (sql.StartsWith("INSERT INTO [SCX].[tOrderCancellationEvent] (", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 71);
                 return null;
             });
             DB.Verbindung = () => fake;
@@ -470,6 +476,43 @@ namespace melveFen.Tests
             Assert.That(Parameter(land, "ShipFromCountry"), Is.EqualTo("DE"));
             Assert.That(Parameter(land, "ExternalOrderId"), Is.EqualTo("ORD-1"));
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-2" })));
+        }
+
+        [Test]
+        public void OrderStep_DeniesACancellationRequestForAnOrderTheWawiDoesNotHold_KeepsTheAnswerForScx_AndAcknowledgesTheRequest()
+        {
+            _client.GetOrderCancellationRequestEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderCancellationRequestEvent>
+            {
+                new ScxOrderCancellationRequestEvent
+                {
+                    EventId = "E-3", OrderId = "ORD-9", SellerId = "S-1", Channel = "KAUFLAND", OrderCancellationRequestId = "C-1", CancelReason = "OTHER",
+                    OrderItems = { new ScxOrderCancellationItem { OrderItemId = "OI-9", Quantity = 1 } }
+                }
+            });
+
+            var fake = BestellungenAbgleichen();
+
+            // The Wawi has no order ORD-9: the request is denied, with the reason, and the answer kept for SCX.
+            var antwort = fake.Sent("INSERT INTO [SCX].[tOrderCancellationEvent] (").Single();
+            Assert.That(Parameter(antwort, "OrderCancellationRequestId"), Is.EqualTo("C-1"));
+            Assert.That(Parameter(antwort, "Type"), Is.EqualTo((byte)2));
+            Assert.That(Parameter(antwort, "Reason"), Is.EqualTo("Es wurde kein Auftrag zum gesendeten Storno gefunden."));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-3" })));
+        }
+
+        [Test]
+        public void OrderStep_NotesACancellationThatTheChannelDenied_WithItsReason_AndAcknowledgesTheDenial()
+        {
+            _client.GetOrderCancellationDeniedEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderCancellationDeniedEvent>
+            {
+                new ScxOrderCancellationDeniedEvent { EventId = "E-4", SellerId = "S-1", OrderCancellationRequestId = "C-2", Reason = "Bereits versendet" }
+            });
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(Parameter(fake.Sent("INSERT INTO SCX.tNotification (").Single(), "Typ"), Is.EqualTo((byte)6));
+            Assert.That(Parameter(fake.Sent("INSERT INTO SCX.tNotificationDetail (").Single(), "Message"), Is.EqualTo("Bereits versendet"));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-4" })));
         }
 
         private static ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse> Beleg(int id, int shop, int auftrag, string nummer, byte[] pdf,

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders;
-using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Enums;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository.Entity;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;

@@ -19,6 +19,12 @@ namespace CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls
         /// <summary>The seller shop's order status update events that SCX holds for it (taken by <c>ScxOrderStatusUpdateService</c>).</summary>
         IList<ScxOrderStatusUpdateEvent> GetOrderStatusUpdateEvents(int shopId, CancellationToken cancellationToken);
 
+        /// <summary>The channels' requests to cancel lines of the seller shop's orders (taken by <c>ScxOrderCancellationService</c>).</summary>
+        IList<ScxOrderCancellationRequestEvent> GetOrderCancellationRequestEvents(int shopId, CancellationToken cancellationToken);
+
+        /// <summary>The channels' denials of cancellations the seller shop asked for (taken by <c>ScxOrderCancellationService</c>).</summary>
+        IList<ScxOrderCancellationDeniedEvent> GetOrderCancellationDeniedEvents(int shopId, CancellationToken cancellationToken);
+
         /// <summary>Tells SCX that the Wawi has taken the seller shop's events.</summary>
         void AcknowledgeEvents(int shopId, IEnumerable<string> eventIds);
     }

@@ -30,7 +30,8 @@ public class ScxSyncStep : ISyncStep
     /// Runs the step for the queue's seller shop. The order step asks SCX's seller API (the client the start registers) for
     /// the shop's new channel order events, hands them (where there are any) to the first commit's order creation, and acknowledges the events it
     /// took (the orders created, or found already created); the others SCX hands out again. Then it does the same with the
-    /// shop's order status updates, which the first commit's status update takes.
+    /// shop's order status updates, which the first commit's status update takes, and with the channels' cancellation
+    /// requests and their denials of the seller's cancellations, which the first commit's cancellation takes.
     /// </summary>
     public virtual void Run(ScxContext context, CancellationToken cancellationToken)
     {
@@ -53,6 +54,19 @@ public class ScxSyncStep : ISyncStep
         if (statusUpdates.Count > 0)
         {
             Acknowledge(client, context, new ScxOrderStatusUpdateService(context).UpdateScxOrderStatus(statusUpdates.ToList(), cancellationToken));
+        }
+
+        var cancellationRequests = client.GetOrderCancellationRequestEvents(context.ShopId, cancellationToken);
+        var cancellationsDenied = client.GetOrderCancellationDeniedEvents(context.ShopId, cancellationToken);
+        context.Logger.Debug($"{cancellationRequests.Count} Stornoanfragen und {cancellationsDenied.Count} abgelehnte Stornos von SCX empfangen");
+        if (cancellationRequests.Count > 0)
+        {
+            Acknowledge(client, context, new ScxOrderCancellationService(context).ProcessOrderCancellationRequest(cancellationRequests, cancellationToken));
+        }
+
+        if (cancellationsDenied.Count > 0)
+        {
+            Acknowledge(client, context, new ScxOrderCancellationService(context).SetOrderCancellationDenied(cancellationsDenied));
         }
     }
 
