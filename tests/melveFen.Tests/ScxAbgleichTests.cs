@@ -58,6 +58,7 @@ namespace melveFen.Tests
 
         private IScxSellerApiClient _client;
         private bool _bestellungBekannt;
+        private DataTable _auftragZeilen;
 
         private sealed class TestModule : ModuleBase
         {
@@ -83,6 +84,7 @@ namespace melveFen.Tests
             _stand = new Verbindungsstand();
             _gesendet.Clear();
             _bestellungBekannt = false;
+            _auftragZeilen = null;
             _dbFactory = DB.DatabaseConnectionFactory;
             _sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
             _managerFactory = DbConnectionManager.ConnectionFactory;
@@ -255,7 +257,7 @@ namespace melveFen.Tests
             "cHerkunft", "kSprache", "kAuftrag", "cAuftragsNr", "kFirma", "cWaehrung", "nType", "kVersandArt", "cExterneAuftragsnummer",
             "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "cHinweis", "kBestellung",
             "kZahlung", "fBetrag", "cExternalTransactionId", "dDatum", "kZahlungsart", "kBenutzer", "nZahlungstyp",
-            "kAuftragAttribut", "kAttribut", "cWertVarchar", "nWertInt", "fWertDecimal", "dWertDateTime"
+            "kAuftragAttribut", "kAttribut", "cWertVarchar", "nWertInt", "fWertDecimal", "dWertDateTime", "kLieferschein", "dVersendet"
         };
 
         private static ScxChannelOrderEvent Bestellung(string currency) => new ScxChannelOrderEvent
@@ -292,7 +294,11 @@ namespace melveFen.Tests
                 if (sql.Contains("nInvoiceDocumentTransferType"))
                     return null;
                 if (sql.StartsWith("SELECT tAuftrag.cExterneAuftragsnummer, tOrderItem.cOrderItemId", StringComparison.Ordinal))
-                    return null;
+                    return _auftragZeilen;
+                if (sql.StartsWith("EXEC dbo.spLieferscheinErstellen", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferschein", 91);
+                if (sql.StartsWith("INSERT INTO tVersand (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kVersand", 92);
                 if (sql.Contains("tShopScx"))
                     return FakeConnection.Row("kShop", 3, "cChannel", "KAUFLAND", "cSellerId", "S-1", "cChannelDisplayName", "Kaufland", "kFirma", 1);
                 if (sql.Contains("tWaehrung"))
@@ -476,6 +482,35 @@ namespace melveFen.Tests
             Assert.That(Parameter(land, "ShipFromCountry"), Is.EqualTo("DE"));
             Assert.That(Parameter(land, "ExternalOrderId"), Is.EqualTo("ORD-1"));
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-2" })));
+        }
+
+        [Test]
+        public void OrderStep_PutsTheLineThatScxReportsShippedOnADeliveryNoteWithItsShipment()
+        {
+            _client.GetOrderStatusUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderStatusUpdateEvent>
+            {
+                new ScxOrderStatusUpdateEvent
+                {
+                    EventId = "E-5", OrderId = "ORD-1", SellerId = "S-1", Channel = "KAUFLAND", OrderStatus = "SHIPPED",
+                    OrderItems = { new ScxOrderStatusUpdateItem { OrderItemId = "OI-1", ItemStatus = "SHIPPED", PaymentStatus = "PENDING", ShipFromCountry = "DE" } }
+                }
+            });
+            // The Wawi's order 21 holds the channel's line OI-1 as position 31, two pieces open, shipped by method 6.
+            _auftragZeilen = FakeConnection.Row("cExterneAuftragsnummer", "ORD-1", "cOrderItemId", "OI-1", "kOrderItem", 61, "kAuftrag", 21, "kAuftragPosition", 31,
+                "kShop", 3, "kVersandart", 6, "dErstellt", new DateTime(2026, 12, 1), "nType", (byte)1, "fAnzahl", 2m, "fAnzahlOffen", 2m, "fAnzahlGeliefert", 0m,
+                "fVkNetto", 10m, "fMwSt", 19m, "cChannelDisplayName", "Kaufland", "cPaymentReference", "R-1", "cPaymentMethod", "CARD", "nItemPaymentStatus", (byte)1);
+
+            var fake = BestellungenAbgleichen();
+
+            // A delivery note for order 21, its open line on it, and the shipment of the note by the order's method.
+            Assert.That(Parameter(fake.Sent("EXEC dbo.spLieferscheinErstellen").Single(), "kBestellung"), Is.EqualTo(21));
+            var position = fake.Sent("EXEC dbo.spLieferscheinPosErstellen").Single();
+            Assert.That(Parameter(position, "kLieferschein"), Is.EqualTo(91));
+            Assert.That(Parameter(position, "kBestellPos"), Is.EqualTo(31));
+            Assert.That(Parameter(position, "fAnzahl"), Is.EqualTo(2m));
+            Assert.That(fake.Inserted("tVersand", "kLieferschein"), Is.EqualTo(91));
+            Assert.That(fake.Inserted("tVersand", "kVersandArt"), Is.EqualTo(6));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-5" })));
         }
 
         [Test]
