@@ -228,3 +228,26 @@ CREATE TABLE SCX.tOrderCancellationEvent (
     cReason NVARCHAR(MAX) NULL,
     kAuftrag INT NULL
 );
+
+-- The SCX returns (001 Classes/Sync/Scx/ScxOrderReturnService): the channels' returns the Wawi has created a return for, the
+-- events kept to be tried again (nApiType 1: returns), and the channels' reason each of the Wawi's return reasons stands for
+-- (all chosen).
+IF OBJECT_ID(N'SCX.tOrderReturnMapping', N'U') IS NULL
+CREATE TABLE SCX.tOrderReturnMapping (
+    kOrderReturnMapping INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kOrder INT NOT NULL,
+    kRMRetoure INT NOT NULL,
+    cChannelReturnId NVARCHAR(255) NOT NULL
+);
+
+IF OBJECT_ID(N'SCX.tFailedEvent', N'U') IS NULL
+CREATE TABLE SCX.tFailedEvent (
+    kFailedEvent INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cEventId NVARCHAR(255) NOT NULL,
+    cJson NVARCHAR(MAX) NULL,
+    nApiType TINYINT NOT NULL,
+    nCount INT NOT NULL DEFAULT 0
+);
+
+IF OBJECT_ID(N'dbo.tRMGrund', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tRMGrund', N'cScxMapping') IS NULL
+    ALTER TABLE dbo.tRMGrund ADD cScxMapping NVARCHAR(255) NULL;

@@ -32,6 +32,18 @@ namespace ScxSellerApi
             return new List<ScxOrderCancellationDeniedEvent>();
         }
 
+        // Stand-in: the SCX host cannot be reached here, so it holds no returns.
+        public IList<ScxOrderReturnEvent> GetOrderReturnEvents(int shopId, CancellationToken cancellationToken)
+        {
+            return new List<ScxOrderReturnEvent>();
+        }
+
+        // Stand-in: the SCX host cannot be reached here, so it holds no answers to returns.
+        public IList<ScxOrderReturnProcessingResultEvent> GetOrderReturnProcessingResultEvents(int shopId, CancellationToken cancellationToken)
+        {
+            return new List<ScxOrderReturnProcessingResultEvent>();
+        }
+
         public void AcknowledgeEvents(int shopId, IEnumerable<string> eventIds)
         {
         }

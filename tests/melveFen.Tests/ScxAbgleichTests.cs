@@ -59,6 +59,7 @@ namespace melveFen.Tests
         private IScxSellerApiClient _client;
         private bool _bestellungBekannt;
         private DataTable _auftragZeilen;
+        private Func<string, DataTable> _weitereAntworten;
 
         private sealed class TestModule : ModuleBase
         {
@@ -85,6 +86,7 @@ namespace melveFen.Tests
             _gesendet.Clear();
             _bestellungBekannt = false;
             _auftragZeilen = null;
+            _weitereAntworten = null;
             _dbFactory = DB.DatabaseConnectionFactory;
             _sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
             _managerFactory = DbConnectionManager.ConnectionFactory;
@@ -129,6 +131,8 @@ namespace melveFen.Tests
             _client.GetOrderStatusUpdateEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderStatusUpdateEvent>());
             _client.GetOrderCancellationRequestEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderCancellationRequestEvent>());
             _client.GetOrderCancellationDeniedEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderCancellationDeniedEvent>());
+            _client.GetOrderReturnEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderReturnEvent>());
+            _client.GetOrderReturnProcessingResultEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderReturnProcessingResultEvent>());
             WawiKernStartup.Run(0, false);
             DiContainer.Instance.LoadModules(new[] { new TestModule(_messages, _client) });
         }
@@ -284,6 +288,9 @@ namespace melveFen.Tests
                 spalten.Clear();
             var fake = new FakeConnection((sql, p) =>
             {
+                var weitere = _weitereAntworten?.Invoke(sql);
+                if (weitere != null)
+                    return weitere;
                 if (sql.StartsWith("SELECT TOP 0 * FROM", StringComparison.Ordinal))
                 {
                     var tabelle = new DataTable();
@@ -638,5 +645,159 @@ namespace melveFen.Tests
 
             Assert.That(gelesen, Is.True);
         }
+    
+        #region The channels' returns
+
+        private static ScxOrderReturnEvent Retoure(string eventId) => new ScxOrderReturnEvent
+        {
+            EventId = eventId, OrderId = "ORD-1", SellerId = "S-1", Channel = "KAUFLAND", ChannelReturnId = "R-" + eventId,
+            OrderItem = { new ScxOrderReturnItem { OrderItemId = "OI-1", Quantity = 1, ReturnReason = "DEFECT", Note = "Henkel ab" } },
+            ReturnTracking = new ScxOrderReturnTracking { TrackingNumber = "T-1", Carrier = "DHL" }
+        };
+
+        /// <summary>
+        /// Answers what a return of the SCX order ORD-1 reads where the Wawi holds it (<paramref name="bekannt"/>: order 51, the Wawi's
+        /// 21, customer 11, return warehouse 4, its line OI-1 delivered on delivery note position 95 with article 7), the Wawi's reason
+        /// 8 for the channel's DEFECT, the next return number, the return tables' columns and their new keys (return 101, position
+        /// 102), and the returns kept from earlier runs (<paramref name="behalten"/>).
+        /// </summary>
+        private void RetourenBeantworten(bool bekannt, DataTable behalten = null, bool schonAngelegt = false)
+        {
+            _weitereAntworten = sql =>
+            {
+                if (sql.StartsWith("SELECT kOrder AS OrderId, kRMRetoure AS RMRetoureId", StringComparison.Ordinal))
+                    return schonAngelegt ? FakeConnection.Row("OrderId", 51, "RMRetoureId", 100, "ChannelReturnId", "R-E-6") : null;
+                if (sql.StartsWith("SELECT TOP 0 * FROM", StringComparison.Ordinal) && sql.Contains("tRMRetoure"))
+                {
+                    var tabelle = new DataTable();
+                    foreach (var spalte in new[] { "kRMRetoure", "kRMRetourePos", "kRMRetoureAbholAdresse", "cRetoureNr", "kKunde", "kFirma", "kWarenlager", "kBestellung",
+                                 "nHerkunft", "dErstellt", "kArtikel", "kLieferscheinPos", "fAnzahl", "kRMGrund", "kRMStatus", "cKommentar", "cZustandKommentar", "cName", "cIdentCode", "cVersandArtManuell" })
+                        tabelle.Columns.Add(spalte, typeof(string));
+                    return tabelle;
+                }
+                if (sql.StartsWith("SELECT kFailedEvent", StringComparison.Ordinal))
+                    return behalten;
+                if (sql.StartsWith("SELECT tOrder.kOrder, tAuftrag.kAuftrag, tAuftrag.kKunde", StringComparison.Ordinal))
+                    return bekannt ? FakeConnection.Row("kOrder", 51, "kAuftrag", 21, "kKunde", 11, "kFirma", 1, "kWarenlagerRetoure", 4, "cExterneAuftragsnummer", "ORD-1", "cSellerId", "S-1") : new DataTable();
+                if (sql.StartsWith("SELECT tOrderItem.cOrderItemId, tOrder.kAuftrag, tLieferscheinPos.kLieferscheinPos", StringComparison.Ordinal))
+                {
+                    var zeile = FakeConnection.Row("cOrderItemId", "OI-1", "kAuftrag", 21, "kLieferscheinPos", 95, "kArtikel", 7, "cArtNr", "TASSE", "cName", "Tasse");
+                    zeile.Columns.Add("fAnzahlStuecklistenkomponente", typeof(decimal));
+                    return zeile;
+                }
+                if (sql.StartsWith("SELECT kRMGrund, cScxMapping", StringComparison.Ordinal))
+                    return FakeConnection.Row("kRMGrund", 8, "cScxMapping", "DEFECT");
+                if (sql.Contains("spGetNextNummer"))
+                    return FakeConnection.Row("n", "RE-1");
+                if (sql.StartsWith("INSERT INTO tRMRetourePos", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 102);
+                if (sql.StartsWith("INSERT INTO tRMRetoure", StringComparison.Ordinal))
+                    return FakeConnection.Row("k", 101);
+                return null;
+            };
+        }
+
+        [Test]
+        public void OrderStep_CreatesTheReturnThatAChannelReports_OnTheOrdersDeliveredLine_KeepsItUnderTheChannelsReturn_AndAcknowledgesIt()
+        {
+            _client.GetOrderReturnEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderReturnEvent> { Retoure("E-6") });
+            RetourenBeantworten(true);
+
+            var fake = BestellungenAbgleichen();
+
+            // The Wawi's return of order 21 from SCX (origin 6) into the shop's return warehouse, its line as delivered, with the Wawi's reason.
+            Assert.That((fake.Inserted("tRMRetoure", "kBestellung"), fake.Inserted("tRMRetoure", "kKunde"), fake.Inserted("tRMRetoure", "kWarenlager"), fake.Inserted("tRMRetoure", "nHerkunft")),
+                Is.EqualTo(((object)21, (object)11, (object)4, (object)6)));
+            Assert.That((fake.Inserted("tRMRetourePos", "kLieferscheinPos"), fake.Inserted("tRMRetourePos", "kArtikel"), fake.Inserted("tRMRetourePos", "kRMGrund"), fake.Inserted("tRMRetourePos", "cKommentar")),
+                Is.EqualTo(((object)95, (object)7, (object)8, (object)"Henkel ab")));
+            Assert.That((fake.Inserted("tRMRetourenEtikett", "kRMRetoure"), fake.Inserted("tRMRetourenEtikett", "cIdentCode")), Is.EqualTo(((object)101, (object)"T-1")));
+            var zuordnung = fake.Sent("UPDATE SCX.tOrderReturnMapping").Single();
+            Assert.That((Parameter(zuordnung, "OrderId"), Parameter(zuordnung, "RMRetoureId"), Parameter(zuordnung, "ChannelReturnId")), Is.EqualTo(((object)51, (object)101, (object)"R-E-6")));
+            Assert.That(fake.Sent("INSERT INTO SCX.tFailedEvent"), Is.Empty);
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-6" })));
+        }
+
+        [Test]
+        public void OrderStep_AcknowledgesAReturnThatTheWawiHasCreatedAlready_WithoutCreatingItAgain()
+        {
+            _client.GetOrderReturnEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderReturnEvent> { Retoure("E-6") });
+            RetourenBeantworten(true, schonAngelegt: true);
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Sent("INSERT INTO tRMRetoure"), Is.Empty);
+            Assert.That(fake.Sent("UPDATE SCX.tOrderReturnMapping"), Is.Empty);
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-6" })));
+        }
+
+        [Test]
+        public void OrderStep_KeepsAReturnForAnOrderTheWawiDoesNotHold_ToTryItAgain_AndAcknowledgesIt()
+        {
+            _client.GetOrderReturnEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderReturnEvent> { Retoure("E-7") });
+            RetourenBeantworten(false);
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Sent("INSERT INTO tRMRetoure"), Is.Empty);
+            var behalten = fake.Sent("INSERT INTO SCX.tFailedEvent").Single();
+            Assert.That((Parameter(behalten, "EventId"), Parameter(behalten, "ApiType"), Parameter(behalten, "Count")), Is.EqualTo(((object)"E-7", (object)(byte)1, (object)0)));
+            Assert.That(Newtonsoft.Json.JsonConvert.DeserializeObject<ScxOrderReturnEvent>((string)Parameter(behalten, "Json")).ChannelReturnId, Is.EqualTo("R-E-7"));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-7" })));
+        }
+
+        [Test]
+        public void OrderStep_CreatesAKeptReturnOnceTheWawiHoldsItsOrder_AndKeepsItNoLonger_ButCountsTheTriesOfOneStillWithoutOrder()
+        {
+            var json = Newtonsoft.Json.JsonConvert.SerializeObject(Retoure("E-8"));
+            var behalten = FakeConnection.Row("Id", 5, "EventId", "E-8", "Json", json, "ApiType", (byte)1, "Count", 2);
+            RetourenBeantworten(true, behalten);
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Inserted("tRMRetoure", "kBestellung"), Is.EqualTo(21));
+            var entfernt = fake.Sent("DELETE FROM SCX.tFailedEvent").Single();
+            Assert.That(entfernt.Values, Does.Contain("E-8"));
+            Assert.That(fake.Sent("UPDATE SCX.tFailedEvent"), Is.Empty);
+            _client.DidNotReceiveWithAnyArgs().AcknowledgeEvents(default, default);
+
+            _gesendet.Clear();
+            RetourenBeantworten(false, behalten);
+            fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Sent("INSERT INTO tRMRetoure"), Is.Empty);
+            Assert.That(fake.Sent("DELETE FROM SCX.tFailedEvent"), Is.Empty);
+            var gezaehlt = fake.Sent("UPDATE SCX.tFailedEvent").Single();
+            Assert.That((Parameter(gezaehlt, "Id"), Parameter(gezaehlt, "Count")), Is.EqualTo(((object)5, (object)3)));
+        }
+
+        [Test]
+        public void OrderStep_NotesTheErrorsOfAReturnThatAChannelDidNotTake_AndAcknowledgesEveryAnswer()
+        {
+            _client.GetOrderReturnProcessingResultEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderReturnProcessingResultEvent>
+            {
+                new ScxOrderReturnProcessingResultEvent { EventId = "E-9", SellerId = "S-1", SellerReturnId = 101, IsAccepted = true },
+                new ScxOrderReturnProcessingResultEvent
+                {
+                    EventId = "E-10", SellerId = "S-1", SellerReturnId = 101, IsAccepted = false,
+                    ProcessingErrorList = new List<ScxProcessingError> { new ScxProcessingError { Code = "R17", Message = "Frist abgelaufen" } }
+                }
+            });
+            RetourenBeantworten(true);
+            var vorher = _weitereAntworten;
+            _weitereAntworten = sql => sql.StartsWith("SELECT tRMRetoure.kRMRetoure, tRMRetoure.cRetoureNr", StringComparison.Ordinal)
+                ? FakeConnection.Row("kRMRetoure", 101, "cRetoureNr", "RE-1", "cAuftragsNr", "AU-21")
+                : vorher(sql);
+
+            var fake = BestellungenAbgleichen();
+
+            var hinweis = fake.Sent("INSERT INTO SCX.tNotification (").Single();
+            Assert.That((Parameter(hinweis, "Typ"), Parameter(hinweis, "Severity"), Parameter(hinweis, "EventId"), Parameter(hinweis, "Entity"), Parameter(hinweis, "Reference")),
+                Is.EqualTo(((object)(byte)7, (object)(byte)3, (object)"E-10", (object)101, (object)"RE-1")));
+            var detail = fake.Sent("INSERT INTO SCX.tNotificationDetail (").Single();
+            Assert.That((Parameter(detail, "Code"), Parameter(detail, "Message")), Is.EqualTo(((object)"R17", (object)"Frist abgelaufen")));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-9", "E-10" })));
+        }
+
+        #endregion
     }
 }

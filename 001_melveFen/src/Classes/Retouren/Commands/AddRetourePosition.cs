@@ -1,3 +1,4 @@
+using CYLATRO.Data.Contracts.Keys;
 using prireTec.classes.Models.Retouren.ValueObjects;
 
 namespace melveFen.Classes.Retouren.Commands
@@ -17,6 +18,27 @@ namespace melveFen.Classes.Retouren.Commands
             ZustandKommentar = zustandKommentar;
             ArtikelId = artikelId;
         }
+
+        /// <summary>
+        /// A position of a return that comes into the Wawi from outside (<c>ScxOrderReturnService</c>), by the keys of its delivery
+        /// note position, reason and article, with the channel's article number and name; no file names where a position keeps
+        /// the flag and the channel's number and name.
+        /// </summary>
+        public AddRetourePosition(RetoureKey retoureKey, LieferscheinPosKey lieferscheinPosKey, RueckgabegrundKey grundKey, ArtikelKey artikelKey,
+            decimal anzahl, string kommentar, RetoureStatusId statusId, bool remoteToWawi, string artikelnummer, string artikelname)
+            : this(new RetoureId(retoureKey.kRmRetoure), new LieferscheinPositionId(lieferscheinPosKey.kLieferscheinPos), new RueckgabeGrundId(grundKey.kRmGrund),
+                anzahl, kommentar, statusId, string.Empty, new ArtikelId(artikelKey.kArtikel))
+        {
+            RemoteToWawi = remoteToWawi;
+            Artikelnummer = artikelnummer;
+            Artikelname = artikelname;
+        }
+
+        public bool RemoteToWawi { get; }
+
+        public string Artikelnummer { get; }
+
+        public string Artikelname { get; }
 
         public LieferscheinPositionId LieferscheinPositionId { get; }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using CYLATRO.Data.Contracts.Keys;
 using prireTec.classes.Models.Retouren.ValueObjects;
 
 namespace melveFen.Classes.Retouren.Commands
@@ -19,6 +20,25 @@ namespace melveFen.Classes.Retouren.Commands
             BestellungId = bestellungId;
             Positionen = positionen.ToList();
         }
+
+        /// <summary>
+        /// A return that comes into the Wawi from outside (an SCX channel's return, as <c>ScxOrderReturnService</c> creates it), by
+        /// the keys of its customer, warehouse, company and order, with the order's number on the channel.
+        /// </summary>
+        public CreateRetoure(KundeKey kundeKey, RetoureAbholadresse abholadresse, WarenlagerKey warenlagerKey, FirmaKey firmaKey,
+            HerkunftId herkunftId, bool remoteToWawi, VerkaufAuftragKey auftragKey, string orderNumberExtern, IEnumerable<AddRetourePosition> positionen)
+            : this(new KundenId(kundeKey.kKunde), abholadresse, new WarenlagerId(warenlagerKey.kWarenlager), new FirmenId(firmaKey.kFirma), herkunftId,
+                new BestellungId(auftragKey.kAuftrag), positionen)
+        {
+            RemoteToWawi = remoteToWawi;
+            OrderNumberExtern = orderNumberExtern;
+        }
+
+        /// <summary>Whether the return comes from outside the Wawi; no file names where a return keeps it.</summary>
+        public bool RemoteToWawi { get; }
+
+        /// <summary>The order's number outside the Wawi; no file names where a return keeps it.</summary>
+        public string OrderNumberExtern { get; }
 
         public KundenId KundenId { get; }
 

@@ -1,3 +1,4 @@
+using CYLATRO.Data.Contracts.Keys;
 using prireTec.classes.Models.Retouren.ValueObjects;
 
 namespace melveFen.Classes.Retouren.Commands
@@ -8,6 +9,11 @@ namespace melveFen.Classes.Retouren.Commands
         public RetoureAbholadresse(BestellungId bestellungId)
         {
             BestellungId = bestellungId;
+        }
+
+        /// <summary>The delivery address of the order with this key.</summary>
+        public RetoureAbholadresse(VerkaufAuftragKey auftragKey) : this(new BestellungId(auftragKey.kAuftrag))
+        {
         }
 
         public BestellungId BestellungId { get; }

@@ -11,20 +11,17 @@ using melveFen.Classes.Sync.Scx;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Dtos.Order;
-using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Enums;
-using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Notification;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Shop;
-using CYLATRO.Wawi.Marktplatz.Scx.Logger.Core.Contracts.Domain.Services;
-using CYLATRO.Wawi.Retouren.Contracts;
-using CYLATRO.Wawi.Retouren.Contracts.Commands;
-using CYLATRO.Wawi.Retouren.Contracts.Models;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services;
+using melveFen.Classes.Retouren;
+using melveFen.Classes.Retouren.Commands;
+using prireTec.classes.Models.Retouren.ValueObjects;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.CustomRepository.Entity;
-using CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities;
-using CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities.Base;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Repositories;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
-using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities.Base;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
 using melveFen.Classes.Retouren.Services;
 using Newtonsoft.Json;
@@ -78,7 +75,7 @@ public class ScxOrderReturnService
                         CreationDate = DateTime.Now,
                         EventId = processingResultEvent.EventId,
                         ShopKey = new ShopKey(shopList.FirstOrDefault(element => element.SellerId
-                            .Equals(processingResultEvent.SellerId, StringComparison.InvariantCultureIgnoreCase))?.ShopKey.kShop ?? 0),
+                            .Equals(processingResultEvent.SellerId, StringComparison.InvariantCultureIgnoreCase))?.ShopId.kShop ?? 0),
                         Reference = order?.Reference ?? string.Empty,
                         Type = ScxNotificationType.OrderReturn,
                         ReferenceId = order?.ReferenceId == null ? null : order.ReferenceId,
@@ -208,7 +205,7 @@ public class ScxOrderReturnService
                 new RetoureAbholadresse(new VerkaufAuftragKey(returnOrder.AuftragId)),
                 new WarenlagerKey(returnOrder.WarehouseReturnId),
                 new FirmaKey(returnOrder.FirmaId),
-                new HerkunftKey(6, null),
+                new HerkunftId(6, null),
                 remoteToWawi: true,
                 new VerkaufAuftragKey(returnOrder.AuftragId),
                 orderNumberExtern: returnOrder.ExternalOrderId,

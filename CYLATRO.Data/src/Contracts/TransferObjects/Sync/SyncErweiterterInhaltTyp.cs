@@ -6,6 +6,9 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Sync
     /// </summary>
     public enum SyncErweiterterInhaltTyp
     {
-        Json = 1
+        Json = 1,
+
+        /// <summary>Content about delivery notes and what was shipped or returned on them (chosen code).</summary>
+        Lieferschein = 2
     }
 }

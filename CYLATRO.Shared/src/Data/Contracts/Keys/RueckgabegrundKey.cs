@@ -15,6 +15,11 @@ namespace CYLATRO.Data.Contracts.Keys
             this.kRmGrund = kRmGrund;
         }
 
+        /// <summary>
+        /// No reason given (no reason's key: a return position keeps 0 in tRMRetourePos.kRMGrund).
+        /// </summary>
+        public static RueckgabegrundKey KeineAngabe => new RueckgabegrundKey(0);
+
         [Key]
         [DataMember]
         public int kRmGrund { get; protected set; }

@@ -1,3 +1,4 @@
+using CYLATRO.Data.Contracts.TransferObjects.Sync;
 using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services;
 
 namespace CYLATRO.Framework.Core.Tools.Logging
@@ -9,6 +10,12 @@ namespace CYLATRO.Framework.Core.Tools.Logging
         public static void Error(this IScxLogger logger, string message, string details)
         {
             logger.Enqueue(LogeintragSchweregrad.Error, $"{message}: {details}", logger.Data);
+        }
+
+        /// <summary>An error entry with its content beside the message; the entry keeps no kind of content, so the kind is not kept.</summary>
+        public static void Error(this IScxLogger logger, string message, string content, SyncErweiterterInhaltTyp inhaltTyp)
+        {
+            logger.Error(message, content);
         }
     }
 }

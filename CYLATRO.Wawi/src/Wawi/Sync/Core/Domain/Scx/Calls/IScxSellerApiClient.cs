@@ -25,6 +25,12 @@ namespace CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls
         /// <summary>The channels' denials of cancellations the seller shop asked for (taken by <c>ScxOrderCancellationService</c>).</summary>
         IList<ScxOrderCancellationDeniedEvent> GetOrderCancellationDeniedEvents(int shopId, CancellationToken cancellationToken);
 
+        /// <summary>The returns that the channels report for the seller shop's orders (taken by <c>ScxOrderReturnService</c>).</summary>
+        IList<ScxOrderReturnEvent> GetOrderReturnEvents(int shopId, CancellationToken cancellationToken);
+
+        /// <summary>The channels' answers to the returns the seller shop handed them (taken by <c>ScxOrderReturnService</c>).</summary>
+        IList<ScxOrderReturnProcessingResultEvent> GetOrderReturnProcessingResultEvents(int shopId, CancellationToken cancellationToken);
+
         /// <summary>Tells SCX that the Wawi has taken the seller shop's events.</summary>
         void AcknowledgeEvents(int shopId, IEnumerable<string> eventIds);
     }

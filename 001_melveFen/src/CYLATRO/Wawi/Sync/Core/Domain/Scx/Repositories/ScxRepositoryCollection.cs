@@ -20,6 +20,12 @@ public class ScxRepositoryCollection
         OrderInvoiceEventRepository = new ScxOrderInvoiceEventRepository(sql);
         ShopRepository = new ScxShopRepository(sql);
         AuftragStornogrundRepository = new AuftragStornogrundRepository(sql);
+        ScxOrderReturnMappingRepository = new ScxOrderReturnMappingRepository(sql);
+        FailedEventRepository = new FailedEventRepository(sql);
+        ReturnReasonRepository = new ReturnReasonRepository(sql);
+        ReturnOrderRepository = new ReturnOrderRepository(sql);
+        ReturnOrderItemRepository = new ReturnOrderItemRepository(sql);
+        OrderReturnDataRepository = new OrderReturnDataRepository(sql);
     }
 
     public ScxChannelRepository ScxChannelRepository { get; }
@@ -38,4 +44,16 @@ public class ScxRepositoryCollection
     public ScxShopRepository ShopRepository { get; }
 
     public AuftragStornogrundRepository AuftragStornogrundRepository { get; }
+
+    public ScxOrderReturnMappingRepository ScxOrderReturnMappingRepository { get; }
+
+    public FailedEventRepository FailedEventRepository { get; }
+
+    public ReturnReasonRepository ReturnReasonRepository { get; }
+
+    public ReturnOrderRepository ReturnOrderRepository { get; }
+
+    public ReturnOrderItemRepository ReturnOrderItemRepository { get; }
+
+    public OrderReturnDataRepository OrderReturnDataRepository { get; }
 }

@@ -2,8 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities.Entities;
 using melveFen.Classes.Sync.Scx;
+using Newtonsoft.Json;
 
 namespace CYLATRO.Wawi.Sync.Core.Services.Scx.Queue;
 
@@ -31,7 +34,9 @@ public class ScxSyncStep : ISyncStep
     /// the shop's new channel order events, hands them (where there are any) to the first commit's order creation, and acknowledges the events it
     /// took (the orders created, or found already created); the others SCX hands out again. Then it does the same with the
     /// shop's order status updates, which the first commit's status update takes, and with the channels' cancellation
-    /// requests and their denials of the seller's cancellations, which the first commit's cancellation takes.
+    /// requests and their denials of the seller's cancellations, which the first commit's cancellation takes, and with the
+    /// channels' returns and their answers to the seller's returns, which the first commit's return service takes; before them
+    /// the returns kept from earlier runs (their order was not found) are tried again, and those taken now are no longer kept.
     /// </summary>
     public virtual void Run(ScxContext context, CancellationToken cancellationToken)
     {
@@ -67,6 +72,29 @@ public class ScxSyncStep : ISyncStep
         if (cancellationsDenied.Count > 0)
         {
             Acknowledge(client, context, new ScxOrderCancellationService(context).SetOrderCancellationDenied(cancellationsDenied));
+        }
+
+        var returns = client.GetOrderReturnEvents(context.ShopId, cancellationToken);
+        var returnResults = client.GetOrderReturnProcessingResultEvents(context.ShopId, cancellationToken);
+        context.Logger.Debug($"{returns.Count} Retouren und {returnResults.Count} Antworten auf Retouren von SCX empfangen");
+        var returnService = new ScxOrderReturnService(context);
+        var keptReturns = context.DatabaseAdapter.Execute(r => r.FailedEventRepository.FindByApiType(ApiNames.OrderReturn))
+            .Select(failed => new ScxOrderReturnFailedEvent { FailedEvent = failed, OrderReturnEvent = JsonConvert.DeserializeObject<ScxOrderReturnEvent>(failed.Json) })
+            .ToList();
+        if (keptReturns.Count > 0)
+        {
+            var taken = returnService.CreateOrderReturns(keptReturns);
+            context.DatabaseAdapter.Execute(r => r.FailedEventRepository.DeleteByEventIds(ApiNames.OrderReturn, taken));
+        }
+
+        if (returns.Count > 0)
+        {
+            Acknowledge(client, context, returnService.CreateOrderReturns(returns));
+        }
+
+        if (returnResults.Count > 0)
+        {
+            Acknowledge(client, context, returnService.CreateOrderReturnNotifications(returnResults));
         }
     }
 

@@ -14,6 +14,8 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums
         NotificationIncomingCreditNote = 4,
         NotificationOutdatedShopCategory = 5,
         /// <summary>A channel denied a cancellation that the seller asked for (chosen number).</summary>
-        OrderCancellationDenied = 6
+        OrderCancellationDenied = 6,
+        /// <summary>A channel did not take a return that the seller handed it (chosen number).</summary>
+        OrderReturn = 7
     }
 }

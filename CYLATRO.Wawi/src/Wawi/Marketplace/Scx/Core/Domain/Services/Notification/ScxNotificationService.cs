@@ -68,8 +68,8 @@ VALUES (@Typ, @Severity, @Entity, @ShopId, @Reference, @Erstellt, 0, @EventId)",
                     });
                     foreach (var detail in notification.DetailEntities ?? new List<ScxNotificationDetailDto>())
                     {
-                        connection.ExecuteNonQuery("INSERT INTO SCX.tNotificationDetail (kNotification, cNachricht) VALUES (@Notification, @Message)",
-                            new { Notification = key, detail.Message });
+                        connection.ExecuteNonQuery("INSERT INTO SCX.tNotificationDetail (kNotification, cCode, cNachricht) VALUES (@Notification, @Code, @Message)",
+                            new { Notification = key, detail.Code, detail.Message });
                     }
                 }
             }
