@@ -89,6 +89,16 @@ namespace prireTec.Templates
         }
 
         /// <summary>
+        /// Renders <paramref name="text"/> with the variables of <paramref name="renderData"/>; an error of the template or of
+        /// the rendering is thrown (all of them in one <see cref="AggregateException"/>) instead of being returned.
+        /// </summary>
+        public static IRenderResult RenderAndThrow(string text, IRenderData renderData)
+        {
+            Template template = new Template(text);
+            return template.Render(renderData, out string result) ? new RenderResult(result) : throw new AggregateException(template.Errors);
+        }
+
+        /// <summary>
         /// Lets templates read the public properties of a business object that the data hands in.
         /// </summary>
         private static void RegisterSafeType(object value)

@@ -70,16 +70,5 @@ namespace melveFen.Classes.Sync
             var service = new PosOrderCreationService(shopId, connection, poslogger, shopSubShopId);
             return service.CreateOrUpdatePosAuftrag(orderEntity, wawiAuftrag, createPayments);
         }
-
-        /// <summary>
-        /// Rendert ein Template für SCX-Attribute.
-        /// </summary>
-        /// <param name="template">das zu rendernde Template</param>
-        /// <param name="artikel">der Cylatro-Artikel</param>
-        /// <returns>das Render-Ergebnis</returns>
-        public IRenderResult RenderScxAttributes(string template, jallaZa artikel)
-        {
-            return Template.RenderAndThrow(template, new ScxRenderData(new Artikel(artikel)));
-        }
     }
 }

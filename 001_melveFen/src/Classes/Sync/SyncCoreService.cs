@@ -341,6 +341,17 @@ WHERE tAuftrag.kShopauftrag = @ShopauftragId
         }
 
         /// <summary>
+        /// Rendert ein Template für SCX-Attribute.
+        /// </summary>
+        /// <param name="template">das zu rendernde Template</param>
+        /// <param name="artikel">der Cylatro-Artikel</param>
+        /// <returns>das Render-Ergebnis</returns>
+        public IRenderResult RenderScxAttributes(string template, jallaZa artikel)
+        {
+            return Template.RenderAndThrow(template, new ScxRenderData(new Artikel(artikel)));
+        }
+
+        /// <summary>
         /// Storniert eine Rechnung.
         /// </summary>
         /// <param name="rechnungIds">die Rechnungs-IDs</param>

@@ -47,6 +47,9 @@ public interface ISyncCoreService
     /// <summary>The payment method that the voucher cloud names for vouchers redeemed, with its name; false where it names none.</summary>
     bool TryGetVoucherZahlungsdaten(out int zahlungsartId, out string zahlungsartName);
 
+    /// <summary>Renders an SCX attribute template for the article; an error of the template is thrown.</summary>
+    prireTec.Templates.IRenderResult RenderScxAttributes(string template, prireTec.classes.solsaTec.jallaZa artikel);
+
     /// <summary>Keeps the SCX invoice and credit note documents downloaded in a run with their orders; one that cannot be kept is kept for the next run.</summary>
     void SaveScxInvoiceFile(IList<ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse>> dataSource, ScxContext context);
 
