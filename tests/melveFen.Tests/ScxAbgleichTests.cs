@@ -59,6 +59,10 @@ namespace melveFen.Tests
         private IScxSellerApiClient _client;
         private bool _bestellungBekannt;
         private DataTable _auftragZeilen;
+        private DataTable _wartendeAuftraege;
+        private DataTable _artikel;
+        private DataTable _lagerbestand;
+        private bool _restmengen;
 
         private sealed class TestModule : ModuleBase
         {
@@ -85,6 +89,10 @@ namespace melveFen.Tests
             _gesendet.Clear();
             _bestellungBekannt = false;
             _auftragZeilen = null;
+            _wartendeAuftraege = null;
+            _artikel = null;
+            _lagerbestand = null;
+            _restmengen = false;
             _dbFactory = DB.DatabaseConnectionFactory;
             _sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
             _managerFactory = DbConnectionManager.ConnectionFactory;
@@ -159,8 +167,8 @@ namespace melveFen.Tests
 
         private static object Wert(object werte, string name) => werte.GetType().GetProperty(name).GetValue(werte);
 
-        /// <summary>Runs the dialog: once shown, starts the sync, waits until its log session is closed, and closes it.</summary>
-        private ScxAbgleichForm Abgleichen(Func<bool> fertig)
+        /// <summary>Runs the dialog (or what opens it): once shown, starts the sync, waits until its log session is closed, and closes it.</summary>
+        private ScxAbgleichForm Abgleichen(Func<bool> fertig, Action starten = null)
         {
             ScxAbgleichForm gezeigt = null;
             var zeit = new Timer { Interval = 100 };
@@ -184,7 +192,7 @@ namespace melveFen.Tests
             zeit.Start();
             try
             {
-                ScxAbgleichController.Run();
+                (starten ?? ScxAbgleichController.Run)();
             }
             finally
             {
@@ -295,12 +303,18 @@ namespace melveFen.Tests
                     return null;
                 if (sql.StartsWith("SELECT tAuftrag.cExterneAuftragsnummer, tOrderItem.cOrderItemId", StringComparison.Ordinal))
                     return _auftragZeilen;
+                if (sql.Contains("FROM dbo.tArtikel\nWHERE tArtikel.cArtNr IN") || sql.StartsWith("SELECT tArtikel.kArtikel,\n\tCASE WHEN tArtikel.nIstVater", StringComparison.Ordinal))
+                    return _artikel;
+                if (sql.StartsWith("SELECT kLagerbestandShop, kShop, cArtNr, fAnzahl, dBestandsdatum FROM dbo.tLagerbestandShop", StringComparison.Ordinal))
+                    return _lagerbestand;
+                if (sql.StartsWith("SELECT tAuftrag.cExterneAuftragsnummer, tAuftrag.kAuftrag, CAST(tAuftrag.nPending", StringComparison.Ordinal))
+                    return _wartendeAuftraege;
                 if (sql.StartsWith("EXEC dbo.spLieferscheinErstellen", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferschein", 91);
                 if (sql.StartsWith("INSERT INTO tVersand (", StringComparison.Ordinal))
                     return FakeConnection.Row("kVersand", 92);
                 if (sql.Contains("tShopScx"))
-                    return FakeConnection.Row("kShop", 3, "cChannel", "KAUFLAND", "cSellerId", "S-1", "cChannelDisplayName", "Kaufland", "kFirma", 1);
+                    return FakeConnection.Row("kShop", 3, "cChannel", "KAUFLAND", "cSellerId", "S-1", "cChannelDisplayName", "Kaufland", "kFirma", 1, "nRemainingQuantitySupported", _restmengen);
                 if (sql.Contains("tWaehrung"))
                     return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
                 if (sql.Contains("tVersandartSprache"))
@@ -549,6 +563,157 @@ namespace melveFen.Tests
             Assert.That(Parameter(fake.Sent("INSERT INTO SCX.tNotificationDetail (").Single(), "Message"), Is.EqualTo("Bereits versendet"));
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-4" })));
         }
+
+        #region The status update's payment, acceptance and cancelled lines
+
+        private static ScxOrderStatusUpdateEvent Statusmeldung(string eventId, string orderId, string orderStatus, string itemStatus, string paymentStatus) => new ScxOrderStatusUpdateEvent
+        {
+            EventId = eventId, OrderId = orderId, SellerId = "S-1", Channel = "KAUFLAND", OrderStatus = orderStatus,
+            OrderItems = { new ScxOrderStatusUpdateItem { OrderItemId = "OI-1", ItemStatus = itemStatus, PaymentStatus = paymentStatus, ShipFromCountry = "DE" } }
+        };
+
+        /// <summary>The Wawi's order 21 holds the channel's line OI-1 (SCX line 61) as position 31: 2 pieces of 20.00 net at 19 %, open.</summary>
+        private static DataTable Auftragszeile(byte zahlungsstatus) => FakeConnection.Row("cExterneAuftragsnummer", "ORD-1", "cOrderItemId", "OI-1", "kOrderItem", 61, "kAuftrag", 21,
+            "kAuftragPosition", 31, "kShop", 3, "kVersandart", 6, "dErstellt", new DateTime(2026, 12, 1), "nType", (byte)1, "fAnzahl", 2m, "fAnzahlOffen", 2m,
+            "fAnzahlGeliefert", 0m, "fVkNetto", 20m, "fMwSt", 19m, "cChannelDisplayName", "Kaufland", "cPaymentReference", "R-1", "cPaymentMethod", "CARD",
+            "nItemPaymentStatus", zahlungsstatus);
+
+        [Test]
+        public void OrderStep_BooksThePaymentOfALineThatScxReportsSucceeded_AtMostTheOrdersOpenValue_AndMarksTheLinePaid()
+        {
+            _client.GetOrderStatusUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderStatusUpdateEvent> { Statusmeldung("E-6", "ORD-1", "UNSHIPPED", "UNSHIPPED", "SUCCEEDED") });
+            // The line's payment is indicated (3); the line is worth 47.60 gross, 23.80 of the order is open.
+            _auftragZeilen = Auftragszeile(3);
+
+            var fake = BestellungenAbgleichen();
+
+            // The payment of order 21 under the channel's reference, of the open value, not more.
+            Assert.That(fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(1));
+            Assert.That(fake.Inserted("tZahlung", "kBestellung"), Is.EqualTo(21));
+            Assert.That(Convert.ToDecimal(fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(23.80m));
+            Assert.That(fake.Inserted("tZahlung", "cExternalTransactionId"), Is.EqualTo("R-1"));
+            // The SCX line is paid (2) now, so a repeated report books nothing.
+            var bezahlt = fake.Sent("UPDATE SCX.tOrderItem\nSET tOrderItem.nItemPaymentStatus").Single();
+            Assert.That((Parameter(bezahlt, "itemId0"), Parameter(bezahlt, "ItemPaymentStatus")), Is.EqualTo(((object)61, (object)(byte)2)));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-6" })));
+        }
+
+        [Test]
+        public void OrderStep_AcceptsTheOrdersWhoseAddressesAreThere_EndsTheirWait_TellsTheWorkflowsOfTheWaitingOne_AndLeavesAnOrderWithoutAddressesForLater()
+        {
+            _client.GetOrderStatusUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderStatusUpdateEvent>
+            {
+                Statusmeldung("E-7", "ORD-1", "ACCEPTED", "ACCEPTED", "PENDING"), Statusmeldung("E-8", "ORD-2", "ACCEPTED", "ACCEPTED", "PENDING"),
+                Statusmeldung("E-9", "ORD-3", "ACCEPTED", "ACCEPTED", "PENDING")
+            });
+            // Order 21 waits with its addresses, 22 has none yet, 23 has its addresses and waits no more.
+            _wartendeAuftraege = FakeConnection.Row("cExterneAuftragsnummer", "ORD-1", "kAuftrag", 21, "nPending", true, "nAdressenVorhanden", true);
+            _wartendeAuftraege.Rows.Add("ORD-2", 22, true, false);
+            _wartendeAuftraege.Rows.Add("ORD-3", 23, false, true);
+            var gemeldet = new List<int>();
+            Action<object, int, cyteVo.NotifyArguments> empfaenger = (objekt, ereignis, _) =>
+            {
+                lock (gemeldet)
+                    gemeldet.Add(objekt is prireTec.classes.virtualDBClasses.DispatchableAuftrag ? ereignis : -1);
+            };
+            cyteVo.cyteVo.Receiver += empfaenger;
+            FakeConnection fake;
+            try
+            {
+                fake = BestellungenAbgleichen();
+            }
+            finally
+            {
+                cyteVo.cyteVo.Receiver -= empfaenger;
+            }
+
+            var status = fake.Sent("UPDATE SCX.tOrder\n").Single();
+            Assert.That(Parameter(status, "OrderStatus"), Is.EqualTo("ACCEPTED"));
+            Assert.That(status.Values.OfType<string>().Where(v => v.StartsWith("ORD-")), Is.EquivalentTo(new[] { "ORD-1", "ORD-3" }));
+            Assert.That(fake.Sent("UPDATE Verkauf.tAuftrag\nSET tAuftrag.nPending = 0").Single().Values.OfType<string>(), Is.EquivalentTo(new[] { "ORD-1", "ORD-3", "S-1", "KAUFLAND" }));
+            // The workflows hear once that the waiting order 21 changed (2).
+            lock (gemeldet)
+                Assert.That(gemeldet, Is.EqualTo(new[] { 2 }));
+            Assert.That(fake.Sent("SELECT * FROM Verkauf.tAuftrag WHERE").Single().Values, Has.Member(21));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-7", "E-9" })));
+        }
+
+        [Test]
+        public void OrderStep_CancelsTheWholeOrderWhoseOnlyLineScxReportsCancelled_AndClearsItsCancellationMark()
+        {
+            _client.GetOrderStatusUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderStatusUpdateEvent> { Statusmeldung("E-10", "ORD-1", "CANCELED", "CANCELED_BY_BUYER", "PENDING") });
+            _auftragZeilen = Auftragszeile(0);
+
+            var fake = BestellungenAbgleichen();
+
+            // Order 21 is cancelled as a whole, delivered or paid or not, for the reason "other" (1).
+            var storno = fake.Sent("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno").Single();
+            Assert.That((storno["@kAuftrag"], storno["@nValidate"]), Is.EqualTo(((object)21, (object)0)));
+            var grund = fake.Sent("UPDATE Verkauf.tAuftrag SET kAuftragStornogrund").Single();
+            Assert.That((grund["@kAuftragStornogrund"], grund["@kAuftrag"]), Is.EqualTo(((object)1, (object)21)));
+            Assert.That(Wert(Gesendet("UPDATE SCX.tOrder\nSET tOrder.nCancellationRequested = 0").Single(), "OrderIds"), Is.EqualTo(new[] { "ORD-1" }));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-10" })));
+        }
+
+        #endregion
+
+        #region The order creation's matched article with the channel's stock; the platform sync's SCX button
+
+        [Test]
+        public void OrderStep_SellsTheWawisArticleOfTheChannelsSku_AndKeepsTheStockThatTheChannelReportsWithTheOrder()
+        {
+            var bestellung = Bestellung("EUR");
+            bestellung.LastChangedAtUtc = new DateTime(2026, 12, 10);
+            bestellung.OrderItems[0].Sku = "ART-7";
+            bestellung.OrderItems[0].RemainingQuantity = 5m;
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { bestellung });
+            // The Wawi's article 7 "Becher" has the number ART-7; the seller's channel reports the stock left, and the stock kept
+            // for ART-7 is 9 pieces of 1 December.
+            _artikel = FakeConnection.Row("kOffer", 0L, "cChannelOfferId", "", "kArtikel", 7, "kShop", 0, "cSku", "ART-7", "nIstVariationsKombiVater", false,
+                "cArtNr", "ART-7", "cName", "Becher", "fEKNetto", 4m, "nIstStueckliste", false);
+            _restmengen = true;
+            _lagerbestand = FakeConnection.Row("kLagerbestandShop", 17, "kShop", 3, "cArtNr", "ART-7", "fAnzahl", 9m, "dBestandsdatum", new DateTime(2026, 12, 1));
+
+            var fake = BestellungenAbgleichen();
+
+            // The order sells article 7 under its number and name.
+            Assert.That((fake.Inserted("Verkauf.tAuftragPosition", "kArtikel"), fake.Inserted("Verkauf.tAuftragPosition", "cArtNr"), fake.Inserted("Verkauf.tAuftragPosition", "cName")),
+                Is.EqualTo(((object)7, (object)"ART-7", (object)"Becher")));
+            // The kept stock of ART-7 is the channel's 5 of the order's time; the SCX line keeps it; the shop's offers of article 7 are sent again.
+            var bestand = fake.Sent("UPDATE [dbo].[tLagerbestandShop]").Single();
+            Assert.That((Parameter(bestand, "LagerbestandShopId"), Parameter(bestand, "Anzahl"), Parameter(bestand, "Bestandsdatum")), Is.EqualTo(((object)17, (object)5m, (object)new DateTime(2026, 12, 10))));
+            Assert.That(Parameter(fake.Sent("INSERT INTO SCX.tOrderItem (").Single(), "RemainingQuantity"), Is.EqualTo(5m));
+            var angebote = fake.Sent("UPDATE SCX.tOffer SET dMengeAktualisiert = NULL").Single();
+            Assert.That((Parameter(angebote, "Artikel0"), Parameter(angebote, "ShopId")), Is.EqualTo(((object)7, (object)3)));
+        }
+
+        [Test]
+        public void PlattformAbgleich_ScxButton_RunsTheScxSync_AndMarksTheScxListsForRefresh()
+        {
+            // The platform sync dialog as the marketplace window opens it; its SCX button is pressed once the dialog shows.
+            var dataSource = new melveFen.ControllerClasses.Abgleich.PlattformAbgleichDataSource(Substitute.For<IDatabaseConnection>()) { SchließenNachAbgleich = true };
+            bool gedrueckt = false;
+            using (var knopf = new Timer { Interval = 100 })
+            {
+                knopf.Tick += (_, _) =>
+                {
+                    var dialog = Application.OpenForms.OfType<melveFen.ControllerClasses.Abgleich.PlattformAbgleichForm>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null || gedrueckt)
+                        return;
+                    gedrueckt = true;
+                    dialog.BeginInvoke(new Action(() => ((Button)dialog.Controls.Find("btnScxAbgleich", true).Single()).PerformClick()));
+                };
+                knopf.Start();
+                Abgleichen(() => Gesendet("UPDATE Sync.tLogsitzung").Any(), () => melveFen.ControllerClasses.PlattformAbgleichController.Run(dataSource));
+            }
+
+            // The SCX sync ran its session of kind SCX (8) to its end, and the SCX lists are marked for refresh.
+            Assert.That(Wert(Gesendet("INSERT INTO Sync.tLogsitzung").Single(), "nTyp"), Is.EqualTo(8));
+            Assert.That(Wert(Gesendet("UPDATE Sync.tLogsitzung").Single(), "nStatus"), Is.EqualTo(16));
+            Assert.That(dataSource.RefreshScx, Is.True);
+        }
+
+        #endregion
 
         private static ScxStepDataSource<ScxOrderInvoiceEvent, ScxInvoiceDownloadRequest, ScxBinaryResponse> Beleg(int id, int shop, int auftrag, string nummer, byte[] pdf,
             ScxInvoiceType typ = ScxInvoiceType.UseRechnung) =>
