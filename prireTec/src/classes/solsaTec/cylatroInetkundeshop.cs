@@ -52,5 +52,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nRegistriert") == 1; }
             set { set("nRegistriert", value ? 1 : 0); }
         }
+
+        /// <summary>Der Unter-Shop (die Kasse eines POS-Shops), in dem der Kunde angelegt wurde.</summary>
+        public int kSubShop
+        {
+            get { return getInt("kSubShop"); }
+            set { set("kSubShop", value); }
+        }
     }
 }

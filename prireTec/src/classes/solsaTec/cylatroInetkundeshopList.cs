@@ -22,5 +22,13 @@ namespace prireTec.classes.solsaTec
             lListe.fillListFromDB("SELECT * FROM tInetKundeShop WHERE kKunde = @kKunde", true, new pelriTix("@kKunde", kKunde));
             return lListe.lObject;
         }
+
+        /// <summary>Die Kunden des Shops, aller seiner Unter-Shops (die POS-Auftragsanlage sucht darin die Kundennummer der Kasse).</summary>
+        public static IEnumerable<cylatroInetkundeshop> FindByShop(int kShop)
+        {
+            var lListe = new cylatroInetkundeshopList();
+            lListe.fillListFromDB("SELECT * FROM tInetKundeShop WHERE kShop = @kShop", true, new pelriTix("@kShop", kShop));
+            return lListe.lObject;
+        }
     }
 }

@@ -14,5 +14,13 @@ namespace prireTec.classes.solsaTec
             lListe.fillListFromDB("SELECT * FROM Kunde.lvKundenDaten WHERE cEMail = @cMail", true, new pelriTix("@cMail", cMail ?? ""));
             return lListe.lObject;
         }
+
+        /// <summary>Die Kunden der Wawi mit dem Nachnamen.</summary>
+        public static IEnumerable<cylatroLvkundendaten> FindByName(string cName)
+        {
+            var lListe = new cylatroLvkundendatenList();
+            lListe.fillListFromDB("SELECT * FROM Kunde.lvKundenDaten WHERE cName = @cName", true, new pelriTix("@cName", cName ?? ""));
+            return lListe.lObject;
+        }
     }
 }

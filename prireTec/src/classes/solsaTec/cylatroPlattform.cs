@@ -31,7 +31,9 @@ namespace prireTec.classes.solsaTec
             /// <summary>Die Standardbilder des Artikels (die der eigenen Plattform, kPlattform 1), wie der Angebotsimport sie nennt.</summary>
             Standard = 1,
             /// <summary>Die Bilder eines eBay-Kontos (kPlattform 30 mit kEbayUser, README tArtikelBildPlattform).</summary>
-            eBay_Store = 30
+            eBay_Store = 30,
+            /// <summary>Ein Auftrag einer Kasse (die POS-Auftragsanlage, wo die Kasse ihn nicht als Wawi-Auftrag anlegen lässt); die Zahl ist gewählt, keine Datei nennt sie.</summary>
+            POS = 10
         }
 
         public string cName

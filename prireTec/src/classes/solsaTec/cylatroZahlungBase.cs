@@ -15,7 +15,10 @@ namespace prireTec.classes.solsaTec
             Aktiv = 1,
 
             /// <summary>Eine Zahlung, deren Art der Kanal nicht nennt (die SCX-Auftragsanlage; die Zahl ist gewählt).</summary>
-            Unknown = 2
+            Unknown = 2,
+
+            /// <summary>Die Einlösung eines Gutscheins (die POS-Auftragsanlage; die Zahl ist die von VoucherEinloesung der Zahlungen der Verkaufsverwaltung).</summary>
+            Voucher = 6
         }
 
         public cylatroZahlungBase(string cTabelle, params string[] aPrimaerschluessel)

@@ -55,7 +55,7 @@ internal class PosOrderMappingService : MappingServiceBase
         customerOrderFromPosOrder.Note = orderEntity.Note;
         // An existing order keeps its platform; otherwise the ImportAsWawiOrder setting chooses
         // between the Wawi and POS platform.
-        customerOrderFromPosOrder.Plattform = (cylatroPlattform.PlattformTyp)(auftrag?.kPlattform ?? (int)(new PosOrderSettingsService(orderEntity.Settings).ImportAsWawiOrder ? cylatroPlattform.PlattformTyp.Wawi : cylatroPlattform.PlattformTyp.POS));
+        customerOrderFromPosOrder.Plattform = (cylatroPlattform.PlattformTyp)(auftrag?.kPlattform ?? (int)(new PosOrderSettingsService(orderEntity.Settings).ImportAsWawiOrder ? cylatroPlattform.PlattformTyp.Eigene : cylatroPlattform.PlattformTyp.POS));
         customerOrderFromPosOrder.CreationDate = orderEntity.CreationDate;
         customerOrderFromPosOrder.ExternalOrderNumber = orderEntity.ExternalOrderNumber;
         customerOrderFromPosOrder.Comment = orderEntity.Comment;
@@ -87,8 +87,8 @@ internal class PosOrderMappingService : MappingServiceBase
         customerOrderFromPosOrder.DeliveryId = deliveryId.GetValueOrDefault(GetVersandartIdFromShippingName(orderEntity.ShippingName));
         customerOrderFromPosOrder.LanguageId = GetSpracheIdFromLanguageIso(orderEntity.LanguageIso);
         customerOrderFromPosOrder.ShopId = _shopId;
-        customerOrderFromPosOrder.IsExternalInvoice = posOrderSettings.None ? cylatroAuftrag.ExterneRechnungTyp.Ignorieren : cylatroAuftrag.ExterneRechnungTyp.Standard;
-        customerOrderFromPosOrder.IsReadOnly = posOrderSettings.None ? cylatroAuftrag.ReadOnlyTyp.Ausgeloggt : cylatroAuftrag.ReadOnlyTyp.Standard;
+        customerOrderFromPosOrder.IsExternalInvoice = posOrderSettings.None ? cylatroAuftrag.ExterneRechnungTyp.ReadOnly : cylatroAuftrag.ExterneRechnungTyp.Nein;
+        customerOrderFromPosOrder.IsReadOnly = posOrderSettings.None ? cylatroAuftrag.ReadOnlyTyp.ReadOnly : cylatroAuftrag.ReadOnlyTyp.Nein;
         customerOrderFromPosOrder.PaymentModuleId = string.IsNullOrEmpty(orderEntity.PaymentMethodName)
             ? 0
             : GetOrCreateZahlungsart(orderEntity.PaymentMethodName).kZahlungsart;
@@ -116,7 +116,7 @@ internal class PosOrderMappingService : MappingServiceBase
                 zahlung.ExternalTransactionId = transactionId;
                 zahlung.PaymentType = isVoucherUsage
                     ? cylatroZahlung.Zahlungstyp.Voucher
-                    : cylatroZahlung.Zahlungstyp.Zahlung;
+                    : cylatroZahlung.Zahlungstyp.Regulaer;
                 zahlung.Date = orderEntity.CreationDate;
                 zahlung.UserId = BenutzerManager.Current.kAngemeldeterBenutzer;
 
@@ -130,7 +130,7 @@ internal class PosOrderMappingService : MappingServiceBase
                         VoucherId = payment.VoucherId,
                         UsageId = payment.VoucherUsageId,
                         Amount = payment.Amount,
-                        ZahlungId = zahlungsart.kZahlungsart,
+                        ZahlungsartId = zahlungsart.kZahlungsart,
                     };
                 }
 
@@ -171,8 +171,8 @@ internal class PosOrderMappingService : MappingServiceBase
         // A billing discount of 0 or more overrides the stored customer discount; a negative value
         // means none was sent, so the stored one is used.
         customer.Discount = order.BillingAddress.Discount >= 0
-            ? (decimal?)order.BillingAddress.Discount
-            : (decimal?)kunde.fRabatt;
+            ? (decimal)order.BillingAddress.Discount
+            : (decimal)kunde.fRabatt;
         customer.VatNumber = order.TaxId;
         customer.WebsiteUrl = kunde.cWWW;
         customer.Origin = kunde.cHerkunft;
@@ -500,21 +500,21 @@ internal class PosOrderMappingService : MappingServiceBase
                 // sign the point-of-sale sent, so a quantity of 2 or -2 both become -2.
                 erpOrder.Price = nettoPrice * decimal.MinusOne;
                 erpOrder.Quantity = Math.Abs(item.Quantity) * decimal.MinusOne;
-                erpOrder.PositionType = Positionstyp.Retoure;
+                erpOrder.PositionType = Positionstyp.Artikel;
             }
             else
             {
                 erpOrder.Price = nettoPrice;
                 erpOrder.Quantity = item.Quantity;
-                // Only a line that resolved to a product, or one already typed as a variation,
-                // keeps the point-of-sale position type. Any other free line becomes a sold
+                // Only a line that resolved to a product, or a shipping line, keeps the
+                // point-of-sale position type. Any other free line becomes a sold
                 // voucher when voucher data with a voucher id is present, otherwise a normal line.
-                erpOrder.PositionType = productId > 0 || item.PositionType == Positionstyp.Variation
+                erpOrder.PositionType = productId > 0 || item.PositionType == Positionstyp.Versand
                     ? item.PositionType
                     : item.VoucherData != null && !string.IsNullOrEmpty(item.VoucherData.VoucherId)
-                        ? Positionstyp.GutscheinVerkauft
-                        : Positionstyp.Normal;
-                if (erpOrder.PositionType == Positionstyp.GutscheinVerkauft && item.VoucherData != null)
+                        ? Positionstyp.Gutschein
+                        : Positionstyp.Artikel;
+                if (erpOrder.PositionType == Positionstyp.Gutschein && item.VoucherData != null)
                 {
                     erpOrder.VoucherEinloesung = new()
                     {
@@ -559,7 +559,7 @@ internal class PosOrderMappingService : MappingServiceBase
                 	AND tEigenschaftWertSprache.kSprache = tSpracheUsed.kSprache
                 WHERE tArtikel.kArtikel = @ProductId
                 """,
-                new SqlParameter("@ProductId", productId)).ToList();
+                default, default, new SqlParameter("@ProductId", productId)).ToList();
             foreach (var itemVariation in itemVariations)
             {
                 // A variation matches by variant name or property value name, ignoring case;

@@ -25,6 +25,15 @@ public class PosOrderSettingsService
     /// <summary>Whether the order's vouchers are printed on the shop's voucher printer.</summary>
     public bool PrintVoucher => _settings?.PrintVoucher ?? false;
 
+    /// <summary>Whether the order is imported as an order of the Wawi itself (its platform), not of the POS.</summary>
+    public bool ImportAsWawiOrder => _settings?.ImportAsWawiOrder ?? false;
+
+    /// <summary>
+    /// Whether the till asks the Wawi for nothing with the order: no delivery, no invoice and no print. The order then stays as the
+    /// till made it: read-only, its invoice made outside the Wawi.
+    /// </summary>
+    public bool None => !(_settings?.Deliver ?? true) && !CreateBill && !PrintBill && !PrintVoucher;
+
     /// <summary>Whether the order's invoices are put out at all: the till names no other output than the print.</summary>
     public bool RechnungAusgeben => PrintBill;
 

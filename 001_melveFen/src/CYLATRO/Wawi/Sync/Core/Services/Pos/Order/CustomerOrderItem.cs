@@ -32,4 +32,28 @@ public class CustomerOrderItem
 
     /// <summary>The voucher the item sold, where it sold one.</summary>
     public VoucherCompleteData VoucherCompleteData { get; set; }
+
+    /// <summary>The till's gross unit price.</summary>
+    public decimal PriceGross { get; set; }
+
+    /// <summary>The discount in percent.</summary>
+    public decimal Discount { get; set; }
+
+    public decimal PurchasePriceNet { get; set; }
+
+    public string Unit { get; set; }
+
+    public string Note { get; set; }
+
+    /// <summary>The item's line id as the order import keeps it.</summary>
+    public string UniqueId { get; set; }
+
+    /// <summary>The configuration item (kKonfigItem) of the item; 0 for none.</summary>
+    public int ConfigurationitemId { get; set; }
+
+    /// <summary>The variation values the till chose; null where it names none.</summary>
+    public List<CustomerOrderItemVariation> ItemVariations { get; set; }
+
+    /// <summary>The voucher of an item without an article; null where it carries none.</summary>
+    public OrderItemVoucherData VoucherData { get; set; }
 }

@@ -34,4 +34,33 @@ public class OrderEntity
 
     /// <summary>The payment method of the receipt; a payment without its own method was paid by it.</summary>
     public string PaymentMethodName { get; set; }
+
+    /// <summary>The Wawi order (kBestellung) the till knows the receipt under; 0 for a new one.</summary>
+    public int OrderId { get; set; }
+
+    /// <summary>The till's customer number (tInetKundeShop.cShopKundenNr, else tKunde.cKundenNr).</summary>
+    public string CustomerNumber { get; set; }
+
+    public CustomerOrderBillingAddress BillingAddress { get; set; } = new CustomerOrderBillingAddress();
+
+    public CustomerOrderShippingAddress ShippingAddress { get; set; } = new CustomerOrderShippingAddress();
+
+    /// <summary>The customer's VAT id.</summary>
+    public string TaxId { get; set; }
+
+    /// <summary>The language of the receipt (ISO code).</summary>
+    public string LanguageIso { get; set; }
+
+    /// <summary>The shipping method's name; none means pickup.</summary>
+    public string ShippingName { get; set; }
+
+    public string Note { get; set; }
+
+    public string Comment { get; set; }
+
+    /// <summary>The currency's factor.</summary>
+    public decimal Factor { get; set; } = 1;
+
+    /// <summary>Which article description the order's documents show: N none, K short, L long.</summary>
+    public char DescriptionType { get; set; } = 'N';
 }

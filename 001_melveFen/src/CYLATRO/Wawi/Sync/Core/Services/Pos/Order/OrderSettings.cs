@@ -17,4 +17,7 @@ public class OrderSettings
 
     /// <summary>Whether the order's vouchers are printed, on the POS shop's voucher printer.</summary>
     public bool? PrintVoucher { get; set; }
+
+    /// <summary>Whether the order is imported as an order of the Wawi itself rather than of the POS platform.</summary>
+    public bool? ImportAsWawiOrder { get; set; }
 }

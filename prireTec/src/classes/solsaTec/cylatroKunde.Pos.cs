@@ -1,0 +1,32 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// The customer's country and language as records, as the POS order mapping reads them (in no file, written from its
+    /// callers).
+    /// </summary>
+    public partial class cylatroKunde
+    {
+        /// <summary>Das Land des Kunden (tLand, nach seinem ISO-Code); ein leeres, wo es keins gibt.</summary>
+        public cylatroLand Land
+        {
+            get
+            {
+                var oLand = new cylatroLand();
+                oLand.fillFromDB("SELECT TOP 1 * FROM tLand WHERE cISO = @cISO", new pelriTix("@cISO", cISO));
+                return oLand;
+            }
+        }
+
+        /// <summary>Die Sprache des Kunden (tSpracheUsed); ohne eine solche eine leere.</summary>
+        public cylatroSpracheused Sprache
+        {
+            get
+            {
+                var oSprache = new cylatroSpracheused();
+                if (kSprache > 0)
+                    oSprache.fillFromDB("SELECT * FROM dbo.tSpracheUsed WHERE kSprache = @kSprache", new pelriTix("@kSprache", kSprache));
+                return oSprache;
+            }
+        }
+    }
+}
