@@ -60,6 +60,8 @@ namespace melveFen.Tests
         private bool _bestellungBekannt;
         private DataTable _auftragZeilen;
         private DataTable _wartendeAuftraege;
+        private DataTable _positionen;
+        private DataTable _zahlungen;
         private DataTable _artikel;
         private DataTable _lagerbestand;
         private bool _restmengen;
@@ -90,6 +92,8 @@ namespace melveFen.Tests
             _bestellungBekannt = false;
             _auftragZeilen = null;
             _wartendeAuftraege = null;
+            _positionen = null;
+            _zahlungen = null;
             _artikel = null;
             _lagerbestand = null;
             _restmengen = false;
@@ -307,6 +311,10 @@ namespace melveFen.Tests
                     return _artikel;
                 if (sql.StartsWith("SELECT kLagerbestandShop, kShop, cArtNr, fAnzahl, dBestandsdatum FROM dbo.tLagerbestandShop", StringComparison.Ordinal))
                     return _lagerbestand;
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
+                    return _positionen;
+                if (sql.StartsWith("SELECT * FROM tZahlung WHERE kBestellung", StringComparison.Ordinal))
+                    return _zahlungen;
                 if (sql.StartsWith("SELECT tAuftrag.cExterneAuftragsnummer, tAuftrag.kAuftrag, CAST(tAuftrag.nPending", StringComparison.Ordinal))
                     return _wartendeAuftraege;
                 if (sql.StartsWith("EXEC dbo.spLieferscheinErstellen", StringComparison.Ordinal))
@@ -340,7 +348,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal))
                     return FakeConnection.Row("k", 31);
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE", StringComparison.Ordinal))
-                    return FakeConnection.Row("kAuftrag", 21, "cAuftragsNr", "AU-21", "cExterneAuftragsnummer", "ORD-1", "kFirma", 1, "nType", 1);
+                    return FakeConnection.Row("kAuftrag", 21, "cAuftragsNr", "AU-21", "cExterneAuftragsnummer", "ORD-1", "kFirma", 1, "nType", 1, "kZahlungsart", 4);
                 if (sql.StartsWith("INSERT INTO SCX.tOrder\n", StringComparison.Ordinal) || sql.StartsWith("INSERT INTO SCX.tOrder (", StringComparison.Ordinal))
                     return FakeConnection.Row("kOrder", 51);
                 if (sql.StartsWith("SELECT TOP 1 tAttribut.kAttribut", StringComparison.Ordinal))
@@ -653,6 +661,34 @@ namespace melveFen.Tests
             Assert.That((grund["@kAuftragStornogrund"], grund["@kAuftrag"]), Is.EqualTo(((object)1, (object)21)));
             Assert.That(Wert(Gesendet("UPDATE SCX.tOrder\nSET tOrder.nCancellationRequested = 0").Single(), "OrderIds"), Is.EqualTo(new[] { "ORD-1" }));
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-10" })));
+        }
+
+        [Test]
+        public void OrderStep_CancelsTheLineThatScxReportsCancelledInAnOrderThatKeepsAnother_AndRefundsItsPaidValueUpToWhatWasPaid()
+        {
+            var meldung = Statusmeldung("E-11", "ORD-1", "UNSHIPPED", "CANCELED_BY_BUYER", "PENDING");
+            meldung.OrderItems.Add(new ScxOrderStatusUpdateItem { OrderItemId = "OI-2", ItemStatus = "UNSHIPPED", PaymentStatus = "PENDING" });
+            _client.GetOrderStatusUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderStatusUpdateEvent> { meldung });
+            // Order 21 holds the paid (2) lines OI-1 as position 31 (47.60) and OI-2 as position 32 (one piece, 11.90); 30.00 of it were paid.
+            _auftragZeilen = Auftragszeile(2);
+            _auftragZeilen.Rows.Add("ORD-1", "OI-2", 62, 21, 32, 3, 6, new DateTime(2026, 12, 1), (byte)1, 1m, 1m, 0m, 10m, 19m, "Kaufland", "R-1", "CARD", (byte)2);
+            _positionen = FakeConnection.Row("kAuftragPosition", 31, "kAuftrag", 21, "cName", "Tasse", "nType", 1, "fAnzahl", 2m, "fVkNetto", 20m, "fMwSt", 19m,
+                "fVkNettoGesamt", 40m, "fVkBruttoGesamt", 47.60m, "nSort", 1);
+            _positionen.Rows.Add(32, 21, "Teller", 1, 1m, 10m, 19m, 10m, 11.90m, 2);
+            _zahlungen = FakeConnection.Row("kZahlung", 80, "kBestellung", 21, "fBetrag", 30m, "dDatum", new DateTime(2026, 12, 2));
+
+            var fake = BestellungenAbgleichen();
+
+            // Not the whole order: its line 31 drops to nothing, line 32 stays, and the order is kept so.
+            Assert.That(fake.Sent("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno"), Is.Empty);
+            var mengen = fake.Statements.ToArray().Where(st => st.Key.StartsWith("UPDATE Verkauf.tAuftragPosition SET", StringComparison.Ordinal))
+                .Select(st => (Convert.ToInt32(st.Value["@pk0"]), Convert.ToDecimal(st.Value[st.Key.Split(new[] { "[fAnzahl] = " }, StringSplitOptions.None)[1].Split(',')[0]])));
+            Assert.That(mengen, Is.EquivalentTo(new[] { (31, 0m), (32, 1m) }));
+            // The cancelled line's paid 47.60 are refunded as far as they were paid: 30.00 back, noted as the channel's cancellation.
+            Assert.That(Convert.ToDecimal(fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-30m));
+            Assert.That((fake.Inserted("tZahlung", "kBestellung"), fake.Inserted("tZahlung", "cHinweis")), Is.EqualTo(((object)21, (object)"Erzeugt durch Marktplatzstorno (Kaufland)")));
+            Assert.That(Wert(Gesendet("UPDATE SCX.tOrder\nSET tOrder.nCancellationRequested = 0").Single(), "OrderIds"), Is.EqualTo(new[] { "ORD-1" }));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-11" })));
         }
 
         #endregion

@@ -248,7 +248,7 @@ namespace melveFen.Classes.Sync.Scx
                     summeZahlung = 0.0M;
                 // The refund is capped at what was paid. For example, payments of 50 and a
                 // computed -80 give -50.
-                if (summeZahlungen != 0.0M && summeZahlungen - summeZahlung < 0.0M)
+                if (summeZahlungen != 0.0M && summeZahlungen + summeZahlung < 0.0M)
                     summeZahlung = -summeZahlungen;
                 // A negative amount is booked as a payment on the order to record the refund. A
                 // zero amount books nothing.
