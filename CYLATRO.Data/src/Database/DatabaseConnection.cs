@@ -248,7 +248,16 @@ namespace CYLATRO.Database
             var map = EntityMap.Get(typeof(T));
             var list = entities.ToList();
             Create(list.Where(e => map.IsNew(e)));
-            Update(list.Where(e => !map.IsNew(e)));
+            Update(list.Where(e => !map.IsNew(e) && map.KeyIsGenerated));
+            // A key that the database does not generate is set by the caller (a mapping row keyed by the Wawi's position): its
+            // row is updated where the table holds it, else inserted.
+            foreach (var entity in list.Where(e => !map.IsNew(e) && !map.KeyIsGenerated))
+            {
+                if (ExecuteNonQuery(entity is IPartialUpdate partial ? map.UpdateSqlFor(partial.AssignedProperties) : map.UpdateSql, entity) == 0)
+                {
+                    Create(new[] { entity });
+                }
+            }
         }
 
         private TResult Run<TResult>(Func<TResult> statement)

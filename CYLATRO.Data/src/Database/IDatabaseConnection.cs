@@ -69,7 +69,7 @@ namespace CYLATRO.Database
         /// <summary>Deletes the rows of the entities by their key.</summary>
         void Delete<T>(IEnumerable<T> entities);
 
-        /// <summary>Inserts the entities that are new (key unset) and updates the others.</summary>
+        /// <summary>Inserts the entities that are new (key unset) and updates the others; one whose key the database does not generate is inserted where the table holds no row of its key.</summary>
         void CreateOrUpdate<T>(IEnumerable<T> entities);
     }
 }

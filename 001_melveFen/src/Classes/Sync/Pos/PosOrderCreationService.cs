@@ -3,10 +3,10 @@ using System.Data;
 using System.Linq;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Database;
+using CYLATRO.Database.Entities.Pos;
 using CYLATRO.Database.Structure;
 using CYLATRO.Shared.Attributes;
 using CYLATRO.Shared.Extensions;
-using CYLATRO.Wawi.Sync.Core.ArticleStockCalculation;
 using melveFen.Classes.Auftragsimport;
 using melveFen.Classes.Auftragsimport.Models;
 using CYLATRO.Wawi.Sync.Core.Logging;
@@ -156,11 +156,11 @@ public class PosOrderCreationService
 
                 // An invoice number is returned only when the order has a last invoice with a
                 // non-empty number.
-                if (!string.IsNullOrEmpty(auftrag?.LetzteRechnung?.cRechnungsnr))
+                if (!string.IsNullOrEmpty(auftrag?.LetzteRechnung?.cRechnungsNr))
                 {
                     return new PosBestellungRechnungResult(posBestellungResult)
                     {
-                        InvoiceNumber = auftrag.LetzteRechnung.cRechnungsnr
+                        InvoiceNumber = auftrag.LetzteRechnung.cRechnungsNr
                     };
                 }
             }
@@ -233,7 +233,7 @@ WHERE tAuftragMapping.kPosAuftrag = @kPosAuftrag
     {
         int? versandartId = null;
         //Wenn es sich um eine Retourenbestellung handelt, wird die Versandposition nicht hinzugefügt
-        if (orderEntity.OrderItems.All(pos => pos.PositionType != Positionstyp.Shipping))
+        if (orderEntity.OrderItems.All(pos => pos.PositionType != Positionstyp.Versand))
         {
             if (orderEntity.OrderItems.Any(item => item.IsReturn == 0))
             {
@@ -269,7 +269,7 @@ WHERE tAuftragMapping.kPosAuftrag = @kPosAuftrag
                 Price = (decimal)(versandart.fPrice / (1d + versandart.fMwSt / 100d)),
                 Vat = (decimal)versandart.fMwSt,
                 Quantity = 1,
-                PositionType = Positionstyp.Shipping,
+                PositionType = Positionstyp.Versand,
                 Name = versandart.cName
             };
             versandposition.TotalPriceNet = versandposition.GetTotalPriceNet();

@@ -34,6 +34,15 @@ public class InvoicePrintStep : PosStepBase
         Sort = PosStepType.InvoicePrint;
     }
 
+    /// <summary>
+    /// The step as the POS order creation runs it, outside the queue: the POS shop's step on an entry of its own (a failure
+    /// queues the order with a new entry of the shop), written like <see cref="DeliveryStep"/>'s; the sub-shop is not read.
+    /// </summary>
+    public InvoicePrintStep(IDatabaseConnection connection, PosLogger logger, int shopId, int shopSubShopId) :
+        this(connection, new QueueEntity { ShopId = shopId }, logger)
+    {
+    }
+
     /// <inheritdoc/>
     public override void Run(cylatroAuftrag auftrag, OrderEntity orderEntity)
     {

@@ -25,6 +25,15 @@ public class RoundingErrorStep : PosStepBase
         Sort = PosStepType.RoundingErrorCorrection;
     }
 
+    /// <summary>
+    /// The step as the POS order creation runs it, outside the queue: the POS shop's step on an entry of its own (a failure
+    /// queues the order with a new entry of the shop), written like <see cref="DeliveryStep"/>'s; the sub-shop is not read.
+    /// </summary>
+    public RoundingErrorStep(IDatabaseConnection connection, int shopId, int shopSubShopId) :
+        this(connection, new QueueEntity { ShopId = shopId })
+    {
+    }
+
     /// <inheritdoc/>
     public override void Run(cylatroAuftrag auftrag, OrderEntity orderEntity)
     {

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
+using CYLATRO.Shared.Extensions;
 
 namespace CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
 
@@ -21,6 +23,30 @@ public class CustomerOrderItem
 
     public decimal Quantity { get; set; }
 
+    /// <summary>The item's name on the receipt.</summary>
+    public string Name { get; set; }
+
+    /// <summary>The net unit price.</summary>
+    public decimal Price { get; set; }
+
+    /// <summary>The VAT rate in percent.</summary>
+    public decimal Vat { get; set; }
+
+    /// <summary>The kind of the position (the Wawi order position's type).</summary>
+    public Positionstyp PositionType { get; set; }
+
+    /// <summary>The net total of the item as the till gives it; null where it gives none.</summary>
+    public decimal? TotalPriceNet { get; set; }
+
+    /// <summary>The gross total of the item as the till gives it; null where it gives none.</summary>
+    public decimal? TotalPriceGross { get; set; }
+
+    /// <summary>The net total of quantity, net unit price and discount, rounded to two digits as the order import rounds a position's total.</summary>
+    public decimal GetTotalPriceNet() => (Quantity * Price * (1 - Discount / 100)).Round2DigitsAwayFromZero();
+
+    /// <summary>The gross total of quantity, net unit price, discount and VAT, rounded to two digits as the order import rounds a position's total.</summary>
+    public decimal GetTotalPriceGross() => (Quantity * Price * (1 - Discount / 100) * (1 + Vat / 100)).Round2DigitsAwayFromZero();
+
     /// <summary>The Wawi article (kArtikel) of the item, once the delivery has matched it to its order position.</summary>
     public int ProductId { get; set; }
 
@@ -32,4 +58,7 @@ public class CustomerOrderItem
 
     /// <summary>The voucher the item sold, where it sold one.</summary>
     public VoucherCompleteData VoucherCompleteData { get; set; }
+
+    /// <summary>The discount in percent.</summary>
+    public decimal Discount { get; set; }
 }

@@ -11,6 +11,9 @@ public class OrderEntity
     /// <summary>The receipt number (the Wawi order's external order number).</summary>
     public string ExternalOrderNumber { get; set; }
 
+    /// <summary>The till's key of the order (Pos.tAuftragMapping.kPosAuftrag); 0 where the till gives none.</summary>
+    public int ExternalId { get; set; }
+
     /// <summary>When the till sold the receipt.</summary>
     public DateTime CreationDate { get; set; }
 
