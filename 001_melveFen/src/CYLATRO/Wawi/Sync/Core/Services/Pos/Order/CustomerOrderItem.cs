@@ -59,8 +59,17 @@ public class CustomerOrderItem
     /// <summary>The voucher the item sold, where it sold one.</summary>
     public VoucherCompleteData VoucherCompleteData { get; set; }
 
-    /// <summary>The till's gross unit price.</summary>
-    public decimal PriceGross { get; set; }
+    private decimal? _priceGross;
+
+    /// <summary>
+    /// The till's gross unit price; where none is set (the pickup shipping line the POS order creation adds names the net price),
+    /// the net price with the VAT.
+    /// </summary>
+    public decimal PriceGross
+    {
+        get => _priceGross ?? Price * (1 + Vat / 100);
+        set => _priceGross = value;
+    }
 
     /// <summary>The discount in percent.</summary>
     public decimal Discount { get; set; }
