@@ -358,7 +358,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
                     return FakeConnection.Row("k", 81);
                 if (sql.StartsWith("SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl", StringComparison.Ordinal))
-                    return FakeConnection.Row("fOffen", 23.80m);
+                    return FakeConnection.Row("fOffen", p.Values.Contains(22) ? 0m : 23.80m); // order 22 is paid
                 if (sql.StartsWith("INSERT INTO SCX.tNotification (", StringComparison.Ordinal))
                     return FakeConnection.Row("kNotification", 61);
                 if (sql.StartsWith("INSERT INTO [SCX].[tOrderCancellationEvent] (", StringComparison.Ordinal))
@@ -587,23 +587,32 @@ namespace melveFen.Tests
             "nItemPaymentStatus", zahlungsstatus);
 
         [Test]
-        public void OrderStep_BooksThePaymentOfALineThatScxReportsSucceeded_AtMostTheOrdersOpenValue_AndMarksTheLinePaid()
+        public void OrderStep_BooksThePaymentOfALineThatScxReportsSucceeded_AtMostTheOrdersOpenValue_AndMarksTheLinePaid_AndAnOrderWithNothingOpenPaidWithoutAPayment()
         {
-            _client.GetOrderStatusUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderStatusUpdateEvent> { Statusmeldung("E-6", "ORD-1", "UNSHIPPED", "UNSHIPPED", "SUCCEEDED") });
-            // The line's payment is indicated (3); the line is worth 47.60 gross, 23.80 of the order is open.
+            var bezahlteBestellung = Statusmeldung("E-12", "ORD-2", "UNSHIPPED", "UNSHIPPED", "SUCCEEDED");
+            bezahlteBestellung.OrderItems[0].OrderItemId = "OI-2";
+            _client.GetOrderStatusUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderStatusUpdateEvent>
+            {
+                Statusmeldung("E-6", "ORD-1", "UNSHIPPED", "UNSHIPPED", "SUCCEEDED"), bezahlteBestellung
+            });
+            // The lines' payments are indicated (3); order 21's line is worth 47.60 gross, 23.80 of it is open; order 22 (line OI-2) is paid.
             _auftragZeilen = Auftragszeile(3);
+            _auftragZeilen.Rows.Add("ORD-2", "OI-2", 62, 22, 32, 3, 6, new DateTime(2026, 12, 1), (byte)1, 1m, 1m, 0m, 10m, 19m, "Kaufland", "R-2", "CARD", (byte)3);
 
             var fake = BestellungenAbgleichen();
 
-            // The payment of order 21 under the channel's reference, of the open value, not more.
+            // The payment of order 21 under the channel's reference, of the open value, not more; none for order 22.
             Assert.That(fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(1));
             Assert.That(fake.Inserted("tZahlung", "kBestellung"), Is.EqualTo(21));
             Assert.That(Convert.ToDecimal(fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(23.80m));
             Assert.That(fake.Inserted("tZahlung", "cExternalTransactionId"), Is.EqualTo("R-1"));
-            // The SCX line is paid (2) now, so a repeated report books nothing.
+            // Order 21's SCX line is paid (2) now, so a repeated report books nothing; order 22's lines are all marked paid.
             var bezahlt = fake.Sent("UPDATE SCX.tOrderItem\nSET tOrderItem.nItemPaymentStatus").Single();
             Assert.That((Parameter(bezahlt, "itemId0"), Parameter(bezahlt, "ItemPaymentStatus")), Is.EqualTo(((object)61, (object)(byte)2)));
-            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-6" })));
+            var ganzBezahlt = Gesendet("UPDATE SCX.tOrderItem\nSET tOrderItem.nItemPaymentStatus = @Status").Single();
+            Assert.That(Wert(ganzBezahlt, "Status"), Is.EqualTo((byte)2));
+            Assert.That(Wert(ganzBezahlt, "AuftragIds"), Is.EqualTo(new[] { 22 }));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-6", "E-12" })));
         }
 
         [Test]
