@@ -103,12 +103,16 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void PayWawiAuftrag_BooksTheTillsPaymentsOnTheOrder_AVoucherOneAsItsRedemption()
+        public void PayWawiAuftrag_BooksTheTillsPaymentsOnTheOrder_AVoucherOneAsItsRedemption_AndInvoicesTheOrder()
         {
-            _antwort = Zahlungen;
+            // The till asks for the invoice: order 42 has none yet; the firm's last invoice number is RE-100.
+            _antwort = (sql, p) => sql.StartsWith("SELECT * FROM tBestellung ", StringComparison.Ordinal) ? FakeConnection.Row("kBestellung", 42, "kFirma", 1)
+                : sql.Contains("FROM tRechnungsnummer") ? FakeConnection.Row("cRechnungsnummer_last", "RE-100")
+                : sql == "SELECT TOP 0 * FROM tRechnung" ? FakeConnection.Row("kRechnung", 0, "cRechnungsNr", "", "tBestellung_kBestellung", 0).Clone()
+                : sql.StartsWith("INSERT INTO tRechnung", StringComparison.Ordinal) ? FakeConnection.Row("kRechnung", 88) : Zahlungen(sql, p);
             var bon = new OrderEntity
             {
-                ExternalOrderNumber = "BON-7", OrderNumber = "AU-42", PaymentMethodName = "Bar", Settings = new OrderSettings { CreateBill = false, PrintBill = false },
+                ExternalOrderNumber = "BON-7", OrderNumber = "AU-42", PaymentMethodName = "Bar", Settings = new OrderSettings { CreateBill = true, PrintBill = false },
                 Payments = new List<PaymentEntity> { new PaymentEntity { Amount = 15m }, new PaymentEntity { Amount = 5m, VoucherId = "G-001", VoucherUsageId = "U-9", ExternalTransactionId = "T-3" } }
             };
 
@@ -126,6 +130,9 @@ namespace melveFen.Tests
             var einloesung = _fake.Sent("INSERT INTO [dbo].[tVoucherEinloesungen]").Single();
             Assert.That(new[] { "UsageId", "VoucherId", "AuftragId", "ZahlungsartId" }.Select(name => Parameter(einloesung, name)),
                 Is.EqualTo(new object[] { "U-9", "G-001", 42, 4 }));
+            Assert.That(new[] { _fake.Inserted("tRechnung", "cRechnungsNr"), _fake.Inserted("tRechnung", "tBestellung_kBestellung") }, Is.EqualTo(new object[] { "RE-100", 42 }));
+            lock (_fake.Statements)
+                Assert.That(_fake.Statements.Select(s => System.Text.RegularExpressions.Regex.Replace(s.Key, @"\s+", " ").Trim()), Has.Member("UPDATE tBestellung SET tRechnung_kRechnung = 88 WHERE kBestellung = 42"));
         }
 
         [Test]
@@ -216,6 +223,19 @@ namespace melveFen.Tests
             var eintrag = _fake.Sent("UPDATE [Pos].[tQueue]").Last();
             Assert.That(new[] { "Id", "FailedStep", "Count", "Fehler", "InBearbeitung" }.Select(name => Parameter(eintrag, name)),
                 Is.EqualTo(new object[] { 5, (int)PosStepType.RoundingErrorCorrection, (byte)2, "Verbindung verloren", false }));
+        }
+
+        [Test]
+        public void PosQueue_SetsAsideAnEntryWhoseOrderIsGone_PastItsTries()
+        {
+            _antwort = (sql, p) => sql.Contains("FROM [Pos].[tQueue]") ? Eintrag(PosStepType.Delivery, 1) : null;
+
+            new PosOrderCreationQueueService(Verbindung()).Run();
+
+            Assert.That(_fake.Sent("DELETE FROM [Pos].[tQueue]"), Is.Empty);
+            var eintrag = _fake.Sent("UPDATE [Pos].[tQueue]").Last();
+            Assert.That(new[] { "FailedStep", "Count", "Fehler" }.Select(name => Parameter(eintrag, name)),
+                Is.EqualTo(new object[] { (int)PosStepType.Delivery, (byte)4, "Der Auftrag mit der Id 42 wurde nicht gefunden." }));
         }
 
         /// <summary>The queue's entry 5 of shop 3 for the Wawi order 42 and the till's receipt BON-7, whose invoice is to be printed.</summary>
