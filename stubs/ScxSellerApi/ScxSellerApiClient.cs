@@ -44,6 +44,12 @@ namespace ScxSellerApi
             return new List<ScxOrderReturnProcessingResultEvent>();
         }
 
+        // Stand-in: the SCX host cannot be reached here, so it holds no address updates.
+        public IList<ScxOrderAddressUpdateEvent> GetOrderAddressUpdateEvents(int shopId, CancellationToken cancellationToken)
+        {
+            return new List<ScxOrderAddressUpdateEvent>();
+        }
+
         public void AcknowledgeEvents(int shopId, IEnumerable<string> eventIds)
         {
         }

@@ -145,6 +145,7 @@ namespace melveFen.Tests
             _client.GetOrderCancellationDeniedEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderCancellationDeniedEvent>());
             _client.GetOrderReturnEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderReturnEvent>());
             _client.GetOrderReturnProcessingResultEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderReturnProcessingResultEvent>());
+            _client.GetOrderAddressUpdateEvents(default, default).ReturnsForAnyArgs(new List<ScxOrderAddressUpdateEvent>());
             WawiKernStartup.Run(0, false);
             DiContainer.Instance.LoadModules(new[] { new TestModule(_messages, _client) });
         }
@@ -1006,6 +1007,87 @@ namespace melveFen.Tests
             var detail = fake.Sent("INSERT INTO SCX.tNotificationDetail (").Single();
             Assert.That((Parameter(detail, "Code"), Parameter(detail, "Message")), Is.EqualTo(((object)"R17", (object)"Frist abgelaufen")));
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-9", "E-10" })));
+        }
+
+        #endregion
+
+        #region The channels' address updates
+
+        private static ScxOrderAddressUpdateEvent Adressaenderung(string eventId, string orderId) => new ScxOrderAddressUpdateEvent
+        {
+            EventId = eventId, OrderId = orderId, SellerId = "S-1", Channel = "KAUFLAND",
+            Buyer = new ScxOrderBuyer { Email = "anna.neu@example.org", VatId = "DE999" },
+            BillingAddress = new ScxAddress { FirstName = "Anna", LastName = "Schmidt", Street = "Neue Str.", HouseNumber = "5", Postcode = "20095", City = "Hamburg", Country = "DE" }
+        };
+
+        /// <summary>Answers the address update's lookup of the SCX order ORD-1 (the Wawi's order 21 of customer 11) where the Wawi holds it.</summary>
+        private void AdressenBeantworten(bool bekannt)
+        {
+            _sql.Query<CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities.ShopEntity>(Arg.Is<string>(sql => sql.Contains("tShopScx.cChannel = @Channel")), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new List<CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities.ShopEntity> { new CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities.ShopEntity { ShopId = 3, Channel = "KAUFLAND", SellerId = "S-1", ChannelDisplayName = "Kaufland" } });
+            _weitereAntworten = sql => sql.StartsWith("SELECT tOrder.cChannel, tAuftrag.cExterneAuftragsnummer", StringComparison.Ordinal)
+                ? bekannt
+                    ? FakeConnection.Row("cChannel", "KAUFLAND", "cExterneAuftragsnummer", "ORD-1", "cSellerId", "S-1", "kAuftrag", 21, "kKunde", 11, "nRecalculateTax", false)
+                    : new DataTable()
+                : null;
+        }
+
+        [Test]
+        public void OrderStep_GivesTheOrderTheBillingAddressThatTheChannelChanged_KeepsItWithTheCustomer_AndAcknowledgesTheUpdate()
+        {
+            _client.GetOrderAddressUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderAddressUpdateEvent> { Adressaenderung("E-11", "ORD-1") });
+            AdressenBeantworten(true);
+
+            var fake = BestellungenAbgleichen();
+
+            // The order 21's billing address, with the buyer's new mail; the customer 11 keeps it as a new billing address.
+            Assert.That((fake.Inserted("Verkauf.tAuftragAdresse", "kAuftrag"), fake.Inserted("Verkauf.tAuftragAdresse", "cStrasse"), fake.Inserted("Verkauf.tAuftragAdresse", "cOrt"), fake.Inserted("Verkauf.tAuftragAdresse", "cMail")),
+                Is.EqualTo(((object)21, (object)"Neue Str. 5", (object)"Hamburg", (object)"anna.neu@example.org")));
+            Assert.That((fake.Inserted("tAdresse", "kKunde"), fake.Inserted("tAdresse", "cStrasse"), fake.Inserted("tAdresse", "nTyp")), Is.EqualTo(((object)11, (object)"Neue Str. 5", (object)(int)CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects.AdressTyp.Rechnungsadresse)));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-11" })));
+        }
+
+        [Test]
+        public void OrderStep_KeepsTheCustomersAddressThatTheUpdateMatches_WithoutWritingItAgain()
+        {
+            _client.GetOrderAddressUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderAddressUpdateEvent> { Adressaenderung("E-12", "ORD-1") });
+            AdressenBeantworten(true);
+            var vorher = _weitereAntworten;
+            _weitereAntworten = sql => sql.StartsWith("SELECT TOP 1 kAdresse FROM tAdresse", StringComparison.Ordinal) ? FakeConnection.Row("kAdresse", 40) : vorher(sql);
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Inserted("Verkauf.tAuftragAdresse", "cStrasse"), Is.EqualTo("Neue Str. 5"));
+            Assert.That(fake.Sent("INSERT INTO tAdresse"), Is.Empty);
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-12" })));
+        }
+
+        [Test]
+        public void OrderStep_ChangesNoOrderForAnUpdateOfAnOrderTheWawiDoesNotHold_AndLeavesItUnacknowledged()
+        {
+            _client.GetOrderAddressUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderAddressUpdateEvent> { Adressaenderung("E-13", "ORD-9") });
+            AdressenBeantworten(false);
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Sent("INSERT INTO Verkauf.tAuftragAdresse"), Is.Empty);
+            Assert.That(fake.Sent("INSERT INTO tAdresse"), Is.Empty);
+            _client.DidNotReceiveWithAnyArgs().AcknowledgeEvents(default, default);
+        }
+
+        [Test]
+        public void OrderStep_NotesAnAddressUpdateWithoutItsOrderNumber_WithWhatItLacks_AndTakesNothingOfIt()
+        {
+            _client.GetOrderAddressUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderAddressUpdateEvent> { Adressaenderung("E-14", null) });
+            AdressenBeantworten(true);
+
+            var fake = BestellungenAbgleichen();
+
+            var hinweis = fake.Sent("INSERT INTO SCX.tNotification (").Single();
+            Assert.That((Parameter(hinweis, "Typ"), Parameter(hinweis, "Severity"), Parameter(hinweis, "EventId"), Parameter(hinweis, "ShopId")), Is.EqualTo(((object)(byte)8, (object)(byte)2, (object)"E-14", (object)3)));
+            Assert.That(fake.Sent("INSERT INTO SCX.tNotificationDetail (").Select(detail => Parameter(detail, "Message")).Last(), Is.EqualTo("OrderId fehlt."));
+            Assert.That(fake.Sent("INSERT INTO Verkauf.tAuftragAdresse"), Is.Empty);
+            _client.DidNotReceiveWithAnyArgs().AcknowledgeEvents(default, default);
         }
 
         #endregion

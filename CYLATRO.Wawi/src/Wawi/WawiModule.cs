@@ -119,6 +119,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<ISteuerermittlungService, SteuerermittlungService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ApplicationServices.IUeberverkaeufeService, CYLATRO.Wawi.ArtikelVerwaltung.Core.ApplicationServices.UeberverkaeufeService>();
             typeRegistrar.RegisterTypeInstance<IVerkaufAuftragService, VerkaufAuftragService>();
+            typeRegistrar.RegisterTypeInstance<IVorgangService, VerkaufAuftragService>();
             typeRegistrar.RegisterTypeInstance<IZahlungenActionService, ZahlungenActionService>();
             typeRegistrar.RegisterType<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung.IZahlungBuilder, CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlung.ZahlungBuilder>();
             typeRegistrar.RegisterTypeInstance<IRechnungCreateService, RechnungCreateService>();

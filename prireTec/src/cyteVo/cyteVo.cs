@@ -102,6 +102,12 @@ namespace cyteVo
             return somethingToDo((int)eObjekttyp, (int)eAktion);
         }
 
+        /// <summary>Wahr, wenn ein Empfänger angemeldet ist, der die Aktion (nach ihrer Nummer) an der Objektart (nach ihrer Nummer) erfahren kann.</summary>
+        public static bool IsSomethingToDo(int objektTyp, int aktion)
+        {
+            return somethingToDo(objektTyp, aktion);
+        }
+
         /// <summary>Gibt an alle Empfänger weiter, dass das Objekt der Objektart geändert wurde.</summary>
         public static void NotifyReceiver(object oObjekt, cyteVoObjktyp eObjekttyp, NotifyAktion eAktion)
         {

@@ -7,8 +7,8 @@ using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
 using CYLATRO.Shared.Extensions;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
-using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events;
-using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events.Order;
 
 namespace melveFen.Classes.Sync.Scx;
 
@@ -49,7 +49,7 @@ internal class ScxAdressMappingService : MappingServiceBase
 
     public static IAdressfelder GetAdressfelder(ScxAddress address, ScxOrderBuyer buyer, AdressTyp addressTyp)
     {
-        var adressfelder = new AdressfelderDto
+        var adressfelder = new CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Adressen.Adressfelder
         {
             Vorname = address.FirstName,
             Name = address.LastName,
@@ -73,7 +73,7 @@ internal class ScxAdressMappingService : MappingServiceBase
         adressfelder.EMailAdresse = address.EMail;
         adressfelder.FirmaZusatz = string.Empty;
         // The VAT id is only set on billing addresses; shipping addresses always get an empty one.
-        adressfelder.UstId = addressTyp == AdressTyp.Rg ? buyer?.VatId ?? string.Empty : string.Empty;
+        adressfelder.UstId = addressTyp == AdressTyp.Rechnungsadresse ? buyer?.VatId ?? string.Empty : string.Empty;
         return adressfelder;
     }
 
@@ -165,7 +165,7 @@ internal class ScxAdressMappingService : MappingServiceBase
             cBundesland = string.Empty,
             cMail = buyer?.Email ?? string.Empty,
             cZusatz = string.Empty,
-            cUSTID = addressTyp == AdressTyp.Rg ? buyer?.VatId ?? string.Empty : string.Empty,
+            cUSTID = addressTyp == AdressTyp.Rechnungsadresse ? buyer?.VatId ?? string.Empty : string.Empty,
             nTyp = (int)addressTyp,
             kKunde = kundeId
         };

@@ -2,28 +2,24 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using melveFen.classes.kunden;
-using melveFen.ViewModel.Adressen;
 using CYLATRO;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database.Entities.SCX;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
-using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.Domain.Kunde;
-using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.TransferObjects.Options;
 using CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders;
 using CYLATRO.Wawi.Marktplatz.Scx.Api.Validator;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services;
-using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Services.Notification;
-using CYLATRO.Wawi.Marktplatz.Scx.Logger.Core.Contracts.Domain.Services;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities;
-using CYLATRO.Wawi.Sync.Core.Domain.Scx.Services.Build;
+using CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls.Response.Events.Order;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Repositories;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.Services;
 using CYLATRO.Wawi.Sync.Core.Services.Scx;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Options;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
 
 namespace melveFen.Classes.Sync.Scx;
 
@@ -133,7 +129,7 @@ public class ScxOrderAddressUpdateService
                     // out once further down, after billing, delivery and customer have all been
                     // set.
                     auftragService.ChangeRechnungsadresse(auftrag, adressfelder,
-                        CYLATRO.Data.Contracts.TransferObjects.Verkauf.SteuernNeuBerechnenType.None);
+                        CYLATRO.Data.Contracts.TransferObjects.Verkauf.SteuernNeuBerechnenType.KeinNeubestimmen);
 
                     if (auftragData.KundeId.HasValue)
                     {
@@ -162,7 +158,7 @@ public class ScxOrderAddressUpdateService
                     auftragService.ChangeLieferadresse(auftrag,
                         ScxAdressMappingService.GetAdressfelder(item.ShippingAddress, item.Buyer,
                             AdressTyp.Lieferadresse),
-                        CYLATRO.Data.Contracts.TransferObjects.Verkauf.SteuernNeuBerechnenType.None);
+                        CYLATRO.Data.Contracts.TransferObjects.Verkauf.SteuernNeuBerechnenType.KeinNeubestimmen);
                     if (auftragData.KundeId.HasValue)
                     {
                         var address = mapping.GetAddress(item.ShippingAddress, new ScxOrderBuyer()

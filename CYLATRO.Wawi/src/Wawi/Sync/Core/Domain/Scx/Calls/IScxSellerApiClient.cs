@@ -31,6 +31,9 @@ namespace CYLATRO.Wawi.Sync.Core.Domain.Scx.Calls
         /// <summary>The channels' answers to the returns the seller shop handed them (taken by <c>ScxOrderReturnService</c>).</summary>
         IList<ScxOrderReturnProcessingResultEvent> GetOrderReturnProcessingResultEvents(int shopId, CancellationToken cancellationToken);
 
+        /// <summary>The channels' new addresses of the seller shop's orders (taken by <c>ScxOrderAddressUpdateService</c>).</summary>
+        IList<ScxOrderAddressUpdateEvent> GetOrderAddressUpdateEvents(int shopId, CancellationToken cancellationToken);
+
         /// <summary>Tells SCX that the Wawi has taken the seller shop's events.</summary>
         void AcknowledgeEvents(int shopId, IEnumerable<string> eventIds);
     }

@@ -8,14 +8,14 @@ namespace CYLATRO.Wawi.Marktplatz.Scx.Core.Domain.Services
     /// <summary>The SCX seller shops in dbo.tShopScx (in no file, written from the status update that calls it).</summary>
     public class ScxShopService : IScxShopService
     {
-        public ShopEntity GetShop(string channel, string sellerId)
+        public ShopEntity GetShop(string channelName, string sellerId)
         {
             using (var connection = DB.DatabaseConnection())
             {
                 return connection.Query<ShopEntity>(@"SELECT tShopScx.kShop, tShopScx.cChannel, tShopScx.cSellerId, tShopScx.cChannelDisplayName,
 	tShopScx.nRemainingQuantitySupported, tShopScx.kFirma, tShopScx.kZahlungsart, tShopScx.kVersandart
 FROM dbo.tShopScx
-WHERE tShopScx.cChannel = @Channel AND tShopScx.cSellerId = @SellerId", new { Channel = channel, SellerId = sellerId }).FirstOrDefault();
+WHERE tShopScx.cChannel = @Channel AND tShopScx.cSellerId = @SellerId", new { Channel = channelName, SellerId = sellerId }).FirstOrDefault() ?? new ShopEntity();
             }
         }
     }

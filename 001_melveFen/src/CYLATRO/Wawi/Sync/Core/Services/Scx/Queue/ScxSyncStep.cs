@@ -37,6 +37,7 @@ public class ScxSyncStep : ISyncStep
     /// requests and their denials of the seller's cancellations, which the first commit's cancellation takes, and with the
     /// channels' returns and their answers to the seller's returns, which the first commit's return service takes; before them
     /// the returns kept from earlier runs (their order was not found) are tried again, and those taken now are no longer kept.
+    /// Last the channels' new addresses of orders, which the first commit's address update takes.
     /// </summary>
     public virtual void Run(ScxContext context, CancellationToken cancellationToken)
     {
@@ -95,6 +96,13 @@ public class ScxSyncStep : ISyncStep
         if (returnResults.Count > 0)
         {
             Acknowledge(client, context, returnService.CreateOrderReturnNotifications(returnResults));
+        }
+
+        var addressUpdates = client.GetOrderAddressUpdateEvents(context.ShopId, cancellationToken);
+        context.Logger.Debug($"{addressUpdates.Count} Adressänderungen von SCX empfangen");
+        if (addressUpdates.Count > 0)
+        {
+            Acknowledge(client, context, new ScxOrderAddressUpdateService(context).UpdateOrderAddresses(addressUpdates.ToList(), cancellationToken));
         }
     }
 

@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
+using CYLATRO.Database.Entities.SCX;
+using CYLATRO.Database.Repositories.SCX;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
+using CYLATRO.Wawi.Marktplatz.Scx.Api.Validator;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Dtos.Order;
@@ -72,6 +77,29 @@ VALUES (@Typ, @Severity, @Entity, @ShopId, @Reference, @Erstellt, 0, @EventId)",
                             new { Notification = key, detail.Code, detail.Message });
                     }
                 }
+            }
+        }
+
+        public void SaveNotifications(IEnumerable<NotificationEntity> notifications)
+        {
+            SaveNotifications(notifications.Select(notification => new ScxNotificationDto
+            {
+                Severity = (ScxNotificationSeverity)notification.Severity,
+                Type = (ScxNotificationType)notification.Type,
+                CreationDate = notification.CreationDate,
+                EventId = notification.EventId,
+                ShopKey = new ShopKey(notification.ShopId),
+                Reference = notification.Reference,
+                DetailEntities = notification.DetailEntities.Select(detail => new ScxNotificationDetailDto { Code = detail.Code, Message = detail.Message }).ToList()
+            }).ToList());
+        }
+
+        public IEnumerable<NotificationDetailEntity> CreateNotificationDetails(string message, IScxValidationResult validation)
+        {
+            yield return new NotificationDetailEntity { Message = message };
+            foreach (var error in validation.Errors)
+            {
+                yield return new NotificationDetailEntity { Message = error };
             }
         }
 

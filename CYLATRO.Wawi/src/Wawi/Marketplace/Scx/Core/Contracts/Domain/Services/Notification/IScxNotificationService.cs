@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using CYLATRO.Database.Entities.SCX;
+using CYLATRO.Database.Repositories.SCX;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
+using CYLATRO.Wawi.Marktplatz.Scx.Api.Validator;
 using CYLATRO.Wawi.Marktplatz.Scx.Core.Contracts.Domain.Dtos.Order;
 
 namespace CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification
@@ -20,5 +23,11 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notificati
 
         /// <summary>Writes the notices with their messages.</summary>
         void SaveNotifications(IEnumerable<ScxNotificationDto> notifications);
+
+        /// <summary>Writes the events as SCX.tNotification keeps them, with their details.</summary>
+        void SaveNotifications(IEnumerable<NotificationEntity> notifications);
+
+        /// <summary>The details of an event about an invalid SCX event: the message, then each member that the event lacks.</summary>
+        IEnumerable<NotificationDetailEntity> CreateNotificationDetails(string message, IScxValidationResult validation);
     }
 }
