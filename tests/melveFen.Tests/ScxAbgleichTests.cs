@@ -700,6 +700,34 @@ namespace melveFen.Tests
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-11" })));
         }
 
+        [Test]
+        public void OrderStep_AcceptsTheChannelsRequestToCancelPartOfALine_ByReducingTheLineByTheRequestedPieces_AndKeepsTheAnswerForScx()
+        {
+            _client.GetOrderCancellationRequestEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderCancellationRequestEvent>
+            {
+                new ScxOrderCancellationRequestEvent
+                {
+                    EventId = "E-13", OrderId = "ORD-1", SellerId = "S-1", Channel = "KAUFLAND", OrderCancellationRequestId = "C-3", CancelReason = "OTHER",
+                    OrderItems = { new ScxOrderCancellationItem { OrderItemId = "OI-1", Quantity = 1 }, new ScxOrderCancellationItem { OrderItemId = "OI-1", Quantity = 1 } }
+                }
+            });
+            // Order 21 holds the channel's line OI-1 as position 31 of three open pieces.
+            _auftragZeilen = Auftragszeile(1);
+            _auftragZeilen.Rows[0]["fAnzahl"] = 3m;
+            _auftragZeilen.Rows[0]["fAnzahlOffen"] = 3m;
+            _positionen = FakeConnection.Row("kAuftragPosition", 31, "kAuftrag", 21, "cName", "Tasse", "nType", 1, "fAnzahl", 3m, "fVkNetto", 20m, "fMwSt", 19m,
+                "fVkNettoGesamt", 60m, "fVkBruttoGesamt", 71.40m, "nSort", 1);
+
+            var fake = BestellungenAbgleichen();
+
+            // Not the whole order: the line keeps the one piece the two requests leave, and the acceptance is kept for SCX.
+            Assert.That(fake.Sent("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno"), Is.Empty);
+            Assert.That(fake.Updated("Verkauf.tAuftragPosition", "fAnzahl"), Is.EqualTo(1m));
+            var antwort = fake.Sent("INSERT INTO [SCX].[tOrderCancellationEvent] (").Single();
+            Assert.That((Parameter(antwort, "OrderCancellationRequestId"), Parameter(antwort, "Type"), Parameter(antwort, "AuftragId")), Is.EqualTo(((object)"C-3", (object)(byte)1, (object)21)));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-13" })));
+        }
+
         #endregion
 
         #region The order creation's matched article with the channel's stock; the platform sync's SCX button
