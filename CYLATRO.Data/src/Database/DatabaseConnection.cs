@@ -247,11 +247,13 @@ namespace CYLATRO.Database
         {
             var map = EntityMap.Get(typeof(T));
             var list = entities.ToList();
-            Create(list.Where(e => map.IsNew(e)));
-            Update(list.Where(e => !map.IsNew(e) && map.KeyIsGenerated));
+            // Which are new is taken before the inserts, which give the new ones their keys.
+            var neue = list.Where(e => map.IsNew(e)).ToList();
+            Create(neue);
+            Update(list.Except(neue).Where(e => map.KeyIsGenerated));
             // A key that the database does not generate is set by the caller (a mapping row keyed by the Wawi's position): its
             // row is updated where the table holds it, else inserted.
-            foreach (var entity in list.Where(e => !map.IsNew(e) && !map.KeyIsGenerated))
+            foreach (var entity in list.Except(neue).Where(e => !map.KeyIsGenerated))
             {
                 if (ExecuteNonQuery(entity is IPartialUpdate partial ? map.UpdateSqlFor(partial.AssignedProperties) : map.UpdateSql, entity) == 0)
                 {

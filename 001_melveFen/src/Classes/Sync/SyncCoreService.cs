@@ -49,7 +49,7 @@ namespace melveFen.Classes.Sync
     /// Facade for the sync jobs: each member either builds a per-call service from its arguments or
     /// resolves one from the dependency resolver, so it holds no state of its own between calls.
     /// </summary>
-    public partial class SyncCoreService : ISyncCoreService
+    public class SyncCoreService : ISyncCoreService
     {
         /// <summary>
         /// Prüft die Lizenz für die POS API und wirft eine Exception, falls keine gültige Lizenz vorhanden ist.
@@ -66,6 +66,26 @@ namespace melveFen.Classes.Sync
             {
                 throw new LicenceValidationException("Lizenz", message);
             }
+        }
+
+        /// <summary>
+        /// Erstellt oder Updatet den verwendeten Auftrag für POS Orders aus
+        /// der POS API.
+        /// </summary>
+        /// <param name="orderEntity">das Entity für den Auftrag der POS API</param>
+        /// <param name="shopId">die Shop ID</param>
+        /// <param name="connection">die Datenbankverbindung</param>
+        /// <param name="poslogger">der POS Logger</param>
+        /// <param name="shopSubShopId">die SubShop ID (falls verfügbar)</param>
+        /// <param name="wawiAuftrag">optional: der bestehende Auftrag aus der Wawi</param>
+        /// <param name="createPayments">ob die Zahlungen für den Auftrag erstellt werden sollen</param>
+        /// <returns>das Ergebnis der Auftrag-Eintragung</returns>
+        public IPosResultCommand CreateOrUpdatePosAuftrag(OrderEntity orderEntity, int shopId, IDatabaseConnection connection, PosLogger poslogger, int shopSubShopId, cylatroAuftrag wawiAuftrag = null, bool createPayments = true)
+        {
+            // A new service is built per call so shop, subshop, connection and logger never leak
+            // between orders of different shops.
+            var service = new PosOrderCreationService(shopId, connection, poslogger, shopSubShopId);
+            return service.CreateOrUpdatePosAuftrag(orderEntity, wawiAuftrag, createPayments);
         }
 
         /// <summary>

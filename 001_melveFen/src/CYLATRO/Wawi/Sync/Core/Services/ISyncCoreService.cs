@@ -26,6 +26,9 @@ public interface ISyncCoreService
     /// <summary>Checks the POS licence of the till's shop; throws when the licences do not reach to the shop.</summary>
     void CheckLicenseAndThrow(int shopId, IDbConnection connection, PosLogger logger);
 
+    /// <summary>Creates the Wawi's order of the till's order (or writes it anew into <paramref name="wawiAuftrag"/>) and runs its order steps; a till's order imported already is answered with a warning.</summary>
+    IPosResultCommand CreateOrUpdatePosAuftrag(OrderEntity orderEntity, int shopId, CYLATRO.Database.IDatabaseConnection connection, PosLogger poslogger, int shopSubShopId, prireTec.classes.solsaTec.Verkauf.cylatroAuftrag wawiAuftrag = null, bool createPayments = true);
+
     /// <summary>Cancels the Wawi's order of the till's order number in the shop.</summary>
     PosBestellungResult CancelPosAuftrag(string orderNumber, int shopId, IDbConnection connection, PosLogger poslogger);
 

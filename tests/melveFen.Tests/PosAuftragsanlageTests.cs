@@ -1,0 +1,299 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using System.Reflection;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
+using CYLATRO.Database;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Sync.Core.Domain.Pos.Calls;
+using CYLATRO.Wawi.Sync.Core.Logging;
+using CYLATRO.Wawi.Sync.Core.Services;
+using CYLATRO.Wawi.Sync.Core.Services.Pos;
+using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
+using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The sync facade's <c>CreateOrUpdatePosAuftrag</c> as the POS sync core (a host in no file) calls it: the facade from the
+    /// container the start builds, behind the POS licence check, on a faked database. The till's order becomes a Wawi order
+    /// through the order import, kept beside the till's order in Pos.tAuftragMapping, and its order steps run.
+    /// </summary>
+    [TestFixture]
+    public class PosAuftragsanlageTests
+    {
+        /// <summary>The columns every table of the fake has (a record writes those of its values that the table has).</summary>
+        private static readonly string[] Spalten =
+        {
+            "kKunde", "cKundenNr", "kKundenGruppe", "cMail", "cLand", "cISO", "kAdresse", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "nTyp",
+            "cHerkunft", "kSprache", "kAuftrag", "cAuftragsNr", "kFirma", "cWaehrung", "nType", "kVersandArt", "cExterneAuftragsnummer",
+            "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "cHinweis", "kBestellung", "kShop", "kPlattform",
+            "kZahlung", "fBetrag", "cExternalTransactionId", "dDatum", "kZahlungsart", "kBenutzer", "nZahlungstyp", "kInetKunde", "kSubShop", "cShopKundenNr"
+        };
+
+        private FakeConnection _fake;
+        private Func<string, IDictionary<string, object>, DataTable> _antwort;
+        private Verbindungsstand _stand;
+        private Func<string, DbConnection> _verbindungen;
+        private Func<string, IDatabaseConnection> _logFactory;
+        private Hashtable _spaltenVorher;
+        private IVoucherCloudService _gutscheinCloud;
+
+        private sealed class GutscheinModule : ModuleBase
+        {
+            private readonly IVoucherCloudService _cloud;
+
+            public GutscheinModule(IVoucherCloudService cloud) => _cloud = cloud;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_cloud);
+        }
+
+        private static IDictionary SpaltenJeTabelle =>
+            (IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+        [SetUp]
+        public void SetUp()
+        {
+            _stand = new Verbindungsstand();
+            lock (SpaltenJeTabelle)
+            {
+                _spaltenVorher = new Hashtable(SpaltenJeTabelle);
+                SpaltenJeTabelle.Clear();
+            }
+            _antwort = (sql, p) => null;
+            _fake = new FakeConnection((sql, p) => _antwort(sql, p) ?? Wawi(sql, p));
+            _verbindungen = DbConnectionManager.ConnectionFactory;
+            _logFactory = DB.DatabaseConnectionFactory;
+            WawiKernStartup.Run(0, false);
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            DbConnectionManager.ConnectionFactory = _ => _fake;
+            DB.Verbindung = () => _fake;
+            DB.kAngemeldeterBenutzer = 7;
+            var log = Substitute.For<IDatabaseConnection>();
+            log.ExecuteNonQuery(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(1);
+            DB.DatabaseConnectionFactory = _ => log;
+            // The voucher cloud (a host): the delivery step of an order the till forbids to deliver hands it the vouchers to deactivate.
+            _gutscheinCloud = Substitute.For<IVoucherCloudService>();
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(_gutscheinCloud) });
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(new VoucherCloud.VoucherCloudService()) });
+            DbConnectionManager.ConnectionFactory = _verbindungen;
+            DB.DatabaseConnectionFactory = _logFactory;
+            DB.Verbindung = DB.ConnectionFactory;
+            _stand.Zuruecksetzen();
+            lock (SpaltenJeTabelle)
+            {
+                SpaltenJeTabelle.Clear();
+                foreach (DictionaryEntry eintrag in _spaltenVorher)
+                    SpaltenJeTabelle[eintrag.Key] = eintrag.Value;
+            }
+        }
+
+        /// <summary>
+        /// The Wawi's data that an order of the till 3 (sub-shop 1) takes: the customer K-11, the article A-5, the pickup shipping
+        /// method, the cash payment method 4; the order import's inserts answered with their keys (order 21, position 31).
+        /// </summary>
+        private static DataTable Wawi(string sql, IDictionary<string, object> p)
+        {
+            if (sql.StartsWith("SELECT TOP 0 * FROM", StringComparison.Ordinal))
+            {
+                var tabelle = new DataTable();
+                foreach (string spalte in Spalten)
+                    tabelle.Columns.Add(spalte, typeof(string));
+                return tabelle;
+            }
+            if (sql == "SELECT * FROM tLand")
+                return FakeConnection.Row("cISO", "DE", "cISO3", "DEU", "cName", "Deutschland", "cNameEng", "Germany", "cNameFra", "Allemagne", "cWaehrung", "EUR");
+            // The tax determination: the company's country, the EU, the rate's tax keys.
+            if (sql.StartsWith("SELECT nEU FROM tLand", StringComparison.Ordinal))
+                return FakeConnection.Row("nEU", 1);
+            if (sql.StartsWith("SELECT TOP 1 s.kSteuerschluessel", StringComparison.Ordinal))
+                return FakeConnection.Row("kSteuerschluessel", 1, "kSteuerschluesselIG", 2, "kSteuerschluesselDrittland", 3, "kSteuerschluesselReverseCharge", 4, "fSteuersatz", 19m);
+            if (sql.StartsWith("SELECT kSteuerklasse FROM tArtikel", StringComparison.Ordinal))
+                return FakeConnection.Row("kSteuerklasse", 1);
+            if (sql.StartsWith("SELECT * FROM dbo.tArtikel WHERE cArtNr", StringComparison.Ordinal) && Equals(p["@cArtNr"], "A-5")
+                || sql.StartsWith("SELECT TOP(1) * FROM [tArtikel] WHERE [tArtikel].kArtikel", StringComparison.Ordinal) && Equals(p["@Id"], 5))
+                return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Tasse", "fEKNetto", 2.5, "kStueckliste", 0);
+            if (sql.StartsWith("SELECT TOP(1) * FROM [Kunde].[lvKundenDaten] WHERE [Kunde].[lvKundenDaten].kKunde", StringComparison.Ordinal) && Equals(p["@Id"], 11))
+                return FakeConnection.Row("kKunde", 11, "cKundenNr", "K-11", "cName", "Maier", "cISO", "DE", "cLand", "Deutschland");
+            if (sql.Contains("FROM tBenutzer"))
+                return FakeConnection.Row("kBenutzer", 7, "cName", "Kasse");
+            if (sql.StartsWith("INSERT INTO [Pos].[tAuftragMapping]", StringComparison.Ordinal))
+                return FakeConnection.Row("kAuftragMapping", 15);
+            if (sql.StartsWith("INSERT INTO [Pos].[tQueue]", StringComparison.Ordinal))
+                return FakeConnection.Row("kQueue", 8);
+            if (sql.Contains("tversandart") || sql.Contains("tVersandArt"))
+                return FakeConnection.Row("kVersandArt", 6, "cName", "Selbstabholer", "fPrice", 0.0, "fMwSt", 19.0);
+            if (sql.Contains("tSpracheUsed"))
+                return FakeConnection.Row("kSprache", 1, "cISO", "ger", "nStandard", 1);
+            if (sql.Contains("FROM tZahlungsart"))
+                return FakeConnection.Row("kZahlungsart", 4, "cName", "Bar");
+            if (sql.Contains("FROM tKundenGruppe"))
+                return FakeConnection.Row("kKundenGruppe", 2);
+            if (sql.Contains("FROM tKunde") && sql.Contains("cKundenNr"))
+                return FakeConnection.Row("kKunde", 11, "cKundenNr", "K-11", "cName", "Maier", "kKundenGruppe", 2, "kSprache", 1);
+            if (sql.Contains("tWaehrung"))
+                return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
+            if (sql.StartsWith("SELECT tLand.cISO, tFirma.cUSTID FROM tFirma", StringComparison.Ordinal))
+                return FakeConnection.Row("cISO", "DE", "cUSTID", "DE123456789");
+            if (sql.Contains("FROM tFirma") || sql.Contains("FROM [tfirma]"))
+                return FakeConnection.Row("kFirma", 1, "cName", "Muster GmbH", "cLandISO", "DE");
+            if (sql.Contains("FROM tShop") || sql.Contains("FROM [tShop]"))
+                return FakeConnection.Row("kShop", 3, "cName", "Kasse", "kFirma", 1);
+            if (sql.StartsWith("SELECT COUNT(*)", StringComparison.Ordinal))
+                return FakeConnection.Row("n", 0);
+            if (sql.StartsWith("INSERT INTO tKunde", StringComparison.Ordinal))
+                return FakeConnection.Row("k", 11);
+            if (sql.StartsWith("INSERT INTO Verkauf.tAuftrag (", StringComparison.Ordinal))
+                return FakeConnection.Row("k", 21);
+            if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal))
+                return FakeConnection.Row("k", 31);
+            if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
+                return FakeConnection.Row("k", 81);
+            if (sql.StartsWith("SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl", StringComparison.Ordinal))
+                return FakeConnection.Row("fOffen", 23.80m);
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE", StringComparison.Ordinal) && p.Values.Contains(21))
+                return FakeConnection.Row("kAuftrag", 21, "cAuftragsNr", "AU-21", "cExterneAuftragsnummer", "BON-7", "kFirma", 1, "nType", 1, "kShop", 3);
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
+                return FakeConnection.Row("kAuftragPosition", 31, "kAuftrag", 21, "fAnzahl", 2m, "fVkNetto", 10m, "fMwSt", 19m, "fRabatt", 0m);
+            return null;
+        }
+
+        /// <summary>The till's receipt BON-7 (its key 700): two cups A-5 at 11.90 gross, paid in cash; the customer K-11.</summary>
+        private static OrderEntity Bon() => new OrderEntity
+        {
+            ExternalId = 700, ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today, CurrencyIso = "EUR", CustomerNumber = "K-11", LanguageIso = "ger",
+            PaymentMethodName = "Bar", Settings = new OrderSettings { Deliver = false, CreateBill = false },
+            BillingAddress = new CustomerOrderBillingAddress { LastName = "Maier", City = "Berlin", ZipCode = "10115", Street = "Hauptstr. 1", CountryIso = "DE" },
+            ShippingAddress = new CustomerOrderShippingAddress(),
+            OrderItems = new List<CustomerOrderItem>
+            {
+                new CustomerOrderItem { ExternalId = 801, Sku = "A-5", Name = "Tasse", Quantity = 2, Price = 10m, PriceGross = 11.90m, Vat = 19m, PositionType = Positionstyp.Artikel }
+            },
+            Payments = new List<PaymentEntity> { new PaymentEntity { Amount = 23.80m, PaymentMethodName = "Bar" } }
+        };
+
+        /// <summary>The facade as the host gets it, after the licence check that every POS call starts behind.</summary>
+        private IPosResultCommand Anlegen(OrderEntity bon, prireTec.classes.solsaTec.Verkauf.cylatroAuftrag wawiAuftrag = null)
+        {
+            using (var logger = new PosLogger(3))
+            {
+                var fassade = SyncCoreService.Service;
+                fassade.CheckLicenseAndThrow(3, _fake, logger);
+                return fassade.CreateOrUpdatePosAuftrag(bon, 3, new DatabaseConnection((IDbConnection)_fake, false), logger, 1, wawiAuftrag);
+            }
+        }
+
+        [Test]
+        public void CreateOrUpdatePosAuftrag_MakesTheTillsOrderAWawiOrder_WithItsPositionsPaymentAndInvoiceNumber_AndKeepsItBesideTheTillsOrder()
+        {
+            // The order's invoice RE-5, which the till is answered with.
+            _antwort = (sql, p) => sql.StartsWith("SELECT tRechnung.* FROM tRechnung", StringComparison.Ordinal) && Equals(p["@kAuftrag"], 21)
+                ? FakeConnection.Row("kRechnung", 5, "cRechnungsNr", "RE-5") : null;
+
+            var result = Anlegen(Bon());
+
+            Assert.That((result.Status, result.Message, result.ExternalOrderId), Is.EqualTo(("OK", (string)null, "BON-7")));
+            Assert.That(((PosBestellungRechnungResult)result).InvoiceNumber, Is.EqualTo("RE-5"));
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cExterneAuftragsnummer"), Is.EqualTo("BON-7"));
+            // The till's article line, and the pickup shipping line that the creation adds to an order without shipping.
+            Assert.That(Eingefuegt("Verkauf.tAuftragPosition ([kArtikel]", "cName", "kArtikel", "fAnzahl", "fVkNetto", "nType"),
+                Is.EqualTo(new[] { new object[] { "Tasse", 5, 2m, 10m, (int)Positionstyp.Artikel }, new object[] { "Selbstabholer", 0, 1m, 0m, (int)Positionstyp.Versand } }));
+            Assert.That(Eingefuegt("tZahlung (", "fBetrag", "cName", "kBestellung"), Is.EqualTo(new[] { new object[] { 23.80m, "Bar", 21 } }));
+            // The till's order is kept before the import (its Wawi order not yet known), then given the Wawi order 21.
+            var mapping = _fake.Sent("INSERT INTO [Pos].[tAuftragMapping]").Single();
+            Assert.That(new[] { "PosAuftragId", "ShopSubShopId", "AuftragId" }.Select(name => Parameter(mapping, name)), Is.EqualTo(new object[] { 700, 1, 0 }));
+            var zugeordnet = _fake.Sent("UPDATE [Pos].[tAuftragMapping]").Single();
+            Assert.That(new[] { "Id", "AuftragId" }.Select(name => Parameter(zugeordnet, name)), Is.EqualTo(new object[] { 15, 21 }));
+            // The till's line 801 is kept beside the Wawi's position 31.
+            var position = _fake.Sent("UPDATE [Pos].[tAuftragPositionMapping]").Single();
+            Assert.That(new[] { "AuftragPositionId", "PosAuftragPositionId", "ShopSubShopId" }.Select(name => Parameter(position, name)), Is.EqualTo(new object[] { 31, 801, 1 }));
+        }
+
+        [Test]
+        public void CreateOrUpdatePosAuftrag_AnswersWarning_AndCreatesNothing_WhenTheTillsOrderIsMappedAlready()
+        {
+            _antwort = (sql, p) => sql.Contains("FROM Pos.tAuftragMapping") ? FakeConnection.Row("kAuftrag", 21, "kPosAuftrag", 700) : null;
+
+            var result = Anlegen(Bon());
+
+            Assert.That((result.Status, result.Message), Is.EqualTo(("WARNING", "Der Auftrag wurde bereits importiert")));
+            var abfrage = _fake.Sent("\nSELECT\n\ttAuftragMapping.kAuftrag").Single();
+            Assert.That((abfrage["@kPosAuftrag"], abfrage["@ShopSubShopId"]), Is.EqualTo((700, 1)));
+            Assert.That(_fake.Sent("INSERT INTO [Pos].[tAuftragMapping]"), Is.Empty);
+            Assert.That(_fake.Sent("INSERT INTO Verkauf.tAuftrag ("), Is.Empty);
+        }
+
+        [Test]
+        public void CreateOrUpdatePosAuftrag_WritesTheTillsOrderAnewIntoItsWawiOrder_AndDeletesThePositionsTheTillNoLongerHolds()
+        {
+            // The Wawi order AU-21 holds the position 31 of the till's line and a position 30 that the till's order no longer holds.
+            _antwort = (sql, p) => sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal) ? Positionen(30, 31)
+                : sql.StartsWith("SELECT COUNT(*) FROM Verkauf.tAuftrag", StringComparison.Ordinal) ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE cAuftragsNr", StringComparison.Ordinal) && Equals(p["@cAuftragsNr"], "AU-21")
+                    ? FakeConnection.Row("kAuftrag", 21, "cAuftragsNr", "AU-21", "cExterneAuftragsnummer", "BON-7", "kFirma", 1, "nType", 1, "kShop", 3) : null;
+            var bon = Bon();
+            bon.ExternalId = 0;
+            bon.OrderId = 21;
+            bon.OrderNumber = "AU-21";
+            bon.OrderItems[0].OrderPositionId = 31;
+
+            var result = Anlegen(bon, new prireTec.classes.solsaTec.Verkauf.cylatroAuftrag { kAuftrag = 21, cAuftragsNr = "AU-21" });
+
+            Assert.That(result.Status, Is.EqualTo("OK"));
+            Assert.That(_fake.Sent("DELETE FROM Verkauf.tAuftragPosition").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 30 }));
+            Assert.That(_fake.Sent("INSERT INTO Verkauf.tAuftrag ("), Is.Empty);
+            Assert.That(_fake.Sent("UPDATE Verkauf.tAuftrag SET").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 21 }));
+            Assert.That(_fake.Sent("UPDATE Verkauf.tAuftragPosition SET").Select(p => p["@pk0"]).Distinct(), Is.EqualTo(new object[] { 31 }));
+        }
+
+        /// <summary>The Wawi order 21's positions of the keys (one cup each at 10.00 net).</summary>
+        private static DataTable Positionen(params int[] keys)
+        {
+            var tabelle = FakeConnection.Row("kAuftragPosition", keys[0], "kAuftrag", 21, "fAnzahl", 1m, "fVkNetto", 10m, "fMwSt", 19m, "fRabatt", 0m);
+            foreach (int key in keys.Skip(1))
+                tabelle.Rows.Add(key, 21, 1m, 10m, 19m, 0m);
+            return tabelle;
+        }
+
+        [Test]
+        public void CreateOrUpdatePosAuftrag_AnswersErrorOfAFailingStep_AndItsQueueEntryKeepsTheWawiOrder()
+        {
+            _antwort = (sql, p) => sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal) ? throw new InvalidOperationException("Verbindung verloren") : (DataTable)null;
+
+            var result = Anlegen(Bon());
+
+            Assert.That((result.Status, result.Message), Is.EqualTo(("ERROR", "Verbindung verloren")));
+            Assert.That(_fake.Sent("INSERT INTO Verkauf.tAuftrag ("), Is.Not.Empty, "the import is not undone");
+            var eintrag = _fake.Sent("INSERT INTO [Pos].[tQueue]").Single();
+            Assert.That(new[] { "ShopId", "AuftragId", "FailedStep" }.Select(name => Parameter(eintrag, name)), Is.EqualTo(new object[] { 3, 21, (int)PosStepType.RoundingErrorCorrection }));
+        }
+
+        /// <summary>The values of the columns in each INSERT INTO that begins with the text (its columns listed, values as @p0, @p1, …).</summary>
+        private List<object[]> Eingefuegt(string start, params string[] columns)
+        {
+            lock (_fake.Statements)
+                return _fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO " + start, StringComparison.Ordinal)).Select(s =>
+                {
+                    var spalten = s.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                    return columns.Select(column => s.Value["@p" + spalten.IndexOf("[" + column + "]")]).ToArray();
+                }).ToList();
+        }
+
+        /// <summary>The value a statement on an entity (its members as parameters) sent for the member.</summary>
+        private static object Parameter(IDictionary<string, object> parameter, string name) => parameter.TryGetValue("@" + name, out var wert) ? wert : parameter[name];
+    }
+}
