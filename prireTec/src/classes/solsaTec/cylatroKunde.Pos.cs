@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -7,15 +9,7 @@ namespace prireTec.classes.solsaTec
     public partial class cylatroKunde
     {
         /// <summary>Das Land des Kunden (tLand, nach seinem ISO-Code); ein leeres, wo es keins gibt.</summary>
-        public cylatroLand Land
-        {
-            get
-            {
-                var oLand = new cylatroLand();
-                oLand.fillFromDB("SELECT TOP 1 * FROM tLand WHERE cISO = @cISO", new pelriTix("@cISO", cISO));
-                return oLand;
-            }
-        }
+        public cylatroLand Land => cylatroLandList.FindByISO(cISO).FirstOrDefault() ?? new cylatroLand();
 
         /// <summary>Die Sprache des Kunden (tSpracheUsed); ohne eine solche eine leere.</summary>
         public cylatroSpracheused Sprache
