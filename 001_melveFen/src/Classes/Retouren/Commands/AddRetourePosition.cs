@@ -21,24 +21,15 @@ namespace melveFen.Classes.Retouren.Commands
 
         /// <summary>
         /// A position of a return that comes into the Wawi from outside (<c>ScxOrderReturnService</c>), by the keys of its delivery
-        /// note position, reason and article, with the channel's article number and name; no file names where a position keeps
-        /// the flag and the channel's number and name.
+        /// note position, reason and article. The flag and the channel's article number and name are not kept: no file names
+        /// where a position keeps them, and nothing reads them.
         /// </summary>
         public AddRetourePosition(RetoureKey retoureKey, LieferscheinPosKey lieferscheinPosKey, RueckgabegrundKey grundKey, ArtikelKey artikelKey,
             decimal anzahl, string kommentar, RetoureStatusId statusId, bool remoteToWawi, string artikelnummer, string artikelname)
             : this(new RetoureId(retoureKey.kRmRetoure), new LieferscheinPositionId(lieferscheinPosKey.kLieferscheinPos), new RueckgabeGrundId(grundKey.kRmGrund),
                 anzahl, kommentar, statusId, string.Empty, new ArtikelId(artikelKey.kArtikel))
         {
-            RemoteToWawi = remoteToWawi;
-            Artikelnummer = artikelnummer;
-            Artikelname = artikelname;
         }
-
-        public bool RemoteToWawi { get; }
-
-        public string Artikelnummer { get; }
-
-        public string Artikelname { get; }
 
         public LieferscheinPositionId LieferscheinPositionId { get; }
 

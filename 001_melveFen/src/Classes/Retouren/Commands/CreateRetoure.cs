@@ -23,22 +23,15 @@ namespace melveFen.Classes.Retouren.Commands
 
         /// <summary>
         /// A return that comes into the Wawi from outside (an SCX channel's return, as <c>ScxOrderReturnService</c> creates it), by
-        /// the keys of its customer, warehouse, company and order, with the order's number on the channel.
+        /// the keys of its customer, warehouse, company and order. The flag and the order's number on the channel are not kept: no
+        /// file names where a return keeps them, and nothing reads them.
         /// </summary>
         public CreateRetoure(KundeKey kundeKey, RetoureAbholadresse abholadresse, WarenlagerKey warenlagerKey, FirmaKey firmaKey,
             HerkunftId herkunftId, bool remoteToWawi, VerkaufAuftragKey auftragKey, string orderNumberExtern, IEnumerable<AddRetourePosition> positionen)
             : this(new KundenId(kundeKey.kKunde), abholadresse, new WarenlagerId(warenlagerKey.kWarenlager), new FirmenId(firmaKey.kFirma), herkunftId,
                 new BestellungId(auftragKey.kAuftrag), positionen)
         {
-            RemoteToWawi = remoteToWawi;
-            OrderNumberExtern = orderNumberExtern;
         }
-
-        /// <summary>Whether the return comes from outside the Wawi; no file names where a return keeps it.</summary>
-        public bool RemoteToWawi { get; }
-
-        /// <summary>The order's number outside the Wawi; no file names where a return keeps it.</summary>
-        public string OrderNumberExtern { get; }
 
         public KundenId KundenId { get; }
 
