@@ -37,7 +37,8 @@ namespace melveFen.Tests
             "kKunde", "cKundenNr", "kKundenGruppe", "cMail", "cLand", "cISO", "kAdresse", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "nTyp",
             "cHerkunft", "kSprache", "kAuftrag", "cAuftragsNr", "kFirma", "cWaehrung", "nType", "kVersandArt", "cExterneAuftragsnummer",
             "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "cHinweis", "kBestellung", "kShop", "kPlattform",
-            "kZahlung", "fBetrag", "cExternalTransactionId", "dDatum", "kZahlungsart", "kBenutzer", "nZahlungstyp", "kInetKunde", "kSubShop", "cShopKundenNr"
+            "kZahlung", "fBetrag", "cExternalTransactionId", "dDatum", "kZahlungsart", "kBenutzer", "nZahlungstyp", "kInetKunde", "kSubShop", "cShopKundenNr",
+            "nIstReadOnly", "nIstExterneRechnung", "nKassenkunde", "kEigenschaft", "kEigenschaftWert", "cWert", "fAufpreisNetto"
         };
 
         private FakeConnection _fake;
@@ -280,6 +281,124 @@ namespace melveFen.Tests
             Assert.That(_fake.Sent("INSERT INTO Verkauf.tAuftrag ("), Is.Not.Empty, "the import is not undone");
             var eintrag = _fake.Sent("INSERT INTO [Pos].[tQueue]").Single();
             Assert.That(new[] { "ShopId", "AuftragId", "FailedStep" }.Select(name => Parameter(eintrag, name)), Is.EqualTo(new object[] { 3, 21, (int)PosStepType.RoundingErrorCorrection }));
+        }
+
+        /// <summary>
+        /// The till's customer K-7 and what the POS order mapping asks beyond <see cref="Wawi"/>: the till's customer numbers of shop 3
+        /// (sub-shop 1's K-7 is customer 12, sub-shop 2's customer 13), the cup A-5 as an article of a free-text variation with the
+        /// values red and blue, the next customer number, the keys of the variation and the voucher redemption written.
+        /// </summary>
+        private static DataTable Kasse(string sql, IDictionary<string, object> p)
+        {
+            if (sql.StartsWith("SELECT * FROM tInetKundeShop WHERE kShop", StringComparison.Ordinal))
+            {
+                var zuordnungen = FakeConnection.Row("kInetKunde", 4, "kShop", 3, "kSubShop", 1, "kKunde", 12, "cShopKundenNr", "k-7");
+                zuordnungen.Rows.Add(9, 3, 2, 13, "K-7");
+                return zuordnungen;
+            }
+            if (sql.StartsWith("SELECT * FROM tKunde WHERE [kKunde]", StringComparison.Ordinal) && Equals(p["@pk0"], 12))
+                return FakeConnection.Row("kKunde", 12, "cKundenNr", "K-12", "cName", "Maier", "cISO", "DE", "kKundenGruppe", 2, "kSprache", 1);
+            if (sql.StartsWith("SELECT TOP(1) * FROM [Kunde].[lvKundenDaten] WHERE [Kunde].[lvKundenDaten].kKunde", StringComparison.Ordinal))
+                return FakeConnection.Row("kKunde", p["@Id"], "cKundenNr", "K-" + p["@Id"], "cName", "Maier", "cISO", "DE", "cLand", "Deutschland");
+            if (sql.StartsWith("EXEC [spGetNextNummer] @cName = 'Kunde'", StringComparison.Ordinal))
+                return FakeConnection.Row("cNummer", "K-100");
+            if (sql.StartsWith("SELECT COUNT(*) FROM teigenschaft", StringComparison.Ordinal) && Equals(p["@kArtikel"], 5))
+                return FakeConnection.Row("n", 1);
+            if (sql.StartsWith("SELECT * FROM dbo.tEigenschaft WHERE kArtikel", StringComparison.Ordinal) && Equals(p["@kArtikel"], 5)
+                || sql.StartsWith("SELECT TOP(1) * FROM [teigenschaft] WHERE [teigenschaft].kEigenschaft", StringComparison.Ordinal) && Equals(p["@Id"], 70))
+                return FakeConnection.Row("kEigenschaft", 70, "kArtikel", 5, "cTyp", "FREIFELD");
+            // The cup's variation values in the standard language.
+            if (sql.Contains("AS kProduct") && !Equals(p["@ProductId"], 5))
+                return new DataTable();
+            if (sql.Contains("AS kProduct"))
+            {
+                var werte = FakeConnection.Row("kProduct", 5, "kEigenschaft", 70, "cVariantName", "Rot", "kEigenschaftWert", 71, "cArtNr", "A-5", "cEigenschaftName", "Farbe", "cEigenschaftWertName", "Rot", "fAufpreis", 0.5m);
+                werte.Rows.Add(5, 70, "Blau", 72, "A-5", "Farbe", "Blau", 0m);
+                return werte;
+            }
+            if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPositionEigenschaft", StringComparison.Ordinal))
+                return FakeConnection.Row("k", 41);
+            if (sql.StartsWith("INSERT INTO [dbo].[tVoucherEinloesungen]", StringComparison.Ordinal))
+                return FakeConnection.Row("kVoucherEinloesungen", 77);
+            // The till's outgoing warehouse 1 with its place 2 (the delivery of an order the till lets deliver).
+            if (sql.StartsWith("SELECT tShop.kWarenlagerAusgang", StringComparison.Ordinal))
+                return FakeConnection.Row("kWarenlagerAusgang", 1, "kWarenlagerRetoure", 1, "kWarenlagerRetourePlatz", 0, "nWarenlagerRetourePlatztyp", 0);
+            if (sql.StartsWith("SELECT tWarenLagerPlatz.kWarenLager AS WarenlagerId", StringComparison.Ordinal))
+                return FakeConnection.Row("WarenlagerId", 1, "WarenlagerPlatzId", 2);
+            if (sql.StartsWith("SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo", StringComparison.Ordinal))
+                return FakeConnection.Row("fOffen", 0m);
+            return null;
+        }
+
+        /// <summary>The till's receipt of its customer K-7: the cup in red, and a voucher G-1 that the voucher cloud booked as U-1.</summary>
+        private static OrderEntity BonDesKunden()
+        {
+            var bon = Bon();
+            bon.CustomerNumber = "K-7";
+            bon.OrderItems[0].ItemVariations = new List<CustomerOrderItemVariation> { new CustomerOrderItemVariation { Variation = "rot" } };
+            bon.OrderItems.Add(new CustomerOrderItem { ExternalId = 802, Name = "Gutschein", Quantity = 1, Price = 20m, PriceGross = 20m, VoucherData = new OrderItemVoucherData { VoucherId = "G-1", VoucherUsageId = "U-1" } });
+            return bon;
+        }
+
+        [Test]
+        public void CreateOrUpdatePosAuftrag_SavesTheOrderForTheCustomerOfTheTillsNumberInItsSubShop_WithTheChosenVariationAndTheVoucher()
+        {
+            _antwort = Kasse;
+
+            Assert.That(Anlegen(BonDesKunden()).Status, Is.EqualTo("OK"));
+
+            // Sub-shop 1 links the till's number (in other case) to customer 12; sub-shop 2's link to 13 does not count. The till asks
+            // for neither delivery nor invoice: a POS order, read-only, its invoice outside the Wawi.
+            Assert.That(Eingefuegt("Verkauf.tAuftrag (", "kKunde", "kPlattform", "nIstReadOnly", "nIstExterneRechnung").Single(), Is.EqualTo(new object[] { 12, 10, 2, 1 }));
+            Assert.That(_fake.Sent("INSERT INTO tKunde").Concat(_fake.Sent("INSERT INTO tInetKundeShop")), Is.Empty);
+            Assert.That(Eingefuegt("Verkauf.tAuftragPosition ([kArtikel]", "cName", "kArtikel", "nType", "fVkNetto"),
+                Is.EqualTo(new[] { new object[] { "Tasse", 5, (int)Positionstyp.Artikel, 10m }, new object[] { "Gutschein", 0, (int)Positionstyp.Gutschein, 20m }, new object[] { "Selbstabholer", 0, (int)Positionstyp.Versand, 0m } }));
+            Assert.That(Eingefuegt("Verkauf.tAuftragPositionEigenschaft", "kEigenschaftWert", "cWert", "fAufpreisNetto").Single(), Is.EqualTo(new object[] { 71, "Rot", 0.5 }));
+            var einloesung = _fake.Sent("INSERT INTO [dbo].[tVoucherEinloesungen]").Single();
+            Assert.That(new[] { "VoucherId", "UsageId", "Amount" }.Select(name => Parameter(einloesung, name)), Is.EqualTo(new object[] { "G-1", "U-1", 20m }));
+        }
+
+        [Test]
+        public void CreateOrUpdatePosAuftrag_CreatesACashCustomerOfTheNextNumber_AndLinksItToTheSubShop_WhereNoCustomerHasTheTillsNumber()
+        {
+            _antwort = (sql, p) => sql.StartsWith("SELECT * FROM tKunde WHERE cKundenNr", StringComparison.Ordinal) ? new DataTable() : Kasse(sql, p);
+            var bon = BonDesKunden();
+            bon.CustomerNumber = "K-99";
+            bon.BillingAddress.EMail = "eva@example.org";
+
+            Assert.That(Anlegen(bon).Status, Is.EqualTo("OK"));
+
+            Assert.That(_fake.Sent("SELECT * FROM Kunde.lvKundenDaten WHERE cEMail").Single()["@cMail"], Is.EqualTo("eva@example.org"));
+            Assert.That(Eingefuegt("tKunde (", "cKundenNr", "cHerkunft", "nKassenkunde", "cMail").First(), Is.EqualTo(new object[] { "K-100", "Kasse", 1, "eva@example.org" }));
+            // The link's number follows the highest of the whole shop (9, of sub-shop 2).
+            Assert.That(Eingefuegt("tInetKundeShop (", "kInetKunde", "kShop", "kSubShop", "kKunde", "cShopKundenNr").Single(), Is.EqualTo(new object[] { 10, 3, 1, 11, "K-99" }));
+            Assert.That(Eingefuegt("Verkauf.tAuftrag (", "kKunde").Single(), Is.EqualTo(new object[] { 11 }));
+        }
+
+        [Test]
+        public void ATillOrderToBeDelivered_IsAnOpenWawiOrder_OnTheWawisOwnPlatformWhereTheTillImportsItAsSuch()
+        {
+            _antwort = Kasse;
+            var bon = BonDesKunden();
+            bon.Settings = new OrderSettings { ImportAsWawiOrder = true };
+
+            Assert.That(Anlegen(bon).Status, Is.EqualTo("OK"));
+
+            Assert.That(Eingefuegt("Verkauf.tAuftrag (", "kPlattform", "nIstReadOnly", "nIstExterneRechnung").Single(), Is.EqualTo(new object[] { 1, 0, 0 }));
+        }
+
+        [Test]
+        public void ALineOfAnArticleWithChosenVariations_IsSavedAsAFreeLine_WithTheReasonBeforeTheTillsNote()
+        {
+            _antwort = (sql, p) => sql.StartsWith("SELECT * FROM dbo.tEigenschaft WHERE kArtikel", StringComparison.Ordinal) ? FakeConnection.Row("kEigenschaft", 70, "kArtikel", 5, "cTyp", "SELECTBOX") : Kasse(sql, p);
+            var bon = BonDesKunden();
+            bon.OrderItems[0].Note = " (Geschenk)";
+
+            Assert.That(Anlegen(bon).Status, Is.EqualTo("OK"));
+
+            Assert.That(Eingefuegt("Verkauf.tAuftragPosition ([kArtikel]", "kArtikel", "nType", "cHinweis").First(),
+                Is.EqualTo(new object[] { 0, (int)Positionstyp.Freiposition, "Korrigiert zu Freiposition durch POS-Import (Grund: Variationsartikel ohne Variationen) (Geschenk)" }));
+            Assert.That(_fake.Sent("INSERT INTO Verkauf.tAuftragPositionEigenschaft"), Is.Empty);
         }
 
         /// <summary>The values of the columns in each INSERT INTO that begins with the text (its columns listed, values as @p0, @p1, …).</summary>

@@ -29,10 +29,11 @@ public class PosOrderSettingsService
     public bool ImportAsWawiOrder => _settings?.ImportAsWawiOrder ?? false;
 
     /// <summary>
-    /// Whether the till asks the Wawi for nothing with the order: no delivery, no invoice and no print. The order then stays as the
-    /// till made it: read-only, its invoice made outside the Wawi.
+    /// Whether the till asks the Wawi for nothing with the order: neither its delivery nor its invoice (without the delivery the
+    /// POS order steps print nothing either). The order then stays as the till made it: read-only, its invoice made outside the
+    /// Wawi.
     /// </summary>
-    public bool None => !(_settings?.Deliver ?? true) && !CreateBill && !PrintBill && !PrintVoucher;
+    public bool None => !(_settings?.Deliver ?? true) && !CreateBill;
 
     /// <summary>Whether the order's invoices are put out at all: the till names no other output than the print.</summary>
     public bool RechnungAusgeben => PrintBill;
