@@ -40,6 +40,7 @@ namespace melveFen.Tests
         private decimal _menge;
         private string _seriennummernartikel;
         private bool _gutscheinVerkauft;
+        private int _charge;
 
         [SetUp]
         public void SetUp()
@@ -54,6 +55,7 @@ namespace melveFen.Tests
             _menge = 6m;
             _seriennummernartikel = "N";
             _gutscheinVerkauft = false;
+            _charge = 0;
             _fake = new FakeConnection((sql, p) =>
             {
                 // Order 9 also sold a digital voucher: position 91, 1 of article 501 (a voucher, type 4, whose article keeps serial
@@ -104,7 +106,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE [kWarenLagerPlatz]", StringComparison.Ordinal))
                     return FakeConnection.Row("kWarenLagerPlatz", 21, "kWarenLager", 2);
                 if (sql.StartsWith("SELECT * FROM tArtikel", StringComparison.Ordinal))
-                    return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y", "cLagerArtikel", _seriennummernartikel);
+                    return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y", "cLagerArtikel", _seriennummernartikel, "nCharge", _charge);
                 // Article 500's serial numbers in warehouse 2: S-1, S-2 and S-3, all free.
                 if (sql.StartsWith("SELECT * FROM tLagerArtikel WHERE kArtikel = @kArtikel", StringComparison.Ordinal))
                 {
@@ -119,8 +121,9 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]", StringComparison.Ordinal) && Equals(p["@pk0"], 701))
                     return FakeConnection.Row("kWarenLagerEingang", 701, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", 2.0, "fAnzahlReserviertPickpos", 0.0);
                 if (sql.StartsWith("SELECT * FROM dbo.tWarenLagerEingang WHERE kArtikel", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]", StringComparison.Ordinal)
-                    || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang", StringComparison.Ordinal))
-                    return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", _bestand, "fAnzahlReserviertPickpos", 0.0);
+                    || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang", StringComparison.Ordinal)
+                    || sql.StartsWith("SELECT * FROM dbo.tWarenLagerEingang WHERE kWarenLagerEingang IN (@k0)", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", _bestand, "fAnzahlReserviertPickpos", 0.0, "cChargenNr", "L-1");
                 if (sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten", StringComparison.Ordinal))
                     return FakeConnection.Row("fOffenerWert", _offenerWert, "fWertBrutto", 60m);
                 if (sql.StartsWith("INSERT INTO tPicklistePos", StringComparison.Ordinal))
@@ -224,6 +227,21 @@ namespace melveFen.Tests
                 Is.EqualTo(new object[] { 500, 2.0, 21, (int)cylatroBuchungsartBase.Buchungsart.Korrekturbuchung }));
             Assert.That(_fake.Sent("INSERT INTO tPicklistePos").Select(r => new[] { r["@kWarenLagerEingang"], r["@fAnzahl"] }),
                 Is.EqualTo(new[] { new object[] { 700, 4.0 }, new object[] { 701, 2.0 } }));
+            Assert.That(_fake.Inserted("tLieferscheinPos", "fAnzahl"), Is.EqualTo(6.0));
+        }
+
+        [Test]
+        public void DeliveryStep_BooksInWhatThePaidOrderLacksOfALot_UnderTheLotTheTillSold()
+        {
+            // Article 500 keeps lots; entry 700 holds 4 of lot L-1, the till sold 6 of it.
+            _charge = 1;
+            _bestand = 4.0;
+
+            Ausliefern(new QueueEntity { ShopId = 3 }, new OrderEntity { ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today,
+                OrderItems = new List<CustomerOrderItem> { new CustomerOrderItem { Sku = "A-500", Quantity = 6m, DeliveryDetails = new List<OrderItemDeliveryDetails> { new OrderItemDeliveryDetails { LotNumber = "L-1", Quantity = 6m } } } } });
+
+            var korrektur = _fake.Sent("INSERT INTO tWarenLagerEingang (").Single();
+            Assert.That(new[] { korrektur["@kArtikel"], korrektur["@fAnzahl"], korrektur["@cChargenNr"] }, Is.EqualTo(new object[] { 500, 2.0, "L-1" }));
             Assert.That(_fake.Inserted("tLieferscheinPos", "fAnzahl"), Is.EqualTo(6.0));
         }
 

@@ -238,6 +238,10 @@ namespace prireTec.classes
                 new pelriTix("@cLieferscheinNr", cLieferscheinNr ?? ""),
                 new pelriTix("@dLieferdatum", AlsDatum(dLieferdatum)),
                 new pelriTix("@kBuchungsart", (int)eBuchungsart)), CultureInfo.InvariantCulture);
+            // The receipt handed back carries its lot and best-before date, as its row does: callers pick it by them.
+            oEingang.cChargenNr = cChargenNr ?? "";
+            if (AlsDatum(dMHD) is DateTime mhd)
+                oEingang.dMHD = mhd;
             if (bucheInitialEinkaufspreis)
             {
                 DB.executeCommandSQL("UPDATE tArtikel SET fEKNetto = @fEKNetto WHERE kArtikel = @kArtikel AND ISNULL(fEKNetto, 0) = 0",
