@@ -273,7 +273,7 @@ namespace melveFen.Tests
             "cHerkunft", "kSprache", "kAuftrag", "cAuftragsNr", "kFirma", "cWaehrung", "nType", "kVersandArt", "cExterneAuftragsnummer",
             "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "cHinweis", "kBestellung",
             "kZahlung", "fBetrag", "cExternalTransactionId", "dDatum", "kZahlungsart", "kBenutzer", "nZahlungstyp",
-            "kAuftragAttribut", "kAttribut", "cWertVarchar", "nWertInt", "fWertDecimal", "dWertDateTime", "kLieferschein", "dVersendet"
+            "kAuftragAttribut", "kAttribut", "cWertVarchar", "nWertInt", "fWertDecimal", "dWertDateTime", "kLieferschein", "dVersendet", "nPending"
         };
 
         private static ScxChannelOrderEvent Bestellung(string currency) => new ScxChannelOrderEvent
@@ -579,7 +579,7 @@ namespace melveFen.Tests
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-4" })));
         }
 
-        #region The status update's payment, acceptance and cancelled lines
+        #region The status update's payment, acceptance and cancelled lines; the channel's request to cancel part of a line
 
         private static ScxOrderStatusUpdateEvent Statusmeldung(string eventId, string orderId, string orderStatus, string itemStatus, string paymentStatus) => new ScxOrderStatusUpdateEvent
         {
@@ -737,7 +737,7 @@ namespace melveFen.Tests
 
         #endregion
 
-        #region The order creation's matched article with the channel's stock; the platform sync's SCX button
+        #region The order creation's matched article with the channel's stock, its waiting orders; the platform sync's SCX button
 
         [Test]
         public void OrderStep_SellsTheWawisArticleOfTheChannelsSku_AndKeepsTheStockThatTheChannelReportsWithTheOrder()
@@ -765,6 +765,42 @@ namespace melveFen.Tests
             Assert.That(Parameter(fake.Sent("INSERT INTO SCX.tOrderItem (").Single(), "RemainingQuantity"), Is.EqualTo(5m));
             var angebote = fake.Sent("UPDATE SCX.tOffer SET dMengeAktualisiert = NULL").Single();
             Assert.That((Parameter(angebote, "Artikel0"), Parameter(angebote, "ShopId")), Is.EqualTo(((object)7, (object)3)));
+        }
+
+        [Test]
+        public void OrderStep_CreatesAnOrderThatTheChannelHasNotAcceptedYetAsWaiting_AndStartsTheWorkflowsOnlyForAnAcceptedOne()
+        {
+            var wartend = Bestellung("EUR");
+            wartend.EventId = "E-2";
+            wartend.OrderId = "ORD-2";
+            wartend.OrderStatus = "UNPAID";
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { Bestellung("EUR"), wartend });
+            var gemeldet = new List<int>();
+            Action<object, int, cyteVo.NotifyArguments> empfaenger = (objekt, ereignis, _) =>
+            {
+                if (objekt is prireTec.classes.virtualDBClasses.DispatchableAuftrag)
+                    lock (gemeldet)
+                        gemeldet.Add(ereignis);
+            };
+            cyteVo.cyteVo.Receiver += empfaenger;
+            FakeConnection fake;
+            try
+            {
+                fake = BestellungenAbgleichen();
+            }
+            finally
+            {
+                cyteVo.cyteVo.Receiver -= empfaenger;
+            }
+
+            // The accepted order waits for nothing; the other one waits (nPending) until SCX reports it accepted.
+            var auftraege = fake.Statements.ToArray().Where(st => st.Key.StartsWith("INSERT INTO Verkauf.tAuftrag (", StringComparison.Ordinal))
+                .Select(st => st.Value["@p" + st.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[nPending]")]);
+            Assert.That(auftraege.Select(Convert.ToInt32), Is.EqualTo(new[] { 0, 1 }));
+            // Only the accepted order starts the workflows of a new order (1).
+            lock (gemeldet)
+                Assert.That(gemeldet, Is.EqualTo(new[] { 1 }));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-1", "E-2" })));
         }
 
         [Test]
