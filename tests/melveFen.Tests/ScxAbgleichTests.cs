@@ -1084,16 +1084,31 @@ namespace melveFen.Tests
             BillingAddress = new ScxAddress { FirstName = "Anna", LastName = "Schmidt", Street = "Neue Str.", HouseNumber = "5", Postcode = "20095", City = "Hamburg", Country = "DE" }
         };
 
-        /// <summary>Answers the address update's lookup of the SCX order ORD-1 (the Wawi's order 21 of customer 11) where the Wawi holds it.</summary>
-        private void AdressenBeantworten(bool bekannt)
+        /// <summary>
+        /// Answers the address update's lookup of the SCX order ORD-1 (the Wawi's order 21, of customer 11 where <paramref name="mitKunde"/>)
+        /// where the Wawi holds it, and the customers' columns.
+        /// </summary>
+        private void AdressenBeantworten(bool bekannt, bool mitKunde = true)
         {
+            var auftrag = FakeConnection.Row("cChannel", "KAUFLAND", "cExterneAuftragsnummer", "ORD-1", "cSellerId", "S-1", "kAuftrag", 21, "nRecalculateTax", false);
+            auftrag.Columns.Add("kKunde", typeof(int));
+            if (mitKunde)
+                auftrag.Rows[0]["kKunde"] = 11;
             _sql.Query<CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities.ShopEntity>(Arg.Is<string>(sql => sql.Contains("tShopScx.cChannel = @Channel")), Arg.Any<object>(), Arg.Any<int?>())
                 .Returns(new List<CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities.ShopEntity> { new CYLATRO.Wawi.Sync.Core.Domain.Scx.Entities.ShopEntity { ShopId = 3, Channel = "KAUFLAND", SellerId = "S-1", ChannelDisplayName = "Kaufland" } });
-            _weitereAntworten = sql => sql.StartsWith("SELECT tOrder.cChannel, tAuftrag.cExterneAuftragsnummer", StringComparison.Ordinal)
-                ? bekannt
-                    ? FakeConnection.Row("cChannel", "KAUFLAND", "cExterneAuftragsnummer", "ORD-1", "cSellerId", "S-1", "kAuftrag", 21, "kKunde", 11, "nRecalculateTax", false)
-                    : new DataTable()
-                : null;
+            _weitereAntworten = sql =>
+            {
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKunde", StringComparison.Ordinal))
+                {
+                    var tabelle = new DataTable();
+                    foreach (string spalte in Spalten.Concat(new[] { "cAnrede", "cUSTID" }))
+                        tabelle.Columns.Add(spalte, typeof(string));
+                    return tabelle;
+                }
+                if (sql.StartsWith("SELECT * FROM tKunde WHERE [kKunde]", StringComparison.Ordinal))
+                    return FakeConnection.Row("kKunde", 11, "cKundenNr", "K-11", "kKundenGruppe", 2);
+                return sql.StartsWith("SELECT tOrder.cChannel, tAuftrag.cExterneAuftragsnummer", StringComparison.Ordinal) ? bekannt ? auftrag : new DataTable() : null;
+            };
         }
 
         [Test]
@@ -1124,6 +1139,23 @@ namespace melveFen.Tests
             Assert.That(fake.Inserted("Verkauf.tAuftragAdresse", "cStrasse"), Is.EqualTo("Neue Str. 5"));
             Assert.That(fake.Sent("INSERT INTO tAdresse"), Is.Empty);
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-12" })));
+        }
+
+        [Test]
+        public void OrderStep_GivesAnOrderWithoutCustomerTheCustomerOfTheNewBillingAddress_FromTheChannel()
+        {
+            var aenderung = Adressaenderung("E-15", "ORD-1");
+            aenderung.BillingAddress.Gender = "female";
+            _client.GetOrderAddressUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderAddressUpdateEvent> { aenderung });
+            AdressenBeantworten(true, mitKunde: false);
+
+            var fake = BestellungenAbgleichen();
+
+            // A new customer of the billing address, from the shop's channel, with the buyer's VAT id; the order is now his.
+            Assert.That((fake.Inserted("tKunde", "cAnrede"), fake.Inserted("tKunde", "cStrasse"), fake.Inserted("tKunde", "cHerkunft"), fake.Inserted("tKunde", "cUSTID")),
+                Is.EqualTo(((object)"Frau", (object)"Neue Str. 5", (object)"Kaufland", (object)"DE999")));
+            Assert.That((fake.Updated("Verkauf.tAuftrag", "kKunde"), fake.Updated("Verkauf.tAuftrag", "cKundenNr")), Is.EqualTo(((object)11, (object)"K-11")));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-15" })));
         }
 
         [Test]
