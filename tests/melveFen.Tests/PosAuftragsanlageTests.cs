@@ -45,6 +45,7 @@ namespace melveFen.Tests
         private Verbindungsstand _stand;
         private Func<string, DbConnection> _verbindungen;
         private Func<string, IDatabaseConnection> _logFactory;
+        private Func<Microsoft.Data.SqlClient.SqlConnection, IDatabaseConnection> _sqlFactory;
         private Hashtable _spaltenVorher;
         private IVoucherCloudService _gutscheinCloud;
 
@@ -78,6 +79,9 @@ namespace melveFen.Tests
             DbConnectionManager.ConnectionFactory = _ => _fake;
             DB.Verbindung = () => _fake;
             DB.kAngemeldeterBenutzer = 7;
+            // The returns' warehouse is read on a connection of its own (DbConnectionManager.Current.GetDbConnection).
+            _sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => new DatabaseConnection((IDbConnection)_fake, false);
             var log = Substitute.For<IDatabaseConnection>();
             log.ExecuteNonQuery(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(1);
             DB.DatabaseConnectionFactory = _ => log;
@@ -92,6 +96,7 @@ namespace melveFen.Tests
             DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(new VoucherCloud.VoucherCloudService()) });
             DbConnectionManager.ConnectionFactory = _verbindungen;
             DB.DatabaseConnectionFactory = _logFactory;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _sqlFactory;
             DB.Verbindung = DB.ConnectionFactory;
             _stand.Zuruecksetzen();
             lock (SpaltenJeTabelle)
@@ -260,6 +265,28 @@ namespace melveFen.Tests
             Assert.That(_fake.Sent("UPDATE Verkauf.tAuftragPosition SET").Select(p => p["@pk0"]).Distinct(), Is.EqualTo(new object[] { 31 }));
         }
 
+        [Test]
+        public void CreateOrUpdatePosAuftrag_BooksWhatTheTillTookBackIntoTheShopsReturnsPlace_AndAddsNoPickupLine()
+        {
+            // The POS shop 3 takes returns into place 22 of warehouse 2; the cup A-5 is a stock article.
+            _antwort = (sql, p) => sql.StartsWith("SELECT tShop.kWarenlagerAusgang, tShop.kWarenlagerRetoure", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kWarenlagerAusgang", 2, "kWarenlagerRetoure", 2, "kWarenlagerRetourePlatz", 22, "nWarenlagerRetourePlatztyp", 0)
+                : sql.StartsWith("SELECT * FROM dbo.tArtikel WHERE cArtNr", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Tasse", "cLagerAktiv", "Y", "kStueckliste", 0)
+                : sql.StartsWith("INSERT INTO tWarenLagerEingang (", StringComparison.Ordinal) ? FakeConnection.Row("kWarenLagerEingang", 703) : null;
+            var bon = Bon();
+            bon.OrderItems[0].IsReturn = 1;
+            bon.OrderItems[0].Quantity = 1;
+
+            var result = Anlegen(bon);
+
+            Assert.That(result.Status, Is.EqualTo("OK"));
+            var eingang = _fake.Sent("INSERT INTO tWarenLagerEingang (").Single();
+            Assert.That(new[] { eingang["@kArtikel"], eingang["@fAnzahl"], eingang["@kWarenLagerPlatz"], eingang["@kBuchungsart"] },
+                Is.EqualTo(new object[] { 5, 1.0, 22, (int)prireTec.classes.solsaTec.cylatroBuchungsartBase.Buchungsart.Retoure }));
+            Assert.That(Eingefuegt("Verkauf.tAuftragPosition ([kArtikel]", "cName", "fAnzahl"), Is.EqualTo(new[] { new object[] { "Tasse", -1m } }));
+        }
+
         /// <summary>The Wawi order 21's positions of the keys (one cup each at 10.00 net).</summary>
         private static DataTable Positionen(params int[] keys)
         {
@@ -267,6 +294,20 @@ namespace melveFen.Tests
             foreach (int key in keys.Skip(1))
                 tabelle.Rows.Add(key, 21, 1m, 10m, 19m, 0m);
             return tabelle;
+        }
+
+        [Test]
+        public void CreateOrUpdatePosAuftrag_AnswersTheImportsError_AndDeletesTheTillsMappingAgain()
+        {
+            _antwort = (sql, p) => sql.StartsWith("INSERT INTO Verkauf.tAuftrag (", StringComparison.Ordinal) ? throw new InvalidOperationException("Datenbank voll") : (DataTable)null;
+
+            var result = Anlegen(Bon());
+
+            Assert.That(result.Status, Is.EqualTo("ERROR"));
+            Assert.That(result.Message, Does.Contain("Datenbank voll"));
+            var geloescht = _fake.Sent("DELETE FROM Pos.tAuftragMapping").Single();
+            Assert.That((Parameter(geloescht, "PosAuftragId"), Parameter(geloescht, "ShopSubShopId")), Is.EqualTo((700, 1)));
+            Assert.That(_fake.Sent("INSERT INTO [Pos].[tQueue]"), Is.Empty);
         }
 
         [Test]
