@@ -286,10 +286,13 @@ namespace melveFen.Tests
         /// <summary>
         /// The till's customer K-7 and what the POS order mapping asks beyond <see cref="Wawi"/>: the till's customer numbers of shop 3
         /// (sub-shop 1's K-7 is customer 12, sub-shop 2's customer 13), the cup A-5 as an article of a free-text variation with the
-        /// values red and blue, the next customer number, the keys of the variation and the voucher redemption written.
+        /// values red and blue, the pickup at a price, the next customer number, the keys of the variation and the voucher redemption written.
         /// </summary>
         private static DataTable Kasse(string sql, IDictionary<string, object> p)
         {
+            // The pickup at 5.95 gross (19 % VAT).
+            if (sql.Contains("tversandart") || sql.Contains("tVersandArt"))
+                return FakeConnection.Row("kVersandArt", 6, "cName", "Selbstabholer", "fPrice", 5.95, "fMwSt", 19.0);
             if (sql.StartsWith("SELECT * FROM tInetKundeShop WHERE kShop", StringComparison.Ordinal))
             {
                 var zuordnungen = FakeConnection.Row("kInetKunde", 4, "kShop", 3, "kSubShop", 1, "kKunde", 12, "cShopKundenNr", "k-7");
@@ -351,8 +354,9 @@ namespace melveFen.Tests
             // for neither delivery nor invoice: a POS order, read-only, its invoice outside the Wawi.
             Assert.That(Eingefuegt("Verkauf.tAuftrag (", "kKunde", "kPlattform", "nIstReadOnly", "nIstExterneRechnung").Single(), Is.EqualTo(new object[] { 12, 10, 2, 1 }));
             Assert.That(_fake.Sent("INSERT INTO tKunde").Concat(_fake.Sent("INSERT INTO tInetKundeShop")), Is.Empty);
+            // The pickup that the creation adds names its net price only: its gross one is the net price with the VAT.
             Assert.That(Eingefuegt("Verkauf.tAuftragPosition ([kArtikel]", "cName", "kArtikel", "nType", "fVkNetto"),
-                Is.EqualTo(new[] { new object[] { "Tasse", 5, (int)Positionstyp.Artikel, 10m }, new object[] { "Gutschein", 0, (int)Positionstyp.Gutschein, 20m }, new object[] { "Selbstabholer", 0, (int)Positionstyp.Versand, 0m } }));
+                Is.EqualTo(new[] { new object[] { "Tasse", 5, (int)Positionstyp.Artikel, 10m }, new object[] { "Gutschein", 0, (int)Positionstyp.Gutschein, 20m }, new object[] { "Selbstabholer", 0, (int)Positionstyp.Versand, 5m } }));
             Assert.That(Eingefuegt("Verkauf.tAuftragPositionEigenschaft", "kEigenschaftWert", "cWert", "fAufpreisNetto").Single(), Is.EqualTo(new object[] { 71, "Rot", 0.5 }));
             var einloesung = _fake.Sent("INSERT INTO [dbo].[tVoucherEinloesungen]").Single();
             Assert.That(new[] { "VoucherId", "UsageId", "Amount" }.Select(name => Parameter(einloesung, name)), Is.EqualTo(new object[] { "G-1", "U-1", 20m }));
