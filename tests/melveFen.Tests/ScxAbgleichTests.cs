@@ -1159,6 +1159,36 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void OrderStep_DeterminesTheTaxesOfTheLinesThatScxMarks_AgainByTheNewBillingAddress()
+        {
+            _client.GetOrderAddressUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderAddressUpdateEvent> { Adressaenderung("E-16", "ORD-1") });
+            AdressenBeantworten(true);
+            var vorher = _weitereAntworten;
+            // Order 21's line 31 (7 %) is marked to have its taxes determined again; the firm's zone 2 of Germany taxes the standard class 1 at 19 %.
+            _weitereAntworten = sql =>
+            {
+                if (sql.StartsWith("SELECT tOrder.cChannel", StringComparison.Ordinal))
+                    return FakeConnection.Row("cChannel", "KAUFLAND", "cExterneAuftragsnummer", "ORD-1", "cSellerId", "S-1", "kAuftrag", 21, "kKunde", 11, "nRecalculateTax", true);
+                if (sql.StartsWith("SELECT tOrder.kAuftrag, tOrderItem.kAuftragPosition", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAuftrag", 21, "kAuftragPosition", 31);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAuftragPosition", 31, "kAuftrag", 21, "cName", "Tasse", "fAnzahl", 1m, "fVkNetto", 10m, "fMwSt", 7m, "nType", (byte)1);
+                if (sql.StartsWith("SELECT TOP 1 kSteuerklasse FROM tSteuerklasse", StringComparison.Ordinal))
+                    return FakeConnection.Row("kSteuerklasse", 1);
+                if (sql.StartsWith("SELECT TOP 1 z.kSteuerzone FROM tSteuerzone", StringComparison.Ordinal))
+                    return FakeConnection.Row("kSteuerzone", 2);
+                if (sql.StartsWith("SELECT TOP 1 s.kSteuerschluessel", StringComparison.Ordinal))
+                    return FakeConnection.Row("kSteuerschluessel", 3, "kSteuerschluesselIG", 0, "kSteuerschluesselDrittland", 0, "kSteuerschluesselReverseCharge", 0, "fSteuersatz", 19m);
+                return vorher(sql);
+            };
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That((fake.Updated("Verkauf.tAuftragPosition", "fMwSt"), fake.Updated("Verkauf.tAuftragPosition", "fVkNetto")), Is.EqualTo(((object)19m, (object)10m)));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-16" })));
+        }
+
+        [Test]
         public void OrderStep_ChangesNoOrderForAnUpdateOfAnOrderTheWawiDoesNotHold_AndLeavesItUnacknowledged()
         {
             _client.GetOrderAddressUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderAddressUpdateEvent> { Adressaenderung("E-13", "ORD-9") });
