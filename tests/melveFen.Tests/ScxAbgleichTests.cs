@@ -272,7 +272,7 @@ namespace melveFen.Tests
         {
             "kKunde", "cKundenNr", "kKundenGruppe", "cMail", "cLand", "cISO", "kAdresse", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "nTyp",
             "cHerkunft", "kSprache", "kAuftrag", "cAuftragsNr", "kFirma", "cWaehrung", "nType", "kVersandArt", "cExterneAuftragsnummer",
-            "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "cHinweis", "kBestellung",
+            "kAuftragPosition", "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "fVkNettoGesamt", "fVkBruttoGesamt", "cHinweis", "kBestellung",
             "kZahlung", "fBetrag", "cExternalTransactionId", "dDatum", "kZahlungsart", "kBenutzer", "nZahlungstyp",
             "kAuftragAttribut", "kAttribut", "cWertVarchar", "nWertInt", "fWertDecimal", "dWertDateTime", "kLieferschein", "dVersendet", "nPending"
         };
@@ -709,7 +709,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void OrderStep_AcceptsTheChannelsRequestToCancelPartOfALine_ByReducingTheLineByTheRequestedPieces_AndKeepsTheAnswerForScx()
+        public void OrderStep_AcceptsTheChannelsRequestToCancelPartOfALine_ByReducingTheLineByTheRequestedPieces_RefundsTheirPaidValue_AndKeepsTheAnswerForScx()
         {
             _client.GetOrderCancellationRequestEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderCancellationRequestEvent>
             {
@@ -719,18 +719,22 @@ namespace melveFen.Tests
                     OrderItems = { new ScxOrderCancellationItem { OrderItemId = "OI-1", Quantity = 1 }, new ScxOrderCancellationItem { OrderItemId = "OI-1", Quantity = 1 } }
                 }
             });
-            // Order 21 holds the channel's line OI-1 as position 31 of three open pieces.
-            _auftragZeilen = Auftragszeile(1);
+            // Order 21 holds the channel's paid (2) line OI-1 as position 31 of three open pieces (71.40), all of it paid.
+            _auftragZeilen = Auftragszeile(2);
             _auftragZeilen.Rows[0]["fAnzahl"] = 3m;
             _auftragZeilen.Rows[0]["fAnzahlOffen"] = 3m;
             _positionen = FakeConnection.Row("kAuftragPosition", 31, "kAuftrag", 21, "cName", "Tasse", "nType", 1, "fAnzahl", 3m, "fVkNetto", 20m, "fMwSt", 19m,
                 "fVkNettoGesamt", 60m, "fVkBruttoGesamt", 71.40m, "nSort", 1);
+            _zahlungen = FakeConnection.Row("kZahlung", 80, "kBestellung", 21, "fBetrag", 71.40m, "dDatum", new DateTime(2026, 12, 2));
 
             var fake = BestellungenAbgleichen();
 
-            // Not the whole order: the line keeps the one piece the two requests leave, and the acceptance is kept for SCX.
+            // Not the whole order: the line keeps the one piece the two requests leave, at the value of that piece, and the acceptance is kept for SCX.
             Assert.That(fake.Sent("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno"), Is.Empty);
             Assert.That(fake.Updated("Verkauf.tAuftragPosition", "fAnzahl"), Is.EqualTo(1m));
+            Assert.That((fake.Updated("Verkauf.tAuftragPosition", "fVkNettoGesamt"), fake.Updated("Verkauf.tAuftragPosition", "fVkBruttoGesamt")), Is.EqualTo(((object)20m, (object)23.80m)));
+            // The value of the two cancelled pieces only is refunded.
+            Assert.That(Convert.ToDecimal(fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-47.60m));
             var antwort = fake.Sent("INSERT INTO [SCX].[tOrderCancellationEvent] (").Single();
             Assert.That((Parameter(antwort, "OrderCancellationRequestId"), Parameter(antwort, "Type"), Parameter(antwort, "AuftragId")), Is.EqualTo(((object)"C-3", (object)(byte)1, (object)21)));
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-13" })));

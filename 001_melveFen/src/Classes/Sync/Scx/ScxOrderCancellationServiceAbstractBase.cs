@@ -343,12 +343,12 @@ namespace melveFen.Classes.Sync.Scx
                                 }
                             }
                         }
-                        // This is the per-unit price times the requested quantity. For example, a
-                        // total of 30 over a quantity of 3 with 1 requested gives 10. It becomes 0
+                        // This is the per-unit price times the quantity left. For example, a
+                        // total of 30 over a quantity of 3 with 1 requested leaves 20. It becomes 0
                         // when nothing stays open, which also avoids using the old quantity as a
                         // divisor.
-                        Decimal vkNettoGesamt = neueMenge == 0.0M ? 0.0M : cancelPosition.VkNettoGesamt / cancelPosition.Menge * auftragData.RequestedCancellationQuantity;
-                        Decimal vkBruttoGesamt = neueMenge == 0.0M ? 0.0M : cancelPosition.VkBruttoGesamt / cancelPosition.Menge * auftragData.RequestedCancellationQuantity;
+                        Decimal vkNettoGesamt = neueMenge == 0.0M ? 0.0M : cancelPosition.VkNettoGesamt / cancelPosition.Menge * neueMenge;
+                        Decimal vkBruttoGesamt = neueMenge == 0.0M ? 0.0M : cancelPosition.VkBruttoGesamt / cancelPosition.Menge * neueMenge;
                         // Only positions with payment status 2 add to the refund. The old gross
                         // total minus the new one is subtracted, so summeZahlung only moves
                         // downward.
