@@ -380,6 +380,49 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ACustomerWithoutMail_IsFoundByNamePlaceAndZipCode_AndTheFirstHalfOfTheStreetWithItsNumber()
+        {
+            // Customer 14 Maier, Berlin 10115, keeps the street as "Hauptstraße 12"; another Maier lives in Hamburg.
+            _antwort = (sql, p) => sql.StartsWith("SELECT * FROM tKunde WHERE cKundenNr", StringComparison.Ordinal) ? new DataTable()
+                : sql.StartsWith("SELECT * FROM Kunde.lvKundenDaten WHERE cName", StringComparison.Ordinal) ? Kunden()
+                : sql.StartsWith("SELECT * FROM tKunde WHERE [kKunde]", StringComparison.Ordinal) && Equals(p["@pk0"], 14) ? FakeConnection.Row("kKunde", 14, "cKundenNr", "K-14", "cName", "Maier", "kKundenGruppe", 2, "kSprache", 1)
+                : Kasse(sql, p);
+            var bon = BonDesKunden();
+            bon.CustomerNumber = "K-99";
+            bon.BillingAddress.Street = "Hauptstrasse 12";
+
+            Assert.That(Anlegen(bon).Status, Is.EqualTo("OK"));
+
+            Assert.That(_fake.Sent("SELECT * FROM Kunde.lvKundenDaten WHERE cName").Single()["@cName"], Is.EqualTo("Maier"));
+            Assert.That(Eingefuegt("Verkauf.tAuftrag (", "kKunde").Single(), Is.EqualTo(new object[] { 14 }));
+            Assert.That(_fake.Sent("INSERT INTO tKunde ([cName]"), Is.Empty);
+            // The customer found has no link in the sub-shop yet: the till's number is linked to it.
+            Assert.That(Eingefuegt("tInetKundeShop (", "kKunde", "cShopKundenNr").Single(), Is.EqualTo(new object[] { 14, "K-99" }));
+        }
+
+        private static DataTable Kunden()
+        {
+            var kunden = FakeConnection.Row("kKunde", 16, "cName", "Maier", "cStrasse", "Hauptstraße 12", "cPLZ", "20095", "cOrt", "Hamburg");
+            kunden.Rows.Add(14, "Maier", "Hauptstraße 12", "10115", "Berlin");
+            return kunden;
+        }
+
+        [Test]
+        public void ATillPaymentThatRedeemedAVoucher_IsBookedAsAVoucherRedemption_OthersAsPaymentsOfTheReceipt()
+        {
+            _antwort = Kasse;
+            var bon = BonDesKunden();
+            bon.Payments.Add(new PaymentEntity { Amount = 5m, PaymentMethodName = "Bar", VoucherId = "G-2", VoucherUsageId = "U-2", ExternalTransactionId = "T-2" });
+
+            Assert.That(Anlegen(bon).Status, Is.EqualTo("OK"));
+
+            Assert.That(Eingefuegt("tZahlung (", "fBetrag", "cExternalTransactionId", "nZahlungstyp").Take(2).Select(z => new[] { z[0], z[1], Convert.ToInt32(z[2]) }),
+                Is.EqualTo(new[] { new object[] { 23.80m, "BON-7", 0 }, new object[] { 5m, "T-2", 6 } }));
+            var einloesung = _fake.Sent("INSERT INTO [dbo].[tVoucherEinloesungen]").Single(e => Equals(Parameter(e, "UsageId"), "U-2"));
+            Assert.That(new[] { "VoucherId", "Amount", "ZahlungsartId" }.Select(name => Parameter(einloesung, name)), Is.EqualTo(new object[] { "G-2", 5m, 4 }));
+        }
+
+        [Test]
         public void ATillOrderToBeDelivered_IsAnOpenWawiOrder_OnTheWawisOwnPlatformWhereTheTillImportsItAsSuch()
         {
             _antwort = Kasse;
