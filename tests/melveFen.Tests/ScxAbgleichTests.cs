@@ -399,7 +399,9 @@ namespace melveFen.Tests
         [Test]
         public void OrderStep_CreatesTheOrderThatScxHandsOut_KeepsItBesideTheWawisOrder_AndAcknowledgesItsEvent()
         {
-            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { Bestellung("eur") });
+            var bestellung = Bestellung("eur");
+            bestellung.Note = "Bitte klingeln";
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { bestellung });
 
             var fake = BestellungenAbgleichen();
 
@@ -410,6 +412,9 @@ namespace melveFen.Tests
             var order = fake.Sent("INSERT INTO SCX.tOrder (").Single();
             Assert.That(Parameter(order, "AuftragId"), Is.EqualTo(21));
             Assert.That(Parameter(order, "SellerId"), Is.EqualTo("S-1"));
+            // The channel's note on the order is the Wawi order's note.
+            var anmerkung = fake.Sent("UPDATE t SET t.cAnmerkung = @cText").Single();
+            Assert.That(new[] { Parameter(anmerkung, "cText"), Parameter(anmerkung, "k0") }, Is.EqualTo(new object[] { "Bitte klingeln", 21 }));
             var item = fake.Sent("INSERT INTO SCX.tOrderItem (").Single();
             Assert.That(Parameter(item, "OrderId"), Is.EqualTo(51));
             Assert.That(Parameter(item, "AuftragPositionId"), Is.EqualTo(31));
@@ -510,7 +515,7 @@ namespace melveFen.Tests
             Assert.That(Parameter(status, "itemId0"), Is.EqualTo("OI-1"));
             var land = fake.Sent("UPDATE SCX.tOrderItem\nSET tOrderItem.cShipFromCountryIso").Single();
             Assert.That(Parameter(land, "ShipFromCountry"), Is.EqualTo("DE"));
-            Assert.That(Parameter(land, "ExternalOrderId"), Is.EqualTo("ORD-1"));
+            Assert.That(new[] { Parameter(land, "ExternalOrderId"), Parameter(land, "SellerId"), Parameter(land, "ChannelId") }, Is.EqualTo(new object[] { "ORD-1", "S-1", "KAUFLAND" }));
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-2" })));
         }
 
