@@ -464,6 +464,23 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void TheTillsShippingAddress_IsTheOrdersWhereItNamesAStreet_ElseTheBillingAddressIs()
+        {
+            _antwort = Kasse;
+            var bon = BonDesKunden();
+            bon.ShippingAddress = new CustomerOrderShippingAddress { LastName = "Maier", Street = "Nebenweg 3", City = "Berlin", CountryIso = "DE" };
+            var ohneStrasse = BonDesKunden();
+            ohneStrasse.ShippingAddress = new CustomerOrderShippingAddress { LastName = "Kiosk", City = "Potsdam" };
+
+            Assert.That(Anlegen(bon).Status, Is.EqualTo("OK"));
+            Assert.That(Anlegen(ohneStrasse).Status, Is.EqualTo("OK"));
+
+            // The shipping address (nTyp 0) and the billing address (nTyp 1) of each order.
+            Assert.That(Eingefuegt("Verkauf.tAuftragAdresse (", "nTyp", "cName", "cStrasse", "cOrt").Select(a => new[] { Convert.ToInt32(a[0]), a[1], a[2], a[3] }).OrderBy(a => a[0]).ThenBy(a => a[2]),
+                Is.EqualTo(new[] { new object[] { 0, "Maier", "Hauptstr. 1", "Berlin" }, new object[] { 0, "Maier", "Nebenweg 3", "Berlin" }, new object[] { 1, "Maier", "Hauptstr. 1", "Berlin" }, new object[] { 1, "Maier", "Hauptstr. 1", "Berlin" } }));
+        }
+
+        [Test]
         public void ATillOrderToBeDelivered_IsAnOpenWawiOrder_OnTheWawisOwnPlatformWhereTheTillImportsItAsSuch()
         {
             _antwort = Kasse;
