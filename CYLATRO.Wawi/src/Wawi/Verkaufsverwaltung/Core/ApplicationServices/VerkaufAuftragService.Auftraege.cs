@@ -530,26 +530,42 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
         {
             if (steuernNeuBerechnen == SteuernNeuBerechnenType.KeinNeubestimmen)
                 return;
+            ISteuerermittlung steuerermittlung = Steuerermittlung(auftrag, steuernNeuBerechnen);
+            auftrag.Kopf.Steuereinstellung = steuerermittlung.Steuertyp;
+            foreach (AuftragPositionModel position in auftrag.Positionen)
+                SetzeSteuerdaten(position, Steuerdaten(steuerermittlung, auftrag, position), steuernNeuBerechnen);
+        }
+
+        /// <summary>The sale's tax determination, by the billing address where <see cref="SteuernNeuBerechnenType.OnlyUseBillingAddress"/> asks so.</summary>
+        private ISteuerermittlung Steuerermittlung(AuftragModel auftrag, SteuernNeuBerechnenType steuernNeuBerechnen)
+        {
             TaxReference steuerbezug = auftrag.Steuerbezug;
             if (steuernNeuBerechnen == SteuernNeuBerechnenType.OnlyUseBillingAddress)
                 auftrag.Steuerbezug = TaxReference.Billing;
             ISteuerermittlung steuerermittlung = Steuerermittlung(auftrag);
             auftrag.Steuerbezug = steuerbezug;
-            auftrag.Kopf.Steuereinstellung = steuerermittlung.Steuertyp;
-            foreach (AuftragPositionModel position in auftrag.Positionen)
-            {
-                ISteuerermittlungResult steuerdaten = position.Positionstyp == Positionstyp.Versand
-                    ? steuerermittlung.GetVersandpositionSteuerdaten(new cylatroAuftrag { kVersandArt = auftrag.Kopf.VersandartKey?.kVersandart })
-                    : SteuerdatenDerPosition(steuerermittlung, position);
-                if (steuernNeuBerechnen == SteuernNeuBerechnenType.Automatisch && steuerdaten.Steuersatz == position.MwSt)
-                    continue;
-                decimal fBrutto = position.VkPreisNetto * (100m + position.MwSt) / 100m;
-                position.SteuerklasseKey = steuerdaten.SteuerklasseKey;
-                position.SteuerschluesselKey = steuerdaten.SteuerschluesselKey;
-                position.MwSt = steuerdaten.Steuersatz;
-                if (steuernNeuBerechnen == SteuernNeuBerechnenType.BelassenBrutto)
-                    position.VkPreisNetto = fBrutto / (100m + position.MwSt) * 100m;
-            }
+            return steuerermittlung;
+        }
+
+        private ISteuerermittlungResult Steuerdaten(ISteuerermittlung steuerermittlung, AuftragModel auftrag, AuftragPositionModel position)
+        {
+            return position.Positionstyp == Positionstyp.Versand
+                ? steuerermittlung.GetVersandpositionSteuerdaten(new cylatroAuftrag { kVersandArt = auftrag.Kopf.VersandartKey?.kVersandart })
+                : SteuerdatenDerPosition(steuerermittlung, position);
+        }
+
+        /// <summary>Gives the position its determined taxes: <see cref="SteuernNeuBerechnenType.Automatisch"/> only where the rate changed,
+        /// <see cref="SteuernNeuBerechnenType.BelassenBrutto"/> keeping its gross price.</summary>
+        private static void SetzeSteuerdaten(AuftragPositionModel position, ISteuerermittlungResult steuerdaten, SteuernNeuBerechnenType steuernNeuBerechnen)
+        {
+            if (steuernNeuBerechnen == SteuernNeuBerechnenType.Automatisch && steuerdaten.Steuersatz == position.MwSt)
+                return;
+            decimal fBrutto = position.VkPreisNetto * (100m + position.MwSt) / 100m;
+            position.SteuerklasseKey = steuerdaten.SteuerklasseKey;
+            position.SteuerschluesselKey = steuerdaten.SteuerschluesselKey;
+            position.MwSt = steuerdaten.Steuersatz;
+            if (steuernNeuBerechnen == SteuernNeuBerechnenType.BelassenBrutto)
+                position.VkPreisNetto = fBrutto / (100m + position.MwSt) * 100m;
         }
 
         private static Adressfelder Kopie(IAdressfelder adresse)
