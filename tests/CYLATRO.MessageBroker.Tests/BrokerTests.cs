@@ -251,6 +251,34 @@ public class BrokerTests
     }
 
     [Test]
+    public async Task EventWaitsWhileTheCloudRefusesTheLoginAndIsForwardedOnceItLetsTheBrokerIn()
+    {
+        int port = FreePort(), cloudPort = FreePort();
+        var refusing = await CloudEventBusServer.StartAsync(cloudPort, "broker", "anderes", _folder);
+        using var broker = StartBroker(port, Cloud(cloudPort));
+        try
+        {
+            using var publisher = (await ConnectAsync(port, User, Password))!;
+            await publisher.PublishAsync(Event("packing.order.booked.v1", "CloudPublic"));
+            WaitFor(() => Files(Outbound, "obq-*.json").Length == 1, "the event did not wait in the outbound queue");
+            // Long enough for a connector that took the refusal for a connection to use up the event's tries.
+            Thread.Sleep(TimeSpan.FromSeconds(3));
+            Assert.That(Files(DeadLetter, "dlq-*.json"), Is.Empty);
+            Assert.That(Files(Outbound, "obq-*.json"), Has.Length.EqualTo(1));
+
+            await refusing.DisposeAsync();
+            await using var cloud = await CloudEventBusServer.StartAsync(cloudPort, "broker", "wolke", _folder);
+            var eingang = Path.Combine(_folder, CloudEventBusServer.Eingang);
+            WaitFor(() => File.Exists(eingang) && Files(Outbound, "obq-*.json").Length == 0, "the event did not reach the cloud");
+            Assert.That(File.ReadAllLines(eingang).Single(), Does.StartWith("cylatro/cloud/t1/CloudPublic/packing.order.booked.v1\t{"));
+        }
+        finally
+        {
+            broker.Kill(true);
+        }
+    }
+
+    [Test]
     public async Task EventWaitingPastItsTtlIsDeadLettered()
     {
         int port = FreePort();

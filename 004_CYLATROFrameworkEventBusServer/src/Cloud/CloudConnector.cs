@@ -424,7 +424,12 @@ public sealed class CloudConnector : ICloudConnector, IDisposable
             // The session is persistent (clean session false) and the client id is derived only
             // from TenantId. The broker therefore keeps session state per tenant, and two
             // connectors with the same TenantId take over each other's connection.
-            await _mqttClient.ConnectAsync(mqttOptions, cancellationToken).ConfigureAwait(false);
+            var connectResult = await _mqttClient.ConnectAsync(mqttOptions, cancellationToken).ConfigureAwait(false);
+            // A refused connection comes back as a result code, not as an exception: it takes the failure path below.
+            if (connectResult.ResultCode != MqttClientConnectResultCode.Success)
+            {
+                throw new Exception($"MQTT connect refused with reason: {connectResult.ResultCode}");
+            }
 
             // Start background queue processing task
             _processingTask = Task.Run(() => ProcessQueueAsync(_disposeCts.Token), _disposeCts.Token);
