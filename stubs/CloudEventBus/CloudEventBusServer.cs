@@ -68,7 +68,7 @@ public sealed class CloudEventBusServer : IAsyncDisposable
     {
         // CloudEventBus PORT USER PASSWORD FOLDER
         await using var bus = await StartAsync(int.Parse(args[0]), args[1], args[2], args[3]);
-        Console.WriteLine("mqtt://127.0.0.1:" + args[0] + " - Enter beendet");
-        Console.ReadLine();
+        Console.WriteLine("mqtt://127.0.0.1:" + args[0] + " - Strg+C beendet");
+        await Task.Delay(Timeout.Infinite);
     }
 }

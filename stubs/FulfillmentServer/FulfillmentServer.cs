@@ -45,8 +45,8 @@ namespace FulfillmentServer
             // FulfillmentServer.exe PORT
             using (new FulfillmentServer(int.Parse(args[0])))
             {
-                Console.WriteLine("http://127.0.0.1:" + args[0] + Pfad + " - Enter beendet");
-                Console.ReadLine();
+                Console.WriteLine("http://127.0.0.1:" + args[0] + Pfad + " - Strg+C beendet");
+                Thread.Sleep(Timeout.Infinite);
             }
         }
 

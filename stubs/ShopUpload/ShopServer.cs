@@ -9,8 +9,8 @@ namespace ShopUpload
 {
     /// <summary>
     /// Answers POSTs to /plugins/km_rechnungen/io.php?cKey=…&amp;bData=…: 403 when cKey (base64) is not the shop's key,
-    /// 400 without bData. A plain POST stores the decoded bData as a line in eingang.csv; a multipart POST stores
-    /// its "upload" part under its file name. Both go into the given folder.
+    /// 400 without bData or without Content-Length. A plain POST stores the decoded bData as a line in eingang.csv; a multipart
+    /// POST stores its "upload" part under its file name. Both go into the given folder, which it creates.
     /// </summary>
     public class ShopServer : IDisposable
     {
@@ -24,6 +24,7 @@ namespace ShopUpload
         {
             Schluessel = schluessel;
             Ordner = ordner;
+            Directory.CreateDirectory(ordner);
             Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             Listener.Start();
             new Thread(Empfange) { IsBackground = true }.Start();
@@ -34,8 +35,8 @@ namespace ShopUpload
             // ShopUpload.exe PORT KEY FOLDER
             using (new ShopServer(int.Parse(args[0]), args[1], args[2]))
             {
-                Console.WriteLine("http://127.0.0.1:" + args[0] + PLUGIN_PFAD + " - Enter beendet");
-                Console.ReadLine();
+                Console.WriteLine("http://127.0.0.1:" + args[0] + PLUGIN_PFAD + " - Strg+C beendet");
+                Thread.Sleep(Timeout.Infinite);
             }
         }
 
@@ -47,6 +48,8 @@ namespace ShopUpload
                 try { context = Listener.GetContext(); }
                 catch (Exception) { return; }
                 try { context.Response.StatusCode = Beantworte(context.Request); }
+                // The listener has answered the request itself (a POST without Content-Length: 411) and closed its response.
+                catch (ObjectDisposedException) { continue; }
                 catch (Exception) { context.Response.StatusCode = 500; }
                 context.Response.Close();
             }
@@ -58,7 +61,7 @@ namespace ShopUpload
             // Read raw: the uploader puts base64 into the query unescaped, so a '+' must not become a space.
             string cKey = Parameter(request.RawUrl, "cKey"), bData = Parameter(request.RawUrl, "bData");
             if (cKey == null || Encoding.UTF8.GetString(Convert.FromBase64String(cKey)) != Schluessel) { return 403; }
-            if (string.IsNullOrEmpty(bData)) { return 400; }
+            if (string.IsNullOrEmpty(bData) || request.Headers["Content-Length"] == null && request.Headers["Transfer-Encoding"] == null) { return 400; }
             byte[] body;
             using (var ms = new MemoryStream()) { request.InputStream.CopyTo(ms); body = ms.ToArray(); }
             if (request.ContentType == null || !request.ContentType.StartsWith("multipart/form-data"))
