@@ -2,7 +2,6 @@ using talteNor;
 using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.cylatroDBErrorClasses.database;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -678,7 +677,7 @@ namespace melveFen
 
                         this.dialogHeader.HelpUrl = "https://help.example/Wawi/Vorgaenge/Versand/Pakete_und_Lieferscheine_erstellen/Versandoptionen_vor_dem_Erstellen_des_Lieferscheins";
 
-                        this.cbWarenlager.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.Lagerliste);
+                        this.cbWarenlager.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.WarenLager);
                         // Selecting index 0 fires cbWarenlager_SelectedIndexChanged, which stores
                         // that item's id in kWarenLager. This assumes the warehouse list is not
                         // empty.
@@ -703,7 +702,7 @@ namespace melveFen
                         // assignment throw.
                         this.cbVersandart.SelectedIndex = 0;
 
-                        this.cbAdressexportvorlage.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.Adressexportvorlage);
+                        this.cbAdressexportvorlage.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.AdressExportVorlage);
                         this.cbAdressexportvorlage.Enabled = false;
 
                         // Templates are assigned before ReadSettings, because restoring the print
@@ -728,8 +727,8 @@ namespace melveFen
                         // place.
                         try
                         {
-                            if (privaNix.cylatroRegistry.SubKeyExists("LforfSOCO"))
-                                this.chkExportDateiUeberschreiben.Checked = (privaNix.cylatroRegistry.Get("LforfSOCO").ToUpper() == "FALSE" ? false : true);
+                            if (lanvaFen.cylatroRegistry.SubKeyExists("LforfSOCO"))
+                                this.chkExportDateiUeberschreiben.Checked = (lanvaFen.cylatroRegistry.Get("LforfSOCO").ToUpper() == "FALSE" ? false : true);
                         }
                         catch { }
                         // Attached only after loading, so restoring the value does not write it
@@ -1317,9 +1316,9 @@ namespace melveFen
                     {
                         try
                         {
-                            if (!privaNix.cylatroRegistry.SubKeyExists("LforfSOCO"))
-                                privaNix.cylatroRegistry.CreateSubKey("LforfSOCO");
-                            privaNix.cylatroRegistry.Set("LforfSOCO", (this.chkExportDateiUeberschreiben.Checked ? "TRUE" : "FALSE"));
+                            if (!lanvaFen.cylatroRegistry.SubKeyExists("LforfSOCO"))
+                                lanvaFen.cylatroRegistry.CreateSubKey("LforfSOCO");
+                            lanvaFen.cylatroRegistry.Set("LforfSOCO", (this.chkExportDateiUeberschreiben.Checked ? "TRUE" : "FALSE"));
                         }
                         catch { }
                         return;

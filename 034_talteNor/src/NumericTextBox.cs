@@ -62,6 +62,15 @@ namespace talteNor
             set => Text = string.Format(CultureInfo.CurrentCulture, FormatString, value);
         }
 
+        /// <summary>Tritt ein, wenn sich der Wert des Feldes ändert (mit jedem geänderten Text).</summary>
+        public event EventHandler ValueChanged;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            ValueChanged?.Invoke(this, e);
+        }
+
         /// <summary>Lässt nur die erlaubten Zeichen zu; ein Dezimaltrennzeichen nur einmal und nur, wenn Nachkommastellen erlaubt sind.</summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {

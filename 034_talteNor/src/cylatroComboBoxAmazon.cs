@@ -55,7 +55,9 @@ namespace talteNor
             /// <summary>"kein Marktplatz" (Wert "0"), dann die Amazon-Marktplätze, ihr Wert die Plattform (nPlattform).</summary>
             AmazonAlleLager,
             /// <summary>Die Warenlager, in die der Einkauf bestellt (sein einziger Aufrufer liest ihre Schlüssel); keine Datei sagt mehr.</summary>
-            RefreshOnly
+            RefreshOnly,
+            /// <summary>Die eigenen Versandarten (nEigeneVersandart = 1), ihr Wert der Schlüssel (kVersandArt), für den Versand beim Erstellen der Lieferscheine.</summary>
+            VersandartInternVersandLieferschein
         }
 
         private readonly Hashtable htLaender = new Hashtable();
@@ -285,6 +287,10 @@ namespace talteNor
                     InitAddressExport();
                     break;
 
+                case cylatroComboBoxSelect.VersandartInternVersandLieferschein:
+                    InitVersandartIntern();
+                    break;
+
                 case cylatroComboBoxSelect.PreisKalkModifikator:
                     InitPreisKalkModifikator();
                     break;
@@ -482,6 +488,20 @@ namespace talteNor
             Items.Add(item);
 
             SelectedIndex = 0;
+        }
+
+        private void InitVersandartIntern()
+        {
+            Items.Clear();
+            cylatroVersandartList oVersandartList = new cylatroVersandartList();
+            oVersandartList.getAllObjects();
+            foreach (cylatroVersandart oVersandart in oVersandartList)
+            {
+                if (oVersandart.nEigeneVersandart == 1)
+                {
+                    Items.Add(new cylatroComboBoxItemAmazon(oVersandart.cName, null, null) { Value = oVersandart.kVersandArt.ToString() });
+                }
+            }
         }
 
         private void InitAddressExport()

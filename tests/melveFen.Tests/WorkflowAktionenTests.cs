@@ -96,6 +96,9 @@ namespace melveFen.Tests
         /// <summary>The user's own event that the fulfillment network's product workflows are stored for.</summary>
         private const int DraderioProdukt = 613;
 
+        /// <summary>The user's own event that the production disposition workflows are stored for.</summary>
+        private const int Produktion = 614;
+
         private static readonly IFulfillmentNetwork Netzwerk = Substitute.For<IFulfillmentNetwork>();
 
         /// <summary>The visibility the payment fetch's workflow gives the fetched transactions.</summary>
@@ -163,6 +166,12 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // The production disposition workflow of the orders holds the base action with a note of its own.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Produktion)
+                return FakeConnection.Row("kWorkflow", 43, "cName", "Produktion", "nObjekt", 6, "nEvent", Produktion, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 43)
+                return FakeConnection.Row("kWorkflowAktion", 44, "kWorkflow", 43, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new WorkflowAktionAufProduktionsDispositionBase { Hinweis = "Eilt", DirectProductionForRegularItem = true }));
             // Before the payment fetch sorts in a transaction, its workflow drops the transaction or changes its visibility.
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == (int)WorkflowObjectId.Zahlungseingang
                 && (int)parameter["@nEvent"] == (int)EventType.OnBeforeSorting)
@@ -411,6 +420,16 @@ namespace melveFen.Tests
             var update = _connection.Sent("UPDATE Verkauf.tAuftrag SET kSprache").Single();
             Assert.That(update["@kSprache"], Is.EqualTo(2));
             Assert.That(update["@kAuftrag"], Is.EqualTo(42));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void ProduktionsDispositionBase_TheStoredActionRunsOnTheOrder_AndIsLoggedWithoutAnError()
+        {
+            new CustomWorkflowService(WorkflowObjectId.Auftrag).ExecuteCustomWorkflow(Produktion, new[] { 42 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Inserted("tWorkflowLog", "kWorkflowAktion"), Is.EqualTo(44));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
         }
 

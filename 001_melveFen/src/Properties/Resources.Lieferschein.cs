@@ -11,6 +11,13 @@ namespace melveFen.Properties {
             }
         }
         
+        // The picture of the delivery notes' options dialog's header (LieferscheinSilentModeOptionenLieferschein): a blank placeholder.
+        public static global::System.Drawing.Bitmap Wawi_Lieferschein_Optionen {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Wawi_Lieferschein_Optionen", resourceCulture);
+            }
+        }
+        
         // The arrow to the right: a blank placeholder.
         public static global::System.Drawing.Bitmap arrow_r {
             get {

@@ -21,6 +21,12 @@ namespace CYLATRO.Database
         /// </summary>
         public static IEnumerable<T> Query<T>(this SqlConnection connection, string sql, MissingPropertiesAction missingPropertiesAction = default, MultipleResultSetsOption multipleResultSetsOption = default, params SqlParameter[] parameters)
         {
+            // Whether a second set follows only the reader can tell.
+            if (multipleResultSetsOption == MultipleResultSetsOption.Throw)
+            {
+                return connection.FindAllWhere<T>(sql, missingPropertiesAction, multipleResultSetsOption, parameters);
+            }
+
             return DbConnectionExtensionsType.DatabaseConnectionFactory(connection).Query<T>(sql, (object)parameters);
         }
 
@@ -31,6 +37,24 @@ namespace CYLATRO.Database
         public static IList<T> Query<T>(this SqlConnection connection, string sql, SqlParameter parameter)
         {
             return DbConnectionExtensionsType.DatabaseConnectionFactory(connection).Query<T>(sql, (object)new[] { parameter }).ToList();
+        }
+
+        /// <summary>
+        /// The rows of <paramref name="sql"/> with its <paramref name="parameters"/> as <typeparamref name="T"/> on any
+        /// connection (also the old core's <c>System.Data.SqlClient</c> one, with its parameters), columns matched to
+        /// properties by name or [Column].
+        /// </summary>
+        public static IList<T> Query<T>(this IDbConnection connection, string sql, IEnumerable<IDbDataParameter> parameters)
+        {
+            if (connection is SqlConnection sqlConnection)
+            {
+                return DbConnectionExtensionsType.DatabaseConnectionFactory(sqlConnection).Query<T>(sql, (object)parameters.ToArray());
+            }
+
+            using (var databaseConnection = new DatabaseConnection(connection, true))
+            {
+                return databaseConnection.Query<T>(sql, (object)parameters.ToArray());
+            }
         }
 
         /// <summary>
@@ -55,7 +79,8 @@ namespace CYLATRO.Database
         /// <summary>
         /// The rows of the statement <paramref name="sql"/> (a whole SELECT) with <paramref name="parameters"/> as
         /// <typeparamref name="T"/>, columns matched to properties by name or [Column]; the first result set is read. With
-        /// <see cref="MissingPropertiesAction.CommandError"/> a property that the result holds no column for fails the command.
+        /// <see cref="MissingPropertiesAction.CommandError"/> a property that the result holds no column for fails the command,
+        /// with <see cref="MultipleResultSetsOption.Throw"/> a result of more than one set.
         /// </summary>
         public static IList<T> FindAllWhere<T>(this SqlConnection connection, string sql, MissingPropertiesAction missingPropertiesAction, MultipleResultSetsOption multipleResultSetsOption, params DbParameter[] parameters)
         {
@@ -80,7 +105,13 @@ namespace CYLATRO.Database
                         }
                     }
 
-                    return reader.Parse<T>().ToList();
+                    var rows = reader.Parse<T>().ToList();
+                    if (multipleResultSetsOption == MultipleResultSetsOption.Throw && reader.NextResult())
+                    {
+                        throw new InvalidOperationException($"The result holds more than one set: {sql}");
+                    }
+
+                    return rows;
                 }
             }
         }

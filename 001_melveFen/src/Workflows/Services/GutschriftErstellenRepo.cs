@@ -3,7 +3,7 @@ using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Rechnung;
 using CYLATRO.Database;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 
 namespace melveFen.Workflows.Services;
 
@@ -32,7 +32,7 @@ internal class GutschriftErstellenRepo
         using var con = DB.ConnectionFactory();
         return con.ExecuteScalar<int>(
             GutschriftErstellenRepoQueries.IstRechnungStorniert,
-            [new SqlParameter(GutschriftErstellenRepoQueries.RechnungParam, kRechnung)]
+            new SqlParameter(GutschriftErstellenRepoQueries.RechnungParam, kRechnung)
         ) > 0;
     }
 

@@ -6,6 +6,9 @@ namespace CYLATRO.Database.ResultSetReaders
     /// </summary>
     public enum MissingPropertiesAction
     {
+        /// <summary>Properties that the result holds no column for keep their default value (the default).</summary>
+        Ignore = 0,
+
         /// <summary>The command fails: the result must hold a column for every property of the result type.</summary>
         CommandError = 1
     }

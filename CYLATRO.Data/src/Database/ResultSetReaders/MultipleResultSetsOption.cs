@@ -6,6 +6,9 @@ namespace CYLATRO.Database.ResultSetReaders
     public enum MultipleResultSetsOption
     {
         /// <summary>The first set is read, the others are left (the default).</summary>
-        FirstResultSetOnly = 0
+        FirstResultSetOnly = 0,
+
+        /// <summary>The command fails where the result holds more than one set.</summary>
+        Throw = 1
     }
 }

@@ -23,7 +23,10 @@ namespace prireTec.classes.solsaTec
             Pickliste = 4100,
             // The two form kinds of a fulfilment warehouse; no file of the first commit gives their numbers.
             Tollerance_Etikett = 4101,
-            WEB_Etiketten = 4102
+            WEB_Etiketten = 4102,
+            // The shipping slip and label kinds that the delivery notes' options dialog lists; no file of the first commit gives their numbers.
+            Versandschein = 4103,
+            Versandetikett = 4104
         }
 
         public cylatroFormularBase()

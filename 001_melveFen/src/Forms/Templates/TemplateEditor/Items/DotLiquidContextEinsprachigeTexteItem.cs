@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using melveFen.ContextMenu;
 using melveFen.Forms.Templates.Resources;
 using prireTec.Templates.Renderer;
-using prireTec.Templates.Style;
 
 namespace melveFen.Forms.Templates.TemplateEditor.Items
 {

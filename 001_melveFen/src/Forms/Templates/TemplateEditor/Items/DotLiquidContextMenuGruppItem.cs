@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using melveFen.ContextMenu;
 using melveFen.Forms.Templates.Resources;
-using melveFen.Models.PropertyProxy.Kundengruppen;
 using prireTec.Templates.Renderer;
-using prireTec.Templates.Style;
-using TableColumn = prireTec.Templates.Style.TableColumn;
 
 namespace melveFen.Forms.Templates.TemplateEditor.Items
 {
