@@ -11,5 +11,13 @@ namespace CYLATRO.Shared.Extensions
         {
             return type.IsValueType ? Activator.CreateInstance(type) : null;
         }
+
+        /// <summary>
+        /// Whether the type implements the interface (or is that interface).
+        /// </summary>
+        public static bool ImplementsInterfaceEx(this Type type, Type interfaceType)
+        {
+            return interfaceType.IsInterface && interfaceType.IsAssignableFrom(type);
+        }
     }
 }

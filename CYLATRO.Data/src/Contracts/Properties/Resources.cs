@@ -4,7 +4,7 @@ using System.Resources;
 namespace CYLATRO.Data.Contracts.Properties
 {
     /// <summary>
-    /// The texts of the data contracts: the column heads of the contact lists.
+    /// The texts of the data contracts: the column heads of the contact lists, the EBICS token dialog's notes.
     /// </summary>
     public class Resources
     {
@@ -14,6 +14,10 @@ namespace CYLATRO.Data.Contracts.Properties
             _resourceManager ?? (_resourceManager = new ResourceManager("CYLATRO.Data.Contracts.Properties.Resources", typeof(Resources).Assembly));
 
         public static CultureInfo Culture { get; set; }
+
+        public static string EbicsCredentialsForm_RefreshTexts_Live => ResourceManager.GetString("EbicsCredentialsForm_RefreshTexts_Live", Culture);
+
+        public static string EbicsCredentialsForm_RefreshTexts_Sandbox => ResourceManager.GetString("EbicsCredentialsForm_RefreshTexts_Sandbox", Culture);
 
         public static string Kundenliste_Column_AdressZusatz => ResourceManager.GetString("Kundenliste_Column_AdressZusatz", Culture);
 

@@ -1,4 +1,5 @@
-using melveFen.Forms.Zahlungsabgleich.Logging.Entries;
+using CYLATRO.Framework.Core.Tools.Logging;
+using CYLATRO.Framework.Core.Tools.Logging.Entries;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 

@@ -42,9 +42,9 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.FinTS.ViewModels
         public string? Kontozusatz
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => Get(() => _ausgang.EmpfaengerKontoZusatz);
+            get => Get(() => _ausgang.EmpfaengerKontozusatz);
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set => Set(v => _ausgang.EmpfaengerKontoZusatz = v, _ausgang.EmpfaengerKontoZusatz, value);
+            set => Set(v => _ausgang.EmpfaengerKontozusatz = v, _ausgang.EmpfaengerKontozusatz, value);
         }
 
         public string Kommentar

@@ -10,6 +10,8 @@ using CYLATRO.Data.Contracts.Properties;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS.UI.Credentials;
 
+using Resources = CYLATRO.Data.Contracts.Properties.Resources;
+
 public partial class EbicsCredentialsForm : ZaBaseForm, IForm<EbicsCredentialsForm, EbicsCredentialsDataSource>
 {
     #region Fields
