@@ -1530,6 +1530,33 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("DELETE FROM tUsersetting").Single()["@kUserSetting"], Is.EqualTo(4));
         }
 
+        [Test]
+        public void ArtikellisteNameAenderung_1_4_13_AfterTheUpdateThatPasses1_4_13_RenamesTheVariationColumnInTheUsersLayoutsOfTheFourArticleLists()
+        {
+            IPostUpdateTaskGui[] Aufgaben(int vonBuild) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasksGui(false, new NugetVersion(new Version(1, 4, vonBuild, 0)), new NugetVersion(new Version(1, 5, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskGuiAdapter)task).Task.GetType().Name == "ArtikellisteNameAenderung_1_4_13_0").ToArray();
+            var layout = FakeConnection.Row("kUserLayout", 7, "kBenutzer", 1, "cName", "ArtikelVerwaltungVarkombiKinder", "cWert", "<columnnames><c>Variationsartikel</c></columnnames>");
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM tUserLayout WHERE", StringComparison.Ordinal) || sql == "SELECT TOP 0 * FROM tUserLayout" ? layout : null);
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            DB.Verbindung = () => fake;
+            lock (spalten) spalten.Remove("tUserLayout");
+            try
+            {
+                Assert.That(Aufgaben(13), Is.Empty);
+                Aufgaben(12).Single().Run();
+            }
+            finally
+            {
+                lock (spalten) spalten.Remove("tUserLayout");
+            }
+
+            Assert.That(fake.Statements.First().Key, Is.EqualTo("SELECT * FROM tUserLayout WHERE cName = 'ArtikelVerwaltungArtikelliste' OR cName = 'ArtikelVerwaltungVarkombiKinder'"
+                + " OR cName = 'ArtikelVerwaltungKomponentenVaeter' OR cName = 'ArtikelVerwaltungKomponenten'"));
+            Assert.That(fake.Sent("UPDATE tUserLayout SET ").Single()["@pk0"], Is.EqualTo(7));
+            Assert.That(fake.Updated("tUserLayout", "cWert"), Is.EqualTo("<columns><c>Variationskindartikel</c></columns>"));
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;

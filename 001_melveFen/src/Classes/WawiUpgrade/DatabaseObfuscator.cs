@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using lanvaFen;
 using prireTec;
 
 namespace melveFen.Classes.WawiUpgrade

@@ -8,6 +8,8 @@ using System.Data.SqlClient;
 
 namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 {
+    using melveFen.Classes.Auftragsimport;
+
     internal class ArtikellisteNameAenderung_1_4_13_0 : IPostVersionedUpdateTaskGui
     {
         public int Sort => 0;
@@ -20,7 +22,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
             // Selects only rows whose cName matches one of the four layout keys. Layouts of other
             // views are left untouched.
-            var userlayouts = connection.Query<cylatroUserlayout>("SELECT * FROM tUserClientLayout WHERE cName = '" + DefinedListViewLayoutKeys.ArtikelVerwaltungArtikelliste.Name + "' OR cName = '" + DefinedListViewLayoutKeys.ArtikelVerwaltungVarkombiKinder.Name + "' OR cName = '" + DefinedListViewLayoutKeys.ArtikelVerwaltungKomponentenVaeter.Name + "' OR cName = '" + DefinedListViewLayoutKeys.ArtikelVerwaltungKomponenten.Name + "'");
+            var userlayouts = connection.Query<cylatroUserlayout>("SELECT * FROM tUserLayout WHERE cName = '" + DefinedListViewLayoutKeys.ArtikelVerwaltungArtikelliste.Name + "' OR cName = '" + DefinedListViewLayoutKeys.ArtikelVerwaltungVarkombiKinder.Name + "' OR cName = '" + DefinedListViewLayoutKeys.ArtikelVerwaltungKomponentenVaeter.Name + "' OR cName = '" + DefinedListViewLayoutKeys.ArtikelVerwaltungKomponenten.Name + "'");
 
             foreach (var userlayout in userlayouts)
             {
