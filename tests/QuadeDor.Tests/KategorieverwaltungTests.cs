@@ -154,9 +154,9 @@ namespace QuadeDor.Tests
             bool exportieren = true, loeschen = false;
             EventHandler idle = PruefenUndAbbrechen(dialog =>
             {
-                groesse = Text(dialog, "labelImageSize");
-                exportieren = dialog.Controls.Find("buttonExportImage", true).Single().Enabled;
-                loeschen = dialog.Controls.Find("buttonDeleteImage", true).Single().Enabled;
+                groesse = Text(dialog, "lbPictureResolution");
+                exportieren = dialog.Controls.Find("btSavePic", true).Single().Enabled;
+                loeschen = dialog.Controls.Find("btDeletePicture", true).Single().Enabled;
             });
             Application.Idle += idle;
             try
@@ -346,7 +346,7 @@ namespace QuadeDor.Tests
                 if (dialog == null || dialog.Tag != null)
                     return;
                 dialog.Tag = "gespeichert";
-                Klicken(dialog, "buttonDeleteImage");
+                Klicken(dialog, "btDeletePicture");
                 Klicken(dialog, "buttonLoadImage");
                 dialog.Controls.OfType<cylatroDialogFooter>().Single().getButton(cylatroFooterType.OK).PerformClick();
             };

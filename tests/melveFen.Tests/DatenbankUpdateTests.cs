@@ -727,6 +727,17 @@ namespace melveFen.Tests
             Assert.That(fake.Statements, Is.Empty);
         }
 
+        /// <summary>
+        /// The WMS options and lists ask <c>Handler.HasLicense</c> for one application each: it asks the licence server for that
+        /// application's licence, which the server here lists for none, so every licence check stays closed.
+        /// </summary>
+        [Test]
+        public void HasLicense_AsksTheLicenceOfTheApplicationGiven_WhichTheLicenceServerListsForNone()
+        {
+            foreach (melveFen.Classes.License.Config.Applications application in Enum.GetValues(typeof(melveFen.Classes.License.Config.Applications)))
+                Assert.That(melveFen.Classes.License.Handler.HasLicense(application), Is.False, application.ToString());
+        }
+
         /// <summary>The user's slots in the data vault: the voucher cloud's (Vouchers) where <paramref name="mitSlot"/>.</summary>
         private void VoucherSlot(bool mitSlot)
         {

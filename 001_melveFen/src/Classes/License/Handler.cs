@@ -1,5 +1,3 @@
-using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.Wawi.License.Core.Contracts;
 using static melveFen.Classes.License.Config;
 
 namespace melveFen.Classes.License
@@ -10,11 +8,11 @@ namespace melveFen.Classes.License
     public static class Handler
     {
         /// <summary>
-        /// Whether the licence service reports a valid licence for the application.
+        /// Whether the licence server lists a licence of the application that has not expired.
         /// </summary>
         public static bool HasLicense(Applications application)
         {
-            return DiContainer.Instance.GetInstance<ILicenseServiceV2>().GetLicenseByKey<Applications>().IsValid();
+            return License(application, out Template.License license) && license.dExpires > System.DateTime.Now;
         }
 
         /// <summary>

@@ -22,15 +22,15 @@ namespace melveFen.Forms.Kategorieverwaltung
             category = new cylatroKategorie();
             kategoriesprachen = new cylatroKategoriespracheList();
             dataBindingForm = new cylatroDataBinding();
-            imageDialogTools = new ImageDialogTools();
+            _oImageDialogTools = new ImageDialogTools();
 
             detailsException = new Exception("Bild konnte nicht geladen werden");
 
             InitializeComponent();
 
             DoubleBuffered = true;
-            labelImageSize.Text = "";
-            labelImageUsage.Text = "";
+            lbPictureResolution.Text = "";
+            lbPictureSize.Text = "";
 
             AcceptButton = btnOk;
             btnOk.TabIndex = 0;
@@ -266,10 +266,10 @@ namespace melveFen.Forms.Kategorieverwaltung
 
             #region Category picture
 
-            pictureBoxImage.SizeMode = PictureBoxSizeMode.Zoom;
+            pbImage.SizeMode = PictureBoxSizeMode.Zoom;
 
 
-            groupBoxImage.Text += string.Concat("Bildgröße max. [", FormSizeWidth, " x ", FormSizeHeight, " px]");
+            groupBoxImage.Text += string.Concat("Bildgröße max. [", cImageMaxWidth, " x ", cImageMaxHeight, " px]");
 
 
             cylatroKategoriepict pictureCategory = new cylatroKategoriepict();
@@ -281,33 +281,33 @@ namespace melveFen.Forms.Kategorieverwaltung
             {
                 // The picture key is kept even when validation fails, so the stored picture stays
                 // identified.
-                categoryPictureKey = pictureCategory.kKategoriePict;
+                _miCategoryPictKey = pictureCategory.kKategoriePict;
 
                 ImageValidator validator = new ImageValidator();
 
-                if (validator.validateImageFromStream(pictureCategory.pict, pictureBoxImage, false))
+                if (validator.validateImageFromStream(pictureCategory.pict, pbImage, false))
                 {
                     // The image is remembered only after it passes validation.
-                    categoryImage = pictureBoxImage.Image;
-                    labelImageSize.Text = FormatFileSize(validator.oMemoryStream);
+                    _pbsImage = pbImage.Image;
+                    lbPictureResolution.Text = FormatFileSize(validator.oMemoryStream);
                     // A picture with Inet "N" is marked as used only in the merchandise system.
                     if (pictureCategory.Inet == "N")
-                        labelImageUsage.Text = "Bild für WWS";
+                        lbPictureSize.Text = "Bild für WWS";
                 }
                 else
                 {
                     // The picture is known but cannot be read, so the control that depends on it
                     // is disabled.
-                    labelImageSize.Text = "Datenbankbild nicht benutzbar";
-                    buttonExportImage.Enabled = false;
+                    lbPictureResolution.Text = "Datenbankbild nicht benutzbar";
+                    btSavePic.Enabled = false;
                     validator.showErrorMessage();
                 }
             }
             else
             {
                 // With no picture, both picture actions are disabled.
-                buttonDeleteImage.Enabled = false;
-                buttonExportImage.Enabled = false;
+                btDeletePicture.Enabled = false;
+                btSavePic.Enabled = false;
             }
 
             #endregion
@@ -315,7 +315,7 @@ namespace melveFen.Forms.Kategorieverwaltung
 
             #region Attributes
 
-            cylatroListViewEx lvAttributes = listViewAttributes;
+            cylatroListViewEx lvAttributes = lvAttribute;
             lvAttributes.setListViewHeader(new List<cylatroListViewExHeader>
             {
                 new cylatroListViewExHeader(1, 0, "Name", "Keine Beschreibung vorhanden.")
@@ -337,7 +337,7 @@ namespace melveFen.Forms.Kategorieverwaltung
             if (!initializeView)
                 attributes.fillByCategory(category.kKategorie);
 
-            listViewAttributes.setDataObjectList(attributes, false);
+            lvAttribute.setDataObjectList(attributes, false);
 
             #endregion
 

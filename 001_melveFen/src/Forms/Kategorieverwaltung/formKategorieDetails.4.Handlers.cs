@@ -32,17 +32,17 @@ namespace melveFen.Forms.Kategorieverwaltung
                 };
 
             formCategoryAttributeAddEditDialog lEditDialog = new formCategoryAttributeAddEditDialog(lAttribute, "Attribut anlegen", 
-                String.Format("Sie legen den Attribut für die Kategorie {0} an.", category.getPathSuperCategoriesInclusiveThis()));
+                String.Format("Sie legen den Attribut für die Kategorie {0} an.", getKategorieBreadCrump()));
             lEditDialog.StartPosition = FormStartPosition.CenterParent;
 
             if (lEditDialog.ShowDialog() == DialogResult.OK)
             {
                 /* Add the attribute to the Listview */
-                var lList = listViewAttributes.DataObjectList.lObject;
+                var lList = lvAttribute.DataObjectList.lObject;
                 // The attribute is added to the list only when the dialog returns OK; on cancel
                 // the new object is dropped.
                 lList.Add(lAttribute);
-                listViewAttributes.setDataObjectList(lList);
+                lvAttribute.setDataObjectList(lList);
             }
         }
 
@@ -54,17 +54,17 @@ namespace melveFen.Forms.Kategorieverwaltung
         /// <param name="pE">the event data</param>
         private void miCategoryAttributeRemove(Object pSender, EventArgs pE)
         {
-            if (listViewAttributes.SelectedCYLATROObjects.getCount() == 0)
+            if (lvAttribute.SelectedCYLATROObjects.getCount() == 0)
             {
                 noItemSelectedMessageBox();
                 return;
             }
 
             /* Remove the selected attributes */
-            var lList = listViewAttributes.DataObjectList.lObject;
+            var lList = lvAttribute.DataObjectList.lObject;
             // The removal only changes the list shown; nothing is deleted in the database here.
-            lList.removeCollection(listViewAttributes.SelectedCYLATROObjects.lObject);
-            listViewAttributes.setDataObjectList(lList);
+            lList.removeCollection(lvAttribute.SelectedCYLATROObjects.lObject);
+            lvAttribute.setDataObjectList(lList);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace melveFen.Forms.Kategorieverwaltung
         /// </summary>
         private void bringUpCategoryAttributeEditor()
         {
-            if (listViewAttributes.SelectedCYLATROObjects.getCount() == 0)
+            if (lvAttribute.SelectedCYLATROObjects.getCount() == 0)
             {
                 noItemSelectedMessageBox();
                 return;
@@ -100,12 +100,12 @@ namespace melveFen.Forms.Kategorieverwaltung
 
             // Only the first selected attribute is edited when several are selected; the dialog
             // edits the object in place, so a refresh is enough afterwards.
-            formCategoryAttributeAddEditDialog lEditDialog = new formCategoryAttributeAddEditDialog((cylatroKategorieattribute)(listViewAttributes.SelectedCYLATROObjects[0]), "Attribut bearbeiten",
-                String.Format("Sie beareiten den Attribut für die Kategorie {0}.", category.getPathSuperCategoriesInclusiveThis()));
+            formCategoryAttributeAddEditDialog lEditDialog = new formCategoryAttributeAddEditDialog((cylatroKategorieattribute)(lvAttribute.SelectedCYLATROObjects[0]), "Attribut bearbeiten",
+                String.Format("Sie beareiten den Attribut für die Kategorie {0}.", getKategorieBreadCrump()));
             lEditDialog.StartPosition = FormStartPosition.CenterParent;
 
             if (lEditDialog.ShowDialog() == DialogResult.OK)
-                listViewAttributes.refreshData();
+                lvAttribute.refreshData();
         }
 
         /// <summary>
@@ -125,30 +125,30 @@ namespace melveFen.Forms.Kategorieverwaltung
         {
             OpenFileDialog lDialog = new OpenFileDialog();
             lDialog.Title = "Bild öffnen";
-            lDialog.Filter = imageDialogTools.cImageExtensionsString;
+            lDialog.Filter = _oImageDialogTools.cImageExtensionsString;
             //open the fileDialog
             if (lDialog.ShowDialog() == DialogResult.OK)
             {
                 //opening a picture in a picturebox where the image is locked
                 ImageValidator lValidator = new ImageValidator();
-                // On success the validator has put the image into pictureBoxImage, which the size checks
+                // On success the validator has put the image into pbImage, which the size checks
                 // below read.
-                if (lValidator.validateImageFromFile(lDialog.FileName, pictureBoxImage, true))
+                if (lValidator.validateImageFromFile(lDialog.FileName, pbImage, true))
                 {
                     //set the content of the targerBox with the path of the folder
-                    textBoxImageFile.Text = lDialog.FileName;
+                    tbImagePath.Text = lDialog.FileName;
 
-                    Size lImageSize = pictureBoxImage.Image.Size;
+                    Size lImageSize = pbImage.Image.Size;
                     
                     //display warning if the image is to big for shop
-                    if (lImageSize.Width > FormSizeWidth)
-                        cylatroMessageBox.Show("Das ausgewählte Bild hat eine Breite von " + FormSizeWidth +
+                    if (lImageSize.Width > cImageMaxWidth)
+                        cylatroMessageBox.Show("Das ausgewählte Bild hat eine Breite von " + cImageMaxWidth +
                                            ". Das hat negative Auswirkungen auf die Shopdarstellung!",
                                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                     //display warning if the image is to big for the shop
-                    if (pictureBoxImage.Image.Size.Height > FormSizeHeight)
-                        cylatroMessageBox.Show("Das ausgewählte Bild hat eine Höhe von " + FormSizeHeight +  ". Das hat negative Auswirkungen auf die Shopdarstellung!",
+                    if (pbImage.Image.Size.Height > cImageMaxHeight)
+                        cylatroMessageBox.Show("Das ausgewählte Bild hat eine Höhe von " + cImageMaxHeight +  ". Das hat negative Auswirkungen auf die Shopdarstellung!",
                                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
@@ -165,27 +165,27 @@ namespace melveFen.Forms.Kategorieverwaltung
             if (cylatroMessageBox.Show("Möchtest du das Bild löschen?", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
                 cylatroKategoriepict lKategoriePict = new cylatroKategoriepict();
-                // categoryPictureKey must have a value here, otherwise .Value throws before
+                // _miCategoryPictKey must have a value here, otherwise .Value throws before
                 // anything is deleted.
-                lKategoriePict.kKategoriePict = categoryPictureKey.Value;
+                lKategoriePict.kKategoriePict = _miCategoryPictKey.Value;
                 lKategoriePict.deleteInDB();
 
                 // The delete is also queued so the removal is passed on beyond the local database.
-                cylatroQueue.insertEntryForDeletingKategorieImage(categoryPictureKey.Value);
+                cylatroQueue.insertEntryForDeletingKategorieImage(_miCategoryPictKey.Value);
 
                 // The picture box is cleared only when it still shows the stored image, so a newly
                 // browsed image stays visible.
-                if (pictureBoxImage.Image == categoryImage)
-                    pictureBoxImage.Image = null;
+                if (pbImage.Image == _pbsImage)
+                    pbImage.Image = null;
 
-                categoryImage = null;
+                _pbsImage = null;
 
-                this.buttonExportImage.Enabled = false;
-                this.buttonDeleteImage.Enabled = false;
+                this.btSavePic.Enabled = false;
+                this.btDeletePicture.Enabled = false;
 
                 // Zero bytes gives the text "Größe: 0 kB".
-                this.labelImageSize.Text = getResultionText(0);
-                this.labelImageUsage.Text = "";
+                this.lbPictureResolution.Text = getResultionText(0);
+                this.lbPictureSize.Text = "";
 
                 category.logUpdateInDb("löschen in formCodeGen.cs");
             }
@@ -200,7 +200,7 @@ namespace melveFen.Forms.Kategorieverwaltung
         {
             SaveFileDialog lDialog = new SaveFileDialog();
             lDialog.Title = "Bild speichern";
-            lDialog.Filter = imageDialogTools.cImageExtensionsList;
+            lDialog.Filter = _oImageDialogTools.cImageExtensionsList;
             // open the fileDialog and push the selected filename on the tb
             if (lDialog.ShowDialog() == DialogResult.OK)
             {
@@ -209,8 +209,8 @@ namespace melveFen.Forms.Kategorieverwaltung
                     // The format is looked up by the extension without its dot; a name without an
                     // extension makes Substring(1) throw, and an unknown extension throws on the
                     // lookup, both ending in the catch below.
-                    categoryImage.Save(lDialog.FileName,
-                                   imageDialogTools.dctImageExtensions[
+                    _pbsImage.Save(lDialog.FileName,
+                                   _oImageDialogTools.dctImageExtensions[
                                        Path.GetExtension(lDialog.FileName).Substring(1)]);
                 }
                 catch (Exception lEx)
@@ -218,7 +218,7 @@ namespace melveFen.Forms.Kategorieverwaltung
                     lEx.AddDebugInformation(@"Error while saving image", lDialog.FileName);
                     // The first bytes of the image are attached to the error to help diagnose
                     // images that fail to save.
-                    ImageTools.addFirstBytes(lEx, ImageTools.getMemoryStreamSafe(categoryImage));
+                    ImageTools.addFirstBytes(lEx, ImageTools.getMemoryStreamSafe(_pbsImage));
                     cylatroErrorHandler.Show(lEx);
                 }
             }

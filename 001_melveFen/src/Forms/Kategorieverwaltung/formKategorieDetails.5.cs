@@ -24,10 +24,10 @@ namespace melveFen.Forms.Kategorieverwaltung
         private ComboBox comboBoxShippingClass;
         private ComboBox comboBoxGoodsGroup;
         private TextBox textBoxMetaDescription;
-        private cylatroLabel labelImageUsage;
+        private cylatroLabel lbPictureSize;
 
         /// <summary>The key of the category's stored picture (null: none).</summary>
-        private int? categoryPictureKey;
+        private int? _miCategoryPictKey;
 
         /// <summary>The header id of the shops' "visibles Sortiment" column.</summary>
         private int visibleAssortmentColumn;
@@ -105,31 +105,31 @@ namespace melveFen.Forms.Kategorieverwaltung
                 labelLanguageDescription, textBoxLanguageDescription, null, buttonLanguageDescription, labelLanguageMeta, textBoxLanguageMeta));
 
             // The attributes with their menu (.4.Handlers.cs): add, edit (also by double click) and remove.
-            listViewAttributes = new cylatroListViewEx { Dock = DockStyle.Fill };
-            listViewAttributes.MouseDoubleClick += cbProps_CellDoubleClick;
+            lvAttribute = new cylatroListViewEx { Dock = DockStyle.Fill };
+            lvAttribute.MouseDoubleClick += cbProps_CellDoubleClick;
             var menuAttributes = new MenuStrip { Name = "menuAttributes", Dock = DockStyle.Top };
             menuAttributes.Items.Add(new ToolStripMenuItem("Anlegen", null, miAddCategoryAttribute));
             menuAttributes.Items.Add(new ToolStripMenuItem("Bearbeiten", null, lvBlockedPats_CellDoubleClick));
             menuAttributes.Items.Add(new ToolStripMenuItem("Entfernen", null, miCategoryAttributeRemove));
-            tabPageAttributes.Controls.Add(listViewAttributes);
+            tabPageAttributes.Controls.Add(lvAttribute);
             tabPageAttributes.Controls.Add(menuAttributes);
 
             // The picture with its file, size and use.
             groupBoxImage = new GroupBox { Text = "Bild", Dock = DockStyle.Fill };
-            pictureBoxImage = new PictureBox { Dock = DockStyle.Fill };
-            groupBoxImage.Controls.Add(pictureBoxImage);
+            pbImage = new PictureBox { Dock = DockStyle.Fill };
+            groupBoxImage.Controls.Add(pbImage);
             labelImageFile = new cylatroLabel { Text = "Datei:" };
-            textBoxImageFile = new cylatroTextBox();
-            labelImageSize = new cylatroLabel { Name = "labelImageSize", AutoSize = true };
-            labelImageUsage = new cylatroLabel { AutoSize = true };
+            tbImagePath = new cylatroTextBox();
+            lbPictureResolution = new cylatroLabel { Name = "lbPictureResolution", AutoSize = true };
+            lbPictureSize = new cylatroLabel { AutoSize = true };
             buttonLoadImage = new Button { Name = "buttonLoadImage", Text = "Bild laden", AutoSize = true };
-            buttonDeleteImage = new Button { Name = "buttonDeleteImage", Text = "Bild löschen", AutoSize = true };
-            buttonExportImage = new Button { Name = "buttonExportImage", Text = "Bild exportieren", AutoSize = true };
+            btDeletePicture = new Button { Name = "btDeletePicture", Text = "Bild löschen", AutoSize = true };
+            btSavePic = new Button { Name = "btSavePic", Text = "Bild exportieren", AutoSize = true };
             buttonLoadImage.Click += btImageBrowse_Click;
-            buttonDeleteImage.Click += btDeletePicture_Click;
-            buttonExportImage.Click += btSavePic_Click;
-            var panelImage = Rows(labelImageFile, textBoxImageFile, null, labelImageSize, null, labelImageUsage,
-                null, buttonLoadImage, null, buttonDeleteImage, null, buttonExportImage);
+            btDeletePicture.Click += btDeletePicture_Click;
+            btSavePic.Click += btSavePic_Click;
+            var panelImage = Rows(labelImageFile, tbImagePath, null, lbPictureResolution, null, lbPictureSize,
+                null, buttonLoadImage, null, btDeletePicture, null, btSavePic);
             panelImage.Dock = DockStyle.Right;
             tabPageImages.Controls.Add(groupBoxImage);
             tabPageImages.Controls.Add(panelImage);
@@ -214,19 +214,19 @@ namespace melveFen.Forms.Kategorieverwaltung
             }
 
             cylatroKategorieattribute.deleteInDbByCategory(category.kKategorie);
-            foreach (cylatroKategorieattribute attribut in listViewAttributes.DataObjectList)
+            foreach (cylatroKategorieattribute attribut in lvAttribute.DataObjectList)
                 attribut.kKategorie = category.kKategorie;
-            listViewAttributes.DataObjectList.insertInDB(false);
+            lvAttribute.DataObjectList.insertInDB(false);
 
-            using (MemoryStream ms = ImageTools.getMemoryStreamSafe(pictureBoxImage.Image))
+            using (MemoryStream ms = ImageTools.getMemoryStreamSafe(pbImage.Image))
             {
                 if (ms != null)
                 {
-                    if (categoryPictureKey != null)
-                        new cylatroKategoriepict { kKategoriePict = categoryPictureKey.Value }.deleteInDB();
+                    if (_miCategoryPictKey != null)
+                        new cylatroKategoriepict { kKategoriePict = _miCategoryPictKey.Value }.deleteInDB();
                     new cylatroKategoriepict
                     {
-                        tKategorie_kKategorie = category.kKategorie, cPath = textBoxImageFile.Text, pict = ms.ToArray(), size = (int)ms.Length,
+                        tKategorie_kKategorie = category.kKategorie, cPath = tbImagePath.Text, pict = ms.ToArray(), size = (int)ms.Length,
                         DelInet = "N", Inet = "Y", dMod = DateTime.Now.ToString()
                     }.insertInDB();
                 }
@@ -315,6 +315,12 @@ namespace melveFen.Forms.Kategorieverwaltung
             cylatroListViewExFilterComboBox combo = CreateRebateComboBox();
             combo.Enabled = false;
             return combo;
+        }
+
+        /// <summary>The category's path from the top category down to it, as the attribute dialogs name it.</summary>
+        private string getKategorieBreadCrump()
+        {
+            return category.getPathSuperCategoriesInclusiveThis();
         }
 
         /// <summary>The picture's size in kB, as "Größe: 1,5 kB".</summary>

@@ -19,8 +19,8 @@ namespace melveFen.Forms.Kategorieverwaltung
         /// <summary>
         /// The dialog's fixed size in pixels: 800 wide and 600 high.
         /// </summary>
-        private const int FormSizeWidth = 800;
-        private const int FormSizeHeight = 600;
+        private const int cImageMaxWidth = 800;
+        private const int cImageMaxHeight = 600;
         /// <summary>
         /// These two strings are internal identifiers, not user-facing text, so renaming them
         /// changes how those entries are matched.
@@ -91,7 +91,7 @@ namespace melveFen.Forms.Kategorieverwaltung
         private readonly int articleCountForCategory;
         private readonly cylatroKategorie category;
         private readonly cylatroDataBinding dataBindingForm;
-        private readonly ImageDialogTools imageDialogTools;
+        private readonly ImageDialogTools _oImageDialogTools;
         /// <summary>
         /// An exception kept for the whole dialog. Being readonly, it can only come from
         /// construction.
@@ -107,7 +107,7 @@ namespace melveFen.Forms.Kategorieverwaltung
         /// Nullable, so a missing merge target is represented by null rather than by a sentinel id.
         /// </summary>
         private long? mergeCategoryId;
-        private System.Drawing.Image categoryImage;
+        private System.Drawing.Image _pbsImage;
 
         /// <summary>
         /// The designer container. By the usual Windows Forms pattern, components added to it are
@@ -175,14 +175,14 @@ namespace melveFen.Forms.Kategorieverwaltung
         private ComboBox comboBoxVisibilityAction;
         private ComboBox comboBoxVisibilityScope;
         private GroupBox groupBoxImage;
-        private PictureBox pictureBoxImage;
+        private PictureBox pbImage;
         private Button buttonLoadImage;
-        private Button buttonDeleteImage;
+        private Button btDeletePicture;
         private cylatroLabel labelImageFile;
-        private cylatroLabel labelImageSize;
-        private cylatroTextBox textBoxImageFile;
-        private Button buttonExportImage;
-        private cylatroListViewEx listViewAttributes;
+        private cylatroLabel lbPictureResolution;
+        private cylatroTextBox tbImagePath;
+        private Button btSavePic;
+        private cylatroListViewEx lvAttribute;
         private cylatroListViewEx listViewCustomerGroups;
         private cylatroListViewEx listViewShops;
     }
