@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using drariLin.Tests;
 using NUnit.Framework;
 using prireTec;
 using talteNor.cylatroListViewEx;
@@ -9,67 +13,139 @@ using talteNor.cylatroListViewEx;
 namespace talteNor.Tests
 {
     /// <summary>
-    /// The database-bound jobs reach SQL Server through DB.ConnectionFactory; without a connection they say so.
+    /// The database-bound jobs on the record layer's connection (DB.Verbindung), faked: what each reads back and the
+    /// statements it sends.
     /// </summary>
     [TestFixture]
     public class DatabaseJobTests
     {
-        [SetUp]
-        public void KeineDatenbank()
+        private FakeConnection Datenbank(Func<string, IDictionary<string, object>, DataTable> antwort)
         {
-            DB.conString = "";
+            var oFake = new FakeConnection(antwort);
+            DB.Verbindung = () => oFake;
+            return oFake;
         }
 
-        private static void SagtKeineVerbindung(TestDelegate oAufruf)
+        [TearDown]
+        public void Zuruecksetzen()
         {
-            var oFehler = Assert.Throws<InvalidOperationException>(oAufruf);
-            Assert.That(oFehler.Message, Does.Contain("Datenbankverbindung"));
+            DB.Verbindung = DB.ConnectionFactory;
         }
+
+        private static T Feld<T>(object oObjekt, string cName) =>
+            (T)oObjekt.GetType().GetField(cName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oObjekt);
 
         [Test]
         public void EditableList_LoadsTheSavedColumnLayoutFromTheDatabase()
         {
+            var oFake = Datenbank((sql, p) => sql.Contains("kBenutzer=1") && sql.Contains("cRechnername =''")
+                ? FakeConnection.Row("kBenutzer", 1, "nListViewID", 3, "cRechnername", "", "nHeaderID", 2, "nSize", 140, "nSort", 0, "nOrderBy", 0)
+                : null);
             using (var lv = new cylatroListView())
             {
-                lv.setListViewHeader(new List<cylatroListViewHeader> { new cylatroListViewHeader(1, 0, "Name", "cName") }, 3);
+                lv.setListViewHeader(new List<cylatroListViewHeader> { new cylatroListViewHeader(1, 0, "Name", "cName"), new cylatroListViewHeader(2, 1, "Preis", "fPreis") }, 3);
 
-                SagtKeineVerbindung(() => lv.generateEnabledHeaders());
+                lv.generateEnabledHeaders();
+
+                // This computer's layout first, then the user's for all computers, which answers.
+                Assert.That(oFake.Statements.Where(s => s.Key.StartsWith("SELECT * FROM pf_LVEinstellungen")).Select(s => s.Key.Contains("cRechnername='" + Dns.GetHostName())), Is.EqualTo(new[] { true, false }));
+                Assert.That(lv.getEnabledHeaders().Select(h => (h.Name, h.Size)), Is.EqualTo(new[] { ("Preis", 140) }));
             }
         }
 
         [Test]
         public void ColumnEditor_LoadsTheUsersFromTheDatabase()
         {
+            int kAngemeldet = DB.kAngemeldeterBenutzer;
+            DB.kAngemeldeterBenutzer = 7;
+            Datenbank((sql, p) =>
+            {
+                if (sql != "SELECT * FROM tBenutzer")
+                    return null;
+                DataTable oBenutzer = FakeConnection.Row("kBenutzer", 1, "cName", "Admin");
+                oBenutzer.Rows.Add(7, "Carl");
+                return oBenutzer;
+            });
             var lHeader = new List<cylatroListViewExHeader> { new cylatroListViewExHeader(1, 0, "Name", "cName") };
+            try
+            {
+                using (var oDialog = new cylatroListViewExHeaderEdit(lHeader, lHeader, 7))
+                {
+                    var cbBenutzer = Feld<ComboBox>(oDialog, "cbBenutzer");
 
-            SagtKeineVerbindung(() => new cylatroListViewExHeaderEdit(lHeader, lHeader, 7).Dispose());
+                    Assert.That(cbBenutzer.Items.Cast<cylatroComboBoxFilterItem>().Select(i => (i.Name, i.Value)),
+                        Is.EqualTo(new[] { ("Alle Benutzer", "0"), ("Admin", "1"), ("Carl", "7") }));
+                    Assert.That(((cylatroComboBoxFilterItem)cbBenutzer.SelectedItem).Value, Is.EqualTo("7"));
+                }
+            }
+            finally
+            {
+                DB.kAngemeldeterBenutzer = kAngemeldet;
+            }
         }
 
         [Test]
         public void SelectionBox_FillsItsEntriesFromTheDatabase()
         {
+            Datenbank((sql, p) =>
+            {
+                if (sql != "SELECT cName, cISO FROM tLand ORDER BY cName ASC")
+                    return null;
+                DataTable oLaender = FakeConnection.Row("cName", "Deutschland", "cISO", "DE");
+                oLaender.Rows.Add("Österreich", "AT");
+                return oLaender;
+            });
             using (var cb = new cylatroListViewExFilterComboBox())
             {
-                SagtKeineVerbindung(() => cb.Init(ComboBoxDataSet.ComboBoxSelect.Land));
+                cb.Init(ComboBoxDataSet.ComboBoxSelect.Land);
+
+                Assert.That(cb.Items.Cast<cylatroComboBoxFilterItem>().Select(i => (i.Name, i.Value)), Is.EqualTo(new[] { ("Deutschland", "DE"), ("Österreich", "AT") }));
             }
         }
 
         [Test]
         public void CategoryBrowser_LoadsTheTopCategoriesFromTheDatabase()
         {
-            SagtKeineVerbindung(() => new WawiKategorienBrowser().Dispose());
+            Datenbank((sql, p) =>
+            {
+                if (!sql.StartsWith("SELECT * FROM tKategorie"))
+                    return null;
+                DataTable oKategorien = FakeConnection.Row("kKategorie", 0, "kOberKategorie", 0, "cName", "", "nSort", 0, "istAktiv", 1).Clone();
+                if ((int)p["@kOberKategorie"] == 0)
+                {
+                    oKategorien.Rows.Add(1, 0, "Tassen", 2, 1);
+                    oKategorien.Rows.Add(2, 0, "Becher", 1, 1);
+                    oKategorien.Rows.Add(3, 0, "Alt", 0, 0);
+                }
+                else if ((int)p["@kOberKategorie"] == 1)
+                    oKategorien.Rows.Add(4, 1, "Kaffee", 0, 1);
+                return oKategorien;
+            });
+            using (var oBrowser = new WawiKategorienBrowser())
+            {
+                TreeNode oWurzel = oBrowser.Controls.OfType<TreeView>().Single().Nodes[0];
+
+                // Active ones only, by their sort number; their subcategories are loaded ahead.
+                Assert.That(oWurzel.Nodes.Cast<TreeNode>().Select(n => n.Text + "(" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(u => u.Text)) + ")"),
+                    Is.EqualTo(new[] { "Becher()", "Tassen(Kaffee)" }));
+            }
         }
 
         [Test]
         public void SaveLayoutAtScope_WritesTheLayoutToTheDatabase()
         {
-            var lHeader = new List<cylatroListViewHeader> { new cylatroListViewHeader(1, 0, "Name", "cName") };
+            var oFake = Datenbank((sql, p) => null);
+            var lHeader = new List<cylatroListViewHeader> { new cylatroListViewHeader(4, 2, "Name", "cName", 120) };
             using (var oDialog = new EinstellungenSpeichern(lHeader, 5, 1))
             {
                 oDialog.Show();
-                var btnSpeichern = (Button)typeof(EinstellungenSpeichern).GetField("btn_speichern", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oDialog);
+                Feld<RadioButton>(oDialog, "rb_dieserBenutzerAlleRechner").Checked = true;
 
-                SagtKeineVerbindung(() => btnSpeichern.PerformClick());
+                Feld<Button>(oDialog, "btn_speichern").PerformClick();
+
+                Assert.That(oFake.Statements[0].Key, Is.EqualTo("DELETE FROM pf_LVEinstellungen WHERE nListViewID=5 AND kBenutzer=1 AND cRechnername=''"));
+                Assert.That(new[] { "kBenutzer", "nListViewID", "cRechnername", "nHeaderID", "nSize", "nSort" }.Select(c => oFake.Inserted("pf_LVEinstellungen", c)),
+                    Is.EqualTo(new object[] { 1, 5, "", 4, 120, 2 }));
             }
         }
     }
