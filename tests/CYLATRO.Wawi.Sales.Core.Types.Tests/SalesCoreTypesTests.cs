@@ -25,6 +25,8 @@ namespace CYLATRO.Wawi.Sales.Core.Types.Tests
             {
                 foreach (var display in displays)
                 {
+                    // Read from the resources (their values are the keys), not the attribute's own text.
+                    Assert.That(display.ResourceType, Is.EqualTo(typeof(SalesCoreTypesResources)), display.Name);
                     Assert.That(display.GetName(), Is.EqualTo(display.Name));
                     Assert.That(display.GetDescription(), Is.EqualTo(display.Description));
                 }
