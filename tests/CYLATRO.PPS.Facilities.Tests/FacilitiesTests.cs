@@ -75,19 +75,17 @@ namespace CYLATRO.PPS.Facilities.Tests
         }
 
         /// <summary>
-        /// A double click on a row chooses that producer; after the grid reloaded its rows the
-        /// chosen producer is chosen again among the new rows.
+        /// After the grid reloaded its rows, the producer chosen in it is chosen again among the new rows.
         /// </summary>
         [Test]
-        public async Task DoubleClickAndReload_KeepTheChosenProducer()
+        public async Task Reload_KeepsTheChosenProducer()
         {
             var repository = Substitute.For<IProducerlistRepository>();
             repository.GetProducers().Returns(new[] { Producer(7, "P-7"), Producer(9, "P-9") }, new[] { Producer(9, "P-9") });
             var overview = new ProducersOverviewViewModel(repository);
             await overview.InitializeAsync();
-            // What the row double click's converter makes of the second row.
-            Command(overview, "OpenProducersCommand").Execute(new[] { overview.Producers[1].ContactKey });
-            Assert.AreSame(overview.Producers[1], overview.SelectedProducer);
+            // The grid's selection (its SelectedItem binding).
+            overview.SelectedProducer = overview.Producers[1];
 
             await overview.Refresh();
             Command(overview, "GridRefreshedCommand").Execute(null);

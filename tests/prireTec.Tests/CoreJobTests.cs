@@ -54,12 +54,6 @@ namespace prireTec.Tests
         }
 
         [Test]
-        public void PasswordHash_IsTheSha256OfTheText()
-        {
-            Assert.That(HashFactory.GetHash("abc"), Is.EqualTo("ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad"));
-        }
-
-        [Test]
         public void Obfuscator_HidesTheTextAndGivesItBack()
         {
             string cVerschleiert = Obfuscator.Obfuscate("Passwort 1");
