@@ -61,10 +61,33 @@ namespace CYLATRO.Wawi.Amazon.Angebotsmapping.Tests
         public void Start_DialogReadsTheMappingsFromTheLoggedInDatabase()
         {
             MappingRepository.ConnectionFactory = _factory;
+            var stand = new melveFen.Tests.Verbindungsstand();
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            var fake = new drariLin.Tests.FakeConnection((sql, p) => drariLin.Tests.FakeConnection.Row(
+                "kArtikel", 5, "cArtNr", "A-5", "cSellerSKU", "AMZ-5", "kUser", 3, "articleName", "Tasse", "userName", "Anna"));
+            string datenbank = null;
+            DbConnectionManager.ConnectionFactory = connectionString =>
+            {
+                datenbank = new SqlConnectionStringBuilder(connectionString).InitialCatalog;
+                return fake;
+            };
+            try
+            {
+                prireTec.DB.SetupConnection("srv", "Mandant2", "sa", "x", 1, 0);
 
-            var fehler = Assert.Throws<InvalidOperationException>(() => DiContainer.Instance.GetInstance<IAngebotsmappingDialogController>());
+                var dialog = DiContainer.Instance.GetInstance<IAngebotsmappingDialogController>();
 
-            StringAssert.Contains("no database connection has been set up", fehler.Message);
+                var zeilen = ((AngebotsmappingViewModel)new DialogWindowViewModel(dialog).Content).MappingListViewModel.DataSource;
+                Assert.AreEqual(new[] { "5 A-5 AMZ-5 Tasse Anna" }, zeilen.Select(z => $"{z.MappingAggregate.ArticleId} {z.Sku} {z.AmazonSku} {z.ArticleName} {z.UserName}").ToArray());
+                Assert.AreEqual("Mandant2", datenbank);
+                // At first the mappings whose SKU no offer holds.
+                StringAssert.Contains("WHERE pf_amazon_angebot_mapping.cSellerSKU NOT IN (", fake.Statements.Single().Key);
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+            }
         }
 
         [Test]
