@@ -151,11 +151,23 @@ namespace drariLin.Tests
         [Test]
         public void MinusBookingStartsAtTheBinAndLooksTheBinUpInTheDatabase()
         {
+            FakeConnection db = Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE cName"))
+                    return (string)p["@cName"] == "A-01" ? FakeConnection.Row("kWarenLagerPlatz", 11, "cName", "A-01", "kWarenLager", 1) : null;
+                return sql.StartsWith("SELECT SUM(fAnzahlAktuell) FROM tWarenLagerEingang") ? FakeConnection.Row("fAnzahl", 4.0) : null;
+            });
             string session = Session();
             Get("/minusbuchung/lagerplatz?" + session);
 
             StringAssert.Contains("\"eNextStep\":0", Get("/minusbuchung/artikel?" + session));
-            StringAssert.StartsWith("HTTP/1.1 500", Get("/minusbuchung/lagerplatz?cLagerPlatzName=A-01&" + session));
+            // A bin of the warehouse with stock on it: on to the article, on that bin.
+            string answer = Get("/minusbuchung/lagerplatz?cLagerPlatzName=A-01&" + session);
+            StringAssert.Contains("\"eNextStep\":1", answer);
+            StringAssert.Contains("\"kWarenLagerPlatz\":11", answer);
+            Assert.That(db.Sent("SELECT * FROM tWarenLagerPlatz").Single()["@kWarenLager"], Is.EqualTo(1));
+            Assert.That(db.Sent("SELECT SUM(fAnzahlAktuell)").Single()["@kWarenLagerPlatz"], Is.EqualTo(11));
+            StringAssert.Contains("#203000101", Get("/minusbuchung/lagerplatz?cLagerPlatzName=B-9&" + session));
         }
 
         [Test]
