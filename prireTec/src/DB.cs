@@ -75,7 +75,7 @@ namespace prireTec
         /// <summary>Öffnet eine Verbindung zur eingerichteten Datenbank und schließt sie wieder; wirft, wenn das nicht geht.</summary>
         public static void TestConnection()
         {
-            using (SqlConnection oConnection = ConnectionFactory())
+            using (DbConnection oConnection = Verbindung())
             {
                 Open(oConnection);
             }
