@@ -122,6 +122,53 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void CheckConnection_AnswersWhetherTheDatabasesHashIsTheCallers_AndWarnsOfANearlyFullExpressDatabase()
+        {
+            _server.Query<prireTec.Maintenance.DBServer.ServerEigenschaften>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new List<prireTec.Maintenance.DBServer.ServerEigenschaften> { new() { cVersion = "15.0.2000.5", nEngineEdition = 4 } });
+            _server.ExecuteScalar<long>(Arg.Is<string>(s => s.Contains("sys.master_files")), Arg.Any<object>(), Arg.Any<int?>()).Returns(8200L);
+            var fake = new FakeConnection((sql, parameters) => sql == "SELECT cHash FROM tHashtest" ? FakeConnection.Row("cHash", "h1") : null);
+            prireTec.DB.Verbindung = () => fake;
+            // Without a desktop (under mono) the error handler writes the message to the error output only.
+            var fehlerausgabe = System.Console.Error;
+            var meldungen = new System.IO.StringWriter();
+            System.Console.SetError(meldungen);
+            try
+            {
+                var quadeDor = new CQuadeDor();
+
+                Assert.That(quadeDor.CYLATRO_CheckConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1, "h1"), Is.EqualTo(0));
+                Assert.That(quadeDor.CYLATRO_CheckConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1, "h2"), Is.EqualTo(1));
+                Assert.That(meldungen.ToString(), Does.Contain("Die Datenbank ist fast voll: ").And.Contain("weniger als 2040 MB frei"), "8200 of 10240 MB");
+                Assert.That(prireTec.DB.Datenbank, Is.EqualTo("eazybusiness"));
+            }
+            finally
+            {
+                System.Console.SetError(fehlerausgabe);
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void ExecuteSQLCommandAndReservierungenVollstaendigAktualisieren_RunTheirStatementOnTheDatabase()
+        {
+            var fake = new FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var quadeDor = new CQuadeDor();
+
+                Assert.That(quadeDor.CYLATRO_ExecuteSQLCommand("127.0.0.1,1", "eazybusiness", "sa", "x", 1, "UPDATE tArtikel SET cAktiv = 'Y'"), Is.EqualTo(0));
+                Assert.That(quadeDor.CYLATRO_ReservierungenVollstaendigAktualisieren("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+                Assert.That(fake.Statements.Select(s => s.Key), Is.EqualTo(new[] { "UPDATE tArtikel SET cAktiv = 'Y'", "EXEC spReservierungenKomplettAktualisieren" }));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
         public void DBProtocolCleanUp_DeletesTheEntriesOlderThanTheIntervalOfEachLogTheSettingsClear_AndKeepsTheOthers()
         {
             var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT cKey, cValue FROM tOptions")

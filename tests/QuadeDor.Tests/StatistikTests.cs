@@ -423,5 +423,34 @@ namespace QuadeDor.Tests
                 stand.Zuruecksetzen();
             }
         }
+
+        /// <summary>
+        /// With the right, the old statistics window opens; it cannot be made under mono (the first commit's cylatroChart adds its
+        /// legend by name, LegendCollection.Add(string), which mono's charting lacks), so only the refusal runs here.
+        /// </summary>
+        [Test]
+        public void StatistikverwaltungDeprecated_WithoutTheRightToTheStatistics_ShowsAMessageAndOpensNoWindow()
+        {
+            var stand = new melveFen.Tests.Verbindungsstand();
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) => sql.Contains("tRechte") ? drariLin.Tests.FakeConnection.Row("kRecht", 107) : null);
+            prireTec.DB.Verbindung = () => fake;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            try
+            {
+                int result = 1;
+                var dialoge = LagerEinsprungTests.SchliesseDialoge(() =>
+                    result = new CQuadeDor().CYLATRO_Statistikverwaltung_Deprecated("127.0.0.1,1", "eazybusiness", "sa", "x", 5));
+
+                Assert.That((result, dialoge.Single()), Is.EqualTo((0, "MessageBoxForm")));
+                Assert.That(Application.OpenForms.OfType<melveFen.Forms.Statistik.StatistikverwaltungForm>(), Is.Empty);
+                Assert.That(fake.Sent("SELECT kRecht FROM dbo.tRechte")[0].Values, Has.Member(5));
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                stand.Zuruecksetzen();
+            }
+        }
     }
 }

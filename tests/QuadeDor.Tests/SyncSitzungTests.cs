@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using melveFen.Classes.CppConnector;
 using melveFen.WawiKern;
 using NUnit.Framework;
 
@@ -9,8 +8,8 @@ namespace QuadeDor.Tests
     /// <summary>
     /// The main program's start and stop of the eBay and Amazon syncs (CYLATRO_StartStopEbayAmazonShopSync): a start takes
     /// the sync's session in dbo.tUniqueSession through the sync session services of the core's container, which one
-    /// client at a time holds; a stop gives it back and tells the running sync to stop. The database is a fake that
-    /// keeps the sessions held.
+    /// client at a time holds; a stop gives it back and tells the running sync to stop, which the main program's watchdog
+    /// (CYLATRO_AbgleichWatchdog) asks for. The database is a fake that keeps the sessions held.
     /// </summary>
     [TestFixture]
     public class SyncSitzungTests
@@ -19,6 +18,13 @@ namespace QuadeDor.Tests
         {
             Assert.That(new CQuadeDor().CYLATRO_StartStopEbayAmazonShopSync("127.0.0.1,1", "eazybusiness", "sa", "x", 1, ebayAmazonShop, startStop, "manuell", out int canStart), Is.EqualTo(0));
             return canStart;
+        }
+
+        /// <summary>The main program's watchdog asks whether the running sync should end (CYLATRO_AbgleichWatchdog).</summary>
+        private static int SollteBeendetWerden()
+        {
+            Assert.That(new CQuadeDor().CYLATRO_AbgleichWatchdog("127.0.0.1,1", "eazybusiness", "sa", "x", 1, out int nSollteBeendetWerden), Is.EqualTo(0));
+            return nSollteBeendetWerden;
         }
 
         [Test]
@@ -40,10 +46,10 @@ namespace QuadeDor.Tests
             {
                 Assert.That(StartStop(0, 1), Is.EqualTo(1));
                 Assert.That(StartStop(1, 1), Is.EqualTo(0), "another client holds the Amazon sync");
-                Assert.That(CppConnector.Instance.AbgleichSollWeiterlaufen(), Is.True);
+                Assert.That(SollteBeendetWerden(), Is.EqualTo(0));
 
                 Assert.That(StartStop(0, 0), Is.EqualTo(0));
-                Assert.That(CppConnector.Instance.AbgleichSollWeiterlaufen(), Is.False);
+                Assert.That(SollteBeendetWerden(), Is.EqualTo(1));
                 Assert.That(fake.Statements.Single(s => s.Key.Contains("DELETE FROM dbo.tUniqueSession")).Value["@cContext"], Is.EqualTo("EbayAbgleich"));
 
                 gehalten.Remove("AmazonAbgleich");

@@ -78,7 +78,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void Zahlungsabgleich_ManualAssignmentOfTheSelectedTransaction_OpensItsDetails_AndSavingDeletesTheAssignmentRemoved()
+        public void Zahlungsabgleich_ManualAssignmentOfTheSelectedTransaction_OpensItsDetails_AndSavingDeletesTheAssignmentRemoved_FocusKeepsTheWindow()
         {
             // Transaction 4 brought 50.00: 30.00 went to invoice 8, 20.00 to order 6.
             var fake = Datenbank(sitzungFrei: true, zugewiesen: 50m);
@@ -107,6 +107,10 @@ namespace QuadeDor.Tests
             lock (fake.Statements)
                 sitzung = fake.Statements.Where(s => s.Key.Contains("tUniqueSession") && s.Value.Values.Contains("Umsatzdetails 4")).Select(s => s.Key.Trim().Split(' ')[0]).ToList();
             Assert.That(sitzung, Is.EqualTo(new[] { "MERGE", "DELETE" }));
+
+            // The main program brings the area to the front again (the payment area reloads nothing for it): the same window, on the user's connection.
+            Assert.That(new CQuadeDor().CYLATRO_ZahlungsabgleichFocus("127.0.0.1,1", "eazybusiness", "sa", "x", 4), Is.EqualTo(0));
+            Assert.That((CppConnector.Instance.Zahlungsabgleich.Handle, prireTec.DB.kAngemeldeterBenutzer), Is.EqualTo((fenster.Handle, 4)));
         }
 
         [Test]
