@@ -224,7 +224,7 @@ namespace melveFen.Tests
             Application.Idle += idle;
             try
             {
-                CppConnector.Instance.XMLImport();
+                Assert.That(new QuadeDor.CQuadeDor().CYLATRO_XMLImport("localhost", "eazybusiness", "sa", "", 1), Is.EqualTo(0));
             }
             finally
             {

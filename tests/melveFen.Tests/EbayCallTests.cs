@@ -622,7 +622,7 @@ namespace melveFen.Tests
             });
             MitDatenbank(dienst, fake, () =>
             {
-                melveFen.Classes.CppConnector.CppConnector.Instance.EbayShippingDiscountProfilesUpdate();
+                Assert.That(new QuadeDor.CQuadeDor().CYLATRO_EbayShippingDiscountProfilesUpdate("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
 
                 Assert.That(dienst.Requests.Single(), Does.StartWith("POST /ebay/getshippingdiscountprofiles\n").And.Contain("name=\"euser\";\r\n\r\nhaendler"));
                 int delete = fake.Statements.FindIndex(st => st.Key.StartsWith("DELETE FROM dbo.ebay_shippingprofiles", StringComparison.Ordinal));
@@ -655,7 +655,7 @@ namespace melveFen.Tests
             });
             MitDatenbank(dienst, fake, () =>
             {
-                melveFen.Classes.CppConnector.CppConnector.Instance.EbaySellerProfilesUpdate();
+                Assert.That(new QuadeDor.CQuadeDor().CYLATRO_EbaySellerProfilesUpdate("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
 
                 Assert.That(dienst.Requests.Single(), Does.StartWith("POST /ebay/getsellerprofiles\n"));
                 int delete = fake.Statements.FindIndex(st => st.Key.StartsWith("DELETE FROM dbo.ebay_userprofile", StringComparison.Ordinal));

@@ -46,9 +46,12 @@ namespace melveFen.Tests
         private FakeConnection _fake;
         private LokalerShop _shop;
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             _shop = new LokalerShop();
             _fake = new FakeConnection((sql, parameters) =>
             {
@@ -123,6 +126,41 @@ namespace melveFen.Tests
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             _shop.Dispose();
+            _stand.Zuruecksetzen();
+        }
+
+        /// <summary>Runs the main program's entry point; its dialog, once shown, is worked by the test and closed.</summary>
+        private static void ImDialog<T>(Func<QuadeDor.CQuadeDor, int> einsprung, Action<T> arbeit) where T : System.Windows.Forms.Form
+        {
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var dlg = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dlg == null)
+                    return;
+                System.Windows.Forms.Application.Idle -= idle;
+                try
+                {
+                    arbeit(dlg);
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                }
+                dlg.Close();
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            try
+            {
+                Assert.That(einsprung(new QuadeDor.CQuadeDor()), Is.EqualTo(0));
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= idle;
+            }
+            if (fehler != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fehler).Throw();
         }
 
         [Test]
@@ -154,7 +192,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void UploadDlg_ListsTheOrdersFilesFromTheShop_AndSavesTheCheckedOnes()
+        public void CYLATRO_Uploads_ListsTheOrdersFilesFromTheShop_AndSavesTheCheckedOnes()
         {
             string ordner = Path.Combine(Path.GetTempPath(), "i33_uploads_" + Guid.NewGuid().ToString("N"));
             _shop.Antwort = anfrage => anfrage["eRequest"] == "1"
@@ -163,9 +201,8 @@ namespace melveFen.Tests
                 : Antwort("Ok", "SystemFile", "<bData>" + Convert.ToBase64String(new byte[] { 1, 2, 3 }) + "</bData><cFilename>logo.png</cFilename><kFileID>7</kFileID>");
             try
             {
-                using (var dlg = new melveFen.Forms.Upload.UploadDlg(3, 9))
+                ImDialog<melveFen.Forms.Upload.UploadDlg>(quadeDor => quadeDor.CYLATRO_Uploads("127.0.0.1,1", "eazybusiness", "sa", "x", 3, 9, 1), dlg =>
                 {
-                    dlg.Show();
                     var liste = (System.Windows.Forms.ListView)dlg.Controls.Find("lvDateien", true)[0];
                     Assert.That(liste.Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "logo.png", "text.pdf" }));
                     Assert.That(_shop.Anfragen[0]["kBestellung"], Is.EqualTo("55"));
@@ -179,7 +216,7 @@ namespace melveFen.Tests
                     Assert.That(_shop.Anfragen.Last()["kFileID"], Is.EqualTo("7"));
                     Assert.That(liste.Items[0].SubItems[2].Text, Is.EqualTo("Heruntergeladen"));
                     Assert.That(liste.Items[1].SubItems[2].Text, Is.EqualTo("Bereit"));
-                }
+                });
             }
             finally
             {
@@ -189,7 +226,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void DownloadDlg_SavesANewDownloadOfTheArticle_WithItsCheckedLimits_TheChosenLanguagesTexts_ItsDescriptionFromTheHtmlEditor_AndTheChosenShop()
+        public void CYLATRO_Downloads_SavesANewDownloadOfTheArticle_WithItsCheckedLimits_TheChosenLanguagesTexts_ItsDescriptionFromTheHtmlEditor_AndTheChosenShop()
         {
             var fake = new FakeConnection((sql, parameters) =>
             {
@@ -214,9 +251,8 @@ namespace melveFen.Tests
             prireTec.DB.Verbindung = () => fake;
             try
             {
-                using (var dlg = new melveFen.Forms.Download.DownloadDlg(7, 0))
+                ImDialog<melveFen.Forms.Download.DownloadDlg>(quadeDor => quadeDor.CYLATRO_Downloads("127.0.0.1,1", "eazybusiness", "sa", "x", 7, 0, 1), dlg =>
                 {
-                    dlg.Show();
                     T Feld<T>(string name) where T : System.Windows.Forms.Control => (T)dlg.Controls.Find(name, true)[0];
                     Feld<System.Windows.Forms.TextBox>("txtDatei").Text = "handbuch.pdf";
                     Feld<System.Windows.Forms.ComboBox>("cbSprache").SelectedIndex = 1;
@@ -244,7 +280,7 @@ namespace melveFen.Tests
                     Feld<System.Windows.Forms.Button>("btnOk").PerformClick();
 
                     Assert.That(dlg.DialogResult, Is.EqualTo(System.Windows.Forms.DialogResult.OK));
-                }
+                });
 
                 var download = fake.Sent("INSERT INTO tDownload (").Single();
                 Assert.That(new[] { download["@p0"], download["@p1"], download["@p2"] }, Is.EqualTo(new object[] { "handbuch.pdf", 3, 0 }), "the path, 3 downloads, the days unchecked");
