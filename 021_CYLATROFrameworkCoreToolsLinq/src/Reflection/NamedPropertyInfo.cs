@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 
 namespace CYLATRO.Framework.Core.Tools.Reflection
@@ -17,5 +18,8 @@ namespace CYLATRO.Framework.Core.Tools.Reflection
         public string FullName { get; }
 
         public PropertyInfo PropertyInfo { get; }
+
+        /// <summary>The property's type.</summary>
+        public Type PropertyType => PropertyInfo.PropertyType;
     }
 }

@@ -792,6 +792,26 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
         }
 
         /// <summary>
+        /// Löscht die Artikel des Modells am Server.
+        /// </summary>
+        // Stand-in: the network's deletion of products, whose request no file names (the API client has none); each product is reported as not deleted.
+        public Task DeleteFulfillentProducts(ICylatroFulfillmentDeleteProductModel model)
+        {
+            model.CurrentStatus = CylatroFulfillmentDeleteStatus.Loeschvorgang;
+            const string meldung = "Das Löschen von Artikeln im Fulfillment-Netzwerk ist nicht erreichbar.";
+            foreach (var productKey in model.ProductKeys ?? new List<int>())
+            {
+                model.AddProductToQueue(new ProductInfoDto { ProductKey = productKey });
+                model.ProductStatusChangedAction?.Invoke(productKey, CylatroFulfillmentDeleteProductStatus.Fehler, meldung);
+            }
+
+            Log4All(meldung, LogLevel.Danger);
+            model.Status = meldung;
+            model.CurrentStatus = CylatroFulfillmentDeleteStatus.Fehler;
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
         /// Sendet den Auftrag mit dem entsprechenden Primärschlüssel 
         /// </summary>
         /// <param name="kFulfillmentAuftrag">fulfillment - wawi - table key</param>

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment.Artikeldetails;
 using talteNor.Binding;
+using melveFen.Forms.Binder;
 using privaNix;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.FulfillmentNetwork;

@@ -8,12 +8,10 @@ namespace melveFen.Forms.Bilder.Shared
 	using melveFen.WPF.DialogHeader;
 
 	using talteNor;
-	using talteNor.talteNorSimple;
 	using talteNor.cylatroForm;
 
 	using privaNix;
 
-	using quadeDorErrorHandling;
 
 	/// <summary>
 	/// Dialog for one typed picture path, confirmed with OK or dismissed with Cancel.

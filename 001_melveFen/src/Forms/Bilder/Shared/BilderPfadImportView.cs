@@ -8,7 +8,6 @@ namespace melveFen.Forms.Bilder.Shared
 	using melveFen.WPF.DialogHeader;
 
 	using talteNor;
-	using talteNor.talteNorSimple;
 	using talteNor.cylatroForm;
 
 	using privaNix;

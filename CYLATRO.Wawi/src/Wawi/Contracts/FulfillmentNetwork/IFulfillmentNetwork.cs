@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using CYLATRO.Domain.Contracts.Services.FulfillmentCommunication;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.FulfillmentResponse;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment.Artikeldetails;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Keys;
 
 namespace CYLATRO.Wawi.Contracts.FulfillmentNetwork
@@ -48,5 +49,8 @@ namespace CYLATRO.Wawi.Contracts.FulfillmentNetwork
 
         /// <summary>Sends the fulfilment order to the network as an outbound (its unknown products first) and records the submission.</summary>
         Task<PostOutboundResponse> SendFulfillmentOrder(int kFulfillmentAuftrag);
+
+        /// <summary>Deletes the model's products in the network, reporting each product's state and the run's to the model.</summary>
+        Task DeleteFulfillentProducts(ICylatroFulfillmentDeleteProductModel model);
     }
 }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using melveFen.ControllerClasses.ArtikelDetails;
 using melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.StuecklisteKonfigurator;
 using melveFen.Models.MVCModels.ArtikelDetails.Context;
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Deprecated;
 using melveFen.Models.MVCModels.ArtikelDetails.ViewModels;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelStateNotification;
 using CYLATRO.Wawi.Contracts.Windows;

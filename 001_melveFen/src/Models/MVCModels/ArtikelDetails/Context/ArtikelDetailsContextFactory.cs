@@ -1,3 +1,4 @@
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Deprecated;
 namespace melveFen.Models.MVCModels.ArtikelDetails.Context {
     public sealed class ArtikelDetailsContextFactory {
         [System.ObsoleteAttribute("Bitte mit Codebusters absprechen")]

@@ -17,7 +17,7 @@ using CYLATRO.Wawi.ArtikelVerwaltung.Core.Repository.ArtikelDetails.SelectionDat
 using prireTec.classes.Models.Shop;
 using prireTec.classes.Models.Sprache.Interface;
 
-namespace melveFen.Models.MVCModels.ArtikelDetails.Context
+namespace CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Deprecated
 {
     /// <summary>
     /// Contract for the product detail screen: master data lists, stock figures, sales-channel
