@@ -16,6 +16,7 @@ using melveFen.Forms.Service.DialogMessage;
 using melveFen.Forms.Service.Logging;
 using melveFen.Forms.Verkaufsverwaltung.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Service;
+using melveFen.Forms.Verkaufsverwaltung.Service.Model;
 using melveFen.WawiKern;
 using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.DependencyInjection;
@@ -61,7 +62,26 @@ namespace melveFen.Tests
                 }
                 // Draft invoice 40, invoice 41 (RE-7); draft credit note 50, draft credit note 51 with a payment.
                 if (sql.StartsWith("SELECT * FROM tRechnung WHERE"))
-                    return FakeConnection.Row("kRechnung", parameters["@pk0"], "cRechnungsNr", Equals(parameters["@pk0"], 41) ? "RE-7" : "");
+                    return FakeConnection.Row("kRechnung", parameters["@pk0"], "cRechnungsNr", Equals(parameters["@pk0"], 41) ? "RE-7" : "", "tKunde_kKunde", 8, "kFirma", 2, "cWaehrung", "EUR");
+                // Invoice 41 bills order 4's two positions.
+                if (sql.StartsWith("SELECT tBestellPos.kBestellPos") && Equals(parameters["@kRechnung"], 41))
+                {
+                    var tabelle = FakeConnection.Row("kBestellPos", 70, "tArtikel_kArtikel", 5, "cArtNr", "A-5", "cString", "Tasse", "nAnzahl", 2m, "fVKPreis", 11.90m, "fVKNetto", 10m, "fMwSt", 19m);
+                    tabelle.Rows.Add(71, DBNull.Value, "", "Versand", 1m, 4.90m, 4.12m, 19m);
+                    return tabelle;
+                }
+                if (sql == "SELECT TOP 0 * FROM tgutschrift" || sql == "SELECT TOP 0 * FROM tGutschriftPos")
+                {
+                    var tabelle = new DataTable();
+                    foreach (string spalte in new[] { "kGutschrift", "kRechnung", "kKunde", "kFirma", "kBenutzer", "cWaehrung", "cGutschriftNr", "dErstellt", "fPreis",
+                                 "kGutschriftPos", "tGutschrift_kGutschrift", "kBestellpos", "tArtikel_kArtikel", "cArtNr", "cString", "nAnzahl", "fVKPreis", "fVKNetto", "fMwSt" })
+                        tabelle.Columns.Add(spalte);
+                    return tabelle;
+                }
+                if (sql.StartsWith("INSERT INTO tgutschrift ("))
+                    return FakeConnection.Row("kGutschrift", 60);
+                if (sql.StartsWith("INSERT INTO tGutschriftPos ("))
+                    return FakeConnection.Row("kGutschriftPos", 80);
                 if (sql.StartsWith("SELECT * FROM tgutschrift WHERE"))
                     return FakeConnection.Row("kGutschrift", parameters["@pk0"], "cGutschriftNr", "");
                 if (sql.StartsWith("SELECT cRechnungsnr FROM Rechnung.tRechnung"))
@@ -137,6 +157,33 @@ namespace melveFen.Tests
             {
                 Application.Idle -= eingabe;
             }
+        }
+
+        [Test]
+        public void CreateAndEdit_InvoicesTheOrderThroughTheSalesCore_AndOpensTheNewInvoice()
+        {
+            var titel = Standfenster.Titel(() => RechnungActionService.GetDefaultInstance().CreateAndEdit(4, false));
+
+            Assert.That(_fake.Inserted("tRechnung", "tBestellung_kBestellung"), Is.EqualTo(4));
+            Assert.That(_fake.Inserted("tRechnung", "tKunde_kKunde"), Is.EqualTo(8));
+            Assert.That(titel, Is.EqualTo(new[] { "Rechnungsdetails: EditRechnung 17" }));
+        }
+
+        [Test]
+        public void RechnungskorrekturErstellen_SavesADraftCorrectionOfTheWholeInvoice_AndOpensIt()
+        {
+            _rechte = new[] { BenutzerRecht.CreateRechnungskorrekturEdit };
+            DB.kAngemeldeterBenutzer = 5;
+
+            var titel = Standfenster.Titel(() => RechnungActionService.GetDefaultInstance().RechnungskorrekturErstellen(new RechnungRechnungskorrekturErstellenParam(41, 4, false, "RE-7")));
+
+            Assert.That(new[] { "kRechnung", "kKunde", "kFirma", "kBenutzer", "cWaehrung", "cGutschriftNr", "fPreis" }.Select(spalte => _fake.Inserted("tgutschrift", spalte)),
+                Is.EqualTo(new object[] { 41, 8, 2, 5, "EUR", "", 28.70m }));
+            var positionen = _fake.Sent("INSERT INTO tGutschriftPos (");
+            Assert.That(positionen.Count, Is.EqualTo(2));
+            Assert.That(_fake.Inserted("tGutschriftPos", "tGutschrift_kGutschrift"), Is.EqualTo(60));
+            Assert.That(_fake.Inserted("tGutschriftPos", "cString"), Is.EqualTo("Versand"));
+            Assert.That(titel, Is.EqualTo(new[] { "Rechnungskorrektur: LoadKorrektur 60" }));
         }
 
         [Test]

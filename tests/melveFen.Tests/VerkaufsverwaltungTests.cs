@@ -179,19 +179,21 @@ namespace melveFen.Tests
 
         /// <summary>
         /// The offers' overview that the window shows in the first commit's host AngebotNeu, as the container gives it: the offers
-        /// of Verkauf.tAuftrag (the offer kind, not the orders), and "Auftrag erstellen" opens the order of the chosen offer
-        /// (the first commit's AngebotActionService).
+        /// of Verkauf.tAuftrag (the offer kind, not the orders), and "Auftrag erstellen" (the first commit's AngebotActionService)
+        /// saves the chosen offer's order through the sales core, a copy under the company's next order number, and opens it.
         /// </summary>
         [Test]
-        public void Angebotsuebersicht_ListsTheOffers_AndOpensTheOrderOfTheChosenOne()
+        public void Angebotsuebersicht_ListsTheOffers_AndSavesAndOpensTheOrderOfTheChosenOne()
         {
             var fake = new FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT tAuftrag.kAuftrag") && sql.Contains("tAuftrag.nType = @p0") && Equals(parameters["@p0"], 0) ? FakeConnection.Row("kAuftrag", 5, "cAuftragsNr", "AN-5", "fWertBrutto", 11.90m)
                 : sql.StartsWith("SELECT tAuftrag.kAuftrag") ? FakeConnection.Row("kAuftrag", 6, "cAuftragsNr", "AU-6")
+                : sql.StartsWith("SELECT kFirma FROM Verkauf.tAuftrag") ? (Equals(parameters["@kAngebot"], 5) && Equals(parameters["@nAngebot"], 0) ? FakeConnection.Row("kFirma", 1) : null)
+                : sql.StartsWith("UPDATE tLaufendeNummern") ? FakeConnection.Row("cNummer", "AU-1003")
+                : sql.StartsWith("SET XACT_ABORT ON;") ? FakeConnection.Row("kNeu", 22)
                 : null);
-            var auftragsdetails = Substitute.For<IAuftragsdetailsDialogService>();
             WawiKernStartup.Run(0, false);
-            DiContainer.Instance.LoadModules(new[] { new Dienste(new VoucherCloud.VoucherCloudService(), new VoucherCloud.VoucherCloudAusgabeService(), new CYLATRO.Wawi.Windows.MessageWindowService(), auftragsdetails) });
+            DiContainer.Instance.LoadModules(new[] { new Dienste(new VoucherCloud.VoucherCloudService(), new VoucherCloud.VoucherCloudAusgabeService(), new CYLATRO.Wawi.Windows.MessageWindowService()) });
             prireTec.DB.Verbindung = () => fake;
             CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
@@ -199,9 +201,53 @@ namespace melveFen.Tests
             var uebersicht = (AngebotOverviewModel)DiContainer.Instance.GetInstance<IAngebotOverviewModel>().ViewModel;
             Assert.That(uebersicht.Angebote.Select(angebot => angebot.Auftragsnummer), Is.EqualTo(new[] { "AN-5" }));
             uebersicht.Ausgewaehlt = uebersicht.Angebote.Single();
-            uebersicht.AuftragErstellenCommand.Execute(null);
+            var titel = Standfenster.Titel(() => uebersicht.AuftragErstellenCommand.Execute(null));
 
-            auftragsdetails.Received(1).CreateAuftragFromAngebot(new VerkaufAuftragKey(5));
+            var kopie = fake.Sent("SET XACT_ABORT ON;").Single();
+            Assert.That(new[] { kopie["@kAngebot"], kopie["@nAuftrag"], kopie["@cAuftragsNr"] }, Is.EqualTo(new object[] { 5, 1, "AU-1003" }));
+            Assert.That(fake.Sent("UPDATE tLaufendeNummern").Single()["@cName"], Is.EqualTo("Auftrag"));
+            Assert.That(titel, Is.EqualTo(new[] { "Auftragsdetails: EditModel 22" }));
+        }
+
+        /// <summary>
+        /// The order list's "Duplizieren als Angebot" (the first commit's AuftragActionService, with the rights to make an offer
+        /// and to change orders) saves a copy of the order as a new offer through the sales core, dated today under the company's
+        /// next offer number, and opens it.
+        /// </summary>
+        [Test]
+        public void DuplizierenAlsAngebot_SavesACopyOfTheOrderAsANewOfferDatedToday_AndOpensIt()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? RechteTabelle(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.VerkaufAngebotNeu,
+                    CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.VerkaufAuftragAendern)
+                : sql == "SELECT kFirma FROM Verkauf.tAuftrag WHERE kAuftrag = @kAngebot" && Equals(parameters["@kAngebot"], 7) ? FakeConnection.Row("kFirma", 2)
+                : sql.StartsWith("UPDATE tLaufendeNummern") ? FakeConnection.Row("cNummer", "AN-9")
+                : sql.StartsWith("SET XACT_ABORT ON;") ? FakeConnection.Row("kNeu", 23)
+                : null);
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new Dienste(new VoucherCloud.VoucherCloudService(), new VoucherCloud.VoucherCloudAusgabeService(), new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            prireTec.DB.Verbindung = () => fake;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+
+            bool dupliziert = false;
+            var titel = Standfenster.Titel(() => dupliziert = melveFen.Forms.Verkaufsverwaltung.Service.AuftragActionService.GetDefaultInstance().DuplizierenAlsAngebot(7));
+
+            Assert.That(dupliziert, Is.True);
+            var kopie = fake.Sent("SET XACT_ABORT ON;").Single();
+            Assert.That(new[] { kopie["@kAngebot"], kopie["@nAuftrag"], kopie["@cAuftragsNr"], kopie["@nHeute"] }, Is.EqualTo(new object[] { 7, 0, "AN-9", 1 }));
+            var nummer = fake.Sent("UPDATE tLaufendeNummern").Single();
+            Assert.That(new[] { nummer["@cName"], nummer["@kFirma"] }, Is.EqualTo(new object[] { "Angebot", 2 }));
+            Assert.That(titel, Is.EqualTo(new[] { "Auftragsdetails: EditModel 23" }));
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+        }
+
+        private static System.Data.DataTable RechteTabelle(params CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht[] rechte)
+        {
+            var tabelle = new System.Data.DataTable();
+            tabelle.Columns.Add("kRecht", typeof(int));
+            foreach (var recht in rechte)
+                tabelle.Rows.Add((int)recht);
+            return tabelle;
         }
 
         /// <summary>

@@ -64,6 +64,13 @@ EXEC sp_executesql @cSQL, N'@kBestellung int, @kNeu int, @nType int', @kBestellu
             angebotKey.IsNullOrNew() ? null : AuftragAusVorlage(angebotKey, Auftragstyp.Angebot, cylatroOptions.AuftragAusAngebotNeu);
 
         /// <summary>
+        /// A copy of the document of any kind as an order from an offer is made, dated today, under the company's next number of
+        /// the new kind (an offer's "Angebot", else "Auftrag", as the sales core saves a new document).
+        /// </summary>
+        public VerkaufAuftragKey CreateAndSaveKopie(VerkaufAuftragKey auftragKey, Auftragstyp auftragstyp) =>
+            auftragKey.IsNullOrNew() ? null : AuftragAusVorlage(auftragKey, null, true, auftragstyp);
+
+        /// <summary>
         /// The run of due subscriptions: each subscription becomes an order as an offer does, dated today. A subscription that
         /// gives no order (no longer a subscription) or whose order fails marks the result's error; the others still run.
         /// </summary>
@@ -91,17 +98,23 @@ EXEC sp_executesql @cSQL, N'@kBestellung int, @kNeu int, @nType int', @kBestellu
             return result;
         }
 
-        /// <summary>A new order copied from the sales document <paramref name="angebotKey"/> of the kind <paramref name="typ"/>; null where it is none.</summary>
-        private static VerkaufAuftragKey AuftragAusVorlage(VerkaufAuftragKey angebotKey, Auftragstyp typ, bool heute)
+        /// <summary>
+        /// A new document of the kind <paramref name="neuerTyp"/> (an order unless given) copied from the sales document
+        /// <paramref name="angebotKey"/> of the kind <paramref name="typ"/> (of any kind where none is given); null where it is none.
+        /// </summary>
+        private static VerkaufAuftragKey AuftragAusVorlage(VerkaufAuftragKey angebotKey, Auftragstyp? typ, bool heute, Auftragstyp neuerTyp = Auftragstyp.Auftrag)
         {
-            string cFirma = DB.getScalar("SELECT kFirma FROM Verkauf.tAuftrag WHERE kAuftrag = @kAngebot AND nType = @nAngebot",
-                    new pelriTix("@kAngebot", angebotKey.kAuftrag), new pelriTix("@nAngebot", (int)typ));
+            string cFirma = typ.HasValue
+                ? DB.getScalar("SELECT kFirma FROM Verkauf.tAuftrag WHERE kAuftrag = @kAngebot AND nType = @nAngebot",
+                    new pelriTix("@kAngebot", angebotKey.kAuftrag), new pelriTix("@nAngebot", (int)typ))
+                : DB.getScalar("SELECT kFirma FROM Verkauf.tAuftrag WHERE kAuftrag = @kAngebot", new pelriTix("@kAngebot", angebotKey.kAuftrag));
             if (string.IsNullOrEmpty(cFirma))
             {
                 return null;
             }
 
-            string cAuftragsNr = cylatroLaufendenummern.GetNextLaufendeNummer(int.Parse(cFirma, CultureInfo.InvariantCulture), "Auftrag", true);
+            string cAuftragsNr = cylatroLaufendenummern.GetNextLaufendeNummer(int.Parse(cFirma, CultureInfo.InvariantCulture),
+                neuerTyp == Auftragstyp.Angebot ? "Angebot" : "Auftrag", true);
             string cNeu = DB.getScalar(@"SET XACT_ABORT ON;
 BEGIN TRANSACTION;
 DECLARE @cSpalten nvarchar(max) = STUFF((SELECT N', ' + QUOTENAME(name) FROM sys.columns
@@ -133,7 +146,7 @@ SET @cSQL = N'MERGE Verkauf.tAuftragPosition USING (SELECT kAuftragPosition AS k
 EXEC sp_executesql @cSQL, N'@k int, @kNeu int', @k = @kAngebot, @kNeu = @kNeu;
 UPDATE p SET kAuftragStueckliste = m.kNeu FROM Verkauf.tAuftragPosition p JOIN #tPosition m ON m.kAlt = p.kAuftragStueckliste WHERE p.kAuftrag = @kNeu;
 COMMIT;
-SELECT @kNeu;", new pelriTix("@kAngebot", angebotKey.kAuftrag), new pelriTix("@nAuftrag", (int)Auftragstyp.Auftrag),
+SELECT @kNeu;", new pelriTix("@kAngebot", angebotKey.kAuftrag), new pelriTix("@nAuftrag", (int)neuerTyp),
                 new pelriTix("@cAuftragsNr", cAuftragsNr ?? ""), new pelriTix("@nHeute", heute ? 1 : 0));
             if (string.IsNullOrEmpty(cNeu))
             {

@@ -1,20 +1,85 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Rechnungskorrektur;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Result;
 using prireTec;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.Verkaufsverwaltung
 {
     /// <summary>
     /// The credit notes of the sales core on their record (<c>tGutschrift</c>, positions in <c>tGutschriftPos</c>, as
-    /// <c>cylatroGutschrift</c> reads them).
+    /// <c>cylatroGutschrift</c> reads them): made from an invoice, finalised, deleted.
     /// </summary>
     public class RechnungskorrekturService : IRechnungskorrekturService
     {
         private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(RechnungskorrekturService));
+
+        /// <summary>The columns that a credit note takes from its invoice, as the returns' credit notes take them.</summary>
+        private static readonly string[] RechnungSpalten =
+        {
+            "kRechnungsAdresse", "kSprache", "kPlattform", "cWaehrung", "fFaktor", "cVersandlandWaehrung", "fVersandlandWaehrungFaktor"
+        };
+
+        /// <summary>
+        /// The draft takes the invoice's customer, company and the columns its credit notes take from it, the logged-in user and
+        /// today's date, and one position for each position of the orders that the invoice bills (tBestellung.tRechnung_kRechnung)
+        /// with its article, quantity and prices; its value is the positions' gross sum.
+        /// </summary>
+        public GutschriftKey CreateRechnungskorrektur(RechnungKey rechnungKey)
+        {
+            var rechnung = new cylatroRechnung();
+            if (rechnungKey == null || !rechnung.fillFromDB(rechnungKey.kRechnung))
+            {
+                return null;
+            }
+
+            var gutschrift = new cylatroGutschrift
+            {
+                kRechnung = rechnung.kRechnung,
+                kKunde = rechnung.tKunde_kKunde,
+                kFirma = rechnung.kFirma,
+                kBenutzer = DB.kAngemeldeterBenutzer,
+                dErstellt = DateTime.Now,
+                cGutschriftNr = string.Empty
+            };
+            foreach (string spalte in RechnungSpalten.Where(rechnung.memberExists))
+            {
+                cylatroMember wert = rechnung.getMember(spalte);
+                gutschrift.addOrSetMember(spalte, wert.getWert(), wert.getSqlDbTyp());
+            }
+
+            List<cylatroGutschriftpos> positionen = DB.getDataRows(@"SELECT tBestellPos.kBestellPos, tBestellPos.tArtikel_kArtikel, tBestellPos.cArtNr, tBestellPos.cString,
+                    tBestellPos.nAnzahl, tBestellPos.fVKPreis, tBestellPos.fVKNetto, tBestellPos.fMwSt
+                FROM tBestellPos JOIN tBestellung ON tBestellung.kBestellung = tBestellPos.tBestellung_kBestellung
+                WHERE tBestellung.tRechnung_kRechnung = @kRechnung ORDER BY tBestellPos.kBestellPos", new pelriTix("@kRechnung", rechnung.kRechnung))
+                .Rows.Cast<DataRow>()
+                .Select(zeile => new cylatroGutschriftpos
+                {
+                    kBestellpos = Convert.ToInt32(zeile["kBestellPos"]),
+                    tArtikel_kArtikel = zeile.IsNull("tArtikel_kArtikel") ? 0 : Convert.ToInt32(zeile["tArtikel_kArtikel"]),
+                    cArtNr = Convert.ToString(zeile["cArtNr"]),
+                    cString = Convert.ToString(zeile["cString"]),
+                    nAnzahl = Convert.ToDecimal(zeile["nAnzahl"]),
+                    fVKPreis = Convert.ToDecimal(zeile["fVKPreis"]),
+                    fVKNetto = Convert.ToDecimal(zeile["fVKNetto"]),
+                    fMwSt = Convert.ToDecimal(zeile["fMwSt"])
+                })
+                .ToList();
+            gutschrift.fPreis = positionen.Sum(position => position.nAnzahl * position.fVKPreis);
+            gutschrift.insertInDB();
+            foreach (cylatroGutschriftpos position in positionen)
+            {
+                position.tGutschrift_kGutschrift = gutschrift.kGutschrift;
+                position.insertInDB();
+            }
+
+            return new GutschriftKey(gutschrift.kGutschrift);
+        }
 
         /// <summary>
         /// The credit notes' running number (tLaufendeNummern) is named only in hidden strings of the update task that

@@ -1,4 +1,5 @@
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using System.Collections.Generic;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Auftragssplit;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Result;
@@ -7,7 +8,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 {
     /// <summary>
     /// The orders of the sales core as a whole: an order's open quantity split off into a new order; an order made from an
-    /// offer; the orders made from subscriptions.
+    /// offer; a copy of a sales document; the orders made from subscriptions.
     /// </summary>
     public interface IAuftragsdetailsService
     {
@@ -21,6 +22,12 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// order, or null where the key is no offer.
         /// </summary>
         VerkaufAuftragKey CreateAndSaveAuftragFromAngebot(VerkaufAuftragKey angebotKey, nint? ownerWindowHandle);
+
+        /// <summary>
+        /// Saves a copy of the sales document as a new one of the kind <paramref name="auftragstyp"/> (the details dialog's
+        /// "duplicate"), dated today; the key of the copy, or null where there is no such document.
+        /// </summary>
+        VerkaufAuftragKey CreateAndSaveKopie(VerkaufAuftragKey auftragKey, Auftragstyp auftragstyp);
 
         /// <summary>
         /// Saves an order from each subscription, without a dialog (the subscriptions' "Auftrag erstellen"): the orders made,

@@ -10,6 +10,12 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
     /// </summary>
     public interface IRechnungskorrekturService
     {
+        /// <summary>
+        /// Saves a new draft credit note (without a number) that corrects the whole invoice; its key, or null where there is
+        /// no such invoice.
+        /// </summary>
+        GutschriftKey CreateRechnungskorrektur(RechnungKey rechnungKey);
+
         /// <summary>Gives each draft credit note (one without a number) its number.</summary>
         IFestschreibenResultset<IFestschreibenResult<GutschriftKey>, GutschriftKey> RechnungskorrekturenFestschreiben(IList<GutschriftKey> gutschriftKeys);
 
