@@ -10,5 +10,13 @@ namespace prireTec.classes.solsaTec
         {
             fillListFromDB("SELECT PaymentOption, DisplayText FROM ebay_de_zahlungsmethoden ORDER BY DisplayText", true);
         }
+
+        /// <summary>Alle Zahlungsmethoden.</summary>
+        public static cylatroEbay_de_zahlungsmethodenList FindAll()
+        {
+            var lZahlungsmethoden = new cylatroEbay_de_zahlungsmethodenList();
+            lZahlungsmethoden.fillListFromDB("SELECT * FROM ebay_de_zahlungsmethoden", true);
+            return lZahlungsmethoden;
+        }
     }
 }
