@@ -55,7 +55,11 @@ namespace talteNor
             /// <summary>"kein Marktplatz" (Wert "0"), dann die Amazon-Marktplätze, ihr Wert die Plattform (nPlattform).</summary>
             AmazonAlleLager,
             /// <summary>Die Warenlager, in die der Einkauf bestellt (sein einziger Aufrufer liest ihre Schlüssel); keine Datei sagt mehr.</summary>
-            RefreshOnly
+            RefreshOnly,
+            /// <summary>Die Druckvorlagen der Aufträge (3) und Lieferscheine (7), ihr FormType der Typ (die Vorlagenwahl der alten Lieferscheinverwaltung).</summary>
+            DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform,
+            /// <summary>Die Druckvorlagen der Versandetiketten (die Etikettenwahl der alten Lieferscheinverwaltung).</summary>
+            DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlformKunden
         }
 
         private readonly Hashtable htLaender = new Hashtable();
@@ -301,6 +305,30 @@ namespace talteNor
             if (Items.Count > 0 && string.IsNullOrEmpty(((cylatroComboBoxItemAmazon)Items[0]).Value))
             {
                 ((cylatroComboBoxItemAmazon)Items[0]).Value = "0";
+            }
+        }
+
+        /// <summary>
+        /// Die Druckvorlagen (tLLVorlage) der Auswahl, ihr Wert der Schlüssel (kLLVorlage); ein anderer Typ als Undefiniert wählt nur ihn.
+        /// </summary>
+        public void init(cylatroComboBoxSelect select, cylatroDruckvorlage.VorlagenTypen eTyp)
+        {
+            Items.Clear();
+            var aTypen = select == cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform
+                ? new[] { cylatroDruckvorlage.VorlagenTypen.Auftrag, cylatroDruckvorlage.VorlagenTypen.Lieferschein }
+                : new[] { cylatroDruckvorlage.VorlagenTypen.Versandetikett };
+            foreach (var eVorlagenTyp in aTypen)
+            {
+                if (eTyp != cylatroDruckvorlage.VorlagenTypen.Undefiniert && eTyp != eVorlagenTyp)
+                    continue;
+                DataTable dt = DB.getDataRows("SELECT kLLVorlage, cName FROM tLLVorlage WHERE nTyp = @nTyp ORDER BY cName", new pelriTix("@nTyp", (int)eVorlagenTyp));
+                foreach (DataRow dr in dt.Rows)
+                {
+                    var rclItem = new cylatroComboBoxItemAmazon(dr["cName"].ToString(), null, null);
+                    rclItem.Value = dr["kLLVorlage"].ToString();
+                    rclItem.FormType = (int)eVorlagenTyp;
+                    this.Items.Add(rclItem);
+                }
             }
         }
 

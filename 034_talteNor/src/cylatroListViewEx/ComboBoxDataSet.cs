@@ -1698,7 +1698,11 @@ namespace talteNor.cylatroListViewEx
             /// <summary>Keine Einträge aus der Datenbank (mit bAlle nur der Eintrag für alle); die Liste der eBay-Massenänderung.</summary>
             Empty,
             /// <summary>Die Abteilungen der Benutzer (das Lieferscheinfenster).</summary>
-            Abteilung
+            Abteilung,
+            /// <summary>Die Logistiker, wie <see cref="Logistiker"/> (der Name des Versanddialogs der Lieferscheine).</summary>
+            cylatroLogistik = Logistiker,
+            /// <summary>Eine Auswahl ohne Einträge aus der Datenbank, wie <see cref="Empty"/> (der Auslieferungsprozess; keine Datei nennt ihre Einträge).</summary>
+            UserSelect = Empty
         };
         #endregion
     }

@@ -58,7 +58,25 @@ namespace talteNor.cylatroListViewEx
             /// <summary>A date chosen in the date picker (the delivery note window's name).</summary>
             Kalenderansicht = DateTimePicker,
             /// <summary>A column that shows an image and is not edited (the delivery note window's name).</summary>
-            Bildanzeige = None
+            Bildanzeige = None,
+            /// <summary>A date edited in the date picker (the shipping dialog's name).</summary>
+            Date = DateTimePicker,
+            /// <summary>A value edited in the text box (the shipping dialog's name).</summary>
+            Editbox = TextBox,
+            /// <summary>A number edited in the numeric box (the shipping dialog's name).</summary>
+            Numeric = NumericUpDown,
+            /// <summary>A value chosen in the combo box (the shipping dialog's name).</summary>
+            Combobox = ComboBox,
+            /// <summary>A value typed in the text box where the row holds one (the delivery process's quantity).</summary>
+            IsNotNullOrDbNull = TextBox,
+            /// <summary>A value chosen in the combo box of the current row (the delivery process's warehouse).</summary>
+            CurrentRow = ComboBox,
+            /// <summary>A column that shows its data and is not edited (the delivery process's name).</summary>
+            Data = None,
+            /// <summary>A value edited in the text box (the delivery process's position dialogs, with <see cref="cylatroHeaderVisible"/>).</summary>
+            cylatroEditControl = TextBox,
+            /// <summary>A column that is shown (the delivery process's position dialogs, with <see cref="cylatroEditControl"/>).</summary>
+            cylatroHeaderVisible = None
         }
 
         public enum DateTimeFormat
@@ -71,7 +89,11 @@ namespace talteNor.cylatroListViewEx
             /// <summary>The date with the time, as <see cref="DateAndTime"/> shows it (the eBay answer dialog's name).</summary>
             DateTime = DateAndTime,
             /// <summary>The date with hours and minutes, as <see cref="DateAndTime"/> shows it.</summary>
-            dateAndTimeMinuteWithHourSeparator = DateAndTime
+            dateAndTimeMinuteWithHourSeparator = DateAndTime,
+            /// <summary>The date, as <see cref="Date"/> shows it (the shipping dialog's name).</summary>
+            ddMMyyyy = Date,
+            /// <summary>The date with the time, as <see cref="DateAndTime"/> shows it (the pick lists' name).</summary>
+            dd_MM_yyy_HH_mm_ss = DateAndTime
         }
 
         public enum NumberValidation  { None, ZahlGroesserGleich, ZahlGroesser, ZahlKleinerGleich, ZahlKleiner, ZahlNotSet,

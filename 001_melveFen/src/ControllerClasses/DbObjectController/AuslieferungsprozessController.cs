@@ -1,4 +1,3 @@
-using privaNix.Forms;
 using melveFen.Forms.Versand.Auslieferungsprozess;
 using prireTec.classes.solsaTec;
 using System.Collections.Generic;

@@ -60,7 +60,7 @@ namespace melveFen.Forms.Binder
             /// Colours the column cHeaderName, but the values to compare are taken from the column
             /// cDataHeaderName.
             /// </summary>
-            public void Add(string cHeaderName, string cDataHeaderName, ColorInformation[] colorInformation_arr)
+            public void Add(string cHeaderName, string cDataHeaderName, params ColorInformation[] colorInformation_arr)
             {
                 cylatroListViewExHeader oHeader = _binder.AvailableHeaders[cHeaderName];
                 string cColorInformation = getColorInformation(0, cDataHeaderName, colorInformation_arr);

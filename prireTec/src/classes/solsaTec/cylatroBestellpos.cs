@@ -79,5 +79,16 @@ namespace prireTec.classes.solsaTec
             get { return get("cOrderItemId", true); }
             set { set("cOrderItemId", value); }
         }
+
+        /// <summary>Die Komponenten der Stückliste der Position (tBestellstueckliste.kBestellpos); leer ohne Stückliste.</summary>
+        public cylatroBestellstuecklisteList BestellStueckliste
+        {
+            get
+            {
+                var lKomponenten = new cylatroBestellstuecklisteList();
+                lKomponenten.fillListFromDB("SELECT * FROM tBestellstueckliste WHERE kBestellpos = @kBestellPos", true, new pelriTix("@kBestellPos", kBestellPos));
+                return lKomponenten;
+            }
+        }
     }
 }

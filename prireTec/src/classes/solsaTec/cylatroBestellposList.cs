@@ -5,6 +5,13 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroBestellposList : cylatroObjectList<cylatroBestellpos>
     {
+        /// <summary>Ob eine der Positionen einen der Artikel (tArtikel_kArtikel) hat.</summary>
+        public bool containsArtikel(System.Collections.Generic.IEnumerable<long> lArtikel)
+        {
+            var lSchluessel = new System.Collections.Generic.HashSet<long>(lArtikel);
+            return lObject.Exists(oPosition => lSchluessel.Contains(oPosition.tArtikel_kArtikel));
+        }
+
         /// <summary>
         /// Die Auftragspositionen, deren Artikel die Retoure zurückbringt (über die Lieferscheinpositionen ihrer Positionen), in der
         /// Reihenfolge der Retoure: Position, Stückliste, Bezeichnung (cString) und Preise der Auftragsposition, die retournierte

@@ -5,6 +5,16 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroBestellungList : cylatroObjectList<cylatroBestellung>
     {
+        public cylatroBestellungList()
+        {
+        }
+
+        /// <summary>Eine Liste der gegebenen Aufträge.</summary>
+        public cylatroBestellungList(System.Collections.Generic.IEnumerable<cylatroBestellung> lAuftraege)
+        {
+            AddRange(lAuftraege);
+        }
+
         /// <summary>Füllt die Liste mit den Aufträgen, die auf der Pickliste stehen.</summary>
         public void getBestellungenFromPickliste(int kPickliste)
         {

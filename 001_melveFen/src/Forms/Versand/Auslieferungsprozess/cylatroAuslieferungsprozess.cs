@@ -10,11 +10,7 @@ using melveFen.ControllerClasses;
 using melveFen.ControllerClasses.DbObjectController;
 using melveFen.Forms.Versand.Auslieferungsprozess.Controls;
 using prireTec.classes.solsaTec;
-using prireTec.cylatroFunction;
-using mellaRel.Tools;
 using lanvaFen;
-using lanvaFen.Min;
-using lanvaFen.Resource;
 using TreeView = System.Windows.Forms.TreeView;
 
 namespace melveFen.Forms.Versand.Auslieferungsprozess

@@ -18,6 +18,7 @@ using prireTec.Attributes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Ausgabe.Einstellungen;
 using lormeDor;
+using cylatroLabel = privaNix.cylatroLabel;
 
 namespace melveFen.Forms.Versand.Lieferschein
 {

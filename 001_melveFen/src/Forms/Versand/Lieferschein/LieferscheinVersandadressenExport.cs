@@ -8,6 +8,7 @@ using talteNor.cylatroForm;
 using privaNix;
 using melveFen;
 using prireTec;
+using lanvaFen;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Forms.Versand.Lieferschein
@@ -21,7 +22,7 @@ namespace melveFen.Forms.Versand.Lieferschein
 			this.cylatroDialogHeaderSubPage.HelpUrl = "helpLink";
 			// OK stays disabled until ctlPath names an existing directory.
 			this.cylatroDialogFooter.getButton(cylatroFooterType.OK).Enabled = false;
-			this.cmbVorlage.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.AdressexportVorlage);
+			this.cmbVorlage.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.AdressExportVorlage);
 			try
 			{
 				if(cylatroRegistry.SubKeyExists("cylatro\\ControlCenter\\Versand\\Lieferscheine"))
