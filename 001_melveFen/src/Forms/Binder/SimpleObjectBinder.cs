@@ -128,9 +128,9 @@ namespace melveFen.Forms.Binder
         /// Binds a data property to a property of the binder's own control, named by lambdas such as
         /// <c>() =&gt; DataSource.Name</c> and <c>() =&gt; this.Name</c>; edits in <paramref name="controls"/> write it back.
         /// </summary>
-        public SimpleObjectBinder<TData> Bind<TProp>(Expression<Func<TProp>> dataProperty, Expression<Func<TProp>> controlProperty, params Control[] controls)
+        public SimpleObjectBinder<TData> Bind<TProp>(Expression<Func<TProp>> baseSelector, Expression<Func<TProp>> propertySelector, params Control[] controls)
         {
-            Bind(GetMemberName(dataProperty), (PropertyInfo)((MemberExpression)StripConvert(controlProperty.Body)).Member, controls);
+            Bind(GetMemberName(baseSelector), (PropertyInfo)((MemberExpression)StripConvert(propertySelector.Body)).Member, controls);
             return this;
         }
 

@@ -45,6 +45,22 @@ namespace CYLATRO.Shared.Patterns.Observable
         }
 
         /// <summary>
+        /// Writes <paramref name="value"/> into <paramref name="field"/> and raises PropertyChanged for the calling
+        /// property; false when the field held that value already.
+        /// </summary>
+        protected bool SetField<T>(ref T field, T value, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+
+            field = value;
+            RaisePropertyChanged(propertyName);
+            return true;
+        }
+
+        /// <summary>
         /// Raises PropertyChanged for each named property; without names, once for all properties.
         /// </summary>
         protected void RaisePropertiesChanged(params string[] propertyNames)

@@ -1,4 +1,3 @@
-using melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Interfaces;
 using melveFen.Models.MVCModels.ViewModels.Interfaces;
 using System;
 using System.ComponentModel;

@@ -5,6 +5,7 @@ using melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Beschreibungen;
 using melveFen.Models.MVCModels.ViewModels;
 using prireTec.classes.Models.Sprache.Interface;
 using talteNor.Binding;
+using melveFen.Forms.Binder;
 using privaNix;
 
 namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Beschreibung;

@@ -5,7 +5,7 @@ using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 using prireTec.classes.Models.Bilder;
 
-using WinformsListView = System.Windows.Forms.HorizontalAlignment;
+using WinformsListView = CYLATRO.Framework.Core.Attributes.Helper.Forms.HorizontalAlignment;
 
 namespace melveFen.Forms.Bilder.ArtikelbilderFromArtikel.Models.Interfaces
 {

@@ -1,7 +1,5 @@
-using melveFen.DataObjects;
 using melveFen.Forms.ArtikelVerwaltung.Resources;
 using prireTec.Collections;
-using prireTec.utils;
 using CYLATRO.Framework.Core.Tools;
 using System.ComponentModel;
 

@@ -1,4 +1,3 @@
-using melveFen.Models.ModelInterfaces.ArtikelDetails.ViewModels.Lager;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Shared.Patterns.Observable;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Allgemein;
