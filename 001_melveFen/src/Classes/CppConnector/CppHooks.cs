@@ -35,8 +35,7 @@ public class CppHooks
     /// </summary>
     public bool ValidateStarting()
     {
-        var aktionen = typeof(CppHooks).Assembly.GetTypes()
-            .Where(t => typeof(IStartupHook).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract)
+        var aktionen = CYLATRO.Framework.Core.Tools.Reflection.AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(CppHooks).Assembly)
             .Select(t => (IStartupHook)Activator.CreateInstance(t, true))
             .Where(hook => !IstWorker || hook.StartWithWorker)
             .OrderBy(hook => hook.SortOrder)
