@@ -241,7 +241,8 @@ namespace prireTec
                 var lEigenschaften = new HashSet<string>(typeof(T).GetProperties().Select(p => p.Name), System.StringComparer.OrdinalIgnoreCase);
                 foreach (string cName in oObject.Members.Keys.Where(n => !lEigenschaften.Contains(n)).ToList())
                 {
-                    if (eModus == MissingPropertiesMode.Exception)
+                    // The row number that the list gives each object (rownum) is the list's own, not a column of the result.
+                    if (eModus == MissingPropertiesMode.Exception && !string.Equals(cName, "rownum", System.StringComparison.OrdinalIgnoreCase))
                         throw new System.MissingMemberException(typeof(T).Name, cName);
                     oObject.unset(cName);
                 }
@@ -255,9 +256,9 @@ namespace prireTec
         }
 
         /// <summary>Hängt die Zeilen der Abfrage an die Liste an, wie <see cref="fillListFromDB(string, MissingPropertiesMode, pelriTix[])"/>.</summary>
-        public void appendListFromDB(string cSQL, MissingPropertiesMode eModus, params pelriTix[] aParameter)
+        public void appendListFromDB(string cSQL, MissingPropertiesMode missingPropertiesMode, params pelriTix[] aParameter)
         {
-            fillListFromDB(cSQL, eModus, aParameter);
+            fillListFromDB(cSQL, missingPropertiesMode, aParameter);
         }
 
         /// <summary>

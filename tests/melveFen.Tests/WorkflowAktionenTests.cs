@@ -99,6 +99,9 @@ namespace melveFen.Tests
         /// <summary>The user's own event that the production disposition workflows are stored for.</summary>
         private const int Produktion = 614;
 
+        /// <summary>The user's own event that the ticket label workflows are stored for.</summary>
+        private const int TicketLabels = 615;
+
         private static readonly IFulfillmentNetwork Netzwerk = Substitute.For<IFulfillmentNetwork>();
 
         /// <summary>The visibility the payment fetch's workflow gives the fetched transactions.</summary>
@@ -166,6 +169,30 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // The ticket workflow sets the labels 11 and 12 alone on its ticket; ticket 61 has the labels 3 and 11.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == TicketLabels)
+                return FakeConnection.Row("kWorkflow", 45, "cName", "Ticketlabel", "nObjekt", (int)WorkflowObjectId.Ticket, "nEvent", TicketLabels, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 45)
+                return FakeConnection.Row("kWorkflowAktion", 46, "kWorkflow", 45, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionTicketLabelZuweisen { Modus = (int)cylatroAktionLabelZuweisenBase<prireTec.classes.solsaTec.Ticketsystem.cylatroTicket>.HinzufuegeModus.Exklusiv, LabelIds = "11;12" }));
+            if (sql.StartsWith("SELECT * FROM Ticketsystem.tTicket WHERE") && Equals(parameter["@pk0"], 61))
+                return FakeConnection.Row("kTicket", 61, "cEindeutigeId", "T-61");
+            if (sql.Contains("FROM dbo.tLabel WHERE kLabel IN (11,12)"))
+            {
+                var labels = FakeConnection.Row("kLabel", 11, "nTyp", 5, "cName", "Geprüft", "cColor", "#00FF00");
+                labels.Rows.Add(12, 5, "Rückruf", "#0000FF");
+                return labels;
+            }
+            if (sql.StartsWith("SELECT * FROM Ticketsystem.tTicketLabel WHERE kTicket") && Equals(parameter["@kTicket"], 61))
+            {
+                var labels = FakeConnection.Row("kTicket", 61, "kLabel", 3);
+                labels.Rows.Add(61, 11);
+                return labels;
+            }
+            if (sql.StartsWith("SELECT TOP 0 * FROM Ticketsystem.tTicketLabel"))
+                return FakeConnection.Row("kTicket", 0, "kLabel", 0);
+            if (sql.StartsWith("SELECT COUNT(*) FROM Ticketsystem.tTicketLabel"))
+                return FakeConnection.Row("n", 0);
             // The production disposition workflow of the orders holds the base action with a note of its own.
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Produktion)
                 return FakeConnection.Row("kWorkflow", 43, "cName", "Produktion", "nObjekt", 6, "nEvent", Produktion, "nPos", 1);
@@ -431,6 +458,37 @@ namespace melveFen.Tests
 
             Assert.That(_connection.Inserted("tWorkflowLog", "kWorkflowAktion"), Is.EqualTo(44));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void TicketLabelZuweisen_SetExclusively_AddsTheMissingLabel_AndTakesTheTicketsOtherOneOff()
+        {
+            new CustomWorkflowService(WorkflowObjectId.Ticket).ExecuteCustomWorkflow(TicketLabels, new[] { 61 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Inserted("Ticketsystem.tTicketLabel", "kLabel"), Is.EqualTo(12));
+            Assert.That(_connection.Inserted("Ticketsystem.tTicketLabel", "kTicket"), Is.EqualTo(61));
+            var entfernt = _connection.Sent("DELETE FROM Ticketsystem.tTicketLabel").Single();
+            Assert.That(new[] { entfernt["@pk0"], entfernt["@pk1"] }, Is.EqualTo(new object[] { 61, 3 }));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void TicketLabelZuweisenKonfigurator_ShowsTheChosenLabelsNames_AndWritesTheKeysAndModeBack()
+        {
+            var aktion = new cylatroAktionTicketLabelZuweisen { LabelIds = "11;12" };
+            using (var konfigurator = new cylatroAktionLabelZuweisenKonfigurator<prireTec.classes.solsaTec.Ticketsystem.cylatroTicket>(
+                       new evneRel { nObjekt = (int)WorkflowObjectId.Ticket }, aktion))
+            {
+                Assert.That(konfigurator.Controls.Find("lblSelectedLabels", true).Single().Text, Is.EqualTo("\"Geprüft\",\"Rückruf\""));
+
+                konfigurator.Controls.Find("LabelId", true).OfType<System.Windows.Forms.TextBox>().Single().Text = "12";
+                ((System.Windows.Forms.ComboBox)konfigurator.Controls.Find("Modus", true).Single()).SelectedIndex =
+                    (int)cylatroAktionLabelZuweisenBase<prireTec.classes.solsaTec.Ticketsystem.cylatroTicket>.HinzufuegeModus.Entfernen;
+            }
+
+            Assert.That(aktion.LabelIds, Is.EqualTo("12"));
+            Assert.That(aktion.Modus, Is.EqualTo((int)cylatroAktionLabelZuweisenBase<prireTec.classes.solsaTec.Ticketsystem.cylatroTicket>.HinzufuegeModus.Entfernen));
         }
 
         [Test]

@@ -260,6 +260,7 @@ namespace melveFen.WawiKern
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferantenbestellung, kLieferantenBestellung => new prireTec.classes.solsaTec.cylatroLieferantenbestellung(kLieferantenBestellung));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferschein, kLieferschein => new prireTec.classes.solsaTec.cylatroLieferschein(kLieferschein));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Zahlungseingang, kZahlungsabgleichUmsatz => new prireTec.classes.solsaTec.cylatroZahlungsabgleichumsatz(kZahlungsabgleichUmsatz));
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Ticket, kTicket => new prireTec.classes.solsaTec.Ticketsystem.cylatroTicket(kTicket));
             // The manual workflows of the transfer list (034 WorkflowSplitButtonUmlagerung) and of the delivery note list's packages
             // (WorkflowSplitButtonPaket) run on these.
             evneRelObjektList.Instance.Register(WorkflowObjectId.Umlagerung, kUmlagerung => new melveFen.Models.PropertyProxy.Umlagerung.UmlagerungProxy(kUmlagerung));

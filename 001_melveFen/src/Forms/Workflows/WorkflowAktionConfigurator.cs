@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
@@ -186,6 +187,38 @@ public class WorkflowAktionConfigurator : UserControl
         AddRow(labeltext, item);
         Bind(aktionProperty, configuratorProperty, handler => item.stringTextBox.TextChanged += handler);
         Bind(aktionUseDotLiquidProperty, configuratorUseDotLiquidProperty, handler => item.IsLiquidChanged += handler);
+    }
+
+    /// <summary>
+    /// Keys of records of <paramref name="objektTyp"/> for the action's property, separated by ";": a text field for them,
+    /// and a button that picks the records in the object browser (several, where asked) and writes the values of the
+    /// column that <paramref name="schluessel"/> names into the field; below them a line of text of the panel's
+    /// (<paramref name="labelName"/>).
+    /// </summary>
+    protected void BindObjectBrowserDialog(string name, string labeltext, Type objektTyp, Expression<Func<string>> schluessel,
+        Expression<Func<string>> aktionProperty, Expression<Func<string>> configuratorProperty, string buttontext,
+        bool mehrfachauswahl, string labelName)
+    {
+        var spalte = (MemberExpression)(schluessel.Body is MethodCallExpression aufruf ? aufruf.Object : schluessel.Body);
+        var textBox = new TextBox { Name = name, Width = 200 };
+        var button = new Button { Name = name + "Button", Text = buttontext, AutoSize = true };
+        button.Click += (sender, e) =>
+        {
+            var browser = new ControllerClasses.Browser.GenericObjectBrowserController(objektTyp, string.Empty, mehrfachauswahl);
+            if (browser.ShowDialog(this) == DialogResult.OK && browser.SelectedObjects.Count > 0)
+            {
+                textBox.Text = string.Join(";", browser.SelectedObjects.Select(objekt => objektTyp.GetProperty(spalte.Member.Name).GetValue(objekt)));
+            }
+        };
+        _textBoxen[name] = textBox;
+        var zeile = new FlowLayoutPanel { Name = name, AutoSize = true, Dock = DockStyle.Fill, WrapContents = false };
+        zeile.Controls.Add(textBox);
+        zeile.Controls.Add(button);
+        AddRow(labeltext, zeile);
+        var label = new Label { Name = labelName, AutoSize = true };
+        _labels[labelName] = label;
+        AddCustomControl(label, false);
+        Bind(aktionProperty, configuratorProperty, handler => textBox.TextChanged += handler);
     }
 
     /// <summary>A row of a label (its text aligned as given, bold where asked) and a control that shows no setting.</summary>

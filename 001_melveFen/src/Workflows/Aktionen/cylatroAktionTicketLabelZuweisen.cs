@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Interfaces;
 using melveFen.Workflows.Konfiguration;
 using prireTec.classes.solsaTec;

@@ -114,7 +114,7 @@ SELECT kLabel,
        cName,
        cColor,
        bRowversion FROM dbo.tLabel WHERE kLabel IN ({string.Join(",", lables)})",
-                    missingPropertiesMode: MissingPropertiesMode.EVALUATE_EXCEPTION));
+                    missingPropertiesMode: MissingPropertiesMode.Exception));
 
         // Names are shown quoted and comma-separated in database return order, e.g. "A","B"; ids
         // with no row simply drop out.

@@ -36,6 +36,16 @@ namespace prireTec.classes.solsaTec
             set { set("cColor", value); }
         }
 
+        /// <summary>Die Version der Zeile (rowversion), die die Abfragen der Labels mitlesen.</summary>
+        public byte[] bRowversion
+        {
+            get
+            {
+                cylatroMember oMember = getMember("bRowversion");
+                return oMember == null ? null : oMember.getDbWert() as byte[];
+            }
+        }
+
         /// <summary>Der Schlüssel, unter dem Listen und Objektbrowser das Label führen.</summary>
         public int BrowsePK => kLabel;
 

@@ -29,6 +29,9 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
         /// <summary>The transactions the payment fetch gets (dbo.tZahlungsabgleichUmsatz, kZahlungsabgleichUmsatz): chosen, the number after <see cref="Versand"/>, as no file numbers them.</summary>
         Zahlungseingang = 18,
 
+        /// <summary>The tickets of the ticket system (Ticketsystem.tTicket, kTicket): chosen, the number after <see cref="Zahlungseingang"/>, as no file numbers them.</summary>
+        Ticket = 19,
+
         /// <summary>The customer as the contact management names it (kKunde): the same objects as <see cref="Kunde"/>.</summary>
         ContactManagement_Contact = Kunde,
 
