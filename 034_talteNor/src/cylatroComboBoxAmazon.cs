@@ -310,9 +310,16 @@ namespace talteNor
 
         /// <summary>
         /// Die Druckvorlagen (tLLVorlage) der Auswahl, ihr Wert der Schlüssel (kLLVorlage); ein anderer Typ als Undefiniert wählt nur ihn.
+        /// Eine andere Auswahl als die der Druckvorlagen füllt die Liste wie <see cref="init(cylatroComboBoxSelect)"/>.
         /// </summary>
         public void init(cylatroComboBoxSelect select, cylatroDruckvorlage.VorlagenTypen eTyp)
         {
+            if (select != cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform
+                && select != cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlformKunden)
+            {
+                init(select);
+                return;
+            }
             Items.Clear();
             var aTypen = select == cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform
                 ? new[] { cylatroDruckvorlage.VorlagenTypen.Auftrag, cylatroDruckvorlage.VorlagenTypen.Lieferschein }

@@ -11,11 +11,5 @@ namespace prireTec
         public static bool BenutzerDarfSpaltenEinstellungenAdministrieren { get; set; }
 
         public static bool BenutzerDarfDatenExportieren { get; set; }
-
-        /// <summary>Ob der Benutzer Aufträge bearbeiten darf (die alten Versandfenster lesen es).</summary>
-        public static bool DarfAuftragBearbeiten { get; set; }
-
-        /// <summary>Ob der Benutzer Artikel bearbeiten darf (die alten Versandfenster lesen es).</summary>
-        public static bool DarfArtikelBearbeiten { get; set; }
     }
 }

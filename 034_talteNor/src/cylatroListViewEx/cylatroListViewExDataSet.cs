@@ -88,9 +88,6 @@ namespace talteNor.cylatroListViewEx
                     case cylatroListViewExFilterOperation.ZahlKleiner:
                         cOperation = "20";
                         break;
-                    case cylatroListViewExFilterOperation.LIKE:
-                        cOperation = "60";
-                        break;
                     default:
                         cOperation = "53";
                         break;
@@ -387,9 +384,6 @@ namespace talteNor.cylatroListViewEx
                             {
                                 case "50":
                                     cSQL += @" like '" + args + "%'";
-                                    break;
-                                case "60":
-                                    cSQL = cSQL.Replace(":SQL", "'%" + args + "%'");
                                     break;
                                 case "53":
                                     cSQL += @" = '" + args + "'";

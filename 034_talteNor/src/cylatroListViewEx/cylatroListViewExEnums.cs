@@ -147,10 +147,6 @@ namespace talteNor.cylatroListViewEx
         /// x ist wie y
         /// </summary>
         ZahlGleich,
-        /// <summary>
-        /// Die Bedingung nennt den Platz des Suchtexts selbst (:SQL); er steht dort als Muster, das ihn enthält (die Picklisten).
-        /// </summary>
-        LIKE,
     }
 
     /// <summary>

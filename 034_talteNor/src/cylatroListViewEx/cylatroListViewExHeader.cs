@@ -67,10 +67,6 @@ namespace talteNor.cylatroListViewEx
             Numeric = NumericUpDown,
             /// <summary>A value chosen in the combo box (the shipping dialog's name).</summary>
             Combobox = ComboBox,
-            /// <summary>A value typed in the text box where the row holds one (the delivery process's quantity).</summary>
-            IsNotNullOrDbNull = TextBox,
-            /// <summary>A value chosen in the combo box of the current row (the delivery process's warehouse).</summary>
-            CurrentRow = ComboBox,
             /// <summary>A column that shows its data and is not edited (the delivery process's name).</summary>
             Data = None,
             /// <summary>A value edited in the text box (the delivery process's position dialogs, with <see cref="cylatroHeaderVisible"/>).</summary>
@@ -91,9 +87,7 @@ namespace talteNor.cylatroListViewEx
             /// <summary>The date with hours and minutes, as <see cref="DateAndTime"/> shows it.</summary>
             dateAndTimeMinuteWithHourSeparator = DateAndTime,
             /// <summary>The date, as <see cref="Date"/> shows it (the shipping dialog's name).</summary>
-            ddMMyyyy = Date,
-            /// <summary>The date with the time, as <see cref="DateAndTime"/> shows it (the pick lists' name).</summary>
-            dd_MM_yyy_HH_mm_ss = DateAndTime
+            ddMMyyyy = Date
         }
 
         public enum NumberValidation  { None, ZahlGroesserGleich, ZahlGroesser, ZahlKleinerGleich, ZahlKleiner, ZahlNotSet,

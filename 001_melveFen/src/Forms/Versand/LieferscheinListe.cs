@@ -382,7 +382,7 @@ namespace melveFen.Forms.Versand
 
                 // The handler is removed before it is added so that repeated calls to this method
                 // never attach it twice.
-                this.cylatroListViewExFilterComboboxVersandart.Init(ComboBoxDataSet.ComboBoxSelect.Versandart, true, null, "");
+                this.cylatroListViewExFilterComboboxVersandart.Init(ComboBoxDataSet.ComboBoxSelect.All, true, null, "");
                 this.cylatroListViewExFilterComboboxVersandart.SelectedIndex = 0;
                 this.cylatroListViewExFilterComboboxVersandart.SelectedIndexChanged -=
                     this.cylatroListViewExFilterComboboxVersandart_SelectedIndexChanged;

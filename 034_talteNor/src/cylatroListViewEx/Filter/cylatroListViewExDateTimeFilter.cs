@@ -27,11 +27,7 @@ namespace talteNor.cylatroListViewEx.Filter
             Jahr,
             Monat,
             Tag,
-            Letzte30Tage,
-            /// <summary>No period chosen, as <see cref="Alle"/> (the delivery note list's name).</summary>
-            None = Alle,
-            /// <summary>The standard period, <see cref="Letzte30Tage"/> (the delivery journal's name).</summary>
-            Standard = Letzte30Tage
+            Letzte30Tage
         }
 
         /// <summary>

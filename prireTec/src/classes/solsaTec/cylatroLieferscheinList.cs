@@ -91,25 +91,6 @@ namespace prireTec.classes.solsaTec
             return lLieferscheine;
         }
 
-        /// <summary>Löscht den Lieferschein mit Versand.spLieferscheinLoeschen.</summary>
-        public static void deleteByObject(cylatroLieferschein oLieferschein)
-        {
-            StoredProcedures.Versand_spLieferscheinLoeschen(oLieferschein.kLieferschein);
-        }
-
-        /// <summary>
-        /// Die Lieferscheine der Pakete (dbo.tVersand), die die Bedingung <paramref name="cWhere"/> wählt, in der Reihenfolge
-        /// <paramref name="cOrderBy"/> (Bedingung und Reihenfolge über dbo.tVersand, <paramref name="cJoin"/> dahinter); jeder einmal.
-        /// </summary>
-        public static cylatroLieferscheinList Range(string cOrderBy, string cJoin, string cWhere)
-        {
-            var oZeilen = DB.getDataRows("SELECT dbo.tVersand.kLieferschein FROM dbo.tVersand " + cJoin + " WHERE " + cWhere + " " + cOrderBy);
-            var lSchluessel = oZeilen.Rows.Cast<System.Data.DataRow>().Select(oZeile => System.Convert.ToInt32(oZeile["kLieferschein"])).Distinct().ToList();
-            var lLieferscheine = new cylatroLieferscheinList();
-            lLieferscheine.AddRange(FindByPK(lSchluessel).OrderBy(oLieferschein => lSchluessel.IndexOf(oLieferschein.kLieferschein)));
-            return lLieferscheine;
-        }
-
         /// <summary>Alle Lieferscheine, der neueste zuerst.</summary>
         public static IEnumerable<cylatroLieferschein> FindAll()
         {

@@ -17,9 +17,6 @@ namespace prireTec.classes.solsaTec
             fillFromDB("SELECT * FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", cKey));
         }
 
-        /// <summary>Der Entwicklungsmodus der alten Versandfenster (ein Doppelklick öffnet dann den Auslieferungsprozess); keine Datei setzt ihn, er ist aus.</summary>
-        public static bool Debug { get; set; }
-
         /// <summary>Wahr, wenn die Umstellung der Bestände auf die Warenlager abgeschlossen ist (cKey = 'MigrationErfolgreich', cValue = '1').</summary>
         public static bool MigrationErfolgreich
         {

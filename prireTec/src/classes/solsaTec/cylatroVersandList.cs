@@ -22,12 +22,6 @@ namespace prireTec.classes.solsaTec
             return lVersand;
         }
 
-        /// <summary>Wie viele Pakete der Lieferschein hat.</summary>
-        public static int countForLieferschein(int kLieferschein)
-        {
-            return DB.getScalar<int>("SELECT COUNT(*) FROM tVersand WHERE kLieferschein = @kLieferschein", new pelriTix("@kLieferschein", kLieferschein));
-        }
-
         /// <summary>
         /// Gibt den Paketen des Lieferscheins ohne Gewicht eins aus den Stammdaten: das Versandgewicht der gelieferten Artikel
         /// (tArtikel.fGewicht je Menge), zu gleichen Teilen auf alle Pakete des Lieferscheins, dazu das Zusatzgewicht der

@@ -6,7 +6,7 @@ using prireTec.classes.Models.Shipping;
 namespace melveFen.Classes.CylatroShippingService.ShippingCloud
 {
     /// <summary>
-    /// Keeps only packages whose shipping method uses the shipping-service-provider interface; the
+    /// Keeps only packages whose shipping method uses the shipping cloud's interface (CLOUD); the
     /// result is a new list, so later changes do not affect the source.
     /// </summary>
     internal static class ShippingCloudHelperMethods
@@ -15,7 +15,7 @@ namespace melveFen.Classes.CylatroShippingService.ShippingCloud
         {
             return packages.Where(paket =>
                     paket.Versandart.nVersandSchnittstelle ==
-                    cylatroVersandartBase.VersandSchnittstelle.ShippingServiceProvider)
+                    cylatroVersandartBase.VersandSchnittstelle.CLOUD)
                 .ToList();
         }
     }

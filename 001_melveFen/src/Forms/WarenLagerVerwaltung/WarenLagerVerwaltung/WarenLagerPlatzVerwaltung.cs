@@ -9,7 +9,6 @@ using melveFen.Properties;
 using prireTec;
 using prireTec.classes.solsaTec;
 
-using mellaRel.Resources;
 using mellaRel.StructsAndEnums;
 using privaNix;
 using talteNor;
@@ -91,7 +90,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             lvLagerplatz.addFilter(oLVFilter);
 
 
-            cbLagergroesse.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.WarenLagerGroessen,
+            cbLagergroesse.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.WarenLagerGroesse,
                 cylatroDruckvorlage.VorlagenTypen.Keine);
             // Must follow init so the size items exist; it ties each choice to a WHERE on
             // kWarenLagerPlatz.kWarenLagerGroesse in this list view.
