@@ -92,13 +92,28 @@ namespace QuadeDor.Tests
             }
         }
 
+        /// <summary>
+        /// The message box is owned by the main window (here a live one: the core starts once, and the window handed over
+        /// by an earlier fixture's start is gone).
+        /// </summary>
         [Test]
         public void ShowError_ShowsTheMessageAsAnError()
         {
-            int result = 1;
-            var meldungen = Meldungen(() => result = new CQuadeDor().CYLATRO_ShowError("127.0.0.1,1", "eazybusiness", "sa", "x", 1, "Der Drucker fehlt."));
+            using (var hauptfenster = new Form())
+            {
+                CppConnector.Instance.PromoteToMainWindow(hauptfenster);
+                try
+                {
+                    int result = 1;
+                    var meldungen = Meldungen(() => result = new CQuadeDor().CYLATRO_ShowError("127.0.0.1,1", "eazybusiness", "sa", "x", 1, "Der Drucker fehlt."));
 
-            Assert.That((result, meldungen.Single()), Is.EqualTo((0, "Fehler: Der Drucker fehlt.")));
+                    Assert.That((result, meldungen.Single()), Is.EqualTo((0, "Fehler: Der Drucker fehlt.")));
+                }
+                finally
+                {
+                    CppConnector.Instance.ReleaseWindow(hauptfenster);
+                }
+            }
         }
 
         [Test]
