@@ -56,6 +56,8 @@ namespace talteNor
             AmazonAlleLager,
             /// <summary>Die Warenlager, in die der Einkauf bestellt (sein einziger Aufrufer liest ihre Schlüssel); keine Datei sagt mehr.</summary>
             RefreshOnly,
+            /// <summary>Die eigenen Versandarten (nEigeneVersandart = 1), ihr Wert der Schlüssel (kVersandArt), für den Versand beim Erstellen der Lieferscheine.</summary>
+            VersandartInternVersandLieferschein,
             /// <summary>Die Druckvorlagen der Aufträge (3) und Lieferscheine (7), ihr FormType der Typ (die Vorlagenwahl der alten Lieferscheinverwaltung).</summary>
             DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform,
             /// <summary>Die Druckvorlagen der Versandetiketten (die Etikettenwahl der alten Lieferscheinverwaltung).</summary>
@@ -289,6 +291,10 @@ namespace talteNor
                     InitAddressExport();
                     break;
 
+                case cylatroComboBoxSelect.VersandartInternVersandLieferschein:
+                    InitVersandartIntern();
+                    break;
+
                 case cylatroComboBoxSelect.PreisKalkModifikator:
                     InitPreisKalkModifikator();
                     break;
@@ -510,6 +516,20 @@ namespace talteNor
             Items.Add(item);
 
             SelectedIndex = 0;
+        }
+
+        private void InitVersandartIntern()
+        {
+            Items.Clear();
+            cylatroVersandartList oVersandartList = new cylatroVersandartList();
+            oVersandartList.getAllObjects();
+            foreach (cylatroVersandart oVersandart in oVersandartList)
+            {
+                if (oVersandart.nEigeneVersandart == 1)
+                {
+                    Items.Add(new cylatroComboBoxItemAmazon(oVersandart.cName, null, null) { Value = oVersandart.kVersandArt.ToString() });
+                }
+            }
         }
 
         private void InitAddressExport()
