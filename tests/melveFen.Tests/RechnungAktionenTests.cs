@@ -121,6 +121,11 @@ namespace melveFen.Tests
                 return null;
             });
             DB.Verbindung = () => _fake;
+            // The record layer reads a table's columns once; these tests' tables have columns of their own.
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                foreach (string tabelle in new[] { "tRechnung", "tgutschrift", "tGutschriftPos" })
+                    spalten.Remove(tabelle);
             Rechte.Instance.ClearRechte();
             _messages = Substitute.For<IMessageWindowService>();
             WawiKernStartup.Run(0, false);
