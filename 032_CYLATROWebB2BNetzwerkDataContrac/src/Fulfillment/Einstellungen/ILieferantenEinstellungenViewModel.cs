@@ -9,5 +9,8 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment.Einstellungen
     {
         /// <summary>The fulfilment supplier whose settings these are.</summary>
         FulfillmentLieferantKey Lieferant { get; }
+
+        /// <summary>The warehouse whose storage costs and assignment are shown.</summary>
+        ILagerViewModel LagerViewModel { get; }
     }
 }

@@ -52,5 +52,11 @@ namespace CYLATRO.Wawi.Contracts.FulfillmentNetwork
 
         /// <summary>Deletes the model's products in the network, reporting each product's state and the run's to the model.</summary>
         Task DeleteFulfillentProducts(ICylatroFulfillmentDeleteProductModel model);
+
+        /// <summary>Announces the warehouse to the network for the merchant's user and keeps the network's id of it.</summary>
+        PostFulfillmentWarehouseResponse SendWarehouseCall(int warehouseId, string fulfillmentUserId);
+
+        /// <summary>Sends the current stock of the supplier's (merchant's) network articles to the network.</summary>
+        PostFulfillmentStockUpdateResponse SendStockAdjustment(int kLieferant);
     }
 }

@@ -6,6 +6,7 @@ using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.TorveTo.Abrechnung;
+using prireTec.BusinessLayer.TorveTo.Lager;
 using prireTec.BusinessLayer.TorveTo.Logbuch;
 using prireTec.BusinessLayer.Versandverwaltung;
 using prireTec.DbaLayer.TorveTo.Entity;
@@ -15,8 +16,8 @@ namespace prireTec.DbaLayer.TorveTo.Repository
     /// <summary>
     /// Reads what the fulfilment network's views show: its log (dbo.tFulfillmentLog, as 029 writes it) and the fulfiller's
     /// billings of its merchants with their positions and itemised entries (FulfillmentNetwork.tAbrechnung, tAbrechnungPos,
-    /// tAbrechnungEinzelnachweis: prireTec/sql/fulfillmentabrechnung.sql), as their filters narrow them; values go as
-    /// parameters.
+    /// tAbrechnungEinzelnachweis: prireTec/sql/fulfillmentabrechnung.sql), and the merchants' storage per month that their
+    /// storage cost positions charged, as their filters narrow them; values go as parameters.
     /// </summary>
     public class TorveToRepository
     {
@@ -183,6 +184,85 @@ namespace prireTec.DbaLayer.TorveTo.Repository
         {
             DB.executeNonQuery("UPDATE FulfillmentNetwork.tAbrechnung SET dAbrechnungBis = @dJetzt WHERE nAktiveAbrechnung = 1",
                 new pelriTix("@dJetzt", DateTime.Now));
+        }
+
+        #endregion
+
+        #region Lager
+
+        /// <summary>
+        /// Per billing, what its storage cost positions (those a storage cost rule charged, kAbrechnungLagerplatz) hold: the
+        /// pieces of their itemised entries (one for each article on a bin, named by the bin), the bins and their net value.
+        /// </summary>
+        private const string LagerFrom = @"
+                FROM FulfillmentNetwork.tAbrechnung
+                CROSS APPLY (SELECT SUM(tAbrechnungPos.fAnzahl * tAbrechnungPos.fVkNetto) AS fKosten,
+                        (SELECT SUM(e.fAnzahl) FROM FulfillmentNetwork.tAbrechnungEinzelnachweis AS e JOIN FulfillmentNetwork.tAbrechnungPos AS p ON p.kAbrechnungPos = e.kAbrechnungPos
+                            WHERE p.kAbrechnung = tAbrechnung.kAbrechnung AND p.kAbrechnungLagerplatz IS NOT NULL) AS fBestand,
+                        (SELECT COUNT(DISTINCT e.cName) FROM FulfillmentNetwork.tAbrechnungEinzelnachweis AS e JOIN FulfillmentNetwork.tAbrechnungPos AS p ON p.kAbrechnungPos = e.kAbrechnungPos
+                            WHERE p.kAbrechnung = tAbrechnung.kAbrechnung AND p.kAbrechnungLagerplatz IS NOT NULL) AS fPlaetze
+                    FROM FulfillmentNetwork.tAbrechnungPos
+                    WHERE tAbrechnungPos.kAbrechnung = tAbrechnung.kAbrechnung AND tAbrechnungPos.kAbrechnungLagerplatz IS NOT NULL) AS tLager";
+
+        private const string LagerGroupBy = " GROUP BY tAbrechnung.kFulfillmentLieferant, YEAR(tAbrechnung.dAbrechnungBis), MONTH(tAbrechnung.dAbrechnungBis)";
+
+        /// <summary>Each merchant's storage per month, as the billings that end in the month charged it, the latest first.</summary>
+        public IEnumerable<LagerUebersichtEntity> FindAllLagerUbersichtItems(LagerUebersichtFilter filter)
+        {
+            var parameter = new List<pelriTix>();
+            string sql = @"SELECT tAbrechnung.kFulfillmentLieferant, YEAR(tAbrechnung.dAbrechnungBis) AS nJahr, MONTH(tAbrechnung.dAbrechnungBis) AS nMonat,
+                    MAX(tAbrechnung.dAbrechnungBis) AS dDatum, SUM(tLager.fBestand) AS fBestand, SUM(tLager.fPlaetze) AS fPlaetze, SUM(tLager.fKosten) AS fKosten"
+                + LagerFrom + LagerWhere(filter, parameter) + LagerGroupBy + " ORDER BY nJahr DESC, nMonat DESC, tAbrechnung.kFulfillmentLieferant";
+            DataTable tabelle = DB.getDataRows(sql, parameter.ToArray());
+            return tabelle.Rows.Cast<DataRow>().Select(row => new LagerUebersichtEntity
+            {
+                kLieferant = Zahl(row, "kFulfillmentLieferant") ?? 0,
+                Jahr = Zahl(row, "nJahr") ?? 0,
+                Monat = Zahl(row, "nMonat") ?? 0,
+                Datum = Datum(row, "dDatum") ?? DateTime.MinValue,
+                Bestand = Dezimal(row, "fBestand"),
+                BelegterPlatz = Dezimal(row, "fPlaetze"),
+                Kosten = Dezimal(row, "fKosten")
+            }).ToList();
+        }
+
+        /// <summary>The number of months and merchants that <see cref="FindAllLagerUbersichtItems"/> lists.</summary>
+        public int LagerItemCount(LagerUebersichtFilter filter)
+        {
+            var parameter = new List<pelriTix>();
+            return Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM (SELECT tAbrechnung.kFulfillmentLieferant" + LagerFrom + LagerWhere(filter, parameter) + LagerGroupBy + ") AS tMonate",
+                parameter.ToArray()));
+        }
+
+        /// <summary>The years in which billings end.</summary>
+        public IEnumerable<int> FindAllAbrechnungsjahre()
+        {
+            DataTable tabelle = DB.getDataRows("SELECT DISTINCT YEAR(dAbrechnungBis) AS nJahr FROM FulfillmentNetwork.tAbrechnung WHERE dAbrechnungBis IS NOT NULL ORDER BY nJahr DESC");
+            return tabelle.Rows.Cast<DataRow>().Select(row => Zahl(row, "nJahr") ?? 0).ToList();
+        }
+
+        private static string LagerWhere(LagerUebersichtFilter filter, List<pelriTix> parameter)
+        {
+            string where = " WHERE tLager.fKosten IS NOT NULL";
+            if (filter.SelectedLieferant > 0)
+            {
+                where += " AND tAbrechnung.kFulfillmentLieferant = @kLieferant";
+                parameter.Add(new pelriTix("@kLieferant", filter.SelectedLieferant));
+            }
+
+            if (filter.Jahr > 0)
+            {
+                where += " AND YEAR(tAbrechnung.dAbrechnungBis) = @nJahr";
+                parameter.Add(new pelriTix("@nJahr", filter.Jahr));
+            }
+
+            if (filter.Monat > 0)
+            {
+                where += " AND MONTH(tAbrechnung.dAbrechnungBis) = @nMonat";
+                parameter.Add(new pelriTix("@nMonat", filter.Monat));
+            }
+
+            return where;
         }
 
         #endregion

@@ -47,6 +47,13 @@ namespace prireTec.classes.solsaTec.FulfillmentNetwork
             set { set("kKunde", value); }
         }
 
+        /// <summary>Der Benutzer des Händlers im Netzwerk, dem die Lager des Fulfillers gemeldet werden.</summary>
+        public string cFulfillmentUserId
+        {
+            get { return get("cFulfillmentUserId", true); }
+            set { set("cFulfillmentUserId", value); }
+        }
+
         public string cAbrechnungPrefix
         {
             get { return get("cAbrechnungPrefix", true); }
