@@ -304,6 +304,154 @@ namespace melveFen.Tests
             }
         }
 
+        /// <summary>
+        /// The billing page's "Lagerkosten berechnen" on billing 31 of merchant 4 (1 to 30 November): the merchant has rules, so
+        /// nothing is asked; its stock on the bins is charged by the rule that holds for each bin (bin 12's own price before the
+        /// warehouse's rule, bin 13's area rule, which names no billing article, before it too), each day of the period.
+        /// </summary>
+        [Test]
+        public void Abrechnung_Lagerkosten_ChargeTheMerchantsStockOnEachBinByTheRuleThatHoldsForIt()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = Substitute.For<IMessageWindowService>();
+            DiContainer.Instance.LoadModules(new[] { new MeldungenModule(meldungen) });
+            // Warehouse 1: per bin and day with article 90 at 0.50; bin 12 per piece and day with article 91 at 0.01; area 7 per bin, no article.
+            var regeln = Tabelle(new[] { "kAbrechnungLagerplatz", "kLieferant", "kWarenLager", "kWMSLagerBereich", "kWarenLagerPlatzTyp", "kWarenLagerPlatz", "nLagerkostenBerechnung", "kArtikel", "nModus", "cArtNr", "fVKNetto" },
+                new object[] { 1, 4, 1, 0, 0, 0, 3, 90, 0, "LAGER-PL", 0.50m }, new object[] { 2, 4, 1, 0, 0, 12, 1, 91, 1, "LAGER-ST", 0.01m }, new object[] { 3, 4, 1, 7, 0, 0, 4, 0, 2, DBNull.Value, DBNull.Value });
+            // The merchant's stock: two articles on bin A-01, article 5 on B-02, article 6 on C-03 in area 7.
+            var bestand = Tabelle(new[] { "kWarenLagerPlatz", "cPlatz", "kWarenLager", "kWarenLagerPlatzTyp", "kWMSLagerBereich", "fKubikmeter", "kArtikel", "fAnzahl" },
+                new object[] { 11, "A-01", 1, 0, 0, 0.5m, 5, 10m }, new object[] { 11, "A-01", 1, 0, 0, 0.5m, 6, 2m }, new object[] { 12, "B-02", 1, 0, 0, 0.2m, 5, 4m },
+                new object[] { 13, "C-03", 1, 0, 7, 0.1m, 6, 1m });
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tAbrechnung.kAbrechnung") ? FakeConnection.Row("kAbrechnung", 31, "cAbrechnungsNummer", "AB-31", "nAktiveAbrechnung", 0, "kFulfillmentLieferant", 4, "kKunde", 8)
+                : sql.StartsWith("SELECT kFulfillmentLieferant, dAbrechnungVon, dAbrechnungBis") ? FakeConnection.Row("kFulfillmentLieferant", 4, "dAbrechnungVon", new DateTime(2026, 11, 1),
+                    "dAbrechnungBis", new DateTime(2026, 11, 30, 23, 59, 0))
+                : sql.StartsWith("SELECT r.kAbrechnungLagerplatz") && Equals(parameters["@kLieferant"], 4) ? regeln
+                : sql.StartsWith("SELECT tWarenLagerPlatzArtikel.kWarenLagerPlatz") && Equals(parameters["@kLieferant"], 4) ? bestand
+                : sql.StartsWith("SELECT cName FROM dbo.tArtikelBeschreibung") ? FakeConnection.Row("cName", "Lagerung " + parameters["@kArtikel"])
+                : sql.StartsWith("INSERT INTO FulfillmentNetwork.tAbrechnungPos") ? FakeConnection.Row("k", 300 + (int)parameters["@kArtikel"])
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var form = new Form { Width = 1400, Height = 900 })
+                {
+                    var seite = new FormBase { Dock = DockStyle.Fill, AutoSize = true, Name = "CylatroFulfillmentAbrechnung" };
+                    form.Controls.Add(seite);
+                    new AbrechnungController(seite);
+                    form.Show();
+                    var listen = form.Controls.Find("_dataListView", true).OfType<DataListView>().ToList();
+                    Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungItem>().Any()));
+                    var abrechnungsliste = listen.Single(l => l.Objects.OfType<AbrechnungItem>().Any());
+                    abrechnungsliste.SelectedItem = abrechnungsliste.Objects.OfType<AbrechnungItem>().Single();
+                    var berechnen = (Button)form.Controls.Find("btnbtnLagerkostenberechnung", true).Single(c => c is Button);
+                    Warten(() => berechnen.Enabled);
+
+                    berechnen.PerformClick();
+                }
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new MeldungenModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(meldungen.ReceivedCalls(), Is.Empty, "the merchant has rules: nothing is asked");
+            Assert.That(fake.Sent("DELETE FROM FulfillmentNetwork.tAbrechnungEinzelnachweis").Single()["@kAbrechnung"], Is.EqualTo(31), "the storage costs charged before go");
+            Assert.That(fake.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungPos").Select(p => new[] { p["@kAbrechnung"], p["@kAbrechnungLagerplatz"], p["@kArtikel"], p["@cArtNr"], p["@cName"], p["@fAnzahl"], p["@fVkNetto"] }),
+                Is.EqualTo(new[]
+                {
+                    new object[] { 31, 1, 90, "LAGER-PL", "Lagerung 90", 30m, 0.50m },
+                    new object[] { 31, 2, 91, "LAGER-ST", "Lagerung 91", 120m, 0.01m }
+                }), "bin A-01 for 30 days, bin B-02's 4 pieces for 30 days; C-03's rule bills nothing");
+            Assert.That(fake.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungEinzelnachweis").Select(p => new[] { p["@kAbrechnungPos"], p["@cName"], p["@nObjekt"], p["@kObjektPk"], p["@fAnzahl"] }),
+                Is.EqualTo(new[]
+                {
+                    new object[] { 390, "A-01", 1, 5, 10m },
+                    new object[] { 390, "A-01", 1, 6, 2m },
+                    new object[] { 391, "B-02", 1, 5, 4m }
+                }));
+        }
+
+        /// <summary>
+        /// Before storage costs are charged or a billing completed (the billing UI service from the start's container), a merchant
+        /// without a rule that names a billing article is asked about; "No" stops it.
+        /// </summary>
+        [Test]
+        public void CheckStorageRules_AMerchantWithoutARuleThatBillsAnArticle_IsAskedAbout_AndNoStopsIt()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = Substitute.For<IMessageWindowService>();
+            meldungen.ShowMessage(default(string), default(string), default(MessageBoxButton), default(MessageBoxIcon), default(bool))
+                .ReturnsForAnyArgs(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No);
+            DiContainer.Instance.LoadModules(new[] { new MeldungenModule(meldungen) });
+            // Merchant 4's rule bills article 90; merchant 5's rule names none.
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT r.kAbrechnungLagerplatz")
+                ? Tabelle(new[] { "kAbrechnungLagerplatz", "kLieferant", "kWarenLager", "kWMSLagerBereich", "kWarenLagerPlatzTyp", "kWarenLagerPlatz", "nLagerkostenBerechnung", "kArtikel", "nModus", "cArtNr", "fVKNetto" },
+                    new object[] { 1, parameters["@kLieferant"], 1, 0, 0, 0, 3, Equals(parameters["@kLieferant"], 4) ? 90 : 0, 0, DBNull.Value, DBNull.Value })
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var ui = FulfillmentCoreConnector.GetBillingUiService();
+
+                Assert.That(ui.CheckStorageRules(new[] { new CYLATRO.Data.Contracts.Keys.LieferantKey(4) }), Is.True);
+                meldungen.DidNotReceiveWithAnyArgs().ShowMessage(default(string), default(string), default(MessageBoxButton), default(MessageBoxIcon), default(bool));
+                Assert.That(ui.CheckStorageRules(new[] { new CYLATRO.Data.Contracts.Keys.LieferantKey(4), new CYLATRO.Data.Contracts.Keys.LieferantKey(5) }), Is.False);
+                meldungen.Received(1).ShowMessage(Arg.Is<string>(text => text.StartsWith("Für die Lieferanten 5 ")), "Lagerkosten", MessageBoxButton.YesNo, MessageBoxIcon.Question, Arg.Any<bool>());
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new MeldungenModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+        }
+
+        /// <summary>The stock overview page (LagerUbersichtController) on its page: a merchant's months as its billings charged them, narrowed by merchant and year.</summary>
+        [Test]
+        public void LagerUebersicht_ListsEachMerchantsMonthAsItsBillingsChargedIt_AndNarrowsThemByMerchantAndYear()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT DISTINCT tAbrechnung.kFulfillmentLieferant") ? FakeConnection.Row("kFulfillmentLieferant", 4, "cFirma", "Händler Süd")
+                : sql.StartsWith("SELECT DISTINCT YEAR(dAbrechnungBis)") ? FakeConnection.Row("nJahr", 2026)
+                : sql.StartsWith("SELECT tAbrechnung.kFulfillmentLieferant, YEAR(tAbrechnung.dAbrechnungBis)") ? FakeConnection.Row("kFulfillmentLieferant", 4, "nJahr", 2026, "nMonat", 11,
+                    "dDatum", new DateTime(2026, 11, 30), "fBestand", 17m, "fPlaetze", 3m, "fKosten", 16.20m)
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+
+            using (var form = new Form { Width = 1200, Height = 800 })
+            {
+                var seite = new FormBase { Dock = DockStyle.Fill, AutoSize = true, Name = "CylatroFulfillmentLager" };
+                form.Controls.Add(seite);
+                var controller = new LagerUbersichtController(seite);
+                form.Show();
+                var liste = form.Controls.Find("_dataListView", true).OfType<DataListView>().Single();
+                Warten(() => liste.Objects.Any());
+
+                var monat = liste.Objects.OfType<melveFen.Forms.TorveTo.Models.Lager.LagerUebersichtItem>().Single();
+                Assert.That(new object[] { monat.kLieferant, monat.Jahr, monat.Monat, monat.Bestand, monat.BelegterPlatz, monat.Kosten }, Is.EqualTo(new object[] { 4, 2026, 11, 17m, 3m, 16.20m }));
+                Assert.That(controller.Datasource.Filter.FulfillmentLieferanten.Select(h => h.Name), Is.EqualTo(new[] { "Alle", "Händler Süd" }));
+                Assert.That(fake.Sent("SELECT tAbrechnung.kFulfillmentLieferant, YEAR").Last().Count, Is.EqualTo(0), "all merchants and years at first");
+
+                controller.Datasource.Filter.FulfillmentLieferantenForBinding = controller.Datasource.Filter.FulfillmentLieferanten[1];
+                controller.Datasource.Filter.AlleJahreForBinding = controller.Datasource.Filter.Jahre[1];
+                Warten(() => fake.Sent("SELECT tAbrechnung.kFulfillmentLieferant, YEAR").Last().Count == 2);
+                var letzte = fake.Sent("SELECT tAbrechnung.kFulfillmentLieferant, YEAR").Last();
+                Assert.That(new[] { letzte["@kLieferant"], letzte["@nJahr"] }, Is.EqualTo(new object[] { 4, 2026 }));
+            }
+        }
+
+        /// <summary>A table of the columns (any type) with the rows.</summary>
+        private static DataTable Tabelle(string[] spalten, params object[][] zeilen)
+        {
+            var table = new DataTable();
+            foreach (string spalte in spalten)
+                table.Columns.Add(spalte, typeof(object));
+            foreach (object[] zeile in zeilen)
+                table.Rows.Add(zeile);
+            return table;
+        }
+
         /// <summary>The parameters of the statements that hold the text (the session's statements begin with a line break).</summary>
         private static System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>> Gesendet(FakeConnection fake, string text)
         {

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using melveFen.Forms.Einkauf.Lieferantenverwaltung;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
 using NUnit.Framework;
 using prireTec;
 
@@ -44,20 +46,33 @@ namespace melveFen.Tests
                 columns.Remove("tkontodaten");
                 columns.Remove("tAnsprechpartner");
                 columns.Remove("FulfillmentNetwork.tFulfillereinstellungen");
+                columns.Remove("FulfillmentNetwork.tAbrechnungLagerplatz");
             }
         }
 
         /// <summary>Supplier 4 (blocked for the purchase list as given), its own company 1, warehouse 2, Germany, German, euro.</summary>
-        private static FakeConnection Lieferant(int nKeineEinkaufsliste, int nCylatroFulfillment = 0)
+        private static FakeConnection Lieferant(int nKeineEinkaufsliste, int nCylatroFulfillment = 0, Func<bool> lagerZugewiesen = null)
         {
             return new FakeConnection((sql, p) =>
             {
+                if (sql.StartsWith("SELECT cJfwid FROM FulfillmentNetwork.tWarenlager", StringComparison.Ordinal) && lagerZugewiesen?.Invoke() == true)
+                    return FakeConnection.Row("cJfwid", "W-2");
                 if (sql.StartsWith("SELECT TOP 0 * FROM FulfillmentNetwork.tFulfillereinstellungen", StringComparison.Ordinal))
                     return LieferantenBestellungManuellTests.Spalten("kLieferant", "kKunde", "cFulfillmentUserId", "cAbrechnungPrefix", "cAbrechnungSuffix",
                         "nAbrechnungsZeitraum", "dAbrechnungBeginn", "nBestandserfassung");
                 if (sql.StartsWith("SELECT * FROM FulfillmentNetwork.tFulfillereinstellungen WHERE", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferant", 4, "kKunde", 9, "cFulfillmentUserId", "m-4", "cAbrechnungPrefix", "AB-", "cAbrechnungSuffix", "",
                         "nAbrechnungsZeitraum", 0, "nBestandserfassung", 2);
+                // The fulfiller's warehouse 2 with its bin A-01 (no type, no area); the supplier has no storage cost rule yet.
+                if (sql.StartsWith("SELECT kWarenLager, cName FROM dbo.tWarenLager", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager");
+                if (sql.StartsWith("SELECT tWarenLagerPlatz.kWarenLagerPlatz, tWarenLagerPlatz.cName", StringComparison.Ordinal) && Equals(p["@kWarenLager"], 2))
+                    return FakeConnection.Row("kWarenLagerPlatz", 21, "cName", "A-01", "kWarenLagerPlatzTyp", 0, "cPlatztyp", "", "kWMSLagerBereich", 0);
+                if (sql.StartsWith("SELECT TOP 0 * FROM FulfillmentNetwork.tAbrechnungLagerplatz", StringComparison.Ordinal))
+                    return LieferantenBestellungManuellTests.Spalten("kAbrechnungLagerplatz", "kLieferant", "kWarenLager", "kWMSLagerBereich", "kWarenLagerPlatzTyp", "kWarenLagerPlatz",
+                        "nLagerkostenBerechnung", "kArtikel", "nModus");
+                if (sql.StartsWith("INSERT INTO FulfillmentNetwork.tAbrechnungLagerplatz (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAbrechnungLagerplatz", 5);
                 if (sql.StartsWith("INSERT INTO tLieferant (", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferant", 11);
                 if (sql.StartsWith("INSERT INTO tLieferantRabattStaffel (", StringComparison.Ordinal))
@@ -246,6 +261,88 @@ namespace melveFen.Tests
             var reihenfolge = fake.Statements.Select(s => s.Key).ToList();
             Assert.That(reihenfolge.FindIndex(s => s.StartsWith("UPDATE FulfillmentNetwork.tFulfillereinstellungen", StringComparison.Ordinal)),
                 Is.LessThan(reihenfolge.FindIndex(s => s.StartsWith("UPDATE tLieferant SET", StringComparison.Ordinal))), "the settings first");
+        }
+
+        [Test]
+        public void ANetworkSuppliersStorageCostRule_AddedOnItsFulfilmentTab_ShowsInTheCostOverview_AndIsSavedWithTheSupplier()
+        {
+            var fake = Lieferant(0, nCylatroFulfillment: 1);
+            string berechnung = null;
+            DialogResult result = Speichere(fake, form =>
+            {
+                var einstellungen = LagerkostenZeigen(form);
+                ((Button)einstellungen.LagerView.LagerkostenRegelnListView.Controls.Find("btnbtnAddRegel", true).Single()).PerformClick();
+                var uebersicht = einstellungen.LagerView.LagerkostenUebersichtListView.Controls.Find("_dataListView", true).OfType<CYLATRO.Common.Forms.ListView.DataListView>().Single();
+                Func<string> platz = () => uebersicht.Objects.OfType<melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Models.LagerkostenUebersichtItem>()
+                    .FirstOrDefault(item => item.Platz == "A-01")?.Berechnung;
+                var ende = DateTime.Now.AddSeconds(15);
+                while (string.IsNullOrEmpty(platz()) && DateTime.Now < ende)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                berechnung = platz();
+            });
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(berechnung, Is.EqualTo("Pro Lagerplatz"), "the new rule's preview holds for the warehouse's bin");
+            Assert.That(fake.Sent("DELETE FROM FulfillmentNetwork.tAbrechnungLagerplatz").Single()["@kLieferant"], Is.EqualTo(4));
+            Assert.That(new[] { "kLieferant", "kWarenLager", "kWMSLagerBereich", "kWarenLagerPlatz", "nLagerkostenBerechnung", "kArtikel", "nModus" }
+                    .Select(spalte => Convert.ToInt32(fake.Inserted("FulfillmentNetwork.tAbrechnungLagerplatz", spalte))),
+                Is.EqualTo(new[] { 4, 2, 0, 0, 4, 0, 0 }), "the whole warehouse's rule, per bin, no billing article chosen yet");
+        }
+
+        [Test]
+        public void ANetworkSuppliersWarehouse_AssignedOnItsFulfilmentTab_IsAnnouncedForTheMerchant_ThenItsStockIsMatched()
+        {
+            bool zugewiesen = false;
+            var netzwerk = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.FulfillmentNetwork.IFulfillmentNetwork>();
+            netzwerk.When(n => n.SendWarehouseCall(2, "m-4")).Do(_ => zugewiesen = true);
+            var fake = Lieferant(0, nCylatroFulfillment: 1, lagerZugewiesen: () => zugewiesen);
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Netzwerk(netzwerk) });
+            bool abgleichVorher = true, abgleichNachher = false;
+            try
+            {
+                Speichere(fake, form =>
+                {
+                    var zuweisung = LagerkostenZeigen(form).LagerView.LagerzuweisungView;
+                    abgleichVorher = zuweisung.BtnBestandsabgleich.Enabled;
+                    zuweisung.BtnActivate.PerformClick();
+                    abgleichNachher = zuweisung.BtnBestandsabgleich.Enabled;
+                    zuweisung.BtnBestandsabgleich.PerformClick();
+                });
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new CYLATRO.Wawi.FulfillmentNetworkModule.FulfillmentNetworkModule() });
+            }
+
+            Assert.That(abgleichVorher, Is.False, "a warehouse not assigned has no stock to match");
+            netzwerk.Received(1).SendWarehouseCall(2, "m-4");
+            Assert.That(abgleichNachher, Is.True, "assigned: its key from the network marks it");
+            netzwerk.Received(1).SendStockAdjustment(4);
+        }
+
+        /// <summary>The dialog's fulfilment tab with its storage costs' page, shown.</summary>
+        private static melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Views.LieferantenEinstellungenView LagerkostenZeigen(Form form)
+        {
+            var einstellungen = (melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Views.LieferantenEinstellungenView)form.Controls.Find("LieferantenEinstellungenView", true).Single();
+            var seite = (TabPage)einstellungen.Parent;
+            ((TabControl)seite.Parent).SelectedTab = seite;
+            var lager = (TabPage)einstellungen.LagerView.Parent;
+            ((TabControl)lager.Parent).SelectedTab = lager;
+            Application.DoEvents();
+            return einstellungen;
+        }
+
+        private sealed class Netzwerk : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly CYLATRO.Wawi.Contracts.FulfillmentNetwork.IFulfillmentNetwork _netzwerk;
+
+            public Netzwerk(CYLATRO.Wawi.Contracts.FulfillmentNetwork.IFulfillmentNetwork netzwerk) => _netzwerk = netzwerk;
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_netzwerk);
         }
 
         [Test]

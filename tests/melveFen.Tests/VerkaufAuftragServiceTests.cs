@@ -102,6 +102,26 @@ namespace melveFen.Tests
                     table.Rows.Add(Spalten[name].Select(s => zeile.TryGetValue(s, out object v) && v != null ? v : DBNull.Value).ToArray());
                 return table;
             }
+            // Billing 31 bills customer 8 (K-8, group 2, Germany, 14 days) through merchant 4's standard company 1: 30 bin days of
+            // storage article 90 at 0.50, and 2 boxes without article at 1.20 less 10 %; billing 32's customer lives in Switzerland.
+            if (sql.StartsWith("SELECT tAbrechnung.kKunde, tAbrechnung.kBestellung"))
+            {
+                var abrechnung = FakeConnection.Row("kKunde", Equals(p["@kAbrechnung"], 32) ? 9 : 8, "kBestellung", 0, "cKundenNr", "K-8", "kKundenGruppe", 2, "nStandardFirma", 1);
+                abrechnung.Rows[0]["kBestellung"] = DBNull.Value;
+                return abrechnung;
+            }
+            if (sql.StartsWith("SELECT kArtikel, cArtNr, cName, cEinheit, cHinweis, fAnzahl, fVkNetto, fMwSt, fRabatt FROM FulfillmentNetwork.tAbrechnungPos"))
+            {
+                var positionen = FakeConnection.Row("kArtikel", 90, "cArtNr", "LAGER-PL", "cName", "Lagerung", "cEinheit", "", "cHinweis", "November", "fAnzahl", 30m, "fVkNetto", 0.50m, "fMwSt", 19m, "fRabatt", 0m);
+                positionen.Rows.Add(DBNull.Value, "KARTON", "Karton", "Stk", "", 2m, 1.20m, 7m, 10m);
+                return positionen;
+            }
+            if (Regex.IsMatch(sql, @"^SELECT \* FROM tadresse WHERE", RegexOptions.IgnoreCase))
+                return FakeConnection.Row("kAdresse", 3, "kKunde", p["@kKunde"], "cName", "Händler Süd", "cStrasse", "Weg 2", "cPLZ", "80331", "cOrt", "München", "cISO", Equals(p["@kKunde"], 9) ? "CH" : "DE");
+            if (sql.StartsWith("SELECT * FROM tKunde WHERE"))
+                return FakeConnection.Row("kKunde", p["@pk0"], "nZahlungsziel", 14);
+            if (sql.StartsWith("SELECT cAuftragsNr FROM Verkauf.tAuftrag WHERE kAuftrag = @kAuftrag"))
+                return FakeConnection.Row("cAuftragsNr", _zeilen["Verkauf.tAuftrag"].Single(z => Equals(Convert.ToString(z["kAuftrag"]), Convert.ToString(p["@kAuftrag"])))["cAuftragsNr"]);
             if (sql.StartsWith("UPDATE tLaufendeNummern"))
                 return FakeConnection.Row("c", "AU-" + p["@kFirma"] + "000");
             if (sql.StartsWith("SELECT cUSTID FROM tFirma"))
@@ -165,6 +185,35 @@ namespace melveFen.Tests
             Assert.That(geladen.Lieferadresse.Ort, Is.EqualTo("Berlin"));
             Assert.That(geladen.Texte.Hinweis, Is.EqualTo("Bitte klingeln"));
             Assert.That(geladen.GetPositionen().Select(p => p.Artikelnummer + " " + p.Menge + " " + p.VkPreisNetto), Is.EqualTo(new[] { "A-5 2 10" }));
+        }
+
+        /// <summary>
+        /// The fulfilment billing's completion (the billing service from the start's container, as the billing page's "Abrechnung
+        /// abschließen" calls it): its positions become the customer's order through the sales core, the billing keeps the order;
+        /// a customer in a country without currency stops it with the country.
+        /// </summary>
+        [Test]
+        public void CompleteBilling_MakesTheCustomersOrderOfTheBillingsPositions_AndTheBillingKeepsIt()
+        {
+            var billing = melveFen.WawiKern.FulfillmentCoreConnector.GetBillingService();
+
+            var ergebnis = billing.CompleteBilling(new CYLATRO.Data.Contracts.Keys.BillingKey(31), false);
+
+            Assert.That(ergebnis.Success, Is.True);
+            Assert.That(ergebnis.OrderNumber, Is.EqualTo("AU-1000"), "the standard company's next order number");
+            Assert.That(new[] { "kKunde", "cKundenNr", "kFirma", "cVersandlandISO", "cVersandlandWaehrung", "nZahlungszielTage" }.Select(spalte => Convert.ToString(_fake.Inserted("Verkauf.tAuftrag", spalte))),
+                Is.EqualTo(new[] { "8", "K-8", "1", "DE", "EUR", "14" }));
+            Assert.That(_fake.Inserted("Verkauf.tAuftragAdresse", "cOrt"), Is.EqualTo("München"), "the customer's billing address");
+            Assert.That(_zeilen["Verkauf.tAuftragPosition"].Select(z => string.Join(" ", new[] { "kArtikel", "cArtNr", "cName", "fAnzahl", "fVkNetto", "fRabatt", "fMwSt", "cHinweis" }
+                    .Select(spalte => Convert.ToString(z[spalte], System.Globalization.CultureInfo.InvariantCulture)))),
+                Is.EqualTo(new[] { "90 A-90 Lagerung 30 0.50 0 19 November", " KARTON Karton 2 1.20 10 7 " }), "the billing's quantities, prices, discounts and notes; the article's tax determined");
+            var abgeschlossen = _fake.Sent("UPDATE FulfillmentNetwork.tAbrechnung SET kBestellung = @kBestellung").Single();
+            Assert.That(new[] { abgeschlossen["@kBestellung"], abgeschlossen["@kAbrechnung"] }, Is.EqualTo(new object[] { 21, 31 }));
+
+            var fehler = Assert.Throws<CYLATRO.Wawi.Abrechnung.Core.Contracts.Exceptions.BillingCurrencyMappingNotFoundException>(
+                () => billing.CompleteBilling(new CYLATRO.Data.Contracts.Keys.BillingKey(32), false));
+            Assert.That(fehler.VersandLandIso, Is.EqualTo("CH"));
+            Assert.That(_fake.Sent("UPDATE FulfillmentNetwork.tAbrechnung SET kBestellung = @kBestellung").Count, Is.EqualTo(1), "billing 32 stays open");
         }
 
         [Test]

@@ -10,7 +10,9 @@ using prireTec;
 using prireTec.classes.solsaTec;
 using melveFen.Classes.TorveTo;
 using melveFen.Forms.Beschaffung.Lieferantenverwaltung.Resources;
+using melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Controller;
 using melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Views;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment.Einstellungen;
 
 namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 {
@@ -271,6 +273,12 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             ansicht.LagerView.LagerkostenRegelnListView.SettingsService = einstellungen;
             ansicht.LagerView.LagerkostenRegelnListView.Datasource = einstellungen;
             ansicht.LagerView.LagerkostenUebersichtListView.SettingsService = einstellungen;
+            // The storage cost lists and the warehouse assignment get their controllers; the warehouse box chooses the warehouse.
+            var uebersicht = new LagerkostenUebersichtController(ansicht.LagerView.LagerkostenUebersichtListView);
+            new LagerkostenRegelnController(ansicht.LagerView.LagerkostenRegelnListView) { PreviewUpdatededAction = uebersicht.OnPreviewUpdateded };
+            new LagerzuweisungController(ansicht.LagerView.LagerzuweisungView) { Datasource = einstellungen.LagerViewModel };
+            ansicht.LagerView.CbLager.DataSource = einstellungen.LagerViewModel.Lager;
+            ansicht.LagerView.CbLager.SelectedIndexChanged += (sender, e) => einstellungen.LagerViewModel.SelectedLager = (LagerModel)ansicht.LagerView.CbLager.SelectedItem;
             var seite = new TabPage(LieferantenverwaltungResources.LieferantenDetails_TabPage_Fulfillment_Network);
             seite.Controls.Add(ansicht);
             euHH212dQTE.TabPages.Add(seite);

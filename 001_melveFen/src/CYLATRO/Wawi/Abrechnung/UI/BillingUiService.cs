@@ -1,7 +1,12 @@
-// Stand-in: the billing's check of the merchants' storage cost rules, which no table any file names holds: nothing to check.
 using System.Collections.Generic;
+using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Abrechnung.UI.Contracts;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.Dialog;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Classes.TorveTo;
 
 namespace CYLATRO.Wawi.Abrechnung.UI
 {
@@ -10,10 +15,23 @@ namespace CYLATRO.Wawi.Abrechnung.UI
     /// </summary>
     public class BillingUiService : IBillingUiService
     {
+        /// <summary>
+        /// A merchant without a storage cost rule that names a billing article would be charged no storage: the user is asked
+        /// whether to go on all the same.
+        /// </summary>
         public bool CheckStorageRules(IEnumerable<LieferantKey> lieferantKeys)
         {
-            // Stand-in: the merchants' storage cost rules are stored in no table any file names, so there is nothing to check and the billing goes on.
-            return true;
+            List<int> ohneRegeln = lieferantKeys.Select(key => key.kLieferant).Distinct()
+                .Where(kLieferant => !Lagerkostenregeln.Laden(kLieferant).Any(regel => regel.ArtikelKey != null))
+                .ToList();
+            if (ohneRegeln.Count == 0)
+            {
+                return true;
+            }
+
+            return this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(
+                "Für die Lieferanten " + string.Join(", ", ohneRegeln) + " ist keine Lagerkostenregel mit einer Abrechnungsposition hinterlegt: ihnen werden keine Lagerkosten berechnet. Trotzdem fortfahren?",
+                "Lagerkosten", MessageBoxButton.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
     }
 }

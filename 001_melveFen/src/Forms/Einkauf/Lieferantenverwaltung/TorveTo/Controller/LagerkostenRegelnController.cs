@@ -61,6 +61,12 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Controller
 		{
 		}
 
+		protected override void AddButtons()
+		{
+			this.DataViewControl.AddButtonAndMenuItem("btnAddRegel", "Regel &hinzufügen", regeln => true).Run += this.AddRegel;
+			this.DataViewControl.AddButtonAndMenuItem("btnDeleteRegel", "Regel &löschen", regeln => regeln != null && regeln.Count > 0).Run += this.RemoveRegeln;
+		}
+
 		/// <summary>
 		/// Each filter value is written only when it differs, so repeated property notifications do
 		/// not reassign an unchanged supplier or warehouse.

@@ -31,7 +31,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Models
         {
             // Only an article change under "Abrechnungsposition" refreshes the cached key and
             // number; other property changes are ignored.
-            if (propertyChangedEventArgs.PropertyName.Equals("Abrechnungsposition") && !ArtikelKey.Equals(_item.ArtikelKey))
+            if (propertyChangedEventArgs.PropertyName.Equals("Abrechnungsposition") && !Equals(ArtikelKey, _item.ArtikelKey))
             {
                 ArtikelKey = _item.ArtikelKey;
                 _cArtNr    = _item.Artikelnummer;

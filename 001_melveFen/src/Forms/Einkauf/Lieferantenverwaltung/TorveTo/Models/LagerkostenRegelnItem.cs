@@ -4,6 +4,7 @@ using System.Linq;
 using JetBrains.Annotations;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using CYLATRO.Framework.Core.Tools;
 using CYLATRO.Common.Forms.ListView.Common.EditModes;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Shared.Patterns.Observable;
