@@ -5,46 +5,91 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using cyteVo;
+using melveFen.Forms.Browser;
 using prireTec;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.ControllerClasses.Browser;
 
 /// <summary>
-/// The object browser: a dialog that lists the records of a type by their display text
-/// (<see cref="IBrowsableObject.DisplayValue"/>, else the record's text), searched by a text as SQL's LIKE reads it
-/// ("%" for any text; without one, the text anywhere), from which one record or, where asked, several are picked.
+/// The generic object browser (in no file; written from its callers, the storage cost rules' and overview's billing article,
+/// <see cref="GenericObjectBrowserWrapper"/>, the shipping cost mapping and the workflow panels' record choice): picks records
+/// of a type, shown under the title where one is given. For articles (jallaZa) it opens the program's article picker
+/// (<see cref="BrowserGen"/>), started with the search given; for other records a dialog that lists them by their display
+/// text (<see cref="IBrowsableObject.DisplayValue"/>, else the record's text), searched as SQL's LIKE reads a text ("%" for any
+/// text; without one, the text anywhere).
 /// </summary>
 public class GenericObjectBrowserController
 {
     /// <summary>The most records a search lists.</summary>
     private const int MaxTreffer = 1000;
 
-    private readonly Type _typ;
+    private readonly Type _objektTyp;
     private readonly string _titel;
     private readonly bool _mehrfachauswahl;
     private readonly string _suche;
+    private readonly BrowserGenParams _parameter;
 
-    /// <param name="typ">The record class (a <see cref="cylatroObject"/>) whose records are listed.</param>
-    /// <param name="titel">The dialog's title; empty: the class's name.</param>
-    /// <param name="mehrfachauswahl">Whether several records may be picked.</param>
-    /// <param name="suche">The search the dialog starts with.</param>
-    /// <param name="filter">Passed empty by every caller; no file says what it narrows.</param>
-    public GenericObjectBrowserController(Type typ, string titel, bool mehrfachauswahl, string suche = "", string filter = "")
+    /// <param name="objektTyp">The type of the records picked (a <see cref="cylatroObject"/>).</param>
+    /// <param name="titel">The window's title; empty for the picker's own.</param>
+    /// <param name="mehrfachauswahl">Whether several records may be chosen.</param>
+    /// <param name="suche">The search the browser starts with.</param>
+    /// <param name="filter">A further condition of the browser's; its callers give none.</param>
+    public GenericObjectBrowserController(Type objektTyp, string titel, bool mehrfachauswahl, string suche = "", string filter = "")
     {
-        _typ = typ;
-        _titel = string.IsNullOrEmpty(titel) ? typ.Name : titel;
+        _objektTyp = objektTyp;
+        _titel = titel;
         _mehrfachauswahl = mehrfachauswahl;
         _suche = suche ?? string.Empty;
+        _parameter = new BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode.Artikel) { ArtNr = suche, MultiSelect = mehrfachauswahl };
     }
 
-    /// <summary>The records picked, once the dialog was closed with OK.</summary>
-    public IList<object> SelectedObjects { get; } = new List<object>();
+    /// <summary>The records chosen, once the browser was left with OK.</summary>
+    public List<object> SelectedObjects { get; } = new List<object>();
 
     public DialogResult ShowDialog() => ShowDialog(null);
 
     public DialogResult ShowDialog(IWin32Window owner)
     {
-        using (var form = new Form { Text = _titel, Width = 500, Height = 450, StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false })
+        if (_objektTyp != typeof(jallaZa))
+        {
+            return ShowListe(owner);
+        }
+
+        using (var browser = new BrowserGen(_parameter))
+        {
+            if (!string.IsNullOrEmpty(_titel))
+            {
+                browser.Text = _titel;
+            }
+
+            DialogResult ergebnis = browser.ShowDialog(owner);
+            if (ergebnis == DialogResult.OK)
+            {
+                SelectedObjects.AddRange(browser.SelectedArtikel);
+            }
+
+            return ergebnis;
+        }
+    }
+
+    /// <summary>The records of the type whose display text the search matches, of the first <see cref="MaxTreffer"/> of its table.</summary>
+    public IList<object> Suchen(string suche)
+    {
+        var tabelle = ((cylatroObject)Activator.CreateInstance(_objektTyp)).Tabelle;
+        var liste = Activator.CreateInstance(typeof(cylatroObjectList<>).MakeGenericType(_objektTyp));
+        liste.GetType().GetMethod("fillListFromDB", new[] { typeof(string), typeof(bool), typeof(pelriTix[]) })
+             .Invoke(liste, new object[] { $"SELECT TOP {MaxTreffer} * FROM {tabelle}", true, new pelriTix[0] });
+
+        var muster = string.IsNullOrEmpty(suche) ? null
+            : new Regex("^" + (suche.Contains("%") ? "" : ".*") + Regex.Escape(suche).Replace("%", ".*").Replace("_", ".") + (suche.Contains("%") ? "" : ".*") + "$",
+                RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        return ((IEnumerable)liste).Cast<object>().Where(o => muster == null || muster.IsMatch(new Treffer(o).Text)).ToList();
+    }
+
+    private DialogResult ShowListe(IWin32Window owner)
+    {
+        using (var form = new Form { Text = string.IsNullOrEmpty(_titel) ? _objektTyp.Name : _titel, Width = 500, Height = 450, StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false })
         {
             var suche = new TextBox { Text = _suche, Dock = DockStyle.Top };
             var liste = new ListBox { Dock = DockStyle.Fill, DisplayMember = nameof(Treffer.Text), SelectionMode = _mehrfachauswahl ? SelectionMode.MultiExtended : SelectionMode.One };
@@ -72,31 +117,13 @@ public class GenericObjectBrowserController
             Laden();
 
             var ergebnis = form.ShowDialog(owner);
-            SelectedObjects.Clear();
             if (ergebnis == DialogResult.OK)
             {
-                foreach (Treffer treffer in liste.SelectedItems)
-                {
-                    SelectedObjects.Add(treffer.Objekt);
-                }
+                SelectedObjects.AddRange(liste.SelectedItems.Cast<Treffer>().Select(treffer => treffer.Objekt));
             }
 
             return ergebnis;
         }
-    }
-
-    /// <summary>The records of the type whose display text the search matches, the first <see cref="MaxTreffer"/> of its table.</summary>
-    public IList<object> Suchen(string suche)
-    {
-        var tabelle = ((cylatroObject)Activator.CreateInstance(_typ)).Tabelle;
-        var liste = Activator.CreateInstance(typeof(cylatroObjectList<>).MakeGenericType(_typ));
-        liste.GetType().GetMethod("fillListFromDB", new[] { typeof(string), typeof(bool), typeof(pelriTix[]) })
-             .Invoke(liste, new object[] { $"SELECT TOP {MaxTreffer} * FROM {tabelle}", true, new pelriTix[0] });
-
-        var muster = string.IsNullOrEmpty(suche) ? null
-            : new Regex("^" + (suche.Contains("%") ? "" : ".*") + Regex.Escape(suche).Replace("%", ".*").Replace("_", ".") + (suche.Contains("%") ? "" : ".*") + "$",
-                RegexOptions.IgnoreCase | RegexOptions.Singleline);
-        return ((IEnumerable)liste).Cast<object>().Where(o => muster == null || muster.IsMatch(new Treffer(o).Text)).ToList();
     }
 
     /// <summary>A record as the list shows it.</summary>
