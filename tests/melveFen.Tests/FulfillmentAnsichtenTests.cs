@@ -307,7 +307,8 @@ namespace melveFen.Tests
         /// <summary>
         /// The billing page's "Lagerkosten berechnen" on billing 31 of merchant 4 (1 to 30 November): the merchant has rules, so
         /// nothing is asked; its stock on the bins is charged by the rule that holds for each bin (bin 12's own price before the
-        /// warehouse's rule, bin 13's area rule, which names no billing article, before it too), each day of the period.
+        /// warehouse's rule, bin 13's area rule, which names no billing article, before it too; bin 14's area and type rule before
+        /// its type's rule, which bin 15 takes), each day of the period or once a bin.
         /// </summary>
         [Test]
         public void Abrechnung_Lagerkosten_ChargeTheMerchantsStockOnEachBinByTheRuleThatHoldsForIt()
@@ -315,13 +316,16 @@ namespace melveFen.Tests
             WawiKernStartup.Run(0, false);
             var meldungen = Substitute.For<IMessageWindowService>();
             DiContainer.Instance.LoadModules(new[] { new MeldungenModule(meldungen) });
-            // Warehouse 1: per bin and day with article 90 at 0.50; bin 12 per piece and day with article 91 at 0.01; area 7 per bin, no article.
+            // Warehouse 1: per bin and day with article 90 at 0.50; bin 12 per piece and day with article 91 at 0.01; area 7 per bin, no article;
+            // bin type 5 per cubic metre and day with article 92 at 2.00; area 8 with bin type 5 per bin with article 93 at 3.00.
             var regeln = Tabelle(new[] { "kAbrechnungLagerplatz", "kLieferant", "kWarenLager", "kWMSLagerBereich", "kWarenLagerPlatzTyp", "kWarenLagerPlatz", "nLagerkostenBerechnung", "kArtikel", "nModus", "cArtNr", "fVKNetto" },
-                new object[] { 1, 4, 1, 0, 0, 0, 3, 90, 0, "LAGER-PL", 0.50m }, new object[] { 2, 4, 1, 0, 0, 12, 1, 91, 1, "LAGER-ST", 0.01m }, new object[] { 3, 4, 1, 7, 0, 0, 4, 0, 2, DBNull.Value, DBNull.Value });
-            // The merchant's stock: two articles on bin A-01, article 5 on B-02, article 6 on C-03 in area 7.
+                new object[] { 1, 4, 1, 0, 0, 0, 3, 90, 0, "LAGER-PL", 0.50m }, new object[] { 2, 4, 1, 0, 0, 12, 1, 91, 1, "LAGER-ST", 0.01m }, new object[] { 3, 4, 1, 7, 0, 0, 4, 0, 2, DBNull.Value, DBNull.Value },
+                new object[] { 4, 4, 1, 0, 5, 0, 2, 92, 3, "LAGER-M3", 2.00m }, new object[] { 5, 4, 1, 8, 5, 0, 4, 93, 4, "LAGER-BT", 3.00m });
+            // The merchant's stock: two articles on bin A-01, article 5 on B-02, article 6 on C-03 in area 7, article 7 on D-04 (type 5 in
+            // area 8), article 8 on E-05 (type 5, a quarter cubic metre).
             var bestand = Tabelle(new[] { "kWarenLagerPlatz", "cPlatz", "kWarenLager", "kWarenLagerPlatzTyp", "kWMSLagerBereich", "fKubikmeter", "kArtikel", "fAnzahl" },
                 new object[] { 11, "A-01", 1, 0, 0, 0.5m, 5, 10m }, new object[] { 11, "A-01", 1, 0, 0, 0.5m, 6, 2m }, new object[] { 12, "B-02", 1, 0, 0, 0.2m, 5, 4m },
-                new object[] { 13, "C-03", 1, 0, 7, 0.1m, 6, 1m });
+                new object[] { 13, "C-03", 1, 0, 7, 0.1m, 6, 1m }, new object[] { 14, "D-04", 1, 5, 8, 0.4m, 7, 3m }, new object[] { 15, "E-05", 1, 5, 0, 0.25m, 8, 1m });
             var fake = new FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
                 : sql.StartsWith("SELECT tAbrechnung.kAbrechnung") ? FakeConnection.Row("kAbrechnung", 31, "cAbrechnungsNummer", "AB-31", "nAktiveAbrechnung", 0, "kFulfillmentLieferant", 4, "kKunde", 8)
@@ -362,14 +366,18 @@ namespace melveFen.Tests
                 Is.EqualTo(new[]
                 {
                     new object[] { 31, 1, 90, "LAGER-PL", "Lagerung 90", 30m, 0.50m },
-                    new object[] { 31, 2, 91, "LAGER-ST", "Lagerung 91", 120m, 0.01m }
-                }), "bin A-01 for 30 days, bin B-02's 4 pieces for 30 days; C-03's rule bills nothing");
+                    new object[] { 31, 2, 91, "LAGER-ST", "Lagerung 91", 120m, 0.01m },
+                    new object[] { 31, 5, 93, "LAGER-BT", "Lagerung 93", 1m, 3.00m },
+                    new object[] { 31, 4, 92, "LAGER-M3", "Lagerung 92", 7.5m, 2.00m }
+                }), "bin A-01 for 30 days, bin B-02's 4 pieces for 30 days; C-03's rule bills nothing; D-04 once; E-05's 0.25 m³ for 30 days");
             Assert.That(fake.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungEinzelnachweis").Select(p => new[] { p["@kAbrechnungPos"], p["@cName"], p["@nObjekt"], p["@kObjektPk"], p["@fAnzahl"] }),
                 Is.EqualTo(new[]
                 {
                     new object[] { 390, "A-01", 1, 5, 10m },
                     new object[] { 390, "A-01", 1, 6, 2m },
-                    new object[] { 391, "B-02", 1, 5, 4m }
+                    new object[] { 391, "B-02", 1, 5, 4m },
+                    new object[] { 393, "D-04", 1, 7, 3m },
+                    new object[] { 392, "E-05", 1, 8, 1m }
                 }));
         }
 

@@ -98,8 +98,9 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kAuftrag", 4);
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN"))
                     return FakeConnection.Row("kAuftrag", 4, "cAuftragsNr", "AU-4");
+                // Order 6 has invoice 41.
                 if (sql.StartsWith("SELECT * FROM tBestellung WHERE"))
-                    return FakeConnection.Row("kBestellung", 4, "cBestellNr", "AU-4", "tRechnung_kRechnung", 0, "tKunde_kKunde", 8, "kFirma", 2, "cModulID", "", "kInetBestellung", 0);
+                    return FakeConnection.Row("kBestellung", parameters["@pk0"], "cBestellNr", "AU-" + parameters["@pk0"], "tRechnung_kRechnung", Equals(parameters["@pk0"], 6) ? 41 : 0, "tKunde_kKunde", 8, "kFirma", 2, "cModulID", "", "kInetBestellung", 0);
                 if (sql == "SELECT TOP 0 * FROM tRechnung")
                 {
                     var tabelle = new DataTable();
@@ -172,6 +173,16 @@ namespace melveFen.Tests
             Assert.That(_fake.Inserted("tRechnung", "tBestellung_kBestellung"), Is.EqualTo(4));
             Assert.That(_fake.Inserted("tRechnung", "tKunde_kKunde"), Is.EqualTo(8));
             Assert.That(titel, Is.EqualTo(new[] { "Rechnungsdetails: EditRechnung 17" }));
+        }
+
+        [Test]
+        public void CreateAndEdit_AnOrderThatHasItsInvoice_ShowsTheReason_AndOpensNothing()
+        {
+            var titel = Standfenster.Titel(() => RechnungActionService.GetDefaultInstance().CreateAndEdit(6, false));
+
+            Assert.That(_fake.Sent("INSERT INTO tRechnung ("), Is.Empty);
+            _messages.Received(1).ShowMessage("Bestellung AU-6 hat bereits eine Rechnung.", "Rechnungen erstellen", MessageBoxButton.OK, MessageBoxIcon.Error, false);
+            Assert.That(titel, Is.Empty);
         }
 
         [Test]

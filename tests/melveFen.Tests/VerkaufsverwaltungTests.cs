@@ -305,6 +305,26 @@ namespace melveFen.Tests
         }
 
         /// <summary>
+        /// A subscription's order with its details (the details dialog's CreateAuftragFromAbonnement, as the first commit's
+        /// AbonnementActionService.CreateAuftragWithGui calls it) is saved through the sales core, then opened.
+        /// </summary>
+        [Test]
+        public void AuftragAusAbonnementBearbeiten_SavesTheOrderThroughTheSalesCore_AndOpensIt()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kFirma FROM Verkauf.tAuftrag") && Equals(parameters["@nAngebot"], 3) ? FakeConnection.Row("kFirma", 1)
+                : sql.StartsWith("SET XACT_ABORT ON;") ? FakeConnection.Row("kNeu", 21)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+
+            var titel = Standfenster.Titel(() => DiContainer.Instance.GetInstance<IAuftragsdetailsDialogService>().CreateAuftragFromAbonnement(new VerkaufAuftragKey(8)));
+
+            Assert.That(fake.Sent("SET XACT_ABORT ON;").Single()["@kAngebot"], Is.EqualTo(8));
+            Assert.That(titel, Is.EqualTo(new[] { "Auftragsdetails: EditModel 21" }));
+        }
+
+        /// <summary>
         /// The external receipts' filter bar (the first commit's FilterControl) in the list: choosing a marketplace and the status
         /// "Mit Fehler" loads the receipts again, narrowed to that marketplace and to those with an error code.
         /// </summary>
