@@ -29,5 +29,25 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kBenutzer", DB.kAngemeldeterBenutzer), new pelriTix("@cName", cName),
                 new pelriTix("@cSetting", JsonConvert.SerializeObject(oEinstellungen.SerializedUsersettings)));
         }
+
+        /// <summary>The user's setting of the name; without a row, an empty one of that user and name.</summary>
+        public static cylatroUsersettings get(int kBenutzer, string cName)
+        {
+            var oSetting = new cylatroUsersettings();
+            if (!oSetting.fillFromDB(kBenutzer, cName))
+            {
+                oSetting.kBenutzer = kBenutzer;
+                oSetting.cName = cName;
+            }
+            return oSetting;
+        }
+
+        /// <summary>Keeps the value as the user's setting of the name.</summary>
+        public static void setWert(int kBenutzer, string cName, string cWert)
+        {
+            cylatroUsersettings oSetting = get(kBenutzer, cName);
+            oSetting.cSetting = cWert;
+            oSetting.saveInDB();
+        }
     }
 }
