@@ -2403,6 +2403,46 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("UPDATE dbo.tEbayHTMLTemplate SET nUploaded = 1").Select(w => Convert.ToInt32(w.Values.Single())), Is.EqualTo(new[] { 4 }));
         }
 
+        [Test]
+        public void SecondChance_OpensTheListingsDialog_AndSendsTheChosenBiddersOfferForTheListingsAccount()
+        {
+            using var dienst = new EbayDienst(path => (200, "OK"));
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.Contains("FROM ebay_item") ? FakeConnection.Row("kItem", 5, "kEbayuser", 3, "ItemID", "110011")
+                : sql.Contains("FROM ebay_user") ? FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim")
+                : null);
+            string titel = null;
+            MitDatenbank(dienst, fake, () =>
+            {
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Ebay.Plattform.SecondChance.SecondChanceDialog>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        titel = Alle(dialog).Single(c => c.Name == "dialogHeader").Text;
+                        // No file fetches a listing's losing bidders: the test hands the dialog one.
+                        dialog.EbaySecondChanceRecipients = new System.ComponentModel.BindingList<melveFen.Classes.Ebay.SecondChance.EbaySecondChanceRecipient> { new("bieter1") };
+                        ((System.Windows.Forms.ComboBox)Alle(dialog).Single(c => c.Name == "comboBoxDuration")).SelectedItem = 3;
+                        Alle(dialog).Single(c => c.Name == "textBoxMessage").Text = "Noch eins da";
+                        ((System.Windows.Forms.Button)Alle(dialog).Single(c => c.Name == "btnSend")).PerformClick();
+                    };
+                    timer.Start();
+                    new melveFen.ControllerClasses.Ebay.EbaySecondChanceDialogController { ItemId = "110011", ListingTitle = "Reifen" }.Run();
+                }
+            });
+
+            Assert.That(titel, Does.Contain("Reifen"));
+            Assert.That(fake.Sent("SELECT * FROM ebay_item").Single()["@ItemID"], Is.EqualTo("110011"));
+            Assert.That(dienst.Requests, Has.Count.EqualTo(1));
+            Assert.That(dienst.Requests[0], Does.StartWith("POST /ebay/addsecondchanceitem\n"));
+            Assert.That(dienst.Requests[0], Does.Contain("name=\"euser\";\r\n\r\nhaendler").And.Contain("name=\"ItemID\";\r\n\r\n110011")
+                .And.Contain("name=\"RecipientBidderUserID\";\r\n\r\nbieter1").And.Contain("name=\"Duration\";\r\n\r\n3")
+                .And.Contain("name=\"SellerMessage\";\r\n\r\nNoch+eins+da"));
+        }
+
         private static IEnumerable<System.Windows.Forms.Control> Alle(System.Windows.Forms.Control control) =>
             control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
 }

@@ -707,6 +707,28 @@ WHERE [Verkauf].[tAuftragZahlungsinfo].kAuftrag IN ({string.Join(", ", pIds.Sele
             }
         }
 
+        /// <summary>The order's note (dbo.tbestellhinweis), written as a new row.</summary>
+        public void SaveOrderComment(IList<cylatroBestellhinweis> orderComments)
+        {
+            _dbConnection.Create(orderComments);
+        }
+
+        public void DeleteOrderComment(IList<cylatroBestellhinweis> orderComments)
+        {
+            _dbConnection.Delete(orderComments);
+        }
+
+        /// <summary>The order's internet payment data (cylatroInetzahlungsinfo), written as a new row.</summary>
+        public void SaveInetPaymentInfo(IList<cylatroInetzahlungsinfo> inetPaymentInfos)
+        {
+            _dbConnection.Create(inetPaymentInfos);
+        }
+
+        public void DeleteOrderPaymentInfo(IList<cylatroInetzahlungsinfo> inetPaymentInfos)
+        {
+            _dbConnection.Delete(inetPaymentInfos);
+        }
+
         public void SaveShippingAddress(IList<cylatroAuftragadresse> shippingAddresses)
         {
             _dbConnection.Update(shippingAddresses.Where(address => address.FilledFromDB));

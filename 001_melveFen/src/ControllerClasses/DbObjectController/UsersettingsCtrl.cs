@@ -1,7 +1,6 @@
 using System;
 using melveFen.Classes;
 using melveFen.ControllerClasses;
-using melveFen.Forms.Vorlagen;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;

@@ -1,15 +1,26 @@
-// Stand-in: the eBay second chance offer's controller; the dialog's recipients (the losing bidders) are in no file.
-using melveFen.Classes.Marktplatzverwaltung.Ebay;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using melveFen.Classes.Ebay.SecondChance;
+using melveFen.Classes.plattformen.calls.ebay;
+using melveFen.Forms.Ebay.Plattform.SecondChance;
+using prireTec;
+using prireTec.classes.solsaTec;
+using privaNix;
 
 namespace melveFen.ControllerClasses.Ebay;
 
 /// <summary>
 /// Offers an ended listing's item to a bidder who lost it (a second chance offer; named by the marketplace controller, in
-/// no file). The first commit's <c>Forms/Ebay/Plattform/SecondChance/SecondChanceDialog</c> and its call
-/// <c>CallEbayAddSecondChanceItem</c> exist, but no file holds the dialog's recipients or says where the losing bidders come from.
+/// no file): the first commit's <see cref="SecondChanceDialog"/> for the listing, whose send action hands the chosen
+/// bidder, the offer's days and the message to the eBay service through the first commit's
+/// <see cref="CallEbayAddSecondChanceItem"/> for the listing's account.
 /// </summary>
 internal class EbaySecondChanceDialogController
 {
+    /// <summary>The days an offer may last: eBay's own choice of 1, 3, 5 or 7 days (no file names them).</summary>
+    private static readonly List<int> Laufzeiten = new List<int> { 1, 3, 5, 7 };
+
     /// <summary>The eBay number of the listing.</summary>
     public string ItemId { get; set; }
 
@@ -19,7 +30,26 @@ internal class EbaySecondChanceDialogController
     /// <summary>Opens the second chance offer for the listing.</summary>
     public void Run()
     {
-        // Stand-in: the dialog's recipients (EbaySecondChanceRecipient and its list) are in no file; the user is told and nothing is sent.
-        EbayGeneralOptionsTools.NichtVerfuegbar(string.Format("Second-Chance-Angebot für {0} ({1})", ListingTitle, ItemId), 1);
+        using (var dialog = new SecondChanceDialog())
+        {
+            dialog.ListingTitle = ListingTitle;
+            dialog.Durations = Laufzeiten;
+            // Stand-in: the listing's losing bidders are fetched by no file; none are offered.
+            dialog.EbaySecondChanceRecipients = new BindingList<EbaySecondChanceRecipient>();
+            dialog.SendAction = Senden;
+            dialog.ShowDialog();
+        }
+    }
+
+    /// <summary>Sends the offer to the bidder for the listing's account.</summary>
+    private void Senden(EbaySecondChanceRecipient empfaenger, int laufzeit, string nachricht)
+    {
+        var item = new cylatroEbay_item();
+        item.fillFromDB("SELECT * FROM ebay_item WHERE ItemID = @ItemID", new pelriTix("@ItemID", ItemId));
+        var call = new CallEbayAddSecondChanceItem(new cylatroEbay_user(item.kEbayuser), laufzeit.ToString(), ItemId, empfaenger.UserId, nachricht, null, null);
+        if (!call.execute())
+        {
+            cylatroMessageBox.Show(call.Error ?? call.Callname, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+        }
     }
 }

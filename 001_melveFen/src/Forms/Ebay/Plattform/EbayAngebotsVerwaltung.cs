@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using melveFen.Classes.Ebay.Helper;
+using melveFen.Classes;
 using prireTec;
 using talteNor;
 using privaNix;

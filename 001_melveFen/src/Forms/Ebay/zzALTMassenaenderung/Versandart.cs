@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using melveFen.ControllerClasses;
-using melveFen.StaticClasses.StaticMethods;
 using prireTec.classes.solsaTec;
-using prireTec.classes.cylatroPlugin;
 using lormeDor.Extensions;
 
 namespace melveFen.Forms.Ebay.zzALTMassenaenderung

@@ -69,7 +69,7 @@ namespace melveFen.Forms.Ebay.Plattform.MassenUpdate
 			// ebayProduktkennzeichnungControl
 			// 
 			this.ebayProduktkennzeichnungControl.AutoSize = true;
-			this.ebayProduktkennzeichnungControl.DataSource = prireTec.Ebay.ProduktKennzeichnungsFelder.none;
+			this.ebayProduktkennzeichnungControl.ProduktKennzeichnungsFelder = prireTec.Ebay.ProduktKennzeichnungsFelder.Keine;
 			this.ebayProduktkennzeichnungControl.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.ebayProduktkennzeichnungControl.Location = new System.Drawing.Point(0, 50);
 			this.ebayProduktkennzeichnungControl.Name = "ebayProduktkennzeichnungControl";

@@ -24,11 +24,11 @@ namespace melveFen.Forms.Ebay.Plattform.MassenUpdate
         {
             get
             {
-                return this.ebayProduktkennzeichnungControl.DataSource;
+                return this.ebayProduktkennzeichnungControl.ProduktKennzeichnungsFelder;
             }
             set
             {
-                this.ebayProduktkennzeichnungControl.DataSource = value;
+                this.ebayProduktkennzeichnungControl.ProduktKennzeichnungsFelder = value;
             }
         }
     }

@@ -1,4 +1,4 @@
-using melveFen.Classes.plattformen.calls.ebay;
+using melveFen.Classes.plattformen.calls;
 
 namespace melveFen.Staging.EbayVorlagen.EazyAuction.Services;
 
@@ -8,11 +8,11 @@ internal class EAException : Exception
     {
     }
 
-    public EAException(EbayCallResponse response) : base(GetExceptionMessage(response))
+    public EAException(StdCallResponse response) : base(GetExceptionMessage(response))
     {
     }
 
-    private static string? GetExceptionMessage(EbayCallResponse response)
+    private static string? GetExceptionMessage(StdCallResponse response)
     {
         // The message always starts with the fixed German prefix, followed by the response's
         // ShowError text.
