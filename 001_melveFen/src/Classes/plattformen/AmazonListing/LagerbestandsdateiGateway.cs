@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using lanvaFen.Serialization.Settings;
+using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using System.IO;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using melveFen.Classes.plattformen.AmazonListing;
 using melveFen.Forms.Amazon.AmazonListing;
-using melveFen.OldFrontendClasses.plattformen.AmazonListing;
 
 namespace melveFen.ControllerClasses.Amazon.AmazonListing
 {

@@ -11,7 +11,7 @@ namespace melveFen.Forms.Amazon.AmazonListing
     /// Amazon; the required fields in bold, the fields with valid values as a choice. Laid out in code from its texts in
     /// AmazonListingResources.
     /// </summary>
-    public class AmazonListingBasisForm : Form
+    public class AmazonListingBasisForm : Form, IAmazonListingBasisForm
     {
         private readonly IAmazonGroup _amazonGroup;
         private readonly DataGridView dataGridViewItems = new DataGridView

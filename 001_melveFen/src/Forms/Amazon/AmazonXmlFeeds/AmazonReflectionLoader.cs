@@ -17,7 +17,6 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
 		public static PropertyInfo[] pPitchCircleDiameter;
 		public static PropertyInfo[] pComputerPlatform;
 		public static PropertyInfo[] pGraphicsCard;
-		public static string cSubKateogrie;
 	    /// <summary>
 	    /// List&lt;T&gt; is not thread-safe, so concurrent access to this shared static list needs
 	    /// outside locking.

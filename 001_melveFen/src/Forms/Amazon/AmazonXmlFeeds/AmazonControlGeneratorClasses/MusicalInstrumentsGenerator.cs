@@ -1,9 +1,6 @@
 using System;
 using prireTec.classes.solsaTec;
 using prireTec;
-using lanvaFen.ReflectionHelper;
-using talteNorWPF.UserControls.cylatroConfiguration.Tabs;
-using talteNorWPF.UserControls.cylatroConfiguration;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Forms;
