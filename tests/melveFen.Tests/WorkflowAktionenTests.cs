@@ -102,6 +102,21 @@ namespace melveFen.Tests
         /// <summary>The user's own event that the ticket label workflows are stored for.</summary>
         private const int TicketLabels = 615;
 
+        /// <summary>The user's own event that the billing workflows are stored for, and a kind of objects the fulfiller bills.</summary>
+        private const int Abrechnung = 616;
+
+        private const int Abrechnungsobjekt = 9104;
+
+        private class Abrechnungsposten : DispatchableBillingProxyBase<jallaZa>
+        {
+            public Abrechnungsposten(int kArtikel) => _proxyObject = new jallaZa(kArtikel);
+
+            public override CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.KundeInfo GetFulfillmentKundeInfo() =>
+                new CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.KundeInfo(new CYLATRO.Data.Contracts.Keys.KundeKey(7), new CYLATRO.Data.Contracts.Keys.KundenGruppeKey(1), true);
+
+            public override WorkflowObjectId WorkflowObjectId => (WorkflowObjectId)Abrechnungsobjekt;
+        }
+
         private static readonly IFulfillmentNetwork Netzwerk = Substitute.For<IFulfillmentNetwork>();
 
         /// <summary>The visibility the payment fetch's workflow gives the fetched transactions.</summary>
@@ -169,6 +184,18 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // The billing workflow adds a free position of 2 x 1.50 (19 %) for each object; customer 7's active billing is 5.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Abrechnung)
+                return FakeConnection.Row("kWorkflow", 47, "cName", "Abrechnung", "nObjekt", Abrechnungsobjekt, "nEvent", Abrechnung, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 47)
+                return FakeConnection.Row("kWorkflowAktion", 48, "kWorkflow", 47, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(new DraderioAktionAbrechnungsPosition
+                {
+                    Modus = (int)HinzufuegeModus.Freiposition, Beschreibung = "Verpackung", Anzahl = 2, KostenlosHinzufuegen = false, Nettopreis = 1.5m, Mwst = 19m
+                }));
+            if (sql.StartsWith("SELECT TOP 1 kAbrechnung FROM FulfillmentNetwork.tAbrechnung") && Equals(parameter["@kKunde"], 7))
+                return FakeConnection.Row("kAbrechnung", 5);
+            if (sql.StartsWith("INSERT INTO FulfillmentNetwork.tAbrechnungPos"))
+                return FakeConnection.Row("kAbrechnungPos", 77);
             // The ticket workflow sets the labels 11 and 12 alone on its ticket; ticket 61 has the labels 3 and 11.
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == TicketLabels)
                 return FakeConnection.Row("kWorkflow", 45, "cName", "Ticketlabel", "nObjekt", (int)WorkflowObjectId.Ticket, "nEvent", TicketLabels, "nPos", 1);
@@ -489,6 +516,40 @@ namespace melveFen.Tests
 
             Assert.That(aktion.LabelIds, Is.EqualTo("12"));
             Assert.That(aktion.Modus, Is.EqualTo((int)cylatroAktionLabelZuweisenBase<prireTec.classes.solsaTec.Ticketsystem.cylatroTicket>.HinzufuegeModus.Entfernen));
+        }
+
+        [Test]
+        public void AbrechnungsPosition_AFreePosition_GoesIntoTheCustomersActiveBilling_WithItsPrice_AndTheObjectAsItsEntry()
+        {
+            evneRelObjektList.Instance.Register((WorkflowObjectId)Abrechnungsobjekt, pk => new Abrechnungsposten(pk));
+
+            new CustomWorkflowService((WorkflowObjectId)Abrechnungsobjekt).ExecuteCustomWorkflow(Abrechnung, new[] { 5 });
+            CppHooks.Instance.ValidateClosing();
+
+            var position = _connection.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungPos").Single();
+            Assert.That(new[] { position["@kAbrechnung"], position["@cName"], position["@fAnzahl"], position["@fVkNetto"], position["@fMwSt"] },
+                Is.EqualTo(new object[] { 5, "Verpackung", 2m, 1.5m, 19m }));
+            var eintrag = _connection.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungEinzelnachweis").Single();
+            Assert.That(new[] { eintrag["@kAbrechnungPos"], eintrag["@nObjekt"], eintrag["@kObjektPk"] }, Is.EqualTo(new object[] { 77, Abrechnungsobjekt, 5 }));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void AbrechnungsPositionKonfigurator_ShowsTheActionsSettings_AndWritesChangesBack()
+        {
+            var aktion = new DraderioAktionAbrechnungsPosition { Modus = (int)HinzufuegeModus.AusArtikelliste, ArtikelNummer = "A-5", Anzahl = 3 };
+            using (var konfigurator = new DraderioAktionAbrechnungsPositionKonfigurator(new evneRel { nObjekt = Abrechnungsobjekt }, aktion))
+            {
+                var modus = (System.Windows.Forms.ComboBox)konfigurator.Controls.Find("Modus", true).Single();
+                Assert.That(modus.SelectedIndex, Is.EqualTo(1));
+                Assert.That(konfigurator.Controls.Find("ArtikelNummer", true).OfType<System.Windows.Forms.TextBox>().Single().Text, Is.EqualTo("A-5"));
+
+                ((System.Windows.Forms.NumericUpDown)konfigurator.Controls.Find("Anzahl", true).Single()).Value = 7;
+                modus.SelectedIndex = 0;
+            }
+
+            Assert.That(aktion.Anzahl, Is.EqualTo(7m));
+            Assert.That(aktion.Modus, Is.EqualTo((int)HinzufuegeModus.Freiposition));
         }
 
         [Test]

@@ -14,5 +14,13 @@ namespace CYLATRO.Shared.Extensions
         {
             return Math.Round(value, 2, MidpointRounding.AwayFromZero);
         }
+
+        /// <summary>
+        /// Rounds a quantity to the places that stock is kept with (four, as the stock's bookings round), halves away from zero.
+        /// </summary>
+        public static decimal RoundAsBestand(this decimal value)
+        {
+            return Math.Round(value, 4, MidpointRounding.AwayFromZero);
+        }
     }
 }

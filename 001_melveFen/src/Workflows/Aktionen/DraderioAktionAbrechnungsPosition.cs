@@ -256,7 +256,7 @@ public class DraderioAktionAbrechnungsPosition : cylatroLiquidableAktion
 				// The rendered number is stored for the log message before the lookup, so it is
 				// set even when the article cannot be found.
 				_addedArtikel = artikelNummer;
-				artikel.fillByArtNrOnly( artikelNummer );
+				artikel.fillByArtNr( artikelNummer );
 				// A key of zero or less after the lookup means no article matched the rendered
 				// number.
 				if(artikel.kArtikel <= 0)

@@ -9,7 +9,7 @@ namespace melveFen.Workflows.Konfiguration.Forms
     using talteNor.Actions;
 
     using melveFen.ControllerClasses.Browser;
-    using melveFen.Workflows.Aktionen.DraderioAktionVersandkostenAbrechnungsPosition;
+    using static melveFen.Workflows.Aktionen.DraderioAktionVersandkostenAbrechnungsPosition;
 
     using prireTec.Attributes;
     using prireTec.classes.solsaTec;
@@ -18,6 +18,7 @@ namespace melveFen.Workflows.Konfiguration.Forms
     using CYLATRO.Infrastructure.Ioc;
     using CYLATRO.Wawi.Contracts.Windows;
     using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+    using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 
     /// <summary>
     /// Edits rows for a shipping-method to charge-article mapping and returns them as serializable

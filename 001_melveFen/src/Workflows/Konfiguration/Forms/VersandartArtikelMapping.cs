@@ -6,7 +6,7 @@ namespace melveFen.Workflows.Konfiguration.Forms
 
     using prireTec.classes.solsaTec;
 
-    using melveFen.Workflows.Aktionen.DraderioAktionVersandkostenAbrechnungsPosition;
+    using static melveFen.Workflows.Aktionen.DraderioAktionVersandkostenAbrechnungsPosition;
 
     using CYLATRO.Common.Forms.ListView.Common;
     using CYLATRO.Common.Forms.ListView.Common.EditModes;

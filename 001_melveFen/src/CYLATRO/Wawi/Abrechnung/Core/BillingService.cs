@@ -222,5 +222,55 @@ DELETE FROM FulfillmentNetwork.tAbrechnungPos WHERE kAbrechnungPos = @kAbrechnun
                     new pelriTix("@kAbrechnungEinzelnachweis", einzelnachweisKey.kAbrechnungEinzelnachweis));
             }
         }
+
+        /// <summary>
+        /// What a workflow collected on the object goes into the active billing (nAktiveAbrechnung = 1) of the object's fulfilment
+        /// customer: each article added, with its quantity, its number and name and the object's manual net price, else the
+        /// article's; or the free position with its name, quantity, net price and tax rate; each with the object's note and the
+        /// object as its itemised entry. A customer without an active billing is an error. The user's company (<paramref name="firmaKey"/>)
+        /// names no column of the billing: it is not read.
+        /// </summary>
+        public void AddBillingPos(IDispatchableBillingObjekt billingObjekt, FirmaKey firmaKey)
+        {
+            int kKunde = billingObjekt.GetFulfillmentKundeInfo().Kunde.kKunde;
+            object kAbrechnung = DB.getSingleDataRow("SELECT TOP 1 kAbrechnung FROM FulfillmentNetwork.tAbrechnung WHERE kKunde = @kKunde AND nAktiveAbrechnung = 1 ORDER BY kAbrechnung DESC",
+                new pelriTix("@kKunde", kKunde))?["kAbrechnung"];
+            if (kAbrechnung == null)
+            {
+                throw new InvalidOperationException($"Der Kunde {kKunde} hat keine aktive Abrechnung.");
+            }
+
+            var positionen = new List<(int? kArtikel, string cArtNr, string cName, decimal fAnzahl, decimal fVkNetto, decimal fMwSt)>();
+            if (billingObjekt.HinzufuegeModus == HinzufuegeModus.artikel)
+            {
+                foreach (KeyValuePair<ArtikelKey, double> artikel in billingObjekt.ArtikelKeys ?? new Dictionary<ArtikelKey, double>())
+                {
+                    DataRow zeile = DB.getSingleDataRow(@"SELECT tArtikel.cArtNr, tArtikel.fVKNetto, tArtikelBeschreibung.cName FROM dbo.tArtikel
+                        LEFT JOIN dbo.tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel AND tArtikelBeschreibung.kSprache = 1 AND tArtikelBeschreibung.kPlattform = 1
+                        WHERE tArtikel.kArtikel = @kArtikel", new pelriTix("@kArtikel", artikel.Key.kArtikel));
+                    decimal fVkNetto = billingObjekt.PreisNettoManuell || zeile == null || zeile.IsNull("fVKNetto") ? billingObjekt.PreisNetto : Convert.ToDecimal(zeile["fVKNetto"]);
+                    positionen.Add((artikel.Key.kArtikel, zeile?["cArtNr"] as string ?? string.Empty, zeile?["cName"] as string ?? string.Empty,
+                        (decimal)artikel.Value, fVkNetto, billingObjekt.MwstManuell ? billingObjekt.PreisMwst : 0m));
+                }
+            }
+            else if (!string.IsNullOrEmpty(billingObjekt.FreipositionBezeichnung))
+            {
+                positionen.Add((null, string.Empty, billingObjekt.FreipositionBezeichnung, (decimal)billingObjekt.MengeFreipositionen, billingObjekt.PreisNetto, billingObjekt.PreisMwst));
+            }
+
+            foreach (var position in positionen)
+            {
+                int kAbrechnungPos = Convert.ToInt32(DB.getScalar(@"INSERT INTO FulfillmentNetwork.tAbrechnungPos (kAbrechnung, kArtikel, cArtNr, cName, cHinweis, fAnzahl, fVkNetto, fMwSt)
+VALUES (@kAbrechnung, @kArtikel, @cArtNr, @cName, @cHinweis, @fAnzahl, @fVkNetto, @fMwSt); SELECT CAST(SCOPE_IDENTITY() AS INT);",
+                    new pelriTix("@kAbrechnung", kAbrechnung), new pelriTix("@kArtikel", (object)position.kArtikel ?? DBNull.Value),
+                    new pelriTix("@cArtNr", position.cArtNr), new pelriTix("@cName", position.cName), new pelriTix("@cHinweis", billingObjekt.Hinweis ?? string.Empty),
+                    new pelriTix("@fAnzahl", position.fAnzahl), new pelriTix("@fVkNetto", position.fVkNetto), new pelriTix("@fMwSt", position.fMwSt)));
+                DB.executeNonQuery(@"INSERT INTO FulfillmentNetwork.tAbrechnungEinzelnachweis (kAbrechnungPos, nObjekt, kObjektPk, cName, cHinweis, fAnzahl, dErstellt)
+VALUES (@kAbrechnungPos, @nObjekt, @kObjektPk, @cName, @cHinweis, @fAnzahl, @dErstellt)", new pelriTix("@kAbrechnungPos", kAbrechnungPos),
+                    new pelriTix("@nObjekt", (int)billingObjekt.WorkflowObjectId), new pelriTix("@kObjektPk", billingObjekt.BrowsePK),
+                    new pelriTix("@cName", position.cName), new pelriTix("@cHinweis", billingObjekt.Hinweis ?? string.Empty),
+                    new pelriTix("@fAnzahl", position.fAnzahl), new pelriTix("@dErstellt", DateTime.Now));
+            }
+        }
     }
 }

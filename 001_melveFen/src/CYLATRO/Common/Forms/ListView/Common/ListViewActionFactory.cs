@@ -14,6 +14,12 @@ namespace CYLATRO.Common.Forms.ListView.Common
             return new ListViewAction(cText, () => Process.Start(uri.AbsoluteUri));
         }
 
+        /// <summary>A cell showing the text that runs the action.</summary>
+        public static IListViewAction FromAction(string cText, Action action)
+        {
+            return new ListViewAction(cText, action);
+        }
+
         private sealed class ListViewAction : IListViewAction
         {
             private readonly string _cText;

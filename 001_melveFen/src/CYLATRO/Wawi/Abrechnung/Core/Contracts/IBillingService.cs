@@ -22,5 +22,8 @@ namespace CYLATRO.Wawi.Abrechnung.Core.Contracts
         void DeleteBillingPos(List<AbrechnungPositionKey> positionKeys);
 
         void DeleteBillingPosItemized(List<AbrechnungEinzelnachweisKey> einzelnachweisKeys);
+
+        /// <summary>Writes what a workflow collected on the object into the active billing of its fulfilment customer.</summary>
+        void AddBillingPos(IDispatchableBillingObjekt billingObjekt, FirmaKey firmaKey);
     }
 }
