@@ -31,6 +31,16 @@ public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzV
     internal void RefreshEbay()
     {
         DataSource.EbayKundenfeedback.Refresh();
+        DataSource.EbayLaufendeAngebote.Refresh();
+        DataSource.EbayMarketingAngebote.Refresh();
+        DataSource.EbayEinzustellendeAngebote.Refresh();
+        DataSource.EbayNichtLaufendeAngebote.Refresh();
+        DataSource.EbayZuAktualisierendeAngebote.Refresh();
+        DataSource.EbayAngebotsvorlagen.Refresh();
+        DataSource.EbayPreisvorschlaege.Refresh();
+        DataSource.EbayKundenanfragen.Refresh();
+        DataSource.EbayOffeneBestellungen.Refresh();
+        DataSource.EbayAbgeschlosseneBestellungen.Refresh();
     }
 
     /// <summary>Opens the article of a list's row in the article details, then reloads the shown list.</summary>
