@@ -59,7 +59,11 @@ namespace talteNor
             /// <summary>Die Druckvorlagen der Aufträge (3) und Lieferscheine (7), ihr FormType der Typ (die Vorlagenwahl der alten Lieferscheinverwaltung).</summary>
             DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform,
             /// <summary>Die Druckvorlagen der Versandetiketten (die Etikettenwahl der alten Lieferscheinverwaltung).</summary>
-            DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlformKunden
+            DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlformKunden,
+            /// <summary>Die Druckvorlagen (tLLVorlage) des Typs, den der Aufrufer nennt (die Etikettenwahl der Lieferantendetails).</summary>
+            cylatroComboBoxSelectDruckvorlagen2,
+            /// <summary>Die Druckvorlagen (tDruckvorlage) der Bestellungserinnerung in der Sprache des Schlüssels, ihr ValueObject die Druckvorlage.</summary>
+            Bestellungen_Erinnerung
         }
 
         private readonly Hashtable htLaender = new Hashtable();
@@ -124,9 +128,18 @@ namespace talteNor
         {
             Items.Clear();
 
-            // Only the key "+1" is accepted, and only for the three lists that can start with an
-            // "all" entry. Any other key or list throws.
-            if (kBenoetigterDBKey == "+1")
+            // The reminder templates take the language's key; otherwise only the key "+1" is
+            // accepted, and only for the three lists that can start with an "all" entry. Any other
+            // key or list throws.
+            if (select == cylatroComboBoxSelect.Bestellungen_Erinnerung)
+            {
+                foreach (var oDruckvorlage in new cylatroDruckvorlageList().FindCompleteBySql("kFormType = @kFormType AND kSprache IN (0, @kSprache)", "kSprache DESC, kDruckvorlage",
+                             new pelriTix("@kFormType", (int)cylatroDruckvorlage.VorlagenTypen.BestellungErinnerung), new pelriTix("@kSprache", int.Parse(kBenoetigterDBKey))))
+                {
+                    Items.Add(new cylatroComboBoxItemAmazon(oDruckvorlage.cName) { Value = oDruckvorlage.kDruckvorlage.ToString(), ValueObject = oDruckvorlage });
+                }
+            }
+            else if (kBenoetigterDBKey == "+1")
             {
                 switch (select)
                 {
@@ -316,7 +329,9 @@ namespace talteNor
             Items.Clear();
             var aTypen = select == cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform
                 ? new[] { cylatroDruckvorlage.VorlagenTypen.Auftrag, cylatroDruckvorlage.VorlagenTypen.Lieferschein }
-                : new[] { cylatroDruckvorlage.VorlagenTypen.Versandetikett };
+                : select == cylatroComboBoxSelect.cylatroComboBoxSelectDruckvorlagen2
+                    ? new[] { eTyp }
+                    : new[] { cylatroDruckvorlage.VorlagenTypen.Versandetikett };
             foreach (var eVorlagenTyp in aTypen)
             {
                 if (eTyp != cylatroDruckvorlage.VorlagenTypen.Undefiniert && eTyp != eVorlagenTyp)
@@ -326,6 +341,7 @@ namespace talteNor
                 {
                     var rclItem = new cylatroComboBoxItemAmazon(dr["cName"].ToString(), null, null);
                     rclItem.Value = dr["kLLVorlage"].ToString();
+                    rclItem.LLVorlage = Convert.ToInt32(dr["kLLVorlage"]);
                     rclItem.FormType = (int)eVorlagenTyp;
                     this.Items.Add(rclItem);
                 }

@@ -17,6 +17,14 @@ namespace melveFen.Properties {
             }
         }
         
+        // The supplier label dialog's header image (LieferantenEtikettDrucken); the first commit holds neither it nor its key.
+        public static global::System.Drawing.Bitmap Wawi_Lieferanten_Etiketten {
+            get {
+                object obj = ResourceManager.GetObject("Wawi_Lieferanten_Etiketten", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         public static string NokeineVorlage {
             get {
                 return ResourceManager.GetString("NokeineVorlage", resourceCulture);
