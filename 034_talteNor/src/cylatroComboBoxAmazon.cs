@@ -56,6 +56,8 @@ namespace talteNor
             AmazonAlleLager,
             /// <summary>Die Warenlager, in die der Einkauf bestellt (sein einziger Aufrufer liest ihre Schlüssel); keine Datei sagt mehr.</summary>
             RefreshOnly,
+            /// <summary>Die eigenen Versandarten (nEigeneVersandart = 1), ihr Wert der Schlüssel (kVersandArt), für den Versand beim Erstellen der Lieferscheine.</summary>
+            VersandartInternVersandLieferschein,
             /// <summary>Die Druckvorlagen der Aufträge (3) und Lieferscheine (7), ihr FormType der Typ (die Vorlagenwahl der alten Lieferscheinverwaltung).</summary>
             DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform,
             /// <summary>Die Druckvorlagen der Versandetiketten (die Etikettenwahl der alten Lieferscheinverwaltung).</summary>
@@ -302,6 +304,10 @@ namespace talteNor
                     InitAddressExport();
                     break;
 
+                case cylatroComboBoxSelect.VersandartInternVersandLieferschein:
+                    InitVersandartIntern();
+                    break;
+
                 case cylatroComboBoxSelect.PreisKalkModifikator:
                     InitPreisKalkModifikator();
                     break;
@@ -323,9 +329,16 @@ namespace talteNor
 
         /// <summary>
         /// Die Druckvorlagen (tLLVorlage) der Auswahl, ihr Wert der Schlüssel (kLLVorlage); ein anderer Typ als Undefiniert wählt nur ihn.
+        /// Eine andere Auswahl als die der Druckvorlagen füllt die Liste wie <see cref="init(cylatroComboBoxSelect)"/>.
         /// </summary>
         public void init(cylatroComboBoxSelect select, cylatroDruckvorlage.VorlagenTypen eTyp)
         {
+            if (select != cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform
+                && select != cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlformKunden)
+            {
+                init(select);
+                return;
+            }
             Items.Clear();
             var aTypen = select == cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform
                 ? new[] { cylatroDruckvorlage.VorlagenTypen.Auftrag, cylatroDruckvorlage.VorlagenTypen.Lieferschein }
@@ -526,6 +539,20 @@ namespace talteNor
             Items.Add(item);
 
             SelectedIndex = 0;
+        }
+
+        private void InitVersandartIntern()
+        {
+            Items.Clear();
+            cylatroVersandartList oVersandartList = new cylatroVersandartList();
+            oVersandartList.getAllObjects();
+            foreach (cylatroVersandart oVersandart in oVersandartList)
+            {
+                if (oVersandart.nEigeneVersandart == 1)
+                {
+                    Items.Add(new cylatroComboBoxItemAmazon(oVersandart.cName, null, null) { Value = oVersandart.kVersandArt.ToString() });
+                }
+            }
         }
 
         private void InitAddressExport()
