@@ -38,6 +38,15 @@ namespace prireTec.Collections
             RemoveAll(new List<T>(this).FindAll(fBedingung));
         }
 
+        /// <summary>Tauscht die Plätze von <paramref name="oErster"/> und <paramref name="oZweiter"/>; nichts wird entfernt.</summary>
+        public void Swap(T oErster, T oZweiter)
+        {
+            int nErster = IndexOf(oErster);
+            int nZweiter = IndexOf(oZweiter);
+            this[nErster] = oZweiter;
+            this[nZweiter] = oErster;
+        }
+
         protected override void RemoveItem(int nIndex)
         {
             _lDeletedItems.Add(this[nIndex]);
