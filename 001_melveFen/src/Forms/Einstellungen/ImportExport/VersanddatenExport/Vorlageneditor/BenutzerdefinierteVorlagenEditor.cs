@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlageneditor.ObjectPropertiesMenu;
 using privaNix;
-using prireTec.Templates.Renderer;
+using melveFen.Classes.Templates.Renderer;
 
 namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlageneditor
 {
@@ -46,7 +46,7 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlagene
             }
         }
 
-        public IRenderData Renderer
+        public IRenderer Renderer
         {
             get
             {

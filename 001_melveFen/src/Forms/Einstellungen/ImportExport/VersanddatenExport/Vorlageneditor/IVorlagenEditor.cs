@@ -1,4 +1,4 @@
-using prireTec.Templates.Renderer;
+using melveFen.Classes.Templates.Renderer;
 
 namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlageneditor
 {
@@ -8,6 +8,6 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlagene
     internal interface IVorlagenEditor
     {
         string Text { get; set; }
-        IRenderData Renderer { get; set; }
+        IRenderer Renderer { get; set; }
     }
 }

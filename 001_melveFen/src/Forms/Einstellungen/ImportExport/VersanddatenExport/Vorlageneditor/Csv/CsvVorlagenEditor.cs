@@ -9,7 +9,7 @@ using melveFen.Forms.Binder;
 using talteNor.Actions;
 using prireTec.Collections;
 using prireTec.Templates;
-using prireTec.Templates.Renderer;
+using melveFen.Classes.Templates.Renderer;
 using mellaRel.StructsAndEnums;
 
 namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlageneditor.Csv
@@ -507,6 +507,6 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlagene
 
         #endregion
 
-        public IRenderData Renderer { get; set; }
+        public IRenderer Renderer { get; set; }
     }
 }
