@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using CYLATRO.Wawi.Contracts.DispatcherBus;
-using CYLATRO.Wawi.Contracts.DispatcherBus.Payloads;
+using CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus;
+using CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus.Payloads;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;

@@ -4,9 +4,6 @@ namespace melveFen.Classes.DispatcherBus.Parsing;
 using Microsoft.Extensions.Logging;
 
 using CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus;
-using CYLATRO.Wawi.CoreConnector.Models.Branches.DispatcherBus.Dispatching;
-using CYLATRO.Wawi.CoreConnector.Models.Branches.DispatcherBus.Payload;
-using CYLATRO.Framework.ErrorHandling.Extensions;
 using CYLATRO.Framework.Core.Tools.Reflection;
 
 using cyteVo;

@@ -1,6 +1,5 @@
 namespace melveFen.Classes.DispatcherBus.Payloads;
 
-using melveFen.Resources;
 
 using CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus;
 using CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus.Payloads;

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using prireTec.classes.solsaTec;
-using CYLATRO.Wawi.Contracts.DispatcherBus;
+using CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus;
 
 namespace melveFen.Classes.DispatcherBus.Parsing.Types
 {

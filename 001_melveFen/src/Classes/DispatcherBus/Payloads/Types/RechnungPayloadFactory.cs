@@ -1,7 +1,7 @@
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus;
 using CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus.Payloads;
-using prireTec.classes.solsaTec.Rechnung;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.DispatcherBus.Payloads.Types;
 

@@ -19,6 +19,6 @@ internal class RechnungskorrekturPayloadFactory : IPayloadTypeFactory<Rechnungsk
         return new RechnungskorrekturPayload(payload.Event, 
             new GutschriftKey(payload.IdentityKey),
             new RechnungKey(gutschrift.kRechnung ?? 0),
-            new KundeKey(gutschrift.kKunde ?? 0));
+            new KundeKey(gutschrift.kKunde));
     }
 }

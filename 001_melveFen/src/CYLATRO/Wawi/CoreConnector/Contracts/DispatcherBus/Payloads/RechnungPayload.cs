@@ -1,0 +1,30 @@
+using CYLATRO.Data.Contracts.Keys;
+
+namespace CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus.Payloads
+{
+    /// <summary>
+    /// The dispatcher bus's notice that an invoice changed, with the keys of its records (in no file; written from its payload
+    /// factory, which creates it with what happened and these keys).
+    /// </summary>
+    public class RechnungPayload
+    {
+        public RechnungPayload(DispatcherEvent @event, RechnungKey rechnung, VerkaufAuftragKey auftrag, KundeKey kunde)
+        {
+            Event = @event;
+            Rechnung = rechnung;
+            Auftrag = auftrag;
+            Kunde = kunde;
+        }
+
+        public DispatcherEvent Event { get; }
+
+        /// <summary>The key of the invoice.</summary>
+        public RechnungKey Rechnung { get; }
+
+        /// <summary>The key of its order.</summary>
+        public VerkaufAuftragKey Auftrag { get; }
+
+        /// <summary>The key of its customer.</summary>
+        public KundeKey Kunde { get; }
+    }
+}
