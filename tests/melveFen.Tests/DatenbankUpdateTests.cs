@@ -1394,6 +1394,82 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void VcsUploadDataQueueCorrection_RunsInTheUpdateThatPasses1_5_9_AndSendsNothing()
+        {
+            IPostUpdateTask[] Aufgaben(int vonBuild) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 5, vonBuild, 0)), new NugetVersion(new Version(1, 6, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.VcsUploadDataQueueCorrection).ToArray();
+            var fake = new FakeConnection((sql, parameters) => null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DB.Verbindung = () => fake;
+            try
+            {
+                Assert.That(Aufgaben(9), Is.Empty);
+                Aufgaben(8).Single().Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            // Its Run is empty in the first commit: the queue's corrections below it are not run.
+            Assert.That(fake.Statements, Is.Empty);
+        }
+
+        [Test]
+        public void BestandskorrekturPosauftrag_AfterTheUpdateThatPasses1_5_46_2_GivesTheUndeliveredPosOrdersTheirAddresses_AndRunsTheirDelivery()
+        {
+            IPostUpdateTask[] Aufgaben(int vonRevision) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 5, 46, vonRevision)), new NugetVersion(new Version(1, 6, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.BestandskorrekturPosauftrag).ToArray();
+            // POS order 5 (receipt BON-5, shop 2) of customer 3 has no addresses yet; its position 50 is blocked, so its delivery fails.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kPlattform", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kAuftrag", 5, "kKunde", 3, "kShop", 2, "kPlattform", 7, "nKomplettAusgeliefert", 0, "cAuftragsNr", "AU-5", "cExterneAuftragsnummer", "BON-5")
+                : sql.StartsWith("SELECT kLagerDefaultShop", StringComparison.Ordinal) ? FakeConnection.Row("kLagerDefaultShop", 4)
+                : sql.StartsWith("SELECT * FROM tKunde WHERE", StringComparison.Ordinal) ? FakeConnection.Row("kKunde", 3, "cName", "Muster")
+                : sql.StartsWith("SELECT * FROM tAdresse WHERE kKunde = @kKunde AND nTyp = 0", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kAdresse", 8, "kKunde", 3, "cName", "Muster", "cOrt", "Berlin", "cPostID", "P-1")
+                : sql.StartsWith("SELECT COUNT(*) FROM Verkauf.tAuftragAdresse", StringComparison.Ordinal) ? FakeConnection.Row("n", 0)
+                : sql == "SELECT TOP 0 * FROM Verkauf.tAuftragAdresse"
+                    ? FakeConnection.Row("kAuftrag", 0, "nTyp", 0, "kKunde", 0, "cName", "", "cOrt", "", "cPostID", "", "nZolldokumenteErforderlich", 0)
+                : sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kAuftragPosition", 50, "kAuftrag", 5, "kArtikel", 500, "cArtNr", "A-500", "fAnzahl", 2m)
+                : sql.StartsWith("SELECT Pos.kAuftragPosition AS kBestellPos", StringComparison.Ordinal) ? FakeConnection.Row("kBestellPos", 50, "nSperrung", 6, "nWarnung", 0)
+                : sql.StartsWith("INSERT INTO [Pos].[tQueue]", StringComparison.Ordinal) ? FakeConnection.Row("kQueue", 1)
+                : null);
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DB.Verbindung = () => fake;
+            lock (spalten) spalten.Remove("Verkauf.tAuftragAdresse");
+            try
+            {
+                Assert.That(Aufgaben(3), Is.Empty);
+                Aufgaben(1).Single().Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                lock (spalten) spalten.Remove("Verkauf.tAuftragAdresse");
+            }
+
+            var auftraege = fake.Sent("SELECT * FROM Verkauf.tAuftrag WHERE kPlattform").Single();
+            Assert.That((auftraege["@kPlattform"], auftraege["@nKomplettAusgeliefert"]), Is.EqualTo(((object)7, (object)0)));
+            var adressen = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO Verkauf.tAuftragAdresse (", StringComparison.Ordinal)).Select(s =>
+            {
+                var spaltenNamen = s.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                return new[] { "kAuftrag", "nTyp", "kKunde", "cName", "cPostID", "nZolldokumenteErforderlich" }.Select(spalte => s.Value["@p" + spaltenNamen.IndexOf("[" + spalte + "]")]).ToArray();
+            }).ToArray();
+            Assert.That(adressen, Is.EqualTo(new[] { new object[] { 5, 0, 3, "Muster", "P-1", 0 }, new object[] { 5, 1, 3, "Muster", "P-1", 0 } }));
+            // The blocked order goes back to its POS shop's queue with the receipt and its position.
+            var eintrag = fake.Sent("INSERT INTO [Pos].[tQueue]").Single();
+            Assert.That(eintrag.Values, Has.Member(2).And.Member(5));
+            Assert.That(eintrag.Values.OfType<string>().Single(wert => wert.StartsWith("{", StringComparison.Ordinal)), Does.Contain("BON-5").And.Contain("\"ProductId\":500"));
+        }
+
+        [Test]
         public void ArtikelFilterEigenschaftMigration_AfterTheUpdateThatPasses1_5_10_SetsTheEanAndManufacturerIgnoreSettingOnceInEachUsersFilterSettings()
         {
             var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()

@@ -61,7 +61,7 @@ namespace CYLATRO.Database
         /// The rows of <paramref name="sql"/> as <typeparamref name="T"/> on any other connection (the old core's
         /// <c>System.Data.SqlClient</c> one), columns matched to properties by name or [Column].
         /// </summary>
-        public static IList<T> Query<T>(this IDbConnection connection, string sql, MissingPropertiesAction missingPropertiesAction = default, MultipleResultSetsOption multipleResultSetsOption = default, params SqlParameter[] parameters)
+        public static IList<T> Query<T>(this IDbConnection connection, string sql, MissingPropertiesAction missingPropertiesAction = default, MultipleResultSetsOption multipleResultSetsOption = default, params IDbDataParameter[] parameters)
         {
             // A SqlConnection handed over as an IDbConnection is read as the SqlConnection form reads it.
             if (connection is SqlConnection sqlConnection)

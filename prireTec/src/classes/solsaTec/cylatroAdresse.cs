@@ -129,5 +129,11 @@ namespace prireTec.classes.solsaTec
             get { return get("cUSTID", true); }
             set { set("cUSTID", value); }
         }
+
+        public string cPostID
+        {
+            get { return get("cPostID", true); }
+            set { set("cPostID", value); }
+        }
     }
 }

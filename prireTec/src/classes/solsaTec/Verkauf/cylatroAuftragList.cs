@@ -89,6 +89,15 @@ namespace prireTec.classes.solsaTec.Verkauf
             return this;
         }
 
+        /// <summary>Die Aufträge der Plattform mit dem Stand der Auslieferung (nKomplettAusgeliefert).</summary>
+        public static cylatroAuftragList FindByPlattformAndKomplettausgeliefert(int kPlattform, int nKomplettAusgeliefert)
+        {
+            var lAuftraege = new cylatroAuftragList();
+            lAuftraege.fillListFromDB("SELECT * FROM Verkauf.tAuftrag WHERE kPlattform = @kPlattform AND nKomplettAusgeliefert = @nKomplettAusgeliefert", true,
+                new pelriTix("@kPlattform", kPlattform), new pelriTix("@nKomplettAusgeliefert", nKomplettAusgeliefert));
+            return lAuftraege;
+        }
+
         /// <summary>Füllt die Liste mit den Aufträgen, die den Artikel enthalten und noch nicht ganz ausgeliefert sind (ohne stornierte).</summary>
         public void fillNichtOderTeillieferbarByArtikel(int kArtikel)
         {

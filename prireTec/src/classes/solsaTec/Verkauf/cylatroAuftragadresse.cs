@@ -156,5 +156,19 @@ namespace prireTec.classes.solsaTec.Verkauf
             get { return get("cZHaenden"); }
             set { set("cZHaenden", value); }
         }
+
+        /// <summary>Ob für die Adresse Zolldokumente erforderlich sind (1) oder nicht (0).</summary>
+        public int nZolldokumenteErforderlich
+        {
+            get { return getInt("nZolldokumenteErforderlich"); }
+            set { set("nZolldokumenteErforderlich", value); }
+        }
+
+        /// <summary>Der Kunde der Adresse (tKunde über <see cref="kKunde"/>); gesetzt, setzt er <see cref="kKunde"/>.</summary>
+        public cylatroKunde Kunde
+        {
+            get { return new cylatroKunde(kKunde); }
+            set { kKunde = value?.kKunde ?? 0; }
+        }
     }
 }

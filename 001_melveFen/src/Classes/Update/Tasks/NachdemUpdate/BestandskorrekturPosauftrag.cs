@@ -4,12 +4,12 @@ using prireTec.classes.solsaTec.Verkauf;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Sync.Core.Logging;
 using CYLATRO.Wawi.Sync.Core.Services.Pos.Order;
-using melveFen.Annotations;
+using CYLATRO.Shared.Annotations;
 using melveFen.Classes.Sync.PosOrderSteps;
 using melveFen.Classes.Update.Interface;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.DbaLayer.Logging.Sync.Repository.Business;
+using CYLATRO.Data.Contracts.TransferObjects.Sync;
 
 namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using melveFen.Classes.Update.Interface;
-using lanvaFen.Linq;
+using CYLATRO.Shared.Extensions;
 using CYLATRO.Database;
 using CYLATRO.Database.Entities.Amazon;
 using CYLATRO.Database.Repositories.Amazon;
