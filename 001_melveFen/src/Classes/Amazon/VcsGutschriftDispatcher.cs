@@ -8,6 +8,7 @@ using prireTec.classes;
 using prireTec.classes.solsaTec;
 using cyteVo;
 using melveFen.Models.PropertyProxy.Rechnung;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
 
 namespace melveFen.Classes.Amazon;
 /// <summary>

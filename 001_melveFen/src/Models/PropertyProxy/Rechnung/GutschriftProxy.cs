@@ -23,6 +23,10 @@ public class GutschriftProxy : PropertyProxyBaseClass<cylatroGutschrift>
     /// <summary>The credit note number, as the workflow log names the object.</summary>
     public override string DisplayValue => _proxyObject.cGutschriftNr;
 
+    /// <summary>The platform of the credit note (tgutschrift.kPlattform); 0 where it has none.</summary>
+    [Browsable(false)]
+    public int kPlattform => _proxyObject.kPlattform ?? 0;
+
     /// <summary>The customer the credit note is made out to.</summary>
     [DisplayName("Kunde")]
     public KundendetailsProxy Kunde => new KundendetailsProxy(_proxyObject.kKunde);
