@@ -334,7 +334,8 @@ namespace talteNor
         public void init(cylatroComboBoxSelect select, cylatroDruckvorlage.VorlagenTypen eTyp)
         {
             if (select != cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlform
-                && select != cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlformKunden)
+                && select != cylatroComboBoxSelect.DruckvorlageFuerLieferscheinverwaltungDruckvorlagenAuswahlformKunden
+                && select != cylatroComboBoxSelect.cylatroComboBoxSelectDruckvorlagen2)
             {
                 init(select);
                 return;

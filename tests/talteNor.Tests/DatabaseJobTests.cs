@@ -104,6 +104,21 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void TemplateChoiceOfAType_ListsTheLabelTemplatesOfThatType()
+        {
+            Datenbank((sql, p) => sql.StartsWith("SELECT kLLVorlage, cName FROM tLLVorlage") && (int)p["@nTyp"] == (int)prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Liefetikett
+                ? FakeConnection.Row("kLLVorlage", 4, "cName", "Lieferantenetikett")
+                : null);
+            using (var cb = new cylatroComboBoxAmazon())
+            {
+                // The supplier label dialog's choice (LieferantenEtikettDrucken).
+                cb.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.cylatroComboBoxSelectDruckvorlagen2, prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Liefetikett);
+
+                Assert.That(cb.Items.Cast<cylatroComboBoxItemAmazon>().Select(i => (i.ToString(), i.LLVorlage)), Is.EqualTo(new[] { ("Lieferantenetikett", 4) }));
+            }
+        }
+
+        [Test]
         public void CategoryBrowser_LoadsTheTopCategoriesFromTheDatabase()
         {
             Datenbank((sql, p) =>
