@@ -120,6 +120,9 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferant", p.Values.OfType<int>().Single(), "cFirma", "Stein KG");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tLieferant_kLieferant"))
                     return FakeConnection.Row("nAnzahl", 0);
+                if (sql.StartsWith("SELECT tLieferantenBestellungPos.kLieferantenBestellungPos, tLieferantenBestellungPos.kLieferantenBestellung, tLieferantenBestellungPos.fBestaetigteMenge"))
+                    return FakeConnection.Row("kLieferantenBestellungPos", 21, "kLieferantenBestellung", 3, "fBestaetigteMenge", 5.0m, "dBestaetigtesLieferdatum", new DateTime(2026, 3, 2),
+                        "fBestaetigterPreis", 10.0m, "nPositionBestaetigt", false, "kArtikel", 5, "cArtNr", "A-21", "fMenge", 5.0m, "fMengeGeliefert", 2.0m);
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE [kLieferantenBestellungPos]"))
                 {
                     // Position 21 is an article with 3 of 5 still open, 22 is of type 2, 23 is delivered in full.
@@ -855,6 +858,62 @@ namespace melveFen.Tests
             }
 
             auftragsdetails.Received(1).EditModel(Arg.Is<CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey>(k => k.kAuftrag == 80), Arg.Any<nint>(), Arg.Any<bool>());
+        }
+
+        [Test]
+        public void Bestellungsliste_ConfirmingAPositionInTheList_SavesItsConfirmedQuantityPriceDateAndMark()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            // The list's control hosts WPF, which does not load here: the controller is joined to the positions as its constructor joins them.
+            var controller = Bestellungsliste(bereich);
+            bereich.BestellungPositionsliste.BestellungPositionChanged += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), controller,
+                typeof(BestellungslisteController).GetMethod("PositionslisteDataSource_BestellungPositionChanged", BindingFlags.NonPublic | BindingFlags.Instance));
+            bereich.BestellungPositionsliste.BestellungKey = 3;
+            var position = bereich.BestellungPositionsliste.GetData().Single();
+
+            position.BestaetigteMenge = 4m;
+
+            var gesendet = fake.Sent("UPDATE tLieferantenBestellungPos SET fMengeGeliefert").Single();
+            Assert.That(new[] { gesendet["@kLieferantenBestellungPos"], gesendet["@fBestaetigteMenge"], gesendet["@fBestaetigterPreis"], gesendet["@dBestaetigtesLieferdatum"], gesendet["@nPositionBestaetigt"], gesendet["@fMengeGeliefert"] },
+                Is.EqualTo(new object[] { 21, 4m, 10.0m, new DateTime(2026, 3, 2), false, 2.0 }));
+            position.BestaetigteMenge = 4m;
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellungPos SET fMengeGeliefert"), Has.Count.EqualTo(1), "the same value again saves nothing");
+        }
+
+        [Test]
+        public void Bestellungsliste_DeliveryNotices_OpenForTheChosenOrder()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var fenster = Substitute.For<CYLATRO.Wawi.Windows.Contracts.Dialoge.IWindowService>();
+            var builder = Substitute.For<CYLATRO.Wawi.Windows.Contracts.Dialoge.IWindowBuilder<CYLATRO.Wawi.Lieferavis.Contracts.IAvisOverviewViewModel>>();
+            fenster.Builder<CYLATRO.Wawi.Lieferavis.Contracts.IAvisOverviewViewModel>(null).Returns(builder);
+            Action<CYLATRO.Wawi.Lieferavis.Contracts.IAvisOverviewViewModel> init = null;
+            builder.InitFunc(Arg.Do<Action<CYLATRO.Wawi.Lieferavis.Contracts.IAvisOverviewViewModel>>(a => init = a)).Returns(builder);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new CYLATRO.Infrastructure.Modularity.ModuleBase[] { new FensterModul(r => Microsoft.Extensions.DependencyInjection.ServiceCollectionServiceExtensions.AddSingleton(r, fenster)) });
+            try
+            {
+                Bestellungsliste(new EinkaufsverwaltungDataSource()).ActionBestellungLieferavisOnRun(this,
+                    new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 3 }) }));
+            }
+            finally
+            {
+                // The program's own window service again for the fixtures after this one.
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new CYLATRO.Infrastructure.Modularity.ModuleBase[] { new FensterModul(r => r.RegisterTypeInstance<CYLATRO.Wawi.Windows.Contracts.Dialoge.IWindowService, CYLATRO.Wawi.Windows.Dialoge.WindowService>()) });
+            }
+
+            builder.Received(1).ShowModal();
+            var avis = Substitute.For<CYLATRO.Wawi.Lieferavis.Contracts.IAvisOverviewViewModel>();
+            init(avis);
+            avis.Received(1).Init(3, 0);
+        }
+
+        private sealed class FensterModul : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly Action<CYLATRO.Infrastructure.Ioc.ITypeRegistrar> _registrieren;
+
+            public FensterModul(Action<CYLATRO.Infrastructure.Ioc.ITypeRegistrar> registrieren) => _registrieren = registrieren;
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar) => _registrieren(typeRegistrar);
         }
 
         private sealed class AuftragsdetailsModul : CYLATRO.Infrastructure.Modularity.ModuleBase

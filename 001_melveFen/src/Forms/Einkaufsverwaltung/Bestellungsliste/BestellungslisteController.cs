@@ -11,6 +11,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
     using CYLATRO.Ausgabe.Elemente;
     using CYLATRO.Data.Contracts.Keys;
     using CYLATRO.Data.Contracts.TransferObjects.Workflow;
+    using CYLATRO.Infrastructure.Ioc;
     using CYLATRO.Infrastructure.Shared;
     using CYLATRO.Wawi.FulfillmentNetwork.Contracts.Draderio;
     using CYLATRO.Wawi.FulfillmentNetwork.Contracts.Merchant.Inbound;
@@ -76,6 +77,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
 
             control.ActionBestellungAnlegen.Run += this.ActionBestellungAnlegenOnRun;
             control.ActionBestellungBearbeiten.Run += this.ActionBestellungBearbeitenOnRun;
+            control.ActionBestellungLieferavis.Run += this.ActionBestellungLieferavisOnRun;
             control.ActionBestellungLoeschen.Run += this.ActionBestellungLoeschenOnRun;
             control.ActionBestellungDuplizieren.Run += this.ActionBestellungDuplizierenOnRun;
 
@@ -100,6 +102,20 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
             control.ActionBestellungWorkflowAusfuehren.Run += this.ActionBestellungWorkflowAusfuehrenOnRun;
 
             control.ActionDraderioDetaillierteInformationOeffnen.Run += this.ActionDraderioDetaillierteInformationOeffnenOnRun;
+
+            positionslisteDataSource.BestellungPositionChanged += PositionslisteDataSource_BestellungPositionChanged;
+        }
+
+        private void PositionslisteDataSource_BestellungPositionChanged(object sender, EventArgs e)
+        {
+            // The sender is the changed position view model. The confirmation values are saved at
+            // once, then both lists reload.
+            var datenquelle = (BestellungPositionViewModel)sender;
+            StoredProceduresWrapper.SpLieferantenBestellungPosBearbeitenMitBestaetigung(
+                new cylatroLieferantenbestellungpos(datenquelle.BestellungPosId), datenquelle.BestaetigteMenge,
+                datenquelle.BestaetigtesLieferdatum, datenquelle.BestaetigterPreis, datenquelle.PositionBestaetigt);
+
+            RefreshAllDataSources();
         }
 
         public void ActionBestellungAbschliessenOnRun(object sender, ActionRunEventArgs<IList<BestellungViewModel>> actionRunEventArgs)
@@ -1112,6 +1128,26 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
                     this._positionslisteDataSource.Refresh();
                 }
             }
+        }
+
+        public void ActionBestellungLieferavisOnRun(object sender,
+            ActionRunEventArgs<IList<BestellungViewModel>> actionRunEventArgs)
+        {
+            _logger.Debug("ActionBestellungLieferavisOnRun");
+
+            if (actionRunEventArgs.Element.Count != 1)
+            {
+                this.GetDependencyResolver()
+                    .GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>()
+                    .ShowMessage(melveFen.Forms.Beschaffung.Resources.EinkaufResources.Beschaffungsverwaltung_BestellungenListe_GenauEineBestellungMussMarkiertSein, false);
+                return;
+            }
+
+            var servicePool = new ServicePool();
+            servicePool.GetInstance<CYLATRO.Wawi.Windows.Contracts.Dialoge.IWindowService>()
+                .Builder<CYLATRO.Wawi.Lieferavis.Contracts.IAvisOverviewViewModel>(null)
+                .InitFunc(x => x.Init(actionRunEventArgs.Element.Single().BestellungKey, 0))
+                .ShowModal();
         }
 
         public void ActionBestellungBearbeitenOnRun(object sender, ActionRunEventArgs<IList<BestellungViewModel>> actionRunEventArgs)

@@ -45,6 +45,10 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms
         [NotNull]
         public ElementAction<IList<BestellungViewModel>> ActionBestellungBearbeiten { get; }
 
+        /// <summary>Opens the delivery notices of the chosen order (the controller's ActionBestellungLieferavisOnRun); no button or menu item of the list is bound to it.</summary>
+        [NotNull]
+        public ElementAction<IList<BestellungViewModel>> ActionBestellungLieferavis { get; }
+
         [NotNull]
         public ElementAction<IList<BestellungViewModel>> ActionBestellungLoeschen { get; }
 

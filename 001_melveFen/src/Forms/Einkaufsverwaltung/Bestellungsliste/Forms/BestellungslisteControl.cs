@@ -53,6 +53,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms
 
             this.actionBestellungAnlegen = new SimpleAction();
             this.ActionBestellungBearbeiten = ActionFactory.ForSingleArgument<BestellungViewModel>();
+            this.ActionBestellungLieferavis = ActionFactory.ForSingleArgument<BestellungViewModel>();
             // Without the delete right, deletion is still allowed when at least one selected order
             // has a status other than awaiting authorisation, created or cancelled. With the
             // right, any selection of one or more orders may be deleted.
@@ -101,6 +102,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms
             this.actionBestellungAnlegen.Bind(this.btnAnlegen, this.nichtsParallelBestellungAnlegenToolStripMenuItem);
             this.ActionBestellungBearbeiten.Element = this.orders.SelectedItems;
             this.ActionBestellungBearbeiten.Bind(this.btnBearbeiten, this.nichtsParallelBestellungBearbeitenToolStripMenuItem);
+            this.ActionBestellungLieferavis.Element = this.orders.SelectedItems;
             this.ActionBestellungLoeschen.Element = this.orders.SelectedItems;
             this.ActionBestellungLoeschen.Bind(this.btnLöschen, this.nichtsParallelBestellungÖffnenToolStripMenuItem);
             this.ActionBestellungDuplizieren.Element = this.orders.SelectedItems;

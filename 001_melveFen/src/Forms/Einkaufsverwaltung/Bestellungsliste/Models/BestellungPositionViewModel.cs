@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Common.Forms.ListView.Common.EditModes;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Resources;
 using prireTec.DbaLayer.Beschaffungsverwaltung.Entity;
@@ -12,9 +13,23 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
     /// Wraps one order line entity for the list view; all values are read live from the entity on
     /// each access.
     /// </summary>
-    public class BestellungPositionViewModel : IListViewCustomRendering, IEquatable<BestellungPositionViewModel>
+    public class BestellungPositionViewModel : IListViewCustomRendering, IEquatable<BestellungPositionViewModel>, IListViewCustomEditing
     {
         private readonly BestellPositionenEntity _bestellPositionenEntity;
+
+        /// <summary>
+        ///     Ereignis, das eintritt, wenn sich eine Position ändert.
+        /// </summary>
+        public event EventHandler BestellungPositionChanged;
+
+        /// <summary>
+        ///     Löst das <see cref="BestellungPositionChanged" />-Ereignis aus.
+        /// </summary>
+        private void RaiseBestellungPositionChanged()
+        {
+            // With no subscribers the null-conditional invoke does nothing.
+            BestellungPositionChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         public BestellungPositionViewModel(BestellPositionenEntity bestellPositionenEntity)
         {
@@ -90,6 +105,95 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Kommentar")]
         [ListViewColumn("Kommentar", Visibility = ListViewColumnVisibility.Hide, Sortable = true)]
         public string Kommentar => _bestellPositionenEntity.cKommentar;
+
+
+        /// <summary>
+        ///     Bestätigtes voraussichtliches Lieferdatum
+        /// </summary>
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources), Name = "ListViewColumn_Bestaetigtes_Lieferdatum")]
+        [ListViewColumn("BestaetigtesLieferdatum", DisplayIndex = 13, Width = 57, Sortable = true, ValueType = ListViewValueType.SingleCellValueTypeType_DATETIME, IsEditable = true)]
+        public DateTime? BestaetigtesLieferdatum
+        {
+            get => _bestellPositionenEntity.dBestaetigtesLieferdatum;
+            set
+            {
+                // Nullable comparison treats null and null as equal. Re-entering the same value,
+                // including clearing an already empty date, raises no change event.
+                if (_bestellPositionenEntity.dBestaetigtesLieferdatum == value)
+                {
+                    return;
+                }
+
+                _bestellPositionenEntity.dBestaetigtesLieferdatum = value;
+                // The event is raised after the entity is written, so handlers read the new value.
+                RaiseBestellungPositionChanged();
+            }
+        }
+
+        /// <summary>
+        ///     Bestätigte Menge
+        /// </summary>
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources), Name = "ListViewColumn_Bestaetigte_Menge")]
+        [ListViewColumn("BestaetigteMenge", DisplayIndex = 6, Width = 66, Sortable = true, ValueType = ListViewValueType.SingleCellValueTypeType_NUMERIC, IsEditable = true)]
+        public decimal? BestaetigteMenge
+        {
+            get => _bestellPositionenEntity.fBestaetigteMenge;
+            set
+            {
+                // Unchanged quantities, with null and null counted as equal, return early so that
+                // no change event is raised.
+                if (_bestellPositionenEntity.fBestaetigteMenge == value)
+                {
+                    return;
+                }
+
+                _bestellPositionenEntity.fBestaetigteMenge = value;
+                RaiseBestellungPositionChanged();
+            }
+        }
+
+        /// <summary>
+        ///     Gibt an, ob die Position bestätigt wurde.
+        /// </summary>
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources), Name = "ListViewColumn_Position_Bestaetigt")]
+        [ListViewColumn("PositionBestaetigt", DisplayIndex = 17, Width = 66, Sortable = true, ValueType = ListViewValueType.SingleCellValueTypeType_BOOLEAN, IsEditable = true)]
+        public bool? PositionBestaetigt
+        {
+            get => _bestellPositionenEntity.nPositionBestaetigt;
+            set
+            {
+                // Setting the same flag again, or null over null, raises no change event.
+                if (_bestellPositionenEntity.nPositionBestaetigt == value)
+                {
+                    return;
+                }
+
+                _bestellPositionenEntity.nPositionBestaetigt = value;
+                RaiseBestellungPositionChanged();
+            }
+        }
+
+        /// <summary>
+        ///     Bestätigter Preis
+        /// </summary>
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources), Name = "ListViewColumn_Bestaetigter_Preis")]
+        [ListViewColumn("BestaetigterPreis", DisplayIndex = 9, Width = 55, Sortable = true, ValueType = ListViewValueType.SingleCellValueTypeType_DECIMAL, IsEditable = true)]
+        public decimal? BestaetigterPreis
+        {
+            get => _bestellPositionenEntity.fBestaetigterPreis;
+            set
+            {
+                // The event fires only for a real change of the confirmed price, with null and
+                // null counted as equal.
+                if (_bestellPositionenEntity.fBestaetigterPreis == value)
+                {
+                    return;
+                }
+
+                _bestellPositionenEntity.fBestaetigterPreis = value;
+                RaiseBestellungPositionChanged();
+            }
+        }
         
         public void BeforeRender(ListViewRenderArgs args)
         {
@@ -160,6 +264,31 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
         public override int GetHashCode()
         {
             return BestellungPosId.GetHashCode();
+        }
+
+        /// <summary>
+        ///     Wird kurz vor dem Editieren einer Zelle aufgerufen.
+        /// </summary>
+        /// <param name="args">Argumente über die aktuelle Zelle.</param>
+        public void BeforeEdit(ListViewBeforeEditArgs args)
+        {
+            // Only the three confirmation columns get an edit mode here; every other column keeps
+            // whatever args already holds. The cases rely on ColumnName equalling the property
+            // name, which the ListViewColumn names of these three properties do.
+            switch (args.ColumnName)
+            {
+                case nameof(BestaetigteMenge):
+                    // The confirmed quantity is edited as an integer, although the property is a
+                    // nullable decimal and is displayed as a numeric value.
+                    args.EditMode = ListViewEditModeFactory.GetEditMode(ListViewValueType.SingleCellValueTypeType_NUMERIC_INTEGER);
+                    break;
+                case nameof(BestaetigterPreis):
+                    args.EditMode = ListViewEditModeFactory.GetEditMode(ListViewValueType.SingleCellValueTypeType_DECIMAL);
+                    break;
+                case nameof(BestaetigtesLieferdatum):
+                    args.EditMode = ListViewEditModeFactory.GetEditMode(ListViewValueType.SingleCellValueTypeType_DATETIME);
+                    break;
+            }
         }
     }
 }

@@ -71,9 +71,24 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
                 return System.Linq.Enumerable.Empty<BestellungPositionViewModel>();
             }
 
-            // Evaluated lazily, so the repository is queried each time the result is enumerated,
-            // not when GetData returns.
-            return _repo.FindAllByBestellung(BestellungKey).Select(item => new BestellungPositionViewModel((item)));
+            var entities = _repo.FindAllByBestellung(BestellungKey);
+
+            // ToList materialises at once so each handler is attached to the instance the list shows;
+            // lazy enumeration would build new view models on every pass.
+            return entities.Select(item =>
+            {
+                var viewModel = new BestellungPositionViewModel(item);
+                // The item view model is passed as sender, not this source.
+                viewModel.BestellungPositionChanged += (_, _) => RaiseBestellungPositionChanged(viewModel);
+                return viewModel;
+            }).ToList();
+        }
+
+        public event System.EventHandler BestellungPositionChanged;
+
+        private void RaiseBestellungPositionChanged(BestellungPositionViewModel sender)
+        {
+            BestellungPositionChanged?.Invoke(sender, System.EventArgs.Empty);
         }
 
         /// <summary>
