@@ -1,5 +1,5 @@
 using CYLATRO.Database;
-using CYLATRO.Entities.StoredProcedures;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
 using CYLATRO.Entities.TableTypes.Rechnung;
 using CYLATRO.Shared.Extensions;
 using melveFen.Models.PropertyProxy.Rechnung;
