@@ -5,12 +5,24 @@ using lormeDor.Exceptions;
 using melveFen.Forms.Ebay.Resources;
 using melveFen.Staging.EbayVorlagen.EazyAuction;
 using melveFen.Staging.EbayVorlagen.Services;
+using melveFen.Staging.EbayVorlagenVerwaltung.Presentation.View.Controls;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.Ebay.Helper
 {
     /// <summary>Die eBay-Designvorlagen der Wawi und des eBay-Designservice.</summary>
     internal class EbayDesignvorlagenHelper
     {
+        private readonly EbayVorlageVorschauControl vorschau;
+        private readonly cylatroEbay_item ebayItem;
+
+        /// <summary>Die Vorschau der Designvorlage eines Angebots in <paramref name="vorschau"/>.</summary>
+        public EbayDesignvorlagenHelper(EbayVorlageVorschauControl vorschau, cylatroEbay_item ebayItem)
+        {
+            this.vorschau = vorschau;
+            this.ebayItem = ebayItem;
+        }
+
         /// <summary>
         /// Gleicht die Designvorlagen mit dem eBay-Designservice ab (<see cref="EbayVorlagenSynchronisationService"/>) und
         /// wartet darauf; Vorlagen mit fehlerhafter DotLiquid-Syntax werden danach als Fehler gemeldet.
