@@ -249,6 +249,12 @@ namespace prireTec
             }
         }
 
+        /// <summary>Führt die Aktion für jedes Objekt der Liste aus.</summary>
+        public void ForEach(System.Action<T> aAktion)
+        {
+            lObject.ForEach(aAktion);
+        }
+
         /// <summary>Das erste Objekt der Liste, auf das die Bedingung zutrifft, sonst null.</summary>
         public T Find(System.Predicate<T> match)
         {

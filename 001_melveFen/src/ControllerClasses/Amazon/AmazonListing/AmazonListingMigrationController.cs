@@ -87,14 +87,14 @@ public class AmazonListingMigrationController : DialogViewControllerBase
     private cylatroPf_amazon_itemmappingList GetItemMappings()
     {
         cylatroPf_amazon_itemmappingList itemMappings = [];
-        itemMappings.fillListFromDB(itemMappingListSql, MissingPropertiesMode.StopWithException, new pelriTix("@kItem", _itemId));
+        itemMappings.fillListFromDB(itemMappingListSql, MissingPropertiesMode.Exception, new pelriTix("@kItem", _itemId));
         return itemMappings;
     }
 
     private cylatroPf_amazon_itemList GetItems()
     {
         cylatroPf_amazon_itemList items = [];
-        items.fillListFromDB(itemListSql, MissingPropertiesMode.StopWithException, new pelriTix("@kItem", _itemId));
+        items.fillListFromDB(itemListSql, MissingPropertiesMode.Exception, new pelriTix("@kItem", _itemId));
 
         return items;
     }
