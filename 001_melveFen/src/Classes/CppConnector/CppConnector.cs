@@ -531,6 +531,9 @@ public class CppConnector
         throw new CppException(cName + ": der eBay-Dienst ist nicht erreichbar.");
     }
 
+    /// <summary>Öffnet die Details des Artikels.</summary>
+    public void ArtikelBearbeiten(int kArtikel) => melveFen.ControllerClasses.ArtikelDetails.ArtikelDetailsController.Edit(kArtikel);
+
     /// <summary>Legt eine Zeile von dbo.tbestellpos an.</summary>
     public void BestellPosAnlegen(int kArtikel, int kBestellung, decimal fVKPreis, decimal fMwSt, decimal nAnzahl, decimal fRabatt, string cstring, decimal fVKNetto, string cArtNr, byte nType, string cHinweis, int nHatUpload, string cUnique, int kKonfigitem, byte nDropshipping, decimal fEkNetto, string cOrderItemId, string cItemId, string cTransactionID, int kAmazonBestellungPos, int nSort, int kBestellStueckliste, ref int kBestellpos, bool istWorker)
     {

@@ -23,6 +23,12 @@ namespace prireTec.classes.solsaTec
             fillFromDB(kBestellPos);
         }
 
+        /// <summary>Lädt die Position, die aus der Position einer Amazon-Bestellung (kAmazonBestellungPos) entstand; false, wenn es keine gibt.</summary>
+        public bool fillByAmazonBestellPos(int kAmazonBestellungPos)
+        {
+            return fillFromDB("SELECT TOP 1 * FROM tbestellpos WHERE kAmazonBestellungPos = @kAmazonBestellungPos", new pelriTix("@kAmazonBestellungPos", kAmazonBestellungPos));
+        }
+
         /// <summary>Der Artikel der Position (0: keiner).</summary>
         public int tArtikel_kArtikel
         {

@@ -55,6 +55,14 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@fAnzahl", fAnzahl), new pelriTix("@bZulauf", bZulauf ? 1 : 0));
         }
 
+        /// <summary>Die Aufträge mit der Bestellnummer des Marktplatzes oder Shops (cInetBestellNr).</summary>
+        public static cylatroBestellungList FindByInetBestellNr(string cInetBestellNr)
+        {
+            var lAuftraege = new cylatroBestellungList();
+            lAuftraege.fillListFromDB("SELECT * FROM tBestellung WHERE cInetBestellNr = @cInetBestellNr", true, new pelriTix("@cInetBestellNr", cInetBestellNr));
+            return lAuftraege;
+        }
+
         /// <summary>Die Aufträge, die vom Auftrag abgesplittet wurden (kSplitBestellung).</summary>
         public static cylatroBestellungList FindBySplitBestellung(int kBestellung)
         {

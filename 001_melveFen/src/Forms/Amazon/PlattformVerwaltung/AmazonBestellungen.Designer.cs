@@ -433,7 +433,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
             // dtfDatum
             // 
             this.dtfDatum.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dtfDatum.DateFormat = talteNor.cylatroListViewEx.Filter.cylatroListViewExDateTimeFilter.ZeitraumModus.ccAfterDate;
+            this.dtfDatum.DateFormat = talteNor.cylatroListViewEx.Filter.cylatroListViewExDateTimeFilter.ZeitraumModus.Alle;
             this.dtfDatum.DateOnly = false;
             this.dtfDatum.ListView = null;
             this.dtfDatum.Location = new System.Drawing.Point(684, 1);

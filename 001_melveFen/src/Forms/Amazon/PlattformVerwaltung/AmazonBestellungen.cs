@@ -13,7 +13,6 @@ using prireTec;
 using melveFen.Classes.CppConnector;
 using talteNor.cylatroListViewEx;
 using talteNor.cylatroListViewEx.Filter;
-using privaNix.Events;
 using System.Linq;
 
 namespace melveFen.Forms.Amazon.PlattformVerwaltung
@@ -200,7 +199,7 @@ JOIN pf_amazon_bestellungpos ON pf_amazon_bestellungpos.kAmazonBestellung = pf_a
             filter.addWhereSQL(@"pf_amazon_bestellungpos.cArtNr");
             filter.addWhereSQL(@"pf_amazon_bestellungpos.cName");
             filter.addWhereSQL(@"tArtikelBeschreibung.cName");
-            filter.Operation = cylatroListViewExFilterOperation.like;
+            filter.Operation = cylatroListViewExFilterOperation.StringEnthält;
             lFilters.Add(filter);
 
             filter = new cylatroListViewExFilter("Nicht gelöscht", @"pf_amazon_bestellung.nDeleted=0");
@@ -214,7 +213,7 @@ JOIN pf_amazon_bestellungpos ON pf_amazon_bestellungpos.kAmazonBestellung = pf_a
             filter.addWhereSQL(@"pf_amazon_bestellung.cBuyerName");
             filter.addWhereSQL(@"pf_amazon_bestellung.cRecipientName");
             filter.addWhereSQL(@"pf_amazon_bestellung.cBuyerEmail");
-            filter.Operation = cylatroListViewExFilterOperation.like;
+            filter.Operation = cylatroListViewExFilterOperation.StringEnthält;
             lFilters.Add(filter);
 
             List<cylatroFilterComboBoxItem> items = new List<cylatroFilterComboBoxItem>();
@@ -251,7 +250,7 @@ JOIN pf_amazon_bestellungpos ON pf_amazon_bestellungpos.kAmazonBestellung = pf_a
             filter = new cylatroListViewExFilter("Status", this.cmbStatus);
             lFilters.Add(filter);
 
-            cmbAccount.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.cbsAmazonUser, true, "pf_amazon_bestellung.kUser", "21");
+            cmbAccount.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.AmazonAccount, true, "pf_amazon_bestellung.kUser", "21");
             filter = new cylatroListViewExFilter("Account", this.cmbAccount);
             lFilters.Add(filter);
 
@@ -541,7 +540,7 @@ END AS col1", "");
                     foreach (cylatroObject objOrder in this.lvBestellungen.SelectedCYLATROObjects)
                     {
                         cylatroPf_amazon_bestellung objAmazonOrder = new cylatroPf_amazon_bestellung();
-                        objAmazonOrder.fillFromCylatroObject(objOrder, prireTec.cylatroObject.CopyOptions.none);
+                        objAmazonOrder.fillFromCylatroObject(objOrder, prireTec.cylatroObject.CopyOptions.Nothing);
                         objAmazonOrder.FilledFromDB = true;
                         objAmazonOrder.nDeleted = 1;
                         objAmazonOrder.updateInDB();
@@ -668,14 +667,14 @@ WHERE pf_amazon_angebot.cSellerSKU = '{0}' AND pf_amazon_angebot.kUser = {1}", (
                         {
                             CppConnector.Instance.ArtikelBearbeiten(bestellposition.tArtikel_kArtikel);
                         }
-                        else if (!ControllerClasses.DbObjectController.ArtikelCtrl.tryOpenByArtikelnummer(position.cArtNr))
+                        else if (!ControllerClasses.DbObjectController.ArtikelCtrl.TryOpenByArtikelnummer(position.cArtNr, this.lvBestellungen.SelectedCYLATROObjects[0].GetInt32OrDefault("kUser", 0)))
                         {
                             cylatroMessageBox.Show("Der markierte Artikel kann nicht geöffnet werden.\r\nEntweder wurde der Artikel gelöscht, oder es handelt sich um eine Freiposition.");
                         }
                     }
                     else
                     {
-                        if (!ControllerClasses.DbObjectController.ArtikelCtrl.tryOpenByArtikelnummer(position.cArtNr))
+                        if (!ControllerClasses.DbObjectController.ArtikelCtrl.TryOpenByArtikelnummer(position.cArtNr, this.lvBestellungen.SelectedCYLATROObjects[0].GetInt32OrDefault("kUser", 0)))
                         {
                             cylatroMessageBox.Show("Der markierte Artikel kann nicht geöffnet werden.");
                         }
@@ -683,7 +682,7 @@ WHERE pf_amazon_angebot.cSellerSKU = '{0}' AND pf_amazon_angebot.kUser = {1}", (
                 }
                 else
                 {
-                    if (!ControllerClasses.DbObjectController.ArtikelCtrl.tryOpenByArtikelnummer(position.cArtNr))
+                    if (!ControllerClasses.DbObjectController.ArtikelCtrl.TryOpenByArtikelnummer(position.cArtNr, this.lvBestellungen.SelectedCYLATROObjects[0].GetInt32OrDefault("kUser", 0)))
                     {
                         cylatroMessageBox.Show("Der markierte Artikel kann nicht geöffnet werden.");
                     }
