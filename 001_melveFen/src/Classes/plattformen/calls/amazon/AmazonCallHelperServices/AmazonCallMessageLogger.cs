@@ -1,4 +1,3 @@
-using CYLATRO.Data.Contracts.Entities;
 using CYLATRO.Database.Dao;
 using CYLATRO.Shared.Extensions;
 using prireTec.classes.solsaTecOLD;

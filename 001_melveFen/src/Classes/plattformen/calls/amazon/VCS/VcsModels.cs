@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using melveFen.Classes.plattformen.Amazon;
 using Newtonsoft.Json;
 
 namespace melveFen.Classes.plattformen.calls.amazon.VCS
