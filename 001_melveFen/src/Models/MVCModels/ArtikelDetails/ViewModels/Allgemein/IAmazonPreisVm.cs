@@ -1,7 +1,6 @@
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Deprecated;
 using melveFen.Forms.ArtikelVerwaltung.Resources;
-using melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Interfaces;
 using melveFen.Models.MVCModels.ViewModels.Interfaces;
 using prireTec.classes.Models;
 using System;
