@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.SelectionData;
+using prireTec.classes.Models.Einheit.Mass;
 
 namespace melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Allgemein.Interface
 {
