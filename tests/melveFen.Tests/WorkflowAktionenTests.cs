@@ -117,6 +117,34 @@ namespace melveFen.Tests
             public override WorkflowObjectId WorkflowObjectId => (WorkflowObjectId)Abrechnungsobjekt;
         }
 
+        /// <summary>The user's own event that the shipping cost billing workflows are stored for, and a kind of objects with shipments.</summary>
+        private const int Versandkosten = 617;
+
+        private const int Versandobjekt = 9105;
+
+        /// <summary>A billed object with one shipment: shipping method 3, 3 kg.</summary>
+        private class Sendung : DispatchableBillingProxyBase<jallaZa>, IVersandartContainingDispatchableObjekt
+        {
+            public Sendung(int kArtikel) => _proxyObject = new jallaZa(kArtikel);
+
+            public override CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.KundeInfo GetFulfillmentKundeInfo() =>
+                new CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.KundeInfo(new CYLATRO.Data.Contracts.Keys.KundeKey(7), new CYLATRO.Data.Contracts.Keys.KundenGruppeKey(1), true);
+
+            public override WorkflowObjectId WorkflowObjectId => (WorkflowObjectId)Versandobjekt;
+
+            public IEnumerable<VersandInfo> GetVersandInfos() => new[] { new VersandInfo(new CYLATRO.Data.Contracts.Keys.VersandartKey(3), 3.0) };
+        }
+
+        /// <summary>Shipping method 3 bills article 10 up to 2 kg, article 11 up to 5 kg, else article 12.</summary>
+        private static DraderioAktionVersandkostenAbrechnungsPosition VersandkostenAktion()
+        {
+            var aktion = new DraderioAktionVersandkostenAbrechnungsPosition { FallbackArtikelnummer = "A-5" };
+            aktion.VersandArtArtikelMappings.Add(new DraderioAktionVersandkostenAbrechnungsPosition.SerializableVersandartArtikelMapping(10, "V-2", 3, "Paket", 2.0));
+            aktion.VersandArtArtikelMappings.Add(new DraderioAktionVersandkostenAbrechnungsPosition.SerializableVersandartArtikelMapping(11, "V-5", 3, "Paket", 5.0));
+            aktion.VersandArtArtikelMappings.Add(new DraderioAktionVersandkostenAbrechnungsPosition.SerializableVersandartArtikelMapping(12, "V-0", 3, "Paket", null));
+            return aktion;
+        }
+
         private static readonly IFulfillmentNetwork Netzwerk = Substitute.For<IFulfillmentNetwork>();
 
         /// <summary>The visibility the payment fetch's workflow gives the fetched transactions.</summary>
@@ -184,6 +212,10 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Versandkosten)
+                return FakeConnection.Row("kWorkflow", 49, "cName", "Versandkosten", "nObjekt", Versandobjekt, "nEvent", Versandkosten, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 49)
+                return FakeConnection.Row("kWorkflowAktion", 50, "kWorkflow", 49, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(VersandkostenAktion()));
             // The billing workflow adds a free position of 2 x 1.50 (19 %) for each object; customer 7's active billing is 5.
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Abrechnung)
                 return FakeConnection.Row("kWorkflow", 47, "cName", "Abrechnung", "nObjekt", Abrechnungsobjekt, "nEvent", Abrechnung, "nPos", 1);
@@ -531,6 +563,19 @@ namespace melveFen.Tests
                 Is.EqualTo(new object[] { 5, "Verpackung", 2m, 1.5m, 19m }));
             var eintrag = _connection.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungEinzelnachweis").Single();
             Assert.That(new[] { eintrag["@kAbrechnungPos"], eintrag["@nObjekt"], eintrag["@kObjektPk"] }, Is.EqualTo(new object[] { 77, Abrechnungsobjekt, 5 }));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void VersandkostenAbrechnungsPosition_BillsTheArticleOfTheLightestWeightStepTheShipmentFits()
+        {
+            evneRelObjektList.Instance.Register((WorkflowObjectId)Versandobjekt, pk => new Sendung(pk));
+
+            new CustomWorkflowService((WorkflowObjectId)Versandobjekt).ExecuteCustomWorkflow(Versandkosten, new[] { 5 });
+            CppHooks.Instance.ValidateClosing();
+
+            var position = _connection.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungPos").Single();
+            Assert.That(new[] { position["@kAbrechnung"], position["@kArtikel"], position["@fAnzahl"] }, Is.EqualTo(new object[] { 5, 11, 1m }));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
         }
 
