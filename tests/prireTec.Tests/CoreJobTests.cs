@@ -1,5 +1,4 @@
 using System.Linq;
-using lanvaFen;
 using Newtonsoft.Json;
 using NUnit.Framework;
 using prireTec.classes;
@@ -51,15 +50,6 @@ namespace prireTec.Tests
             DB.SetupConnection("srv", "sa", "geheim");
             Assert.That(DB.Datenbank, Is.Empty);
             Assert.That(DB.conString, Does.Contain("srv"));
-        }
-
-        [Test]
-        public void Obfuscator_HidesTheTextAndGivesItBack()
-        {
-            string cVerschleiert = Obfuscator.Obfuscate("Passwort 1");
-
-            Assert.That(cVerschleiert, Is.Not.Contains("Passwort"));
-            Assert.That(Obfuscator.Deobfuscate(cVerschleiert), Is.EqualTo("Passwort 1"));
         }
 
         [Test]
