@@ -327,6 +327,12 @@ namespace prireTec
                 oObject.saveInDB();
         }
 
+        /// <summary>Löscht jedes Objekt aus seiner Tabelle; die Liste bleibt.</summary>
+        public void deleteInDB()
+        {
+            deleteInDB(false);
+        }
+
         /// <summary>Löscht jedes Objekt aus seiner Tabelle; mit <paramref name="bLeeren"/> wird die Liste danach geleert.</summary>
         public void deleteInDB(bool bLeeren)
         {

@@ -916,6 +916,98 @@ namespace melveFen.Tests
             public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar) => _registrieren(typeRegistrar);
         }
 
+        /// <summary>
+        /// The purchase list's control and controller, as the window joins them, on rows of article 5 of supplier 7: row 1 (3 in
+        /// warehouse 1), row 2 (4 in warehouse 1), row 3 (2 in warehouse 2); each row is read back by its key.
+        /// </summary>
+        private EinkaufslisteControl Einkaufsliste(out List<LieferArtikelViewModel> zeilen)
+        {
+            var tabelle = FakeConnection.Row("kArtikelEinkaufsliste", 1, "kArtikel", 5, "fAnzahl", 3m, "kLieferant", 7, "kWarenlager", 1, "cHinweis", "", "fEKNetto", 10m);
+            tabelle.Rows.Add(2, 5, 4m, 7, 1, "", 10m);
+            tabelle.Rows.Add(3, 5, 2m, 7, 2, "", 10m);
+            var verbindung = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tArtikelEinkaufsliste.kArtikelEinkaufsliste"))
+                    return tabelle;
+                if (sql.StartsWith("SELECT * FROM tArtikelEinkaufsliste WHERE kArtikelEinkaufsliste = "))
+                {
+                    var zeile = tabelle.Select("kArtikelEinkaufsliste = " + p["@kArtikelEinkaufsliste"]).Single();
+                    return FakeConnection.Row("kArtikelEinkaufsliste", zeile["kArtikelEinkaufsliste"], "kArtikel", 5, "fAnzahl", Convert.ToDouble(zeile["fAnzahl"]), "kLieferant", 7, "kWarenlager", zeile["kWarenlager"], "cHinweis", "", "kBenutzer", 1);
+                }
+                if (sql == "SELECT TOP 0 * FROM tArtikelEinkaufsliste")
+                    return LieferantenBestellungManuellTests.Spalten("kArtikelEinkaufsliste", "kArtikel", "kWarenlager", "kLieferant", "fAnzahl", "cHinweis", "kBenutzer");
+                if (sql.StartsWith("INSERT INTO tArtikelEinkaufsliste ("))
+                    return FakeConnection.Row("kArtikelEinkaufsliste", 9);
+                return null;
+            });
+            fake = verbindung;
+            prireTec.DB.Verbindung = () => verbindung;
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Resume(false);
+            var control = new EinkaufslisteControl();
+            new EinkaufslisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), liste);
+            zeilen = liste.GetData().ToList();
+            return control;
+        }
+
+        [Test]
+        public void Einkaufsliste_AddingARowAgain_CopiesItWithoutQuantityAndSupplier()
+        {
+            var control = Einkaufsliste(out var zeilen);
+
+            control.ActionArtikelHinzufuegen.Element = new List<LieferArtikelViewModel> { zeilen[0] };
+            control.ActionArtikelHinzufuegen.Fire(control.ActionArtikelHinzufuegen.Element);
+
+            Assert.That(new[] { fake.Inserted("tArtikelEinkaufsliste", "kArtikel"), fake.Inserted("tArtikelEinkaufsliste", "fAnzahl"), fake.Inserted("tArtikelEinkaufsliste", "kLieferant"), fake.Inserted("tArtikelEinkaufsliste", "kWarenlager") },
+                Is.EqualTo(new object[] { 5, 0.0, 0, 1 }));
+        }
+
+        [Test]
+        public void Einkaufsliste_MergingRowsOfOneArticle_AddsTheirQuantitiesToTheFirst_AndDeletesTheOthers()
+        {
+            var control = Einkaufsliste(out var zeilen);
+
+            control.ActionArtikelZusammenfuegen.Fire(new List<LieferArtikelViewModel> { zeilen[0], zeilen[2] });
+
+            Assert.That(fake.Updated("tArtikelEinkaufsliste", "fAnzahl"), Is.EqualTo(5.0));
+            Assert.That(fake.Sent("UPDATE tArtikelEinkaufsliste SET ").Single()["@pk0"], Is.EqualTo(1));
+            Assert.That(fake.Sent("DELETE FROM tArtikelEinkaufsliste ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
+        }
+
+        [Test]
+        public void Einkaufsliste_Summarising_JoinsTheRowsOfOneArticleSupplierWarehouseAndNote_IntoANewRow()
+        {
+            var control = Einkaufsliste(out _);
+
+            ((BaseAction)control.ActionArtikelZusammenfassen).Fire();
+
+            Assert.That(fake.Sent("DELETE FROM tArtikelEinkaufsliste ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 1, 2 }));
+            Assert.That(new[] { fake.Inserted("tArtikelEinkaufsliste", "fAnzahl"), fake.Inserted("tArtikelEinkaufsliste", "kWarenlager"), fake.Inserted("tArtikelEinkaufsliste", "kLieferant") },
+                Is.EqualTo(new object[] { 7.0, 1, 7 }));
+        }
+
+        [Test]
+        public void Einkaufsliste_SummarisingIntoAWarehouse_JoinsTheArticlesRowsOfEveryWarehouseThere()
+        {
+            var control = Einkaufsliste(out _);
+
+            control.ActionArtikelZusammenfassenWarenlager.Fire(2);
+
+            Assert.That(fake.Sent("DELETE FROM tArtikelEinkaufsliste ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 1, 2, 3 }));
+            Assert.That(new[] { fake.Inserted("tArtikelEinkaufsliste", "fAnzahl"), fake.Inserted("tArtikelEinkaufsliste", "kWarenlager") }, Is.EqualTo(new object[] { 9.0, 2 }));
+        }
+
+        [Test]
+        public void Einkaufsliste_ChoosingARowsWarehouse_WritesItIntoThatRow()
+        {
+            Einkaufsliste(out var zeilen);
+
+            zeilen[0].Warenlager = new melveFen.Forms.Beschaffungsverwaltung.Einkaufsliste.Models.WarenlagerViewModel(2, "Halle 2");
+
+            var gesendet = fake.Sent("UPDATE tArtikelEinkaufsliste SET kWarenlager").Single();
+            Assert.That(new[] { gesendet["@kWarenlager"], gesendet["@kArtikelEinkaufsliste"] }, Is.EqualTo(new object[] { 2, 1 }));
+        }
+
         private sealed class AuftragsdetailsModul : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails.IAuftragsdetailsDialogService _auftragsdetails;

@@ -38,10 +38,11 @@ namespace prireTec.classes.solsaTec
             set { set("kArtikel", value); }
         }
 
-        public int kArtikelEinkaufsliste
+        /// <summary>Der Schlüssel der Zeile; long, wie die Zeilen der Einkaufsliste ihn tragen, gespeichert als int.</summary>
+        public long kArtikelEinkaufsliste
         {
             get { return getInt("kArtikelEinkaufsliste"); }
-            set { set("kArtikelEinkaufsliste", value); }
+            set { set("kArtikelEinkaufsliste", (int)value); }
         }
 
         public int kBenutzer
@@ -76,6 +77,23 @@ namespace prireTec.classes.solsaTec
         public bool fillFromDB(int kArtikel)
         {
             return fillFromDB("SELECT * FROM tArtikelEinkaufsliste WHERE kArtikel = @kArtikel", new pelriTix("@kArtikel", kArtikel));
+        }
+
+        /// <summary>
+        /// Lädt die Zeile mit ihrem Schlüssel (kArtikelEinkaufsliste): so rufen die Aktionen der Einkaufsliste sie für eine ihrer
+        /// Zeilen auf (ein long, wo der Artikel ein int ist).
+        /// </summary>
+        public bool fillFromDB(long kArtikelEinkaufsliste)
+        {
+            return fillFromDB("SELECT * FROM tArtikelEinkaufsliste WHERE kArtikelEinkaufsliste = @kArtikelEinkaufsliste",
+                new pelriTix("@kArtikelEinkaufsliste", (int)kArtikelEinkaufsliste));
+        }
+
+        /// <summary>Setzt das Warenlager der Zeile (kArtikelEinkaufsliste).</summary>
+        public static void setWarenlager(long kArtikelEinkaufsliste, int kWarenlager)
+        {
+            DB.executeCommandSQL("UPDATE tArtikelEinkaufsliste SET kWarenlager = @kWarenlager WHERE kArtikelEinkaufsliste = @kArtikelEinkaufsliste",
+                new pelriTix("@kWarenlager", kWarenlager), new pelriTix("@kArtikelEinkaufsliste", (int)kArtikelEinkaufsliste));
         }
 
         /// <summary>Setzt den Lieferanten der Zeile des Artikels.</summary>

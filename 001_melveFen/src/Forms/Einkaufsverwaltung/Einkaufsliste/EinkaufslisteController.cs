@@ -15,6 +15,9 @@ using melveFen.Forms.Statistik;
 using log4net;
 using System;
 using talteNor.Actions;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.Windows;
+using EinkaufResources = melveFen.Forms.Beschaffungsverwaltung.Resources.EinkaufResources;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
 {
@@ -40,11 +43,242 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
             control.ActionBestellungErzeugen.Run += BestellungErzeugen;
             control.ActionBestellungErzeugenMarkierte.Run += BestellungErzeugenMarkierte;
             control.ActionLieferantenzuordnung.Run += Lieferantenzuordnung;
+            control.ActionArtikelZusammenfuegen.Run += ActionArtikelZusammenfuegenOnRun;
+            control.ActionArtikelHinzufuegen.Run += ActionActionArtikelHinzufuegenOnRun;
+            control.ActionArtikelZusammenfassen.Run += ActionArtikelZusammenfassenOnRun;
+            control.ActionArtikelZusammenfassenWarenlager.Run += ActionArtikelZusammenfassenWarenlagerOnRun;
             einkaufslisteDataSource.BestellmengeChanged += OnBestellmengeChanged;
             einkaufslisteDataSource.LieferantChanged += OnLieferantChanged;
             einkaufslisteDataSource.HinweisChanged += OnHinweisChanged;
+            einkaufslisteDataSource.WarenlagerChanged += (sender, args) =>
+            {
+                if (sender is LieferArtikelViewModel item)
+                {
+                    ChangeWarenlager(item.kArtikelEinkaufsliste, item.Warenlager.Id);
+                }
+            };
             _logger = logger;
             _dataSource = einkaufslisteDataSource;
+        }
+
+        private void ActionArtikelZusammenfassenWarenlagerOnRun(
+            object sender,
+            ActionRunEventArgs<int> e
+        )
+        {
+            _logger.Debug("ActionBestellungErzeugenAlleOnRun");
+            ArtikelZusammenfassenNachWarenlager(_dataSource.GetData().ToList(), e.Element);
+            _dataSource.Refresh();
+        }
+
+        private void ActionArtikelZusammenfassenOnRun(
+            object sender,
+            System.EventArgs e
+        )
+        {
+            _logger.Debug("ActionBestellungErzeugenAlleOnRun");
+            ArtikelZusammenfassen(_dataSource.GetData().ToList());
+            _dataSource.Refresh();
+        }
+
+        private void ActionActionArtikelHinzufuegenOnRun(
+            object sender, 
+            ActionRunEventArgs<IList<LieferArtikelViewModel>> actionRunEventArgs
+        )
+        {
+            _logger.Debug("ActionActionArtikelHinzufuegenOnRun");
+            // Each selected row is copied with a new key, a zero quantity and no supplier, so the
+            // same article can go into a second line, for example for another supplier.
+            jallaZaeinkaufslisteList newItems = new jallaZaeinkaufslisteList(); 
+            foreach (var selected in actionRunEventArgs.Element)
+            {
+                var element = new jallaZaeinkaufsliste();
+                
+                
+                element.fillFromDB(selected.kArtikelEinkaufsliste);
+                element.kArtikelEinkaufsliste = 0;
+                element.fAnzahl = 0;
+                element.kLieferant = 0;
+                // With FilledFromDB false, Save treats each copy as a new row instead of updating
+                // the row it was read from.
+                element.FilledFromDB = false;
+                newItems.Add(element);
+            }
+            newItems.Save();
+            _dataSource.Refresh();
+        }
+
+
+        private void ChangeWarenlager(long kArtikelEinkaufsliste, int kWarenlager)
+        {
+            jallaZaeinkaufsliste.setWarenlager(kArtikelEinkaufsliste, kWarenlager);
+        }
+        
+        private void ActionArtikelZusammenfuegenOnRun(
+            object sender,
+            ActionRunEventArgs<IList<LieferArtikelViewModel>> actionRunEventArgs
+        )
+        {
+            _logger.Debug("ActionArtikelZusammenfuegenOnRun");
+
+            // Merging needs at least two rows, and all of them must have the same ArtikelId.
+            if (actionRunEventArgs.Element.Count < 2)
+            {
+                DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(EinkaufResources.EinkaufslisteController_ActionArtikelZusammenfuegenOnRun_Sie_müssen_mindestens_zwei_Artikel_markieren_um_sie_zusammenzufügen_, false);
+                return;
+            }
+
+            if (actionRunEventArgs.Element.GroupBy(o => o.ArtikelId).Count() > 1)
+            {
+                DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(EinkaufResources.EinkaufslisteController_ActionArtikelZusammenfuegenOnRun_Es_dürfen_nur_gleiche_Artikel_zusammenzufügt_werden_, false);
+
+                return;
+            }
+            ArtikelZusammenfuegen(actionRunEventArgs.Element);
+            _dataSource.Refresh();
+        }
+
+        /// <summary>
+        /// All rows here belong to the same article, which the caller checks; the first selected
+        /// row keeps its key and takes on the summed quantity of the others, e.g. 4 + 6 becomes 10,
+        /// and the others are deleted.
+        /// </summary>
+        private void ArtikelZusammenfuegen(IList<LieferArtikelViewModel> items)
+        {
+            var FirstElement = new jallaZaeinkaufsliste();
+            FirstElement.fillFromDB(items[0].kArtikelEinkaufsliste);
+            var DeletedItem = new jallaZaeinkaufslisteList();
+            // The first row is filtered out by its key, so it is never added to both the update
+            // and the delete list.
+            foreach (var item in items.Where(o=> o.kArtikelEinkaufsliste != FirstElement.kArtikelEinkaufsliste))
+            {
+                var Deleted = new jallaZaeinkaufsliste();
+                Deleted.fillFromDB(item.kArtikelEinkaufsliste);
+                DeletedItem.Add(Deleted);
+
+                FirstElement.fAnzahl += Deleted.fAnzahl;
+            }
+
+            // The update runs before the delete, so if it fails no quantities are lost.
+            FirstElement.updateInDB();
+            DeletedItem.deleteInDB();
+        }
+
+        private void ArtikelZusammenfassenNachWarenlager(List<LieferArtikelViewModel> items, int kWarenlager)
+        {
+            // This groups without the warehouse, so the same article and supplier from different
+            // warehouses are combined into one row placed in the given warehouse kWarenlager.
+            var groupedItems = items.GroupBy(LieferArtikel => new { LieferArtikel.ArtikelId, LieferArtikel.kLieferant, Hinweis = (LieferArtikel.Hinweis ?? "") });
+
+            jallaZaeinkaufslisteList InsertedItem = new jallaZaeinkaufslisteList();
+            jallaZaeinkaufslisteList DeletedItem = new jallaZaeinkaufslisteList();
+
+            jallaZaeinkaufsliste FirstItem = new jallaZaeinkaufsliste();
+
+            int i = 0;
+            //Filtern der GruppedItems, damit nur groppierte Items gerückgegeben werden
+            //Anderenfalls müssen wir wissen wieviel items in der Liste sind.
+            foreach (var item in groupedItems.Where(o => o.Count() > 1))
+            {
+                i = 0;
+                // Ordering by key makes the oldest row supply the supplier, price, creation date
+                // and note of the new row.
+                foreach(var element in item.OrderBy(o => o.kArtikelEinkaufsliste))
+                {
+                    if(i == 0)
+                    {
+                        //Neues Element anlegen
+                        FirstItem = new jallaZaeinkaufsliste
+                        {
+                            kBenutzer = BenutzerManager.Current.kAngemeldeterBenutzer,
+                            kArtikel = element.ArtikelId,
+                            kArtikelEinkaufsliste = 0,
+                            kWarenlager = kWarenlager,
+                            cHinweis = element.Hinweis,
+                            fEKNettoLieferant = (double)element.EKNettoAktuell,
+                            dErstellt = element.Erstellt,
+                            kLieferant = element.LieferantId.Id,
+                            fAnzahl = (double)element.Anzahl
+                        };
+                    }
+                    else
+                    {
+                        FirstItem.fAnzahl += (double)element.Anzahl;
+                    }
+
+                    DeletedItem.Add(new jallaZaeinkaufsliste
+                    {                        
+                         kArtikelEinkaufsliste = element.kArtikelEinkaufsliste
+                    });                    
+
+                    i++;
+                }
+
+                InsertedItem.Add(FirstItem);
+
+                FirstItem = new jallaZaeinkaufsliste();
+            }
+
+            // Old rows are deleted before the new ones are inserted, and the two steps are not
+            // shown in a shared transaction, so a failed insert leaves the list without these
+            // rows.
+            DeletedItem.deleteInDB();
+            InsertedItem.insertInDB();
+        }
+
+        private void ArtikelZusammenfassen(IList<LieferArtikelViewModel> items)
+        {
+            var groupedItems = items.GroupBy(LieferArtikel => new { LieferArtikel.ArtikelId, LieferArtikel.Warenlager.Id, LieferArtikel.kLieferant, Hinweis = (LieferArtikel.Hinweis ?? "") });
+
+            jallaZaeinkaufslisteList InsertedItem = new jallaZaeinkaufslisteList();
+            jallaZaeinkaufslisteList DeletedItem = new jallaZaeinkaufslisteList();
+
+            jallaZaeinkaufsliste FirstItem = new jallaZaeinkaufsliste();
+
+            int i = 0;
+            //Filtern der GruppedItems, damit nur groppierte Items gerückgegeben werden
+            //Anderenfalls müssen wir wissen wieviel items in der Liste sind.
+            foreach (var item in groupedItems.Where(o => o.Count() > 1))
+            {
+                i = 0;
+                foreach (var element in item.OrderBy(o => o.kArtikelEinkaufsliste))
+                {
+                    if (i == 0)
+                    {
+                        //Neues Element anlegen
+                        FirstItem = new jallaZaeinkaufsliste
+                        {
+                            kBenutzer = BenutzerManager.Current.kAngemeldeterBenutzer,
+                            kArtikel = element.ArtikelId,
+                            kArtikelEinkaufsliste = 0,
+                            kWarenlager = element.Warenlager.Id,
+                            cHinweis = string.Format(EinkaufResources.Einkaufsliste_Zusammengefasst, item.Count()),
+                            fEKNettoLieferant = (double)element.EKNettoAktuell,
+                            dErstellt = element.Erstellt,
+                            kLieferant = element.LieferantId.Id,
+                            fAnzahl = (double)element.Anzahl
+                        };
+                    }
+                    else
+                    {
+                        FirstItem.fAnzahl += (double)element.Anzahl;
+                    }
+
+                    DeletedItem.Add(new jallaZaeinkaufsliste
+                    {
+                        kArtikelEinkaufsliste = element.kArtikelEinkaufsliste
+                    });
+
+                    i++;
+                }
+
+                InsertedItem.Add(FirstItem);
+
+                FirstItem = new jallaZaeinkaufsliste();
+            }
+
+            DeletedItem.deleteInDB();
+            InsertedItem.insertInDB();
         }
 
         private void SetLieferant(int artikelId, int lieferantId)

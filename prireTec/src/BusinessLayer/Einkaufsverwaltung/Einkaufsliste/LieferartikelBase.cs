@@ -21,6 +21,11 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste
 
         public int LieferantId { get; set; }
 
+        /// <summary>Das Warenlager der Zeile (tArtikelEinkaufsliste.kWarenlager), ohne eines 0 oder null.</summary>
+        public int? kWarenlager { get; set; }
+
+        public string WarenlagerName { get; set; }
+
         public string LieferantName { get; set; }
 
         public double MindestAbnahme { get; set; }

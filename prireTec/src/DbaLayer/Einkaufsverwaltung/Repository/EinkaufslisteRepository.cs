@@ -22,14 +22,15 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                       tLiefArtikel.nAbnahmeIntervall, tLiefArtikel.cWaehrung, tLagerbestand.fVerfuegbar, tArtikel.nMidestbestand, tLagerbestand.fZulauf, tLagerbestand.fLagerbestandEigen,
                       tArtikelEinkaufsliste.fAnzahl * tLiefArtikel.fEKNetto AS fEKNettoGesamt, tArtikel.fEKNetto AS fArtikelGLD, tBenutzer.cName AS cBenutzer,
                       tArtikelEinkaufsliste.dErstellt, tLagerbestand.fInAuftraegen, tArtikel.cHAN, tLiefArtikel.cLiefArtNr, tLiefArtikel.cName AS cNameBeimLieferanten,
-                      tArtikel.kSteuerklasse",
+                      tArtikel.kSteuerklasse, tArtikelEinkaufsliste.kWarenlager, tWarenLager.cName AS cWarenlager",
                     @"tArtikelEinkaufsliste
                       JOIN tArtikel ON tArtikel.kArtikel = tArtikelEinkaufsliste.kArtikel
                       LEFT JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel AND tArtikelBeschreibung.kSprache = 1 AND tArtikelBeschreibung.kPlattform = 1
                       LEFT JOIN tLieferant ON tLieferant.kLieferant = tArtikelEinkaufsliste.kLieferant
                       LEFT JOIN tLiefArtikel ON tLiefArtikel.tArtikel_kArtikel = tArtikelEinkaufsliste.kArtikel AND tLiefArtikel.tLieferant_kLieferant = tArtikelEinkaufsliste.kLieferant
                       LEFT JOIN tLagerbestand ON tLagerbestand.kArtikel = tArtikel.kArtikel
-                      LEFT JOIN tBenutzer ON tBenutzer.kBenutzer = tArtikelEinkaufsliste.kBenutzer",
+                      LEFT JOIN tBenutzer ON tBenutzer.kBenutzer = tArtikelEinkaufsliste.kBenutzer
+                      LEFT JOIN tWarenLager ON tWarenLager.kWarenLager = tArtikelEinkaufsliste.kWarenlager",
                     "tArtikelEinkaufsliste.kArtikelEinkaufsliste")
                 .Suche(filter.LieferartikelSuche, "{0}", "tArtikel.cArtNr", "tArtikelBeschreibung.cName", "tArtikel.cBarcode", "tArtikel.cHAN");
             if (filter.Lieferant > 0)
@@ -51,6 +52,8 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                         Teilbar = Text(row, "cTeilbar") == "Y",
                         LieferantId = Zahl(row, "kLieferant"),
                         LieferantName = Text(row, "cLieferant"),
+                        kWarenlager = Zahl(row, "kWarenlager"),
+                        WarenlagerName = Text(row, "cWarenlager"),
                         MindestAbnahme = (double)Betrag(row, "nMindestAbnahme"),
                         Hinweis = Text(row, "cHinweis"),
                         AufEinkaufslisteGesetzt = Betrag(row, "fAufEinkaufsliste"),
@@ -101,6 +104,18 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
             }
 
             return lieferanten;
+        }
+
+        /// <summary>Die Warenlager, die eine Zeile der Einkaufsliste haben kann, nach Name.</summary>
+        public IEnumerable<WarenlagerAuswahlEntity> GetWarenlager()
+        {
+            var warenlager = new List<WarenlagerAuswahlEntity>();
+            foreach (DataRow row in DB.getDataRows("SELECT kWarenLager, cName FROM tWarenLager ORDER BY cName").Rows)
+            {
+                warenlager.Add(new WarenlagerAuswahlEntity { kWarenLager = Zahl(row, "kWarenLager"), DisplayValue = Text(row, "cName") });
+            }
+
+            return warenlager;
         }
     }
 }

@@ -24,6 +24,19 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
 	/// </summary>
 	public class EinkaufslisteControl : cylatroUserControl
 	{
+		/// <summary>
+		/// Copying a row, merging rows of one article, summarising the list and summarising it into a warehouse: their
+		/// controller runs them on these actions; no button or menu item of this list is bound to them.
+		/// </summary>
+		public ElementAction<IList<LieferArtikelViewModel>> ActionArtikelHinzufuegen { get; } =
+		    ActionFactory.ForSingleArgument<LieferArtikelViewModel>();
+		public ElementAction<IList<LieferArtikelViewModel>> ActionArtikelZusammenfuegen { get; } =
+		    ActionFactory.ForAnyArguments<LieferArtikelViewModel>();
+		private readonly SimpleAction _actionArtikelZusammenfassen = new SimpleAction();
+		private readonly ElementAction<int> _actionArtikelZusammenfassenWarenlager = ActionFactory.Create<int>();
+		public ISimpleAction ActionArtikelZusammenfassen => _actionArtikelZusammenfassen;
+		public ElementAction<int> ActionArtikelZusammenfassenWarenlager => _actionArtikelZusammenfassenWarenlager;
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public EinkaufslisteControl()
 		{
@@ -46,6 +59,8 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
 			// the element of every action that works on the selection.
 			this.typedLieferartikelListView = new TypedDataListView<LieferArtikelViewModel>(this.lvwLieferartikel);
 			this.ActionLieferartikelLoeschen.Element = this.typedLieferartikelListView.SelectedItems;
+			ActionArtikelHinzufuegen.Element = this.typedLieferartikelListView.SelectedItems;
+			ActionArtikelZusammenfuegen.Element = this.typedLieferartikelListView.SelectedItems;
 			this.ActionLieferartikelLoeschen.Bind(this.btnBestellungErzeugenAlle, this.entfernenToolStripMenuItem);
 			// These four supplier actions read their rows through SelectZeilen instead of the
 			// selection directly, so an empty selection means all rows.

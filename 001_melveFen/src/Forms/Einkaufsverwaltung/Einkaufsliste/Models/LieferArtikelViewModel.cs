@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using JetBrains.Annotations;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Common.Forms.ListView.Common.EditModes;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste;
+using WarenlagerViewModel = melveFen.Forms.Beschaffungsverwaltung.Einkaufsliste.Models.WarenlagerViewModel;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
 {
@@ -24,7 +26,17 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
         /// </summary>
         public event EventHandler BestellmengeChanged;
         public event EventHandler LieferantChanged;
+        public event EventHandler WarenlagerChanged;
         public event EventHandler HinweisChanged;
+
+        private const string WarenlagerColumn = "Warenlager";
+
+        private void RaiseWarenlagerChanged()
+        {
+            WarenlagerChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        private readonly WarenlagerViewModel _dummyWarenlager = new(0, string.Empty);
         
         private Lazy<IList<LieferantViewModel>> _lieferanten;
 
@@ -57,7 +69,14 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
             set => _lieferanten = value;
         }
 
+        public Lazy<IList<WarenlagerViewModel>> WarenlagerList { get; set; }
+
         public int ArtikelId => _lieferartikel.ArtikelId;
+        /// <summary>
+        /// This is 0 when no supplier is set, because the placeholder has Id 0.
+        /// </summary>
+        public int kLieferant => LieferantId.Id;
+        public long kArtikelEinkaufsliste => _lieferartikel.Id;
 
         [ListViewColumn("Artikelnummer", DisplayIndex = 1, Visibility = ListViewColumnVisibility.Show, Sortable = true)]
         public string ArtNr => _lieferartikel.ArtNr;
@@ -121,6 +140,37 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
                 _lieferartikel.LieferantId = value.Id;
                 _lieferartikel.LieferantName = value.Name;
                 OnLieferantChanged();
+            }
+        }
+
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources),
+            Name = nameof(Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_Warenlager_Warenlager))]
+        [ListViewColumn(WarenlagerColumn, DisplayIndex = 6, Visibility = ListViewColumnVisibility.Initial,
+            Sortable = false, IsEditable = true)]
+        public WarenlagerViewModel Warenlager
+        {
+            get
+            {
+                // Written as a negation so that a null warehouse id also counts as "no warehouse".
+                // A lifted comparison with null is false.
+                if (!(_lieferartikel.kWarenlager > 0))
+                {
+                    return _dummyWarenlager;
+                }
+
+                return new WarenlagerViewModel(_lieferartikel.kWarenlager.Value, _lieferartikel.WarenlagerName);
+            }
+            set
+            {
+                // Null is ignored, as is the warehouse that is already set.
+                if (value == null || _lieferartikel.kWarenlager == value.Id)
+                {
+                    return;
+                }
+
+                _lieferartikel.kWarenlager = value.Id;
+                _lieferartikel.WarenlagerName = value.Name;
+                RaiseWarenlagerChanged();
             }
         }
 
@@ -269,6 +319,19 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
             else if (args.ColumnName == nameof(Hinweis))
             {
                 args.EditMode = new TextEditMode();
+            }
+            else if (args.ColumnName == WarenlagerColumn)
+            {
+                // The same steps as for suppliers. WarenlagerViewModel does not override
+                // Equals, so Contains finds only the shared placeholder instance.
+                IList<WarenlagerViewModel> warenlagerList = WarenlagerList.Value ?? new List<WarenlagerViewModel>();
+                if (ReferenceEquals(Warenlager, _dummyWarenlager) &&
+                    !warenlagerList.Contains(_dummyWarenlager))
+                {
+                    warenlagerList.Insert(0, _dummyWarenlager);
+                }
+
+                args.EditMode = new RestrictedValuesEditMode(warenlagerList);
             }
         }
     }
