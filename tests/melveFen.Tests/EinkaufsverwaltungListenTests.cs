@@ -1008,6 +1008,18 @@ namespace melveFen.Tests
             Assert.That(new[] { gesendet["@kWarenlager"], gesendet["@kArtikelEinkaufsliste"] }, Is.EqualTo(new object[] { 2, 1 }));
         }
 
+        [Test]
+        public void Einkaufsliste_TheRealOrderQuantity_RisesToTheMinimumPurchase_AndRoundsUpToTheInterval_AndAnInactiveArticleIsMarked()
+        {
+            var zeile = new LieferArtikelViewModel(new prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste.LieferartikelBase { Anzahl = 7m, MindestAbnahme = 10, AbnahmeIntervall = 4m, ArtikelAktiv = false });
+            var nummer = new CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewRenderArgs { ColumnName = melveFen.Forms.Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_ArtNr_Artikelnummer };
+
+            zeile.BeforeRender(nummer);
+
+            Assert.That(zeile.RealBestellmenge, Is.EqualTo(12m));
+            Assert.That(nummer.BackgroundColor, Is.EqualTo(System.Drawing.Color.FromArgb(255, 255, 128)));
+        }
+
         private sealed class AuftragsdetailsModul : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails.IAuftragsdetailsDialogService _auftragsdetails;

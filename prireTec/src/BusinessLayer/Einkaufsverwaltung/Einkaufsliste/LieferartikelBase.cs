@@ -26,6 +26,12 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste
 
         public string WarenlagerName { get; set; }
 
+        /// <summary>Ob der Artikel aktiv ist (tArtikel.cAktiv); ein inaktiver ist in der Liste markiert.</summary>
+        public bool ArtikelAktiv { get; set; }
+
+        /// <summary>Die Menge des Artikels auf allen Zeilen der Einkaufsliste.</summary>
+        public decimal? BestellmengeGesamt { get; set; }
+
         public string LieferantName { get; set; }
 
         public double MindestAbnahme { get; set; }

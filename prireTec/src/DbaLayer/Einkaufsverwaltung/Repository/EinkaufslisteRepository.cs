@@ -22,7 +22,8 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                       tLiefArtikel.nAbnahmeIntervall, tLiefArtikel.cWaehrung, tLagerbestand.fVerfuegbar, tArtikel.nMidestbestand, tLagerbestand.fZulauf, tLagerbestand.fLagerbestandEigen,
                       tArtikelEinkaufsliste.fAnzahl * tLiefArtikel.fEKNetto AS fEKNettoGesamt, tArtikel.fEKNetto AS fArtikelGLD, tBenutzer.cName AS cBenutzer,
                       tArtikelEinkaufsliste.dErstellt, tLagerbestand.fInAuftraegen, tArtikel.cHAN, tLiefArtikel.cLiefArtNr, tLiefArtikel.cName AS cNameBeimLieferanten,
-                      tArtikel.kSteuerklasse, tArtikelEinkaufsliste.kWarenlager, tWarenLager.cName AS cWarenlager",
+                      tArtikel.kSteuerklasse, tArtikelEinkaufsliste.kWarenlager, tWarenLager.cName AS cWarenlager, tArtikel.cAktiv,
+                      (SELECT SUM(Gesamt.fAnzahl) FROM tArtikelEinkaufsliste AS Gesamt WHERE Gesamt.kArtikel = tArtikelEinkaufsliste.kArtikel) AS fBestellmengeGesamt",
                     @"tArtikelEinkaufsliste
                       JOIN tArtikel ON tArtikel.kArtikel = tArtikelEinkaufsliste.kArtikel
                       LEFT JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel AND tArtikelBeschreibung.kSprache = 1 AND tArtikelBeschreibung.kPlattform = 1
@@ -54,6 +55,8 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                         LieferantName = Text(row, "cLieferant"),
                         kWarenlager = Zahl(row, "kWarenlager"),
                         WarenlagerName = Text(row, "cWarenlager"),
+                        ArtikelAktiv = Text(row, "cAktiv") != "N",
+                        BestellmengeGesamt = Betrag(row, "fBestellmengeGesamt"),
                         MindestAbnahme = (double)Betrag(row, "nMindestAbnahme"),
                         Hinweis = Text(row, "cHinweis"),
                         AufEinkaufslisteGesetzt = Betrag(row, "fAufEinkaufsliste"),

@@ -10,6 +10,7 @@ using melveFen.Classes.ListView;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using talteNor.Actions;
+using CYLATRO.Infrastructure.Ioc;
 using privaNix;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Common.Forms.ListView;
@@ -86,6 +87,29 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
 			this.ActionArtikelOeffnen.Enabled = Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelBearbeiten);
 			this.ActionArtikelstatistikOeffnen.Element = this.typedLieferartikelListView.SelectedItems;
 			this.ActionArtikelstatistikOeffnen.Bind(this.btnArtikelStatistik, this.artikelstatistikToolStripMenuItem);
+		}
+
+		private void DataSourceDataChanged(object sender, EventArgs args)
+		{
+		    // Runs after every completed load. It shows one informational message if at least one
+		    // loaded article is inactive. The auto-hide key lets the user suppress this message
+		    // for later loads.
+		    if (this.typedLieferartikelListView.DataSource is not null)
+		    {
+		        if (this.typedLieferartikelListView.DataSource.Any(item => !item.ArtikelAktiv))
+		        {
+		            this.GetInstanceResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(
+		                Beschaffungsverwaltung.Resources.EinkaufResources.EinkaufslisteControl_DataSourceDataChanged_InactiveProdutsMessageBox_Text,
+		                Beschaffungsverwaltung.Resources.EinkaufResources.EinkaufslisteControl_DataSourceDataChanged_InactiveProdutsMessageBox_Title,
+		                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK,
+		                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Information,
+		                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok,
+		                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxAutoHideMode.Key,
+		                new CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey("EinkaufslisteControl_AutoHide_Inactive_Products"),
+		                false
+		            );
+		        }
+		    }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -238,6 +262,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
 					// the source and the total-rows label together, so the old one must be
 					// disposed first or two managers would feed the same list.
 					this.einkaufslisteAsyncDataManager = new ListViewAsyncDataManager<LieferArtikelViewModel>(this.lvwLieferartikel, value, this.lblGesamtzeilen);
+					this.einkaufslisteAsyncDataManager.ActionDataCompleted.Run += DataSourceDataChanged;
 					return;
 				}
 				// Without a source there is no manager to empty the list, so the list view is

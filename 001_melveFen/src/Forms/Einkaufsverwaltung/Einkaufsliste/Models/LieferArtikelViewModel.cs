@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using JetBrains.Annotations;
@@ -16,7 +17,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
     /// actually changes.
     /// </summary>
     public class LieferArtikelViewModel : OverfillViewModelBase<LieferartikelBase>,
-        IListViewCustomEditing
+        IListViewCustomEditing, IListViewCustomRendering
     {
         private readonly LieferartikelBase _lieferartikel;
         private readonly LieferantViewModel _missingLieferant;
@@ -107,6 +108,58 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
                 OnBestellmengeChanged();
             }
         }
+
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources),
+            Name = nameof(Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_RealBestellmenge_Tatsächliche_Bestellmenge))]
+        [ListViewColumn("Tatsächliche Bestellmenge", DisplayIndex = 4, Visibility = ListViewColumnVisibility.Initial,
+            Sortable = true, ValueType = ListViewValueType.Float)]
+        public decimal RealBestellmenge
+        {
+            // The needed quantity is raised to at least the minimum purchase, then rounded up to
+            // the next multiple of the order interval. Example: needed 7, minimum 10, interval 4
+            // gives 10, then 10 % 4 = 2, so the result is 4 - 2 + 10 = 12. A quantity of zero or
+            // less is returned unchanged, and the minimum is not applied to it.
+            get
+            {
+                decimal bestellmenge = Anzahl;
+                if (Anzahl > 0)
+                {
+                    if (Anzahl < MindestAbnahme)
+                    {
+                        bestellmenge = MindestAbnahme;
+                    }
+
+                    // An interval of 0 or less means no rounding.
+                    if (AbnahmeIntervall > 0)
+                    {
+                        // A quantity below one interval always becomes exactly one interval, for
+                        // example 3 with interval 5 gives 5.
+                        if (bestellmenge < AbnahmeIntervall)
+                        {
+                            return AbnahmeIntervall;
+                        }
+
+                        if (bestellmenge % AbnahmeIntervall != 0)
+                        {
+                            return (AbnahmeIntervall - (bestellmenge % AbnahmeIntervall)) + bestellmenge;
+                        }
+                    }
+                }
+
+                return bestellmenge;
+            }
+        }
+
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources),
+            Name = nameof(Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_BestellmengeGesamt_Bestellmenge_Gesamt))]
+        [ListViewColumn("BestellmengeGesamt", DisplayIndex = 32, Visibility = ListViewColumnVisibility.Initial, Sortable = true, ValueType = ListViewValueType.Float)]
+        public decimal? BestellmengeGesamt => _lieferartikel.BestellmengeGesamt;
+
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources),
+            Name = nameof(Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_Artikel_Aktiv))]
+        [ListViewColumn("ArtikelAktiv", DisplayIndex = 33, Visibility = ListViewColumnVisibility.Available,
+            Sortable = true)]
+        public bool ArtikelAktiv => _lieferartikel.ArtikelAktiv;
 
         [ListViewColumn("Auf Einkaufsliste", DisplayIndex = 29, Visibility = ListViewColumnVisibility.Show, Sortable = true,
             ValueType = ListViewValueType.Float)]
@@ -332,6 +385,19 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
                 }
 
                 args.EditMode = new RestrictedValuesEditMode(warenlagerList);
+            }
+        }
+    
+
+        /// <summary>
+        /// Highlights the article number cell of inactive items. The column is matched by its
+        /// localised display name.
+        /// </summary>
+        public void BeforeRender(ListViewRenderArgs args)
+        {
+            if (!_lieferartikel.ArtikelAktiv && args.ColumnName == Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_ArtNr_Artikelnummer)
+            {
+                args.BackgroundColor = Color.FromArgb(255,255,128);
             }
         }
     }

@@ -46,6 +46,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         ByTimeout,
 
         /// <summary>The user may hide the message under its key; hidden, it answers with its default result (the eBay order creation's question on sales without checkout).</summary>
-        IdentityCheck
+        IdentityCheck,
+
+        /// <summary>The user may hide the message under its key (the purchase list's note on inactive articles).</summary>
+        Key
     }
 }
