@@ -21,6 +21,17 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste
 
         public int LieferantId { get; set; }
 
+        /// <summary>Das Warenlager der Zeile (tArtikelEinkaufsliste.kWarenlager), ohne eines 0 oder null.</summary>
+        public int? kWarenlager { get; set; }
+
+        public string WarenlagerName { get; set; }
+
+        /// <summary>Ob der Artikel aktiv ist (tArtikel.cAktiv); ein inaktiver ist in der Liste markiert.</summary>
+        public bool ArtikelAktiv { get; set; }
+
+        /// <summary>Die Menge des Artikels auf allen Zeilen der Einkaufsliste.</summary>
+        public decimal? BestellmengeGesamt { get; set; }
+
         public string LieferantName { get; set; }
 
         public double MindestAbnahme { get; set; }

@@ -1,10 +1,13 @@
 using System;
+using System.Drawing;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using JetBrains.Annotations;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Common.Forms.ListView.Common.EditModes;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste;
+using WarenlagerViewModel = melveFen.Forms.Beschaffungsverwaltung.Einkaufsliste.Models.WarenlagerViewModel;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
 {
@@ -14,7 +17,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
     /// actually changes.
     /// </summary>
     public class LieferArtikelViewModel : OverfillViewModelBase<LieferartikelBase>,
-        IListViewCustomEditing
+        IListViewCustomEditing, IListViewCustomRendering
     {
         private readonly LieferartikelBase _lieferartikel;
         private readonly LieferantViewModel _missingLieferant;
@@ -24,7 +27,17 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
         /// </summary>
         public event EventHandler BestellmengeChanged;
         public event EventHandler LieferantChanged;
+        public event EventHandler WarenlagerChanged;
         public event EventHandler HinweisChanged;
+
+        private const string WarenlagerColumn = "Warenlager";
+
+        private void RaiseWarenlagerChanged()
+        {
+            WarenlagerChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        private readonly WarenlagerViewModel _dummyWarenlager = new(0, string.Empty);
         
         private Lazy<IList<LieferantViewModel>> _lieferanten;
 
@@ -57,7 +70,14 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
             set => _lieferanten = value;
         }
 
+        public Lazy<IList<WarenlagerViewModel>> WarenlagerList { get; set; }
+
         public int ArtikelId => _lieferartikel.ArtikelId;
+        /// <summary>
+        /// This is 0 when no supplier is set, because the placeholder has Id 0.
+        /// </summary>
+        public int kLieferant => LieferantId.Id;
+        public long kArtikelEinkaufsliste => _lieferartikel.Id;
 
         [ListViewColumn("Artikelnummer", DisplayIndex = 1, Visibility = ListViewColumnVisibility.Show, Sortable = true)]
         public string ArtNr => _lieferartikel.ArtNr;
@@ -88,6 +108,58 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
                 OnBestellmengeChanged();
             }
         }
+
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources),
+            Name = nameof(Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_RealBestellmenge_Tatsächliche_Bestellmenge))]
+        [ListViewColumn("Tatsächliche Bestellmenge", DisplayIndex = 4, Visibility = ListViewColumnVisibility.Initial,
+            Sortable = true, ValueType = ListViewValueType.Float)]
+        public decimal RealBestellmenge
+        {
+            // The needed quantity is raised to at least the minimum purchase, then rounded up to
+            // the next multiple of the order interval. Example: needed 7, minimum 10, interval 4
+            // gives 10, then 10 % 4 = 2, so the result is 4 - 2 + 10 = 12. A quantity of zero or
+            // less is returned unchanged, and the minimum is not applied to it.
+            get
+            {
+                decimal bestellmenge = Anzahl;
+                if (Anzahl > 0)
+                {
+                    if (Anzahl < MindestAbnahme)
+                    {
+                        bestellmenge = MindestAbnahme;
+                    }
+
+                    // An interval of 0 or less means no rounding.
+                    if (AbnahmeIntervall > 0)
+                    {
+                        // A quantity below one interval always becomes exactly one interval, for
+                        // example 3 with interval 5 gives 5.
+                        if (bestellmenge < AbnahmeIntervall)
+                        {
+                            return AbnahmeIntervall;
+                        }
+
+                        if (bestellmenge % AbnahmeIntervall != 0)
+                        {
+                            return (AbnahmeIntervall - (bestellmenge % AbnahmeIntervall)) + bestellmenge;
+                        }
+                    }
+                }
+
+                return bestellmenge;
+            }
+        }
+
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources),
+            Name = nameof(Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_BestellmengeGesamt_Bestellmenge_Gesamt))]
+        [ListViewColumn("BestellmengeGesamt", DisplayIndex = 32, Visibility = ListViewColumnVisibility.Initial, Sortable = true, ValueType = ListViewValueType.Float)]
+        public decimal? BestellmengeGesamt => _lieferartikel.BestellmengeGesamt;
+
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources),
+            Name = nameof(Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_Artikel_Aktiv))]
+        [ListViewColumn("ArtikelAktiv", DisplayIndex = 33, Visibility = ListViewColumnVisibility.Available,
+            Sortable = true)]
+        public bool ArtikelAktiv => _lieferartikel.ArtikelAktiv;
 
         [ListViewColumn("Auf Einkaufsliste", DisplayIndex = 29, Visibility = ListViewColumnVisibility.Show, Sortable = true,
             ValueType = ListViewValueType.Float)]
@@ -121,6 +193,37 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
                 _lieferartikel.LieferantId = value.Id;
                 _lieferartikel.LieferantName = value.Name;
                 OnLieferantChanged();
+            }
+        }
+
+        [Display(ResourceType = typeof(Beschaffungsverwaltung.Resources.EinkaufResources),
+            Name = nameof(Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_Warenlager_Warenlager))]
+        [ListViewColumn(WarenlagerColumn, DisplayIndex = 6, Visibility = ListViewColumnVisibility.Initial,
+            Sortable = false, IsEditable = true)]
+        public WarenlagerViewModel Warenlager
+        {
+            get
+            {
+                // Written as a negation so that a null warehouse id also counts as "no warehouse".
+                // A lifted comparison with null is false.
+                if (!(_lieferartikel.kWarenlager > 0))
+                {
+                    return _dummyWarenlager;
+                }
+
+                return new WarenlagerViewModel(_lieferartikel.kWarenlager.Value, _lieferartikel.WarenlagerName);
+            }
+            set
+            {
+                // Null is ignored, as is the warehouse that is already set.
+                if (value == null || _lieferartikel.kWarenlager == value.Id)
+                {
+                    return;
+                }
+
+                _lieferartikel.kWarenlager = value.Id;
+                _lieferartikel.WarenlagerName = value.Name;
+                RaiseWarenlagerChanged();
             }
         }
 
@@ -269,6 +372,32 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
             else if (args.ColumnName == nameof(Hinweis))
             {
                 args.EditMode = new TextEditMode();
+            }
+            else if (args.ColumnName == WarenlagerColumn)
+            {
+                // The same steps as for suppliers. WarenlagerViewModel does not override
+                // Equals, so Contains finds only the shared placeholder instance.
+                IList<WarenlagerViewModel> warenlagerList = WarenlagerList.Value ?? new List<WarenlagerViewModel>();
+                if (ReferenceEquals(Warenlager, _dummyWarenlager) &&
+                    !warenlagerList.Contains(_dummyWarenlager))
+                {
+                    warenlagerList.Insert(0, _dummyWarenlager);
+                }
+
+                args.EditMode = new RestrictedValuesEditMode(warenlagerList);
+            }
+        }
+    
+
+        /// <summary>
+        /// Highlights the article number cell of inactive items. The column is matched by its
+        /// localised display name.
+        /// </summary>
+        public void BeforeRender(ListViewRenderArgs args)
+        {
+            if (!_lieferartikel.ArtikelAktiv && args.ColumnName == Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_ArtNr_Artikelnummer)
+            {
+                args.BackgroundColor = Color.FromArgb(255,255,128);
             }
         }
     }
