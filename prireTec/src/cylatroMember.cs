@@ -19,5 +19,11 @@ namespace prireTec
             : base(cName, cWert, oSqlDbTyp)
         {
         }
+
+        /// <summary>Ein Wert aus Bytes (Image, VarBinary), abgelegt wie jeder Bytewert als Base64; null bleibt NULL.</summary>
+        public cylatroMember(string cName, byte[] aWert, SqlDbType oSqlDbTyp)
+            : base(cName, aWert == null ? null : System.Convert.ToBase64String(aWert), oSqlDbTyp)
+        {
+        }
     }
 }

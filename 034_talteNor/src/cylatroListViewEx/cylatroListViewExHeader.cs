@@ -43,6 +43,8 @@ namespace talteNor.cylatroListViewEx
             FreitextEingabe = TextBox,
             /// <summary>A value edited in the text box.</summary>
             editTextBox = TextBox,
+            /// <summary>A value edited in the text box (the image management's shop number).</summary>
+            AlwaysActiveEdit = TextBox,
             /// <summary>A value chosen in the combo box.</summary>
             editComboBox = ComboBox,
             /// <summary>A text edited in place in the text box.</summary>
