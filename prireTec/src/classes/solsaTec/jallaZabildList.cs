@@ -13,6 +13,12 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM dbo.tArtikelBild WHERE kArtikel = @kArtikel ORDER BY nNr", true, new pelriTix("@kArtikel", kArtikel));
         }
 
+        /// <summary>Die Bilder und Links des Artikels nach ihrer Stelle (die Bildauswahl des Amazon-Artikels).</summary>
+        public void FillByArtikel(jallaZa oArtikel)
+        {
+            fillForImageManagement(oArtikel.kArtikel);
+        }
+
         /// <summary>
         /// Die Bilder (keine Links), deren Pfad den Namen oder Typ <paramref name="cName"/> enthält und, wenn angegeben, mit der
         /// Stelle <paramref name="cNr"/>, mit der Artikelnummer (ArtNr) und der Stelle (Artikelbild).

@@ -79,7 +79,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
                                                                                                                                    0,
                                                                                                                                    "Erstellt",
                     /*CHL*/                                                                                                            @"erstellt");
-                newListViewHeader.DateFormat = talteNor.cylatroListViewEx.cylatroListViewExHeader.DateTimeFormat.Datetime;
+                newListViewHeader.DateFormat = talteNor.cylatroListViewEx.cylatroListViewExHeader.DateTimeFormat.DateAndTime;
                 dataListViewHeader.Add(newListViewHeader);
             }
 
