@@ -8,7 +8,7 @@ namespace talteNor.Actions
     /// Base for commands linked to buttons and menu items. Subclasses supply OnRun, which runs only
     /// while the action is enabled.
     /// </summary>
-    public abstract class BaseAction
+    public abstract class BaseAction : System.Windows.Input.ICommand
     {
         #region Member Variables
 
@@ -140,6 +140,21 @@ namespace talteNor.Actions
         public void Execute(object parameter)
         {
             Fire();
+        }
+
+        /// <summary>
+        /// The command form of <see cref="Enabled"/>, for the list views that hold their edit and remove commands as commands.
+        /// </summary>
+        public bool CanExecute(object parameter)
+        {
+            return Enabled;
+        }
+
+        /// <summary>Not raised: a list view asks <see cref="CanExecute"/> when it runs the command.</summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add { }
+            remove { }
         }
 
         protected abstract void OnRun();

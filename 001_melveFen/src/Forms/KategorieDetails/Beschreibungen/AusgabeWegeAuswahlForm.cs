@@ -14,6 +14,7 @@ using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Response;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using System.ComponentModel;
 using CYLATRO.Mvvm.Command;
 
@@ -85,7 +86,7 @@ namespace melveFen.Forms.KategorieDetails.Beschreibungen
             // WAWI-shop SEO channel or an online-shop description channel, and the multishop
             // licence check reports invalid. Cancel and the window's close box leave the flag
             // false, so they always close.
-            if (_okButtonPressed && typedListView.SelectedItems.Any((IAusgabeWegVm selectedAusgabeweg) => selectedAusgabeweg.AusgabeWegTyp == CylatroAusgabeWegTyp.ShopSeo || selectedAusgabeweg.AusgabeWegTyp == CylatroAusgabeWegTyp.ShopDescription) && _ausgabeWegeAuswahlContextVm.UsedAusgabeWege.Any((IAusgabeWegVm ausgabeweg) => (ausgabeweg.AusgabeWegTyp == CylatroAusgabeWegTyp.ShopSeo && ausgabeweg.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.WAWI) || (ausgabeweg.AusgabeWegTyp == CylatroAusgabeWegTyp.ShopDescription && ausgabeweg.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.Online)) && !((LicenseResponse)(this.GetDependencyResolver().GetInstance<ILicenseService>().Request<MultishopResponse>(new MultishopRequest()))).IsValid)
+            if (_okButtonPressed && typedListView.SelectedItems.Any((IAusgabeWegVm selectedAusgabeweg) => selectedAusgabeweg.AusgabeWegTyp == CylatroAusgabeWegTyp.ShopSeo || selectedAusgabeweg.AusgabeWegTyp == CylatroAusgabeWegTyp.ShopDescription) && _ausgabeWegeAuswahlContextVm.UsedAusgabeWege.Any((IAusgabeWegVm ausgabeweg) => (ausgabeweg.AusgabeWegTyp == CylatroAusgabeWegTyp.ShopSeo && ausgabeweg.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.Wawi) || (ausgabeweg.AusgabeWegTyp == CylatroAusgabeWegTyp.ShopDescription && ausgabeweg.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.Online)) && !((LicenseResponse)(this.GetDependencyResolver().GetInstance<ILicenseService>().Request<MultishopResponse>(new MultishopRequest()))).IsValid)
             {
                 e.Cancel = true;
                 // Reset so a later close through Cancel or the close box is not treated as an OK

@@ -1,6 +1,5 @@
 using prireTec.classes.Interfaces;
 using prireTec.classes.Models.Artikeldetails.AusgabeWege;
-using prireTec.classes.Models.Artikeldetails.Interface;
 using prireTec.classes.Models.ProxyBase.Interfaces;
 using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
 

@@ -14,5 +14,7 @@ namespace CYLATRO.Data.Contracts.TransferObjects.CommonSelectors
         CONNECTOR = 4,
         SHOPMETA = 5,
         LIGHT = 6,
+        /// <summary>An online shop (the category descriptions' channel picker asks for it; its number is chosen).</summary>
+        Online = 7,
     }
 }

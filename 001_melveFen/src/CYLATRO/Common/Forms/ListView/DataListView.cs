@@ -34,6 +34,9 @@ namespace CYLATRO.Common.Forms.ListView
 
         public event EventHandler<EventArgs> SelectionChanged;
 
+        /// <summary>The list is created, before it shows for the first time (as a user control's Load).</summary>
+        public event EventHandler Load;
+
         /// <summary>The columns of the marked properties are made: the handlers may add virtual columns.</summary>
         public event EventHandler<ColumnsGeneratedEventArgs> ColumnsGenerated;
 
@@ -102,11 +105,11 @@ namespace CYLATRO.Common.Forms.ListView
 
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseAction EditCommand { get; set; }
+        public System.Windows.Input.ICommand EditCommand { get; set; }
 
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseAction RemoveCommand { get; set; }
+        public System.Windows.Input.ICommand RemoveCommand { get; set; }
 
         public string EmptyListMessage { get; set; }
 
@@ -444,6 +447,12 @@ namespace CYLATRO.Common.Forms.ListView
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            Load?.Invoke(this, EventArgs.Empty);
+        }
+
         protected override void OnDoubleClick(EventArgs e)
         {
             base.OnDoubleClick(e);
@@ -452,7 +461,8 @@ namespace CYLATRO.Common.Forms.ListView
             var hit = HitTest(PointToClient(Cursor.Position));
             if (hit.Item != null && hit.SubItem != null && EditCell(hit.Item.Index, hit.Item.SubItems.IndexOf(hit.SubItem)))
                 return;
-            EditCommand?.Fire();
+            if (EditCommand?.CanExecute(null) == true)
+                EditCommand.Execute(null);
         }
 
         /// <summary>
@@ -551,12 +561,14 @@ namespace CYLATRO.Common.Forms.ListView
             base.OnKeyDown(e);
             if (e.KeyCode == System.Windows.Forms.Keys.Enter && EditCommand != null)
             {
-                EditCommand.Fire();
+                if (EditCommand.CanExecute(null))
+                    EditCommand.Execute(null);
                 e.Handled = true;
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.Delete && RemoveCommand != null)
             {
-                RemoveCommand.Fire();
+                if (RemoveCommand.CanExecute(null))
+                    RemoveCommand.Execute(null);
                 e.Handled = true;
             }
         }

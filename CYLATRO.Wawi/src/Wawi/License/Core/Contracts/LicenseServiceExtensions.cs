@@ -22,6 +22,14 @@ namespace CYLATRO.Wawi.License.Core.Contracts
         }
 
         /// <summary>
+        /// Asks for the licence of several shops.
+        /// </summary>
+        public static MultishopResponse Request(this ILicenseService licenseService, MultishopRequest request)
+        {
+            return licenseService.Request<MultishopResponse>(request);
+        }
+
+        /// <summary>
         /// Asks for the licence of several shops without holding up the caller; a cancelled token asks nothing.
         /// </summary>
         public static Task<MultishopResponse> RequestAsync(this ILicenseService licenseService, MultishopRequest request, CancellationToken cancellationToken)

@@ -35,7 +35,13 @@ namespace prireTec.classes.Models.Artikeldetails.AusgabeWege
 
         public bool IsTypeWawi => PlattformTyp == 1;
 
-        public string Name { get; }
+        public string Name { get; set; }
+
+        /// <summary>Set by the reader that knows the channel's kind; no record read here holds it.</summary>
+        public prireTec.classes.Interfaces.CylatroAusgabeWegTyp AusgabeWegTyp { get; set; }
+
+        /// <summary>Set by the reader that orders the channels.</summary>
+        public int Order { get; set; }
 
         public bool IsTypeEbay { get; }
 

@@ -1,4 +1,5 @@
 using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
+using prireTec.classes.Interfaces;
 using prireTec.classes.Models.ProxyBase.Interfaces;
 using prireTec.classes.Models.Shop;
 
@@ -9,7 +10,14 @@ namespace prireTec.classes.Models.Artikeldetails.AusgabeWege
     /// </summary>
     public interface IAusgabeWeg : IProxyWithPk<IAusgabeWeg>
     {
-        string Name { get; }
+        /// <summary>The channel's name; the channel picker's rows rename it.</summary>
+        string Name { get; set; }
+
+        /// <summary>What the channel gives out (the Wawi's texts, a shop's SEO texts or its descriptions); default: no kind.</summary>
+        CylatroAusgabeWegTyp AusgabeWegTyp { get; }
+
+        /// <summary>The channel's place among the channels.</summary>
+        int Order { get; }
 
         /// <summary>Whether the channel is an eBay account (Pk is its kEbayuser), not a shop.</summary>
         bool IsTypeEbay { get; }

@@ -5,10 +5,11 @@ using melveFen.Forms.ArtikelVerwaltung.Resources;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Internal.Wrapper;
 using melveFen.WawiKern;
-using melveFen.Models.MVCModels.ArtikelDetails.ViewModels.AusgabeWeg;
+using melveFen.Models.MVCModels.ViewModels;
 using melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Beschreibungen;
 using CYLATRO.Mvvm.Command;
 using CYLATRO.Wawi.Contracts;
+using CYLATRO.Wawi.License.Core.Contracts;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -56,7 +57,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Beschreib
 
 
                 // Fires with a snapshot array of the current selection, not the live list.
-                listView.SelectionChanged += (a, b) => ((ElementAction<IList<IAusgabeWegVm>, IList<IAusgabeWegVm>>)ActionSelectedItemsChanged).Fire(_typedListView.SelectedItems.ToArray());
+                listView.SelectionChanged += (a, b) => ActionSelectedItemsChanged.Fire(_typedListView.SelectedItems.ToArray());
                 _typedListView = new TypedDataListView<IAusgabeWegVm>(listView);
                 listView.EditCommand = new DelegateCommand(SortimentenPreismodelleFormOpenSelectedAusgabeweg);
             }
