@@ -11,6 +11,10 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+using CYLATRO.Wawi.VoucherCloud.Contracts;
+using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.Service.DialogMessage;
 using melveFen.Forms.Service.Logging;
@@ -36,6 +40,17 @@ namespace melveFen.Tests
         private FakeConnection _fake;
         private IMessageWindowService _messages;
         private BenutzerRecht[] _rechte;
+        private Func<string, IDictionary<string, object>, DataTable> _weitere;
+
+        /// <summary>Registers what the test hands it in the start's container.</summary>
+        private sealed class InstanzenModule : ModuleBase
+        {
+            private readonly Action<ITypeRegistrar> _registrieren;
+
+            public InstanzenModule(Action<ITypeRegistrar> registrieren) => _registrieren = registrieren;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => _registrieren(typeRegistrar);
+        }
 
         private sealed class TestModule : ModuleBase
         {
@@ -50,8 +65,12 @@ namespace melveFen.Tests
         public void SetUp()
         {
             _rechte = new BenutzerRecht[0];
+            _weitere = null;
             _fake = new FakeConnection((sql, parameters) =>
             {
+                var weitere = _weitere?.Invoke(sql, parameters);
+                if (weitere != null)
+                    return weitere;
                 if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
                 {
                     var tabelle = new DataTable();
@@ -256,6 +275,84 @@ namespace melveFen.Tests
 
             service.GutscheineEntwerten(new GutschriftKey(50));
             _messages.Received(1).ShowMessage("Die Rechnungskorrektur nimmt keine Gutscheine zurück.", "Gutscheine entwerten", MessageBoxButton.OK, MessageBoxIcon.Information, false);
+        }
+
+        [Test]
+        public void AusgangszahlungErzeugenGutschein_PaysWhatTheOrderIsOverpaidAsAVoucherOrder_AndBooksTheVoucherOnTheOrder()
+        {
+            var dialog = Substitute.For<IDialogMessageFacade>();
+            var service = new RechnungskorrekturActionService(new Log4NetFacade(log4net.LogManager.GetLogger(typeof(RechnungAktionenTests))), dialog);
+            _messages.ShowCustomMessage(default, default, default, default).ReturnsForAnyArgs(call => call.ArgAt<IEnumerable<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogCommandViewModel>>(2).First());
+            var cloud = Substitute.For<IVoucherCloudService>();
+            cloud.GetArtikelGutscheinKey().Returns(new ArtikelKey(9));
+            cloud.GetZahlungsartKeyFromClient().Returns(new ZahlungsartKey(3));
+            cloud.GetGutscheinartikelDaten().Returns(new GutscheinartikelDaten { IstGutschein = true, GutscheinTyp = MehrzweckGutscheinTyp.WertGutschein });
+            var einrichtung = Substitute.For<IVoucherEinrichtungMessageService>();
+            einrichtung.ValidateEinrichtung(AufrufeTyp.CreateAusgangszahlung).Returns(true);
+            var zahlungen = Substitute.For<IZahlungenActionService>();
+            var zahlung = Substitute.For<IVorgangsZahlungModel>();
+            zahlung.ZahlungKey.Returns(new ZahlungKey(800));
+            zahlungen.CreateZahlung(default, default).ReturnsForAnyArgs(zahlung);
+            zahlungen.CreateNewZahlungSynchronised(default).ReturnsForAnyArgs(new ZahlungenActionResult(true));
+            // Credit note 53 (30.00) of invoice 44 of order 6, which is overpaid by 20.00; the voucher article 9, the payment method 3.
+            _weitere = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tgutschrift WHERE") && parameters.Values.Contains(53))
+                    return FakeConnection.Row("kGutschrift", 53, "kRechnung", 44, "fPreis", 30m, "cGutschriftNr", "GU-53");
+                if (sql.StartsWith("SELECT * FROM tRechnung WHERE") && parameters.Values.Contains(44))
+                    return FakeConnection.Row("kRechnung", 44, "tBestellung_kBestellung", 6);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag]"))
+                    return FakeConnection.Row("kAuftrag", parameters["@pk0"]);
+                if (sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten"))
+                    return FakeConnection.Row("fOffenerWert", -20m, "fWertBrutto", 100m);
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE") && parameters.Values.Contains(9))
+                    return FakeConnection.Row("kArtikel", 9, "cName", "Gutschein", "cArtNr", "G-9", "kSteuerklasse", 1);
+                if (sql.StartsWith("SELECT * FROM tZahlungsart WHERE") && parameters.Values.Contains(3))
+                    return FakeConnection.Row("kZahlungsart", 3, "cName", "Überweisung");
+                if (sql.StartsWith("EXEC spNummerkreisVergabe_MIT_Firma"))
+                    return FakeConnection.Row("cNummer", "GS-1");
+                foreach (var (tabelle, schluessel, neu) in new[] { ("trechnungsadresse", "kRechnungsAdresse", 701), ("tlieferadresse", "kLieferAdresse", 702), ("tBestellung", "kBestellung", 700), ("tbestellpos", "kBestellPos", 703) })
+                {
+                    if (sql == "SELECT TOP 0 * FROM " + tabelle)
+                    {
+                        var spalten = new DataTable();
+                        foreach (string spalte in new[] { schluessel, "kKunde", "cName", "cBestellNr", "cInet", "tKunde_kKunde", "kFirma", "nPlatform", "kRechnungsAdresse", "kLieferAdresse",
+                                     "tBestellung_kBestellung", "tArtikel_kArtikel", "nType", "fVKPreis", "fRabatt", "cString" })
+                            if (!spalten.Columns.Contains(spalte))
+                                spalten.Columns.Add(spalte);
+                        return spalten;
+                    }
+                    if (sql.StartsWith("INSERT INTO " + tabelle + " ("))
+                        return FakeConnection.Row(schluessel, neu);
+                }
+                return null;
+            };
+            var spaltenJeTabelle = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spaltenJeTabelle)
+                foreach (string tabelle in new[] { "trechnungsadresse", "tlieferadresse", "tBestellung", "tbestellpos" })
+                    spaltenJeTabelle.Remove(tabelle);
+            DiContainer.Instance.LoadModules(new[] { new InstanzenModule(registrar => { registrar.AddSingleton(cloud); registrar.AddSingleton(einrichtung); registrar.AddSingleton(zahlungen); }) });
+            try
+            {
+                Assert.That(service.AusgangszahlungErzeugenGutschein(53), Is.True);
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new InstanzenModule(registrar =>
+                {
+                    registrar.RegisterTypeInstance<IVoucherCloudService, VoucherCloud.VoucherCloudService>();
+                    registrar.RegisterTypeInstance<IVoucherEinrichtungMessageService, VoucherCloud.VoucherEinrichtungMessageService>();
+                    registrar.RegisterTypeInstance<IZahlungenActionService, CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.ZahlungenActionService>();
+                }) });
+            }
+
+            Assert.That(new[] { "cBestellNr", "tKunde_kKunde", "kFirma", "nPlatform", "kRechnungsAdresse", "kLieferAdresse" }.Select(spalte => _fake.Inserted("tBestellung", spalte)),
+                Is.EqualTo(new object[] { "GS-1", 8, 2, 1, 701, 702 }));
+            Assert.That(new[] { "tBestellung_kBestellung", "tArtikel_kArtikel", "nType", "fVKPreis", "fRabatt", "cString" }.Select(spalte => _fake.Inserted("tbestellpos", spalte)),
+                Is.EqualTo(new object[] { 700, 9, 4, 20.0, 100.0, "Gutschein" }));
+            zahlungen.Received(1).CreateZahlung(Arg.Is<prireTec.classes.solsaTec.cylatroZahlung>(gebucht => gebucht.kBestellung == 6 && gebucht.fBetrag == -20m
+                && gebucht.kGutschrift == 53 && gebucht.kZahlungsart == 3), null);
+            dialog.Received(1).Show("AuftragErstellen_Hinweis");
         }
 
         /// <summary>

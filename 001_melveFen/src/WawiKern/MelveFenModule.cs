@@ -173,6 +173,8 @@ namespace melveFen.WawiKern
             // The sales core's invoices made from orders (the sales actions' invoice creation).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungService, melveFen.Classes.Verkaufsverwaltung.RechnungService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungskorrekturService, melveFen.Classes.Verkaufsverwaltung.RechnungskorrekturService>();
+            // The voucher order with which the credit notes' payout pays a credit note out as a voucher (RechnungskorrekturActionService.AusgangszahlungErzeugenGutschein).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Gutschein.IGutscheinAuftragService, melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.AuftragErstellenService>();
             // The sales core's orders as a whole: an order's open quantity split off into a new order.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IAuftragsdetailsService, melveFen.Classes.Verkaufsverwaltung.AuftragsdetailsService>();
             // The sales window's overviews of the offers and the subscriptions (shown by the first commit's hosts AngebotNeu/AbonnementNeu).

@@ -30,9 +30,10 @@ namespace melveFen.Classes.solsaTecEx
 
         /// <summary>
         /// Wie <see cref="TryCreate(int, out int, string, bool)"/>, gibt aber die neue Rechnung selbst zurück (geladen aus
-        /// tRechnung); ohne Rechnung null.
+        /// tRechnung); ohne Rechnung null. Die Nummer ist hier anzugeben, so dass ein Aufruf nur mit Bestellung und
+        /// <c>out var</c> die Überladung mit dem Schlüssel wählt.
         /// </summary>
-        public bool TryCreate(int kBestellung, out prireTec.classes.solsaTec.cylatroRechnung oRechnung, string cRechnungsnummer = "")
+        public bool TryCreate(int kBestellung, out prireTec.classes.solsaTec.cylatroRechnung oRechnung, string cRechnungsnummer)
         {
             oRechnung = null;
             if (!TryCreate(kBestellung, out int kRechnung, cRechnungsnummer))

@@ -435,7 +435,7 @@ namespace WMS.Views.WA
                                                                              AND (tRechnung.dEmailversandt IS NOT NULL  OR tRechnung.dDruckdatum IS NOT NULL )) AS RechnungCount
                                                                 WHERE tlhm.klhm = {0} 
                                                                 AND tBestellPos.kBestellStueckliste != tBestellPos.kBestellPos
-                                                                GROUP BY  tBestellung.kBestellung, tBestellung.tRechnung_kRechnung,RechnungCount.nAnzahl,tBestellung.cJfoid ".cylatroFormat(itm.kLHM, (int)cylatroBestellpos.eType.Artikel));
+                                                                GROUP BY  tBestellung.kBestellung, tBestellung.tRechnung_kRechnung,RechnungCount.nAnzahl,tBestellung.cJfoid ".cylatroFormat(itm.kLHM, (int)cylatroBestellpos.Positionstypen.Artikel));
 
                 if (oBestellung.kBestellung == 0)
                 {

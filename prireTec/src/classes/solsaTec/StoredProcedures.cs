@@ -58,6 +58,16 @@ namespace prireTec.classes.solsaTec
                 DB.executeCommandSQL("EXEC Rechnung.spRechnungEckdatenBerechnen @kRechnung", new pelriTix("@kRechnung", oRechnung.kRechnung));
         }
 
+        /// <summary>
+        /// Berechnet die Eckdaten (tBestellungEckdaten) des Auftrags neu (dbo.spBestellungEckdatenAktualisieren); der erste Wert geht
+        /// als erster mit (der Gutscheinauftrag gibt einen leeren).
+        /// </summary>
+        public static void spBestellungEckdatenAktualisieren(string cBestellungen, int kBestellung)
+        {
+            DB.executeCommandSQL("EXEC dbo.spBestellungEckdatenAktualisieren @cBestellungen, @kBestellung",
+                new pelriTix("@cBestellungen", cBestellungen), new pelriTix("@kBestellung", kBestellung));
+        }
+
         /// <summary>Prüft die Versandboxen des Auftrags gegen die Warenlager.</summary>
         public static void spVersandBoxenWarenlagerPruefen(int kBestellung)
         {

@@ -3,12 +3,13 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tbestellpos: eine Position eines Auftrags.
     /// </summary>
-    public class cylatroBestellpos : cylatroObject
+    public partial class cylatroBestellpos : cylatroObject
     {
-        /// <summary>Die Art einer Position (nType): 1 ein Artikel, wie die Abfragen der WMS sie lesen.</summary>
-        public enum eType
+        /// <summary>Die Art einer Position (nType): 1 ein Artikel, wie die Abfragen der WMS sie lesen; 4 ein Gutschein (der Gutscheinauftrag).</summary>
+        public enum Positionstypen
         {
-            Artikel = 1
+            Artikel = 1,
+            Gutschein = 4
         }
 
         public cylatroBestellpos()

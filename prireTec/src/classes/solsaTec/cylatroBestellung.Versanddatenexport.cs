@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
         /// <summary>Die Summen des Auftrags (tBestellungEckdaten).</summary>
         public cylatroBestellungeckdaten BestellungEckdaten => new cylatroBestellungeckdaten(kBestellung);
 
-        /// <summary>Die Lieferadresse des Auftrags (leer, wenn er keine hat).</summary>
+        /// <summary>Die Lieferadresse des Auftrags (leer, wenn er keine hat); gesetzt wird ihr Schlüssel.</summary>
         public cylatroLieferadresse Lieferadresse
         {
             get
@@ -15,6 +15,7 @@ namespace prireTec.classes.solsaTec
                     oLieferadresse.fillFromDB(kLieferAdresse);
                 return oLieferadresse;
             }
+            set { kLieferAdresse = value.kLieferAdresse; }
         }
 
         /// <summary>Die Währung des Auftrags.</summary>

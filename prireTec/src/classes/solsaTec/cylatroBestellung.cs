@@ -148,6 +148,9 @@ namespace prireTec.classes.solsaTec
         /// <summary>Wie weit der Auftrag ausgeliefert ist (nKomplettAusgeliefert).</summary>
         public enum KomplettAusgeliefertStatus
         {
+            /// <summary>Noch nichts ausgeliefert (ein neuer Auftrag).</summary>
+            Nichts = 0,
+
             /// <summary>Ausgeliefert und abgeschlossen (die Auslieferung einer Umlagerung).</summary>
             Abgeschlossen = 1
         }

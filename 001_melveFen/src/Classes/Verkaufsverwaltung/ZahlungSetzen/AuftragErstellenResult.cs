@@ -1,6 +1,8 @@
 using System;
 using prireTec.classes.virtualDBClasses;
 using lanvaFen.Linq;
+using CYLATRO.Framework.Core.Tools.Linq;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Gutschein;
 
 namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
 {
@@ -8,7 +10,7 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
     /// Immutable outcome of creating an order during payment recording; the error type picks both
     /// the title and the message shown to the user.
     /// </summary>
-    public class AuftragErstellenResult
+    public class AuftragErstellenResult : IGutscheinAuftragResult
     {
         private readonly ErrorTyp _errorTyp;
         private readonly Exception _exception;
@@ -31,7 +33,7 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
 
         }
 
-        public AuftragErstellenResult(ErrorTyp errorTyp, cylatroAuftrag auftrag, Exception exception = null)
+        public AuftragErstellenResult(ErrorTyp errorTyp, cylatroAuftrag auftrag = null, Exception exception = null)
         {
             _errorTyp = errorTyp;
             _auftrag = auftrag;

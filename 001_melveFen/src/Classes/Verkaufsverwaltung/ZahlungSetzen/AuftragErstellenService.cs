@@ -5,23 +5,24 @@ using System.Linq;
 using melveFen.Classes.solsaTecEx;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Classes.Versand.Auslieferung;
-using melveFen.WawiKern.WawiCoreConnector;
+using melveFen.WawiKern;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
-using prireTec.classes.solsaTec.StoredProcedures;
+using static prireTec.classes.solsaTec.StoredProcedures;
 using prireTec.classes.virtualDBClasses;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Keys;
-using CYLATRO.Wawi.VoucherCloud.Contracts;
+using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Gutschein;
 
 namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
 {
     /// <summary>
     /// Service um Aufträge über Gutscheine zu erstellen
     /// </summary>
-    public class AuftragErstellenService
+    public class AuftragErstellenService : IGutscheinAuftragService
     {
         private readonly RechnungCreator _rechnungCreator;
 
@@ -37,6 +38,16 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
 
             this._voucherCloudService = voucherCloudService ??
                 WawiCoreConnector.InstanceResolver.GetInstance<IVoucherCloudService>();
+        }
+
+        /// <summary>
+        /// Erzeugt zur Gutschrift einen neuen Auftrag mit Gutscheinvorgang (die Auszahlung einer Rechnungskorrektur per Gutschein)
+        /// </summary>
+        /// <param name="gutschriftKey">Schlüssel der Gutschrift</param>
+        /// <returns>Ergebnis der Vorgangserzeugung</returns>
+        public IGutscheinAuftragResult CreateAuftrag(GutschriftKey gutschriftKey)
+        {
+            return this.ErzeugeBestellung(new cylatroGutschrift(gutschriftKey.kGutschrift));
         }
 
         /// <summary>
@@ -267,7 +278,7 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
             {
                 cName = zahlungsart.cName,
                 dDatum = DateTime.Now,
-                fBetrag = (double)betrag,
+                fBetrag = betrag,
                 kBestellung = bestellungId,
                 kBenutzer = BenutzerManager.Current.kAngemeldeterBenutzer,
                 nAnzahlung = 0,
@@ -275,7 +286,7 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
                 kZahlungsart = zahlungsart.BrowsePK,
                 nKeinExport = 0,
                 nZuweisungstyp = 0,
-                nZahlungstyp = cylatroZahlung.Zahlungstyp.Normal,
+                nZahlungstyp = cylatroZahlung.Zahlungstyp.Regulaer,
                 kGutschrift = gutschriftId
             };
 

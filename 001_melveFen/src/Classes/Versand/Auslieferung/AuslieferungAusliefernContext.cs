@@ -72,6 +72,13 @@ namespace melveFen.Classes.Versand.Auslieferung
             return context;
         }
 
+        /// <summary>Der Kontext für den Gutscheinauftrag (kBestellung) der Auszahlung einer Rechnungskorrektur, aus allen Lagern.</summary>
+        public static AuslieferungAusliefernContext CreateForGutscheinAuftrag(int kBestellung)
+        {
+            return CreateForAufträge(AuslieferungWarenlagerFactory.Instance.GetAllFuerPicken(), new[] { kBestellung },
+                AuslieferungContextSerializationContext.GutscheinAuftrag);
+        }
+
         /// <summary>
         /// Liest die Positionen der Pickliste mit ihren reservierten Wareneingängen; für Aufträge deren Positionen mit den
         /// Picklistenpositionen, die sie jetzt reservieren.
@@ -94,6 +101,13 @@ namespace melveFen.Classes.Versand.Auslieferung
             _warenlagereingänge[position.ArtikelId] = cylatroWarenlagereingangList.FindByArtikel(new jallaZa(position.ArtikelId))
                 .Where(eingang => eingang.fAnzahlAktuell - eingang.fAnzahlReserviertPickpos > 0 && lagerIds.Contains(new cylatroWarenlagerplatz(eingang.kWarenLagerPlatz).kWarenLager))
                 .ToList();
+        }
+
+        /// <summary>Reserviert jede Position der Aufträge neu, mit ihrer offenen Menge, aus den Lagern der Auslieferung.</summary>
+        public void NeuReservieren()
+        {
+            NeuReservieren(Aufträge.SelectMany(auftrag => auftrag.Positionen)
+                .Select(position => new AuslieferungPositionMengePair(position, position.MengeOffen)).ToList(), Warenlager);
         }
 
         /// <summary>
