@@ -38,6 +38,9 @@ namespace melveFen.Tests
     {
         private FakeConnection fake;
 
+        /// <summary>How the database answers the fixture's statements.</summary>
+        private Func<string, IDictionary<string, object>, DataTable> antwort;
+
         /// <summary>The states of each supplier's orders, as the supplier list counts them.</summary>
         private Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]> Bestellstaende;
 
@@ -53,7 +56,7 @@ namespace melveFen.Tests
                 { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.BESTELLUNG_STATUS_OFFEN, prireTec.classes.solsaTec.galviVia.Status.Bestellt, prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Versendet, prireTec.classes.solsaTec.galviVia.Status.InBearbeitung, prireTec.classes.solsaTec.galviVia.Status.offen_Bestätigt, prireTec.classes.solsaTec.galviVia.Status.offen_Bestätigt_not_Gedruckt, prireTec.classes.solsaTec.galviVia.Status.Committed, prireTec.classes.solsaTec.galviVia.Status.Confirmed, prireTec.classes.solsaTec.galviVia.Status.Teilgeliefert, prireTec.classes.solsaTec.galviVia.Status.offen_Storniert, prireTec.classes.solsaTec.galviVia.Status.offen_Gedruckt, prireTec.classes.solsaTec.galviVia.Status.offen_Refused, prireTec.classes.solsaTec.galviVia.Status.restOffen, prireTec.classes.solsaTec.galviVia.Status.offen_Anlegt, prireTec.classes.solsaTec.galviVia.Status.offen_Best, prireTec.classes.solsaTec.galviVia.Status.Ueberfaellig, prireTec.classes.solsaTec.galviVia.Status.Dropshipping, prireTec.classes.solsaTec.galviVia.Status.Geliefert } },
                 { 8, new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, prireTec.classes.solsaTec.galviVia.Status.Abgeschlossen, prireTec.classes.solsaTec.galviVia.Status.geliefertAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.komplettBezahlt, prireTec.classes.solsaTec.galviVia.Status.komplettGeliefert, prireTec.classes.solsaTec.galviVia.Status.KomplettGeliefert, prireTec.classes.solsaTec.galviVia.Status.Storniert, prireTec.classes.solsaTec.galviVia.Status.Streichung, prireTec.classes.solsaTec.galviVia.Status.BestellungAbgeschlossen } }
             };
-            fake = new FakeConnection((sql, p) =>
+            antwort = (sql, p) =>
             {
                 if (sql.StartsWith("SELECT tLieferant.kLieferant"))
                 {
@@ -196,7 +199,8 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? GespeicherterStand(4, 650) : kBestellung == 5 ? 37 : kBestellung >= 6 ? (int)prireTec.classes.solsaTec.galviVia.Status.Preisanfrage : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
                 }
                 return null;
-            });
+            };
+            fake = new FakeConnection(antwort);
             prireTec.DB.Verbindung = () => fake;
             VergissEinkaufslistenSpalten();
         }
@@ -341,26 +345,60 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Einkaufsliste_OrderingOpensTheOrderingDialog_WithTheWarehouseTheUserOrderedIntoLast()
+        public void Einkaufsliste_TheOrderingDialogBySupplier_OpensWithTheWarehouseTheUserOrderedIntoLast()
         {
+            string gemerkt = lanvaFen.SettingsStore.Read("EinkaufWarenlagerauswahl.Warenlager", lanvaFen.NodePath.Settings);
+            lanvaFen.SettingsStore.Write("EinkaufWarenlagerauswahl.Warenlager", "2", lanvaFen.NodePath.Settings);
+            try
+            {
+                using (var dialog = new ArtikelEinkaufslisteBestellen(new Dictionary<int, List<LieferArtikelEinkausliste>>()))
+                {
+                    dialog.Show();
+                    Assert.That(((ComboBox)typeof(ArtikelEinkaufslisteBestellen).GetField("jtlcbWarenlager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text,
+                        Is.EqualTo("Halle 2"));
+                }
+            }
+            finally
+            {
+                lanvaFen.SettingsStore.Write("EinkaufWarenlagerauswahl.Warenlager", gemerkt, lanvaFen.NodePath.Settings);
+            }
+        }
+
+        [Test]
+        public void Einkaufsliste_Ordering_CreatesASupplierOrderForEachRowsWarehouse_ARowWithoutOneGoesToItsSuppliersStandardWarehouse()
+        {
+            // Supplier 7's rows: article 5 into warehouse 1, article 6 into warehouse 2, article 8 without a warehouse (the supplier's standard one is 2).
+            var tabelle = FakeConnection.Row("kArtikelEinkaufsliste", 1, "kArtikel", 5, "fAnzahl", 3m, "kLieferant", 7, "kWarenlager", 1, "nStandardLager", 2, "fEKNetto", 10m);
+            tabelle.Rows.Add(2, 6, 2m, 7, 2, 2, 4m);
+            tabelle.Rows.Add(3, 8, 1m, 7, DBNull.Value, 2, 5m);
+            var verbindung = new FakeConnection((sql, p) => sql.StartsWith("SELECT tArtikelEinkaufsliste.kArtikelEinkaufsliste") ? tabelle : antwort(sql, p));
+            fake = verbindung;
+            prireTec.DB.Verbindung = () => verbindung;
+            int angemeldet = prireTec.DB.kAngemeldeterBenutzer;
+            prireTec.DB.kAngemeldeterBenutzer = 5;
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            // The release option is read on the logged-in database's connection: not set there.
+            FieldInfo anmeldung = typeof(CYLATRO.Database.DbConnectionManager).GetField("_parameters", BindingFlags.NonPublic | BindingFlags.Instance);
+            object parameter = anmeldung.GetValue(CYLATRO.Database.DbConnectionManager.Current);
+            var verbindungen = prireTec.DB.DatabaseConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Server=fake;Database=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = connectionString => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
             var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
             liste.Resume(false);
             var control = new EinkaufslisteControl();
             new EinkaufslisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), liste);
-            string gemerkt = lanvaFen.SettingsStore.Read("EinkaufWarenlagerauswahl.Warenlager", lanvaFen.NodePath.Settings);
-            lanvaFen.SettingsStore.Write("EinkaufWarenlagerauswahl.Warenlager", "2", lanvaFen.NodePath.Settings);
-            string gewaehlt = null;
-            EventHandler ansehen = null;
-            ansehen = (sender, e) =>
+            EventHandler bestellen = null;
+            bestellen = (sender, e) =>
             {
                 var dialog = Application.OpenForms.OfType<ArtikelEinkaufslisteBestellen>().FirstOrDefault(f => f.Visible);
                 if (dialog == null)
                     return;
-                Application.Idle -= ansehen;
-                gewaehlt = ((ComboBox)typeof(ArtikelEinkaufslisteBestellen).GetField("jtlcbWarenlager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text;
-                dialog.Close();
+                Application.Idle -= bestellen;
+                // Both orders of supplier 7 are ticked, then ordered.
+                ((talteNor.cylatroListViewEx.cylatroListViewEx)typeof(ArtikelEinkaufslisteBestellen).GetField("cylatroListView4", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).CheckAll();
+                ((Button)typeof(ArtikelEinkaufslisteBestellen).GetField("cylatroOkButton1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
             };
-            Application.Idle += ansehen;
+            Application.Idle += bestellen;
             var zeit = new Timer { Interval = 30000 };
             zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
             zeit.Start();
@@ -371,11 +409,24 @@ namespace melveFen.Tests
             finally
             {
                 zeit.Dispose();
-                Application.Idle -= ansehen;
-                lanvaFen.SettingsStore.Write("EinkaufWarenlagerauswahl.Warenlager", gemerkt, lanvaFen.NodePath.Settings);
+                Application.Idle -= bestellen;
+                prireTec.DB.kAngemeldeterBenutzer = angemeldet;
+                prireTec.DB.DatabaseConnectionFactory = verbindungen;
+                anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, parameter);
             }
 
-            Assert.That(gewaehlt, Is.EqualTo("Halle 2"));
+            // Each order's warehouse and, after it, its positions' articles, as they were written.
+            List<string> geschrieben;
+            lock (fake.Statements)
+                geschrieben = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO tLieferantenBestellung (", StringComparison.Ordinal) || st.Key.StartsWith("INSERT INTO tLieferantenBestellungPos (", StringComparison.Ordinal))
+                    .Select(st =>
+                    {
+                        bool bestellung = st.Key.StartsWith("INSERT INTO tLieferantenBestellung (", StringComparison.Ordinal);
+                        int spalte = st.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf(bestellung ? "[kLager]" : "[kArtikel]");
+                        return (bestellung ? "Lager " : "Artikel ") + st.Value["@p" + spalte];
+                    }).ToList();
+            Assert.That(geschrieben, Is.EqualTo(new[] { "Lager 1", "Artikel 5", "Lager 2", "Artikel 6", "Artikel 8" }));
+            Assert.That(fake.Sent("DELETE FROM tArtikelEinkaufsliste WHERE kArtikelEinkaufsliste IN (1,2,3)").Count, Is.EqualTo(1), "the ordered rows leave the list");
         }
 
         [Test]

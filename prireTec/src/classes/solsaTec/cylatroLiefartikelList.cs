@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace prireTec.classes.solsaTec
 {
@@ -11,6 +12,14 @@ namespace prireTec.classes.solsaTec
         public void FillFromLieferant(int kLieferant, bool bLeeren)
         {
             fillListFromDB("SELECT * FROM tLiefArtikel WHERE tLieferant_kLieferant = @kLieferant", bLeeren, new pelriTix("@kLieferant", kLieferant));
+        }
+
+        /// <summary>Die Lieferantenartikel des Artikels (tLiefArtikel.tArtikel_kArtikel), eines je Lieferant.</summary>
+        public static IEnumerable<cylatroLiefartikel> FindByArtikel_kArtikel(int kArtikel)
+        {
+            var lLiefArtikel = new cylatroLiefartikelList();
+            lLiefArtikel.fillListFromDB("SELECT * FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel ORDER BY kLiefArtikel", true, new pelriTix("@kArtikel", kArtikel));
+            return lLiefArtikel.lObject;
         }
 
         /// <summary>Bei wie vielen Artikeln der Lieferant der Standardlieferant ist (tLiefArtikel.nStandard = 1).</summary>

@@ -22,6 +22,14 @@ namespace prireTec.classes.solsaTec
             return lLager.lObject;
         }
 
+        /// <summary>Die aktiven (wahr) oder inaktiven (falsch) Lager (nAktiv), nach Schlüssel.</summary>
+        public static IEnumerable<cylatroWarenlager> FindByAktiv(bool bAktiv)
+        {
+            var lLager = new cylatroWarenlagerList();
+            lLager.fillListFromDB("SELECT * FROM tWarenLager WHERE nAktiv = @nAktiv ORDER BY kWarenLager", true, new pelriTix("@nAktiv", bAktiv ? 1 : 0));
+            return lLager.lObject;
+        }
+
         /// <summary>Die aktiven Lager mit (wahr) oder ohne (falsch) Lagerplatzverwaltung.</summary>
         public static IEnumerable<cylatroWarenlager> FindByLagerplatzVerwaltung(bool bLagerplatzVerwaltung)
         {

@@ -226,6 +226,69 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
             InsertedItem.insertInDB();
         }
 
+        private void ArtikelZusammenfassen(IList<LieferArtikelViewModel> items, out List<long> Deleted, out List<long> Inserted)
+        {
+            // Rows merge only if article, warehouse, kLieferant and note all match; a null note
+            // and an empty note count as the same key, so they end up in one group.
+            var groupedItems = items.GroupBy(LieferArtikel => new { LieferArtikel.ArtikelId, LieferArtikel.Warenlager.Id, LieferArtikel.kLieferant, Hinweis = (LieferArtikel.Hinweis ?? "") });
+
+            jallaZaeinkaufslisteList InsertedItem = new jallaZaeinkaufslisteList();
+            jallaZaeinkaufslisteList DeletedItem = new jallaZaeinkaufslisteList();
+
+            jallaZaeinkaufsliste FirstItem = new jallaZaeinkaufsliste();
+
+            int i = 0;
+            //Filtern der GruppedItems, damit nur groppierte Items gerückgegeben werden
+            //Anderenfalls müssen wir wissen wieviel items in der Liste sind.
+            foreach (var item in groupedItems.Where(o => o.Count() > 1))
+            {
+                i = 0;
+                foreach (var element in item.OrderBy(o => o.kArtikelEinkaufsliste))
+                {
+                    if (i == 0)
+                    {
+                        //Neues Element anlegen
+                        FirstItem = new jallaZaeinkaufsliste
+                        {
+                            kBenutzer = BenutzerManager.Current.kAngemeldeterBenutzer,
+                            kArtikel = element.ArtikelId,
+                            kArtikelEinkaufsliste = 0,
+                            kWarenlager = element.Warenlager.Id,
+                            cHinweis = string.Format(EinkaufResources.Einkaufsliste_Zusammengefasst, item.Count()),
+                            fEKNettoLieferant = (double)element.EKNettoAktuell,
+                            dErstellt = element.Erstellt,
+                            kLieferant = element.LieferantId.Id,
+                            fAnzahl = (double)element.Anzahl
+                        };
+                    }
+                    else
+                    {
+                        FirstItem.fAnzahl += (double)element.Anzahl;
+                    }
+
+                    DeletedItem.Add(new jallaZaeinkaufsliste
+                    {
+                        kArtikelEinkaufsliste = element.kArtikelEinkaufsliste
+                    });
+
+                    i++;
+                }
+
+                InsertedItem.Add(FirstItem);
+
+                FirstItem = new jallaZaeinkaufsliste();
+            }
+
+            DeletedItem.deleteInDB();
+            InsertedItem.insertInDB();
+
+            // Deleted holds the old keys and Inserted holds whatever kArtikelEinkaufsliste the new
+            // rows carry after insertInDB; CreateBestellung relies on both lists to swap rows in
+            // the item set.
+            Deleted = DeletedItem.Select(o => o.kArtikelEinkaufsliste).ToList();
+            Inserted = InsertedItem.Select(o => o.kArtikelEinkaufsliste).ToList();
+        }
+
         private void ArtikelZusammenfassen(IList<LieferArtikelViewModel> items)
         {
             var groupedItems = items.GroupBy(LieferArtikel => new { LieferArtikel.ArtikelId, LieferArtikel.Warenlager.Id, LieferArtikel.kLieferant, Hinweis = (LieferArtikel.Hinweis ?? "") });
@@ -409,13 +472,13 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
         {
             _logger.Debug("BestellungErzeugenAlleCommand");
             // Uses every row of the data source, not the selection.
-            BestellungenErzeugen(_dataSource.GetData().ToList());
+            CreateBestellung(_dataSource.GetData().ToList());
             _dataSource.Refresh();
         }
         private void BestellungErzeugen(object sender, EventArgs e)
         {
             _logger.Debug("BestellungErzeugenCommand");
-            BestellungenErzeugen(_dataSource.GetData().ToList());
+            CreateBestellung(_dataSource.GetData().ToList());
             _dataSource.Refresh();
         }
         private void BestellungErzeugenMarkierte(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
@@ -427,7 +490,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
                 // without a refresh.
                 if (cylatroMessageBox.Show("Es ist kein Artikel markiert. M\u00f6chten Sie den gesamten Bestand der Einkaufsliste bestellen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    BestellungenErzeugen(_dataSource.GetData().ToList());
+                    CreateBestellung(_dataSource.GetData().ToList());
                 }
                 else
                 {
@@ -436,7 +499,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
             }
             else
             {
-                BestellungenErzeugen(e.Element);
+                CreateBestellung(e.Element);
             }
             _dataSource.Refresh();
         }
@@ -474,6 +537,112 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
                 _dataSource.Refresh();
             }
         }
+        private void CreateBestellung(IList<LieferArtikelViewModel> items)
+        {
+            List<long> deletedItems = new List<long>();
+            List<long> insertedItems = new List<long>();
+
+            List<LieferArtikelViewModel> remainingItems = items.ToList();
+
+            // Rows in the list that share a key are merged in the database first, so each order
+            // position can come from a single combined row.
+            ArtikelZusammenfassen(items.ToList(), out deletedItems, out insertedItems);
+
+            // Rows that the merge deleted no longer exist in the database, so they are dropped
+            // from the working set.
+            foreach(var item in remainingItems.ToList())
+            {
+                if(deletedItems.Any(o => o == item.kArtikelEinkaufsliste))
+                {
+                    remainingItems.Remove(item);
+                }
+            }
+
+            // The merged rows only appear with their data after a reload, so the source is
+            // refreshed before the new keys are looked up in GetData.
+            _dataSource.Refresh();
+
+            foreach (var item in _dataSource.GetData().ToList())
+            {
+                if (insertedItems.Any(o => o == item.kArtikelEinkaufsliste))
+                {
+                    remainingItems.Add(item);
+                }
+            }
+
+
+            Dictionary<BestellungZuWarenlager, List<LieferArtikelEinkausliste>> wares = new Dictionary<BestellungZuWarenlager, List<LieferArtikelEinkausliste>>();
+
+            foreach (var item in remainingItems.ToList())
+            {
+                // Rows with no supplier set are skipped and do not appear in any order.
+                if (item.LieferantId.Id <= 0)
+                {
+                    continue;
+                }
+                //Wenn das lager o ist, müssen wir uns das standartlager holen
+                int kWarenlager = item.Warenlager.Id == 0 ? 
+                    item.StandardLager : 
+                    item.Warenlager.Id;
+
+                // Zero here means neither the row nor the item carries a warehouse; the first
+                // active warehouse with kZielLager 0 is taken, and FirstOrDefault throws a
+                // NullReferenceException if no such warehouse exists.
+                if (kWarenlager == 0)
+                {
+                    kWarenlager = cylatroWarenlagerList
+                        .FindByAktiv(true)
+                        .Where(o => o.kZielLager == 0)
+                        .FirstOrDefault().kWarenLager;
+                }
+
+                // BestellungZuWarenlager does not override Equals, so the dictionary compares keys
+                // by reference; the key is found by its field values to stop a second group
+                // forming for the same supplier and warehouse.
+                if (!wares.Any(o => o.Key.kLieferant == item.LieferantId.Id && o.Key.kWarenlager == kWarenlager))
+                {
+                    wares.Add(new BestellungZuWarenlager(kWarenlager, item.LieferantId.Id), new List<LieferArtikelEinkausliste>());
+                }
+
+                var lieferart = new LieferArtikelEinkausliste(item.Business);
+
+                // The order takes RealBestellmenge, not Anzahl, so the value shown in the list can
+                // differ from the quantity that is ordered.
+                lieferart.Anzahl = item.RealBestellmenge;
+                lieferart.Positionstyp = cylatroLieferantenbestellungposBase.Positionstypen.Artikel;
+
+                // The stored key instance has to be used for the lookup, because a new
+                // BestellungZuWarenlager with equal values would not match.
+                wares[wares.First(o => o.Key.kLieferant == item.LieferantId.Id && o.Key.kWarenlager == kWarenlager).Key].Add(lieferart);
+            }
+
+
+            using (var artikelEnkaufslisteBestellen = new ArtikelEinkaufslisteBestellen(wares))
+            {
+                if (artikelEnkaufslisteBestellen.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    _dataSource.Refresh();
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Groups order positions by warehouse and supplier; it has no value equality, so look it
+        /// up by its fields.
+        /// </summary>
+        public class BestellungZuWarenlager
+        {
+            public int kWarenlager;
+            public int kLieferant;
+
+            public BestellungZuWarenlager(int kWarenlager, int kLieferant)
+            {
+                this.kWarenlager = kWarenlager;
+                this.kLieferant = kLieferant;
+            }
+        }
+
         private void Lieferantenzuordnung(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
         {
             _logger.Debug("LieferantenzuordnungCommand");

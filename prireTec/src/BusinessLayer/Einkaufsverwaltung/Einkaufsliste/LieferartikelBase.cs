@@ -26,6 +26,9 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste
 
         public string WarenlagerName { get; set; }
 
+        /// <summary>Das Standardlager des Lieferanten der Zeile (tLieferant.nStandardLager), in das sie ohne eigenes Lager bestellt wird.</summary>
+        public int? StandardLager { get; set; }
+
         /// <summary>Ob der Artikel aktiv ist (tArtikel.cAktiv); ein inaktiver ist in der Liste markiert.</summary>
         public bool ArtikelAktiv { get; set; }
 

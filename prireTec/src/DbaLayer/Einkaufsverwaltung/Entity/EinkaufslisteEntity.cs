@@ -6,6 +6,12 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Entity
     /// </summary>
     public class EinkaufslisteEntity
     {
+        /// <summary>The purchase list's row (tArtikelEinkaufsliste), 0 for a freight line.</summary>
+        public long kArtikelEinkaufsliste { get; set; }
+
+        /// <summary>The row's supplier (tArtikelEinkaufsliste.kLieferant).</summary>
+        public int kLieferant { get; set; }
+
         public int kArtikel { get; set; }
 
         public string cArtNr { get; set; }

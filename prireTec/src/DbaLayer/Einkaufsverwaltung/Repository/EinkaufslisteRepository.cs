@@ -22,7 +22,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                       tLiefArtikel.nAbnahmeIntervall, tLiefArtikel.cWaehrung, tLagerbestand.fVerfuegbar, tArtikel.nMidestbestand, tLagerbestand.fZulauf, tLagerbestand.fLagerbestandEigen,
                       tArtikelEinkaufsliste.fAnzahl * tLiefArtikel.fEKNetto AS fEKNettoGesamt, tArtikel.fEKNetto AS fArtikelGLD, tBenutzer.cName AS cBenutzer,
                       tArtikelEinkaufsliste.dErstellt, tLagerbestand.fInAuftraegen, tArtikel.cHAN, tLiefArtikel.cLiefArtNr, tLiefArtikel.cName AS cNameBeimLieferanten,
-                      tArtikel.kSteuerklasse, tArtikelEinkaufsliste.kWarenlager, tWarenLager.cName AS cWarenlager, tArtikel.cAktiv,
+                      tArtikel.kSteuerklasse, tArtikelEinkaufsliste.kWarenlager, tWarenLager.cName AS cWarenlager, tArtikel.cAktiv, tLieferant.nStandardLager,
                       (SELECT SUM(Gesamt.fAnzahl) FROM tArtikelEinkaufsliste AS Gesamt WHERE Gesamt.kArtikel = tArtikelEinkaufsliste.kArtikel) AS fBestellmengeGesamt",
                     @"tArtikelEinkaufsliste
                       JOIN tArtikel ON tArtikel.kArtikel = tArtikelEinkaufsliste.kArtikel
@@ -55,6 +55,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                         LieferantName = Text(row, "cLieferant"),
                         kWarenlager = Zahl(row, "kWarenlager"),
                         WarenlagerName = Text(row, "cWarenlager"),
+                        StandardLager = ZahlOderNull(row, "nStandardLager"),
                         ArtikelAktiv = Text(row, "cAktiv") != "N",
                         BestellmengeGesamt = Betrag(row, "fBestellmengeGesamt"),
                         MindestAbnahme = (double)Betrag(row, "nMindestAbnahme"),
@@ -78,6 +79,8 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                         HAN = Text(row, "cHAN"),
                         EinkaufslisteEntity = new EinkaufslisteEntity
                         {
+                            kArtikelEinkaufsliste = Zahl(row, "kArtikelEinkaufsliste"),
+                            kLieferant = Zahl(row, "kLieferant"),
                             kArtikel = Zahl(row, "kArtikel"),
                             cArtNr = Text(row, "cArtNr"),
                             cName = Text(row, "cName"),

@@ -77,6 +77,10 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
         /// This is 0 when no supplier is set, because the placeholder has Id 0.
         /// </summary>
         public int kLieferant => LieferantId.Id;
+        /// <summary>
+        /// A missing standard warehouse reads as 0.
+        /// </summary>
+        public int StandardLager => (_lieferartikel.StandardLager ?? 0);
         public long kArtikelEinkaufsliste => _lieferartikel.Id;
 
         [ListViewColumn("Artikelnummer", DisplayIndex = 1, Visibility = ListViewColumnVisibility.Show, Sortable = true)]

@@ -10,6 +10,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository.Business
         public LieferartikelBusiness(EinkaufslisteEntity einkaufslisteEntity)
         {
             EinkaufslisteEntity = einkaufslisteEntity;
+            Anzahl = einkaufslisteEntity.fAnzahl;
         }
 
         public EinkaufslisteEntity EinkaufslisteEntity { get; }
@@ -20,7 +21,12 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository.Business
 
         public string Name => EinkaufslisteEntity.cName;
 
-        public decimal Anzahl => EinkaufslisteEntity.fAnzahl;
+        /// <summary>The quantity to order: the row's, until the ordering sets the real order quantity.</summary>
+        public decimal Anzahl { get; set; }
+
+        public long kArtikelEinkaufsliste => EinkaufslisteEntity.kArtikelEinkaufsliste;
+
+        public int LieferantId => EinkaufslisteEntity.kLieferant;
 
         public string Hinweis => EinkaufslisteEntity.cHinweis;
 

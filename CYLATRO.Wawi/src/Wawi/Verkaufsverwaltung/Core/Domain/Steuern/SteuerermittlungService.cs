@@ -26,6 +26,12 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
             return new Steuerermittlung(parameter);
         }
 
+        public string GetFirmensitzLandIso(FirmaKey firma)
+        {
+            return DB.getScalar("SELECT TOP 1 tLand.cISO FROM tFirma JOIN tLand ON tLand.cName = tFirma.cLand WHERE tFirma.kFirma = @kFirma",
+                new pelriTix("@kFirma", firma?.kFirma ?? 0)) ?? string.Empty;
+        }
+
         public System.Collections.Generic.IEnumerable<Steuerklasse> GetSteuerklassen()
         {
             return DB.getDataRows("SELECT kSteuerklasse, cName, nStandard FROM tSteuerklasse ORDER BY cName").Rows.Cast<System.Data.DataRow>()

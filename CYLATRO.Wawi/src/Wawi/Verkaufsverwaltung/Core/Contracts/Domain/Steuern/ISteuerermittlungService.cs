@@ -15,6 +15,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
         /// <summary>The tax determination of a sale: the company, addresses and special treatment of <paramref name="parameter" />.</summary>
         ISteuerermittlung CreateSteuerermittlung(SteuerermittlungParameter parameter);
 
+        /// <summary>The ISO code of the country of the company's seat (tFirma.cLand); empty without one.</summary>
+        string GetFirmensitzLandIso(FirmaKey firma);
+
         /// <summary>All tax classes, by name.</summary>
         System.Collections.Generic.IEnumerable<Steuerklasse> GetSteuerklassen();
 
