@@ -106,6 +106,25 @@ namespace prireTec.classes.solsaTec
             set { set("cBestellnummer", value); }
         }
 
+        /// <summary>Die Outbound-Id des Fulfillment-Auftrags beim Fulfiller.</summary>
+        public string cOutboundId
+        {
+            get { return get("cOutboundId", true); }
+            set { set("cOutboundId", value); }
+        }
+
+        public string cLieferAdresseVorname
+        {
+            get { return get("cLieferAdresseVorname", true); }
+            set { set("cLieferAdresseVorname", value); }
+        }
+
+        public string cLieferAdresseName
+        {
+            get { return get("cLieferAdresseName", true); }
+            set { set("cLieferAdresseName", value); }
+        }
+
         public string cKommentar
         {
             get { return get("cKommentar", true); }
