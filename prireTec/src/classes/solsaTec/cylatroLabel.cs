@@ -49,6 +49,15 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der Schlüssel, unter dem Listen und Objektbrowser das Label führen.</summary>
         public int BrowsePK => kLabel;
 
+        /// <summary>Lädt das Label mit dem Schlüssel, den der Objektbrowser führt.</summary>
+        public void fillByBrowsePK(int browsePK)
+        {
+            fillFromDB(browsePK);
+        }
+
+        /// <summary>Die Tabelle des Labels, die die Suchen des Objektbrowsers lesen.</summary>
+        public string getTablename() => Tabelle;
+
         /// <summary>Der Text, mit dem das Label in Listen steht: sein Name.</summary>
         public string DisplayValue
         {

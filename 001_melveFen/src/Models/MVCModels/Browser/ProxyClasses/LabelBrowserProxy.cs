@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using cylatro.DispatcherFramework;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.Browser;
-using prireTec.classes.Models.Browser;
+using cylatroLabel = prireTec.classes.solsaTec.cylatroLabel;
 using cyteVo;
 namespace melveFen.Models.MVCModels.Browser.ProxyClasses
 {
