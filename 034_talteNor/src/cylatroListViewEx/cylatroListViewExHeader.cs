@@ -74,7 +74,11 @@ namespace talteNor.cylatroListViewEx
             /// <summary>A value edited in the text box (the delivery process's position dialogs, with <see cref="cylatroHeaderVisible"/>).</summary>
             cylatroEditControl = TextBox,
             /// <summary>A column that is shown (the delivery process's position dialogs, with <see cref="cylatroEditControl"/>).</summary>
-            cylatroHeaderVisible = None
+            cylatroHeaderVisible = None,
+            /// <summary>A value edited in the text box (the single delivery control's delivery quantity).</summary>
+            IsNotNullOrDbNull = TextBox,
+            /// <summary>A value chosen in the combo box of the current row (the single delivery control's warehouse).</summary>
+            CurrentRow = ComboBox
         }
 
         public enum DateTimeFormat

@@ -51,6 +51,17 @@ namespace melveFen.ControllerClasses.DbObjectController
             lieferschein.kBestellung = (int)oAuftrag.kBestellung;
         }
 
+        /// <summary>
+        /// Prints the delivery note as RechnungCtrl prints an invoice: without a given template, the best delivery note template
+        /// for the order's company, language and customer group is taken; when none is found, nothing is printed and it returns false.
+        /// </summary>
+        public bool print(int nCopies, string cPrinterName, cylatroDruckvorlage oDruckvorlage, bool bShowErrors)
+        {
+            oDruckvorlage ??= jalteVan.getBestPrinterTemplate(cylatroDruckvorlage.VorlagenTypen.Lieferschein, cylatroDruckvorlage.Ausgabemedien.Drucker,
+                Auftrag.kFirma, Auftrag.kSprache, Auftrag.Kunde.kKundenGruppe);
+            return oDruckvorlage != null && jalteVan.print(lieferschein, oDruckvorlage.LLVorlage, nCopies, bShowErrors, cPrinterName);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void deliver()
         {
