@@ -5,9 +5,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DotLiquid;
 using melveFen.ContextMenu;
 using melveFen.Forms.Templates.TemplateEditor.Items;
 using melveFen.Forms.Templates.Resources;
+using prireTec.Templates.ContextMenu;
 using prireTec.Templates.Renderer;
 using privaNix;
 
@@ -28,6 +30,8 @@ namespace melveFen.Forms.Templates.TemplateEditor
 
         public PropertyExplorerControl()
         {
+            // The template editor's menu entries find this control through the tree (DotLiquidContextAddCustomTextItem).
+            _tree.Tag = this;
             Controls.Add(_tree);
             _tree.BeforeExpand += (sender, e) => AddChildren(e.Node);
             _tree.NodeMouseDoubleClick += (sender, e) =>
@@ -88,6 +92,34 @@ namespace melveFen.Forms.Templates.TemplateEditor
                 item.GetToolStripCodeSnippets(type, _renderData).Select(snippet => { snippet.Key.Method = snippet.Value; return snippet.Key; }));
             AddSubMenu(TemplatesResources.PropertyExplorerControl_ContextMenu_Filter, path, item.GetToolStripFilters(type, _renderData));
             return _menu.Items.Count > 0;
+        }
+
+        /// <summary>
+        /// Gives <paramref name="node"/> its own context menu: the entries of the menus that the attributes of
+        /// <paramref name="drop"/>'s type name (<c>DotLiquidContextCustomTextEditAttribute</c> gives those of
+        /// <see cref="DotLiquidContextCustomTextEditItem"/>), each carrying the node in its Tag.
+        /// </summary>
+        internal void AddContextMenu(TreeNode node, Drop drop)
+        {
+            var menu = new ContextMenuStrip();
+            foreach (DotLiquidContextMenuAttribute attribute in drop.GetType().GetCustomAttributes(typeof(DotLiquidContextMenuAttribute), true))
+            {
+                Type itemType = GetType().Assembly.GetType(typeof(DotLiquidContextBasicItem).Namespace + "." + attribute.GetType().Name.Replace("Attribute", "Item"));
+                if (itemType == null)
+                {
+                    continue;
+                }
+
+                var item = (DotLiquidContextMenuItem)Activator.CreateInstance(itemType);
+                foreach (KeyValuePair<DotLiquidToolStripItem, Func<object>> entry in item.GetToolStripItems(drop.GetType(), _renderData))
+                {
+                    entry.Key.Tag = node;
+                    entry.Key.Click += (sender, e) => entry.Value();
+                    menu.Items.Add(entry.Key);
+                }
+            }
+
+            node.ContextMenuStrip = menu;
         }
 
         private void AddSubMenu(string text, string path, IEnumerable<DotLiquidToolStripItem> entries)

@@ -28,6 +28,9 @@ namespace melveFen.Models.PropertyProxy.EbayItem
 
         public EbayItemTexte Texte { get; }
 
+        /// <summary>Der Speicher der eigenen Texte (der Vorlageneditor legt sie an, benennt und löscht sie); keine Vorlage liest ihn.</summary>
+        internal EbayItemTexteFactory TexteFactory { get; } = new EbayItemTexteFactory();
+
         /// <summary>Lädt das Angebot mit der Sprache seines Marktplatzes und seinen Texten zur Vorlage <paramref name="kEbayHtmlTemplate"/>.</summary>
         public static EbayItem Laden(cylatroEbay_item angebot, int kEbayHtmlTemplate)
         {

@@ -8,8 +8,6 @@ using melveFen.Forms.Templates.Resources;
 using melveFen.Forms.Templates.TemplateEditor.Attribute;
 using melveFen.Models.PropertyProxy.EbayItem;
 using prireTec.Templates.Renderer;
-using prireTec.Templates.Style;
-using CYLATRO.Globalisation.Culture.Implementation;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;

@@ -5,7 +5,6 @@ using melveFen.ContextMenu;
 using melveFen.Forms.Templates.Resources;
 using melveFen.Models.PropertyProxy.EbayItem;
 using prireTec.Templates.Renderer;
-using prireTec.Templates.Style;
 
 namespace melveFen.Forms.Templates.TemplateEditor.Items
 {

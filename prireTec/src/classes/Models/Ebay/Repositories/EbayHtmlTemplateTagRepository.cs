@@ -34,6 +34,35 @@ namespace prireTec.classes.Models.Ebay.Repositories
             }
         }
 
+        /// <summary>Legt den eigenen Text <paramref name="cName"/> leer an, wenn es ihn noch nicht gibt (Platzhalter hinzufügen im Vorlageneditor).</summary>
+        public cylatroEbayHtmlTemplateEigenerText CreateEigenerText(string cName)
+        {
+            DB.executeNonQuery(
+                "IF NOT EXISTS (SELECT 1 FROM dbo.tEbayHTMLTemplateEigenerText WHERE cName = @cName) " +
+                "INSERT INTO dbo.tEbayHTMLTemplateEigenerText (cName, cText) VALUES (@cName, N'')",
+                new pelriTix("@cName", cName));
+            return new cylatroEbayHtmlTemplateEigenerText(cName, string.Empty);
+        }
+
+        /// <summary>Ob es den eigenen Text <paramref name="cName"/> schon gibt.</summary>
+        public bool ContainsText(string cName)
+        {
+            return DB.getScalar<int>("SELECT COUNT(*) FROM dbo.tEbayHTMLTemplateEigenerText WHERE cName = @cName", new pelriTix("@cName", cName)) > 0;
+        }
+
+        /// <summary>Benennt den eigenen Text <paramref name="cNameAlt"/> in <paramref name="cNameNeu"/> um.</summary>
+        public void UpdateEigenerText(string cNameAlt, string cNameNeu)
+        {
+            DB.executeNonQuery("UPDATE dbo.tEbayHTMLTemplateEigenerText SET cName = @cName WHERE cName = @cNameAlt",
+                new pelriTix("@cName", cNameNeu), new pelriTix("@cNameAlt", cNameAlt));
+        }
+
+        /// <summary>Löscht den eigenen Text <paramref name="cName"/>.</summary>
+        public void DeleteText(string cName)
+        {
+            DB.executeNonQuery("DELETE FROM dbo.tEbayHTMLTemplateEigenerText WHERE cName = @cName", new pelriTix("@cName", cName));
+        }
+
         /// <summary>Entfernt die Platzhalter der gelöschten Vorlagen.</summary>
         public void Cleanup()
         {
