@@ -10,6 +10,10 @@ namespace CYLATRO.Data.Contracts.Keys
     [DataContract]
     public class HerstellerKey : SimpleIdentityKey
     {
+        public HerstellerKey() : this(0)
+        {
+        }
+
         public HerstellerKey(int kHersteller)
         {
             this.kHersteller = kHersteller;

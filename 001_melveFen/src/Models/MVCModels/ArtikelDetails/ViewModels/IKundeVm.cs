@@ -1,8 +1,5 @@
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
-using CYLATRO.Framework.DataAccess.Database;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Preise;
-using melveFen.Models.DataModels.Constants;
-using melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Interfaces;
 using melveFen.Models.MVCModels.ViewModels.Interfaces;
 using prireTec.Collections;
 using prireTec.classes.Models;

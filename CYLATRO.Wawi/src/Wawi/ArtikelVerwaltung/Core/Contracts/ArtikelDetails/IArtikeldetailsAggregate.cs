@@ -1,0 +1,13 @@
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelTyp;
+
+namespace CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails
+{
+    /// <summary>
+    /// The article that the article details edit.
+    /// </summary>
+    public interface IArtikeldetailsAggregate
+    {
+        /// <summary>What kind of article it is now (a variation parent, …).</summary>
+        IArtikelDetailsTyp GetCurrentArtikelDetailsTyp();
+    }
+}
