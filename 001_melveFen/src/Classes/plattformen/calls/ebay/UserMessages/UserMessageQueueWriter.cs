@@ -3,6 +3,7 @@ using System.Globalization;
 
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
+using CYLATRO.Shared.Extensions;
 
 using Microsoft.Data.SqlClient;
 

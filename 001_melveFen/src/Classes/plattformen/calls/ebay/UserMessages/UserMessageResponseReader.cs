@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.IO;
 using System.Xml;
 
 namespace melveFen.Classes.plattformen.calls.ebay.UserMessages;
