@@ -28,5 +28,14 @@ namespace prireTec.classes.solsaTec.Ticketsystem
             get { return get("cName", true); }
             set { set("cName", value); }
         }
+
+        /// <summary>Der Schlüssel des Status, unter dem er gesucht wird.</summary>
+        public int BrowsePK => kStatus;
+
+        /// <summary>Lädt den Status mit dem Schlüssel.</summary>
+        public void fillByBrowsePK(int browsePK)
+        {
+            fillFromDB(browsePK);
+        }
     }
 }

@@ -49,6 +49,13 @@ namespace prireTec.classes.solsaTec.Ticketsystem
             set { set("kBenutzer_Ersteller", value); }
         }
 
+        /// <summary>Der Status des Tickets (Ticketsystem.tStatus).</summary>
+        public int kStatus
+        {
+            get { return getInt("kStatus"); }
+            set { set("kStatus", value); }
+        }
+
         public int BrowsePK => kTicket;
 
         public string DisplayValue => cEindeutigeId;

@@ -6,10 +6,8 @@ using melveFen.Classes.Versand.SendungsdatenImport.Worker;
 using prireTec.Attributes;
 using prireTec.classes.solsaTec;
 using prireTec.Collections;
-using prireTec.Templates.ColdStorage;
 using prireTec.Templates.Renderer;
 using lormeDor;
-using IProgress = lormeDor.IProgress;
 
 namespace melveFen.Classes.Versand.VersanddatenExport.Worker
 {
