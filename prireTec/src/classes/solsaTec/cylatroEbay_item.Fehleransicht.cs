@@ -20,6 +20,13 @@ namespace prireTec.classes.solsaTec
             set { set("PrimaryCategoryId", value); }
         }
 
+        /// <summary>Die zweite Kategorie des Angebots (ebay_item.SecondaryCategoryId; 0: keine).</summary>
+        public int SecondaryCategoryId
+        {
+            get { return getInt("SecondaryCategoryId"); }
+            set { set("SecondaryCategoryId", value); }
+        }
+
         /// <summary>
         /// Ob eBay das Angebot mit den Produktdaten seines Katalogs vorbefüllt (IncludeeBayProductDetails); die Spalte
         /// nAngebotVorbefuellen (0/1) nennt keine Datei, sie ist gewählt.

@@ -33,6 +33,15 @@ namespace prireTec.classes.solsaTec
             return lKategorien.lObject;
         }
 
+        /// <summary>Die Kategorien, deren Spalte ProductRequiredEnabled den Wert hat (1: eBay verlangt ein Katalogprodukt).</summary>
+        public static System.Collections.Generic.IList<cylatroEbay_xx_categories> FindByProductRequiredEnabled(int nProductRequiredEnabled)
+        {
+            var lKategorien = new cylatroEbay_xx_categoriesList();
+            lKategorien.fillListFromDB("SELECT * FROM ebay_xx_categories WHERE ProductRequiredEnabled = @ProductRequiredEnabled", true,
+                new pelriTix("@ProductRequiredEnabled", nProductRequiredEnabled));
+            return lKategorien.lObject;
+        }
+
         /// <summary>Die Kategorie mit der Nummer im Marktplatz und ihre Oberkategorien bis zur Hauptkategorie, von oben nach unten.</summary>
         public void getPfad(int nCategoryId, int nSiteId)
         {

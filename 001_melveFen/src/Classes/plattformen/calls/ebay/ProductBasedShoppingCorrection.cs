@@ -1,4 +1,3 @@
-using jlib.classes.logger;
 using prireTec.classes.solsaTec;
 using System.Collections.Generic;
 using System.Linq;
