@@ -28,6 +28,21 @@ namespace prireTec.classes.solsaTec
             return lUmsaetze;
         }
 
+        /// <summary>
+        /// Der zuletzt gebuchte Umsatz des Kontos <paramref name="cKontoIdentifikation"/> im Modul <paramref name="kZahlungsabgleichModul"/>
+        /// (keiner, wenn das Konto noch keinen hat).
+        /// </summary>
+        public static cylatroZahlungsabgleichumsatzList FindLastUmsatzByModulAndKontoidentifikation(int kZahlungsabgleichModul, string cKontoIdentifikation)
+        {
+            var lUmsaetze = new cylatroZahlungsabgleichumsatzList();
+            lUmsaetze.fillListFromDB("SELECT TOP 1 tZahlungsabgleichUmsatz.* FROM dbo.tZahlungsabgleichUmsatz"
+                + " JOIN dbo.tZahlungsabgleichKonto ON tZahlungsabgleichKonto.kZahlungsabgleichKonto = tZahlungsabgleichUmsatz.kZahlungsabgleichKonto"
+                + " WHERE tZahlungsabgleichKonto.kZahlungsabgleichModul = @kZahlungsabgleichModul AND tZahlungsabgleichKonto.cKontoIdentifikation = @cKontoIdentifikation"
+                + " ORDER BY tZahlungsabgleichUmsatz.dBuchungsdatum DESC", true,
+                new pelriTix("@kZahlungsabgleichModul", kZahlungsabgleichModul), new pelriTix("@cKontoIdentifikation", cKontoIdentifikation));
+            return lUmsaetze;
+        }
+
         /// <summary>Löscht die Umsätze <paramref name="kZahlungsabgleichUmsaetze"/>; die Zahl der gelöschten.</summary>
         public static int DeleteUmsaetze(IEnumerable<int> kZahlungsabgleichUmsaetze)
         {
