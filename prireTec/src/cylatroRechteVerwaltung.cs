@@ -11,5 +11,11 @@ namespace prireTec
         public static bool BenutzerDarfSpaltenEinstellungenAdministrieren { get; set; }
 
         public static bool BenutzerDarfDatenExportieren { get; set; }
+
+        /// <summary>Ob der Benutzer Aufträge bearbeiten darf (das Recht VerkaufAuftragAendern).</summary>
+        public static bool DarfAuftragBearbeiten { get; set; }
+
+        /// <summary>Ob der Benutzer Artikel bearbeiten darf (das Recht ArtikelBearbeiten).</summary>
+        public static bool DarfArtikelBearbeiten { get; set; }
     }
 }

@@ -1701,6 +1701,8 @@ namespace talteNor.cylatroListViewEx
             Abteilung,
             /// <summary>Die Logistiker, wie <see cref="Logistiker"/> (der Name des Versanddialogs der Lieferscheine).</summary>
             cylatroLogistik = Logistiker,
+            /// <summary>Die Logistiker mit dem Eintrag für alle, wie <see cref="Logistiker"/> (der Versandfilter der Lieferscheinliste filtert tlogistik.kLogistik).</summary>
+            All = Logistiker,
             /// <summary>Eine Auswahl ohne Einträge aus der Datenbank, wie <see cref="Empty"/> (der Auslieferungsprozess; keine Datei nennt ihre Einträge).</summary>
             UserSelect = Empty
         };

@@ -708,7 +708,7 @@ namespace melveFen.Forms.Versand
                 }
                 // Only notes with a shipping type above 0 are exported, ordered by shipping type
                 // in descending order.
-                cylatroLieferscheinList jtllieferschiene = cylatroLieferscheinList.Range("order by dbo.tVersand.kVersandArt DESC", "", string.Format(@"dbo.tVersand.kVersandArt > 0 and kLieferschein in ({0})", lieferscheinKeys));
+                cylatroLieferscheinList jtllieferschiene = cylatroLieferscheinList.Range("order by dbo.tVersand.kVersandArt DESC", "", string.Format(@"dbo.tVersand.kVersandArt > 0 and dbo.tLieferschein.kLieferschein in ({0})", lieferscheinKeys));
 
                 int index = 0;
                 foreach (cylatroLieferschein lieferschein in jtllieferschiene)

@@ -18,24 +18,15 @@ namespace melveFen.Forms.Versand
 	/// Filter values are copied out of the outgoing list and into the incoming one, so they carry
 	/// over between views.
 	/// </summary>
-	public class Versandverwaltung : cylatroForm
+	public partial class Versandverwaltung : cylatroForm
 	{
 		#region Fields
 
 		private System.ComponentModel.IContainer components;
-		private TreeView treeViewNavigation;
 		private Panel panelContent;
 		private ImageList imageListTree;
 		private ToolTip toolTip;
 		private SplitContainer splitContainerMain;
-
-		private string actualFormIndex;
-		/// <summary>
-		/// Static, so every instance of this screen shares the same embedded forms. The key is the
-		/// selected node's Name. A form is created on the first visit and reused afterwards, never
-		/// recreated or removed here.
-		/// </summary>
-		private static Dictionary<string, Form> openForms = new Dictionary<string, Form>();
 
 		/// <summary>
 		/// The filter fields below only cache values between views. They are read from the outgoing
@@ -892,44 +883,6 @@ namespace melveFen.Forms.Versand
 			}
 		}
 
-		/// <summary>
-		/// Reloads the current embedded form through IRefreshAble, which every stored form must
-		/// implement or the cast throws. If nothing is selected, selecting the first root node
-		/// raises AfterSelect, and that builds and shows that entry.
-		/// </summary>
-		public void refreshData()
-		{
-			if (actualFormIndex != null && openForms.ContainsKey(actualFormIndex))
-			{
-				((IRefreshAble)openForms[actualFormIndex]).refreshData();
-			}
-
-			if (treeViewNavigation.SelectedNode == null && treeViewNavigation.Nodes.Count > 0)
-				treeViewNavigation.SelectedNode = treeViewNavigation.Nodes[0];
-
-			this.Anchor = (((AnchorStyles.Bottom | AnchorStyles.Right)));
-
-		}
-
-		/// <summary>
-		/// Only the first selected row is used. A kArtikel value of 0 or less means the item no
-		/// longer exists, so a message appears instead of opening the editor. With no selection
-		/// nothing happens.
-		/// </summary>
-		public static void openArtikelAusPositionen(cylatroListViewEx oListView)
-		{
-			if (oListView.SelectedCYLATROObjects.Any())
-			{
-				if (oListView.SelectedCYLATROObjects[0].getInt("kArtikel", false) > 0)
-				{
-					CppConnector.Instance.ArtikelBearbeiten(oListView.SelectedCYLATROObjects[0].getInt("kArtikel", false));
-					// Reloads the list after the editor call so that changes made there show up.
-					oListView.refreshData(true);
-				}
-				else
-					privaNix.cylatroMessageBox.Show("ACHTUNG! Der Artikel wurde aus der WaWi gelöscht.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-			}
-		}
 		/// <summary>
 		/// Each time the screen becomes visible it refreshes the current view. The first time, this
 		/// also selects the first node if nothing is selected yet.

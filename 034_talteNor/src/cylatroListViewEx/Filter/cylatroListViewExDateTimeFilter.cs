@@ -27,7 +27,9 @@ namespace talteNor.cylatroListViewEx.Filter
             Jahr,
             Monat,
             Tag,
-            Letzte30Tage
+            Letzte30Tage,
+            /// <summary>Kein Zeitraum vorgewählt (die Lieferscheinliste); ohne Eintrag in der Auswahl. Die Zahl ist gewählt, sie wird nicht gespeichert (gespeichert wird der Index der Auswahl).</summary>
+            None = -1
         }
 
         /// <summary>
@@ -448,6 +450,8 @@ namespace talteNor.cylatroListViewEx.Filter
             oComboBox.Items.Clear();
             foreach (ZeitraumModus zeitraumModus in Enum.GetValues(typeof(ZeitraumModus)))
             {
+                if (zeitraumModus == ZeitraumModus.None)
+                    continue;
                 cylatroFilterComboBoxItem comboboxItem = new cylatroFilterComboBoxItem(mappingZeitraumModusAufName[zeitraumModus], (int)zeitraumModus);
                 if (zeitraumModus != ZeitraumModus.Alle)
                 {

@@ -99,6 +99,12 @@ namespace prireTec.classes.solsaTec
             set { set("cHinweis", value); }
         }
 
+        /// <summary>Ob der Lieferschein Bestand aus einem WMS-Lager hält (<see cref="cylatroLieferscheinList.GetWmsLieferscheinDictionary"/>).</summary>
+        public bool IstWMSLieferschein
+        {
+            get { return cylatroLieferscheinList.GetWmsLieferscheinDictionary(new[] { kLieferschein })[kLieferschein]; }
+        }
+
         public int kLieferschein
         {
             get { return getInt("kLieferschein"); }

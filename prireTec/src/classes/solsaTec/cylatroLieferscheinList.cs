@@ -91,6 +91,24 @@ namespace prireTec.classes.solsaTec
             return lLieferscheine;
         }
 
+        /// <summary>Löscht den Lieferschein mit Versand.spLieferscheinLoeschen (<see cref="StoredProceduresWrapper.Versand_spLieferscheinLoeschen"/>).</summary>
+        public static void deleteByObject(cylatroLieferschein oLieferschein)
+        {
+            StoredProceduresWrapper.Versand_spLieferscheinLoeschen(new List<cylatroLieferschein> { oLieferschein });
+        }
+
+        /// <summary>
+        /// Die Lieferscheine mit ihren Paketen (tVersand), eine Zeile je Paket: <paramref name="cWhere"/> und <paramref name="cOrderBy"/>
+        /// (mit "order by") sind Klauseln über beide Tabellen, <paramref name="cTop"/> (etwa "TOP 10", leer für alle) begrenzt die Zahl.
+        /// </summary>
+        public static cylatroLieferscheinList Range(string cOrderBy, string cTop, string cWhere)
+        {
+            var lLieferscheine = new cylatroLieferscheinList();
+            lLieferscheine.fillListFromDB("SELECT " + cTop + " dbo.tLieferschein.* FROM dbo.tLieferschein JOIN dbo.tVersand ON dbo.tVersand.kLieferschein = dbo.tLieferschein.kLieferschein " +
+                "WHERE " + cWhere + " " + cOrderBy, true);
+            return lLieferscheine;
+        }
+
         /// <summary>Alle Lieferscheine, der neueste zuerst.</summary>
         public static IEnumerable<cylatroLieferschein> FindAll()
         {

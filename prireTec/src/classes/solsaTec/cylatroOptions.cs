@@ -28,6 +28,12 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>Wahr im Testbetrieb (cKey = 'Debug', cValue = '1'): Listen zeigen dann ihre Testfunktionen.</summary>
+        public static bool Debug
+        {
+            get { return DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "Debug")) == "1"; }
+        }
+
         /// <summary>Ob die eBay-Massenänderung auch die Variationen ändert, wie beim letzten Lauf gewählt (cKey = 'EbayMassenUpdateVariationen', cValue = '1').</summary>
         public static bool EbayMassenUpdateVariationen
         {

@@ -6,6 +6,12 @@ namespace prireTec.classes.solsaTec
     public class cylatroRechnungList : cylatroObjectList<cylatroRechnung>
     {
 
+        /// <summary>Die Zahl der Rechnungen des Auftrags.</summary>
+        public static int countForBestellung(int kBestellung)
+        {
+            return DB.getScalar<int>("SELECT COUNT(*) FROM tRechnung WHERE tBestellung_kBestellung = @kBestellung", new pelriTix("@kBestellung", kBestellung));
+        }
+
         /// <summary>Die Rechnungen des Auftrags.</summary>
         public static cylatroRechnungList FindByBestellung_kBestellung(int tBestellung_kBestellung)
         {

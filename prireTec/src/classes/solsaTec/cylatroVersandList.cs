@@ -8,6 +8,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroVersandList : cylatroObjectList<cylatroVersand>
     {
+        /// <summary>Die Zahl der Pakete des Lieferscheins.</summary>
+        public static int countForLieferschein(int kLieferschein)
+        {
+            return DB.getScalar<int>("SELECT COUNT(*) FROM tVersand WHERE kLieferschein = @kLieferschein", new pelriTix("@kLieferschein", kLieferschein));
+        }
+
         /// <summary>Die Pakete des Lieferscheins.</summary>
         public static cylatroVersandList FindByLieferschein(cylatroLieferschein oLieferschein)
         {

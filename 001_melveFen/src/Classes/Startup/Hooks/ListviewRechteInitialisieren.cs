@@ -24,6 +24,8 @@ public class ListviewRechteInitialisieren : IStartupHook
       cylatroListViewExSummaryEdit.listviewRights = listviewRights;
       cylatroListViewExHeaderEdit.listviewRights = listviewRights;
       cylatroListViewEx.listviewRights = listviewRights;
+      prireTec.cylatroRechteVerwaltung.DarfAuftragBearbeiten = Rechte.Instance.CheckRecht(BenutzerRecht.VerkaufAuftragAendern);
+      prireTec.cylatroRechteVerwaltung.DarfArtikelBearbeiten = Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelBearbeiten);
 
       return () => { };
    }
