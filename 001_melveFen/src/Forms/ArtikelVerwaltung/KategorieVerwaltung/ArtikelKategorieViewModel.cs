@@ -1,6 +1,6 @@
 namespace melveFen.Forms.ArtikelVerwaltung.KategorieVerwaltung
 {
-    using prireTec.classes.Models.Artikeldetails.ArtikelKategorie;
+    using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Kategorie;
     using CYLATRO.Shared.Patterns.Observable;
     using CYLATRO.Common.Forms.ListView.Common;
     using CYLATRO.Framework.Core.Attributes.Helper.Forms;

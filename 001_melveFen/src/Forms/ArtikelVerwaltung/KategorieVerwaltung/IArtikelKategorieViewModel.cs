@@ -1,6 +1,6 @@
 namespace melveFen.Forms.ArtikelVerwaltung.KategorieVerwaltung
 {
-    using prireTec.classes.Models.Artikeldetails.ArtikelKategorie;
+    using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Kategorie;
 
     /// <summary>
     /// Lets category-management view models hand back the underlying category object.
