@@ -279,6 +279,16 @@ namespace CYLATRO.Entities
             }
         }
 
+        /// <summary>
+        /// Hands the category's visibility and rebates on to its sub-categories (spApplyVisibilityRebateToSubCategories); the two
+        /// flags (1/0) say whether the visibility and whether the rebates are handed on. On the connection given, else on a new one.
+        /// </summary>
+        public static void spApplyVisibilityRebateToSubCategories(int kKategorie, byte nSichtbarkeit, byte nRabatt, IDatabaseConnection connection)
+        {
+            Execute("EXEC dbo.spApplyVisibilityRebateToSubCategories @kKategorie, @nSichtbarkeit, @nRabatt",
+                new { kKategorie, nSichtbarkeit, nRabatt }, connection);
+        }
+
         private static void Execute(string sql, object parameters = null, IDatabaseConnection connection = null)
         {
             if (connection != null)

@@ -1,5 +1,5 @@
 using CYLATRO.Data.Contracts.Keys;
-using prireTec.classes.Models.Kategorie;
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Kategoriedetails.LegacyCode;
 
 namespace melveFen.Classes.Retouren.Repository
 {
