@@ -6,7 +6,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tFulfillmentAuftrag: ein Fulfillment-Auftrag zu einem Lieferschein.
     /// </summary>
-    public class cylatroFulfillmentauftrag : cylatroObject
+    public class cylatroFulfillmentauftrag : cylatroFulfillmentauftragBase
     {
         public cylatroFulfillmentauftrag()
             : base("tFulfillmentAuftrag", "kFulfillmentAuftrag")

@@ -13,5 +13,14 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kLieferant", kLieferant));
             return lKontodaten;
         }
+
+        /// <summary>Die Bankverbindungen des Kunden <paramref name="kKunde"/>, in der Reihenfolge ihrer Anlage.</summary>
+        public static cylatroKontodatenList FindByKunde(int kKunde)
+        {
+            var lKontodaten = new cylatroKontodatenList();
+            lKontodaten.fillListFromDB("SELECT * FROM tkontodaten WHERE kKunde = @kKunde ORDER BY kKontoDaten", true,
+                new pelriTix("@kKunde", kKunde));
+            return lKontodaten;
+        }
     }
 }

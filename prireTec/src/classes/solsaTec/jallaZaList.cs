@@ -45,6 +45,16 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@nVon", nVon), new pelriTix("@nBis", nBis));
         }
 
+        /// <summary>Füllt die Liste mit den Artikeln, die auf dem Lagerplatz liegen (tWarenLagerPlatzArtikel, vWMSArtikel).</summary>
+        public void FillWithWMSArtikelByLagerplatz(int kWarenLagerPlatz)
+        {
+            fillListFromDB(
+                "SELECT tArtikel.* FROM vWMSArtikel tArtikel " +
+                "JOIN tWarenLagerPlatzArtikel ON tWarenLagerPlatzArtikel.kArtikel = tArtikel.kArtikel " +
+                "WHERE tWarenLagerPlatzArtikel.kWarenLagerPlatz = @kWarenLagerPlatz ORDER BY tArtikel.cArtNr", true,
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
+
         /// <summary>Die Artikel, die eine ASIN haben (cASIN nicht leer).</summary>
         public static jallaZaList FindAllWithAsin()
         {

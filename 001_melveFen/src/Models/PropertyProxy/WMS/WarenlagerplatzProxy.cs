@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using CYLATRO.Framework.Core.Tools.Attributes;
-using melveFen.Helpers;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Models.PropertyProxy.WMS

@@ -84,9 +84,10 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("kKundengruppe", value); }
         }
 
-        public int kShop
+        /// <summary>Der Shop des Auftrags; ohne einen null (wie 001's SepaService und AuftragExtensions ihn lesen).</summary>
+        public int? kShop
         {
-            get { return getInt("kShop"); }
+            get { return string.IsNullOrEmpty(get("kShop", true)) ? (int?)null : getInt("kShop"); }
             set { set("kShop", value); }
         }
 
@@ -127,9 +128,10 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("nType", (int)value); }
         }
 
-        public int kShopauftrag
+        /// <summary>Der Shopauftrag (tInetBestellung) des Auftrags; ohne einen null (wie 001's SepaService und AuftragExtensions ihn lesen).</summary>
+        public int? kShopauftrag
         {
-            get { return getInt("kShopauftrag"); }
+            get { return string.IsNullOrEmpty(get("kShopauftrag", true)) ? (int?)null : getInt("kShopauftrag"); }
             set { set("kShopauftrag", value); }
         }
 

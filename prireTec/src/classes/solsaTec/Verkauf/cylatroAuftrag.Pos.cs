@@ -7,7 +7,7 @@ namespace prireTec.classes.solsaTec.Verkauf
     public partial class cylatroAuftrag
     {
         /// <summary>Der Shop des Auftrags (tShop über <see cref="kShop"/>).</summary>
-        public drameTor Shop => new drameTor(kShop);
+        public drameTor Shop => new drameTor(kShop ?? 0);
 
         /// <summary>Der Kunde des Auftrags (tKunde); ein leerer, wenn der Auftrag keinen hat.</summary>
         public cylatroKunde Kunde => new cylatroKunde(kKunde ?? 0);

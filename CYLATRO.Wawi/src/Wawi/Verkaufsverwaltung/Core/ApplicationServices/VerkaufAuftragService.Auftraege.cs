@@ -68,7 +68,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
             kopf.PlattformKey = oAuftrag.kPlattform.HasValue ? new PlattformKey(oAuftrag.kPlattform.Value) : null;
             kopf.SpracheKey = new SpracheKey(oAuftrag.kSprache);
             kopf.BenutzerKey = new BenutzerKey(oAuftrag.kBenutzer);
-            kopf.ShopKey = new ShopKey(oAuftrag.kShop);
+            kopf.ShopKey = new ShopKey(oAuftrag.kShop ?? 0);
             kopf.AmazonUserKey = oAuftrag.getInt("kAmazonUser") > 0 ? new AmazonUserKey(oAuftrag.getInt("kAmazonUser")) : null;
             kopf.WaehrungIso = oAuftrag.cWaehrung;
             kopf.Faktor = oAuftrag.fFaktor;
