@@ -40,6 +40,15 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// The rows of <paramref name="sql"/> with <paramref name="parameters"/> (an object or <see cref="SqlParameter"/>s) as
+        /// <typeparamref name="T"/>, in the form that names the query's options and a time-out: the query runs as it is.
+        /// </summary>
+        public static IList<T> Query<T>(this SqlConnection connection, string sql, object parameters, DbQueryParameters queryParameters, int? commandTimeout)
+        {
+            return DbConnectionExtensionsType.DatabaseConnectionFactory(connection).Query<T>(sql, parameters, commandTimeout);
+        }
+
+        /// <summary>
         /// The rows of <paramref name="sql"/> with its <paramref name="parameters"/> as <typeparamref name="T"/> on any
         /// connection (also the old core's <c>System.Data.SqlClient</c> one, with its parameters), columns matched to
         /// properties by name or [Column].
