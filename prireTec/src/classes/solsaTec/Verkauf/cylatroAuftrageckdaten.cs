@@ -32,5 +32,12 @@ namespace prireTec.classes.solsaTec.Verkauf
             get { return string.IsNullOrEmpty(get("dGemailt", true)) ? (DateTime?)null : getDate("dGemailt"); }
             set { set("dGemailt", value); }
         }
+
+        /// <summary>Der Nettowert des Auftrags (die Spalte, die die Auftragsliste liest, AuftragRepository).</summary>
+        public decimal fWertNetto
+        {
+            get { return GetDecimalOrDefault("fWertNetto"); }
+            set { set("fWertNetto", value); }
+        }
     }
 }
