@@ -77,7 +77,7 @@ namespace privaNix
             oEditItem = item;
             nEditSubItem = subItem;
             c.Leave += EditingControl_Leave;
-            c.KeyPress += EditingControl_KeyPress;
+            c.KeyPress += _editControl_KeyPress;
         }
 
         private void EditingControl_Leave(object sender, EventArgs e)
@@ -85,7 +85,7 @@ namespace privaNix
             EndEditing(true);
         }
 
-        private void EditingControl_KeyPress(object sender, KeyPressEventArgs e)
+        public void _editControl_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == (char)Keys.Escape)
             {
@@ -108,7 +108,7 @@ namespace privaNix
             ListViewItem item = oEditItem;
             oEditingControl = null;
             c.Leave -= EditingControl_Leave;
-            c.KeyPress -= EditingControl_KeyPress;
+            c.KeyPress -= _editControl_KeyPress;
             var e = new SubItemEndEditingEventArgs(item, nEditSubItem, AcceptChanges ? c.Text : item.SubItems[nEditSubItem].Text, !AcceptChanges);
             OnSubItemEndEditing(e);
             if (!e.Cancel && item.ListView != null && item.ListView.VirtualMode == false)

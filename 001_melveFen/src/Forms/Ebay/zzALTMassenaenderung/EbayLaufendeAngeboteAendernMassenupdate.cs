@@ -1169,59 +1169,6 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
         }
         private List<TreeListInfo> lstTreeListInfo;
 
-        public class SpaltenInfo
-        {
-            public enum InputControls
-            {
-                TextBox = 0,
-                ComboBox = 1,
-                TextBoxEditor = 2,
-                DateTimePicker = 3,
-                VersanddatenDialog = 4
-            }
-
-
-            public string dbSpalteName;
-            public string dbSpaltenBezeichnung;
-            public string dbSpalteTyp;
-            public string dbValidation;
-            public int dbSpalteLaenge;
-            public InputControls dbEingabeControl;
-
-            public Dictionary<string, string> dbMappingValues;
-
-            public SpaltenInfo(string pSpaltenname, string pSpaltenBezeichnung, string pSpalteTyp, string pSpalteValidation, int pSpalteLaenge)
-            {
-                this.dbSpalteName = pSpaltenname;
-                this.dbSpaltenBezeichnung = pSpaltenBezeichnung;
-                this.dbSpalteTyp = pSpalteTyp;
-                this.dbValidation = pSpalteValidation;
-                this.dbSpalteLaenge = pSpalteLaenge;
-                this.dbEingabeControl = InputControls.TextBox;
-            }
-            public SpaltenInfo(string pSpaltenname, string pSpaltenBezeichnung, string pSpalteTyp, string pSpalteValidation, int pSpalteLaenge,
-                InputControls pEingabeControl)
-            {
-                this.dbSpalteName = pSpaltenname;
-                this.dbSpaltenBezeichnung = pSpaltenBezeichnung;
-                this.dbSpalteTyp = pSpalteTyp;
-                this.dbValidation = pSpalteValidation;
-                this.dbSpalteLaenge = pSpalteLaenge;
-                this.dbEingabeControl = pEingabeControl;
-            }
-            public SpaltenInfo(string pSpaltenname, string pSpaltenBezeichnung, string pSpalteTyp, string pSpalteValidation, int pSpalteLaenge,
-                InputControls pEingabeControl, Dictionary<string, string> pMappingValues)
-            {
-                this.dbSpalteName = pSpaltenname;
-                this.dbSpaltenBezeichnung = pSpaltenBezeichnung;
-                this.dbSpalteTyp = pSpalteTyp;
-                this.dbValidation = pSpalteValidation;
-                this.dbSpalteLaenge = pSpalteLaenge;
-                this.dbEingabeControl = pEingabeControl;
-                this.dbMappingValues = pMappingValues;
-            }
-        }
-
         private void loadCategoryTreeInfo()
         {
             lstTreeListInfo = new List<TreeListInfo>();

@@ -444,7 +444,7 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
                         string sOldValue = e.Item.SubItems[2].Text;
                         // An existing value is checked again against the new column's type; if the
                         // check changes a date value, today's date replaces it.
-                        e.Item.SubItems[2].Text = lanvaFen.Global.checkeEingabe(e.Item.SubItems[2].Text, this.oSpaltInfo.dbSpalteTyp, this.oSpaltInfo.dbSpalteLaenge, this.oSpaltInfo.dbValidation, false).ToString();
+                        e.Item.SubItems[2].Text = EingabenCheck.checkeEingabe(e.Item.SubItems[2].Text, this.oSpaltInfo.dbSpalteTyp, this.oSpaltInfo.dbSpalteLaenge, this.oSpaltInfo.dbValidation, false).ToString();
                         if (this.oSpaltInfo.dbValidation == "date")
                         {
                             if (sOldValue != e.Item.SubItems[2].Text)
@@ -464,7 +464,7 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
                     if (this.oSpaltInfo.dbEingabeControl == EbayLaufendeAngeboteAendernMassenupdate.SpaltenInfo.InputControls.TextBox)
                     {
                         string sOldValue = e.Item.SubItems[2].Text;
-                        e.Item.SubItems[2].Text = lanvaFen.Global.checkeEingabe(e.Item.SubItems[2].Text, this.oSpaltInfo.dbSpalteTyp, this.oSpaltInfo.dbSpalteLaenge, this.oSpaltInfo.dbValidation, false).ToString();
+                        e.Item.SubItems[2].Text = EingabenCheck.checkeEingabe(e.Item.SubItems[2].Text, this.oSpaltInfo.dbSpalteTyp, this.oSpaltInfo.dbSpalteLaenge, this.oSpaltInfo.dbValidation, false).ToString();
                         if (this.oSpaltInfo.dbValidation == "date")
                         {
                             if (sOldValue != e.Item.SubItems[2].Text)
@@ -472,7 +472,7 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
                         }
                         // The displayed text is validated separately with the last flag set, so
                         // what the list shows may differ from the stored subitem text.
-                        e.DisplayText = lanvaFen.Global.checkeEingabe(e.DisplayText, this.oSpaltInfo.dbSpalteTyp, this.oSpaltInfo.dbSpalteLaenge, this.oSpaltInfo.dbValidation, true).ToString();
+                        e.DisplayText = EingabenCheck.checkeEingabe(e.DisplayText, this.oSpaltInfo.dbSpalteTyp, this.oSpaltInfo.dbSpalteLaenge, this.oSpaltInfo.dbValidation, true).ToString();
                     }
                 }
             } //if (e.SubItem == 2)
