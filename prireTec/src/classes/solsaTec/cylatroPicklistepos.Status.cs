@@ -20,6 +20,12 @@ namespace prireTec.classes.solsaTec
                 oStatus.nStatus = (cylatroPicklisteposstatus.Status)getInt("nStatus");
                 return oStatus;
             }
+            // Die Position zeigt auf den gesetzten Stand (kPicklistePosStatus, nStatus); gespeichert wird sie mit updateInDB.
+            set
+            {
+                set("kPicklistePosStatus", value.getInt("kPicklistePosStatus"));
+                set("nStatus", (int)value.nStatus);
+            }
         }
 
         /// <summary>

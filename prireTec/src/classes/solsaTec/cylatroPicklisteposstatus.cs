@@ -30,5 +30,13 @@ namespace prireTec.classes.solsaTec
             get { return getDate("dZeitstempel"); }
             set { set("dZeitstempel", value); }
         }
+
+        /// <summary>Schreibt einen neuen Stand der Position für den Benutzer, jetzt, als Zeile in tPicklistePosStatus, und gibt ihn zurück.</summary>
+        public static cylatroPicklisteposstatus createNewStatus(int kPicklistePos, Status eStatus, int kBenutzer)
+        {
+            var oStatus = new cylatroPicklisteposstatus { kPicklistePos = kPicklistePos, nStatus = eStatus, kbenutzer = kBenutzer, dZeitstempel = DateTime.Now };
+            oStatus.insertInDB();
+            return oStatus;
+        }
     }
 }
