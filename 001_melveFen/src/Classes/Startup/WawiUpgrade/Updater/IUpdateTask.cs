@@ -1,4 +1,5 @@
 using lormeDor;
+using CYLATRO.Shared;
 
 namespace melveFen.Classes.Startup.WawiUpgrade.Updater
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using prireTec;
 using prireTec.classes.solsaTec;
 using lormeDor;
+using CYLATRO.Shared;
 
 namespace melveFen.Classes.Startup.WawiUpgrade.Updater.Verschiedenes
 {
