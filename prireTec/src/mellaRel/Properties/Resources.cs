@@ -81,5 +81,7 @@ namespace mellaRel.Properties
 
         /// <summary>Kurzer Text für "nein" (Werte 0 einer Spalte).</summary>
         public static string sNeinShort => ResourceManager.GetString("sNeinShort");
+
+        public static string jallaZa_FilterList_Kategorie => ResourceManager.GetString("jallaZa_FilterList_Kategorie");
     }
 }
