@@ -9,5 +9,11 @@ namespace CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails
     {
         /// <summary>What kind of article it is now (a variation parent, …).</summary>
         IArtikelDetailsTyp GetCurrentArtikelDetailsTyp();
+
+        /// <summary>The article's stock buffer.</summary>
+        int Puffer { get; set; }
+
+        /// <summary>The article's minimum stock over all warehouses.</summary>
+        decimal GlobalerMindestBestand { get; set; }
     }
 }
