@@ -1,14 +1,8 @@
 using System;
-using CYLATRO.Data.Contracts.Entities;
 using CYLATRO.Database;
 using CYLATRO.Database.Dao;
-using CYLATRO.Database.Dao.Amazon.Buchungsdaten;
-using CYLATRO.Database.Entities.Amazon.Report;
-using CYLATRO.Database.IdGenerator;
-using CYLATRO.Database.IdGeneratorStrategies;
 using CYLATRO.Shared.Extensions;
 using CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices;
-using melveFen.Classes.Helpers;
 
 namespace melveFen.Classes.plattformen.calls.amazon.AmazonCallHelperServices
 {
