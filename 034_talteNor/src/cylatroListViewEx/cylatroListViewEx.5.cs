@@ -743,6 +743,9 @@ namespace talteNor.cylatroListViewEx
                                 case cylatroListViewExHeader.DateTimeFormat.DateAndTime:
                                     Wert = dtTimeStamp.ToShortDateString() + " " + dtTimeStamp.ToShortTimeString();
                                     break;
+                                case cylatroListViewExHeader.DateTimeFormat.dd_MM_yyy_HH_mm_ss:
+                                    Wert = dtTimeStamp.ToShortDateString() + " " + dtTimeStamp.ToLongTimeString();
+                                    break;
                             }
                         }
                     }

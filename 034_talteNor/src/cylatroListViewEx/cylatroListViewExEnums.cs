@@ -147,6 +147,8 @@ namespace talteNor.cylatroListViewEx
         /// x ist wie y
         /// </summary>
         ZahlGleich,
+        /// <summary>x enthält y, wie <see cref="StringEnthält"/> (der Name der Auftragsliste der Picklisten).</summary>
+        LIKE = StringEnthält,
     }
 
     /// <summary>

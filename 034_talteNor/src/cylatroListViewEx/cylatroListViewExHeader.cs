@@ -93,7 +93,9 @@ namespace talteNor.cylatroListViewEx
             /// <summary>The date with hours and minutes, as <see cref="DateAndTime"/> shows it.</summary>
             dateAndTimeMinuteWithHourSeparator = DateAndTime,
             /// <summary>The date, as <see cref="Date"/> shows it (the shipping dialog's name).</summary>
-            ddMMyyyy = Date
+            ddMMyyyy = Date,
+            /// <summary>The date with the time to the second (the pick lists' orders list).</summary>
+            dd_MM_yyy_HH_mm_ss = DateAndTime + 1
         }
 
         public enum NumberValidation  { None, ZahlGroesserGleich, ZahlGroesser, ZahlKleinerGleich, ZahlKleiner, ZahlNotSet,

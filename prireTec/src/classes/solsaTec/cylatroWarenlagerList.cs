@@ -14,6 +14,12 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM tWarenLager WHERE nLagerplatzVerwaltung = 0", true);
         }
 
+        /// <summary>Lädt alle Lager.</summary>
+        public void getAlleLager()
+        {
+            fillListFromDB("SELECT * FROM tWarenLager", true);
+        }
+
         /// <summary>Alle Lager.</summary>
         public static IEnumerable<cylatroWarenlager> FindAll()
         {

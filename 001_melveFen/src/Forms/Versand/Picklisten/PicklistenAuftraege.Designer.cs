@@ -8,7 +8,6 @@ using talteNor;
 using talteNor.cylatroListViewEx;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
-using prireTec.helpers;
 using lormeDor;
 using mellaRel;
 using Label = System.Windows.Forms.Label;
