@@ -1,5 +1,5 @@
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Kategoriedetails.LegacyCode;
-using prireTec.classes.solsaTec.cylatroPlattform;
+using static prireTec.classes.solsaTec.cylatroPlattform;
 using System.Collections.Generic;
 
 namespace melveFen.Forms.KategorieDetails.Bilder;

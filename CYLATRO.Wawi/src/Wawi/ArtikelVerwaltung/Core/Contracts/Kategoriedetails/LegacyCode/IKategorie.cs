@@ -7,5 +7,8 @@ namespace CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Kategoriedetails.LegacyC
     {
         /// <summary>The category's key (tkategorie.kKategorie).</summary>
         int Pk { get; }
+
+        /// <summary>The category's pictures on all platforms and shops.</summary>
+        System.Collections.Generic.IList<IKategoriebild> Bilder { get; }
     }
 }
