@@ -110,6 +110,42 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void FormularVerwaltung_InARemoteSession_KeepsThePrintersStoredForTheClientComputer()
+        {
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>());
+            // The printers are stored under the name of the computer the user sits at (CLIENTNAME in a remote session).
+            _connection.FindAllWhere<VorlagensetEinstellungEntity>(Arg.Any<string>(), Arg.Is<object>(p => (string)Wert(p, "rechnername") == "TERMINAL-7")).Returns(new List<VorlagensetEinstellungEntity>
+            {
+                new VorlagensetEinstellungEntity { Id = 9, VorlagensetId = 1, BenutzerId = 1, Rechnername = "TERMINAL-7", Druckername1 = "Buero", Kopien1 = 2 }
+            });
+            List<VorlagensetEinstellungEntity> gespeichert = null;
+            _connection.When(c => c.CreateOrUpdate(Arg.Any<IEnumerable<VorlagensetEinstellungEntity>>()))
+                .Do(call => gespeichert = ((IEnumerable<VorlagensetEinstellungEntity>)call[0]).ToList());
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "VorlagenverwaltungForm");
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+            };
+            Application.Idle += idle;
+            string clientname = Environment.GetEnvironmentVariable("CLIENTNAME");
+            Environment.SetEnvironmentVariable("CLIENTNAME", "TERMINAL-7");
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("CLIENTNAME", clientname);
+            }
+
+            Assert.That(gespeichert.Select(e => e.Id + " " + e.VorlagensetId + " " + e.Druckername1 + " x" + e.Kopien1 + " " + e.Rechnername), Is.EqualTo(new[] { "9 1 Buero x2 TERMINAL-7", "0 2 <Standarddrucker> x1 TERMINAL-7" }));
+        }
+
+        [Test]
         public void FormularVerwaltung_ANewSetMadeTheDefault_AndASetDeleted_AreWrittenOnOk()
         {
             _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>());

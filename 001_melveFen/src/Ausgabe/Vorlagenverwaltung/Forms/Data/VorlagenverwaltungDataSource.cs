@@ -306,8 +306,8 @@ public sealed class VorlagenverwaltungDataSource : NotificationObject, ICanSaveT
 		IList<VorlagensetEinstellungEntity> einstellungen =
 			this._vorlagensetEinstellungRepository.FindAllByBenutzerIdUndRechner(
 				this._benutzer.kAngemeldeterBenutzer,
-				EnvironmentHelper.LocalMachineName);
-		// Einstellungen are loaded only for the logged-in user and this machine. Every set is then
+				EnvironmentHelper.LocalOrRemoteMachineName);
+		// Einstellungen are loaded only for the logged-in user and the machine he sits at. Every set is then
 		// left-joined to them, and a set without a matching einstellung gets a freshly built
 		// default one. For example, with three sets and one stored einstellung, two defaults are
 		// created.
@@ -642,6 +642,11 @@ public sealed class VorlagenverwaltungDataSource : NotificationObject, ICanSaveT
 		{
 			//Try import vlg3
 			added = this.TryVlg3Import(content, vorlagen.Vorlagenset, vorlagen.Vorlagentyp, isStandard, vlg3Duplicates);
+		}
+
+		if (added == null)
+		{
+			return null;
 		}
 
 		// The vorlage is assigned to the target set and added to its list. The vlg3 path already
