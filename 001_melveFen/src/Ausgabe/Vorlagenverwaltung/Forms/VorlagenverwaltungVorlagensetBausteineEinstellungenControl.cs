@@ -56,6 +56,7 @@ internal sealed class VorlagenverwaltungVorlagensetBausteineEinstellungenControl
         get => this._dummyDatasource ?? this.GetDataSource();
         set
         {
+            this._dummyDatasource = null;
             if (value is not null)
             {
                 if (value is VorlagenverwaltungTreeNodeVorlagenset node)
