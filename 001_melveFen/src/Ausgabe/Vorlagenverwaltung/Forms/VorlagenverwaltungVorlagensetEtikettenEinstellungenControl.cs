@@ -71,6 +71,7 @@ internal sealed class VorlagenverwaltungVorlagensetEtikettenEinstellungenControl
     }
     set
     {
+      _dummyDatasource = null;
       if (value != null)
       {
         if (value is VorlagenverwaltungVorlagenset dataSource)
