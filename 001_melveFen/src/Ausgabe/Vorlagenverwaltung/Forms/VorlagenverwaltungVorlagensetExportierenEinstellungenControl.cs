@@ -65,6 +65,7 @@ internal sealed class VorlagenverwaltungVorlagensetExportierenEinstellungenContr
     }
     set
     {
+      _dummyDatasource = null;
       if (value != null)
       {
         if (value is VorlagenverwaltungVorlagenset dataSource)
