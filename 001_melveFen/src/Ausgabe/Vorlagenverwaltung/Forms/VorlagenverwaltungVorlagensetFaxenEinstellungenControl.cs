@@ -72,6 +72,7 @@ internal sealed partial class VorlagenverwaltungVorlagensetFaxenEinstellungenCon
         get => _dummyDatasource ?? this.GetDataSource();
         set
         {
+            _dummyDatasource = null!;
             if (value != null)
             {
                 var data = value as VorlagenverwaltungVorlagenset;
