@@ -28,6 +28,8 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung.Forms
             get => _dummyDatasource ?? this.GetDataSource<VorlagenverwaltungVorlagensetGlobaleVorlageEinstellungenControl, global::CYLATRO.Ausgabe.Vorlagensets.IVorlagensettyp>();
             set
             {
+                this._dummyDatasource = null;
+
                 if (value != null)
                 {
                     // Only VorlagenverwaltungVorlagenset exposes user, computer and the global
