@@ -34,6 +34,7 @@ internal sealed partial class VorlagenverwaltungVorlagensetMailenEinstellungenCo
         {
             // Only a VorlagenverwaltungVorlagenset is checked here. Any other value, including
             // null, reaches the binder unchanged.
+            _dummyDatasource = null;
             if (value is Data.VorlagenverwaltungVorlagenset vorlagensettyp)
             {
                 // When the set's type does not allow mail templates, the set is kept aside and
