@@ -55,6 +55,11 @@ internal sealed class VorlagenverwaltungVorlagensetSpeichernEinstellungenControl
 
                 ctrlVorlagen.DataSource = vorlagenverwaltungVorlagenset.VorlagenSpeichern;
             }
+            else
+            {
+                _dummyDatasource        = null;
+                ctrlVorlagen.DataSource = null;
+            }
 
             this.SetDataSource(value);
         }
