@@ -70,8 +70,7 @@ internal sealed partial class VorlagenverwaltungVorlagensetZugferdEinstellungenC
         get => _datasource ?? this.GetDataSource();
         set
         {
-            // A value of another type skips this block, so _datasource and the list keep whatever
-            // an earlier assignment left in them.
+            // A value of another type, or null, clears _datasource and the list.
             if (value is VorlagenverwaltungVorlagenset viewModel)
             {
                 // When the set's type does not allow this template type, the set is kept in
@@ -92,6 +91,11 @@ internal sealed partial class VorlagenverwaltungVorlagensetZugferdEinstellungenC
                 // The list is fed the set's templates in both branches, even when the type is not
                 // allowed.
                 ctrlVorlagen.DataSource = viewModel.VorlagenZugferd;
+            }
+            else
+            {
+                _datasource = null;
+                ctrlVorlagen.DataSource = null;
             }
 
             this.SetDataSource(value);
