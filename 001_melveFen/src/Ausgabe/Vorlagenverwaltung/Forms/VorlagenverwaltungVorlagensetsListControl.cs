@@ -322,6 +322,7 @@ internal sealed class
         IList<VorlagenverwaltungVorlagenset> vorlagensets = DataSource ?? (IList<VorlagenverwaltungVorlagenset>)EmptyVorlagenset;
         var addedNode = null as TreeNode;
         var lastRemovedNode = null as TreeNode;
+        var lastRemovedParent = null as TreeNode;
 
         foreach (var vorlagenset in vorlagensets)
         {
@@ -348,6 +349,7 @@ internal sealed class
                      node.Tag is VorlagenverwaltungVorlagenset vorlagenset && !vorlagensets.Contains(vorlagenset))
                      .ToList())
         {
+            lastRemovedParent = node.Parent;
             node.Remove();
             lastRemovedNode = node;
         }
@@ -358,15 +360,15 @@ internal sealed class
         {
             tvVorlagensets.SelectedNode = addedNode;
         }
-        else if (lastRemovedNode?.Parent is not null)
+        else if (lastRemovedNode is not null && lastRemovedParent is not null)
         {
             // First try to get the first child node
             // Otherwise: Get the node next or previous  to the removed node from its parent
-            var nodeToSelect = lastRemovedNode.Parent.Nodes.Cast<TreeNode>()
+            var nodeToSelect = lastRemovedParent.Nodes.Cast<TreeNode>()
                                    .FirstOrDefault() ??
-                               tvVorlagensets.Nodes.Cast<TreeNode>()
+                               GetAllNodes()
                                    .FirstOrDefault(
-                                       parentNode => parentNode == lastRemovedNode.Parent);
+                                       parentNode => parentNode == lastRemovedParent);
 
             tvVorlagensets.SelectedNode = nodeToSelect;
         }
@@ -417,11 +419,15 @@ internal sealed class
 
     private void tvVorlagensets_AfterLabelEdit(object? sender, NodeLabelEditEventArgs e)
     {
+        // Label editing is switched off again once an edit ends, so only a requested rename edits.
+        tvVorlagensets.LabelEdit = false;
+
         // A null label means editing was cancelled or left the text unchanged.
         if (e.Label is null) return;
 
         if (e.Node.Tag is not VorlagenverwaltungVorlagenset vorlagenset)
         {
+            e.CancelEdit = true;
             return;
         }
 
