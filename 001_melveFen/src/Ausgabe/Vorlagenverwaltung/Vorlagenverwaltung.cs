@@ -485,7 +485,7 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung
 				        DataSource.ImportVorlageBinaer(!string.IsNullOrEmpty(anhaengeController.DataSource.Path) && File.Exists(anhaengeController.DataSource.Path)
 					                                       ? File.ReadAllBytes(anhaengeController.DataSource.Path)
 					                                       : new byte[] { }, e.Element.Vorlagen,
-					                                anhaengeController.DataSource.Name + (anhaengeController.DataSource.Name.EndsWith(extension) ? string.Empty : extension));
+					                                anhaengeController.DataSource.Name + (anhaengeController.DataSource.Name.EndsWith(extension, StringComparison.OrdinalIgnoreCase) ? string.Empty : extension));
 			        });
 		}
 
@@ -522,7 +522,7 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung
 				        // Same extension rule as when adding: the file's extension is appended
 				        // only if the entered name does not already end with it.
 				        string extension = Path.GetExtension(anhaengeController.DataSource.Path) ?? string.Empty;
-				        vorlageBinaer.Name = anhaengeController.DataSource.Name + (anhaengeController.DataSource.Name.EndsWith(extension) ? string.Empty : extension);
+				        vorlageBinaer.Name = anhaengeController.DataSource.Name + (anhaengeController.DataSource.Name.EndsWith(extension, StringComparison.OrdinalIgnoreCase) ? string.Empty : extension);
 				        // Setting Data and Name directly bypasses any change tracking, so the
 				        // entry is marked dirty by hand to get it saved.
 				        vorlageBinaer.MarkDirty();
