@@ -26,7 +26,7 @@ namespace melveFen.Classes.Adressen {
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("melveFen.Classes.Adressen.Properties.AdressenResources", typeof(AdressenResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("melveFen.Classes.Adressen.AdressenResources", typeof(AdressenResources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
