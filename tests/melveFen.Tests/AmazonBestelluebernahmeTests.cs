@@ -219,6 +219,47 @@ namespace melveFen.Tests
             Assert.That((_fake.Inserted("tKunde", "kKundenGruppe"), _fake.Inserted("tKunde", "kSprache")), Is.EqualTo((8, 1)));
         }
 
+        [Test]
+        public void ErstelleBestellung_OfABusinessBuyerOnAMarketplaceFoundByItsSalesChannel_GivesTheNewCustomerThatMarketplacesB2BGroup()
+        {
+            _antwort = (sql, parameter) =>
+                sql.StartsWith("SELECT kKundenGruppe FROM Amazon.tB2BKundengruppe", StringComparison.Ordinal) ? FakeConnection.Row("kKundenGruppe", 8)
+                : Uebernahme(sql, parameter);
+            var bestellung = Uebernehmbar("Unshipped");
+            bestellung.cMarketplaceId = null;
+            bestellung.cSalesChannel = "Amazon.de";
+            bestellung.nB2B = true;
+
+            var result = new AmazonBusinessService().ErstelleBestellung(bestellung);
+
+            Assert.That(result.Result, Is.EqualTo(AmazonBestelluebernahmeResult.Bestelluebernahme_Erfolgreich), result.Exception?.ToString());
+            Assert.That(_fake.Sent("SELECT kKundenGruppe FROM Amazon.tB2BKundengruppe").Single()["@kPlattform"], Is.EqualTo(51));
+        }
+
+        [Test]
+        public void ErstelleBestellung_OfAnFbaOrderWhoseCarriersShippingMethodIsNotFound_AddsItsShippingAsAFreeLine()
+        {
+            _antwort = (sql, parameter) => sql.StartsWith("SELECT * FROM dbo.pf_amazon_bestellungpos", StringComparison.Ordinal)
+                ? FakeConnection.Row("kAmazonBestellungPos", 11, "kAmazonBestellung", 9, "cArtNr", "A-1", "cName", "Tasse", "fItemPrice", 11.9, "nQuantityPurchased", 1,
+                    "cShipCountry", "DE", "cTrackingNumber", "T-1", "cCarrier", "DHL")
+                : sql.StartsWith("SELECT TOP 1 k.kSteuerklasse FROM tSteuerklasse", StringComparison.Ordinal) ? FakeConnection.Row("kSteuerklasse", 1)
+                // Amazon ships it: its delivery note.
+                : sql.Contains("EXEC dbo.spLieferscheinErstellen") ? FakeConnection.Row("kLieferschein", 70)
+                : sql.StartsWith("SELECT * FROM tLieferschein WHERE", StringComparison.Ordinal) ? FakeConnection.Row("kLieferschein", 70, "kBestellung", 104, "dErstellt", new DateTime(2024, 5, 2))
+                : sql == "SELECT TOP 0 * FROM tVersand" ? Spalten("kVersand", "kLieferschein", "nStatus", "cIdentCode")
+                // The shipping method "FBA - DHL" is created: the columns of its table, as the shipping methods' tests know them.
+                : sql == "SELECT TOP 0 * FROM tVersandArt" ? Spalten("kVersandArt", "cName", "cAktiv", "fPrice", "fEKPreis", "nVersandSchnittstelle", "cAmazonCarrierCode", "kVersanddatenExportVorlage", "cZahlungsInfo")
+                : Uebernahme(sql, parameter);
+            var bestellung = Uebernehmbar("Unshipped");
+            bestellung.nFBA = 1;
+            bestellung.fVersandkosten = 4.9;
+
+            var result = new AmazonBusinessService().ErstelleBestellung(bestellung);
+
+            Assert.That(result.Result, Is.EqualTo(AmazonBestelluebernahmeResult.Bestelluebernahme_Erfolgreich), result.Exception?.ToString());
+            Assert.That(_fake.Sent("INSERT INTO Verkauf.tAuftragPosition ").Count, Is.EqualTo(2));
+        }
+
         /// <summary>An empty table with the columns (what the record layer reads of a table before it inserts a row).</summary>
         private static System.Data.DataTable Spalten(params string[] namen)
         {

@@ -241,7 +241,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
             // the key stays new and ChangeKunde below falls back to the customer's own group.
             if (pfAmazonBestellung.nB2B)
             {
-                kundengruppenKey = _kundengruppenService.GetB2BKundengruppe(plattformKey, new AmazonUserKey(pfAmazonBestellung.kUser));
+                kundengruppenKey = _kundengruppenService.GetB2BKundengruppe(platform.PlattformKey, new AmazonUserKey(pfAmazonBestellung.kUser));
             }
 
             cylatroKunde oKunde = new cylatroKunde();
@@ -550,7 +550,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
                     // own name overrides the account name.
                     if (!string.IsNullOrEmpty(shippingMethod))
                     {
-                        position.Bezeichnung = versandart.Bezeichnung;
+                        position.Bezeichnung = versandart?.Bezeichnung ?? position.Bezeichnung;
                     }
                     else if (oVersandart.kVersandArt > 0)
                     {
