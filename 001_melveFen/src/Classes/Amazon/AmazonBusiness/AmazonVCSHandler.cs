@@ -192,7 +192,7 @@ namespace melveFen.Classes.Amazon.AmazonBusiness
 
 					// Removes earlier negative payments whose note mentions this credit note
 					// number, so a rerun replaces the refund instead of adding another one.
-					foreach (var zahlung in cylatroZahlungList.FindByBestellung(rechnungskorrektur.Auftrag).Where(item => item.fBetrag < 0 && item.cHinweis.Contains(rechnungskorrektur.cGutschriftNr)).Where(item => item.fBetrag - rechnungskorrekturwert <= 0.009))
+					foreach (var zahlung in cylatroZahlungList.FindByBestellung(rechnungskorrektur.Auftrag).Where(item => item.fBetrag < 0 && item.cHinweis.Contains(rechnungskorrektur.cGutschriftNr)))
 					{
 						zahlung.Delete();
 					}
