@@ -106,8 +106,7 @@ namespace melveFen.Classes.Amazon
                         _declareDghz = amazonHazmatArtikelAttribute.WertVarchar;
                         break;
                     case "UN_REGULATORY_ID":
-                        // Assumes a non-null varchar value, since the replace is applied to it
-                        // directly.
+                        // A null varchar value stays null and becomes an empty field.
                         _unRegulatoryId = EscapeStrings(amazonHazmatArtikelAttribute.WertVarchar);
                         break;
                     case "SAFETY_DATA_SHEET_URL":
@@ -153,7 +152,7 @@ namespace melveFen.Classes.Amazon
         /// </summary>
         private string EscapeStrings(string value)
         {
-            return _regex.Replace(value, " ");
+            return value == null ? null : _regex.Replace(value, " ");
         }
 
         private string GetCsvValue(bool? value)
