@@ -58,7 +58,7 @@ namespace melveFen.Classes.Amazon.Buchungsdaten.AmazonModusService
             return false;
         }
 
-        public bool CanProcessVcsLite => _konto.VcsModus == VcsModus.Auto;
+        public bool CanProcessVcsLite => _konto.VcsModus == VcsModus.ClsLite;
 
         public bool CanProcessVcs => _konto.VcsModus == VcsModus.Auto;
     }
