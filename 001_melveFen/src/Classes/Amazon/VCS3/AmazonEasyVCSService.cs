@@ -465,7 +465,7 @@ WHERE pf_amazon_bestellung.cOriginalOrderId = @OrderId
 	AND pf_amazon_bestellung.kUser = @UserId
 GROUP BY tAuftragPosition.kAuftragPosition";
 
-            return _connection.ExecuteScalar<decimal>(sql, param: new { OrderId = orderId, UserId = _user.kUser });
+            return _connection.Query<decimal?>(sql, new { OrderId = orderId, UserId = _user.kUser }).Sum() ?? 0;
         }
 
         /// <summary>
