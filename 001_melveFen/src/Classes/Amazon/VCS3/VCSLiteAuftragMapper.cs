@@ -84,7 +84,7 @@ namespace melveFen.Classes.Amazon.VCS3
                     IsUStFrei = ustData,
                     IsIGLX = (ustData != cylatroBestellungBase.UStFreiTypes.Oesterreich) &&
                              !String.IsNullOrEmpty(invoiceData.BuyerTaxRegistration) &&
-                             invoiceData.BuyerTaxRegistration.Length > 1 &&
+                             invoiceData.BuyerTaxRegistration.Trim().Length > 1 &&
                              invoiceData.BuyerTaxRegistration.Trim().Substring(0, 2) !="AT" &&
                              invoiceData.Positionen.All(item => Math.Abs(item.TaxRate) < 0.01)
                 };
