@@ -37,9 +37,17 @@ internal class VCSSelfInvoiceDebugLogTarget : ILogTarget<VCSSelfInvoiceLogEntry>
                 }
 
                 break;
-            // Critical is written as error but without the exception, unlike the error case.
+            // Critical is written as error, with the exception like the error case.
             case LogeintragSchweregrad.Critical:
-                Log.Logger.Error(entry.ToString());
+                if (entry.Error != null)
+                {
+                    Log.Logger.Error(entry.ToString(), entry.Error);
+                }
+                else
+                {
+                    Log.Logger.Error(entry.ToString());
+                }
+
                 break;
             default:
                 throw new ArgumentOutOfRangeException();
