@@ -45,13 +45,14 @@ namespace melveFen.Classes.Artikelzustaende
             _verfuegbareZustaende = new List<cylatroZustand>(cylatroZustandList.FindAll());
 
             // Return items are only switched when every stock move and every delete succeeded;
-            // otherwise they keep the old condition. Execute itself returns true either way.
-            if (BestaendeAllerArtikelDesZustandsUmbuchen(_zuLoeschenderZustand))
+            // otherwise they keep the old condition. Execute returns the same outcome.
+            bool success = BestaendeAllerArtikelDesZustandsUmbuchen(_zuLoeschenderZustand);
+            if (success)
             {
                 cylatroRmretoureposList.SetNewZustandForRetourePositionen(_zuLoeschenderZustand.IdAktuellerZustand.kZustand, _zuLoeschenderZustand.IdNeuerZustand.kZustand);
             }
 
-            return true;
+            return success;
         }
 
         private void EnsureZustandsartikelExist(ZustandKey bisherigerZustand, ZustandKey neuerZustand)
@@ -121,6 +122,10 @@ AND NOT EXISTS (
             // loaded in Execute.
             string zNbezeichnung = GetZustand(parameter.IdAktuellerZustand).DisplayValue;
             bool success = ZustaendeFuerArtikelUmlegen(artikelZustaende, zNbezeichnung);
+            if (!success)
+            {
+                return false;
+            }
 
             // Loaded before deletion so that article numbers are still available for the history
             // entries afterwards.
@@ -215,8 +220,8 @@ WHERE EXISTS (
         private bool ZustaendeFuerArtikelUmlegen(Dictionary<ArtikelKey, ArtikelKey> artikelZustaende, string zustandName)
         {
             var success = true;
-            // Stops at the first failed move; the articles after it keep their stock, but the
-            // delete step still runs over all keys.
+            // Stops at the first failed move; the articles after it keep their stock, and the
+            // delete step is then skipped.
             foreach (var kvp in artikelZustaende)
             {
                 success &= BestaendeAufHauptartikelUmlegen(zustandName, kvp.Key, kvp.Value);
