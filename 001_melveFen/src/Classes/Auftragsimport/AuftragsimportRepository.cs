@@ -315,8 +315,7 @@ ORDER by Zahlungsarten.nPrio, Zahlungsarten.kZahlungsart";
         }
 
         /// <summary>
-        /// A null list is skipped. Any exception from the delete is swallowed, so the caller cannot
-        /// tell whether rows were removed.
+        /// A null list is skipped. Any exception from the delete is passed on to the caller.
         /// </summary>
         public void DeletePayments(IList<cylatroZahlung> payments)
         {
@@ -329,16 +328,16 @@ ORDER by Zahlungsarten.nPrio, Zahlungsarten.kZahlungsart";
             }
             catch(Exception ex)
             {
+                throw;
             }
         }
 
         /// <summary>
-        /// TOP(1) limits the result to at most one payment per order, even though the return type
-        /// is a list.
+        /// Returns every payment of the order.
         /// </summary>
         public IList<cylatroZahlung> FindPaymentsByOrderId(int orderId)
         {
-            string query = @"SELECT TOP(1) * FROM [tZahlung] WHERE [tZahlung].kBestellung = @OrderId;";
+            string query = @"SELECT * FROM [tZahlung] WHERE [tZahlung].kBestellung = @OrderId;";
 
             var parameters = new IDbDataParameter[]
             {
@@ -465,6 +464,7 @@ WHERE [Verkauf].[tAuftragZahlungsinfo].kAuftrag IN ({string.Join(", ", pIds.Sele
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -480,7 +480,7 @@ WHERE [Verkauf].[tAuftragZahlungsinfo].kAuftrag IN ({string.Join(", ", pIds.Sele
         }
 
         /// <summary>
-        /// All notes go to the stored procedure in one call. Errors are swallowed.
+        /// All notes go to the stored procedure in one call. Errors are passed on to the caller.
         /// </summary>
         public void DeleteDeliveryNote(IList<cylatroLieferschein> deliveryNotes)
         {
@@ -490,6 +490,7 @@ WHERE [Verkauf].[tAuftragZahlungsinfo].kAuftrag IN ({string.Join(", ", pIds.Sele
             }
             catch(Exception ex)
             {
+                throw;
             }
         }
 
@@ -507,9 +508,9 @@ WHERE [Verkauf].[tAuftragZahlungsinfo].kAuftrag IN ({string.Join(", ", pIds.Sele
         }
 
         /// <summary>
-        /// The stored procedure deletion and the cache removal are guarded separately, so the cache
-        /// entry is dropped even if the procedure fails. Dictionary.Remove does not throw for a
-        /// missing key.
+        /// The stored procedure deletion and the cache removal are guarded separately. If the
+        /// procedure fails, the error is passed on and the cache entry is kept. Dictionary.Remove
+        /// does not throw for a missing key.
         /// </summary>
         public void DeleteCustomer(cylatroKunde customer)
         {
@@ -520,6 +521,7 @@ WHERE [Verkauf].[tAuftragZahlungsinfo].kAuftrag IN ({string.Join(", ", pIds.Sele
             }
             catch(Exception ex)
             {
+                throw;
             }
 
             try
@@ -761,7 +763,7 @@ WHERE [Verkauf].[tAuftragZahlungsinfo].kAuftrag IN ({string.Join(", ", pIds.Sele
 
         /// <summary>
         /// The payment info rows of the bills go first in a separate guarded step. The bills are
-        /// then deleted even if that step failed.
+        /// then deleted only if that step succeeded; errors are passed on to the caller.
         /// </summary>
         public void DeleteBill(IList<cylatroRechnung> bills)
         {
@@ -778,6 +780,7 @@ WHERE kRechnung IN(" + string.Join(", ", parameters.Select(item => item.oParamet
             }
             catch
             {
+                throw;
             }
 
             try
@@ -787,6 +790,7 @@ WHERE kRechnung IN(" + string.Join(", ", parameters.Select(item => item.oParamet
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -1269,15 +1273,18 @@ ORDER BY
         }
 
         /// <summary>
-        /// Clears the whole shipping method map. Because the Lazy value is already created, it is
-        /// not reloaded, so every shipping method lookup returns null afterwards.
+        /// Removes the deleted methods from the loaded map. The other shipping methods stay
+        /// available to lookups.
         /// </summary>
         public void DeleteShippingMethods(IList<cylatroVersandart> shippingMethods)
         {
             try
             {
                 _dbConnection.Delete(shippingMethods);
-                ShippingMethods.Clear();
+                foreach (var art in shippingMethods)
+                {
+                    ShippingMethods.Remove(art.kVersandArt);
+                }
             }
             catch (Exception ex)
             {
@@ -1309,6 +1316,7 @@ ORDER BY
             }
             catch(Exception ex)
             {
+                throw;
             }
         }
 
