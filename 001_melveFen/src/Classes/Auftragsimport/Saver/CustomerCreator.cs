@@ -81,9 +81,9 @@ internal sealed class CustomerCreator(
         var customer = repository.FindCustomerById(inputCustomer.Id) ?? new cylatroKunde();
 
         customer.kKundenKategorie = inputCustomer.CustomerCategoryId;
-        // A customer number is drawn from the repository only when the input has none.
+        // A customer number is drawn from the repository only for a new customer when the input has none.
         customer.cKundenNr = string.IsNullOrEmpty(inputCustomer.CustomerNumber)
-            ? repository.GetCustomernumber()
+            ? (customer.kKunde > 0 ? customer.cKundenNr : repository.GetCustomernumber())
             : inputCustomer.CustomerNumber;
         // Without a creation date in the input, the current local time is used.
         customer.dErstellt = inputCustomer.CreationDate ?? DateTime.Now;
