@@ -30,7 +30,7 @@ namespace melveFen.Tests
         private static readonly string[] Spalten =
         {
             "kKunde", "cKundenNr", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "cISO", "cLand", "cMail", "kAuftrag", "cAuftragsNr",
-            "kFirma", "cWaehrung", "nType", "kSprache", "kZahlungsart", "kVersandArt", "cExterneAuftragsnummer", "fFaktor", "kAuftragPosition",
+            "kFirma", "cWaehrung", "nType", "kSprache", "kZahlungsart", "kVersandArt", "cExterneAuftragsnummer", "fFaktor", "kAuftragPosition", "kKonfigItem", "kKonfigVater",
             "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "fRabatt", "kSteuerklasse", "nTyp", "cDrucktext", "cHinweis", "cAnmerkung", "nSteuereinstellung", "kSteuerschluessel"
         };
 
@@ -289,6 +289,27 @@ namespace melveFen.Tests
             Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "kKunde")), Is.EqualTo(11));
             Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "nType")), Is.EqualTo(1));
             Assert.That(Convert.ToDecimal(_fake.Inserted("Verkauf.tAuftragPosition", "fAnzahl")), Is.EqualTo(3m));
+        }
+
+        [Test]
+        public void TrySaveOrder_LinksAConfigurationsComponentLineToItsParentLine()
+        {
+            using (var importer = new Importer())
+            {
+                var auftrag = new melveFen.Classes.Auftragsimport.XmlImporter.XmlExternOrderImport()
+                    .Import(System.Xml.Linq.XDocument.Parse("<tBestellungen>" + FremdeBestellung("EX-9", "EUR") + "</tBestellungen>"), FremdeOptionen(), importer.Repository).Single();
+                var vater = auftrag.OrderItems.Single();
+                vater.UniqueId = "K-1";
+                auftrag.OrderItems.Add(new melveFen.Classes.Auftragsimport.Models.CustomerOrderItem
+                {
+                    ProductId = vater.ProductId, Name = "Henkel", Sku = vater.Sku, Quantity = 1, Vat = vater.Vat, PositionType = vater.PositionType, ConfigitemId = 3, UniqueId = "K-1"
+                });
+
+                Assert.That(importer.TrySaveOrder(auftrag, FremdeOptionen()), Is.True, string.Join(Environment.NewLine, importer.Exceptions));
+            }
+
+            // Every position is written with the key 31.
+            Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftragPosition", "kKonfigVater")), Is.EqualTo(31));
         }
 
         [Test]

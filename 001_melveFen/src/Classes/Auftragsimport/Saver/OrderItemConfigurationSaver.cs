@@ -23,17 +23,17 @@ namespace melveFen.Classes.Auftragsimport.Saver
                 Dictionary<string, int> tempKonfigVaterVerknuepfung = new Dictionary<string, int>();
 
                 foreach (var item in positionen
-                .Where(item => item.Key.kKonfigItem == 0 && !string.IsNullOrEmpty(item.Value.UniqueId)))
+                .Where(item => (item.Key.kKonfigItem ?? 0) == 0 && !string.IsNullOrEmpty(item.Value.UniqueId)))
                 {
-                    // Add throws if two parent lines (kKonfigItem 0) share the same UniqueId. Each
+                    // Add throws if two parent lines (kKonfigItem 0 or null) share the same UniqueId. Each
                     // parent's kAuftragPosition is stored under its UniqueId.
                     tempKonfigVaterVerknuepfung.Add(item.Value.UniqueId, item.Key.kAuftragPosition);
                 }
 
-                // Lines whose kKonfigItem is null or nonzero take kKonfigVater from the parent
+                // Lines whose kKonfigItem is nonzero take kKonfigVater from the parent
                 // with the same UniqueId. If no parent matches, kKonfigVater stays unchanged.
                 foreach (var item in positionen
-                    .Where(item => !string.IsNullOrEmpty(item.Value.UniqueId) && (item.Key.kKonfigItem == null || item.Key.kKonfigItem != 0)))
+                    .Where(item => !string.IsNullOrEmpty(item.Value.UniqueId) && (item.Key.kKonfigItem ?? 0) != 0))
                 {
                     if (tempKonfigVaterVerknuepfung.TryGetValue(item.Value.UniqueId, out int newKonfigVater))
                     {
