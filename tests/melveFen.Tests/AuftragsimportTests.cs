@@ -41,6 +41,9 @@ namespace melveFen.Tests
         /// <summary>The country of the saved order's addresses (none: no address is read back).</summary>
         private string _adressland;
 
+        /// <summary>Whether the article 5 has variations (rows in teigenschaft).</summary>
+        private bool _variationsartikel;
+
         /// <summary>The messages go to the test instead of a window.</summary>
         private sealed class TestModule : ModuleBase
         {
@@ -72,6 +75,7 @@ namespace melveFen.Tests
                 SpaltenJeTabelle.Clear();
             }
             _adressland = null;
+            _variationsartikel = false;
             _ordner = Path.Combine(Path.GetTempPath(), "auftragsimport-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_ordner);
             _fake = new FakeConnection((sql, parameters) =>
@@ -84,6 +88,8 @@ namespace melveFen.Tests
                     return FakeConnection.Row("k", 21);
                 if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition"))
                     return FakeConnection.Row("k", 31);
+                if (sql.StartsWith("SELECT COUNT(*) FROM teigenschaft") && _variationsartikel)
+                    return FakeConnection.Row("n", 1);
                 if (sql.StartsWith("SELECT COUNT(*)"))
                     return FakeConnection.Row("n", 0);
                 if (sql == "SELECT * FROM tLand")
@@ -310,6 +316,17 @@ namespace melveFen.Tests
 
             // Every position is written with the key 31.
             Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftragPosition", "kKonfigVater")), Is.EqualTo(31));
+        }
+
+        [Test]
+        public void ExternImport_AVariationArticleWithoutChosenVariation_FailsTheOrder()
+        {
+            _variationsartikel = true;
+            using (var importer = new Importer())
+            {
+                Assert.That(importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-8", "EUR") + "</tBestellungen>", FremdeOptionen()), Is.False);
+                Assert.That(importer.Exceptions.Single(), Is.InstanceOf<InvalidOrderItemVariationException>());
+            }
         }
 
         [Test]

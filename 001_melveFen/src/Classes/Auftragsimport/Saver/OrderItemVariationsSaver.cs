@@ -36,14 +36,13 @@ internal sealed class OrderItemVariationsSaver : IOrderItemVariationsSaver
             var product = _repository.FindProductById(orderItem.kArtikel ?? 0) ?? new jallaZa();
 
             // A variation article without chosen variations, or any variation id chosen twice,
-            // stops the whole save at this point. Attributes collected so far are then neither
-            // persisted nor returned.
+            // fails the import of the order.
             if ((product.IstVariationsartikel && item.ItemVariations.Count <= 0) ||
                 item.ItemVariations
                     .GroupBy(item => item.ProductVariationId)
                     .Any(item => item.Key > 0 && item.Count() > 1))
             {
-                return;
+                throw new InvalidOrderItemVariationException(item.Name);
             }
 
             if (!product.IstVariationsartikel)
