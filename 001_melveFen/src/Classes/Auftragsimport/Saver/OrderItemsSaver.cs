@@ -277,6 +277,11 @@ internal sealed class OrderItemsSaver : IOrderItemsSaver
             // Versandart suchen anhand Titel
             var shippingMethodByName = _repository.FindShippingMethodByName(orderItem.cName);
 
+            if (shippingMethodByName is not null)
+            {
+                _shippingMethodOld = _repository.CopyShippingMethod(shippingMethodByName);
+            }
+
             if (shippingMethodByName is null)
             {
                 // Neue Versandart anlegen
@@ -316,8 +321,8 @@ internal sealed class OrderItemsSaver : IOrderItemsSaver
 
     private void RollbackVersandart()
     {
-        // A method this run created or picked up by name is deleted when the prior copy had key 0;
-        // otherwise the prior copy is written back.
+        // A method this run created is deleted when the prior copy had key 0; otherwise the prior
+        // copy is written back.
         if (_shippingMethodOld?.kVersandArt == 0 && _shippingMethod != null)
         {
             _repository.DeleteShippingMethods([_shippingMethod]);
