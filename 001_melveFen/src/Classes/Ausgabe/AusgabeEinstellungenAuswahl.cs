@@ -29,7 +29,7 @@ public class AusgabeEinstellungenAuswahl
 
     private bool ShowDialog()
     {
-        var oForm = new AusgabeEinstellungenAuswahlForm
+        using var oForm = new AusgabeEinstellungenAuswahlForm
         {
             DataSource = _ausgabeEinstellungen
         };
