@@ -236,7 +236,7 @@ namespace melveFen.Classes.Ausgabe.Mailen
         {
             _smtpclient.SSLConfiguration.CheckCertificateRevocation = false;
             _smtpclient.SSLConfiguration.ServerCertificateValidate += ServerCertificateValidation;
-            SetSslProtocolTls12();
+            _smtpclient.SSLConfiguration.EnabledSslProtocols = SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12;
             _smtpclient.Connect(_smtp, _port);
             _smtpclient.StartTLS();
         }
@@ -257,7 +257,7 @@ namespace melveFen.Classes.Ausgabe.Mailen
             {
                 // Errors while disconnecting are only traced and never rethrown, so Dispose and
                 // the finalizer do not throw from here.
-                Trace.WriteLine("MailerSmtp.Disconnect", ex.Message);
+                Trace.WriteLine(ex.Message, "MailerSmtp.Disconnect");
             }
             finally
             {
