@@ -85,8 +85,8 @@ namespace melveFen.Classes.CsvImport
                         this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMultipleErrors(task.Exception);
                     }
                     // Runs on the UI context captured here, so Execute must be called from the UI
-                    // thread. Accessing Result on a faulted task throws again.
-                    CallFinally(task.Result, progress.CurrentValue);
+                    // thread.
+                    CallFinally(task.IsFaulted ? task.Exception.InnerExceptions.ToArray() : task.Result, progress.CurrentValue, !task.IsFaulted);
                     _isExecuting = false;
                 }, CancellationToken.None, TaskContinuationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
                 _messageWindowService.HandleTask(task, "CSV-Daten werden importiert...", "Bitte haben Sie ein wenig Geduld, während die CSV-Daten eingelesen und verarbeitet werden. Dieser Vorgang kann einige Zeit dauern.", true, cancellationTokenSource, progress, true);
