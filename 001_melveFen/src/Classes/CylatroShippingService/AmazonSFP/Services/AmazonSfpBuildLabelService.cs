@@ -105,7 +105,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
                 {
                     Package = package,
                     PurchaseShippingLabelResponse = shippingLabelResponses
-                        .FirstOrDefault(e => e.PackageOrderId == package.Auftrag.kBestellung)
+                        .FirstOrDefault(e => e.PackageOrderId == package.AuftragKey.kAuftrag)
                 };
 
                 // create messages from responses, so that errors & infos are logged
