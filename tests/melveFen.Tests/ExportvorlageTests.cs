@@ -35,7 +35,7 @@ namespace melveFen.Tests
             Assert.That(new[] { gelesen.cName, gelesen.cBeschreibung, gelesen.cFilenameTemplate }, Is.EqualTo(new[] { "DHL Versanddaten", "Tagesexport", "versand_{{ datum }}.csv" }));
             Assert.That(gelesen.nExistingFileAction, Is.EqualTo(cylatroExportvorlage.ExistingFileActions.Append));
             Assert.That(gelesen.nType, Is.EqualTo(cylatroExportvorlage.ExportVorlagenTyp.Versanddaten));
-            Assert.That(XElement.Parse(gelesen.cContentXml).Name.LocalName, Is.EqualTo("XsltVorlage"));
+            Assert.That(XElement.Parse(gelesen.cContentXml).Name.LocalName, Is.EqualTo("stylesheet"));
             Assert.That(() => ctrlExportvorlage.Import(XDocument.Parse("<Andere />")), Throws.InstanceOf<CYLATRO.Shared.Exceptions.SolvableException>());
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using prireTec.classes.solsaTec;
 using System.Xml.Linq;
 using melveFen.Classes.Exceptions;
@@ -26,8 +27,8 @@ namespace melveFen.Classes.Database
 				// through.
 				var existingFileAction = int.Parse(inform.Element("BestehendeDateiAktion").Value);
 				var type = int.Parse(inform.Element("Typ").Value);
-				// Keeps the whole XsltVorlage element including its own tag, not just its content.
-				var content = xElement.Element("Vorlage").Element("XsltVorlage").ToString();
+				// Keeps only the root element inside XsltVorlage, not the XsltVorlage tag itself.
+				var content = xElement.Element("Vorlage").Element("XsltVorlage").Elements().First().ToString();
 
 
 				return new ctrlExportvorlage
