@@ -44,7 +44,7 @@ internal class AuftragParser
                 return DispatcherEvent.Updated;
 
             case AuftragEvents.Neu:
-                return DispatcherEvent.Deleted;
+                return DispatcherEvent.Created;
 
             // Any event id not listed above is reported as an update rather than dropped.
             default:
