@@ -16,7 +16,7 @@ internal class RechnungParser
         var parsedEvent = ParseRechnungEvent(eventId);
         if (parsedEvent == DispatcherEvent.Unknown) return DispatcherPayload.Unknown;
 
-        var payload = new DispatcherPayload(DispatcherPayloadType.Paket, parsedEvent, rechnung.BrowsePK);
+        var payload = new DispatcherPayload(DispatcherPayloadType.Rechnung, parsedEvent, rechnung.BrowsePK);
         return payload;
     }
 
