@@ -618,7 +618,7 @@ public partial class EbayHelper
                 this.oHeaderLandCheckout = new(148, 0, scMain.s(2040532), scMain.s(2040544)),
                 this.oHeaderAdresszusatz = new(141, 0, scMain.s(2040586), scMain.s(2040614)),
                 this.oHeaderTel = new(133, 0, scMain.s(2040672), scMain.s(2040690)),
-                this.oHeaderMobil = new(dateTimeHeaderSize, 0, scMain.s(2040730), scMain.s(2040744)),
+                this.oHeaderMobil = new(135, 0, scMain.s(2040730), scMain.s(2040744)),
                 this.oHeaderEmailCheckout = new(136, 0, scMain.s(2040788), scMain.s(2040802))
                 {
                     Size = 170
