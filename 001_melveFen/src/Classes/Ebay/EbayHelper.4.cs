@@ -381,9 +381,9 @@ namespace melveFen.Classes.Ebay {
          public static bool validateStartDate(DateTime dtDate, out string cMessage) {
             bool bReturn;
             // Compares calendar days only, so today passes at any hour and yesterday fails. The
-            // failure message is the invalid-start-time text, not the text about the past.
+            // failure message is the text about the past.
             if ( HLP_makeDate(dtDate) < HLP_makeDate(DateTime.Now) ) {            
-               cMessage = cTimeInvalid;
+               cMessage = cStartTimeNotInPast;
                bReturn = false;
             } else {
                cMessage = null;
