@@ -133,6 +133,7 @@ namespace melveFen.Classes.Ebay {
                         // The second column only becomes editable when there is a real choice;
                         // with zero or one entry no editor opens.
                         var lUsedTables = Kq2dNKX8KHG(oObject);
+                        sJodNUt0HcV = xFCdNbdW2g4(oObject).TBHdEn1NNmy;
 
                         if(lUsedTables.Count > 1) {
                             cEditControl = new cylatroListViewExFilterComboBox();
@@ -201,7 +202,7 @@ namespace melveFen.Classes.Ebay {
                     case 2:
 
                         var oOperation = xFCdNbdW2g4(e.Object).TBHdEn1NNmy;
-                        // sJodNUt0HcV holds the operation seen at the previous edit; the parameter
+                        // sJodNUt0HcV holds this row's operation from before the edit; the parameter
                         // is reset only when the operation actually changed.
                         if(oOperation != sJodNUt0HcV) {
                             // Operators that need no value, and Angebotsmenge in single-item mode,
@@ -214,7 +215,7 @@ namespace melveFen.Classes.Ebay {
                                 e.Object.set("AktParam", ekLdN2mD8G4(e.Object));
                             }
                         }
-                        // Stored after the comparison so the next edit compares against this one.
+                        // Stored after the comparison so it matches the row's current operation.
                         sJodNUt0HcV = oOperation;
 
                         break;
