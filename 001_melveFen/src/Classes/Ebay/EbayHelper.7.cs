@@ -181,7 +181,7 @@ namespace melveFen.Classes.Ebay
                         }
                         else lsSqlUpdateForTable.Add(f.ColumnName + " = " + getValueFromlrvUpdateOperation(jo, false, m));
 
-                        POodNwDmpCh.Add(f.Beschriftung);
+                        ClCdNH2OWum.Add(f.Beschriftung);
                     }
                 }
 
