@@ -223,7 +223,7 @@ namespace melveFen.Classes.Ebay
                     {
                         var oMassenUpdateOperationsFormList = EVXdNBBg7bA.GetHeaderByIndex(j);
                         string columnName = oMassenUpdateOperationsFormList.Member;
-                        string textInList = cylatroObject.get(prireTec.Globals.DBConst.Auftrag.txtRechnungHeader, true);
+                        string textInList = GetDatenfeldName(DatenbankFeldVon(cylatroObject));
                         var li_subItem = li.SubItems[j];
                         // A cell is editable when its column is the shipping option, or the
                         // discount profile display name with more than one entry for the row, or
