@@ -31,13 +31,15 @@ namespace melveFen.Classes.Ebay
         ON ebay_alienitem.ItemID = ebay_bestoffer.ItemID
     LEFT JOIN tArtikel 
         ON tArtikel.kArtikel = ebay_item.kArtikel";
-		public static string cSqlTableBaseEbayDataMemberMessageIn => string.Format("ebay_data_membermessage_in{0}", cSqlTableBaseExtensionEbayUser);
+		public static string cSqlTableBaseEbayDataMemberMessageIn => string.Format(@"ebay_data_membermessage_in
+    LEFT JOIN ebay_item
+        ON ebay_item.ItemID = ebay_data_membermessage_in.ItemID{0}", cSqlTableBaseExtensionEbayUser);
 		public static string cSqlTableBaseEbayTransaction => string.Format("{0}", "ebay_transaction");
 
 		/// <summary>
 		/// The join refers to ebay_item.kEbayUser, so this extension only works after a FROM clause
-		/// that contains ebay_item. cSqlTableBaseEbayDataMemberMessageIn appends it as well, so its
-		/// query must bring ebay_item in some other way.
+		/// that contains ebay_item. cSqlTableBaseEbayDataMemberMessageIn appends it as well, so it
+		/// joins ebay_item on ItemID first.
 		/// </summary>
 		private static string cSqlTableBaseExtensionEbayUser => string.Format(@"
     JOIN {0}
