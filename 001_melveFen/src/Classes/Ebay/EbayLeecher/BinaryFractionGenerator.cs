@@ -45,9 +45,9 @@ namespace melveFen.Classes.Ebay.EbayLeecher
         /// </remarks>
         public void GenerateNextGrowing()
         {
-            Trace.Assert(Denominator <= long.MaxValue);
+            Trace.Assert(Denominator <= long.MaxValue / 2);
             // Moves halfway toward 1: 0/1 -> 1/2 -> 3/4 -> 7/8. The denominator doubles every step
-            // and overflows long after 62 steps.
+            // and would overflow long after 62 steps; the assert above reports that first.
             Numerator = 2 * Numerator + 1;
             Denominator = 2 * Denominator;
         }
@@ -60,7 +60,7 @@ namespace melveFen.Classes.Ebay.EbayLeecher
         /// </remarks>
         public void GenerateNextShrinking()
         {
-            Trace.Assert(Denominator <= long.MaxValue);
+            Trace.Assert(Denominator <= long.MaxValue / 2);
             // Zero stays zero; from 1/2 this gives 1/4 -> 1/8, approaching 0 without reaching it.
             if (Numerator == 0) return;
             Numerator = 2 * Numerator - 1;
