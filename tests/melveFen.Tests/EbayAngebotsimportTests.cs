@@ -68,6 +68,14 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ArtikelbeschreibungExtrahieren_EinEndtextDerAuchVorDemAnfangStehtEndetErstHinterDemAnfang()
+        {
+            string beschreibung = "<div id=\"kopf\">Shop</div><div id=\"text\">Tasse blau</div><div id=\"fuss\">AGB</div>";
+
+            Assert.AreEqual("Tasse blau", beschreibung.GetSubStringSafe("<div id=\"text\">", "</div>"));
+        }
+
+        [Test]
         public void ZuordnungPerCsv_DerKopfDerErstenSpalteSagtDenSchluessel_UndDieDateiHatGenauZweiSpalten()
         {
             string datei = Path.GetTempFileName();

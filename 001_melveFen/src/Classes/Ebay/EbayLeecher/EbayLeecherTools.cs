@@ -269,11 +269,10 @@ namespace melveFen.Classes.Ebay.EbayLeecher.SuchStrings
             Debug.WriteLine($"             Ich suchte den Endtext:\r\n'{suchStringEnde}'");
 
             var start = sucheIn.IndexOf(suchStringAnfang, StringComparison.Ordinal);
-            var end = sucheIn.IndexOf(suchStringEnde, StringComparison.Ordinal);
+            var end = start < 0 ? -1 : sucheIn.IndexOf(suchStringEnde, start + suchStringAnfang.Length, StringComparison.Ordinal);
 
-            // If either marker is missing, the result is empty. Only the first occurrence of each
-            // marker is used, so an end marker that appears before the start marker makes start >
-            // end and also yields "".
+            // If either marker is missing, the result is empty. The first occurrence of the start
+            // marker is used, and the end marker is searched only after it.
             if (new[] {start, end }.Contains(-1))
             {
                 return "";
