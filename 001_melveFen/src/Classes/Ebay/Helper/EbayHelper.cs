@@ -102,7 +102,7 @@ public partial class EbayHelper {
 			lHeadersItem.Add(oHeaderAngebotsPreis = getHeaderAndPrepareOverfillMemberAlien(5, 0, cHeaderNameAngebotsEbayPreis, "StartPrice"));
 			oHeaderAngebotsPreis.RoundHeader = true;
 			oHeaderAngebotsPreis.RoundAnzahlStellen = 2;
-			oHeaderAngebotsPreis.PropertyType = typeof(int);
+			oHeaderAngebotsPreis.PropertyType = typeof(decimal);
 			oHeaderAngebotsPreis.Size = 50;
 
 			lHeadersItem.Add(oHeaderStreichpreis = new cylatroListViewExHeader(181, 0, EbayResources.HeaderHelper_HeaderHelper_Streichpreis, "fStreichPreis"));
