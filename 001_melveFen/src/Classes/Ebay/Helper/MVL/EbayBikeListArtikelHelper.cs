@@ -88,10 +88,10 @@ namespace melveFen.Classes.Ebay.Helper.MVL
         {
             get
             {
-                // The parsed list is cached after the first read, so later changes to SiteId or
+                // The parsed list is cached after the first complete read, so later changes to SiteId or
                 // the attribute value are not seen.
                 if (_minimalBikesFromGlobalAttribute != null) return _minimalBikesFromGlobalAttribute;
-                _minimalBikesFromGlobalAttribute = new List<MinimalBikeInformation>();
+                var minimalBikes = new List<MinimalBikeInformation>();
 
                 var artikelattributsprache = PreferredArtikelattributsprache;
                 // The value is a semicolon list; empty entries, such as after a trailing ';', are
@@ -123,7 +123,7 @@ namespace melveFen.Classes.Ebay.Helper.MVL
                             kHersteller = int.Parse(regexEpidWithHersteller.Groups[1].ToString());
                             hersteller = regexEpidWithHersteller.Groups[2].ToString();
                         }
-                        _minimalBikesFromGlobalAttribute.Add(new MinimalBikeInformation(kHersteller, hersteller));
+                        minimalBikes.Add(new MinimalBikeInformation(kHersteller, hersteller));
                     }
                     catch (Exception ex)
                     {
@@ -132,7 +132,7 @@ namespace melveFen.Classes.Ebay.Helper.MVL
                         throw new GlobalEbayBikeAttributeParseException(ex.Message);
                     }
                 }
-                return _minimalBikesFromGlobalAttribute;
+                return _minimalBikesFromGlobalAttribute = minimalBikes;
             }
         }
 
