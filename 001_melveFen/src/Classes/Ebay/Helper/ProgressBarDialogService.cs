@@ -32,9 +32,9 @@ namespace melveFen.Classes.Ebay.Helper
 
         public void Show()
         {
-            // Show reuses the first task and token source, so after a finish or cancel later calls
-            // hand over the same completed task.
-            if (_currentTask == null)
+            // Show reuses a still running task and token source; after a finish or cancel a new
+            // task is created.
+            if (_currentTask == null || _currentTask.IsCompleted)
             {
                 _cancellationTokenSource = new CancellationTokenSource();
                 _currentTask = CreateProgressTask(_cancellationTokenSource.Token);
