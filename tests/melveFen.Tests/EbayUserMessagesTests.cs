@@ -65,6 +65,19 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AMessageWithoutACompleteLine_IsMarkedFailed_AndTheNextOneIsStillHandled()
+        {
+            var (id, fake) = Forward((sql, parameters) => null, (7, "\"Auktionsende\""), (8, "\"eBayCheckout\";\n\"110011\";\n"));
+
+            Assert.That(id, Is.EqualTo(8));
+            Assert.That(fake.Statements.Select(s => s.Key).Where(s => s.StartsWith("UPDATE ebay_usermessagequeue", StringComparison.Ordinal)), Is.EqualTo(new[]
+            {
+                "UPDATE ebay_usermessagequeue SET nDel=2 WHERE kEbayDataUserOutputQueue=7",
+                "UPDATE ebay_usermessagequeue SET nDel=1 WHERE kEbayDataUserOutputQueue=8",
+            }), "a text without a line names no kind: it fails and does not hold up the queue");
+        }
+
+        [Test]
         public void APositiveRating_IsAnsweredWithOneOfTheAccountsTexts_OnlyWhenTheAccountRatesAfterTheCustomer()
         {
             foreach (int nOption in new[] { 1, 2 })

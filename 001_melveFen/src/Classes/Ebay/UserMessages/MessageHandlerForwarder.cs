@@ -39,7 +39,7 @@ namespace melveFen.Classes.Ebay.UserMessages
                 var lines = MessageCsvParser.Parse(message.cMessage).ToList();
                 // The first field of the first line names the message type; the remaining lines
                 // are the payload.
-                var type = lines.First().First();
+                var type = lines.FirstOrDefault()?.FirstOrDefault() ?? string.Empty;
                 var messageLines = lines.Skip(1).ToList();
 
                 // Unknown types have no handler and count as failed, the same as a handler
