@@ -122,6 +122,37 @@ namespace melveFen.Tests
     
 
         [Test]
+        public void ANegativeRatingThatCannotBeStored_IsNotAnsweredWithAPositiveOne()
+        {
+            var (_, fake) = Forward((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_transaction", StringComparison.Ordinal))
+                    return FakeConnection.Row("kTransaction", 70, "ItemID", "110011", "TransactionID", "T1", "kBuyer", 8, "kAlien", 0);
+                if (sql.StartsWith("SELECT TOP 1 * FROM dbo.ebay_item", StringComparison.Ordinal))
+                    return FakeConnection.Row("kItem", 4, "ItemID", "110011", "kEbayuser", 3);
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_data_feedbackmgr", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbayUser", 3, "nOption", 1);
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_data_feedback WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kFeedback", 1, "kEbayUser", 3, "cString", "Gerne wieder");
+                if (sql.StartsWith("SELECT * FROM ebay_buyer", StringComparison.Ordinal))
+                    return FakeConnection.Row("kBuyer", 8, "UserID", "kaeufer1");
+                if (sql == "SELECT TOP 0 * FROM ebay_data_feedback_out")
+                    return FakeConnection.Row("kFeedbackOut", 1, "ItemID", "", "TransactionID", "", "TargetUser", "", "CommentText", "", "CommentType", "", "Sent", "");
+                if (sql == "SELECT TOP 0 * FROM ebay_data_feedback_in")
+                    return FakeConnection.Row("kFeedbackIn", 1, "ItemID", "", "TransactionID", "", "CommentingUser", "", "CommentingUserScore", 0, "CommentText", "",
+                        "CommentTime", "", "CommentType", "", "FeedbackID", "", "FeedbackRole", "");
+                if (sql.StartsWith("INSERT INTO ebay_data_feedback_in", StringComparison.Ordinal))
+                    throw new InvalidOperationException("Die Bewertung konnte nicht gespeichert werden.");
+                if (sql.StartsWith("INSERT INTO ebay_data_feedback", StringComparison.Ordinal))
+                    return FakeConnection.Row("kFeedback", 13);
+                return null;
+            }, (10, "\"Feedback\";\n\"110011\";\"kaeufer1\";\"15\";\"Kam nie an\";\"2026-12-01T10:00:00\";\"Negative\";\"F2\";\"Buyer\";\"T1\";\n"));
+
+            Assert.That(fake.Statements.Select(s => s.Key), Does.Contain("UPDATE ebay_usermessagequeue SET nDel=2 WHERE kEbayDataUserOutputQueue=10"));
+            Assert.That(fake.Sent("INSERT INTO ebay_data_feedback_out"), Is.Empty, "the buyer rated negatively, though the rating was not stored");
+        }
+
+        [Test]
         public void AnEndedGtcListingWithoutStock_IsMarkedOutOfStock_OnlyWhenTheAccountDoesNotKeepItRunning()
         {
             foreach (int nOutOfStockControl in new[] { 0, 1 })

@@ -96,7 +96,7 @@ namespace melveFen.Classes.Ebay.UserMessages.MessageHandlers
             }
 
             // The transaction lookup below runs even if this insert failed, so an auto-reply can
-            // still be created.
+            // still be created for a positive rating.
             try
             {
                 Feedback.insertInDB();
@@ -115,7 +115,10 @@ namespace melveFen.Classes.Ebay.UserMessages.MessageHandlers
                 new pelriTix("ItemID", Feedback.ItemID),
                 new pelriTix("TransactionID", Feedback.TransactionID));
 
-            CheckFeedback(transaction, FeedbackType.Customer);
+            if (success || string.Equals(Feedback.CommentType, "Positive"))
+            {
+                CheckFeedback(transaction, FeedbackType.Customer);
+            }
 
             GroupedLogEntryCreator.Count(MessageType.Feedback);
             cylatroEbay_log.Log(string.Format(EbayResources.FeedbackHandler_HandleMessage_Bewertung_zu___0___von__1_____2_, transaction.ItemID, Feedback.CommentingUser, Feedback.CommentType));
