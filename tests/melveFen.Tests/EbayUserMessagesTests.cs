@@ -153,6 +153,26 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ABuyersQuestionThatCannotBeStored_DoesNotRaiseTheListingsQuestionCount()
+        {
+            var (_, fake) = Forward((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP 1 * FROM dbo.ebay_item", StringComparison.Ordinal))
+                    return FakeConnection.Row("kItem", 4, "ItemID", "110011", "kEbayuser", 3, "Title", "Lampe");
+                if (sql == "SELECT TOP 0 * FROM ebay_item")
+                    return ItemSpalten();
+                if (sql == "SELECT TOP 0 * FROM ebay_data_membermessage_in")
+                    return FakeConnection.Row("kMemberMessageIn", 0, "ItemID", "", "Status", 0);
+                if (sql.StartsWith("INSERT INTO ebay_data_membermessage_in", StringComparison.Ordinal))
+                    throw new InvalidOperationException("Die Frage konnte nicht gespeichert werden.");
+                return null;
+            }, (13, "\"AskSellerQuestion\";\n\"110011\";\"2026-12-01T10:00:00\";\"Liefern Sie nach AT?\";\"0\";\"M1\";\"AskSellerQuestion\";\"Shipping\";\"haendler1\";\"kaeufer1\";\"Versand\";\n"));
+
+            Assert.That(fake.Statements.Select(s => s.Key), Does.Contain("UPDATE ebay_usermessagequeue SET nDel=2 WHERE kEbayDataUserOutputQueue=13"));
+            Assert.That(fake.Sent("UPDATE ebay_item"), Is.Empty, "the question was not stored, so the listing's count stays");
+        }
+
+        [Test]
         public void AnEndedGtcListingWithoutStock_IsMarkedOutOfStock_OnlyWhenTheAccountDoesNotKeepItRunning()
         {
             foreach (int nOutOfStockControl in new[] { 0, 1 })

@@ -78,6 +78,16 @@ namespace melveFen.Classes.Ebay.UserMessages.MessageHandlers
                 question.kEbayuser = User.kEbayuser;
             }
 
+            try
+            {
+                question.Save();
+            }
+            catch (Exception ex)
+            {
+                cylatroEbay_log.Log(ex.Message);
+                return false;
+            }
+
             var item = new cylatroEbay_item();
             // Matches the ID against both the item ID and the relisted ID.
             item.fillByItemIDOrRelistedID(question.ItemID);
@@ -85,24 +95,15 @@ namespace melveFen.Classes.Ebay.UserMessages.MessageHandlers
             // the log shows the title of the empty item.
             if (item.kItem > 0)
             { //Zählen wir am Artikel noch die Fragen mit, um wieviele Fragen es aktuell gibt.
-                // The count is raised and written before the question is saved, so a failed save
-                // still leaves the count one higher.
+                // The count is raised and written only after the question was saved.
                 item.QuestionCount++;
                 item.updateInDB();
             }
 
-            // Counting and logging also happen before the save and are not undone when it fails.
+            // Counting and logging happen only after the question was saved.
             GroupedLogEntryCreator.Count(MessageType.SellerQuestion);
             cylatroEbay_log.Log(string.Format(EbayResources.SellerQuestionHandler_HandleMessage_Frage_zu___0_____1___von__2_, item.Title, question.ItemID, question.QuestionSenderID));
 
-            try
-            {
-                question.Save();
-            }
-            catch (Exception)
-            {
-                return false;
-            }
             return true;
         }
 
