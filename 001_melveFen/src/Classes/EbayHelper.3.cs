@@ -400,7 +400,7 @@ END AS dMyBezahlt") { Size = 120 };
                 lCheckout.Add(oHeaderLandCheckout = new cylatroListViewExHeader(148, 0, cLand, "ebay_checkout.cLand"));
                 lCheckout.Add(oHeaderAdresszusatz = new cylatroListViewExHeader(141, 0, "Adresszusatz", "ebay_checkout.cAdresszusatz"));
                 lCheckout.Add(oHeaderTel = new cylatroListViewExHeader(133, 0, "Telefon", "ebay_checkout.cTel"));
-                lCheckout.Add(oHeaderMobil = new cylatroListViewExHeader(137, 0, "Mobil", "ebay_checkout.cMobil"));
+                lCheckout.Add(oHeaderMobil = new cylatroListViewExHeader(135, 0, "Mobil", "ebay_checkout.cMobil"));
                 lCheckout.Add(oHeaderEmailCheckout = new cylatroListViewExHeader(136, 0, "Email", "ebay_checkout.cEMail") { Size = 170 });
                 lCheckout.Add(oHeaderFax = new cylatroListViewExHeader(134, 0, "Fax", "ebay_checkout.cFax"));
                 lCheckout.Add(oHeaderFirma = new cylatroListViewExHeader(138, 0, "Firma", "ebay_checkout.cFirma"));
