@@ -102,6 +102,7 @@ namespace melveFen.Classes.Einstellungen.Globale
         private void ShowView()
         {
             _view.ShowDialog();
+            _view.Dispose();
         }
 
         private void OnBtnOkClicked(object o, EventArgs e)
@@ -166,7 +167,7 @@ namespace melveFen.Classes.Einstellungen.Globale
             CheckBox _otherCheckBox = checkOtherCheckBox(chk);
 
             // Find returns an empty array if the control is missing, so indexing [0] would throw.
-            var chk2 = _view.Controls.Find(plugin.resources.commonStrings.GlbEinstellungen_chk_Update_Plugin, true)[0] as talteNor.cylatroProgressBarMarquee;
+            var chk2 = _view.Controls.Find(plugin.resources.commonStrings.GlbEinstellungen_pb_Berechnung, true)[0] as talteNor.cylatroProgressBarMarquee;
             chk2.Visible = isChecked(chk, _otherCheckBox) ? true : false;
         }
 
