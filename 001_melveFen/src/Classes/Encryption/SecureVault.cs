@@ -56,6 +56,9 @@ public sealed class SecureVault
         }
         else
         {
+            if (!cylatroBenutzer.ValidateLogin(kBenutzer, oldPassword))
+                throw new ValidateLoginException();
+
             foreach (var mandant in mandantList)
             {
                 var crypytoSlotList = cylatroCryptoslotList.FindByBenutzerAndMandant(BenutzerManager.Current.AngemeldeterBenutzer.kBenutzer, mandant.MandantName);
@@ -312,7 +315,8 @@ public sealed class SecureVault
     private byte[] CreateInitVector()
     {
         var vector = new byte[16];
-        RandomNumberGenerator.Create().GetBytes(vector);
+        using var rng = RandomNumberGenerator.Create();
+        rng.GetBytes(vector);
         return vector;
     }
 
@@ -331,7 +335,10 @@ public sealed class SecureVault
             throw new UserKeyException();
         }
 
-        return rfc.GetBytes(16);
+        using (rfc)
+        {
+            return rfc.GetBytes(16);
+        }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
