@@ -41,6 +41,7 @@ namespace melveFen.Classes.Image
                 oImage = System.Drawing.Image.FromStream(oMemoryStream);
                 if (oPictureBox != null)
                     oPictureBox.Image = oImage;
+                bValidationSucceeded = true;
                 return true;
             }
             catch (ArgumentNullException)
@@ -49,7 +50,7 @@ namespace melveFen.Classes.Image
             }
             catch (ArgumentException)
             {
-                cErrorMessage = getExceptionMessage(cSpeicherFehler);
+                cErrorMessage = getExceptionMessage("Daten enthalten kein gültiges Grafikformat.");
             }
             catch (Exception ex)
             {
@@ -108,7 +109,7 @@ namespace melveFen.Classes.Image
         }
 
 		/// <summary>
-		/// Shows nothing until a validation has failed; bShownErrorMessage records that the message
+		/// Shows nothing unless the last validation failed; bShownErrorMessage records that the message
 		/// was displayed.
 		/// </summary>
 		public void showErrorMessage()
