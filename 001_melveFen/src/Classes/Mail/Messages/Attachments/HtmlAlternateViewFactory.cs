@@ -33,7 +33,10 @@ namespace melveFen.Classes.Mail.Messages.Attachments
         {
             // SHA-1 of the UTF-8 path as 40 hex chars, so the same path always gets the same id
             // and two references to one file share it.
-            return BitConverter.ToString(new SHA1CryptoServiceProvider().ComputeHash(Encoding.UTF8.GetBytes(filename))).Replace("-", "");
+            using (var sha1 = new SHA1CryptoServiceProvider())
+            {
+                return BitConverter.ToString(sha1.ComputeHash(Encoding.UTF8.GetBytes(filename))).Replace("-", "");
+            }
         }
 
         private static string GetFileCid(string filename)
