@@ -97,10 +97,10 @@ namespace melveFen.Classes.Mail.Messages.Attachments
                     foreach (string file in files)
                     {
                         // The comparison is exact and case-sensitive against the file name part,
-                        // and the first match wins. The path is inserted without added quotes.
+                        // and the first match wins. The path is inserted in double quotes.
                         if (string.Equals(Path.GetFileName(file), filename))
                         {
-                            return file;
+                            return "\"" + file + "\"";
                         }
                     }
                     return null;
