@@ -32,9 +32,8 @@ namespace melveFen.Classes.Mail.Messages
         public HtmlMailMessage(string cTo, string cBcc, string cSubject, string cBodyPlain, string cBodyHtml)
             : this(cSubject, cBodyPlain, cBodyHtml)
         {
-            // If an address fails to parse, the error is enriched with the input strings but not
-            // rethrown. The message is still built, with only the recipients added before the
-            // failure.
+            // If an address fails to parse, the error is enriched with the input strings and
+            // rethrown to the caller.
             try
             {
                 To.AddRange(cTo);
@@ -44,6 +43,7 @@ namespace melveFen.Classes.Mail.Messages
             {
                 exc = exc.AddDebugInformation("cTo", cTo)
                          .AddDebugInformation("cBcc", cBcc);
+                throw;
             }
         }
 
