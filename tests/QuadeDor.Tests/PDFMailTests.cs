@@ -45,6 +45,32 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void SendMail_ToAnAddressWhoseQuotedNameHoldsAComma()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            int port = ((IPEndPoint)server.LocalEndpoint).Port;
+            var stand = new melveFen.Tests.Verbindungsstand();
+            prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) => Answer(sql, port));
+            try
+            {
+                Task<string> empfangen = Task.Run(() => CYLATRO_SendMailTests.Receive(server));
+
+                PDFMail.SendMail(cylatroDruckvorlage.VorlagenTypen.Packliste, 5, 17, "\"Muster, Eva\" <kunde@beispiel.de>", "");
+
+                Assert.That(empfangen.Wait(60000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Result, Does.Contain("RCPT TO:<kunde@beispiel.de>"));
+            }
+            finally
+            {
+                server.Stop();
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                stand.Zuruecksetzen();
+            }
+        }
+
         private static DataTable Answer(string sql, int port)
         {
             if (sql.Contains("tMailVersand"))

@@ -14,11 +14,36 @@ namespace melveFen.Classes.Mail.Messages
         {
             if (!string.IsNullOrEmpty(cMailAddresses))
             {
-                return cMailAddresses.Split(new[] { ';', ',' }).Select(value => value.Trim()).Where(cAddress => !string.IsNullOrEmpty(cAddress)).Select(cAddress => new MailAddress(cAddress));
+                return SplitOutsideQuotes(cMailAddresses).Select(value => value.Trim()).Where(cAddress => !string.IsNullOrEmpty(cAddress)).Select(cAddress => new MailAddress(cAddress));
             }
 
             // empty list
             return new MailAddress[] { };
+        }
+
+        /// <summary>
+        ///     Split on ';' or ',' that are not inside a quoted display name.
+        /// </summary>
+        private static IEnumerable<string> SplitOutsideQuotes(string value)
+        {
+            var parts = new List<string>();
+            bool inQuotes = false;
+            int start = 0;
+            for (int i = 0; i < value.Length; i++)
+            {
+                char c = value[i];
+                if (c == '"' && (i == 0 || value[i - 1] != '\\'))
+                {
+                    inQuotes = !inQuotes;
+                }
+                else if (!inQuotes && (c == ';' || c == ','))
+                {
+                    parts.Add(value.Substring(start, i - start));
+                    start = i + 1;
+                }
+            }
+            parts.Add(value.Substring(start));
+            return parts;
         }
 
         /// <summary>
