@@ -198,6 +198,10 @@ namespace melveFen.Classes.Mail
             finally
             {
                 // We need do dispose of the attachments first, so the files can be removed.
+                foreach (var oAttachment in oAttachments_arr)
+                {
+                    oAttachment.Dispose();
+                }
                 foreach (var cFilename in oTempFiles_arr.Where(cFilename => !string.IsNullOrEmpty(cFilename)))
                 {
                     // Each delete is wrapped on its own, so one locked or missing file neither
