@@ -11,14 +11,14 @@ namespace melveFen.Classes.Mail
             // started.
             if (!string.IsNullOrEmpty(cylatroMailversand.Instance.cSigBefehl))
             {
-                ProcessStartInfo oSigProc = new ProcessStartInfo(cylatroMailversand.Instance.cSigBefehl, cFilename);
+                ProcessStartInfo oSigProc = new ProcessStartInfo(cylatroMailversand.Instance.cSigBefehl, "\"" + cFilename + "\"");
                 oSigProc.CreateNoWindow = true;
                 oSigProc.ErrorDialog = false;
                 oSigProc.WindowStyle = ProcessWindowStyle.Hidden;
                 Process p = null;
                 try
                 {
-                    // The file name goes in as the only argument, unquoted, and the call blocks
+                    // The file name goes in as the only argument, quoted, and the call blocks
                     // until the command exits; any start failure is swallowed, so signing can
                     // silently not happen.
                     p = Process.Start(oSigProc);
