@@ -241,7 +241,7 @@ public class FbaRetoureInvoiceCorrectionService : IFbaRetoureInvoiceCorrectionSe
             {
                 // Only new credit notes on the same invoice as the old one are compared with it.
                 var convertToList = correctInvoiceCorrection.Where(item => item.kRechnung == gutschrift.kRechnung).ToList();
-                var duplicate = convertToList.FirstOrDefault(item => Math.Abs(item.fPreis - oldPreis.Value) < 0);
+                var duplicate = convertToList.FirstOrDefault(item => Math.Abs(item.fPreis - oldPreis.Value) == 0);
                 bool correspondWithOriginally = false;
                 // This check runs only when exactly one new credit note exists for the invoice. It
                 // compares quantities per article, and the last article group decides the result.
@@ -261,7 +261,7 @@ public class FbaRetoureInvoiceCorrectionService : IFbaRetoureInvoiceCorrectionSe
                                                                      .tArtikel_kArtikel ==
                                                                  gutpos.Key)
                                        .Sum(item => item.nAnzahl);
-                        correspondWithOriginally = Math.Sign(sum) == Math.Sign(otherSum) && Math.Abs(sum - otherSum) < 0;
+                        correspondWithOriginally = Math.Sign(sum) == Math.Sign(otherSum) && Math.Abs(sum - otherSum) == 0;
                     }
                 }
 
@@ -718,7 +718,7 @@ WHERE tGutschriftPos.kRechnungPosition > 0 AND tRetourPosGutschriftMapping.kGuts
         foreach (var gutschrift in newGutschriften)
         {
             // Umkehr-Gutschritfen nach Preis filtern und nach Id (mit ältester Vorne) sortieren
-            var sameGutschrift = gutschriftByRechnungId.Where(item => Math.Abs(item.fPreis - gutschrift.fPreis) < 0)
+            var sameGutschrift = gutschriftByRechnungId.Where(item => Math.Abs(item.fPreis - gutschrift.fPreis) == 0)
                                                        .OrderBy(item => item.kGutschrift)
                                                        .ToList();
 
@@ -732,7 +732,7 @@ WHERE tGutschriftPos.kRechnungPosition > 0 AND tRetourPosGutschriftMapping.kGuts
                     var otherSum = item.Positionen.Where(position => position.tArtikel_kArtikel == gutpos.Key)
                                              .Sum(position => position.nAnzahl);
                     // As in Run, the last article group decides the result.
-                    correctPosaddet = Math.Sign(sum) == Math.Sign(otherSum) && Math.Abs(sum - otherSum) < 0;
+                    correctPosaddet = Math.Sign(sum) == Math.Sign(otherSum) && Math.Abs(sum - otherSum) == 0;
                 }
 
                 if (correctPosaddet && !_alreadyEditGutschriften.Contains(item.cGutschriftNr))
