@@ -152,7 +152,14 @@ namespace melveFen.Classes.Marktplatzverwaltung.Amazon
                     {
                         if(!task.IsFaulted)
                         {
-                            await merchantOutboundService.AusliefernOnPrintingSuccess(key, vorgang, draderioOutboundDocuments);
+                            try
+                            {
+                                await merchantOutboundService.AusliefernOnPrintingSuccess(key, vorgang, draderioOutboundDocuments);
+                            }
+                            catch(Exception ex)
+                            {
+                                await merchantOutboundService.AusliefernOnPrintingFailed(key, vorgang, new AggregateException(ex), draderioOutboundDocuments);
+                            }
                         }
                         else
                         {
