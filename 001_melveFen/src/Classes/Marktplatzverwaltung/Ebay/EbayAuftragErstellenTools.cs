@@ -384,15 +384,15 @@ WHERE ebay_xx_versandarten.ShippingService = @ShippingService",
 				var checkOut = cylatroEbay_data_feedbackmgrList.FindByEbayUser(ebayCheckout.kEbayUser);
 				var oEbayFeedbackMgrList = cylatroEbay_data_feedbackList.FindByEbayUser(ebayCheckout.kEbayUser);
 				var oEbayFeedbackMgr = checkOut.FirstOrDefault();
-				if (oEbayFeedbackMgr != null && oEbayFeedbackMgr.nOption == cylatroEbay_data_feedbackmgrBase.Option.InOutRandom)
+				if (oEbayFeedbackMgr != null && oEbayFeedbackMgr.nOption == cylatroEbay_data_feedbackmgrBase.Option.InOutRandom && oEbayFeedbackMgrList.Count > 0)
 				{
 					var oEbayFeedbackOut = new cylatroEbay_data_feedback_out();
 					oEbayFeedbackOut.ItemID = oEbayTransaction.ItemId;
 					oEbayFeedbackOut.TransactionID = oEbayTransaction.TransactionId;
 					oEbayFeedbackOut.TargetUser = new cylatroEbay_buyerBase(ebayCheckout.kEbayBuyer).UserID;
 					oEbayFeedbackOut.CommentType = "Positive";
-					// The text is picked at random from the user's stored feedback texts. If that
-					// list is empty, Next(0) returns 0 and the index access throws.
+					// The text is picked at random from the user's stored feedback texts. Feedback
+					// is only queued when that list is not empty.
 					oEbayFeedbackOut.CommentText = oEbayFeedbackMgrList[new Random().Next(oEbayFeedbackMgrList.Count)].cString;
 					oEbayFeedbackOut.Gesendet = false;
 					oEbayFeedbackOut.Save();
