@@ -19,6 +19,7 @@ namespace melveFen.Classes
         private List<PlaceHolder> _PlaceHolders;
         private Dictionary<string, List<PlaceHolder>> _PlaceHoldersDictionary;
         private cylatroObject _Placeholder_Object;
+        private string _Placeholder_Key;
         private List<string> _SQLCommands;
         private List<string> _TablesToGet;
         private string _KeyField;
@@ -254,13 +255,14 @@ namespace melveFen.Classes
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0007:Verwenden Sie implizit typisierte Variablen", Justification = "<Ausstehend>")]
 		public string getReplaceValueByTableFieldAndKey([NotNull] string cTableFieldName, [NotNull] string cKey)
         {
-            // The SELECT is built and run only once per instance, using the key of the first call;
-            // later calls with a different cKey read the same cached row.
-            if (_Placeholder_Object == null)
+            // The SELECT is built and run again whenever cKey differs from the key of the cached
+            // row; later calls with the same cKey read the same cached row.
+            if (_Placeholder_Object == null || _Placeholder_Key != cKey)
             {
                 Cursor.Current = Cursors.WaitCursor;
 
                 _Placeholder_Object = new cylatroObject();
+                _Placeholder_Key = cKey;
                 var cSQL = "";
                 var cSQLAgg = "";
                 foreach (PlaceHolder placeholder in PlaceHolders)
@@ -269,7 +271,7 @@ namespace melveFen.Classes
                     // lookup below finds a value under the same "Tabelle.Feld" name the
                     // placeholder list shows.
                     cSQL += (cSQL.Length == 0 ? "SELECT " : ", ");
-                    cSQL += string.Format(" {0} AS {1} ", placeholder.Virtual ? placeholder.VirtualSelect : placeholder.TableFieldName,
+                    cSQL += string.Format(" {0} AS [{1}] ", placeholder.Virtual ? placeholder.VirtualSelect : placeholder.TableFieldName,
                         placeholder.TableFieldName);
                     // Every non-aggregated expression goes into GROUP BY so that the SUM and COUNT
                     // placeholders can sit in the same SELECT; with no non-aggregated columns
