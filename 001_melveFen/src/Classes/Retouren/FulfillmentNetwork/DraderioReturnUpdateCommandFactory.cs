@@ -75,10 +75,10 @@ internal class DraderioReturnUpdateCommandFactory : IDraderioCommandFactory
 
     public void AddUpdateCommand(ChangeComment command)
     {
-        // The external comment goes to InternalComment and the internal comment to
+        // The internal comment goes to InternalComment and the external comment to
         // ExternalComment.
-        _commands[UpdateCommandFieldNames.InternalComment] = command.CommentExtern;
-        _commands[UpdateCommandFieldNames.ExternalComment] = command.CommentIntern;
+        _commands[UpdateCommandFieldNames.InternalComment] = command.CommentIntern;
+        _commands[UpdateCommandFieldNames.ExternalComment] = command.CommentExtern;
     }
 
     public void AddUpdateCommand(ChangeWarenlager command)
