@@ -173,6 +173,7 @@ namespace melveFen.Classes.Retouren.Einstellungen
 		private void LawenWindowEigenschaftHoch(cylatroRtmstatus oStatus)
 		{
 			cylatroRtmstatus oUeberStatus = getStatus(oStatus.kRTMStatusParent);
+			if (oUeberStatus == null) return;
 			brireRix<cylatroRtmstatus> lGeschwister = oUeberStatus.Children;
 			int nIndex = lGeschwister.IndexOf(oStatus);
 			// Moving up swaps nPos with the previous sibling, so both keep their positions and
@@ -190,6 +191,7 @@ namespace melveFen.Classes.Retouren.Einstellungen
 		{
 			// Dann mal die Liste des übergeordneten Statis selektieren
 			cylatroRtmstatus oUeberStatus = getStatus(oStatus.kRTMStatusParent);
+			if (oUeberStatus == null) return;
 			brireRix<cylatroRtmstatus> lGeschwister = oUeberStatus.Children;
 			// Die des zu verschiebenden Status ermittlen
 			int nIndex = lGeschwister.IndexOf(oStatus);
