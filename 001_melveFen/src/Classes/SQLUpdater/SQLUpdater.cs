@@ -44,13 +44,13 @@ namespace melveFen.Classes.SQLUpdater
 
             foreach (var item in this.lVersionen)
             {
-                // The list is ordered by version; collection starts at the stored version, which
-                // is applied again. Start version 99891 takes every step from the first one on.
+                // The list is ordered by version; collection starts after the stored version, which
+                // is already applied. Start version 99891 takes every step from the first one on.
                 if (item.Version == nStartVersion || nStartVersion ==  99891)
                 {
                     bStart = true;
                 }
-                if (bStart)
+                if (bStart && item.Version != nStartVersion)
                 {
                     lVersionen.Add(item);
                 }
