@@ -79,7 +79,7 @@ namespace melveFen.Classes.SQLUpdater
 			CommittableTransaction commitTransaction;
 			using (SqlConnection connection = new SqlConnection(DB.conString))
 			{
-				SqlCommand command;
+				SqlCommand command = null;
 				connection.Open();
 				commitTransaction = new CommittableTransaction();
 				connection.EnlistTransaction(commitTransaction);
@@ -103,6 +103,12 @@ namespace melveFen.Classes.SQLUpdater
 					commitTransaction.Rollback();
 					cylatroMessageBox.Show(string.Format("Update auf Version {0} konnte nicht durchgeführt werden. Es trat folgender Fehler auf: {1}", (object) this.cVersion, (object) ex.Message), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 					return 1;
+				}
+				finally
+				{
+					if (command != null)
+						command.Dispose();
+					commitTransaction.Dispose();
 				}
 			}
 			return 0;
