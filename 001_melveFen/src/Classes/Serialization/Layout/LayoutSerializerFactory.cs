@@ -68,8 +68,8 @@ internal class LayoutSerializerFactory : LayoutSerializerFactoryBase
          
       // Unknown framework or own-library controls get no serializer, and only other types fall
       // through to the base factory.
-      string controlNamespace = control.GetType().Namespace;
-      // Namespace may be null for types in the global namespace, and StartsWith would then throw.
+      string controlNamespace = control.GetType().Namespace ?? string.Empty;
+      // Namespace may be null for types in the global namespace, so an empty string is used instead.
       if (controlNamespace.StartsWith("System."))
       {
          return null;
