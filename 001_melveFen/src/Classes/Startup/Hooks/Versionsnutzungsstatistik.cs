@@ -51,8 +51,9 @@ namespace melveFen.Classes.Startup.Hooks
                      })
                      .ContinueWith(a =>
                      {
-                         // Runs even if the reads failed, so channels or settings may still be
-                         // null here.
+                         // A failed or cancelled read is rethrown here so the logging
+                         // continuation below receives it.
+                         a.GetAwaiter().GetResult();
                          var data = new UsageDataVersion(channels, settings);
 
                          service.AddUsage(data);

@@ -5,8 +5,7 @@ using prireTec.classes.solsaTec;
 namespace CYLATRO.Wawi.UsageData.Core.Contracts.Domain
 {
     /// <summary>
-    /// The usage data of the installed version: the maintenance channels and the settings of the database, as read
-    /// (either may be null where reading failed).
+    /// The usage data of the installed version: the maintenance channels and the settings of the database, as read.
     /// </summary>
     public class UsageDataVersion
     {
