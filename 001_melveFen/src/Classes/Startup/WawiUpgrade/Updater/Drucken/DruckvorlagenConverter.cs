@@ -91,13 +91,19 @@ namespace melveFen.Classes.Startup.WawiUpgrade.Updater.Drucken
                     }
                     catch (Exception ex)
                     {
-                        // A failure on one template never stops the loop. It is only traced when
-                        // the old template could be matched to a named Druckvorlage; otherwise the
-                        // error is swallowed without a trace.
+                        // A failure on one template never stops the loop. It is traced with the
+                        // name when the old template could be matched to a named Druckvorlage;
+                        // otherwise it is traced without the name.
                         if (strLog.Length > 0)
                         {
                             System.Diagnostics.Trace.WriteLine(
                                 $"Fehler bei Druckvorlage {strLog}: {ex.Message}"
+                            );
+                        }
+                        else
+                        {
+                            System.Diagnostics.Trace.WriteLine(
+                                $"Fehler bei Druckvorlage: {ex.Message}"
                             );
                         }
                     }
@@ -225,8 +231,8 @@ namespace melveFen.Classes.Startup.WawiUpgrade.Updater.Drucken
             oFormular.DruckEinstellung.nKopien2 = 0;
 
             // AddIndexed supplies the index i. Below 2 the name stays as given; at 2 the suffix "
-            // (1)" is appended, e.g. "Standard (1)". The += writes the suffix back into cName.
-            cylatroObjectConstraintList<cylatroFormularvorlage>.AddIndexed(oFormular.DruckVorlagen, i => new cylatroFormularvorlage(cName += i < 2 ? "" : $" ({i - 1})", oFormular, cylatroFormularvorlage.Typen.Druck, filter, bData));
+            // (1)" is appended, e.g. "Standard (1)". cName itself is not changed.
+            cylatroObjectConstraintList<cylatroFormularvorlage>.AddIndexed(oFormular.DruckVorlagen, i => new cylatroFormularvorlage(cName + (i < 2 ? "" : $" ({i - 1})"), oFormular, cylatroFormularvorlage.Typen.Druck, filter, bData));
         }
 
         private static void Add(cylatroFormular oFormular, string cName, FormularFilter filter, byte[] bData, string cFaxname)
@@ -235,17 +241,17 @@ namespace melveFen.Classes.Startup.WawiUpgrade.Updater.Drucken
                 ? Drucker.FromTemplate.cValue
                 : string.IsNullOrEmpty(cFaxname) ? Drucker.None.cValue : cFaxname;
 
-            cylatroObjectConstraintList<cylatroFormularvorlage>.AddIndexed(oFormular.FaxVorlagen, i => new cylatroFormularvorlage(cName += i < 2 ? "" : $" ({i - 1})", oFormular, cylatroFormularvorlage.Typen.Fax, filter, bData));
+            cylatroObjectConstraintList<cylatroFormularvorlage>.AddIndexed(oFormular.FaxVorlagen, i => new cylatroFormularvorlage(cName + (i < 2 ? "" : $" ({i - 1})"), oFormular, cylatroFormularvorlage.Typen.Fax, filter, bData));
         }
 
         private static void AddSpeichern(cylatroFormular oFormular, string cName, FormularFilter filter, byte[] bData)
         {
-            cylatroObjectConstraintList<cylatroFormularvorlage>.AddIndexed(oFormular.SpeichernVorlagen, i => new cylatroFormularvorlage(cName += i < 2 ? "" : $" ({i - 1})", oFormular, cylatroFormularvorlage.Typen.Speichern, filter, bData));
+            cylatroObjectConstraintList<cylatroFormularvorlage>.AddIndexed(oFormular.SpeichernVorlagen, i => new cylatroFormularvorlage(cName + (i < 2 ? "" : $" ({i - 1})"), oFormular, cylatroFormularvorlage.Typen.Speichern, filter, bData));
         }
 
         private static void AddEMail(cylatroFormular oFormular, string cName, FormularFilter filter, byte[] bData)
         {
-            cylatroObjectConstraintList<cylatroFormularvorlage>.AddIndexed(oFormular.EMailVorlagen, i => new cylatroFormularvorlage(cName += i < 2 ? "" : $" ({i - 1})", oFormular, cylatroFormularvorlage.Typen.EMail, filter, bData));
+            cylatroObjectConstraintList<cylatroFormularvorlage>.AddIndexed(oFormular.EMailVorlagen, i => new cylatroFormularvorlage(cName + (i < 2 ? "" : $" ({i - 1})"), oFormular, cylatroFormularvorlage.Typen.EMail, filter, bData));
         }
 
         #endregion converting
@@ -336,7 +342,7 @@ namespace melveFen.Classes.Startup.WawiUpgrade.Updater.Drucken
                 curForm = cylatroFormularList.FindByTyp(nFormularTyp).FirstOrDefault() ?? Formular(nFormularTyp);
             }
 
-            ErstelleVorlage(curForm, mycName, mykWarenlager, mykDruckvorlageEinstellung, kKunde, K_Firma, data);
+            ErstelleVorlage(curForm, mycName, mykDruckvorlageEinstellung, kKunde, K_Firma, mykWarenlager, data);
             curForm.saveInDB();
 
             return false;
@@ -397,7 +403,7 @@ namespace melveFen.Classes.Startup.WawiUpgrade.Updater.Drucken
             {
                 case cylatroFormular.Typen.Lieferschein:
                 case cylatroFormular.Typen.Zahlungsavis:
-                    cDrucker = _cPfadStandardVorlageCD;
+                    cDrucker = _cPfadStandardVorlageLieferschein;
                     // For delivery notes and payment advice, the duplex flag comes from the
                     // delivery-note copy setting.
                     bDuplex = _bLieferscheinDruckGrundDuplikat;
@@ -405,7 +411,7 @@ namespace melveFen.Classes.Startup.WawiUpgrade.Updater.Drucken
 
                 case cylatroFormular.Typen.Rechnung:
                 case cylatroFormular.Typen.ZahlungsavisVersand:
-                    cDrucker = _cPfadStandardVorlageMahnung;
+                    cDrucker = _cPfadStandardVorlageRechnung;
                     bDuplex = _bRechnungDruckGrundDuplikat;
                     break;
 
