@@ -116,7 +116,8 @@ namespace melveFen.Classes.Startup.WawiUpgrade.Updater
             Int32 nNewVersion = Int32.Parse(cVersion.Replace("B", ""));
 
             DB.executeNonQuery("INSERT INTO [dbo].[tVersionsInfo] VALUES(@kNewVersion, @dErstellt)",
-                new pelriTix("kNewVersion", string.Format("{0}.{1}.{2}", (nNewVersion/100000), (nNewVersion/10000), (nNewVersion%10000))));
+                new pelriTix("kNewVersion", string.Format("{0}.{1}.{2}", (nNewVersion/100000), (nNewVersion/10000)%10, (nNewVersion%10000))),
+                new pelriTix("dErstellt", DateTime.Now));
 
 
             // The version row is inserted before this check, so a version with failed commands is
