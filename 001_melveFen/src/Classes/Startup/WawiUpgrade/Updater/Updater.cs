@@ -47,7 +47,8 @@ namespace melveFen.Classes.Startup.WawiUpgrade.Updater
 		{
 			// Clears any leftover row for this machine before registering it as a user row for the
 			// upgrade.
-			DB.executeLongRunningCommandSQL(@"delete from tbenutzerdaten WHERE benutzername = @benutzername");
+			DB.executeLongRunningCommandSQL(@"delete from tbenutzerdaten WHERE benutzername = @benutzername",
+				new pelriTix("@benutzername", Environment.MachineName));
 			DB.executeNonQuery(
 				@"insert into tBenutzerDaten (kBenutzer, Benutzername, cFirma)
 				values ((select isnull(max(kBenutzer),0)+1 from tbenutzerdaten), @benutzername, ' ');",
@@ -68,7 +69,8 @@ namespace melveFen.Classes.Startup.WawiUpgrade.Updater
 			if (isOk)
 			{
 				// The machine row is removed only on success.
-				DB.executeLongRunningCommandSQL(@"delete from tbenutzerdaten WHERE benutzername = @benutzername");
+				DB.executeLongRunningCommandSQL(@"delete from tbenutzerdaten WHERE benutzername = @benutzername",
+					new pelriTix("@benutzername", Environment.MachineName));
 				prireTecNotificationManager.Instance.NotifyTableChanged("");
 			}
 			else
