@@ -41,6 +41,7 @@ namespace melveFen.Tests
         private string _seriennummernartikel;
         private bool _gutscheinVerkauft;
         private int _charge;
+        private DateTime _mhd;
 
         [SetUp]
         public void SetUp()
@@ -56,6 +57,7 @@ namespace melveFen.Tests
             _seriennummernartikel = "N";
             _gutscheinVerkauft = false;
             _charge = 0;
+            _mhd = default;
             _fake = new FakeConnection((sql, p) =>
             {
                 // Order 9 also sold a digital voucher: position 91, 1 of article 501 (a voucher, type 4, whose article keeps serial
@@ -106,7 +108,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE [kWarenLagerPlatz]", StringComparison.Ordinal))
                     return FakeConnection.Row("kWarenLagerPlatz", 21, "kWarenLager", 2);
                 if (sql.StartsWith("SELECT * FROM tArtikel", StringComparison.Ordinal))
-                    return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y", "cLagerArtikel", _seriennummernartikel, "nCharge", _charge);
+                    return FakeConnection.Row("kArtikel", 500, "cArtNr", "A-500", "cLagerAktiv", "Y", "cLagerArtikel", _seriennummernartikel, "nCharge", _charge, "nMHD", _mhd == default ? 0 : 1);
                 // Article 500's serial numbers in warehouse 2: S-1, S-2 and S-3, all free.
                 if (sql.StartsWith("SELECT * FROM tLagerArtikel WHERE kArtikel = @kArtikel", StringComparison.Ordinal))
                 {
@@ -123,7 +125,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM dbo.tWarenLagerEingang WHERE kArtikel", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]", StringComparison.Ordinal)
                     || sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang", StringComparison.Ordinal)
                     || sql.StartsWith("SELECT * FROM dbo.tWarenLagerEingang WHERE kWarenLagerEingang IN (@k0)", StringComparison.Ordinal))
-                    return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", _bestand, "fAnzahlReserviertPickpos", 0.0, "cChargenNr", "L-1");
+                    return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", _bestand, "fAnzahlReserviertPickpos", 0.0, "cChargenNr", "L-1", "dMHD", _mhd);
                 if (sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten", StringComparison.Ordinal))
                     return FakeConnection.Row("fOffenerWert", _offenerWert, "fWertBrutto", 60m);
                 if (sql.StartsWith("INSERT INTO tPicklistePos", StringComparison.Ordinal))
@@ -243,6 +245,21 @@ namespace melveFen.Tests
             var korrektur = _fake.Sent("INSERT INTO tWarenLagerEingang (").Single();
             Assert.That(new[] { korrektur["@kArtikel"], korrektur["@fAnzahl"], korrektur["@cChargenNr"] }, Is.EqualTo(new object[] { 500, 2.0, "L-1" }));
             Assert.That(_fake.Inserted("tLieferscheinPos", "fAnzahl"), Is.EqualTo(6.0));
+        }
+
+        [Test]
+        public void DeliveryStep_ReservesTheLotAndDateTheTillSold_FromAnEntryWhoseBestBeforeDateCarriesATime()
+        {
+            // Article 500 keeps lots and best-before dates; entry 700 holds 20 of lot L-1, best before 31 January at noon.
+            _charge = 1;
+            _mhd = new DateTime(2027, 1, 31, 12, 0, 0);
+
+            Ausliefern(new QueueEntity { ShopId = 3 }, new OrderEntity { ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today,
+                OrderItems = new List<CustomerOrderItem> { new CustomerOrderItem { Sku = "A-500", Quantity = 6m, DeliveryDetails = new List<OrderItemDeliveryDetails> { new OrderItemDeliveryDetails { LotNumber = "L-1", BestBeforeDate = new DateTime(2027, 1, 31), Quantity = 6m } } } } });
+
+            var reservierung = _fake.Sent("INSERT INTO tPicklistePos").Single();
+            Assert.That(new[] { reservierung["@kWarenLagerEingang"], reservierung["@fAnzahl"] }, Is.EqualTo(new object[] { 700, 6.0 }));
+            Assert.That(_fake.Sent("INSERT INTO tWarenLagerEingang ("), Is.Empty);
         }
 
         [Test]

@@ -138,7 +138,7 @@ internal class PosBookPositionService
                 // somewhere in the delivery details. They need not occur on the same detail line.
                 availableWarenlagereingangList.RemoveAll(we =>
                     !lotNumberBestbeforeDateDeliveryDetails.Select(item => item.LotNumber).Contains(we.cChargenNr)
-                    || !lotNumberBestbeforeDateDeliveryDetails.Where(item => item.BestBeforeDate.HasValue).Select(item => item.BestBeforeDate!.Value.Date).Contains(we.dMHD));
+                    || !lotNumberBestbeforeDateDeliveryDetails.Where(item => item.BestBeforeDate.HasValue).Select(item => item.BestBeforeDate!.Value.Date).Contains(we.dMHD.Date));
             }
         }
         else if (artikel.IstChargenArtikel)
@@ -180,8 +180,8 @@ internal class PosBookPositionService
             availableWarenlagereingangList.AddRange(warenlagereingänge);
         }
 
-        // For lot-plus-best-before articles, a receipt matches a detail line if either its lot or
-        // its date equals that line's values. A receipt that matches several lines is booked once
+        // For lot-plus-best-before articles, a receipt matches a detail line only if both its lot
+        // and its date equal that line's values. A receipt that matches several lines is booked once
         // for each of them.
         if (artikel.IstMHDArtikel && artikel.IstChargenArtikel && lotNumberBestbeforeDateDeliveryDetails.Any())
         {
@@ -192,7 +192,7 @@ internal class PosBookPositionService
 
                 foreach (var eingang in availableWarenlagereingangList.Where(we =>
                     string.Equals(we.cChargenNr, deliveryItem.LotNumber)
-                    || (deliveryItem.BestBeforeDate != null && we.dMHD.Date == deliveryItem.BestBeforeDate.Value.Date)))
+                    && (deliveryItem.BestBeforeDate != null && we.dMHD.Date == deliveryItem.BestBeforeDate.Value.Date)))
                 {
                     // The booked quantity is the detail quantity, capped at the receipt's current
                     // stock. For example, a detail of 5 against a receipt holding 3 books 3.
