@@ -50,9 +50,8 @@ public class PosOrderCreationQueueService
                 ? cylatroAuftragList.FindByExterneAuftragsnummer(stepMapping.Order.ExternalOrderNumber).FirstOrDefault()
                 : new cylatroAuftrag(stepMapping.QueueEntry.AuftragId);
 
-        // A null order makes this condition false, so only an existing order with a non-positive
-        // id disables the entry here.
-        if (auftrag?.kBestellung <= 0)
+        // A missing order or an existing order with a non-positive id disables the entry here.
+        if (auftrag == null || auftrag.kBestellung <= 0)
         {
             UpdateQueue(
                 stepMapping.QueueEntry,
