@@ -91,9 +91,9 @@ namespace melveFen.Classes.Sync.Pos
 							// articles are booked. The parent article gets no receipt.
 							foreach (cylatroStueckliste komponente in cylatroStuecklisteList.FindByStueckliste(artikel.kStueckliste).Where((cylatroStueckliste k) => k.fAnzahl > 0.0 && k.Artikel.IstLagerartikel))
 							{
-								// Delivery details for a component are looked up on every line
-								// with the parent's SKU, not only on the current return line.
-								IEnumerable<OrderItemDeliveryDetails> positionen = orderEntityOrderItems.Where((CustomerOrderItem item) => artikel.cArtNr.Equals(item.Sku)).Where((CustomerOrderItem item) => item.DeliveryDetails != null).SelectMany((CustomerOrderItem item) => item.DeliveryDetails.Where((OrderItemDeliveryDetails option) => option.ProductId == komponente.kArtikel));
+								// Delivery details for a component are looked up only on the
+								// current return line.
+								IEnumerable<OrderItemDeliveryDetails> positionen = (customerOrderItem.DeliveryDetails ?? new List<OrderItemDeliveryDetails>()).Where((OrderItemDeliveryDetails option) => option.ProductId == komponente.kArtikel);
 
 								_logger.Debug($"Erzeuge Wareneingang/Korrekturbuchung für Komponente {komponente.Artikel.cArtNr} mit der Menge {(double)customerOrderItem.Quantity * komponente.fAnzahl}");
 
@@ -101,21 +101,21 @@ namespace melveFen.Classes.Sync.Pos
 								{
 									foreach (OrderItemDeliveryDetails orderItemDeliveryDetails in positionen.Where((OrderItemDeliveryDetails item) => item.IsLotItemAndBestBeforeItem))
 									{
-										BucheWarenlagereingang(komponente.kArtikel, orderItemDeliveryDetails.Quantity, posWarehouse, orderItemDeliveryDetails.BestBeforeDate?.ToShortDateString() ?? DateTime.Now.ToShortDateString(), orderItemDeliveryDetails.LotNumber ?? "#CYLATRO-Korrekturbuchung#", bemerkung, cylatroBuchungsartBase.Buchungsart.Retoure);
+										BucheWarenlagereingang(komponente.kArtikel, Math.Abs(orderItemDeliveryDetails.Quantity), posWarehouse, orderItemDeliveryDetails.BestBeforeDate?.ToShortDateString() ?? DateTime.Now.ToShortDateString(), orderItemDeliveryDetails.LotNumber ?? "#CYLATRO-Korrekturbuchung#", bemerkung, cylatroBuchungsartBase.Buchungsart.Retoure);
 									}
 								}
 								else if (komponente.Artikel.IstChargenArtikel)
 								{
 									foreach (OrderItemDeliveryDetails orderItemDeliveryDetails2 in positionen.Where((OrderItemDeliveryDetails item) => item.IsLotItem))
 									{
-										BucheWarenlagereingang(komponente.kArtikel, orderItemDeliveryDetails2.Quantity, posWarehouse, null, orderItemDeliveryDetails2.LotNumber, bemerkung, cylatroBuchungsartBase.Buchungsart.Retoure);
+										BucheWarenlagereingang(komponente.kArtikel, Math.Abs(orderItemDeliveryDetails2.Quantity), posWarehouse, null, orderItemDeliveryDetails2.LotNumber, bemerkung, cylatroBuchungsartBase.Buchungsart.Retoure);
 									}
 								}
 								else if (komponente.Artikel.IstMHDArtikel)
 								{
 									foreach (OrderItemDeliveryDetails orderItemDeliveryDetails3 in positionen.Where((OrderItemDeliveryDetails item) => item.IsBestBeforeItem))
 									{
-										BucheWarenlagereingang(komponente.kArtikel, orderItemDeliveryDetails3.Quantity, posWarehouse, orderItemDeliveryDetails3.BestBeforeDate?.ToShortDateString() ?? DateTime.Now.ToShortDateString(), null, bemerkung, cylatroBuchungsartBase.Buchungsart.Retoure);
+										BucheWarenlagereingang(komponente.kArtikel, Math.Abs(orderItemDeliveryDetails3.Quantity), posWarehouse, orderItemDeliveryDetails3.BestBeforeDate?.ToShortDateString() ?? DateTime.Now.ToShortDateString(), null, bemerkung, cylatroBuchungsartBase.Buchungsart.Retoure);
 									}
 								}
 								else
