@@ -117,8 +117,8 @@ namespace melveFen.Classes.Sync
                 {
                     try
                     {
-                        // Only the settings element gets the passed connection; the element handed
-                        // to Execute below is built without it.
+                        // Both the settings element and the element handed to Execute below get
+                        // the passed connection.
                         var ausgabeEinstellungen = new AusgabeEinstellungen(
                             new RechnungAusgabeElement(invoice, connection),
                             settingsService.GetRechnungAusgabeModus());
@@ -130,7 +130,7 @@ namespace melveFen.Classes.Sync
                         }
 
                         Classes.Ausgabe.AusgabeController.Instance.Execute(
-                            new RechnungAusgabeElement(invoice), ausgabeEinstellungen);
+                            new RechnungAusgabeElement(invoice, connection), ausgabeEinstellungen);
                     }
                     catch (Exception knownException)
                     {
