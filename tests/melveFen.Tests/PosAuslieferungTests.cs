@@ -263,6 +263,34 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void DeliveryStep_DeactivatesNoArticleWithSerialNumbersWhereTheTillForbidsTheDelivery()
+        {
+            // Position 90 sold 6 of article 500, no voucher, with the serial numbers S-1 and S-2.
+            _seriennummernartikel = "Y";
+            var cloud = Substitute.For<IVoucherCloudService>();
+            var bon = new OrderEntity
+            {
+                ExternalOrderNumber = "BON-7", CreationDate = DateTime.Today, Settings = new OrderSettings { Deliver = false },
+                OrderItems = new List<CustomerOrderItem>
+                {
+                    new CustomerOrderItem { Sku = "A-500", Quantity = 6m, DeliveryDetails = new List<OrderItemDeliveryDetails> { new OrderItemDeliveryDetails { SerialNumber = "S-1" }, new OrderItemDeliveryDetails { SerialNumber = "S-2" } } }
+                }
+            };
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(cloud) });
+            try
+            {
+                Ausliefern(new QueueEntity { ShopId = 3 }, bon);
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new GutscheinModule(new VoucherCloud.VoucherCloudService()) });
+            }
+
+            cloud.DidNotReceiveWithAnyArgs().CreateVoucherPosition(default, default, default);
+            cloud.DidNotReceiveWithAnyArgs().DeaktiviereVoucherAsync(default);
+        }
+
+        [Test]
         public void DeliveryStep_DeliversNothingWhereTheTillForbidsIt_AndDeactivatesTheVouchersItSold()
         {
             // Position 90 sold vouchers (type 4, whose article keeps no serial numbers: not digital); the till handed out G-1 and G-2.

@@ -212,7 +212,7 @@ public class DeliveryStep : PosStepBase
                 // Delivery is suppressed at the POS. The vouchers sold are deactivated, so they
                 // cannot be redeemed without being delivered.
                 _logger.DebugStartStopwatch("Automatische Auslieferung kassenseitig unterbunden");
-                var gutscheinPositionen = auftrag.Positionen.Where(item => item.IstGutschein || !item.IstGutscheinDigital).ToList();
+                var gutscheinPositionen = auftrag.Positionen.Where(item => item.IstGutschein || item.IstGutscheinDigital).ToList();
                 if (gutscheinPositionen.Any())
                 {
                     var voucherPositions = new List<IVoucherPosition>();
