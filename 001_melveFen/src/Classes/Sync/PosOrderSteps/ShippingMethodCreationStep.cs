@@ -36,9 +36,12 @@ namespace melveFen.Classes.Sync.PosOrderSteps
 					&& orderEntity.OrderItems.Any((CustomerOrderItem item) => item.IsReturn == 0))
 				{
 					cylatroBestellpos position = BuildShippingPosition(auftrag, posLogger);
-					// May add null when the shipping method is missing; that case is only logged
+					// Nothing is added when the shipping method is missing; that case is only logged
 					// as a warning.
-					auftrag.Positionen.Add(position);
+					if (position != null)
+					{
+						auftrag.Positionen.Add(position);
+					}
 				}
 				// Saves the order even when no position was added.
 				auftrag.SaveAndDontConsiderReadOnly();
