@@ -480,6 +480,21 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void OrderStep_WritesNoDeliveryNoteLinesAndNoShipment_WhenTheDeliveryNoteCannotBeCreated()
+        {
+            var bestellung = Bestellung("EUR");
+            bestellung.OrderItems[0].ItemStatus = "SHIPPED";
+            _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { bestellung });
+            _weitereAntworten = sql => sql.StartsWith("EXEC dbo.spLieferscheinErstellen", StringComparison.Ordinal) ? throw new InvalidOperationException("Lieferschein gesperrt") : (DataTable)null;
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(fake.Sent("EXEC dbo.spLieferscheinErstellen"), Has.Count.EqualTo(1));
+            Assert.That(fake.Sent("EXEC dbo.spLieferscheinPosErstellen"), Is.Empty);
+            Assert.That(fake.Sent("INSERT INTO tVersand ("), Is.Empty);
+        }
+
+        [Test]
         public void OrderStep_DropsAnOrderEventWithoutACurrency_WithOneNotice_AndAcknowledgesNothing()
         {
             _client.GetChannelOrderEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxChannelOrderEvent> { Bestellung(null) });

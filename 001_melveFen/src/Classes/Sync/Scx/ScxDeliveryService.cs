@@ -71,8 +71,8 @@ namespace melveFen.Classes.Sync.Scx
                 cHinweis = string.Format(ScxAbgleichResources.ScxAbgleichHinweis_Lieferschein_Shipped, channel)
             };
 
-            // A failure here is logged and processing continues; the items and shipment below then
-            // carry whatever kLieferschein the note holds after the failed call.
+            // A failure here is logged and processing stops, so no items or shipment are written
+            // for the order.
             try
             {
                 prireTec.classes.solsaTec.StoredProceduresWrapper.Versand_spLieferscheinErstellen(deliveryNote);
@@ -80,6 +80,7 @@ namespace melveFen.Classes.Sync.Scx
             catch (Exception exception)
             {
                 _logger.Error($"Es konnte kein Lieferschein für Auftrag mit Id {auftragId} erstellt werden.", exception);
+                return;
             }
 
             // Only normal and free-text positions with a positive quantity become delivery note
