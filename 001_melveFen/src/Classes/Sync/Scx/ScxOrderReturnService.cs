@@ -45,8 +45,8 @@ public class ScxOrderReturnService
         if (errorEvents.Any())
         {
             // Only error events not yet stored are turned into notifications; keying by EventId
-            // means duplicate EventIds in one batch make ToDictionary throw.
-            var newEvents = _notificationService.CompareWithDatabaseAndGetOnlyNewEvents(errorEvents.ToDictionary(item => item.EventId)).ToList();
+            // keeps the first of any duplicate EventIds in one batch.
+            var newEvents = _notificationService.CompareWithDatabaseAndGetOnlyNewEvents(errorEvents.GroupBy(item => item.EventId).ToDictionary(group => group.Key, group => group.First())).ToList();
             
             if (newEvents.Any())
             {
@@ -105,9 +105,11 @@ public class ScxOrderReturnService
         {
             // Retried events may carry several copies for one order; grouping by ExternalOrderId
             // and SellerId keeps only the first so a single return is created per order and
-            // seller. No mapping is written here, unlike the fresh-event path.
-            CreateWawiReturn(returnOrders.GroupBy(item => new { item.ExternalOrderId, item.SellerId })
+            // seller. The mapping is written here as on the fresh-event path.
+            var createdReturns = CreateWawiReturn(returnOrders.GroupBy(item => new { item.ExternalOrderId, item.SellerId })
                                          .Select(element => element.First()).ToList());
+
+            _context.DatabaseAdapter.Execute(r => r.ScxOrderReturnMappingRepository.CreateOrUpdate(createdReturns));
         }
 
         // An event counts as resolved when its EventId appears among the found return orders; all
