@@ -564,6 +564,29 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void OrderStep_PutsTheShippedLineOnADeliveryNote_WhenAnotherLineOfTheStatusUpdateHasNoStatus()
+        {
+            _client.GetOrderStatusUpdateEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderStatusUpdateEvent>
+            {
+                new ScxOrderStatusUpdateEvent
+                {
+                    EventId = "E-5", OrderId = "ORD-1", SellerId = "S-1", Channel = "KAUFLAND", OrderStatus = "SHIPPED",
+                    OrderItems =
+                    {
+                        new ScxOrderStatusUpdateItem { OrderItemId = "OI-2", ItemStatus = null, PaymentStatus = "PENDING", ShipFromCountry = "DE" },
+                        new ScxOrderStatusUpdateItem { OrderItemId = "OI-1", ItemStatus = "SHIPPED", PaymentStatus = "PENDING", ShipFromCountry = "DE" }
+                    }
+                }
+            });
+            _auftragZeilen = Auftragszeile(1);
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(Parameter(fake.Sent("EXEC dbo.spLieferscheinPosErstellen").Single(), "kBestellPos"), Is.EqualTo(31));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.Contains("E-5")));
+        }
+
+        [Test]
         public void OrderStep_DeniesACancellationRequestForAnOrderTheWawiDoesNotHold_KeepsTheAnswerForScx_AndAcknowledgesTheRequest()
         {
             _client.GetOrderCancellationRequestEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderCancellationRequestEvent>

@@ -137,10 +137,10 @@ public class ScxOrderStatusUpdateService
     
     private IEnumerable<string> ProcessShipping(IList<ScxOrderStatusUpdateEvent> updateEvents)
     {
-        // This filter compares "SHIPPED" case-sensitively, while the per-order item filter below
-        // ignores case. An event therefore reaches shipping only if at least one item is exactly
+        // This filter and the per-order item filter below both compare "SHIPPED" without regard
+        // to case. An event therefore reaches shipping only if at least one item is
         // "SHIPPED".
-        var shippedEvents = updateEvents.Where(item => item.OrderItems.Any(element => element.ItemStatus.Equals("SHIPPED")))
+        var shippedEvents = updateEvents.Where(item => item.OrderItems.Any(element => string.Equals(element.ItemStatus, "SHIPPED", StringComparison.InvariantCultureIgnoreCase)))
             .GroupBy(item => new
             {
                 item.SellerId,
@@ -169,7 +169,7 @@ public class ScxOrderStatusUpdateService
             {
                 var orderItemIds = orderEvents[orderGroup.Key]
                     .SelectMany(item => item.OrderItems
-                        .Where(element => element.ItemStatus.Equals("SHIPPED", StringComparison.InvariantCultureIgnoreCase)))
+                        .Where(element => string.Equals(element.ItemStatus, "SHIPPED", StringComparison.InvariantCultureIgnoreCase)))
                     .Select(item => item.OrderItemId)
                     .Distinct()
                     .ToHashSet();
