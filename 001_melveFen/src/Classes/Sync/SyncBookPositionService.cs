@@ -109,12 +109,12 @@ namespace melveFen.Classes.Sync
 
 					// A receipt stays only if its lot number and its best-before value each appear
 					// among the delivery details. The two need not come from the same detail. Here
-					// dMHD is compared as stored, not by its Date part.
+					// dMHD is compared by its Date part.
 					warenlagereingangArtikel.RemoveAll(we => !lotNumberBestbeforeDateDeliveryDetails.Select(item => item.LotNumber)
 						.Contains(we.cChargenNr) || !lotNumberBestbeforeDateDeliveryDetails
 						.Where(item => item.BestBeforeDate.HasValue)
 						.Select(item => item.BestBeforeDate.Value.Date)
-						.Contains(we.dMHD));
+						.Contains(we.dMHD.Date));
 				}
 			}
 			else if (artikel.IstChargenArtikel)
@@ -163,11 +163,10 @@ namespace melveFen.Classes.Sync
 				{
 					_logger.Debug($"[BookPosition] Artikel ist Charge mit MHD, wir reservieren mit LotNumber: {deliveryItem.LotNumber} und MHD {deliveryItem.BestBeforeDate}");
 					var uses = new StringBuilder();
-					// A receipt matches on the lot number or on the date, so a receipt with the
-					// right date but another lot is also used.
+					// A receipt matches only when both the lot number and the date agree.
 					foreach (var we in warenlagereingangArtikel.Where(we =>
 						         string.Equals(we.cChargenNr, deliveryItem.LotNumber)
-						         || (deliveryItem.BestBeforeDate.HasValue && we.dMHD.Date == deliveryItem.BestBeforeDate.Value.Date)))
+						         && (deliveryItem.BestBeforeDate.HasValue && we.dMHD.Date == deliveryItem.BestBeforeDate.Value.Date)))
 					{
 						// The reserved amount is the smaller of the requested quantity and the
 						// receipt's stock. With 5 requested and 3 in stock, 3 is booked. The cap
