@@ -140,7 +140,7 @@ namespace melveFen.Classes.Sync
                 {
                     // Writes the system position key back onto the till item so later steps can
                     // find it; with duplicate till ids only the first matching item is updated.
-                    var importedOrderItem = orderEntity.OrderItems.FirstOrDefault(element => element.ExternalId == item.Value.ExternalId);
+                    var importedOrderItem = orderEntity.OrderItems.FirstOrDefault(element => element.ExternalId > 0 && element.ExternalId == item.Value.ExternalId);
                     if (importedOrderItem != null)
                     {
                         importedOrderItem.AuftragPositionId = item.Key.kBestellPos;
