@@ -44,7 +44,7 @@ namespace melveFen.Classes.Sync
 			customerOrder.Plattform = cylatroPlattform.PlattformTyp.WAWI;
 			customerOrder.CreationDate = orderEntity.CreationDate;
 			customerOrder.ShippingInfo = orderEntity.ShippingInfo;
-			customerOrder.ShippingDate = customerOrder.ShippingDate;
+			customerOrder.ShippingDate = orderEntity.ShippingDate;
 			customerOrder.ExternalOrderNumber = orderEntity.ExternalOrderNumber;
 			customerOrder.Comment = orderEntity.Comment;
 			customerOrder.DescriptionType = orderEntity.DescriptionType;
@@ -167,7 +167,10 @@ namespace melveFen.Classes.Sync
 						{
 							var selbstabholerVersandPos = CreateSelbstabholerVersandposition(auftrag);
 							
-							auftrag.Positionen.Add(selbstabholerVersandPos);
+							if (selbstabholerVersandPos != null)
+							{
+								auftrag.Positionen.Add(selbstabholerVersandPos);
+							}
 						}
 						
 						auftrag.SaveAndDontConsiderReadOnly();
@@ -275,18 +278,23 @@ namespace melveFen.Classes.Sync
 
 				// For items with both lot and best-before date, an entry must match both values;
 				// each match is capped at its remaining stock, e.g. lot quantity 5 on an entry
-				// holding 3 books 3.
+				// holding 3 books 3, the next entry the 2 still open.
 				if (artikel.IstMHDArtikel && artikel.IstChargenArtikel)
 				{
 					foreach (var charge in orderItem.LotNumbers)
 					{
+						var restMenge = charge.Quantity;
+
 						foreach (var mhd in orderItem.BestBeforeDates)
 						{
 							foreach (var we in warenlagerEingänge.Where(we => string.Equals(we.cChargenNr, charge.LotNumber) &&
 																		we.dMHD.Date == mhd.BestBeforeDate.Date))
 							{
+								if (restMenge <= 0m) break;
+								var menge = restMenge <= (decimal)we.fAnzahlAktuell ? restMenge : (decimal)we.fAnzahlAktuell;
 								lagerOhneSeriennummernbuchungen.Add(AuslieferungWarenlagerDetail.CreateForWarenlagereingang(we.kWarenLagerEingang,
-												charge.Quantity <= (decimal)we.fAnzahlAktuell ? charge.Quantity : (decimal)we.fAnzahlAktuell));
+												menge));
+								restMenge -= menge;
 							}
 						}
 					}
@@ -297,19 +305,29 @@ namespace melveFen.Classes.Sync
 					// only one of them, the other loop has no matching data.
 					foreach (var charge in orderItem.LotNumbers)
 					{
+						var restMenge = charge.Quantity;
+
 						foreach (var we in warenlagerEingänge.Where(we => string.Equals(we.cChargenNr, charge.LotNumber)))
 						{
+							if (restMenge <= 0m) break;
+							var menge = restMenge <= (decimal)we.fAnzahlAktuell ? restMenge : (decimal)we.fAnzahlAktuell;
 							lagerOhneSeriennummernbuchungen.Add(AuslieferungWarenlagerDetail.CreateForWarenlagereingang(we.kWarenLagerEingang,
-											charge.Quantity <= (decimal)we.fAnzahlAktuell ? charge.Quantity : (decimal)we.fAnzahlAktuell));
+											menge));
+							restMenge -= menge;
 						}
 					}
 					
 					foreach (var mhd in orderItem.BestBeforeDates)
 					{
+						var restMenge = mhd.Quantity;
+
 						foreach (var we in warenlagerEingänge.Where(we => we.dMHD.Date == mhd.BestBeforeDate.Date))
 						{
+							if (restMenge <= 0m) break;
+							var menge = restMenge <= (decimal)we.fAnzahlAktuell ? restMenge : (decimal)we.fAnzahlAktuell;
 							lagerOhneSeriennummernbuchungen.Add(AuslieferungWarenlagerDetail.CreateForWarenlagereingang(we.kWarenLagerEingang,
-											mhd.Quantity <= (decimal)we.fAnzahlAktuell ? mhd.Quantity : (decimal)we.fAnzahlAktuell));
+											menge));
+							restMenge -= menge;
 						}
 					}
 				}
@@ -338,7 +356,7 @@ namespace melveFen.Classes.Sync
 
 		private void WareneingängeBuchen(List<CustomerOrderItem> orderEntityOrderItems, string auftragsnummer)
 		{
-			var warenlagerplatz = FindeWarenlagerFürRetoure();
+			var warenlagerplatz = orderEntityOrderItems.Any(item => item.IsReturn > 0) ? FindeWarenlagerFürRetoure() : null;
 
 			// IsReturn > 0 marks a returned line; zero or negative quantities and unknown SKUs are
 			// skipped.
@@ -498,9 +516,11 @@ WHERE tWarenLagerPlatz.nStatus = 0
 								.Query<Warenlagerplatz>(sql, new SqlParameter("@WarenlagerId", shop.WarenlagerRetoureId)
 							   );
 
-				if (warenlagerplatzen != null)
+				var warenlagerplatz = warenlagerplatzen?.FirstOrDefault();
+
+				if (warenlagerplatz != null)
 				{
-					return warenlagerplatzen.FirstOrDefault();
+					return warenlagerplatz;
 				}
 			}
 
