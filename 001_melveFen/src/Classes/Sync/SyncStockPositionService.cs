@@ -113,10 +113,9 @@ namespace melveFen.Classes.Sync
                             // stock-managed get stock. The parent itself is never booked.
                             foreach (var komponente in cylatroStuecklisteList.FindByStueckliste(artikel.kStueckliste).Where(k => k.fAnzahl > 0 && k.Artikel.IstLagerartikel))
                             {
-                                // Details are collected from every order item with the parent's
-                                // SKU, filtered to this component. Several lines of the same set
-                                // therefore share one pool of details.
-                                var deliveryDetails = orderEntityOrderItems.Where(item => artikel.cArtNr.Equals(item.Sku)).Where(item => item.DeliveryDetails != null).SelectMany(item => item.DeliveryDetails.Where(option => option.ProductId == komponente.kArtikel));
+                                // Details are collected from this order item only, filtered to
+                                // this component.
+                                var deliveryDetails = new[] { orderEntityOrderItem }.Where(item => item.DeliveryDetails != null).SelectMany(item => item.DeliveryDetails.Where(option => option.ProductId == komponente.kArtikel));
                                 _logger.Debug($"{komponente.Artikel.cArtNr} für {(double)orderEntityOrderItem.Quantity * komponente.fAnzahl} wird gebucht");
                                 // Lot and best-before components are booked only from their
                                 // details. Without matching details, nothing is booked for that
@@ -127,7 +126,7 @@ namespace melveFen.Classes.Sync
                                     {
                                         // A missing best-before date falls back to today, and a
                                         // missing lot falls back to "OHNE".
-                                        BucheÜberverkaufEinbuchung(komponente.kArtikel, deliveryDetailItem.Quantity, warehouseLocation, deliveryDetailItem.BestBeforeDate?.ToShortDateString() ?? DateTime.Now.ToShortDateString(), deliveryDetailItem.LotNumber ?? "OHNE", comment, Buchungsart.Retoure);
+                                        BucheÜberverkaufEinbuchung(komponente.kArtikel, Math.Abs(deliveryDetailItem.Quantity), warehouseLocation, deliveryDetailItem.BestBeforeDate?.ToShortDateString() ?? DateTime.Now.ToShortDateString(), deliveryDetailItem.LotNumber ?? "OHNE", comment, Buchungsart.Retoure);
                                     }
                                 }
                                 else if (komponente.Artikel.IstChargenArtikel)
@@ -136,14 +135,14 @@ namespace melveFen.Classes.Sync
                                     {
                                         // The lot number is passed through as given, with no
                                         // "OHNE" fallback here.
-                                        BucheÜberverkaufEinbuchung(komponente.kArtikel, deliveryDetailItem.Quantity, warehouseLocation, null, deliveryDetailItem.LotNumber, comment, Buchungsart.Retoure);
+                                        BucheÜberverkaufEinbuchung(komponente.kArtikel, Math.Abs(deliveryDetailItem.Quantity), warehouseLocation, null, deliveryDetailItem.LotNumber, comment, Buchungsart.Retoure);
                                     }
                                 }
                                 else if (komponente.Artikel.IstMHDArtikel)
                                 {
                                     foreach (OrderItemDeliveryDetails deliveryDetailItem in deliveryDetails.Where(item => item.IsBestBeforeItem))
                                     {
-                                        BucheÜberverkaufEinbuchung(komponente.kArtikel, deliveryDetailItem.Quantity, warehouseLocation, deliveryDetailItem.BestBeforeDate?.ToShortDateString() ?? DateTime.Now.ToShortDateString(), null, comment, Buchungsart.Retoure);
+                                        BucheÜberverkaufEinbuchung(komponente.kArtikel, Math.Abs(deliveryDetailItem.Quantity), warehouseLocation, deliveryDetailItem.BestBeforeDate?.ToShortDateString() ?? DateTime.Now.ToShortDateString(), null, comment, Buchungsart.Retoure);
                                     }
                                 }
                                 else
@@ -606,10 +605,9 @@ namespace melveFen.Classes.Sync
                     _logger.Debug($"Der Fehlbestand für Position mit der Artikelnummer {position.Artikelnummer} in Menge {(double)fehlbestand} wird an das Standardwarenlager {warenlagerplatz.WarenlagerPlatzId} eingebucht");
                     var warehousingBookings = new List<cylatroWarenlagereingang>();
 
-                    // The lot/date lists are filled once before the loop and are not rebuilt
-                    // between passes. Every pass therefore books the same quantities again, not
-                    // the recalculated shortfall. Only the plain branch below uses the current
-                    // shortfall.
+                    // The lot/date lists are filled once before the loop and are emptied after
+                    // the first pass, so their quantities are booked only once. Only the plain
+                    // branch below uses the current shortfall.
                     if (position.IstChargenartikel && position.IstMhdArtikel)
                     {
                         // Einbuchen einer Zusatzmenge mit MHD und Charge
@@ -642,6 +640,9 @@ namespace melveFen.Classes.Sync
                     // BookPosition receives the receipts just created and overwrites the
                     // serial-number count through the out parameter.
                     _syncBookPositionService.BookPosition(orderEntity, position, auslieferungContext, warenlagerplätze, out anzahlErstellterSeriennummern, warehousingBookings);
+                    logisticalUnits.Clear();
+                    lotNumberQuantities.Clear();
+                    bestBeforeDateQuantities.Clear();
 
                     // The position is recalculated after booking. If picks now cover the open
                     // quantity, the loop ends.
