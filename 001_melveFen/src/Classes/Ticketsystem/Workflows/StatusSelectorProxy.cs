@@ -51,9 +51,10 @@ namespace melveFen.Classes.Ticketsystem.Workflows
                 if (newStatus.kStatus > 0)
                 {
                     _proxyObject = newStatus;
-                    // _ticket is set only by the ticket constructor, so setting a valid key on a
-                    // proxy built otherwise throws here.
-                    _ticket.kStatus = newStatus.BrowsePK;
+                    // _ticket is set only by the ticket constructor; a proxy built otherwise
+                    // updates only its own status.
+                    if (_ticket != null)
+                        _ticket.kStatus = newStatus.BrowsePK;
                 }
             }
         }
