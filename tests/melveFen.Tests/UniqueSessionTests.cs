@@ -72,6 +72,17 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void TryEnter_TheWorkerOutsideTheService_SendsItsMissingInfoAsNull()
+        {
+            SqlParameter[] gesendet = null;
+            _verbindung.ExecuteScalar<int>(Arg.Any<string>(), Arg.Do<object>(p => gesendet = (SqlParameter[])p), Arg.Any<int?>()).Returns(0);
+
+            Assert.That(UniqueAbgleichSessionManager.Instance.TryEnter(UniqueAbgleichSessionManager.SessionTypes.Worker20), Is.Null);
+            // A parameter whose value is null is not sent at all, and the MERGE would fail for the missing @cInfo.
+            Assert.That(gesendet.Single(p => p.ParameterName == "@cInfo").Value, Is.EqualTo(DBNull.Value));
+        }
+
+        [Test]
         public void IsSessionValid_HoldsWhileTheLastCallbackIsWithinTwiceTheInterval_TheWorkerReadFromItsDatabase()
         {
             var abfragen = new List<string>();

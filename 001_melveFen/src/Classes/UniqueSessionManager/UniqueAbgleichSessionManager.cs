@@ -78,7 +78,7 @@ WHEN NOT MATCHED BY TARGET THEN
 	INSERT(cContext, dLastCallback, cInfo, cRechnername) VALUES (S.cContext, GETUTCDATE(), @cInfo, @cRechnername)
 OUTPUT INSERTED.kSession;",
                     new SqlParameter("@cContext", context),
-                    new SqlParameter("@cInfo", info),
+                    new SqlParameter("@cInfo", (object)info ?? DBNull.Value),
                     new SqlParameter("@cRechnername", remoteMachineName));
 
                 // A result of 0 means another holder still refreshes this context within the due
