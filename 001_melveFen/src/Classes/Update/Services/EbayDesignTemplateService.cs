@@ -15,9 +15,9 @@ namespace melveFen.Classes.Update.Services
         internal static void UpdateTemplateData(EbayHtmlTemplateRepository repository, string templateName)
         {
             // Check templateName
-            if (IsNameInUse(templateName))
+            if (!IsNameInUse(templateName))
             {
-                // An existing template with this name is left untouched; nothing is overwritten.
+                // Without an existing template of this name there is nothing to update.
                 return;
             }
 
