@@ -101,6 +101,8 @@ namespace melveFen.Classes.Update.Tasks.Ausgabesystem
                     {
                         if (name.Length > 0)
                             System.Diagnostics.Trace.WriteLine(string.Format("Fehler bei der Konvertierung der Vorlage {0}: {1}", name, e.Message));
+                        else
+                            System.Diagnostics.Trace.WriteLine(string.Format("Fehler bei der Konvertierung einer Vorlage: {0}", e.Message));
                     }
 
                     vorlagenCounter++;
