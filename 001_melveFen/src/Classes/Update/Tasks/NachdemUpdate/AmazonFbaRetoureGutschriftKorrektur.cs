@@ -23,7 +23,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
                 LEFT JOIN archiv.tFba_Gutschriftposition p (NOLOCK) ON r.kUser = p.kUser AND r.cOrderId = p.cAmazonOrderItemId AND r.SKU = p.cSellerSKU
                 WHERE rp.cFulfillmentId = 'AFN' AND m.kAmazonMarktplatz IS NULL AND r.Menge > 0 AND r.Betrag <> 0 AND p.kFbaGutschriftposition IS NULL
                 ");
-            return count <= 0;
+            return count > 0;
         }
 
         /// <inheritdoc />
