@@ -47,9 +47,9 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 				// same offer rows by SKU.
 				foreach(var amazonAccountGroup in dbConnection.Query<AmazonAngebotPreis>($@" SELECT aa.cSellerSKU, aa.nPlattform, aa.fPrice FROM pf_amazon_angebot aa ").GroupBy(data => data.SellerSKU))
                 {
-					// Price groups come in first-seen order, so the "first" group is not
-					// necessarily the largest.
-					var parentPriceGroups = amazonAccountGroup.GroupBy(data => data.fPrice).ToArray();
+					// Price groups are ordered by size, so the "first" group is the
+					// largest.
+					var parentPriceGroups = amazonAccountGroup.GroupBy(data => data.fPrice).OrderByDescending(group => group.Count()).ToArray();
 
 					var mostOccurancys = parentPriceGroups.First().Count();
 					var nonParentItemCount = new List<AmazonAngebotPreis>();
@@ -61,7 +61,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
 					var occurancySum = nonParentItemCount.Count;
 					//Check for identical Prices, if at least half of the prices are identical set Hinweis
-					if (mostOccurancys >= (mostOccurancys + occurancySum)/2)
+					if (mostOccurancys > 1 && mostOccurancys >= (mostOccurancys + occurancySum)/2)
                     {
 						meldungsFramework.SetMessageHtml("Amazonfehlerexport", "Achtung: Es konnte nicht eindeutig identifiziert werden welcher Amazon Marktplatz der Parent ist. Bitte mitteilen auf welchem Marktplatz automatischer Amazon Express nur den identischen Preis meldet.");
 						// The first hit ends the whole task, so the notice is set at most once per
