@@ -26,8 +26,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
             var connection = DbConnectionManager.Current.GetDbConnection();
 
             // Any mapping row for tax class 1 and country 1 with a VAT profile above 1 makes the
-            // whole task return early, skipping corrections, the version write and the follow-up
-            // statements.
+            // whole task return early, skipping corrections and the follow-up statements.
             if (this.HasAnyChildPosition(connection))
             {
                 return;
@@ -58,9 +57,6 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
                 updateProgress.SetProgress(progressPart * progress);
             }
-
-            // This runs after all users are saved and before the two follow-up statements.
-            DbConnectionExtensions.ExecuteNonQuery(connection, @"UPDATE dbo.tversion SET cVersion = '1.3.0.0';");
 
             this.AddChildPositionInGutschriftPositionTable(connection);
             this.UpdateBestllungEntries(connection);
