@@ -27,7 +27,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 			updateProgress.SetProgress(0.0, null, 100.0);
 			using (var db = new DatabaseConnection(DbConnectionManager.Current.GetDbConnection(), true))
 			{
-				IList<VcsUser> users = db.Query<VcsUser>("SELECT kUser, kFirma FROM tAmazonVCSSettings");
+				IList<VcsUser> users = db.Query<VcsUser>("SELECT S.kUser, S.kFirma, F.cLandISO FROM tAmazonVCSSettings S LEFT JOIN dbo.tFirma F ON F.kFirma = S.kFirma");
 				// Nothing runs when no VCS users are configured or when VCS is disabled or set to
 				// SellerCentral.
 				if (!users.Any() || GlobalOptions.VCSTyp == VcsTyp.Disabled || GlobalOptions.VCSTyp == VcsTyp.SellerCentral)
