@@ -26,11 +26,14 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
         }
 
         /// <summary>
-        /// The hash is taken from the key alone.
+        /// The hash is taken from address and type, matching Equals.
         /// </summary>
         public override int GetHashCode()
         {
-            return kAntwortkanal;
+            unchecked
+            {
+                return ((cAdresse != null ? cAdresse.GetHashCode() : 0) * 397) ^ nTyp;
+            }
         }
 
         protected override void CopyTo(EntityBase item)
