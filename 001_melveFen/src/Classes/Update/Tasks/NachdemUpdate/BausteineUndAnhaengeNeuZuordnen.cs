@@ -28,7 +28,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
         public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework)
         {
-            VorlagenverwaltungDataSource daten = new VorlagenverwaltungDataSource(new DatabaseConnection(DB.ConnectionFactory(), true));
+            using VorlagenverwaltungDataSource daten = new VorlagenverwaltungDataSource(new DatabaseConnection(DB.ConnectionFactory(), true));
 
             // Only items whose template-set type is not one of the document types are re-filed; a
             // missing metadata or type id becomes 0, which is looked up in that list like any
