@@ -86,14 +86,16 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
                         }
                         catch (Exception exception)
                         {
-                            // silent continue on Errors
+                            // log and continue with the next order on Errors
+                            System.Diagnostics.Trace.TraceError($"Bestandskorrektur Posauftrag {currentOrder.kAuftrag}: {exception}");
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                //silent continue on Errors
+                //log and continue on Errors
+                System.Diagnostics.Trace.TraceError($"Bestandskorrektur Posauftrag: {ex}");
             }
         }
 
