@@ -257,6 +257,27 @@ namespace melveFen.Tests
             Assert.That(fake.Updated("tArtikel", "cEPID"), Is.EqualTo(System.DBNull.Value));
         }
 
+        [Test]
+        public void EpidVonArtikelAufMarktplaetzeVerteilen_WithoutEbaySites_KeepsTheArticlesEpid()
+        {
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM tArtikel WHERE ISNULL(cEPID, '') <> ''") || sql == "SELECT TOP 0 * FROM tArtikel" ? FakeConnection.Row("kArtikel", 7, "cEPID", " 123 ")
+                : sql.StartsWith("SELECT COUNT(*) FROM tArtikel", System.StringComparison.Ordinal) ? FakeConnection.Row("n", 1)
+                : null);
+            VergissSpalten();
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                new EpidVonArtikelAufMarktplaetzeVerteilen().Run(Substitute.For<melveFen.Classes.Update.Interface.IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                VergissSpalten();
+            }
+
+            Assert.That(fake.Statements.Select(s => s.Key), Has.None.StartsWith("UPDATE tArtikel"));
+        }
+
         /// <summary>The record layer reads a table's columns once; the test's tables have columns of their own.</summary>
         private static void VergissSpalten()
         {

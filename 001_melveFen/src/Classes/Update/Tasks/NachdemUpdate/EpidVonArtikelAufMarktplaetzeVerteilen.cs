@@ -38,9 +38,12 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 					});
 				}
 
-				// With no sites the ePID is still cleared, so it would be lost without any copy.
-				artikel.SetValue("cEPID", null);
-				artikelList.Add(artikel);
+				// With no sites the ePID is kept on the article, as no copy would exist.
+				if (siteList.Count > 0)
+				{
+					artikel.SetValue("cEPID", null);
+					artikelList.Add(artikel);
+				}
 			}
 
 			// Site rows are saved before the articles are cleared; if the first save fails the
