@@ -92,7 +92,7 @@ WHERE ods.dtGesendet IS NOT NULL
             // their sent date depending on the weekday.
             dbConnection.ExecuteNonQuery(@"
 --Änderung OSS-Transaktion genau 1 Tag vor Beginn des Feiertags-/Wochenende-Check (abhängig vom Wochentag)
-UPDATE ods SET dtGesendet = NULL FROM tODSTransaktion (nolock) ods JOIN vODSTransaktion vods ON vods.kODSTransaktion = ods.kODSTransaktion JOIN tRechnung r ON vods.kObjekt = r.kRechnung WHERE cNachname = 'FODSTest' AND (Datepart(DW, dtGesendet) IN (2,3,4,5) AND vods.dtGesendet IN ( DATEADD(DAY,-5, CONVERT(DATE, GETDATE(), 120)), DATEADD(DAY,-4, CONVERT(DATE, GETDATE(), 120)) )) OR (Datepart(DW, GETDATE()) = 7 AND vods.dtGesendet > DATEADD(DAY,-3, CONVERT(DATE, GETDATE(), 120)) AND vods.dtGesendet < DATEADD(DAY,-1, CONVERT(DATE, GETDATE(), 120)))
+UPDATE ods SET dtGesendet = NULL FROM tODSTransaktion (nolock) ods JOIN vODSTransaktion vods ON vods.kODSTransaktion = ods.kODSTransaktion JOIN tRechnung r ON vods.kObjekt = r.kRechnung WHERE cNachname = 'FODSTest' AND ((Datepart(DW, dtGesendet) IN (2,3,4,5) AND vods.dtGesendet IN ( DATEADD(DAY,-5, CONVERT(DATE, GETDATE(), 120)), DATEADD(DAY,-4, CONVERT(DATE, GETDATE(), 120)) )) OR (Datepart(DW, GETDATE()) = 7 AND vods.dtGesendet > DATEADD(DAY,-3, CONVERT(DATE, GETDATE(), 120)) AND vods.dtGesendet < DATEADD(DAY,-1, CONVERT(DATE, GETDATE(), 120))))
 
 
 --OSS-Transaktion wieder auf gestrigen Tag setzen
@@ -174,14 +174,15 @@ WHERE ods2.kObjektart = 2
 		    ods.cOSSVersandID,
 		    b.kBestellung,
             b.dVersandDatum AS dBestellungVersandt,
+            b.cBestellNr,
             h.tWert AS versanddatum,
-            e.tEinstellungen_cWert AS rechnungsdatumInVergangenheit,
+            e.cWert AS rechnungsdatumInVergangenheit,
 		    r.cRechnungsNr,
 		    r.dErstellt AS dRechnungErstellt
 	    FROM cte_OSSTransaktion ods
 		    JOIN tRechnung r ON ods.kObjekt = r.kRechnung
             INNER JOIN tBestellung b ON r.kBestellung = b.kBestellung
-		    LEFT JOIN teinstellungen e ON e.tEinstellungen_cName = 'OSS_Auftraege_RechnungsdatumInVergangenheit'
+		    LEFT JOIN teinstellungen e ON e.cName = 'OSS_Auftraege_RechnungsdatumInVergangenheit'
             LEFT JOIN tbestellattribut h ON h.kbestellung = r.kbestellung AND h.cName = '_ossRechDatum'
 	    WHERE ods._RowNr = 1
         AND b.cStatus = 'Versandt'
@@ -216,8 +217,8 @@ WHERE ods2.kObjektart = 2
 						    UNION ALL
 						    SELECT fWertMit, cEmpfaenger AS cName FROM tRechnungsAdresseEmpfaenger rae WHERE rae.kRechnung = r.kRechnung
 					    ) tRechnungswert 
-				    ) AS ra (Betrag)
-				    CROSS APPLY (SELECT ra.Betrag / (100 + s.fSteuersatz) * s.fSteuersatz) AS b(fWert)
+				    ) AS rw (Betrag)
+				    CROSS APPLY (SELECT rw.Betrag / (100 + s.fSteuersatz) * s.fSteuersatz) AS b(fWert)
 			    WHERE ra.kRechnungAdresse = r.kRechnungAdresse
 				    AND e.kOrigin = 0 --eingelagert
 				    AND ae.cWert <> 0 -- MwSt.-Satz nicht 0
@@ -312,8 +313,9 @@ FROM
 		AND vtr.cOSSVersandID IS NOT NULL
 		AND vtr.kObjektart = 2
 ) AS a
+	JOIN vOSSOrderObject oo ON oo.GenericObjType = a.kObjektart AND oo.GenericObjId = a.kRechnung
 WHERE ISNULL(oo.FieldValue3, '0') = '0'
-	AND oo.FieldValue3 != a.cOSSVersandID
+	AND ISNULL(oo.FieldValue3, '0') != a.cOSSVersandID
 	AND oo.GenericObjType = a.kObjektart
 	AND oo.GenericObjId = a.kRechnung
 
@@ -341,8 +343,9 @@ FROM
 		AND vtr.cOSSVersandID IS NOT NULL
 		AND vtr.kObjektart = 2
 ) AS a
+	JOIN vOSSOrderObject oo ON oo.GenericObjType = a.kObjektart AND oo.GenericObjId = a.kRechnung
 WHERE ISNULL(oo.FieldValue3, '0') = '0'
-	AND oo.FieldValue3 != a.cOSSVersandID
+	AND ISNULL(oo.FieldValue3, '0') != a.cOSSVersandID
 	AND oo.GenericObjType = a.kObjektart
 	AND oo.GenericObjId = a.kRechnung
 						");
