@@ -1581,6 +1581,26 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void HinweisVouchers_1_6_30_0_AfterDeletingTheVouchersArticles_DeletesTheUnusedVouchers_AndTellsTheUser()
+        {
+            var fake = new FakeConnection((sql, parameters) => sql == "SELECT upd.CheckVouchersAreUsed()" ? FakeConnection.Row("n", 1) : null);
+            var meldungen = Substitute.For<IMeldungsFramework>();
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                new melveFen.Classes.Update.Tasks.NachdemUpdate.HinweisVouchers_1_6_30_0().Run(Substitute.For<melveFen.Classes.Update.Interface.IUpdateProgress>(), meldungen);
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(fake.Statements.Select(s => s.Key), Has.Some.StartsWith("DELETE FROM dbeS.tVoucher WHERE"));
+            meldungen.Received(1).SetMessageWithStandardHtmlTemplate(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<string>(), "");
+        }
+
+        [Test]
         public void DatabaseCompatibilityLevelCheck_BeforeEveryUpdate_RaisesTheLevelOfTheLoggedInDatabase()
         {
             Server("0");

@@ -42,10 +42,10 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 						IDatabaseConnection transaction2 = databaseConnection2;
 						string sql2 = "DELETE FROM dbeS.tArtikel WHERE kArtikel IN (SELECT kArtikel FROM dbeS.tVoucher)";
 						cancellationToken = default(CancellationToken);
-						// ExecuteScalar on a DELETE reads whatever first result the statement
-						// yields; when it yields none or a value of zero or less, the voucher
+						// ExecuteNonQuery on a DELETE returns the number of deleted rows; when it
+						// is zero or less, the voucher
 						// cleanup and the user notice are skipped.
-						bool flag2 = transaction2.ExecuteScalar<int>(sql2, null, cancellationToken, 7200, DbLoggingOptions.None) > 0;
+						bool flag2 = transaction2.ExecuteNonQuery(sql2, null, cancellationToken, 7200, DbLoggingOptions.None) > 0;
 						if (flag2)
 						{
 							IDatabaseConnection transaction3 = databaseConnection2;
