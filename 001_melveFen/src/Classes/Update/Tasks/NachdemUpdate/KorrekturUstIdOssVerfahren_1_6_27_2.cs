@@ -29,6 +29,8 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
 			// The order matters. The temp table is filled, then flagged, and candidates are read
 			// before any delete, because the candidate query joins Retoure.tRetoure.
+			try
+			{
 			CreateTempTable(batch);
 			CurrentSchema(batch);
 			// Only rows with MustBeDeleted = 0 are read, so the list matches exactly the rows the
@@ -59,9 +61,12 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 				csvFileStream.Write(csvEntries);
 			}
 
-			// The drop runs only when Run gets this far. An exception above leaves the table in
-			// place.
-			DeleteTempTable(batch);
+			}
+			finally
+			{
+				// The drop runs in every case, also when a statement above throws.
+				DeleteTempTable(batch);
+			}
 		}
 
 		private void CreateTempTable(IDatabaseConnection makeSure)
@@ -96,7 +101,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
 		private void DeleteTempTable(IDatabaseConnection makeSure)
 		{
-			makeSure.ExecuteNonQuery("DROP TABLE tmpRetourenRechnungenRefund", timeout: 7200);
+			makeSure.ExecuteNonQuery("DROP TABLE IF EXISTS tmpRetourenRechnungenRefund", timeout: 7200);
 		}
 
 		/// <summary>
