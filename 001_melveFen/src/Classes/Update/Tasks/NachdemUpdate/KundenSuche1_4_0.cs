@@ -71,7 +71,7 @@ where rownumber between {0} and {1}";
 
             // Anzahl der Kunden ermitteln, die wir iterieren müssen
             DataTable createKundenSqlList = prireTec.DB.getDataRows(@"select kKunde from Kunde", System.Linq.Enumerable.Empty<pelriTix>().ToArray());
-            // Only the row count and the kKunde values at batch edges are used from this list.
+            // Only the row count is used from this list.
             int customerNumber = createKundenSqlList.Rows.Count;
 
             if (customerNumber == 0)
@@ -85,7 +85,7 @@ where rownumber between {0} and {1}";
             const int groupSize = 10000;
 
             // Anzahl der Gruppen berechnen
-            int groupNumber = customerNumber / groupSize + 1;
+            int groupNumber = (customerNumber + groupSize - 1) / groupSize;
 
             // One table is reused for every batch and cleared after each bulk copy, which keeps
             // memory at about one batch.
@@ -95,9 +95,8 @@ where rownumber between {0} and {1}";
             result.Columns.Add(new DataColumn("Type", typeof(int)));
             
 
-            // groupNumber is count / 10000 + 1. For 25,000 customers that gives 3 batches: rows
-            // 0-9999, 10000-19999 and 20000-24999. An exact multiple adds one extra batch that
-            // ends up at the last row.
+            // groupNumber is count / 10000 rounded up. For 25,000 customers that gives 3 batches:
+            // rows 0-9999, 10000-19999 and 20000-24999. An exact multiple adds no extra batch.
             for (int i = 0;  i < groupNumber; i++)
             {
                 //Prozentsatz an den Client senden
@@ -124,13 +123,13 @@ where rownumber between {0} and {1}";
                     continue;
                 }
 
-                // The kKunde values at the batch edges are passed into a row-number range, so the
-                // rows fetched match the batch only where kKunde equals its row number.
+                // The batch edges are passed as 1-based row numbers, matching the row_number()
+                // range in the query.
                 DataTable createKundenCacheSqlList = prireTec.DB.getDataRows(
                     String.Format(
                         kundenValueListSql, 
-                        startKKunde, 
-                        endKkunde
+                        start + 1, 
+                        end + 1
                     ),
                     System.Linq.Enumerable.Empty<pelriTix>().ToArray()
                 );
