@@ -55,6 +55,17 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void LayoutMigration_SkipsALayoutThatTheXmlMigrationLeftEmpty()
+        {
+            var layouts = new cylatroUserlayoutList { new cylatroUserlayout { cName = "ArtikelVerwaltungArtikelliste", cWert = "" }, Layout("EbayPreis") };
+
+            new RenameIstMindestbestandInArtikellisteTask().RenameColumns(layouts);
+
+            Assert.That(layouts[0].cWert, Is.Empty);
+            Assert.That(JsonConvert.DeserializeObject<GridLayout>(layouts[1].cWert).Columns.Keys, Is.EquivalentTo(new[] { "EbayPreis", "Name" }));
+        }
+
+        [Test]
         public void LayoutMigration_1_6_27_1_MovesTheArticleListsColumnsToTheirNewKeys_AndTheFormatsWithThem()
         {
             var columns = new Dictionary<string, GridLayoutColumn>

@@ -28,6 +28,10 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate.LayoutMigration
                 var layout =
                     JsonConvert.DeserializeObject<GridLayout>(
                         userClientLayout.cWert);
+                if (layout == null)
+                {
+                    continue;
+                }
 
                 const string istMindestbestandKey = "IstMindestbestand";
                 const string istMindestbestandRenamed = "ArtikelHatMindestbestand";
