@@ -27,6 +27,10 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate.LayoutMigration
                 var layout =
                     JsonConvert.DeserializeObject<GridLayout>(
                         userClientLayout.cWert);
+                if (layout == null)
+                {
+                    continue;
+                }
 
                 const string weightKey = "Weight";
                 const string weightRenamed = "KombinationItemWeight";
