@@ -190,13 +190,13 @@ public class MigrationSteuerdaten_1_6_4_0 : IPostVersionedUpdateTask
             INSERT INTO @ids SELECT value FROM STRING_SPLIT('{string.Join(",", ids)}', ',') options(disable_retry_logic)
 
             SELECT x.kAuftrag AS VorgangId
-                  ,mwst.kSteuerschluesselVerkauf AS MaximumMehrwertsteuerSteuerschluesselId
-                  ,brutto.kSteuerschluesselVerkauf AS MaximumBruttoSteuerschluesselId
+                  ,ISNULL(mwst.kSteuerschluesselVerkauf, 0) AS MaximumMehrwertsteuerSteuerschluesselId
+                  ,ISNULL(brutto.kSteuerschluesselVerkauf, 0) AS MaximumBruttoSteuerschluesselId
             FROM 
             (
-	            SELECT kAuftrag
-			            ,kSteuerklasseMaxMWStWert
-			            ,kSteuerklasseMaxAuftragspositionWert
+	            SELECT weighted.kAuftrag
+			            ,weighted.kSteuerklasseMaxMWStWert
+			            ,weightedBrutto.kSteuerklasseMaxAuftragspositionWert
 	            FROM
 	            (
 		            SELECT aps.kSteuerklasse AS kSteuerklasseMaxMWStWert
@@ -213,12 +213,7 @@ public class MigrationSteuerdaten_1_6_4_0 : IPostVersionedUpdateTask
 		              ON va.kVersandart = v.kVersandArt
 		            WHERE va.kAuftrag IN (SELECT * FROM @ids)
 	            ) AS weighted
-	            WHERE RowIdMWSt = 1
-
-	            UNION ALL
-
-	            SELECT *
-	            FROM
+	            JOIN
 	            (
 		            SELECT aps.kSteuerklasse AS kSteuerklasseMaxAuftragspositionWert
 						            ,ROW_NUMBER() OVER (PARTITION BY va.kAuftrag
@@ -234,7 +229,9 @@ public class MigrationSteuerdaten_1_6_4_0 : IPostVersionedUpdateTask
 		              ON va.kVersandart = v.kVersandArt
 		            WHERE va.kAuftrag IN (SELECT * FROM @ids)
 	            ) AS weightedBrutto
-	            WHERE RowIdBrutto = 1
+	              ON weightedBrutto.kAuftrag = weighted.kAuftrag
+	             AND weightedBrutto.RowIdBrutto = 1
+	            WHERE weighted.RowIdMWSt = 1
             ) x
 
             LEFT JOIN dbo.tSteuerklasse klasse_brutto
@@ -265,13 +262,13 @@ DECLARE @ids TABLE(vorgangId INT NOT NULL)
 INSERT INTO @ids SELECT value FROM STRING_SPLIT('{string.Join(",", ids)}', ',') options(disable_retry_logic)
 
 SELECT x.kRechnung AS VorgangId
-      ,mwst.kSteuerschluesselVerkaufDe AS MaximumMehrwertsteuerSteuerschluesselId
-      ,brutto.kSteuerschluesselVerkaufDe AS MaximumBruttoSteuerschluesselId
+      ,ISNULL(mwst.kSteuerschluesselVerkaufDe, 0) AS MaximumMehrwertsteuerSteuerschluesselId
+      ,ISNULL(brutto.kSteuerschluesselVerkaufDe, 0) AS MaximumBruttoSteuerschluesselId
 FROM 
 (
-	SELECT kRechnung
-			,kSteuerklasseMaxMWStWert
-			,kSteuerklasseMaxAuftragspositionWert
+	SELECT weighted.kRechnung
+			,weighted.kSteuerklasseMaxMWStWert
+			,weightedBrutto.kSteuerklasseMaxAuftragspositionWert
 	FROM
 	(
 		SELECT aps.kSteuerklasse AS kSteuerklasseMaxMWStWert
@@ -284,12 +281,7 @@ FROM
 		  ON aps.kRechnung = r.kRechnung
 		WHERE r.kRechnung IN (SELECT * FROM @ids)
 	) AS weighted
-	WHERE RowIdMWSt = 1
-
-	UNION ALL
-
-	SELECT *
-	FROM
+	JOIN
 	(
 		SELECT aps.kSteuerklasse AS kSteuerklasseMaxAuftragspositionWert
 						,ROW_NUMBER() OVER (PARTITION BY r.kRechnung
@@ -301,7 +293,9 @@ FROM
 		  ON aps.kRechnung = r.kRechnung
 		WHERE r.kRechnung IN (SELECT * FROM @ids)
 	) AS weightedBrutto
-	WHERE RowIdBrutto = 1
+	  ON weightedBrutto.kRechnung = weighted.kRechnung
+	 AND weightedBrutto.RowIdBrutto = 1
+	WHERE weighted.RowIdMWSt = 1
 ) x
 
 LEFT JOIN dbo.tSteuerklasse klasse_brutto
@@ -450,9 +444,9 @@ LEFT JOIN dbo.tSteuersatz brutto
     {
         [Column("VorgangId")]
         public int VorgangId { get; set; }
-        [Column("MaxBruttoSteuerschluesselId")]
+        [Column("MaximumBruttoSteuerschluesselId")]
         public int MaximumBruttoSteuerschluesselId { get; set; }
-        [Column("MaxMwstSteuerschluesselId")]
+        [Column("MaximumMehrwertsteuerSteuerschluesselId")]
         public int MaximumMehrwertsteuerSteuerschluesselId { get; set; }
 
         public VersandZusatzdaten VersandZusatzdaten
