@@ -1556,7 +1556,8 @@ namespace melveFen.Tests
                 .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask);
             var task = (melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngepasst.MindestbestandAngepasstTask)((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)aufgabe).Task;
             var fake = new FakeConnection((sql, parameters) => sql == "SELECT kArtikel FROM tArtikel" ? FakeConnection.Row("kArtikel", 3)
-                : sql.StartsWith("SELECT kArtikel, cArtNr, nMidestbestand") ? FakeConnection.Row("kArtikel", 3, "cArtNr", "A-3", "nMidestbestand", 5m) : null);
+                : sql.StartsWith("SELECT kArtikel, cArtNr, nMidestbestand") ? FakeConnection.Row("kArtikel", 3, "cArtNr", "A-3", "nMidestbestand", 5m)
+                : sql.StartsWith("SELECT kOptionswert") ? FakeConnection.Row("value", 1, "key", "INDIVIDUELLE_PREISE") : null);
             var datei = (string)task.GetType().GetField("exportFile", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             var verbindungen = DbConnectionManager.ConnectionFactory;
             DbConnectionManager.ConnectionFactory = _ => fake;

@@ -17,7 +17,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate.MindestlagerbestaendeAngep
 public partial class MindestbestandAngepasstTask : IPostVersionedUpdateTask
 {
     /// <summary>
-    /// Each row found means the INDIVIDUELLE_PREISE option is set; SilentRun then skips the
+    /// Each row found means the INDIVIDUELLE_PREISE option is set; without one SilentRun skips the
     /// migration.
     /// </summary>
     private static readonly string PreisQuery =
@@ -60,7 +60,7 @@ public partial class MindestbestandAngepasstTask : IPostVersionedUpdateTask
             return false;
         }
 
-        if (CheckIfMindestbestaendeAreUsed(c))
+        if (!CheckIfMindestbestaendeAreUsed(c))
         {
             return false;
         }
