@@ -21,8 +21,9 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 			// Counts whether the index on tartikelpos is a btree starting with a column whose name
 			// begins with cext; the query reads pg_indexes, so it assumes a PostgreSQL database.
 			// Timeout is 7200 seconds.
-			int iResults = 
-				((IDbConnection)DB.ConnectionFactory()).ExecuteScalar<int>("SELECT COUNT(*) FROM pg_indexes WHERE tablename='tartikelpos' and indexname='idx_tartikelpos_tartikelpos' AND indexdef IS NOT NULL AND indexdef like '%btree (cext%'", null, default(CancellationToken), 7200);
+			int iResults;
+			using (IDbConnection connection = (IDbConnection)DB.ConnectionFactory())
+				iResults = connection.ExecuteScalar<int>("SELECT COUNT(*) FROM pg_indexes WHERE tablename='tartikelpos' and indexname='idx_tartikelpos_tartikelpos' AND indexdef IS NOT NULL AND indexdef like '%btree (cext%'", null, default(CancellationToken), 7200);
 
 			// Any matching index triggers the hint that a new POS export is required.
 			if (iResults > 0)
