@@ -29,6 +29,9 @@ public class ScxNotificationMigration_1_6_34_0 : IPostVersionedUpdateTask
 
         ScxNotificationService scxNotificationService = new ScxNotificationService(ScxContextFactory.CreateScxContext(trans, LoggerFactory.CreateDefaultScx()));
 
+        bool offerMigrationFailed = false;
+        bool orderMigrationFailed = false;
+
         #region Angebotswarnungen
         try
         {
@@ -64,6 +67,7 @@ public class ScxNotificationMigration_1_6_34_0 : IPostVersionedUpdateTask
         }
         catch (Exception)
         {
+            offerMigrationFailed = true;
         }
         #endregion
         
@@ -97,14 +101,21 @@ public class ScxNotificationMigration_1_6_34_0 : IPostVersionedUpdateTask
         }
         catch (Exception)
         {
-            //ignored
+            orderMigrationFailed = true;
         }
         #endregion
 
-        // The drop runs even when either migration block failed; IF EXISTS lets the task run
+        // A table is only dropped when its migration block did not fail; IF EXISTS lets the task run
         // against a database where the tables are already gone.
-        trans.ExecuteNonQuery(@"DROP TABLE IF EXISTS dbo.limit_orderitem_warning;
-DROP TABLE IF EXISTS dbo.limit_offer_warning");
+        if (!orderMigrationFailed)
+        {
+            trans.ExecuteNonQuery(@"DROP TABLE IF EXISTS dbo.limit_orderitem_warning");
+        }
+
+        if (!offerMigrationFailed)
+        {
+            trans.ExecuteNonQuery(@"DROP TABLE IF EXISTS dbo.limit_offer_warning");
+        }
 
         #endregion
     }
