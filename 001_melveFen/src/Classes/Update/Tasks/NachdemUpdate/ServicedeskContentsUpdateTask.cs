@@ -37,7 +37,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
                     // parameter names rather than from the key values.
                     var parameter = entityset.Select(x => parameterBuilder.Next(x.kFile)).ToList();
                     var parameterNames = string.Join(", ", parameter.Select(x => x.ParameterName));
-                    var fileEntities = dbConn.FindAllWhere<FileReadEntity>("SELECT kFile, bFile FROM dbo.tFile WHERE kFile IN (" + parameterNames + ")", parameter).Select(entity =>
+                    var fileEntities = dbConn.FindAllWhere<FileReadEntity>("kFile IN (" + parameterNames + ")", parameter).Select(entity =>
                             new FileWriteEntity
                             {
                                 kFile = entity.kFile,
