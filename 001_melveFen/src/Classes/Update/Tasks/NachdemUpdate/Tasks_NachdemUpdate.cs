@@ -213,7 +213,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
             // The hint is modal and blocks until the user confirms, so the renewal only starts
             // after it is closed.
-            cylatroMessageBox.Show(Resources.Hint_Mp_Login_Text, Resources.Hint_Mp_Login_Headline, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+            cylatroMessageBox.Show(DBTool.Resources.Hint_Mp_Login_Text, DBTool.Resources.Hint_Mp_Login_Headline, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 
             UpdateService.ExecuteRenewDraderioLogin(new Progress<double>(val => updateProgress.SetProgress(val, null, 100)));
         }
