@@ -1114,8 +1114,9 @@ namespace melveFen.Tests
             var zusammenfuehrung = fake.Statements.Last();
             Assert.That(zusammenfuehrung.Key.Split(new[] { Environment.NewLine }, StringSplitOptions.None), Is.EqualTo(new[]
             {
-                "INSERT IGNORE INTO tTicketAntwortkanal (kTicket, kAntwortkanal)SELECT kTicket, @p1 FROM tTicketAntwortkanal WHERE kAntwortkanal = @p0",
-                "INSERT IGNORE INTO tBenachrichtigungsprofilEreignisAntwortkanal (kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, kAntwortkanal) SELECT kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, @p1 FROM tBenachrichtigungsprofilEreignisAntwortkanal WHERE kAntwortkanal = @p0",
+                "INSERT INTO tTicketAntwortkanal (kTicket, kAntwortkanal) SELECT q.kTicket, @p1 FROM tTicketAntwortkanal q WHERE q.kAntwortkanal = @p0 AND NOT EXISTS (SELECT 1 FROM tTicketAntwortkanal z WHERE z.kAntwortkanal = @p1 AND z.kTicket = q.kTicket)",
+                "INSERT INTO tTicketMitarbeiterAntwortkanal (kMitarbeiter,kAntwortkanal) SELECT q.kMitarbeiter , @p1 FROM tTicketMitarbeiterAntwortkanal q WHERE q.kAntwortkanal = @p0 AND NOT EXISTS (SELECT 1 FROM tTicketMitarbeiterAntwortkanal z WHERE z.kAntwortkanal = @p1 AND z.kMitarbeiter = q.kMitarbeiter)",
+                "INSERT INTO tBenachrichtigungsprofilEreignisAntwortkanal (kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, kAntwortkanal) SELECT q.kBenachrichtigungsprofil,q.kBenachrichtigungsprofilEreignis, @p1 FROM tBenachrichtigungsprofilEreignisAntwortkanal q WHERE q.kAntwortkanal = @p0 AND NOT EXISTS (SELECT 1 FROM tBenachrichtigungsprofilEreignisAntwortkanal z WHERE z.kAntwortkanal = @p1 AND z.kBenachrichtigungsprofil = q.kBenachrichtigungsprofil AND z.kBenachrichtigungsprofilEreignis = q.kBenachrichtigungsprofilEreignis)",
                 "DELETE FROM tAntwortkanal WHERE kAntwortkanal = @p0",
                 "UPDATE tAntwortkanal SET cAdresse = @p2 WHERE kAntwortkanal = @p1"
             }));

@@ -25,8 +25,8 @@ internal class Ticketsystem_MergeDuplicateAntwortkaele_1_5_28_0 : IInlineUpdateT
         // leaves the columns relaxed and the indexes dropped.
         using (var db = new DatabaseConnection(DbConnectionManager.Current.GetDbConnection(), true))
         {
-            // The constraint list is read once. The same flags decide both which indexes are
-            // dropped and which link tables are remapped below.
+            // The constraint list is read once. The flags decide which indexes are
+            // dropped.
             var constraintsAndIndexes = db.Query<TableEntity>("SELECT * FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS;");
             var stringBuilder = new System.Text.StringBuilder();
             
@@ -101,25 +101,19 @@ internal class Ticketsystem_MergeDuplicateAntwortkaele_1_5_28_0 : IInlineUpdateT
                         parameters.Add(adresseParameter);
                         
                         // Links are copied to the kept channel before the duplicate row is
-                        // deleted. INSERT IGNORE skips pairs the kept channel already has.
-                        if (hasIndexAdresse)
-                        {
-                            mitarbeiterAndTicketsQueries.Add("INSERT IGNORE INTO tTicketAntwortkanal (kTicket, kAntwortkanal)" +
-                                                      $"SELECT kTicket, {replaceParameter.ParameterName} " +
-                                                      $"FROM tTicketAntwortkanal WHERE kAntwortkanal = {removeParameter.ParameterName}");
-                        }
+                        // deleted. Pairs the kept channel already has are skipped.
+                        mitarbeiterAndTicketsQueries.Add("INSERT INTO tTicketAntwortkanal (kTicket, kAntwortkanal) " +
+                                                  $"SELECT q.kTicket, {replaceParameter.ParameterName} " +
+                                                  $"FROM tTicketAntwortkanal q WHERE q.kAntwortkanal = {removeParameter.ParameterName} " +
+                                                  $"AND NOT EXISTS (SELECT 1 FROM tTicketAntwortkanal z WHERE z.kAntwortkanal = {replaceParameter.ParameterName} AND z.kTicket = q.kTicket)");
                         
-                        if (hasIndexAnzeigeName)
-                        {
-                            mitarbeiterAndTicketsQueries.Add("INSERT IGNORE INTO tTicketMitarbeiterAntwortkanal (kMitarbeiter,kAntwortkanal)" +
-                                                      $"SELECT kMitarbeiter , {replaceParameter.ParameterName} FROM tTicketMitarbeiterAntwortkanal WHERE kAntwortkanal = {removeParameter.ParameterName}");
-                        }
+                        mitarbeiterAndTicketsQueries.Add("INSERT INTO tTicketMitarbeiterAntwortkanal (kMitarbeiter,kAntwortkanal) " +
+                                                  $"SELECT q.kMitarbeiter , {replaceParameter.ParameterName} FROM tTicketMitarbeiterAntwortkanal q WHERE q.kAntwortkanal = {removeParameter.ParameterName} " +
+                                                  $"AND NOT EXISTS (SELECT 1 FROM tTicketMitarbeiterAntwortkanal z WHERE z.kAntwortkanal = {replaceParameter.ParameterName} AND z.kMitarbeiter = q.kMitarbeiter)");
                         
-                        if (hasIndexTyp)
-                        {
-                            mitarbeiterAndTicketsQueries.Add("INSERT IGNORE INTO tBenachrichtigungsprofilEreignisAntwortkanal (kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, kAntwortkanal) " +
-                                                      $"SELECT kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, {replaceParameter.ParameterName} FROM tBenachrichtigungsprofilEreignisAntwortkanal WHERE kAntwortkanal = {removeParameter.ParameterName}");
-                        }
+                        mitarbeiterAndTicketsQueries.Add("INSERT INTO tBenachrichtigungsprofilEreignisAntwortkanal (kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, kAntwortkanal) " +
+                                                  $"SELECT q.kBenachrichtigungsprofil,q.kBenachrichtigungsprofilEreignis, {replaceParameter.ParameterName} FROM tBenachrichtigungsprofilEreignisAntwortkanal q WHERE q.kAntwortkanal = {removeParameter.ParameterName} " +
+                                                  $"AND NOT EXISTS (SELECT 1 FROM tBenachrichtigungsprofilEreignisAntwortkanal z WHERE z.kAntwortkanal = {replaceParameter.ParameterName} AND z.kBenachrichtigungsprofil = q.kBenachrichtigungsprofil AND z.kBenachrichtigungsprofilEreignis = q.kBenachrichtigungsprofilEreignis)");
                         
                         // The delete follows the copies for the same duplicate. The kept row then
                         // gets the trimmed address of the removed duplicate.
@@ -152,11 +146,11 @@ internal class Ticketsystem_MergeDuplicateAntwortkaele_1_5_28_0 : IInlineUpdateT
             // compared without case. If both addresses are empty, the rows match whatever their
             // type.
             var zielAntwortkanal = bag.FirstOrDefault((zielAntwortkanal) => !string.IsNullOrEmpty(antwortkanal.cAdresse) || !string.IsNullOrEmpty(zielAntwortkanal.cAdresse) 
-                                                                            ? antwortkanal.nTyp == zielAntwortkanal.nTyp && EqualsIgnoreCase(antwortkanal.cAdresse.Trim(), zielAntwortkanal.cAdresse.Trim()) 
+                                                                            ? antwortkanal.nTyp == zielAntwortkanal.nTyp && EqualsIgnoreCase(antwortkanal.cAdresse?.Trim() ?? string.Empty, zielAntwortkanal.cAdresse?.Trim() ?? string.Empty) 
                                                                             : true);
             if (zielAntwortkanal is not null)
             {
-                hashSet.Add(new DubletteReplacer(antwortkanal.kAntwortkanal, zielAntwortkanal.kAntwortkanal, antwortkanal.cAdresse.Trim()));
+                hashSet.Add(new DubletteReplacer(antwortkanal.kAntwortkanal, zielAntwortkanal.kAntwortkanal, antwortkanal.cAdresse?.Trim()));
             }
             else
             {
