@@ -43,7 +43,7 @@ internal class Ticketsystem_MigrateAntwortkanaeleForUniqueConstraintCreation : I
                 return;
             }
             
-            // These flags decide both the index drops and which link tables are remapped. The
+            // These flags decide the index drops. The
             // address index is not consulted here.
             var constraintsAndIndexes = db.Query<TableEntity>("SELECT * FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS;");
             var stringBuilder = new System.Text.StringBuilder();
@@ -111,19 +111,15 @@ internal class Ticketsystem_MigrateAntwortkanaeleForUniqueConstraintCreation : I
                         parameters.Add(replaceParameter);
                         parameters.Add(adresseParameter);
                         
-                        // Links are copied before the duplicate is deleted. INSERT IGNORE skips
+                        // Links are copied before the duplicate is deleted. The insert skips
                         // pairs the kept channel already has.
-                        if (hasIndexAnzeigeName)
-                        {
-                            mitarbeiterAndTicketsQueries.Add("INSERT IGNORE INTO tTicketMitarbeiterAntwortkanal (kMitarbeiter,kAntwortkanal)" +
-                                                      $"SELECT kMitarbeiter , {replaceParameter.ParameterName} FROM tTicketMitarbeiterAntwortkanal WHERE kAntwortkanal = {removeParameter.ParameterName}");
-                        }
+                        mitarbeiterAndTicketsQueries.Add("INSERT INTO tTicketMitarbeiterAntwortkanal (kMitarbeiter,kAntwortkanal) " +
+                                                  $"SELECT a.kMitarbeiter , {replaceParameter.ParameterName} FROM tTicketMitarbeiterAntwortkanal a WHERE a.kAntwortkanal = {removeParameter.ParameterName} " +
+                                                  $"AND NOT EXISTS (SELECT 1 FROM tTicketMitarbeiterAntwortkanal b WHERE b.kMitarbeiter = a.kMitarbeiter AND b.kAntwortkanal = {replaceParameter.ParameterName})");
                         
-                        if (hasIndexTyp)
-                        {
-                            mitarbeiterAndTicketsQueries.Add("INSERT IGNORE INTO tBenachrichtigungsprofilEreignisAntwortkanal (kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, kAntwortkanal) " +
-                                                      $"SELECT kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, {replaceParameter.ParameterName} FROM tBenachrichtigungsprofilEreignisAntwortkanal WHERE kAntwortkanal = {removeParameter.ParameterName}");
-                        }
+                        mitarbeiterAndTicketsQueries.Add("INSERT INTO tBenachrichtigungsprofilEreignisAntwortkanal (kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, kAntwortkanal) " +
+                                                  $"SELECT a.kBenachrichtigungsprofil,a.kBenachrichtigungsprofilEreignis, {replaceParameter.ParameterName} FROM tBenachrichtigungsprofilEreignisAntwortkanal a WHERE a.kAntwortkanal = {removeParameter.ParameterName} " +
+                                                  $"AND NOT EXISTS (SELECT 1 FROM tBenachrichtigungsprofilEreignisAntwortkanal b WHERE b.kBenachrichtigungsprofil = a.kBenachrichtigungsprofil AND b.kBenachrichtigungsprofilEreignis = a.kBenachrichtigungsprofilEreignis AND b.kAntwortkanal = {replaceParameter.ParameterName})");
                         
                         // After the delete, the kept row takes the trimmed address of the removed
                         // duplicate.
