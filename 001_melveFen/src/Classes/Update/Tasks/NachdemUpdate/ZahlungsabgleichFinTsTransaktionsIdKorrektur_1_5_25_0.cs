@@ -84,10 +84,8 @@ public sealed class ZahlungsabgleichFinTsTransaktionsIdKorrektur_1_5_25_0 : IPos
 
     private IList<cylatroZahlungsabgleichumsatz> BerechneTransaktionsIdKorrekturfuerZahlungsabgleichumsaetze(IEnumerable<AlteKorrekturwuerdigeUmsaetze> alteUmsaetze)
     {
-        // Each group pulls every entry of its module and account from 21 days before its booking
-        // date onward. A group booked on the 22nd therefore also reloads everything from the 1st.
-        // Groups whose windows overlap return the same entries again, and nothing removes
-        // duplicates, so one entry can be regenerated and saved more than once.
+        // Each group pulls only the affected entries of its module, account and booking date, so
+        // the groups do not overlap and every entry is regenerated and saved once.
         return alteUmsaetze.SelectMany(x => Connection.Query<cylatroZahlungsabgleichumsatz>(@"SELECT kZahlungsabgleichModul,
                                                                                                   kZahlungsabgleichUmsatz,
                                                                                                   cTransaktionID,
@@ -103,12 +101,13 @@ public sealed class ZahlungsabgleichFinTsTransaktionsIdKorrektur_1_5_25_0 : IPos
                                                                                              FROM zahlungsabgleichumsatz
                                                                                             WHERE kZahlungsabgleichModul = @kZahlungsabgleichModul
                                                                                               AND cKontoIdentifikation = @cKontoIdentifikation
-                                                                                              AND dBuchungsdatum >= @dBuchungsdatum",
+                                                                                              AND dBuchungsdatum = @dBuchungsdatum
+                                                                                              AND (cTransaktionID LIKE '%rest-single%' OR cTransaktionID LIKE '%rest-sammel%')",
                 parameters: new[]
                 {
                     new pelriTix("@kZahlungsabgleichModul", x.kZahlungsabgleichModul).oParameter,
                     new pelriTix("@cKontoIdentifikation", x.cKontoIdentifikation).oParameter,
-                    new pelriTix("@dBuchungsdatum", x.dBuchungsdatum.AddDays(-21).Date).oParameter
+                    new pelriTix("@dBuchungsdatum", x.dBuchungsdatum).oParameter
                 })).ToList();
     }
 
@@ -126,7 +125,7 @@ public sealed class ZahlungsabgleichFinTsTransaktionsIdKorrektur_1_5_25_0 : IPos
                                                     END AS fBetrag,
                                                     b.cBestellNr
                                                FROM zahlung as za
-                                               JOIN kunde AS k ON za.kZahlung = k.kKunde
+                                               LEFT JOIN kunde AS k ON za.kZahlung = k.kKunde
                                                JOIN tbestellung AS b ON b.kBestellung = za.kBestellung
                                               WHERE za.kZahlungsabgleichUmsatz in ({0})
                                            ORDER BY za.kZahlungsabgleichUmsatz";
