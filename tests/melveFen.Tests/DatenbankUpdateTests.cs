@@ -510,6 +510,39 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void InaktiveKundenMigration_1_4_8_AFailedActivation_FailsTheUpdateTask_AndKeepsTheColumn()
+        {
+            _connection.ExecuteScalar<int>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call => ((string)call[0]).Contains("COUNT(kKunde)") ? 3 : 1);
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("UPDATE dbo.tKunde set cAktiv = 'Y'", StringComparison.Ordinal) ? throw new InvalidOperationException("gesperrt") : (System.Data.DataTable)null);
+            DB.Verbindung = () => fake;
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasksGui(false, new NugetVersion(new Version(1, 4, 7)), new NugetVersion(new Version(1, 4, 8)))
+                .Single(t => ((melveFen.Classes.Update.Services.PostUpdateTaskGuiAdapter)t).Task is melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration.InaktiveKundenMigrationTask);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration.InaktiveKundenMigrationView>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    ((privaNix.cylatroDialogFooter)dialog.Controls.Find("Footer", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                MitZeitgrenze(() => Assert.That(() => aufgabe.Run(), Throws.InvalidOperationException.With.Message.EqualTo("gesperrt")));
+            }
+            finally
+            {
+                Application.Idle -= klick;
+            }
+
+            Assert.That(fake.Statements.Select(s => s.Key), Has.None.Contains("ALTER TABLE dbo.tKunde DROP COLUMN cAktiv"));
+        }
+
+        [Test]
         public void RunAtLogin_RunsTheRegisteredHooksAndTheirActions_AFailingHookStopsNoOther()
         {
             DB.conString = "";

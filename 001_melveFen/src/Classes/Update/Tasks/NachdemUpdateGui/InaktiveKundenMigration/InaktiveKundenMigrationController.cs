@@ -1,6 +1,7 @@
 #region
 
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading.Tasks;
 using CYLATRO.Database.Update.Abstraction.Interfaces;
 using CYLATRO.Database.Update.Abstraction.Progress;
@@ -14,6 +15,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration
 public class InaktiveKundenMigrationController : DialogViewControllerBase
 {
     private Action<MigrationProgress, IMeldungsFramework> _kundenSuche140RunAction;
+    private ExceptionDispatchInfo _migrationFehler;
 
     public static void Run(int numberOfInaktiveKunden,
         Action<MigrationProgress, IMeldungsFramework> kundenSuche140RunAction)
@@ -27,12 +29,14 @@ public class InaktiveKundenMigrationController : DialogViewControllerBase
         form.SetNumberOfCustomersToDelete(numberOfInaktiveKunden);
         form.ExecuteMigration += controller.FormOnExecuteMigration;
         controller.ShowDialog(form, false);
+        // A migration that failed in the background fails the update task.
+        controller._migrationFehler?.Throw();
     }
 
     private void FormOnExecuteMigration(InaktiveKundenMigrationView view)
     {
         // The database work runs off the UI thread; the continuation closes the view on the UI
-        // context whether the task succeeded or faulted.
+        // context whether the task succeeded or faulted, and keeps a fault for Run to throw.
         Task.Run(() =>
         {
             if (view.DeleteUsers)
@@ -47,7 +51,7 @@ public class InaktiveKundenMigrationController : DialogViewControllerBase
             // Runs after either branch because both still filter on cAktiv, which no longer exists
             // afterwards.
             InaktiveKundenMigrationController.DropKundeAktivColumn();
-        }).ContinueWith(task => { view.ForceClose(); }, TaskScheduler.FromCurrentSynchronizationContext());
+        }).ContinueWith(task => { _migrationFehler = task.Exception != null ? ExceptionDispatchInfo.Capture(task.Exception.InnerException) : null; view.ForceClose(); }, TaskScheduler.FromCurrentSynchronizationContext());
     }
 
     public static void DropKundeAktivColumn()
@@ -67,10 +71,10 @@ public class InaktiveKundenMigrationController : DialogViewControllerBase
 
         prireTec.DB.executeLongRunningCommandSQL(executeQuery);
         prireTec.DB.executeLongRunningCommandSQL(dropColumnQuery);
-        // These two statements carry no existence check, so a second run fails if the procedure or
-        // type is already gone; the procedure is dropped before the type it uses.
-        prireTec.DB.executeLongRunningCommandSQL("DROP PROCEDURE[Kunde].[spKundeDelete]");
-        prireTec.DB.executeLongRunningCommandSQL("DROP TYPE [dbo].[TYPE_spkundeDelete]");
+        // These two statements check for existence first, so a second run does not fail if the
+        // procedure or type is already gone; the procedure is dropped before the type it uses.
+        prireTec.DB.executeLongRunningCommandSQL("IF OBJECT_ID(N'[Kunde].[spKundeDelete]', N'P') IS NOT NULL DROP PROCEDURE[Kunde].[spKundeDelete]");
+        prireTec.DB.executeLongRunningCommandSQL("IF TYPE_ID(N'[dbo].[TYPE_spkundeDelete]') IS NOT NULL DROP TYPE [dbo].[TYPE_spkundeDelete]");
     }
 
     private void ActivateInactiveCustomers()
