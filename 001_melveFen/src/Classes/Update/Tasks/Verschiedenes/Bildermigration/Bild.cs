@@ -46,17 +46,21 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes.Bildermigration
                 this.bBild = new byte[0];
             }
 
+            image.Dispose();
+
             // Taken after any conversion, so for a bitmap this is the JPEG length.
             this.nDateigroesse = bilddaten.Length;
             var imageNormal = ImageHelper.CreateImage(bilddaten);
             this.nBreite = ImageHelper.GetAufloesungBreite(imageNormal);
             this.nHoehe = ImageHelper.GetAufloesungHoehe(imageNormal);
+            if (imageNormal != null) imageNormal.Dispose();
             this.cHash = hash;
             this.bVorschauBild = ImageHelper.GetResizedPict(bilddaten);
             this.nVorschauDateigroesse = this.bVorschauBild.Length;
             var imageThumb = ImageHelper.CreateImage(this.bVorschauBild);
             this.nVorschauBreite = ImageHelper.GetAufloesungBreite(imageThumb);
             this.nVorschauHoehe = ImageHelper.GetAufloesungHoehe(imageThumb);
+            if (imageThumb != null) imageThumb.Dispose();
             // The creation date comes from the source row; the change date is the moment this
             // object is built.
             this.dErstellt = dateTimeMod;
