@@ -244,7 +244,7 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes
 									JOIN
 									(
 									    SELECT dbo.tArtikelbildPlattform.kArtikelbildPlattform, 
-									    ROW_NUMBER() OVER(PARTITION BY dbo.tArtikelbildPlattform.kArtikel, dbo.tArtikelbildPlattform.kPlattform, dbo.tArtikelbildPlattform.kShop Order By kArtikel) AS Nr
+									    ROW_NUMBER() OVER(PARTITION BY dbo.tArtikelbildPlattform.kArtikel, dbo.tArtikelbildPlattform.kPlattform, dbo.tArtikelbildPlattform.kShop Order By dbo.tArtikelbildPlattform.nNr, dbo.tArtikelbildPlattform.kArtikelbildPlattform) AS Nr
 									    FROM dbo.tArtikelbildPlattform 
 									) AS Sorted ON dbo.tArtikelbildPlattform.kArtikelbildPlattform = Sorted.kArtikelbildPlattform");
 
@@ -319,9 +319,9 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes
 													WHERE tBild.kBild = {iImageHashId}");
 						}
 
-						UpdateProgessBar(Bildtyp.Eigenschaftwertbild);
 					}
 
+					UpdateProgessBar(Bildtyp.Eigenschaftwertbild);
 					_updateQueue.Add($@"UPDATE tEigenschaftWertPict SET tEigenschaftWertPict.kBild = {iImageHashId}, tEigenschaftWertPict.nInet = 1 WHERE tEigenschaftWertPict.kEigenschaftWertPict = {bild.Pk}");
 
 					// _lastPk is set only for valid rows. Invalid rows are deleted, so they cannot
@@ -389,9 +389,9 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes
 													WHERE tBild.kBild = {iImageHashId}");
 						}
 
-						UpdateProgessBar(Bildtyp.Merkmalwertbild);
 					}
 
+					UpdateProgessBar(Bildtyp.Merkmalwertbild);
 					_updateQueue.Add($@"UPDATE tMerkmalWertBild SET tMerkmalWertBild.kBild = {iImageHashId}, tMerkmalWertBild.nInet = 1 WHERE tMerkmalWertBild.kMerkmalWertBild = {bild.Pk}");
 
 					_lastPk = bild.Pk;
@@ -455,9 +455,9 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes
 													WHERE tBild.kBild = {iImageHashId}");
 						}
 
-						UpdateProgessBar(Bildtyp.Merkmalbild);
 					}
 
+					UpdateProgessBar(Bildtyp.Merkmalbild);
 					_updateQueue.Add($@"UPDATE tMerkmalBild SET tMerkmalBild.kBild = {iImageHashId}, tMerkmalBild.nInet = 1 WHERE tMerkmalBild.kMerkmalBild = {bild.Pk}");
 
 					_lastPk = bild.Pk;
@@ -602,9 +602,9 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes
 													WHERE tBild.kBild = {iImageHashId}");
 						}
 
-						UpdateProgessBar(Bildtyp.Herstellerbild);
 					}
 
+					UpdateProgessBar(Bildtyp.Herstellerbild);
 					_updateQueue.Add($@"UPDATE tHerstellerBild SET tHerstellerBild.kBild = {iImageHashId}, tHerstellerBild.nInet = 1 WHERE tHerstellerBild.kHerstellerBild = {bild.Pk}");
 
 					_lastPk = bild.Pk;
