@@ -48,6 +48,16 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes
 
         #endregion
 
+        private readonly Dictionary<string, Action> _pendingTagDeletes = new Dictionary<string, Action>();
+
+        private void DeferTagDelete(string key, Action delete)
+        {
+            if (!_pendingTagDeletes.ContainsKey(key))
+            {
+                _pendingTagDeletes.Add(key, delete);
+            }
+        }
+
         public void Run()
         {
             // Run can be called before Progress was read, so the progress object is created here
@@ -93,6 +103,11 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes
                 _progress.PercentComplete = Convert.ToInt32(prozent * i);
                 _progress.StatusMessage = $"{i} von {count} Ebay-Vorlagen aktualisiert";
             }
+            foreach (var delete in _pendingTagDeletes.Values)
+            {
+                delete();
+            }
+            _pendingTagDeletes.Clear();
             sync.DeleteTags();
         }
 
@@ -168,16 +183,25 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes
                 if (foundShortDescription)
                 {
                     var tag = templateTags.FirstOrDefault(t => t.cTagName == "Kurzbeschreibung");
-                    tag?.Delete();
+                    if (tag != null)
+                    {
+                        DeferTagDelete($"{ebayItem.htmlTemplate}|Kurzbeschreibung", () => tag.Delete());
+                    }
                 }
                 if (foundName)
                 {
                     var tag = templateTags.FirstOrDefault(t => t.cTagName == "Artikelname");
-                    tag?.Delete();
+                    if (tag != null)
+                    {
+                        DeferTagDelete($"{ebayItem.htmlTemplate}|Artikelname", () => tag.Delete());
+                    }
                 }
                 //No matter if there is a value for description -> remove tag
                 var descriptionTag = templateTags.FirstOrDefault(t => t.cTagName == "Beschreibung");
-                descriptionTag?.Delete();
+                if (descriptionTag != null)
+                {
+                    DeferTagDelete($"{ebayItem.htmlTemplate}|Beschreibung", () => descriptionTag.Delete());
+                }
             }
         }
     }
