@@ -90,14 +90,13 @@ namespace melveFen.Classes.Update.Tasks.Verschiedenes
         {
             // Old keys use double braces, e.g. "{ { Vorgang.Text.Artikelname } }"; keys starting
             // with "Text." use "$#Text.Artikelname#$"; whitespace between the markers is allowed.
-            var regex = @".*(?'token'\{\s*\{\s*" + key + @"\s*\}\s*\}).*";
+            var regex = @"(?'token'\{\s*\{\s*" + key + @"\s*\}\s*\})";
             if (key.StartsWith("Text."))
             {
-                regex = $@".*(?'token'\$\s*\#\s*{key}\s*\#\s*\$).*";
+                regex = $@"(?'token'\$\s*\#\s*{key}\s*\#\s*\$)";
             }
-            // A plain substring test decides the deletion, so a tag is queued even when the key
-            // appears outside a matching placeholder.
-            if (content.Contains(key))
+            // The tag is queued only when the key appears inside a matching placeholder.
+            if (Regex.IsMatch(content, regex))
             {
                 InsertIntoDeleteList(key, template);
             }
