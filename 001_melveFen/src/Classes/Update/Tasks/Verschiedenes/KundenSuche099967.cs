@@ -107,10 +107,9 @@ CREATE TABLE [dbo].[tKunde_suche](
             }
 
             var step = 10000; // Anzahl der auszulesenden Datensätze
-            // One extra pass covers the remainder, e.g. 25,000 rows give 3 passes of up to 10,000.
-            // With 20,000 rows the third pass clamps both indices to the last row and reprocesses
-            // that one customer.
-            int parts = (int)(rowCount / step) + 1; // Anzahl der Schritte
+            // A partial last batch adds one pass, e.g. 25,000 rows give 3 passes of up to 10,000.
+            // With 20,000 rows there are exactly 2 passes.
+            int parts = (int)((rowCount + step - 1) / step); // Anzahl der Schritte
 
             var detailsData = new DataTable();
             detailsData.Columns.Add(new DataColumn("kKunde", typeof(Int32)));
