@@ -92,10 +92,20 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate
         private static void AppendCell<T>(StringBuilder message, T value)
         {
             message.Append("<td>");
-            // Values are appended unescaped, so names containing HTML characters appear in the
+            // Values are HTML-encoded, so names containing HTML characters appear in the
             // table as written.
-            message.Append(value);
+            message.Append(System.Net.WebUtility.HtmlEncode(Convert.ToString(value)));
             message.Append("</td>");
+        }
+
+        private static string CsvField(object value)
+        {
+            var text = Convert.ToString(value);
+            if (text == null || text.IndexOfAny(new[] { ';', '"', '\r', '\n' }) < 0)
+            {
+                return text;
+            }
+            return "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
         private static void AppendHeaderCell<T>(StringBuilder message, T value)
@@ -113,8 +123,8 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate
                 sw.WriteLine(string.Join(";", Headlines));
                 foreach (var artikel in anzuzeigendeArtikel)
                 {
-                    // Fields are neither quoted nor escaped; a semicolon inside an article number
-                    // or variation name shifts the following columns.
+                    // Fields containing a semicolon, quote or line break are quoted, so they stay
+                    // in their own column.
                     sw.WriteLine(string.Join(";", new object[] {
                         artikel.ArtikelId,
                         artikel.Artikelnummer,
@@ -123,7 +133,7 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate
                         artikel.VariationsWertId,
                         artikel.VariationsWertName,
                         artikel.Lagerbestand
-                    }));
+                    }.Select(CsvField)));
                 }
             }
         }
