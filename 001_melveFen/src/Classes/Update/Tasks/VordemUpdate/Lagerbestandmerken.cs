@@ -14,9 +14,11 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate
         {
             // Adds a nullable dEingelagert storage-date column, so existing rows get NULL.
             DB.executeLongRunningCommandSQL($@"
+IF COL_LENGTH('dbo.tLagermindestbestand', 'dEingelagert') IS NULL
 ALTER TABLE [dbo].[tLagermindestbestand] ADD dEingelagert datetime
 ", new pelriTix[] {});
             DB.executeLongRunningCommandSQL($@"
+IF COL_LENGTH('dbo.tchargenundmhdbestand', 'dEingelagert') IS NULL
 ALTER TABLE [dbo].[tchargenundmhdbestand] ADD dEingelagert datetime
 ", new pelriTix[] {});
 
