@@ -31,7 +31,7 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate.MigrateMindestbestaendeToWa
         {
             using (var db = DB.ConnectionFactory())
             {
-                // Each entry is labelled "cName - cBeschreibung (Lager ID)".
+                // Each entry is labelled "cName - cBeschreibung (kWarenlager)".
                 var result = db.Query<WarenlagerEntity>(@"SELECT " +
                                                         QueryBuilder.GetColumnsToSelect<WarenlagerEntity>() +
                                                         " FROM [tWarenlager]" +
@@ -48,7 +48,7 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate.MigrateMindestbestaendeToWa
                             _ => x.nLagerPlatzVerwaltung == 1 ||
                                  !(x.kQuellLager > 0)
                         };
-                    }).Select(x => new WarenlagerViewModel(new CYLATRO.Data.Contracts.Keys.WarenlagerKey(x.kWarenlager), x.cName + " - " + x.cBeschreibung + " (Lager ID)"))
+                    }).Select(x => new WarenlagerViewModel(new CYLATRO.Data.Contracts.Keys.WarenlagerKey(x.kWarenlager), x.cName + " - " + x.cBeschreibung + " (" + x.kWarenlager + ")"))
                     .ToArray();
                 return result;
             }
