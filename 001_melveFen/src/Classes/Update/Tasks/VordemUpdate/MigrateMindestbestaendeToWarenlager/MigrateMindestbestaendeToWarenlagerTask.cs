@@ -36,7 +36,7 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate.MigrateMindestbestaendeToWa
         private bool MindestbestandInArtikelvorhanden(IDatabaseConnection db)
         {
             // True when tArtikel has at least one row.
-            return db.Query<ArtikelEntity>($"SELECT TOP 1 * FROM `tArtikel`;").Any();
+            return db.Query<ArtikelEntity>($"SELECT TOP 1 * FROM [tArtikel];").Any();
         }
 
         private bool MindestbestaendeTableVorhanden(IDatabaseConnection db)
