@@ -1189,6 +1189,31 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Ticketsystem_MergeDuplicateAntwortkaele_ChannelsWithoutAddress_AreMergedOnlyWithChannelsOfTheirType()
+        {
+            var kanaele = FakeConnection.Row("kAntwortkanal", 1, "cAdresse", "info@example.com", "nTyp", 1);
+            kanaele.Rows.Add(2, DBNull.Value, 1);
+            kanaele.Rows.Add(3, "", 2);
+            kanaele.Rows.Add(4, DBNull.Value, 1);
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM information_schema.COLUMNS") ? FakeConnection.Row("Name", "tMail") : sql == "select * from tAntwortkanal;" ? kanaele : null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                new melveFen.Classes.Update.Services.UpdateTaskService().GetPreUpdateTasks(false, new NugetVersion(new Version(1, 5, 27, 0)), new NugetVersion(new Version(1, 6, 0, 0)))
+                    .Single(task => ((melveFen.Classes.Update.Services.PreUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.VordemUpdate.Ticketsystem_MergeDuplicateAntwortkaele_1_5_28_0)
+                    .Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            // Only channel 4 goes into channel 2: channel 3, also without an address, is of another type.
+            Assert.That(fake.Statements.Last().Value, Is.EquivalentTo(new Dictionary<string, object> { { "@p0", 4 }, { "@p1", 2 }, { "@p2", "" } }));
+        }
+
+        [Test]
         public void TicketsystemVarbinaryFields_1_5_16_RenamesTheTicketTextColumns_BeforeItAddsTheBinaryOnesUnderTheirNames()
         {
             var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService().GetUpdateTasks<IInlineUpdateTask>()

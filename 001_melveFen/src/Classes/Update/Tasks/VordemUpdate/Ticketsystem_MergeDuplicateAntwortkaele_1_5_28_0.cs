@@ -168,10 +168,10 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate
                 {
                     if (string.IsNullOrEmpty(antwortkanal.cAdresse) == false || string.IsNullOrEmpty(zielAntwortkanal.cAdresse) == false)
                     {
-                        return antwortkanal.nTyp == zielAntwortkanal.nTyp && Smtp(antwortkanal.cAdresse.Trim(), zielAntwortkanal.cAdresse.Trim());
+                        return antwortkanal.nTyp == zielAntwortkanal.nTyp && Smtp((antwortkanal.cAdresse ?? string.Empty).Trim(), (zielAntwortkanal.cAdresse ?? string.Empty).Trim());
                     }
 
-                    return true;
+                    return antwortkanal.nTyp == zielAntwortkanal.nTyp;
                 });
 
                 if (existiert != null)
@@ -179,7 +179,7 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate
                     // The later channel is mapped onto the first matching channel kept so far, and
                     // its trimmed address is later written as cAbsender on the kept channel's
                     // mails.
-                    dublettenReplacer.Add(new DubletteReplacer(antwortkanal.kAntwortkanal, existiert.kAntwortkanal, antwortkanal.cAdresse.Trim()));
+                    dublettenReplacer.Add(new DubletteReplacer(antwortkanal.kAntwortkanal, existiert.kAntwortkanal, (antwortkanal.cAdresse ?? string.Empty).Trim()));
                 }
                 else
                 {
