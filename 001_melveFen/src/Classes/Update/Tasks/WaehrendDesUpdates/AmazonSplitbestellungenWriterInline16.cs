@@ -54,9 +54,9 @@ public class AmazonSplitbestellungenWriterInline16 : IInlineUpdateTask
     var cmd = string.Format(
       @"SELECT append.cValue AS AmazonOrderId,
               append2.cValue AS cFulfillmentType,
-              order.cIdentCode AS cOrderId,
-              order.Datum AS dGekauftAm,
-              order.kKunde,
+              [order].cIdentCode AS cOrderId,
+              [order].Datum AS dGekauftAm,
+              [order].kKunde,
               kunde.cMail AS cEMail,
               orderAttribute.cName AS cOrderAttributeName,
               orderAttribute.cValue AS cOrderAttributeValue,
@@ -69,11 +69,11 @@ public class AmazonSplitbestellungenWriterInline16 : IInlineUpdateTask
               opos.fVk AS fVkBrutto,
               opos.cAnmerkung
          FROM {0}.dbo.tAuftragPosition as opos
-   INNER JOIN {0}.dbo.tAuftrag as order on opos.kAuftrag = order.kAuftrag
-        RIGHT JOIN {0}.dbo.tAuftragAttribut as append on append.kAuftrag = order.kAuftrag and append.cName = 'AmazonOrderId'
-        RIGHT JOIN {0}.dbo.tAuftragAttribut as append2 on append2.kAuftrag = order.kAuftrag and append2.cName = 'cFulfillmentType'
-   INNER JOIN {0}.dbo.tKunde as kunde on kunde.kKunde = order.kKunde
-         LEFT JOIN {0}.dbo.tAuftragEckdaten AS orderdetails ON orderdetails.kAuftrag = order.kAuftrag and orderdetails.cgefaehrlicheWare IS NOT NULL
+   INNER JOIN {0}.dbo.tAuftrag as [order] on opos.kAuftrag = [order].kAuftrag
+        RIGHT JOIN {0}.dbo.tAuftragAttribut as append on append.kAuftrag = [order].kAuftrag and append.cName = 'AmazonOrderId'
+        RIGHT JOIN {0}.dbo.tAuftragAttribut as append2 on append2.kAuftrag = [order].kAuftrag and append2.cName = 'cFulfillmentType'
+   INNER JOIN {0}.dbo.tKunde as kunde on kunde.kKunde = [order].kKunde
+         LEFT JOIN {0}.dbo.tAuftragEckdaten AS orderdetails ON orderdetails.kAuftrag = [order].kAuftrag and orderdetails.cgefaehrlicheWare IS NOT NULL
         RIGHT JOIN (
               SELECT a.*
                    FROM {0}.dbo.tAuftragAttribut AS a 
@@ -87,11 +87,11 @@ public class AmazonSplitbestellungenWriterInline16 : IInlineUpdateTask
                           or cName='Warenwertdeklaration' or cName='gesamtgewicht' or cName='Datuminfotext' or cName='Treuezeitraum')
                      GROUP BY kAuftrag, cName
               ) AS a2 ON a2.kAuftragAttribut = a.kAuftragAttribut
-              ) as orderAttribute on orderAttribute.kAuftrag = order.kAuftrag
-        WHERE (order.cHinweis like '%SPLITBESTELLUNG%MCFID%' or order.cAnmerkung like '%SPLITBESTELLUNG%MCFID%')  AND order.dErstellt > '2023-09-18 17:00:00.000' and order.dErstellt < '2023-09-20 12:30:50.000' 
-              AND opos.cEinheit != '' AND opos.cName !='' AND orderdetails.cgefaehrlicheWare !='true' AND order.kShop IN ({1})
+              ) as orderAttribute on orderAttribute.kAuftrag = [order].kAuftrag
+        WHERE ([order].cHinweis like '%SPLITBESTELLUNG%MCFID%' or [order].cAnmerkung like '%SPLITBESTELLUNG%MCFID%')  AND [order].dErstellt > '2023-09-18 17:00:00.000' and [order].dErstellt < '2023-09-20 12:30:50.000' 
+              AND opos.cEinheit != '' AND opos.cName !='' AND ISNULL(orderdetails.cgefaehrlicheWare, '') !='true' AND [order].kShop IN ({1})
 
-        ORDER BY order.kAuftrag DESC",
+        ORDER BY [order].kAuftrag DESC",
       kPFUser,
       string.Join(",", cylatroPlattform.AlleAmazonPlattformen.Select(x => (int)x)));
 
