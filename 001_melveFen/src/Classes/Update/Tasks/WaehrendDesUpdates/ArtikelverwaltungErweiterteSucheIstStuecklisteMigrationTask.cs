@@ -33,8 +33,8 @@ public class ArtikelverwaltungErweiterteSucheIstStuecklisteMigrationTask : IInli
         // exact spelling without whitespace around the colon.
         PropertyConverter convert = (converter, text) =>
         {
-            var oldPropertyAndValue = "\"" + converter.OldPropertyName + "\":" + converter.OldPropertyValue;
-            var newPropertyAndValue = "\"" + converter.NewPropertyName + "\":" + converter.NewPropertyValue;
+            var oldPropertyAndValue = converter.OldPropertyName + "," + converter.OldPropertyValue;
+            var newPropertyAndValue = converter.NewPropertyName + ",\"PropertyValue\":\"" + converter.NewPropertyValue + "\"";
             return text.Replace(oldPropertyAndValue, newPropertyAndValue);
         };
 
