@@ -82,13 +82,13 @@ namespace melveFen.Classes.Update.Tasks.WaehrendDesUpdates
                 transaction.ExecuteNonQuery(
                     commandText: $@"
                             insert into tArtikelAsin(kArtikel, cAsin)
-                            select a.kArtikel,
-                            a.cAsin
+                            select s.kArtikel,
+                            s.cAsin
                             from tArtikel a
-                            left join tArtikelAsin aa on a.kArtikel = aa.kArtikel
-                                and a.cAsin = aa.cAsin
-                            inner join {tableName} s on a.kArtikel = s.kArtikel and a.cAsin = s.cAsin
-                            where (a.kArtikel is null or a.cAsin is null) and aa.kArtikelAsin is null;",
+                            inner join {tableName} s on a.kArtikel = s.kArtikel
+                            left join tArtikelAsin aa on s.kArtikel = aa.kArtikel
+                                and s.cAsin = aa.cAsin
+                            where aa.kArtikelAsin is null;",
                     null,
                     default,
                     7200);
