@@ -145,14 +145,9 @@ namespace melveFen.Classes.Update.Tasks.WaehrendDesUpdates
                     string tmpEditArtikelAsinTableName = SqlTempTableCreator.CreateTemporarySqlTable(batch, group);
 
                     // The 7200-second timeout covers large article tables.
-                    batch.ExecuteNonQuery("MERGE   "
-                                                 + nameof(MigrateAsins_1_6_38_0_ArtikelEntity.ArtikelKey) +
-                                                 " AS tmp "
-                                          + "INTO   Artikel.tArtikel AS tbl "
+                    batch.ExecuteNonQuery("MERGE   INTO   dbo.tArtikel AS tbl "
                                           + "USING "+ tmpEditArtikelAsinTableName +"   " + " AS tmp ON (tbl.kArtikel = tmp.kArtikel) "
-                                          + "WHEN MATCHED "
-                                                   + nameof(MigrateAsins_1_6_38_0_ArtikelEntity.Asin) +
-                                                   " > tbl.cASIN "
+                                          + "WHEN MATCHED AND tmp.cASIN <> tbl.cASIN "
                                                    + "THEN UPDATE SET tbl.cASIN = tmp.cASIN;",
                                           null, default(CancellationToken), 7200, default(DbLoggingOptions));
                 }
