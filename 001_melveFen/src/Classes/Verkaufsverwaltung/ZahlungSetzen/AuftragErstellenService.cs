@@ -577,7 +577,7 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
                 "EXEC spNummerkreisVergabe_MIT_Firma @cCode, @kFirma, @nCounterAendern",
                 new pelriTix("cCode", nummernkreisCode, SqlDbType.VarChar),
                 new pelriTix("kFirma", firmaId, SqlDbType.Int),
-                new pelriTix("nCounterAendern", aendereCounter ? 0 : 1, SqlDbType.Int));
+                new pelriTix("nCounterAendern", aendereCounter ? 1 : 0, SqlDbType.Int));
         }
     }
 }
