@@ -35,6 +35,7 @@ namespace melveFen.Classes.Versand.SendungsdatenImport
             nHeaderSize = 0;
             nSpalteId = COLUMN_NOT_FOUND;
             nSpalteVersanddatum = COLUMN_NOT_FOUND;
+            rows.Clear();
 
             return base.DoWork();
         }
