@@ -94,6 +94,34 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void CarriersFile_WithOneHeaderLine_ReadsOnlyTheRowsBelowIt()
+        {
+            var verbindung = DB.Verbindung;
+            string cDatei = Path.GetTempFileName();
+            try
+            {
+                var fake = new FakeConnection((sql, p) => sql.StartsWith("SELECT * FROM tLieferschein", StringComparison.Ordinal) ? FakeConnection.Row("kLieferschein", 7) : null);
+                DB.Verbindung = () => fake;
+                File.WriteAllLines(cDatei, new[] { "Nr;Sendung", "L7;00340434" });
+
+                var worker = new SendungsdatenImportWorkerBase { cFilenames = new[] { cDatei } };
+                worker.Parameters.cDelimiter = ';';
+                worker.Parameters.nHeaderSize = 1;
+                worker.ColumnMapping.nSpalteId = 0;
+                worker.ColumnMapping.nSpalteTrackingNummer = 1;
+                worker.RunWorker();
+
+                Assert.That(worker.LastError, Is.Null);
+                Assert.That(worker.Results.Select(r => r.cTrackingNummer), Is.EqualTo(new[] { "00340434" }));
+            }
+            finally
+            {
+                DB.Verbindung = verbindung;
+                File.Delete(cDatei);
+            }
+        }
+
         /// <summary>
         /// The shipping window's "Versandstatus senden" closes a shipped delivery note of an Amazon order (nPlatform 51) through
         /// VersandSetzen: each note position of an Amazon position the seller ships gets its shipment confirmation with the

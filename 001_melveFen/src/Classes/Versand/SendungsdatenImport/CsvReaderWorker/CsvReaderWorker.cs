@@ -79,9 +79,9 @@ namespace melveFen.Classes.Versand.SendungsdatenImport.CsvReaderWorker
         {
             string[] cRecord_arr = new string[csv.FieldCount];
 
-            // Starts at 1, so a header size of 0 or 1 skips nothing here; this loop skips
-            // nHeaderSize - 1 further lines.
-            for (int i = 1; i < Parameters.nHeaderSize; i++)
+            // Starts at 0, so this loop skips nHeaderSize lines; a header size of 0 skips
+            // nothing here.
+            for (int i = 0; i < Parameters.nHeaderSize; i++)
             {
                 csv.ReadNextRecord();
             }
