@@ -179,6 +179,7 @@ namespace melveFen.Classes.Versand.SendungsdatenImport
         {
             oMailCreatorQueue.StopAndWait();
             oMailQueue.StopAndWait();
+            task.Wait();
         }
 
 
