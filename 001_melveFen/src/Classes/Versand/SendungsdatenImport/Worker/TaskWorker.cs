@@ -62,12 +62,13 @@ namespace melveFen.Classes.Versand.SendungsdatenImport.Worker
         protected override object DoWork()
         {
             // Jedes Element iterieren
-            var nTotalCount = this.m_Elements.Count;
+            var lElements = this.m_Elements;
+            var nTotalCount = lElements.Count;
             // The count is read once; the list must not change size while the worker runs.
             for (var nCount = 0; nCount < nTotalCount; nCount++)
             {
                 // Aktuelles Objekt zuweisen
-                CurrentObject = this.m_Elements[nCount];
+                CurrentObject = lElements[nCount];
 
                 // Progress-Event im BGWorker auslösen (nProgress als Integer...)
                 ReportProgress((nCount * 100) / nTotalCount, CurrentObject);
