@@ -254,7 +254,14 @@ namespace melveFen.Classes.Versand.SendungsdatenImport.Worker
         /// <param name="tParam"></param>
         private void RunWorker(object tParam)
         {
-            RunWorker();
+            try
+            {
+                RunWorker();
+            }
+            catch (InvalidOperationException)
+            {
+                // A start that raced with a running operation is dropped on the pool thread.
+            }
         }
     }
 }
