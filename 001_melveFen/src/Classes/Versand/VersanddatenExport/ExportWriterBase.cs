@@ -47,8 +47,8 @@ namespace melveFen.Classes.Versand.VersanddatenExport
         {
 
             tplFileName = new Template(cFilenameTemplate);
-            // An empty body or header template leaves the field null; a null header is skipped,
-            // but the body is rendered without a check whenever a file is open.
+            // An empty body or header template leaves the field null; a null header or body is
+            // skipped.
             tplBody = string.IsNullOrEmpty(cBodyTemplate) ? null : new Template(cBodyTemplate);
             tplHeader = string.IsNullOrEmpty(cHeaderTemplate) ? null : new Template(cHeaderTemplate);
         }
@@ -144,7 +144,7 @@ namespace melveFen.Classes.Versand.VersanddatenExport
 
 
                     // Zeile in Datei schreiben
-                    if (oWriter != null)
+                    if (oWriter != null && tplBody != null)
                     {
                         if (tplBody.Render(oRenderData, out cZeileBody))
                         {
