@@ -270,16 +270,16 @@ namespace melveFen.Classes.XML_Importe.LS_POS
                                                 case "twarenlagereingang":
                                                     var oWareneingang = new cylatroWarenlagereingang();
                                                     initializeNumericMembers(oWareneingang);
-                                                    // The key is cleared so the database assigns it when
-                                                    // the receipt is booked. Any value in the XML for it
-                                                    // is ignored.
-                                                    oWareneingang.SetValue("kWarenLagerEingang", null);
                                                     oWareneingang.kBenutzer = BenutzerManager.Current!.kAngemeldeterBenutzer;
                                                     oWareneingang.kSessionID = nSessionId;
                                                     foreach (XmlNode oSubSubChildNode in oSubChildNode.ChildNodes)
                                                     {
                                                         addNodeToObject(oWareneingang, oSubSubChildNode);
                                                     }
+                                                    // The key is cleared so the database assigns it when
+                                                    // the receipt is booked. Any value in the XML for it
+                                                    // is ignored.
+                                                    oWareneingang.SetValue("kWarenLagerEingang", null);
 
                                                     // A missing purchase price is taken from the
                                                     // article's net purchase price. Missing dates
@@ -430,7 +430,14 @@ namespace melveFen.Classes.XML_Importe.LS_POS
                 // Reloads the credit note from the database by key so the notification, the
                 // document event and Gutschriften carry the stored state, including the key
                 // figures just computed, rather than the in-memory import object.
+                // The print settings given in the XML are carried over to the reloaded object.
+                var oImportiert = oGutschriftToImport;
                 oGutschriftToImport = new cylatroGutschrift(oGutschriftToImport.kGutschrift);
+                foreach (var cMember in new[] { "kLLDruckVorlageGutschrift", "nGutschriftDrucken", "kGutschriftFormular" })
+                {
+                    if (oImportiert.memberExists(cMember))
+                        oGutschriftToImport.addOrSetMember(cMember, oImportiert.GetStringOrDefault(cMember, string.Empty));
+                }
                 cyteVo.cyteVo.NotifyReceiver((IDispatchableObjekt) oGutschriftToImport , 1 , NotifyArguments.Insert);
                 
                 { // dms event
