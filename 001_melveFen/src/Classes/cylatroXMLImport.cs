@@ -249,9 +249,9 @@ namespace melveFen.Classes
                     foreach (var iItem in pos.WarenlagerEingaenge)
                     {
                         iItem.kGutschriftPos = pos.kGutschriftPos;
-                        // kArtikel is read through getSafe and parsed. A missing or non-numeric
+                        // kLagerArtikel is read through getSafe and parsed. A missing or non-numeric
                         // value leaves 0, and that value is passed on as the stock-article key.
-                        long.TryParse(iItem.getSafe("kArtikel"), out IDummyTest);
+                        long.TryParse(iItem.getSafe("kLagerArtikel"), out IDummyTest);
                         var ilager = new bririLia(IDummyTest);
 
                         // An existing stock article is detached from its order and delivery-note
@@ -651,7 +651,7 @@ namespace melveFen.Classes
                                             {
                                                 // A payment type is looked up by name and created if
                                                 // it does not exist. The order's payment type is
-                                                // updated only in that case.
+                                                // then set to it.
                                                 if (ipay.kZahlungsart <= 0 && subpay.FirstChild.Value.Length > 0)
                                                 {
                                                     var iZahlungsart = new ixdaZa();
@@ -659,8 +659,8 @@ namespace melveFen.Classes
                                                     if (iZahlungsart.kZahlungsart <= 0)
                                                     {
                                                         iZahlungsart.insertInDB();
-                                                        iauftrag.kZahlungsArt = (int) (ipay.kZahlungsart = iZahlungsart.kZahlungsart);
                                                     }
+                                                    iauftrag.kZahlungsArt = (int) (ipay.kZahlungsart = iZahlungsart.kZahlungsart);
                                                     ipay.Zahlungsart = iZahlungsart;
                                                 }
                                             }
