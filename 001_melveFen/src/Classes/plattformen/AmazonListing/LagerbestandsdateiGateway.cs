@@ -81,11 +81,11 @@ namespace melveFen.Classes.plattformen.AmazonListing
 
             // ReSharper disable AssignNullToNotNullAttribute
             string fileName = groupname + "_" + DateTime.Now;
-            // Colons, dots and spaces from the local date string are replaced so it can be used in
+            // Colons, dots, slashes and spaces from the local date string are replaced so it can be used in
             // a file name. Example: "Gruppe_01.02.2015 13:45:00" becomes
             // "Gruppe_01_02_2015_13_45_00". The result depends on the current culture, and two
             // saves in the same second use the same name.
-            var fileNameClean = fileName.Replace(":", "_").Replace(".", "_").Replace(" ", "_");
+            var fileNameClean = fileName.Replace(":", "_").Replace(".", "_").Replace("/", "_").Replace(" ", "_");
             var filepath = Path.Combine(_folder, fileNameClean + ".csv");
             // The file is written as ISO-8859-15, not UTF-8, so characters outside that code page
             // cannot be kept.
