@@ -121,9 +121,9 @@ internal class CallDebugEntryManager : ICallDebugEntryManager
 
     private void DebugResponseHeaders(HttpWebResponse response)
     {
-        // Response headers go into the request header collection of the entry.
+        // Response headers go into the result header collection of the entry.
         foreach (var key in response.Headers.AllKeys)
-            _debugEntry.Request.Headers.Add(key, response.Headers[key]);
+            _debugEntry.Result.Headers.Add(key, response.Headers[key]);
     }
 
     /// <summary>
