@@ -194,17 +194,22 @@ internal class ExecuteCallManager : IExecuteCallManager
             _callDebugEntryManager.DebugCallStart(requestModel.CallName);
         }
         
-        // Unlike ExecuteGetCall there is no catch here, so request exceptions reach the caller and
-        // DebugCallEnd is skipped.
-        using var response = _callRequestHandler.HandleInitRequest(requestModel, cancellationToken);
-        if (response == null)
+        // Unlike ExecuteGetCall there is no catch here, so request exceptions reach the caller.
+        try
         {
-            responseModel.Successful = false;
-            return responseModel;
-        }
+            using var response = _callRequestHandler.HandleInitRequest(requestModel, cancellationToken);
+            if (response == null)
+            {
+                responseModel.Successful = false;
+                return responseModel;
+            }
 
-        _callResponseHandler.HandleResponseByMode(requestModel, responseModel, response);
-        _callDebugEntryManager.DebugCallEnd();
+            _callResponseHandler.HandleResponseByMode(requestModel, responseModel, response);
+        }
+        finally
+        {
+            _callDebugEntryManager.DebugCallEnd();
+        }
 
         return responseModel;
     }
