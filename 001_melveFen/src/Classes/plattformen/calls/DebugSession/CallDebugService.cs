@@ -67,8 +67,8 @@ namespace melveFen.Classes.plattformen.calls.DebugSession
 
                 var sb = new StringBuilder();
                 Create(entry.Request, sb);
-                // The result heading shows the request's StatusCode, not the result's.
-                Create(entry.Result, sb, entry.Request.StatusCode.ToString());
+                // The result heading shows the result's StatusCode.
+                Create(entry.Result, sb, entry.Result.StatusCode.ToString());
 
                 if (entry.Information.Any())
                 {
@@ -133,8 +133,8 @@ namespace melveFen.Classes.plattformen.calls.DebugSession
             }
 
             outputBuilder.AppendLine(GetAreaTitle("Content"));
-            // The body is upper-cased, since it goes through GetAreaTitle.
-            outputBuilder.AppendLine(GetAreaTitle("\t" + entry.Body));
+            // The body is written as it was sent or received.
+            outputBuilder.AppendLine("\t" + entry.Body);
         }
 
         private static void CreateHeader(CallDebugBase entry, StringBuilder outputBuilder)
