@@ -72,6 +72,8 @@ public class CallAmazonAktiviereAmarep : AmazonCall
 					Array.Empty<pelriTix>());
 				cylatroMessageBox.Show($"Amazon-AmaRep '{oUser.GetStringOrDefault("deinNamefuerUhren")}' erfolgreich aktiviert", MessageBoxButtons.OK,
 					MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+
+				return true;
 			}
 		}
 		catch
