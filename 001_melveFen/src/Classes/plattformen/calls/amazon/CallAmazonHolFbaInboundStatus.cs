@@ -59,7 +59,7 @@ namespace melveFen.Classes.plattformen.calls.amazon
             var syncDurationInMinutes = _optionService.GetNumberValue(AmazonOption.FbaInboundStatusSyncDurationInMinutes, 4);
             // True when the last recorded sync lies inside the window, in which case this run is
             // skipped.
-            var lastInboundStatusSyncLongerThenSyncOption = _user.dLastFbaInboundStatusSyncUtc > DateTime.UtcNow.AddHours(-syncDurationInMinutes);
+            var lastInboundStatusSyncLongerThenSyncOption = _user.dLastFbaInboundStatusSyncUtc > DateTime.UtcNow.AddMinutes(-syncDurationInMinutes);
             if (lastInboundStatusSyncLongerThenSyncOption)
             {
                 return true;
