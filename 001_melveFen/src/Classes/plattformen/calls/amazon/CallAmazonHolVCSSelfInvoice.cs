@@ -143,6 +143,7 @@ WHERE tVcsSelfInvoice.kUser = @UserId
                 }
 
                 logger.Information("Hole weitere VCS-Lite Daten vom Server ab.");
+                URL = string.Format("{0}{1}", AmazonCalls.AmazonCallGetVCSSelfInvoicePos, cylatroVcsselfinvoiceList.GetVIDRTimestamp(oUser.kUser));
                 // Recursive: one stack frame per batch of 1000, and its return value is ignored.
                 GetVcsLiteData(logger);
             }
