@@ -55,6 +55,7 @@ namespace melveFen.Classes.plattformen.calls.amazon
             _fbaShipmentInformationService = this.GetDependencyResolver().GetInstance<IAmazonFbaInboundShipmentInformationService>();
 
             _idsToSendShipmentInfo = idsToSendShipmentInfo;
+            _debugEntry = new CallDebugEntry();
         }
 
         #endregion
