@@ -152,11 +152,11 @@ internal class Ticketsystem_MigrateAntwortkanaeleForUniqueConstraintCreation : I
             // With any non-empty address, rows must share type and trimmed case-insensitive
             // address. Two empty addresses match regardless of type.
             var zielAntwortkanal = bag.FirstOrDefault((zielAntwortkanal) => !string.IsNullOrEmpty(antwortkanal.cAdresse) || !string.IsNullOrEmpty(zielAntwortkanal.cAdresse) 
-                                                                            ? antwortkanal.nTyp == zielAntwortkanal.nTyp && EqualsIgnoreCase(antwortkanal.cAdresse.Trim(), zielAntwortkanal.cAdresse.Trim()) 
+                                                                            ? antwortkanal.nTyp == zielAntwortkanal.nTyp && EqualsIgnoreCase(antwortkanal.cAdresse?.Trim() ?? string.Empty, zielAntwortkanal.cAdresse?.Trim() ?? string.Empty) 
                                                                             : true);
             if (zielAntwortkanal is not null)
             {
-                hashSet.Add(new DubletteReplacer(antwortkanal.kAntwortkanal, zielAntwortkanal.kAntwortkanal, antwortkanal.cAdresse.Trim()));
+                hashSet.Add(new DubletteReplacer(antwortkanal.kAntwortkanal, zielAntwortkanal.kAntwortkanal, antwortkanal.cAdresse?.Trim()));
             }
             else
             {
