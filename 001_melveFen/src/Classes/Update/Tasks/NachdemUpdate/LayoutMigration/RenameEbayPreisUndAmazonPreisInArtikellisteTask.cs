@@ -29,6 +29,10 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate.LayoutMigration
                     JsonConvert.DeserializeObject<CYLATRO.Data.Contracts.TransferObjects.BenutzerEinstellungen.GridLayout.
                         GridLayout>(
                         userClientLayout.cWert);
+                if (layout == null)
+                {
+                    continue;
+                }
 
                 const string ebayPreis = "EbayPreis";
                 const string ebayPreisRenamed = "EbayVerkaufspreis";
