@@ -20,6 +20,10 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate.LayoutMigration
             foreach (var layout in userClientLayouts)
             {
                 var gridLayout = JsonConvert.DeserializeObject<GridLayout>(layout.cWert);
+                if (gridLayout == null)
+                {
+                    continue;
+                }
 
                 // Keys are compared case-insensitively here, but the removal below uses the exact
                 // key "EPID", so a column stored as "Epid" is found yet not removed.
