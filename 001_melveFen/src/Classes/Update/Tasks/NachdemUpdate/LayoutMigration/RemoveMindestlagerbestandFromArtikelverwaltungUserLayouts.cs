@@ -21,6 +21,10 @@ public class RemoveMindestlagerbestandFromArtikelverwaltungUserLayouts : IPostVe
         foreach (var userLayout in userClientLayouts)
         {
             var deserializeObject = JsonConvert.DeserializeObject<GridLayout>(userLayout.cWert);
+            if (deserializeObject == null)
+            {
+                continue;
+            }
 
             // The match ignores case, but Remove is called with the exact key
             // "Mindestlagerbestand", so a key spelled in other case passes the check and may stay
