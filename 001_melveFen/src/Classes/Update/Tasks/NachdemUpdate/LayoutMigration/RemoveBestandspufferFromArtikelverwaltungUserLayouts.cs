@@ -24,6 +24,10 @@ public class RemoveBestandspufferFromArtikelverwaltungUserLayouts : IPostVersion
         foreach (var userLayout in userClientLayouts)
         {
             var deserializeObject = JsonConvert.DeserializeObject<GridLayout>(userLayout.cWert);
+            if (deserializeObject == null)
+            {
+                continue;
+            }
 
             // The lookup is case-sensitive, unlike the Mindestlagerbestand task.
             if (deserializeObject.Columns.Any(x => x.Key.Equals("Bestandspuffer")))
