@@ -25,6 +25,10 @@ public class RemoveBestandspufferFromArtikelverwaltungStuecklistenUserLayouts : 
         foreach (var userLayout in userClientLayouts)
         {
             var deserializeObject = JsonConvert.DeserializeObject<GridLayout>(userLayout.cWert);
+            if (deserializeObject == null)
+            {
+                continue;
+            }
 
             // The key check is case-sensitive and Remove is called with the exact key
             // "Bestandspuffer".
