@@ -28,6 +28,10 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate.LayoutMigration
                 var layout =
                     JsonConvert.DeserializeObject<GridLayout>(
                                       userClientLayout.cWert);
+                if (layout == null)
+                {
+                    continue;
+                }
 
                 // Only layouts that still hold the old key are written back. A second run finds no
                 // "Name" key and leaves the stored text untouched.
