@@ -28,7 +28,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
             )
         {
             var db = new DatabaseConnection(DB.ConnectionFactory(), true);
-            var vorlagenDataSource = new VorlagenverwaltungDataSource(db);
+            using var vorlagenDataSource = new VorlagenverwaltungDataSource(db);
             
             var errorlist = new Dictionary<string, List<string>>();
             
