@@ -23,7 +23,7 @@ namespace melveFen.Classes.Einstellungen.Arbeitsplatz
         {
             using (IDatabaseConnection connection = DB.DatabaseConnection())
             {
-                var dataSource = new ArbeitsplatzverwaltungDataSource(connection, DruckerRepository.Instance, BenutzerManager.Current.kAngemeldeterBenutzer, EnvironmentHelper.LocalMachineName);
+                var dataSource = new ArbeitsplatzverwaltungDataSource(connection, DruckerRepository.Instance, BenutzerManager.Current.kAngemeldeterBenutzer, EnvironmentHelper.LocalOrRemoteMachineName);
                 var waageEinstellungen = new ScaleSaveLoad();
                 ScaleProperties gespeichert = waageEinstellungen.LoadSettings();
                 var waage = new ScaleDatasource
