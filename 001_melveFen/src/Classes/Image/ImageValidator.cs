@@ -78,6 +78,7 @@ namespace melveFen.Classes.Image
                 oImage = System.Drawing.Image.FromFile(cPath);
                 if (oPictureBox != null)
                     oPictureBox.Image = oImage;
+                bValidationSucceeded = true;
                 return true;
             }
             catch (OutOfMemoryException)
