@@ -59,8 +59,9 @@ internal sealed class VorlagenverwaltungVorlagensetDruckenEinstellungenControl :
       get => _dummyDatasource ?? ((IUserControl<VorlagenverwaltungVorlagensetDruckenEinstellungenControl, IVorlagensettyp>)this).GetDataSource();
       set
       {
-         // On null, the caption, the template list and _dummyDatasource are left as they were;
-         // only the base data source is cleared.
+         // On null, the caption and the template list are left as they were; _dummyDatasource
+         // and the base data source are cleared.
+         _dummyDatasource = null;
          if (value != null)
          {
             if (value is VorlagenverwaltungVorlagenset vorlagenset)
