@@ -59,6 +59,7 @@ internal sealed class VorlagenverwaltungVorlagensetBinaerEinstellungenControl :
         }
         set
         {
+            this._dummyDatasource = null;
             if (value is not null)
             {
                 if (value is VorlagenverwaltungTreeNodeVorlagenset node)
