@@ -142,9 +142,8 @@ namespace melveFen.Classes.Update.Tasks.Ausgabesystem
             oFormular.DruckEinstellung.nKopien1 = bDoppelt ? 2 : 1;
             oFormular.DruckEinstellung.nKopien2 = 0;
             // For index i below 2 the plain name is used, otherwise a numbered suffix, e.g. i = 3
-            // yields "Name #2". The lambda also assigns the result back to cName, so later calls
-            // see the suffixed name.
-            ConstraintListBase<cylatroFormularvorlage>.AddIndexed(oFormular.DruckVorlagen, i => new cylatroFormularvorlage(cName = (i < 2 ? cName : $"{cName} #{i - 1}"), oFormular, cylatroFormularvorlage.Typen.Drucker, filter, bData));
+            // yields "Name #2". cName itself is not changed.
+            ConstraintListBase<cylatroFormularvorlage>.AddIndexed(oFormular.DruckVorlagen, i => new cylatroFormularvorlage(i < 2 ? cName : $"{cName} #{i - 1}", oFormular, cylatroFormularvorlage.Typen.Drucker, filter, bData));
         }
 
         public static void CreateFaxvorlage(cylatroFormular oFormular, string cName, FormularFilter filter, byte[] bData, string cDrucker)
@@ -154,17 +153,17 @@ namespace melveFen.Classes.Update.Tasks.Ausgabesystem
                                                        : (string.IsNullOrEmpty(cDrucker)
                                                               ? Drucker.None.cValue
                                                               : cDrucker);
-            ConstraintListBase<cylatroFormularvorlage>.AddIndexed(oFormular.FaxVorlagen, i => new cylatroFormularvorlage(cName = (i < 2 ? cName : $"{cName} #{i - 1}"), oFormular, cylatroFormularvorlage.Typen.Fax, filter, bData));
+            ConstraintListBase<cylatroFormularvorlage>.AddIndexed(oFormular.FaxVorlagen, i => new cylatroFormularvorlage(i < 2 ? cName : $"{cName} #{i - 1}", oFormular, cylatroFormularvorlage.Typen.Fax, filter, bData));
         }
 
         public static void CreatePDFvorlage(cylatroFormular oFormular, string cName, FormularFilter filter, byte[] bData)
         {
-            ConstraintListBase<cylatroFormularvorlage>.AddIndexed(oFormular.SpeichernVorlagen, i => new cylatroFormularvorlage(cName = (i < 2 ? cName : $"{cName} #{i - 1}"), oFormular, cylatroFormularvorlage.Typen.Pdf, filter, bData));
+            ConstraintListBase<cylatroFormularvorlage>.AddIndexed(oFormular.SpeichernVorlagen, i => new cylatroFormularvorlage(i < 2 ? cName : $"{cName} #{i - 1}", oFormular, cylatroFormularvorlage.Typen.Pdf, filter, bData));
         }
 
         public static void CreateMailvorlage(cylatroFormular oFormular, string cName, FormularFilter filter, byte[] bData)
         {
-            ConstraintListBase<cylatroFormularvorlage>.AddIndexed(oFormular.EMailVorlagen, i => new cylatroFormularvorlage(cName = (i < 2 ? cName : $"{cName} #{i - 1}"), oFormular, cylatroFormularvorlage.Typen.EMail, filter, bData));
+            ConstraintListBase<cylatroFormularvorlage>.AddIndexed(oFormular.EMailVorlagen, i => new cylatroFormularvorlage(i < 2 ? cName : $"{cName} #{i - 1}", oFormular, cylatroFormularvorlage.Typen.EMail, filter, bData));
         }
 
         #endregion
