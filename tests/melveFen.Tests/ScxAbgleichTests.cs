@@ -623,6 +623,18 @@ namespace melveFen.Tests
             _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.SequenceEqual(new[] { "E-4" })));
         }
 
+        [Test]
+        public void OrderStep_NotesACancellationDenialThatTheChannelDeliveredTwiceInOneBatch_AndAcknowledgesIt()
+        {
+            var ablehnung = new ScxOrderCancellationDeniedEvent { EventId = "E-4", SellerId = "S-1", OrderCancellationRequestId = "C-2", Reason = "Bereits versendet" };
+            _client.GetOrderCancellationDeniedEvents(3, Arg.Any<System.Threading.CancellationToken>()).Returns(new List<ScxOrderCancellationDeniedEvent> { ablehnung, ablehnung });
+
+            var fake = BestellungenAbgleichen();
+
+            Assert.That(Parameter(fake.Sent("INSERT INTO SCX.tNotification (").First(), "Typ"), Is.EqualTo((byte)6));
+            _client.Received(1).AcknowledgeEvents(3, Arg.Is<IEnumerable<string>>(ids => ids.Distinct().SequenceEqual(new[] { "E-4" })));
+        }
+
         #region The status update's payment, acceptance and cancelled lines; the channel's request to cancel part of a line
 
         private static ScxOrderStatusUpdateEvent Statusmeldung(string eventId, string orderId, string orderStatus, string itemStatus, string paymentStatus) => new ScxOrderStatusUpdateEvent

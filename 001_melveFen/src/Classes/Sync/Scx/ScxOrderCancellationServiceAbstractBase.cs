@@ -49,7 +49,7 @@ namespace melveFen.Classes.Sync.Scx
             CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification.IScxNotificationService notificationService = ((CYLATRO.Infrastructure.Ioc.IDependencyResolver) this.GetInstanceResolver()).GetInstance<CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification.IScxNotificationService>();
             // Events already present in the notification store are filtered out. When every event
             // is known, the method returns early without touching the database.
-            System.Collections.Generic.List<CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders.ScxOrderCancellationDeniedEvent> newEvents = notificationService.CompareWithDatabaseAndGetOnlyNewEvents(events.ToDictionary(item => item.EventId)).ToList();
+            System.Collections.Generic.List<CYLATRO.Wawi.Marktplatz.Scx.Api.Dtos.Events.Orders.ScxOrderCancellationDeniedEvent> newEvents = notificationService.CompareWithDatabaseAndGetOnlyNewEvents(events.GroupBy(item => item.EventId).ToDictionary(group => group.Key, group => group.First())).ToList();
             if (newEvents.Count > 0)
             {
                 CYLATRO.Framework.Core.Tools.Logging.ILogger logger = (CYLATRO.Framework.Core.Tools.Logging.ILogger) this._logger;
