@@ -286,7 +286,7 @@ public class ScxOrderAddressUpdateService
         // Only events not already known to the database get a notification, so repeated invalid
         // events raise no duplicate warnings.
         var invalidAddressUpdateEvents = _notificationService.CompareWithDatabaseAndGetOnlyNewEvents(
-            items.ToDictionary(item => item.Data.EventId));
+            items.GroupBy(item => item.Data.EventId).ToDictionary(group => group.Key, group => group.First()));
         _notificationService.SaveNotifications(invalidAddressUpdateEvents.Select(
             item =>
             {
