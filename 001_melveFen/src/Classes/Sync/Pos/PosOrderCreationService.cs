@@ -123,7 +123,7 @@ public class PosOrderCreationService
             // can match them.
             foreach (var item in importer.ItemsTranslationTable)
             {
-                var orderItem = orderEntity.OrderItems.FirstOrDefault(element => element.ExternalId == item.Value.ExternalId);
+                var orderItem = orderEntity.OrderItems.FirstOrDefault(element => element.ExternalId > 0 && element.ExternalId == item.Value.ExternalId);
                 if (orderItem != null)
                 {
                     orderItem.AuftragPositionId = item.Key.kBestellPos;
