@@ -569,7 +569,7 @@ namespace melveFen.Classes.Sync.Pos
 				// Each pass books receipts, rebooks the position and then recomputes the
 				// shortfall. The loop stops once nothing is missing, after three attempts, or when
 				// no storage location exists. Without the cap, a position that never becomes fully
-				// picked would loop forever.
+				// picked would loop forever. The lot and date lines are booked in the first pass only.
 				while (fehlbestand > 0m && anzahlVersuche < 3)
 				{
 					if (fehlbestand > 0m)
@@ -660,6 +660,9 @@ namespace melveFen.Classes.Sync.Pos
 							warenlagerplätze,
 							out anzahlErstellterSeriennummern,
 							wareneingaenge);
+						fehlbestandsLotNumbersAndBestBefore.Clear();
+						chargennummernAnzahl.Clear();
+						mhdAnzahl.Clear();
 
 						// Recomputed after booking. If the rebooking picked everything, the
 						// shortfall is 0 and the loop ends.
