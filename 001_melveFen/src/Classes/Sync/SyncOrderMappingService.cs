@@ -81,7 +81,7 @@ namespace melveFen.Classes.Sync
                                           ? cylatroPlattform.PlattformTyp.Wawi : cylatroPlattform.PlattformTyp.Upos));
             customerOrder.CreationDate = orderEntity.CreationDate;
             customerOrder.ShippingInfo = orderEntity.ShippingInfo;
-            customerOrder.ShippingDate = customerOrder.ShippingDate;
+            customerOrder.ShippingDate = orderEntity.ShippingDate;
             customerOrder.ExternalOrderNumber = orderEntity.ExternalOrderNumber;
             customerOrder.Comment = orderEntity.Comment;
             customerOrder.DescriptionType = orderEntity.DescriptionType;
