@@ -190,8 +190,8 @@ namespace QuadeDor.Tests
             {
                 var vorlage = new cylatroSendungsdatenimportvorlage
                 {
-                    // The first line is read with the file's field count, so two header rows skip one line.
-                    cTrennzeichen = ";", cDatumsFormat = "dd.MM.yyyy", nKopfzeilen = 2,
+                    // The file's one header row.
+                    cTrennzeichen = ";", cDatumsFormat = "dd.MM.yyyy", nKopfzeilen = 1,
                     nSpalteId = 1, nSpalteTrackingNummer = 2, nSpalteVersandDatum = 3, nSpalteVersandInfo = 4
                 };
                 var reader = new SendungsdatenImportReader(vorlage);

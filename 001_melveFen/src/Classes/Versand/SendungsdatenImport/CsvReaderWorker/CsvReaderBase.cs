@@ -71,8 +71,8 @@ namespace melveFen.Classes.Versand.SendungsdatenImport.CsvReaderWorker
         {
             string[] cRecord_arr = new string[csv.FieldCount];
 
-            // Same header rule as the worker: a header size of 3 skips two lines in this loop.
-            for (int i = 1; i < Parameters.nHeaderSize; i++)
+            // Same header rule as the worker: a header size of 3 skips three lines in this loop.
+            for (int i = 0; i < Parameters.nHeaderSize; i++)
             {
                 csv.ReadNextRecord();
             }
