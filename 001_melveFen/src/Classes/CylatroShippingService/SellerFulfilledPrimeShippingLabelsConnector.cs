@@ -152,10 +152,10 @@ namespace melveFen.Classes.CylatroShippingService
 
             foreach (var package in primePackages)
             {
-                // The purchase response is matched to the package by the order's kBestellung. If
+                // The purchase response is matched to the package by the order's kAuftrag. If
                 // no response carries that id, the package is set to Error without any message
                 // being written.
-                PurchaseShippingLabelResponse purchaseShippingLabelResponse = purchaseShippingLabelResponses.FirstOrDefault(response => response.PackageOrderId == package.Auftrag.kBestellung);
+                PurchaseShippingLabelResponse purchaseShippingLabelResponse = purchaseShippingLabelResponses.FirstOrDefault(response => response.PackageOrderId == package.Auftrag.kAuftrag);
                 if (purchaseShippingLabelResponse == null)
                 {
                     package.nStatus = cylatroVersandBase.CylatroShippingVersandStatus.Error;
@@ -214,9 +214,7 @@ namespace melveFen.Classes.CylatroShippingService
             var successfulPackages = new List<IShippingVersandPaket>();
             foreach (var package in primePackages)
             {
-                // Responses are matched here by kAuftrag, while the first loop matched them by
-                // kBestellung. A package whose response is found by one key but not the other is
-                // handled in one loop and skipped in the other.
+                // Responses are matched here by kAuftrag, as in the first loop.
                 var response = purchaseShippingLabelResponses.FirstOrDefault(e => e.PackageOrderId == package.Auftrag.kAuftrag);
                 if (response == null) continue;
                 if (response.HasErrors || response.HasClientErrors)
