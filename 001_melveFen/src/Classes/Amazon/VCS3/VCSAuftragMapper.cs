@@ -79,7 +79,7 @@ namespace melveFen.Classes.Amazon.VCS3
                     IsUStFrei = orderStatusInfo,
                     IsIGLX = orderStatusInfo != cylatroBestellung.UStFreiTypes.Innerhalb_EU &&
                              !string.IsNullOrEmpty(invoiceData.BuyerTaxRegistration) &&
-                             invoiceData.BuyerTaxRegistration.Length > 1 &&
+                             invoiceData.BuyerTaxRegistration.Trim().Length > 1 &&
                              invoiceData.BuyerTaxRegistration.Trim().Substring(0, 2) !=
                              "<COUNTRY_ISO>" &&
                              invoiceData.Positionen.All(item => Math.Abs(item.TaxRate) < 0.01)
