@@ -78,9 +78,9 @@ internal sealed class CustomerUpdater(
         var customer = repository.FindCustomerById(inputCustomer.Id) ?? new cylatroKunde();
 
         customer.kKundenKategorie = inputCustomer.CustomerCategoryId;
-        // The repository issues a customer number only when the input has none.
+        // The repository issues a customer number only for a new customer when the input has none.
         customer.cKundenNr = string.IsNullOrEmpty(inputCustomer.CustomerNumber)
-            ? repository.GetCustomernumber()
+            ? (customer.kKunde > 0 ? customer.cKundenNr : repository.GetCustomernumber())
             : inputCustomer.CustomerNumber;
         // Without a creation date in the input, the current local time replaces any stored one.
         customer.dErstellt = inputCustomer.CreationDate ?? DateTime.Now;
