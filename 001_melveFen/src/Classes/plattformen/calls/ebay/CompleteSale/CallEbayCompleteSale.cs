@@ -141,11 +141,12 @@ public class CallEbayCompleteSale
             return;
         }
 
-        // Deletes every queue row of the account, including any added after the select above and
-        // before this delete.
+        // Deletes only the queue rows read by the select above: rows added since then get higher
+        // keys and stay queued.
         DB.executeNonQuery(
-            "DELETE FROM ebay_queue_out WHERE kEbayUser=@kEbayUser;",
-            new pelriTix("kEbayUser", EbayUser.kEbayuser));
+            "DELETE FROM ebay_queue_out WHERE kEbayUser=@kEbayUser AND kEbayQueueOut<=@kEbayQueueOut;",
+            new pelriTix("kEbayUser", EbayUser.kEbayuser),
+            new pelriTix("kEbayQueueOut", queueOut.Rows.Cast<DataRow>().Max(row => Convert.ToInt32(row["kEbayQueueOut"]))));
         WriteLogEntry();
         WriteLogbuchPayment();
         WriteLogbuchShipping();
