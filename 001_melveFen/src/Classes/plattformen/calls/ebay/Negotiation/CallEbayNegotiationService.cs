@@ -37,7 +37,7 @@ namespace melveFen.Classes.plattformen.calls.ebay.Negotiation
             {
                 return [SendItemIds.Trim()];
             }
-            var ids = SendItemIds.Split([','], StringSplitOptions.RemoveEmptyEntries);
+            var ids = SendItemIds.Split([','], StringSplitOptions.RemoveEmptyEntries).Select(id => id.Trim()).ToArray();
             return ids;
         }
 
