@@ -296,7 +296,7 @@ AND ebay_transaction.TransactionID = @TransactionId";
             // is canceled but was not completed and marked for deletion, do nothing
             else if (transactionDeletedEntity is not null)
             {
-                return;
+                continue;
             }
 
             var transaction = this.transactionList.Find(t => t.ItemId == orderPosition.EbayItemID && t.TransactionId == orderPosition.EbayTransactionID) ?? new cylatroDB.cylatroEbay_transaction();
@@ -685,7 +685,7 @@ AND ebay_transaction.TransactionID = @TransactionId";
     {
         var versandarten = cylatroDB.cylatroEbay_xx_versandartenList.FindBySiteID(siteId)
             .Where(x => x.ShippingService == order.Shipping.ServiceName)
-            .FirstOrEmpty();
+            .FirstOrDefault();
 
         versandarten ??= cylatroDB.cylatroEbay_xx_versandartenList.FindByShippingService(order.Shipping.ServiceName).FirstOrEmpty();
 
