@@ -289,11 +289,11 @@ namespace melveFen.Classes.plattformen.calls.ebay.Synchronize
                             itemId = position.ItemID;
                         }
 
-                        // The failure is written with the Success entry type.
+                        // The failure is written with the Error entry type.
                         Gesamtprogress.LogManager.WriteLog(
                             EbayUser.cName,
                             string.Format(LogMessages.ErstelleAuftrageFehler, exception.Message, itemId),
-                            LogEntry.Type.Success
+                            LogEntry.Type.Error
                         );
                     }
                 }
