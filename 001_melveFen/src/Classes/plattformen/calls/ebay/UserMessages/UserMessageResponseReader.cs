@@ -41,9 +41,11 @@ internal static class UserMessageResponseReader
 				ApplyErrorAttributes(xmlReader, ref isError, ref errorMessage);
 			}
 
-			// The error result is returned only when the closing UserMessages tag is reached; text
-			// collected up to then is dropped.
-			if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.Name == "UserMessages" && isError)
+			// The error result is returned when the closing UserMessages tag is reached, or at once for
+			// an empty UserMessages element; text collected up to then is dropped.
+			if (isError && xmlReader.Name == "UserMessages"
+				&& (xmlReader.NodeType == XmlNodeType.EndElement
+					|| (xmlReader.NodeType == XmlNodeType.Element && xmlReader.IsEmptyElement)))
 			{
 				return new UserMessageResponse(messageCount, true, errorMessage, Array.Empty<string>());
 			}
@@ -60,7 +62,7 @@ internal static class UserMessageResponseReader
 
 			// Each text node inside a UserMessage becomes its own entry. A message split by a
 			// comment or CDATA section would give several entries.
-			if (xmlReader.NodeType == XmlNodeType.Text && isMessage)
+			if ((xmlReader.NodeType == XmlNodeType.Text || xmlReader.NodeType == XmlNodeType.CDATA) && isMessage)
 			{
 				messages.Add(xmlReader.Value.Replace(LineBreakPlaceholder, "\r\n", StringComparison.Ordinal));
 			}
