@@ -121,7 +121,18 @@ internal static class MedienDateienDownloader
         XDocument xDoc;
         using (MemoryStream stream = new MemoryStream(responseData))
         {
-            using (ZipArchive archive = new ZipArchive(stream, ZipArchiveMode.Read))
+            ZipArchive archive;
+            try
+            {
+                archive = new ZipArchive(stream, ZipArchiveMode.Read);
+            }
+            catch (InvalidDataException ex)
+            {
+                ShowMessage(ex.Message);
+                return;
+            }
+
+            using (archive)
             {
                 // An empty archive ends quietly with no records written and no message.
                 if (archive.Entries.Count == 0)
@@ -138,11 +149,11 @@ internal static class MedienDateienDownloader
                         {
                             string xmlString = sr.ReadToEnd();
 
-                            // Every '&' not followed by "amp;" becomes "&amp;" so the parse
+                            // Every '&' not starting a predefined or numeric entity becomes "&amp;" so the parse
                             // accepts raw ampersands, e.g. "A&B" becomes "A&amp;B". The one-second
                             // regex timeout throws into the catch below.
                             xmlString =
-                                new Regex("&(?!amp;)", RegexOptions.IgnoreCase, TimeSpan.FromSeconds(1)).Replace(
+                                new Regex("&(?!(?:amp|lt|gt|quot|apos|#[0-9]+|#x[0-9a-f]+);)", RegexOptions.IgnoreCase, TimeSpan.FromSeconds(1)).Replace(
                                     xmlString, "&amp;");
 
                             xDoc = XDocument.Parse(xmlString);
