@@ -114,9 +114,9 @@ namespace melveFen.ControllerClasses.ArtikelDetails
                     return artNr;
                 }
 
-                // Runs only after a candidate was taken by another article, and passes the
-                // article's current number, not the candidate.
-                LaufendeNummernPool.UpdateIfRequired("Artikel", 0, artikelDetailsContext.Artikel.Artikelnummer);
+                // Runs only after a candidate was taken by another article, and passes that
+                // taken candidate.
+                LaufendeNummernPool.UpdateIfRequired("Artikel", 0, artNr);
             }
         }
 
