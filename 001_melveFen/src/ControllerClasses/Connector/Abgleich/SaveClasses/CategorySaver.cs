@@ -267,7 +267,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                     {
                         kategorienVonAnderenShops = new List<int>();
 
-                        foreach (drameTor shop in andereShops)
+                        foreach (drameTor shop in andereShops.Where(item => item.kKategorie > 0))
                         {
                             var kategorieBaum = GetKategorienInBaumByName(standardName, shop.kKategorie);
 
