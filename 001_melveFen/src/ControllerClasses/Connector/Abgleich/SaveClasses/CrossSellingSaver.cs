@@ -50,6 +50,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                             };
                             xSell.Save();
                             _alleCrossSellings.Add(xSell);
+                            vorhandeneCrossSellings.Add(xSell);
                         }
                     }
 
@@ -64,7 +65,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
 
         /// <summary>
         /// Without a usable group id (null, empty endpoint id or host id 0) the shop-type default
-        /// group is used; an unknown host id also falls back to creating a group.
+        /// group is used; an unknown host id also falls back to the default group.
         /// </summary>
         private cylatroXsellgruppe GetXSellGruppe(CrossSellingItem crossSelling, drameTor shop)
         {
@@ -75,7 +76,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
             }
             else
             {
-                xsg = _crossSellingGruppen.FirstOrDefault(item => item.kXSellGruppe == crossSelling.CrossSellingGroupId.HostId);
+                xsg = _crossSellingGruppen.FirstOrDefault(item => item.kXSellGruppe == crossSelling.CrossSellingGroupId.HostId)
+                      ?? _crossSellingGruppen.FirstOrDefault(item => item.cName == $"{shop.ConnectorShoptypName}-CrossSelling");
             }
             if (xsg == null)
             {
