@@ -131,7 +131,10 @@ public partial class CustomerOrderSaver : EntitySaver
 
             // The position has to be in auftrag.Positionen before the shipping lines are built,
             // because their VAT is taken from this list.
-            auftrag.Positionen.Add(auftragsposition);
+            if (!auftrag.Positionen.Contains(auftragsposition))
+            {
+                auftrag.Positionen.Add(auftragsposition);
+            }
 
             //stücklisten
             if (auftragsposition.kArtikel > 0 && auftragsposition.Artikel.kStueckliste > 0)
