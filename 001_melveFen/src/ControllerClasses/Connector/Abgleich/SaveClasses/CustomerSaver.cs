@@ -28,8 +28,8 @@ public class CustomerSaver : EntitySaver
         using (DatabaseConnection databaseConnection = DbConnectionManager.Current.GetDatabaseConnection())
         {
             // Loads every shop customer of this shop once, so the whole batch is matched against
-            // memory. Customers created further on in this loop are not in this list, so two equal
-            // customers in one batch can both be created.
+            // memory. Customers created further on in this loop are added to this list, so equal
+            // customers later in the same batch match them.
             IList<InetKunde> inetkunden = databaseConnection.Query<InetKunde>($@"
 SELECT
 	tinetkunde.kInetkunde,
@@ -88,6 +88,16 @@ WHERE kShop = {_shop!.kShop}");
                         }
 
                         kInetkunde = cylatroInetkunde.kInetKunde;
+                        inetkunden.Add(new InetKunde
+                        {
+                            kInetkunde = cylatroInetkunde.kInetKunde,
+                            kShop = _shop!.kShop,
+                            cNachname = cylatroInetkunde.cNachname,
+                            cStadt = cylatroInetkunde.cStadt,
+                            cPLZ = cylatroInetkunde.cPLZ,
+                            cStrasse = cylatroInetkunde.cStrasse,
+                            cMail = cylatroInetkunde.cMail
+                        });
                     }
 
                     customer.Id.HostId = kInetkunde;
@@ -103,7 +113,7 @@ WHERE kShop = {_shop!.kShop}");
                         cylatroKunde cylatroKunde = UpdateKunde(customer, customerKey);
                         cylatroKunde.Save();
                         cyteVo.cyteVo.NotifyReceiver(new cylatroKundendetails(cylatroKunde.kKunde));
-                        if (customer.Attributes.Any())
+                        if (customer.Attributes.Any() && cylatroKunde.cEMail.Trim().Equals(customer.EMail.Trim(), StringComparison.CurrentCultureIgnoreCase))
                         {
                             SaveKundeAttributes(customer.Attributes, cylatroKunde);
                         }
