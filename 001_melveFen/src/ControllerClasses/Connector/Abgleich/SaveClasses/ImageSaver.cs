@@ -54,6 +54,8 @@ public class ImageSaver : EntitySaver
                 {
                     var image = new Artikelbild(artikelImage);
                     image.Delete();
+                    _artikelbilder.Remove(_artikelbilder.FirstOrDefault(item =>
+                        item.kArtikelbildPlattform == artikelImage.kArtikelbildPlattform));
                 }
             }
         }
