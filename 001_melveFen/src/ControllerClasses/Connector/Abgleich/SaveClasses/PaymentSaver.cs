@@ -38,6 +38,8 @@ public class PaymentSaver : EntitySaver
         // and its payment model load once.
         foreach (var group in payments.Where(item => item.Id.HostId == 0).GroupBy(item => item.CustomerOrderId.HostId))
         {
+            try
+            {
             // A key of zero means the payment has no order; it is acknowledged with 0 and a
             // warning.
             if (group.Key > 0)
@@ -184,6 +186,11 @@ public class PaymentSaver : EntitySaver
                     result.Add(EntityType.Zahlung, 0,
                         payment.Id.EndpointId);
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                exceptions.Add(ex);
             }
         }
         return result;
