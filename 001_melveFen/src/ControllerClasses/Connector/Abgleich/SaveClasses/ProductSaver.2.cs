@@ -219,14 +219,24 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                                               int kEigenschaftKombi)
         {
             var standardISO = cylatroSpracheusedList.Standard.cISO;
-            // Takes a new combination key up front; if any value of these variations already
+            // Takes a new combination key up front; if every value of these variations already
             // exists under kEigenschaftKombi, that key is returned instead and the reserved number
             // goes unused.
             var nKombiNeu = int.Parse(StoredProcedures.GetScalar("spGetAndUpdatePK", new object[] { "tEigenschaftKombi" }));
             var parentVariation = parentVariations.ToList();
-            foreach (var variation in childVariations)
+            var childVariation = childVariations.ToList();
+            foreach (var variation in childVariation)
             {
                 variation.FillByNamesFromParent(parentVariation, standardISO);
+            }
+            var bestehend = childVariation.All(variation => variation.Values.All(value =>
+                                _kombinationen.Any(
+                                    item =>
+                                    item.kEigenschaft == variation.Id.HostId &&
+                                    item.kEigenschaftKombi == kEigenschaftKombi &&
+                                    item.kEigenschaftWert == value.Id.HostId)));
+            foreach (var variation in childVariation)
+            {
                 foreach (var value in variation.Values)
                 {
                     // Only variations with no entry yet under the current key are written, so each
@@ -237,12 +247,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                             item.kEigenschaft == variation.Id.HostId &&
                             item.kEigenschaftKombi == nKombiNeu))
                     {
-                        if (
-                            !_kombinationen.Any(
-                                item =>
-                                item.kEigenschaft == variation.Id.HostId &&
-                                item.kEigenschaftKombi == kEigenschaftKombi &&
-                                item.kEigenschaftWert == value.Id.HostId))
+                        if (!bestehend)
                         {
                             var combination = new cylatroEigenschaftkombiwert
                                               {
