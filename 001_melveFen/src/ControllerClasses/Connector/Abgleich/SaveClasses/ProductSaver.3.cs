@@ -17,8 +17,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses {
             // Check duplicate sort
             if (values.GroupBy(item => item.Sort).Any(group => group.Count() > 1)) {
                 // Renumber from 0 in sort order so every value gets a distinct Sort, e.g. 1,1,3
-                // becomes 0,1,2. OrderBy is stable, so tied values keep their input order. The
-                // Sort fallback lookup further down relies on these values being unique.
+                // becomes 0,1,2. OrderBy is stable, so tied values keep their input order. Every
+                // value then gets a unique nSort.
                 var i = 0;
                 foreach (var value in values.OrderBy(item => item.Sort)) {
                     value.Sort = i++;
@@ -72,8 +72,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses {
             // empty and the UPDATE touches no rows.
             var xmlString = string.Join(Environment.NewLine, xmlElements.Select(e => e.ToString()));
             // Rows whose StandardName already exists for the same Eigenschaft in the standard
-            // language are filtered out of the temp table. The records just created for them keep
-            // the values they were saved with.
+            // language are filtered out of the temp table. The records just created for them are
+            // deleted again.
             var xmlCommand = new SqlCommand(@"
 IF(OBJECT_ID('tempdb..#ConnectorEigenschaftWert') IS NOT NULL)
 BEGIN
@@ -107,6 +107,10 @@ LEFT JOIN
                         AND EigenschaftSprachen.kSprache = (SELECT TOP (1) dbo.tSpracheUsed.kSprache FROM dbo.tSpracheUsed WHERE dbo.tSpracheUsed.nStandard = 1)
 WHERE EigenschaftSprachen.kEigenschaft IS NULL;
 
+DELETE FROM dbo.teigenschaftwert
+WHERE dbo.teigenschaftwert.kEigenschaftWert IN (SELECT NeuerWert.ID.value('kEigenschaftWert[1]', 'INT') FROM @xConnectorEigenschaftWert.nodes('ConnectorEigenschaftWert') AS NeuerWert(ID))
+  AND dbo.teigenschaftwert.kEigenschaftWert NOT IN (SELECT #ConnectorEigenschaftWert.kEigenschaftWert FROM #ConnectorEigenschaftWert);
+
 UPDATE teigenschaftwert
     SET teigenschaftwert.kEigenschaft = #ConnectorEigenschaftWert.kEigenschaft,
         teigenschaftwert.fAufpreis = #ConnectorEigenschaftWert.fAufpreis,
@@ -135,13 +139,14 @@ JOIN #ConnectorEigenschaftWert ON teigenschaftwert.kEigenschaftWert = #Connector
                 // Only values created in this call get host ids, surcharges and invisibilities.
                 if (!dctValues.ContainsKey(value.Id.EndpointId)) continue;
 
-                // Matching by ConnectorId comes first. Sort is the fallback, which is why sort
-                // values must be unique.
-                var eigenschaftwert = dbEigenschaftwerte.FirstOrDefault(item => item.ConnectorId == value.Id)
-                    ?? dbEigenschaftwerte.FirstOrDefault(item => item.Sort == value.Sort);
+                // Matching uses the key created for this EndpointId above.
+                var eigenschaftwert = dbEigenschaftwerte.FirstOrDefault(item => item.kEigenschaftWert == dctValues[value.Id.EndpointId]);
 
-                // Without a database match the value keeps its previous HostId and is skipped.
-                if (eigenschaftwert == null) continue;
+                // Without a database match the value is skipped and gets no translations.
+                if (eigenschaftwert == null) {
+                    dctValues.Remove(value.Id.EndpointId);
+                    continue;
+                }
 
                 // These host ids are also used as kEigenschaftWert in the translation XML below.
                 value.Id.HostId = eigenschaftwert.kEigenschaftWert;
@@ -159,7 +164,7 @@ JOIN #ConnectorEigenschaftWert ON teigenschaftwert.kEigenschaftWert = #Connector
             }
 
             // Variation i18n save
-            var i18nValues = string.Join(Environment.NewLine, values.Where(value => value.I18ns.Any())
+            var i18nValues = string.Join(Environment.NewLine, values.Where(value => value.I18ns.Any() && (value.Id.EndpointId == null || dctValues.ContainsKey(value.Id.EndpointId)))
                                                                     .SelectMany(value => value.I18ns.Where(i18n => !string.IsNullOrEmpty(i18n.Name)).Select(sp =>
                                                                         new XElement("ConnectorEigenschaftWertSprache",
                                                                             new XElement("kEigenschaftWert", value.Id.HostId),
