@@ -40,9 +40,9 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
 
                 eigenschaftsprache.cName = i18N.Name;
                 eigenschaftsprache.Save();
-                // Adding after every save also appends entries that already were in Sprachen, so
-                // the list can hold the same object twice.
-                eigenschaft.Sprachen.Add(eigenschaftsprache);
+                // Only entries not yet in Sprachen are added after the save.
+                if (!eigenschaft.Sprachen.Contains(eigenschaftsprache))
+                    eigenschaft.Sprachen.Add(eigenschaftsprache);
             }
         }
 
