@@ -135,8 +135,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                     _manufacturerSaver.OnEntitySaved += (sender, args) => Saved++;
                     // Warnings and debug messages are passed on with a null sender, so listeners
                     // cannot tell which saver raised them.
-                    _manufacturerSaver.OnWarningEvent += (sender, args) => WarningEvent(null, args);
-                    _manufacturerSaver.OnDebugEvent += (sender, args) => DebugEvent(null, args);
+                    _manufacturerSaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    _manufacturerSaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
                     _manufacturerSaver.SetShop(shop);
                 }
                 retData = _manufacturerSaver.Save(list.OfType<Manufacturer>().ToList());
@@ -147,8 +147,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                 {
                     _specificSaver = new SpecificSaver();
                     _specificSaver.OnEntitySaved += (sender, args) => Saved++;
-                    _specificSaver.OnWarningEvent += (sender, args) => WarningEvent(null, args);
-                    _specificSaver.OnDebugEvent += (sender, args) => DebugEvent(null, args);
+                    _specificSaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    _specificSaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
                     _specificSaver.SetShop(shop);
                 }
                 retData = _specificSaver.Save(list.OfType<Specific>().ToList());
@@ -159,8 +159,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                 {
                     _categorySaver = new CategorySaver();
                     _categorySaver.OnEntitySaved += (sender, args) => Saved++;
-                    _categorySaver.OnWarningEvent += (sender, args) => WarningEvent(null, args);
-                    _categorySaver.OnDebugEvent += (sender, args) => DebugEvent(null, args);
+                    _categorySaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    _categorySaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
                     _categorySaver.SetShop(shop);
                 }
                 retData = _categorySaver.Save(list.OfType<Category>().ToList(), out exceptions);
@@ -171,13 +171,17 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                 {
                     _productSaver = new ProductSaver();
                     _productSaver.OnEntitySaved += (sender, args) => Saved++;
-                    _productSaver.OnWarningEvent += (sender, args) => WarningEvent(null, args);
-                    _productSaver.OnDebugEvent += (sender, args) => DebugEvent(null, args);
+                    _productSaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    _productSaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
                     _productSaver.SetShop(shop);
-                    // The product saver shares the manufacturer saver. If no manufacturer batch
-                    // has come first, a bare one is created here and stored in the field, so later
-                    // manufacturer batches reuse that same instance.
-                    _productSaver.SetManufacturerSaver(_manufacturerSaver ??= new ManufacturerSaver());
+                    // The product saver gets a manufacturer saver of its own, set up like the
+                    // others but not counted, so manufacturers saved with a product do not count
+                    // as products; manufacturer batches set up theirs above.
+                    var manufacturerSaver = new ManufacturerSaver();
+                    manufacturerSaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    manufacturerSaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
+                    manufacturerSaver.SetShop(shop);
+                    _productSaver.SetManufacturerSaver(manufacturerSaver);
                 }
                 retData = _productSaver.Save(list.OfType<Product>().ToList(), out exceptions);
             }
@@ -187,8 +191,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                 {
                     _customerSaver = new CustomerSaver();
                     _customerSaver.OnEntitySaved += (sender, args) => Saved++;
-                    _customerSaver.OnWarningEvent += (sender, args) => WarningEvent(null, args);
-                    _customerSaver.OnDebugEvent += (sender, args) => DebugEvent(null, args);
+                    _customerSaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    _customerSaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
                     _customerSaver.SetShop(shop);
                 }
                 retData = _customerSaver.Save(list.OfType<Customer>().ToList());
@@ -201,8 +205,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                     // constructor. It is taken once, when the order saver is first created.
                     _customerOrderSaver = new CustomerOrderSaver(_connection.BeginBatch());
                     _customerOrderSaver.OnEntitySaved += (sender, args) => Saved++;
-                    _customerOrderSaver.OnWarningEvent += (sender, args) => WarningEvent(null, args);
-                    _customerOrderSaver.OnDebugEvent += (sender, args) => DebugEvent(null, args);
+                    _customerOrderSaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    _customerOrderSaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
                     _customerOrderSaver.SetShop(shop);
                 }
                 retData = _customerOrderSaver.Save(list.OfType<CustomerOrder>().ToList(), out exceptions);
@@ -213,8 +217,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                 {
                     _imageSaver = new ImageSaver();
                     _imageSaver.OnEntitySaved += (sender, args) => Saved++;
-                    _imageSaver.OnWarningEvent += (sender, args) => WarningEvent(null, args);
-                    _imageSaver.OnDebugEvent += (sender, args) => DebugEvent(null, args);
+                    _imageSaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    _imageSaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
                     _imageSaver.SetShop(shop);
                 }
                 retData = _imageSaver.Save(list.OfType<Image>().ToList(), out exceptions);
@@ -225,8 +229,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                 {
                     _paymentSaver = new PaymentSaver();
                     _paymentSaver.OnEntitySaved += (sender, args) => Saved++;
-                    _paymentSaver.OnWarningEvent += (sender, args) => WarningEvent(null, args);
-                    _paymentSaver.OnDebugEvent += (sender, args) => DebugEvent(null, args);
+                    _paymentSaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    _paymentSaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
                     _paymentSaver.SetShop(shop);
                 }
                 retData = _paymentSaver.Save(list.OfType<Payment>().ToList(), out exceptions);
@@ -237,8 +241,8 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                 {
                     _crossSellingSaver = new CrossSellingSaver();
                     _crossSellingSaver.OnEntitySaved += (sender, args) => Saved++;
-                    _crossSellingSaver.OnWarningEvent += (sender, args) => WarningEvent(null, args);
-                    _crossSellingSaver.OnDebugEvent += (sender, args) => DebugEvent(null, args);
+                    _crossSellingSaver.OnWarningEvent += (sender, args) => WarningEvent?.Invoke(null, args);
+                    _crossSellingSaver.OnDebugEvent += (sender, args) => DebugEvent?.Invoke(null, args);
                     _crossSellingSaver.SetShop(shop);
                 }
                 retData = _crossSellingSaver.Save(list.OfType<CrossSelling>().ToList(), out exceptions);
