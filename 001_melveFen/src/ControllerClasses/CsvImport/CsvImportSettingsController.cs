@@ -63,26 +63,24 @@ public class CsvImportSettingsController
 
     public void Show()
     {
-        // Yes opens the settings dialog with a fresh preview, Ok starts at once, and No or Cancel
+        // No opens the settings dialog with a fresh preview, Yes starts at once, and Cancel
         // closes with canceled set to true.
         var result = DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(string.Format("Möchten Sie die aktuellen Einstellungen beibehalten?\n\nTrennzeichen: {0}\nTextzeichen: {1}\nSchutzzeichen: {2}\nKommentarzeichen: {3}\nKodierung: {4}\n\nWenn Sie sich nicht sicher sind, was zu tun ist, klicken Sie einfach auf \"Ja\".", _csvSettings.Delmiter, _csvSettings.Quote, _csvSettings.Escape, _csvSettings.Comment, _csvSettings.Encoding.EncodingName), null, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNoCancel, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Question, false);
 
         switch (result)
         {
             // The preview is filled before ShowDialog blocks, so the dialog opens with data.
-            case CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes:  // Yes
+            case CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No:   // No
                 VorschauAktualisieren();
                 _dialog.ShowDialog();
                 break;
 
-            case CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok:   // Ok
+            case CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes:  // Yes
                 Start();
                 break;
 
-            // No is handled like Cancel here, so declining the current settings aborts the import
-            // rather than opening the editor.
+            // Cancel aborts the import.
             case CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Cancel:
-            case CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No :
                 Cancel();
                 break;
         }
