@@ -146,9 +146,9 @@ namespace melveFen.ControllerClasses.DbObjectController
 
 		public void close()
 		{
-			// Reads the backing field directly, so on an instance whose outputs were never touched
-			// this loop gets null.
-			foreach (var kk in _lWarenlagerAusgaenge)
+			// Reads through the property, so an instance whose outputs were never touched
+			// closes nothing.
+			foreach (var kk in lWarenlagerAusgaenge)
 			{
 				kk.close();
 			}
