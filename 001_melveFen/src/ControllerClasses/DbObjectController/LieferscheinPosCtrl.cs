@@ -43,9 +43,8 @@ namespace melveFen.ControllerClasses.DbObjectController
             : this()
         {
             this.Auftragsposition = oAuftragsposition;
-            // Rejects the list only when more than one pick entry belongs to another order line; a
-            // single foreign entry still passes this check.
-            if (lPicklistenPositionen.Count(r => r.Bestellpos.kBestellPos != oAuftragsposition.kBestellPos) > 1)
+            // Rejects the list when any pick entry belongs to another order line.
+            if (lPicklistenPositionen.Count(r => r.Bestellpos.kBestellPos != oAuftragsposition.kBestellPos) > 0)
                 throw new FormatException("Auftragsposition kann nicht durch mehrere Lagerpositionen ausgegliedert werden");
 
             // Erst die Artikel zusammengruppieren
@@ -216,7 +215,7 @@ namespace melveFen.ControllerClasses.DbObjectController
         {
             get
             {
-                return oAuftragsposition.tArtikel_kArtikel;
+                return Auftragsposition.tArtikel_kArtikel;
             }
         }
 
