@@ -72,9 +72,9 @@ namespace melveFen.ControllerClasses.DbObjectController
 
         private cylatroDruckvorlage getBestPrinterTemplate(cylatroDruckvorlage.Ausgabemedien eExportType)
         {
-            // The search uses the Versandschein template type with all three numeric criteria at
+            // The search uses the Picklist template type with all three numeric criteria at
             // zero.
-            return jalteVan.getBestPrinterTemplate(cylatroDruckvorlage.VorlagenTypen.Versandschein, eExportType, 0, 0, 0);
+            return jalteVan.getBestPrinterTemplate(cylatroDruckvorlage.VorlagenTypen.Picklist, eExportType, 0, 0, 0);
         }
 
         #endregion
