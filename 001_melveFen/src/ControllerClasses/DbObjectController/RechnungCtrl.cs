@@ -36,8 +36,8 @@ namespace melveFen.ControllerClasses.DbObjectController
 			{
 				bResult = jalteVan.print(oRechnung, oDruckvorlage.LLVorlage, nCopies, bShowErrors, cPrinterName);
 
-				// The print date is updated only when it is already set, not on a first print.
-				if (oRechnung.dDruckdatum != System.DateTime.MinValue)
+				// The print date is updated only after a successful print.
+				if (bResult)
 				{
 					oRechnung.dDruckdatum = System.DateTime.Now;
 					// An invoice with no key is only changed in memory, since it has no database
