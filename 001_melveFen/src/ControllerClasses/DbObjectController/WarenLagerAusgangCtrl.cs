@@ -160,9 +160,9 @@ namespace melveFen.ControllerClasses.DbObjectController
             get
             {
                 EditMode result = EditMode.DeliveryProcess;
-                // This reads the field directly rather than the lazy property, so it requires the
-                // picklist position to be assigned or read first.
-                if (fPickListenPosition.kPickliste > 0)
+                // This reads the field directly rather than the lazy property, so an unassigned
+                // picklist position yields the default mode.
+                if (fPickListenPosition != null && fPickListenPosition.kPickliste > 0)
                 {
                     // A stored departure for a stock article counts as an edit of an existing
                     // delivery. Otherwise a position with a known status is a picklist
