@@ -364,6 +364,7 @@ namespace melveFen.ControllerClasses.Ebay
                 catch (Exception ex)
                 {
                     DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(String.Format(AngebotsImportResources.EbayLeecherController_MessageBox_Fehler_Beim_Oeffnen, ex));
+                    exceptions.Add(ex);
                 }
 
                 // Runs whether or not reading failed, so the grid shows partial results and the
@@ -371,8 +372,8 @@ namespace melveFen.ControllerClasses.Ebay
                 _ebayLeecherForm.RefreshDataObjectList();
                 _ebayLeecherForm.Cursor = Cursors.Default;
 
-                // The success message is skipped whenever row errors were listed; a file-level
-                // failure with no row errors still reaches it.
+                // The success message is skipped whenever row errors were listed or the file
+                // could not be read.
                 if (!exceptions.Any())
                 {
                     DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(talteNor.Properties.Resources.EbayLeecherController_ZuordnungPerCSV_Zuordnung_per_CSV_abgeschlossen_, throwException: false);
