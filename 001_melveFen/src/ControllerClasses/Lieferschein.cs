@@ -357,7 +357,7 @@ namespace melveFen.ControllerClasses
                         var mailList = new List<cylatroObject>();
                         var oEmail = new cylatroObject();
                         var adresse = new cylatroLieferschein();
-                        adresse.fillFromDB(string.Format("SELECT cEmail FROM tLieferadresseVorlage WHERE kLieferschein = '{0}' LIMIT 1;", this._oLieferschein.kLieferschein));
+                        adresse.fillFromDB(string.Format("SELECT * FROM tLieferadresseVorlage WHERE kLieferschein = '{0}' LIMIT 1;", this._oLieferschein.kLieferschein));
                         oEmail.addMember(new cylatroMember("Empfaenger_ist_Kunde", "" + 0, SqlDbType.Int));
                         oEmail.addMember(new cylatroMember("kKunde", adresse.@get("kKunde", true), SqlDbType.Int));
                         oEmail.addMember(new cylatroMember("kBestellung", adresse.kBestellung.ToString(), SqlDbType.Int));
