@@ -398,21 +398,26 @@ namespace melveFen.ControllerClasses
 
         private void ActionEbayAngeboteLoeschen(object sender, ActionRunEventArgs<IList<EbayAngebotViewmodelBase>> actionRunEventArgs)
         {
-            // The wait cursor stays set if AngeboteLoeschen throws, because the reset is not in a
-            // finally block.
+            // The wait cursor is reset in a finally block, so it is restored even if
+            // AngeboteLoeschen throws.
             Form.Cursor = Cursors.WaitCursor;
 
-            // Each row is mapped to its business object before deletion; the overview is refreshed
-            // only when the delete dialog returns OK.
-            System.Windows.Forms.DialogResult result = EbayGeneralOptionsTools.AngeboteLoeschen(actionRunEventArgs.Element.Select(GetEbayAngebotBusiness).Cast<IEbayAngebotBase>().ToList());
-
-            if (result == System.Windows.Forms.DialogResult.OK)
+            try
             {
-                //wenn angebote erfolgreich gelöscht wurden soll die ansicht aktualisiert werden
-                RefreshView();
-            }
+                // Each row is mapped to its business object before deletion; the overview is refreshed
+                // only when the delete dialog returns OK.
+                System.Windows.Forms.DialogResult result = EbayGeneralOptionsTools.AngeboteLoeschen(actionRunEventArgs.Element.Select(GetEbayAngebotBusiness).Cast<IEbayAngebotBase>().ToList());
 
-            Form.Cursor = Cursors.Default;
+                if (result == System.Windows.Forms.DialogResult.OK)
+                {
+                    //wenn angebote erfolgreich gelöscht wurden soll die ansicht aktualisiert werden
+                    RefreshView();
+                }
+            }
+            finally
+            {
+                Form.Cursor = Cursors.Default;
+            }
         }
 
 
