@@ -401,19 +401,20 @@ namespace melveFen.ControllerClasses
                     {
                         AbgleichController abgleichController = new AbgleichController(connector, null);
                         abgleichController.StartForm();
-                        // The protocols are overwritten per shop, so only the last synced shop's
-                        // texts are shown at the end.
+                        // The sync and warning protocols are overwritten per shop, so only the last
+                        // synced shop's texts are shown at the end; errors are collected across shops.
                         protokoll = abgleichController.SyncProtokoll;
-                        errorProtokoll = abgleichController.ErrorProtokoll;
+                        if (!string.IsNullOrWhiteSpace(abgleichController.ErrorProtokoll))
+                            errorProtokoll = string.IsNullOrWhiteSpace(errorProtokoll) ? abgleichController.ErrorProtokoll : errorProtokoll + System.Environment.NewLine + abgleichController.ErrorProtokoll;
                         warningProtokoll = abgleichController.WarningProtokoll;
                     }
                     else
                     {
                         var error = "Fehler beim Verbindungsaufbau: " + errorMessage;
                         DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMultipleErrors(new AggregateException(new Exception(error)));
-                        // A connection failure here ends the whole run immediately, and no
-                        // protocol of earlier shops is displayed.
-                        return;
+                        // A connection failure here skips all remaining shops; the protocols of
+                        // earlier shops are still displayed.
+                        break;
                     }
                 }
             }
