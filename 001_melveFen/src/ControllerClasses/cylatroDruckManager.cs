@@ -588,9 +588,9 @@ namespace melveFen.ControllerClasses
             string CustomLanguage = "";
             int kKundenGruppe = 1;
             var zone = GetSteuerzone();
-            // This supplier order is printed with the shipping-label type and the template passed
-            // in, unlike DruckeLieferantenBestellung.
-            LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Versandetikett, int.Parse(kDruckVorlage), InternalKey, kFirma, kSprache, cDevice, CustomLanguage, kKundenGruppe, zone, Data);
+            // This supplier order is printed with the supplier-order type and the template passed
+            // in, like DruckeLieferantenBestellung.
+            LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.LieferantenBestellungPreisAnfrage, int.Parse(kDruckVorlage), InternalKey, kFirma, kSprache, cDevice, CustomLanguage, kKundenGruppe, zone, Data);
         }
 
         public static void DruckeLieferantenBestellung(int kBestellung, int kDruckVorlage, DruckVorgang device)
