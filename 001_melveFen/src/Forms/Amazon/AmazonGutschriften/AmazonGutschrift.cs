@@ -263,11 +263,16 @@ public class AmazonGutschrift : ObservableObject, IListViewCustomRendering
 
     /// <summary>
     /// Looks up the display name for a raw condition value and caches one proxy per distinct raw
-    /// value in a static dictionary shared by all rows. A null value makes ContainsKey throw, so
-    /// callers must pass a non-null key.
+    /// value in a static dictionary shared by all rows. A null value is returned as is, without a
+    /// lookup.
     /// </summary>
     private string GetArtikelzustand(string value)
     {
+        if (value == null)
+        {
+            return value;
+        }
+
         var items = _artikelZustandDictionary.ContainsKey(value) ? _artikelZustandDictionary[value] : null;
 
         if (items == null)
@@ -282,11 +287,16 @@ public class AmazonGutschrift : ObservableObject, IListViewCustomRendering
     }
 
     /// <summary>
-    /// Same caching scheme as GetArtikelzustand, applied to return reasons. It has the same
-    /// non-null key requirement.
+    /// Same caching scheme as GetArtikelzustand, applied to return reasons. It handles a null value
+    /// the same way.
     /// </summary>
     private string GetRueckgabegrund(string value)
     {
+        if (value == null)
+        {
+            return value;
+        }
+
         var items = _retourGrundDictionary.ContainsKey(value) ? _retourGrundDictionary[value] : null;
 
         if (items == null)
