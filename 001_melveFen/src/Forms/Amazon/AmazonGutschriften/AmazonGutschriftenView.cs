@@ -215,6 +215,11 @@ WHERE pf_amazon_retourpos.nStatus IN ({canChangeStatusString})
         // PropertyChanged a second time.
         if ( ListDatasource != value )
         {
+          if ( ListDatasource != null )
+          {
+            ListDatasource.PropertyChanged -= ViewModelOnPropertyChanged;
+          }
+
           ModelBinder.DataSource = value;
 
           if ( value != null )
