@@ -38,7 +38,7 @@ internal class KomplexArtikelzustand
                 DisplayName = "Neuware";
                 break;
             case "DEFECTIVE":
-                DisplayName = "Geöffnet";
+                DisplayName = "Defekt";
                 break;
             case "OpenBoxFunctional":
                 DisplayName = "Geöffnet & Voll funktionsfähig";
