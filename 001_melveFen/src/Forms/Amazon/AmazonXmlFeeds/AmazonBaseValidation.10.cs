@@ -135,7 +135,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds {
                             PackageDimensionWeightUnit = nValue;
                             PackageDimensionWeightUnitValid = true;
                         }
-                    return false;
+                    return PackageDimensionWeightUnitValid;
 
                 case "cmb_Product_PackageDimensionShippingWeightUnit":
                         PackageDimensionShippingWeightUnit = "";
@@ -147,7 +147,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds {
                         }
                     return PackageDimensionShippingWeightUnitValid;
 
-                case "cmb_MSRPW ithTax_Currency":
+                case "cmb_MSRPWithTax_Currency":
                     if (nCombobox.SelectedIndex > -1)
                         if (!string.IsNullOrWhiteSpace(nValue)) {
                             MSRPUnit = nValue;
