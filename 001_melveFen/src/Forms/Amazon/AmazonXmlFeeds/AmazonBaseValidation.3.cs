@@ -170,7 +170,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
 
 			get
 			{
-				if (PackageDimensionWeightValid && !PackageDimensionWidthUnitValid)
+				if (PackageDimensionShippingWeightValid && !PackageDimensionShippingWeightUnitValid)
 				{
 					ErrorMessage = "Package Dimensions » Shipping Weight " + Message.Missing;
 					return true;
@@ -185,7 +185,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
 		{
 			get
 			{
-				if (PackageDimensionWeightUnitValid && PackageDimensionWeightValid)
+				if (PackageDimensionShippingWeightUnitValid && PackageDimensionShippingWeightValid)
 				{
 
 					return true;
