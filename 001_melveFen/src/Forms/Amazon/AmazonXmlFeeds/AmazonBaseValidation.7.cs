@@ -98,10 +98,10 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
                 XmlNode xRebateEnd = _xml.CreateElement("EndDate");
                 xRebateInfo.AppendChild(xRebateEnd);
                 xRebateEnd.InnerText = RebateEnd;
-                XmlNode xRebateMessage = _xml.CreateElement("MerchantURL");
+                XmlNode xRebateMessage = _xml.CreateElement("RebateMessage");
                 xRebateInfo.AppendChild(xRebateMessage);
                 xRebateMessage.InnerText = RebateMessage;
-                XmlNode xRebateName = _xml.CreateElement("MerchantRebateMessage");
+                XmlNode xRebateName = _xml.CreateElement("RebateName");
                 xRebateInfo.AppendChild(xRebateName);
                 xRebateName.InnerText = RebateName;
             }
