@@ -16,12 +16,13 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
             // walks it.
             foreach (XmlNode node in nLOL2ehnf9R)
             {
-                EuTL2fQDqBW.RemoveChild(node);
+                node.ParentNode.RemoveChild(node);
             }
+            // The removed nodes are forgotten, so a second call does not remove them again.
+            nLOL2ehnf9R.Clear();
 
-            // Selects every element with no child elements, at any depth; text-only leaves match
-            // too.
-            XmlNodeList nodeList = EuTL2fQDqBW.SelectNodes("//*[count(*)=0]");
+            // Selects every element with no child elements and no text, at any depth.
+            XmlNodeList nodeList = EuTL2fQDqBW.SelectNodes("//*[count(*)=0 and not(text())]");
             // Iterates backwards so removing a node never shifts the index of one still to be
             // visited; each node's own parent is used because matches lie at any depth.
             for (int i = (nodeList.Count - 1); i >= 0; i--)
@@ -38,9 +39,8 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
             {
                 if (node.Name.Contains("Priority") || node.Name.Contains("PRIORITY"))
                 {
-                    // Only nodes whose value is exactly "PriorityValue" are collected; element
-                    // nodes have a null Value.
-                    if (node.Value == "PriorityValue")
+                    // Only nodes whose text is exactly "PriorityValue" are collected.
+                    if (node.InnerText == "PriorityValue")
                     {
                         nLOL2ehnf9R.Add(node);
                     }
