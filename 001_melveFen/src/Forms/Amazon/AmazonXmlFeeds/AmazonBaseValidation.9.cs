@@ -195,9 +195,10 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
                     break;
 
                 case Constants.TAG_REBATE_MESSAGE:
-                    // This case does not reset RebateMessage or RebateMessageValid first. A
-                    // rejected entry keeps the last accepted message and flag, and that old flag
-                    // is what gets returned.
+                    this.RebateMessage = string.Empty;
+                    this.RebateMessageValid = false;
+
+                    // The Rebate Message must be 1 to 250 characters and not only whitespace.
                     if (!string.IsNullOrWhiteSpace(control.Text) && control.Text.Length <= 250)
                     {
                         this.RebateMessage = control.Text;
