@@ -92,42 +92,42 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
 					#region Auto & Motorrad - Zubehör
 					else if (AmazonCategory == "Auto & Motorrad: Zubehör")
 					{
-						list.Add((SafetyRating)Enum.Parse(typeof(SafetyRating), cb.SelectedItem.ToString()));
+						if (cb2.SelectedItem != null) list.Add((SafetyRating)Enum.Parse(typeof(SafetyRating), cb2.SelectedItem.ToString()));
 					}
 					#endregion
 
 					#region Auto & Motorrad - Übergroßes Zubehör - Übergroßes Zubehör
 					else if (AmazonCategory == "uebergrosses" && cName == "UebergroßesZubehör")
 					{
-						list.Add((LengthDimension)Enum.Parse(typeof(LengthDimension), cb.SelectedItem.ToString()));
+						if (cb2.SelectedItem != null) list.Add((LengthDimension)Enum.Parse(typeof(LengthDimension), cb2.SelectedItem.ToString()));
 					}
 					#endregion
 
 					#region Camera & Photo - Camcorder
 					else if (AmazonCategory == "cameraphoto" && cName == "ComboBoxCategoryCamcorder" && AmazonSubCategory == "camcorder")
 					{
-						list.Add((CamcorderFeatures)Enum.Parse(typeof(CamcorderFeatures), cb.SelectedItem.ToString()));
+						if (cb2.SelectedItem != null) list.Add((CamcorderFeatures)Enum.Parse(typeof(CamcorderFeatures), cb2.SelectedItem.ToString()));
 					}
 					#endregion
 
 					#region Camera & Photo - BagCase
 					else if (AmazonCategory == "cameraphoto" && cName == "ComboBoxCategoryBagCase" && AmazonSubCategory == "bagcase")
 					{
-						list.Add((BagCaseFeatures)Enum.Parse(typeof(BagCaseFeatures), cb.SelectedItem.ToString()));
+						if (cb2.SelectedItem != null) list.Add((BagCaseFeatures)Enum.Parse(typeof(BagCaseFeatures), cb2.SelectedItem.ToString()));
 					}
 					#endregion
 
 					#region Camera & Photo - Telescope
 					else if (AmazonCategory == "cameraphoto" && cName == "ComboBoxCategoryTelescope")
 					{
-						list.Add((TelescopeTelescopeType)Enum.Parse(typeof(TelescopeTelescopeType), cb.SelectedItem.ToString()));
+						if (cb2.SelectedItem != null) list.Add((TelescopeTelescopeType)Enum.Parse(typeof(TelescopeTelescopeType), cb2.SelectedItem.ToString()));
 					}
 					#endregion
 
 					#region Camera & Photo - Microscope
 					else if (AmazonCategory == "cameraphoto" && cName == "ComboBoxCategoryMicroscope")
 					{
-						list.Add((MicroscopeFeatures)Enum.Parse(typeof(MicroscopeFeatures), cb.SelectedItem.ToString()));
+						if (cb2.SelectedItem != null) list.Add((MicroscopeFeatures)Enum.Parse(typeof(MicroscopeFeatures), cb2.SelectedItem.ToString()));
 					}
 					#endregion
 				}
