@@ -113,7 +113,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
             }
             else if (name == "ToyAwardName")
             {
-                foreach (FieldInfo field in typeof(melveFen.Classes.plattformen.AmazonFeeds.Products.ToysBaby.ToysBabyToyAwardName).GetFields())
+                foreach (FieldInfo field in typeof(melveFen.Classes.plattformen.AmazonFeeds.Products.ToysBaby.ToysBabyToyAwardName).GetFields(BindingFlags.Public | BindingFlags.Static))
                 {
                     // Here the filter is different: it drops names containing "TOYS" instead of
                     // names with underscores.
@@ -130,7 +130,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
                 if (myCategory == "BABY_PRODUCT")
                 {
 
-                    foreach (FieldInfo field in typeof(melveFen.Classes.plattformen.AmazonFeeds.Products.ToysBaby.ToysBabyToyAwardName).GetFields())
+                    foreach (FieldInfo field in typeof(melveFen.Classes.plattformen.AmazonFeeds.Products.ToysBaby.ToysBabyToyAwardName).GetFields(BindingFlags.Public | BindingFlags.Static))
                     {
                         if (!(field.Name.Contains("TOYS")))
                         {
@@ -140,7 +140,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
                 }
                 else
                 {
-                    foreach (FieldInfo field in typeof(melveFen.Classes.plattformen.AmazonFeeds.AmazonBase.LengthUnitOfMeasure).GetFields())
+                    foreach (FieldInfo field in typeof(melveFen.Classes.plattformen.AmazonFeeds.AmazonBase.LengthUnitOfMeasure).GetFields(BindingFlags.Public | BindingFlags.Static))
                     {
                         if (!(field.Name.Contains("Age_")))
                         {
