@@ -210,6 +210,18 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                     classification.WaterResistanceLevel = (WaterResistanceLevelType)Enum.Parse(typeof(WaterResistanceLevelType), cbx.SelectedItem.ToString());
                     break;
 
+                case "ClothingSleeveType":
+                    classification.SleeveType = cbx.SelectedItem.ToString();
+                    break;
+
+                case "ClothingControlType":
+                    classification.ControlType = cbx.SelectedItem.ToString();
+                    break;
+
+                case "ClothingClosureType":
+                    classification.ApparelClosureType = cbx.SelectedItem.ToString();
+                    break;
+
                 default:
                     // An unmatched combo box is reported but still returns true.
                     privaNix.cylatroMessageBox.Show("Combobox nicht gefunden:\n" + Wert, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
@@ -399,35 +411,41 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             break;
 
                         case "ClothingWaistSize_Value":
-                            // The text goes through LocalizeString before decimal.Parse, which
-                            // uses the current culture. Empty or non-numeric text throws
-                            // FormatException. The measurement object must already exist, since
-                            // only its Value is set.
-                            classification.WaistSize.Value = decimal.Parse(prireTec.cylatroLocalizer.LocalizeString(siText));
+                            // The text goes through LocalizeString before decimal.TryParse, which
+                            // uses the current culture. Empty or non-numeric text is not stored.
+                            // The measurement object must already exist, since only its Value is set.
+                            if (decimal.TryParse(prireTec.cylatroLocalizer.LocalizeString(siText), out decimal waistValue))
+                                classification.WaistSize.Value = waistValue;
                             break;
 
                         case "ClothingInseamLength_Value":
-                            classification.InseamLength.Value = decimal.Parse(prireTec.cylatroLocalizer.LocalizeString(siText));
+                            if (decimal.TryParse(prireTec.cylatroLocalizer.LocalizeString(siText), out decimal inseamValue))
+                                classification.InseamLength.Value = inseamValue;
                             break;
 
                         case "ClothingSleeveLength_Value":
-                            classification.SleeveLength.Value = decimal.Parse(prireTec.cylatroLocalizer.LocalizeString(siText));
+                            if (decimal.TryParse(prireTec.cylatroLocalizer.LocalizeString(siText), out decimal sleeveValue))
+                                classification.SleeveLength.Value = sleeveValue;
                             break;
 
                         case "ClothingNeckSize_Value":
-                            classification.NeckSize.Value = decimal.Parse(prireTec.cylatroLocalizer.LocalizeString(siText));
+                            if (decimal.TryParse(prireTec.cylatroLocalizer.LocalizeString(siText), out decimal neckValue))
+                                classification.NeckSize.Value = neckValue;
                             break;
 
                         case "ClothingChestSize_Value":
-                            classification.ChestSize.Value = decimal.Parse(prireTec.cylatroLocalizer.LocalizeString(siText));
+                            if (decimal.TryParse(prireTec.cylatroLocalizer.LocalizeString(siText), out decimal chestValue))
+                                classification.ChestSize.Value = chestValue;
                             break;
 
                         case "ClothingLegDiameter_Value":
-                            classification.LegDiameter.Value = decimal.Parse(prireTec.cylatroLocalizer.LocalizeString(siText));
+                            if (decimal.TryParse(prireTec.cylatroLocalizer.LocalizeString(siText), out decimal legValue))
+                                classification.LegDiameter.Value = legValue;
                             break;
 
                         case "ClothingItemRise_Value":
-                            classification.ItemRise.Value = decimal.Parse(prireTec.cylatroLocalizer.LocalizeString(siText));
+                            if (decimal.TryParse(prireTec.cylatroLocalizer.LocalizeString(siText), out decimal riseValue))
+                                classification.ItemRise.Value = riseValue;
                             break;
                     }
                     break;
