@@ -44,6 +44,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses {
                 case "DisplayDiameter":
                 case "DisplayWeight":
                 case "DisplayVolume":
+                case "VolumeCapacity":
                     return AmazonBaseControlCreator.CreateGroupBoxForDimension(cName, info);
                 case "MaterialComposition":
                     return AmazonBaseControlCreator.CreateGroupBoxForString(cName, info, 24);
@@ -130,7 +131,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses {
 
                 default:
                     // Unknown subcategories only log; the method still returns true.
-                    Debug.WriteLine("Not available Home {0}",cName);
+                    Debug.WriteLine($"Not available Home {cName}");
                     break;                    
             }
 
@@ -183,6 +184,10 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses {
                         klasse.DisplayWeight.unitOfMeasure = (melveFen.Classes.plattformen.AmazonFeeds.AmazonBase.WeightUnitOfMeasure)Enum.Parse(typeof(melveFen.Classes.plattformen.AmazonFeeds.AmazonBase.WeightUnitOfMeasure), CB.SelectedItem.ToString());
                         return true;
 
+                case "DisplayVolume_unitOfMeasure":
+                        klasse.DisplayVolume.unitOfMeasure = (melveFen.Classes.plattformen.AmazonFeeds.AmazonBase.VolumeUnitOfMeasure)Enum.Parse(typeof(melveFen.Classes.plattformen.AmazonFeeds.AmazonBase.VolumeUnitOfMeasure), CB.SelectedItem.ToString());
+                        return true;
+
                 case "VolumeCapacity_unitOfMeasure":
                         klasse.VolumeCapacity.unitOfMeasure = (melveFen.Classes.plattformen.AmazonFeeds.AmazonBase.VolumeUnitOfMeasure)Enum.Parse(typeof(melveFen.Classes.plattformen.AmazonFeeds.AmazonBase.VolumeUnitOfMeasure), CB.SelectedItem.ToString());
                         return true;
@@ -220,7 +225,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses {
                     break;
 
                 default:
-                    Debug.WriteLine("Not available Home {0}",cName);
+                    Debug.WriteLine($"Not available Home {cName}");
                     break;
             }
 
@@ -264,29 +269,40 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses {
                     return true;
 
                 case "DisplayLength_value":
-                    // The text is passed through the localizer before decimal.Parse, which throws
-                    // on empty or non-numeric input instead of returning false.
-                    klasse.DisplayLength.Value = decimal.Parse(cylatroLocalizer.LocalizeString(thisValue));
+                    // The text is passed through the localizer before parsing; empty or
+                    // non-numeric input returns false.
+                    if (!decimal.TryParse(cylatroLocalizer.LocalizeString(thisValue), out var dLength)) return false;
+                    klasse.DisplayLength.Value = dLength;
                     return true;
 
                 case "DisplayWidth_value":
-                    klasse.DisplayWidth.Value = decimal.Parse(cylatroLocalizer.LocalizeString(thisValue));
+                    if (!decimal.TryParse(cylatroLocalizer.LocalizeString(thisValue), out var dWidth)) return false;
+                    klasse.DisplayWidth.Value = dWidth;
                     return true;
 
                 case "DisplayHeight_value":
-                    klasse.DisplayHeight.Value = decimal.Parse(cylatroLocalizer.LocalizeString(thisValue));
+                    if (!decimal.TryParse(cylatroLocalizer.LocalizeString(thisValue), out var dHeight)) return false;
+                    klasse.DisplayHeight.Value = dHeight;
                     return true;
 
                 case "DisplayDepth_value":
-                    klasse.DisplayDepth.Value = decimal.Parse(cylatroLocalizer.LocalizeString(thisValue));
+                    if (!decimal.TryParse(cylatroLocalizer.LocalizeString(thisValue), out var dDepth)) return false;
+                    klasse.DisplayDepth.Value = dDepth;
                     return true;
 
                 case "DisplayDiameter_value":
-                    klasse.DisplayDiameter.Value = decimal.Parse(cylatroLocalizer.LocalizeString(thisValue));
+                    if (!decimal.TryParse(cylatroLocalizer.LocalizeString(thisValue), out var dDiameter)) return false;
+                    klasse.DisplayDiameter.Value = dDiameter;
                     return true;
 
                 case "DisplayWeight_value":
-                    klasse.DisplayWeight.Value = decimal.Parse(cylatroLocalizer.LocalizeString(thisValue));
+                    if (!decimal.TryParse(cylatroLocalizer.LocalizeString(thisValue), out var dWeight)) return false;
+                    klasse.DisplayWeight.Value = dWeight;
+                    return true;
+
+                case "DisplayVolume_value":
+                    if (!decimal.TryParse(cylatroLocalizer.LocalizeString(thisValue), out var dVolume)) return false;
+                    klasse.DisplayVolume.Value = dVolume;
                     return true;
 
                 case "ItemPackageQuantity":
@@ -364,7 +380,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses {
                     break;
 
                 default:
-                    Debug.WriteLine("Not available Home {0}",cName);
+                    Debug.WriteLine($"Not available Home {cName}");
                     break;                    
             }
 
