@@ -77,9 +77,9 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
                 else
                     Regex = null;
 
-                // The database type replaces only a plain "int" property type. This lets a
+                // The database type replaces only an int ("int32") property type. This lets a
                 // database type such as "smallmoney" send an int property to the decimal check.
-                if (Type == "int" && aas.cType != "int")
+                if (Type == "int32" && aas.cType != "int")
                     Type = aas.cType;
 
                 Valid = true;
@@ -124,7 +124,8 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
                 Debug.WriteLine(string.Format("AmazonDynamic: {0} nicht registriert.", Name));
 
             // The Tag holds this instance, so the control can be traced back to its rules.
-            this.Control.Tag = this;
+            if (this.Control != null)
+                this.Control.Tag = this;
         }
 
         #endregion
@@ -251,11 +252,11 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
                 return false;
 
             // Length limits here apply to the raw text, before it is normalised below. -1 means no
-            // limit was loaded.
+            // limit was loaded; a MaxLength of zero or less sets no upper limit.
             if (MinLength != -1 && Wert.Length < MinLength)
                 return false;
 
-            if (MaxLength != -1 && Wert.Length > MaxLength)
+            if (MaxLength > 0 && Wert.Length > MaxLength)
                 return false;
 
             // The stored value becomes the parsed decimal with any comma turned into a point, so
@@ -337,6 +338,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
         #region Constructor
 
         public AmazonException(string Message, Exception InnerException = null)
+            : base(Message, InnerException)
         {
             this.Message = Message;
             this.InnerException = InnerException;
