@@ -27,7 +27,16 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
             // The form is shown before the work starts, because the constructor blocks until every
             // statement has run and the form has closed.
             this.Show();
-            UpdateDB();
+            try
+            {
+                UpdateDB();
+            }
+            catch
+            {
+                this.UseWaitCursor = false;
+                this.Close();
+                throw;
+            }
 
         }
         private void UpdateDB()
@@ -44,8 +53,8 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
                 Application.DoEvents();
                 prireTec.DB.executeCommandSQL(strSQL);
             }
-            // Reached only if no command throws; an exception leaves the form open with the wait
-            // cursor on.
+            // Reached only if no command throws; on an exception the constructor closes the form
+            // and rethrows.
             this.progressBar1.Value = this.progressBar1.Maximum;
             this.UseWaitCursor = false;
             this.Close();
