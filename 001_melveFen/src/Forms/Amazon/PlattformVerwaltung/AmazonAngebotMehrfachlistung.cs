@@ -210,12 +210,13 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
                         item.KUser, SqlText(oAngebotNeu.cSellerSKU), oAngebotNeu.kUser, oAngebotNeu.nPlattform);
                     DB.executeCommandSQL(strSQL);
                     oAngebotNeu.SetValue("kUser", item.KUser);
+                }
 
                     //falls das Angebot bei einer anderen Plattform eingestellt werden soll, dann setze diese auch neu.
                     var itemPlattform = (cylatroComboBoxItemAmazon) cbMarktplatz.SelectedItem;
                     String strItem = null;
                     if (item.EU) {
-                        strItem = itemPlattform.Plattform;
+                        strItem = itemPlattform?.Plattform;
                     }
                     else {
                         strItem = item.Plattform;
@@ -227,7 +228,6 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
                             DB.executeCommandSQL(strSQL);
                             oAngebotNeu.SetValue("nPlattform", strItem);
                         }
-                }
 
                 if (tbASIN.Text == "") {
                     cylatroMessageBox.Show("Bitte geben Sie eine ASIN, EAN, ISBN oder UPC ein", MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -294,6 +294,11 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
             string cPlattform;
             if (itemAccount.EU) {
                 var itemPlattform = (cylatroComboBoxItemAmazon) cbMarktplatz.SelectedItem;
+                if (itemPlattform == null) {
+                    cylatroMessageBox.Show("Bitte wählen Sie einen Marktplatz aus.", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                        MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 cPlattform = itemPlattform.Plattform;
             }
             else {
@@ -377,7 +382,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
             if (!bVorbereitetesAngebot) {
                 var dboAmazonAngebotVater = new dbPf_amazon_angebot_vater();
                 dboAmazonAngebotVater.set("cSellerSKU", cSellerSKU);
-                dboAmazonAngebotVater.set("kUser", kUser);
+                dboAmazonAngebotVater.set("kUser", ckUser);
                 dboAmazonAngebotVater.set("nPlattform", cPlattform);
                 dboAmazonAngebotVater.set("cSellerSKUVater", cSellerSKUVater);
                 //prüfen ob Angebot nicht schon existiert
@@ -393,7 +398,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
 
             var dboAmazonAngebotNeu = new dbPf_amazon_angebot_neu();
             dboAmazonAngebotNeu.set("cSellerSKU", cSellerSKU);
-            dboAmazonAngebotNeu.set("kUser", kUser);
+            dboAmazonAngebotNeu.set("kUser", ckUser);
             dboAmazonAngebotNeu.set("nPlattform", cPlattform);
             dboAmazonAngebotNeu.select3PK("cSellerSKU", "kUser", "nPlattform");
             dboAmazonAngebotNeu.set("nQuantity", cMaxBestand);
@@ -423,9 +428,9 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
                                   SqlText(cSellerSKUVater) + "' AND kUser=" + kUser +
                                   " AND nPlattform = " + cPlattform) != "") {
                 var old_dboAmazonAngebotNeu = new dbPf_amazon_angebot_neu();
-                old_dboAmazonAngebotNeu.set("cSellerSKU", cSellerSKU);
+                old_dboAmazonAngebotNeu.set("cSellerSKU", cSellerSKUVater);
                 old_dboAmazonAngebotNeu.set("kUser", kUser);
-                old_dboAmazonAngebotNeu.set("nPlattfrom", cPlattform);
+                old_dboAmazonAngebotNeu.set("nPlattform", cPlattform);
                 old_dboAmazonAngebotNeu.select3PK("cSellerSKU", "kUser", "nPlattform");
                 dboAmazonAngebotNeu.set("cName", old_dboAmazonAngebotNeu.get("cName"));
             }
@@ -442,7 +447,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
 
             DB.executeCommandSQL(
                 "UPDATE pf_amazon_angebot_neu set cLetzterFehler = NULL WHERE cSellerSKU = '" + SqlText(cSellerSKU) +
-                "' AND kUser = " + kUser + " AND nPlattform = " + cPlattform);
+                "' AND kUser = " + ckUser + " AND nPlattform = " + cPlattform);
 
             DialogResult = DialogResult.OK;
             Close();
@@ -512,6 +517,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
                     "Fehler beim Einstellen. In CYLATRO-Wawi existiert ein anderer Artikel mit der Artikelnummer (" +
                     tbcSellerSKU.Text + "). Bitte wählen Sie eine andere Artikelnummer.", MessageBoxButtons.OK, MessageBoxIcon.Error,
                     MessageBoxDefaultButton.Button1);
+                return false;
             }
 
             return true;
