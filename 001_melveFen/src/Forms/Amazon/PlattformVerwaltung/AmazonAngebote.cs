@@ -714,7 +714,7 @@ AND nPlattform = @nPlattform";
         /// </summary>
         private void ChangeVerfDat()
         {
-            AmazonVerfuegbarkeitsdatum oAmazonVerfuegbarkeitsdatum = new AmazonVerfuegbarkeitsdatum();
+            using (AmazonVerfuegbarkeitsdatum oAmazonVerfuegbarkeitsdatum = new AmazonVerfuegbarkeitsdatum())
             if (oAmazonVerfuegbarkeitsdatum.ShowDialog() == DialogResult.OK)
             {
                 talteNor.cylatroProgressbar.show("Verfügbarkeitsdatum bei den markierten Angeboten setzen", "Verfügbarkeitsdatum setzen", true, false, "");
@@ -745,8 +745,8 @@ AND nPlattform = @nPlattform";
         /// </summary>
         private void EditBearbeitungszeit()
         {
-            AmazonBearbeitungszeit oAmazonBearbeitungszeit = new AmazonBearbeitungszeit();
             int nValue;
+            using (AmazonBearbeitungszeit oAmazonBearbeitungszeit = new AmazonBearbeitungszeit())
             if (oAmazonBearbeitungszeit.ShowDialog() == DialogResult.OK)
             {
                 talteNor.cylatroProgressbar.show("Bearbeitungszeit bei den markierten Angeboten setzen", "Bearbeitungszeit setzen", true, false, "");
@@ -797,7 +797,7 @@ AND nPlattform = @nPlattform";
         /// </summary>
         private void EditVersandkosten()
         {
-            AmazonAngebotVersandkosten oAmazonAngebotVersandkosten = new AmazonAngebotVersandkosten();
+            using (AmazonAngebotVersandkosten oAmazonAngebotVersandkosten = new AmazonAngebotVersandkosten())
             if (oAmazonAngebotVersandkosten.ShowDialog() == DialogResult.OK)
             {
                 talteNor.cylatroProgressbar.show("Versandkosten bei den markierten Angeboten setzen", "Versandkosten setzen", true, false, "");
@@ -831,6 +831,11 @@ AND nPlattform = @nPlattform";
             foreach (cylatroObject oCylatroObject in this.lvAngebot.SelectedCYLATROObjects)
             {
                 cSku = oCylatroObject.GetStringOrDefault("cSellerSKU", null);
+                if (lCSellerSkus.Count > 0 && (nExtUser != oCylatroObject.GetInt32OrDefault("kUser", 0) || nExtPlattformID != oCylatroObject.GetInt32OrDefault("nPlattform", 0)))
+                {
+                    cylatroMessageBox.Show("Bitte markieren Sie nur Angebote eines Accounts und eines Marktplatzes.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 nExtUser = oCylatroObject.GetInt32OrDefault("kUser", 0);
                 nExtPlattformID = oCylatroObject.GetInt32OrDefault("nPlattform", 0);
                 lCSellerSkus.Add(cSku);
@@ -877,7 +882,7 @@ AND nPlattform = @nPlattform";
                 return;
             }
 
-            var frm = new AmazonAngebotExArtikelImport(true);
+            using (var frm = new AmazonAngebotExArtikelImport(true))
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -1072,7 +1077,7 @@ AND nPlattform = @nPlattform";
                                                  oDataRow.GetInt32OrDefault("kUser", -1),
                                                  oDataRow.GetInt32OrDefault("nPlattform", -1));
             }
-            var oAmazonAngeboteAPARules = new AmazonAngeboteAPARules(oAngebot, oAngebotExt);
+            using (var oAmazonAngeboteAPARules = new AmazonAngeboteAPARules(oAngebot, oAngebotExt))
             if (oAmazonAngeboteAPARules.ShowDialog() == DialogResult.OK)
             {
                 if (oAmazonAngeboteAPARules.UseGLD && oAmazonAngeboteAPARules.PreisBerechnen || !oAmazonAngeboteAPARules.UseGLD && !oAmazonAngeboteAPARules.PreisBerechnen)
@@ -1186,7 +1191,7 @@ AND nPlattform = @nPlattform";
         {
             if (this.lvAngebot.SelectedIndices.Count > 0)
             {
-                AmazonAngebotMaxBestandNeu oAmazonAngebotMaxBestandNeu = new AmazonAngebotMaxBestandNeu();
+                using (AmazonAngebotMaxBestandNeu oAmazonAngebotMaxBestandNeu = new AmazonAngebotMaxBestandNeu())
                 if (oAmazonAngebotMaxBestandNeu.ShowDialog() == DialogResult.OK)
                 {
                     var lArtikelError = new cylatroPf_amazon_angebot_extList();
@@ -1311,7 +1316,7 @@ AND kUser = @kUser";
 
                 if (oAngebot != null && oAngebotExt != null)
                 {
-                    AmazonAngeboteDetails oDetails = new AmazonAngeboteDetails(oAngebot, oAngebotExt);
+                    using (AmazonAngeboteDetails oDetails = new AmazonAngeboteDetails(oAngebot, oAngebotExt))
                     if (DialogResult.OK == oDetails.ShowDialog())
                     {
                         this.SetAngebot(oDetails.Angebot);
@@ -1364,7 +1369,7 @@ AND kUser = @kUser";
 
         private void btnNeueAngeboteEinstellen_Click(object sender, EventArgs e)
         {
-            var frm = new AmazonAngeboteNeu();
+            using (var frm = new AmazonAngeboteNeu())
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 if (sender != null)
@@ -1381,7 +1386,7 @@ AND kUser = @kUser";
                                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 return;
             }
-            var formPreiskalk = new PreiskalkulationGUI(this.lvAngebot, PreiskalkulationGUI.PreiskalkModeAmazon.AngebotLaufend);
+            using (var formPreiskalk = new PreiskalkulationGUI(this.lvAngebot, PreiskalkulationGUI.PreiskalkModeAmazon.AngebotLaufend))
             if (formPreiskalk.ShowDialog() == DialogResult.OK)
             {
                 if (sender != null)
