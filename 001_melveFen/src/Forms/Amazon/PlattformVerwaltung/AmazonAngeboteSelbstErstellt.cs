@@ -168,6 +168,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
                 if (e.ClickedItem.Name == "contextmenuJeweils") {
                     if (privaNix.cylatroMessageBox.Show("Alle aktiven Artikel auf Inaktiv setzen?", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK) {
 
+                        if (lvAngeboteSelbst.SelectedIndices.Count == 0) return;
                         lvAngeboteSelbst.BeginUpdate();
                         int SelectedN = lvAngeboteSelbst.SelectedIndices[0];
                         cylatroDataRow row = lvAngeboteSelbst.getDataRow(SelectedN);
@@ -177,9 +178,9 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
                         string nbFehler = prireTec.DB.getScalar("SELECT bFehler FROM Pf_amazon_angebot_selbsterstellt WHERE kPf_amazon_angebot_selbsterstellt = " + row.getPK("kPf_amazon_angebot_selbsterstellt") + " AND kWarenlager = " + row.getPK("kWarenlager") + " AND bFehler != " + 0 + ";", new prireTec.pelriTix[0]);
 
 
-                        SQLBlock += " UPDATE Pf_amazon_angebot_selbsterstellt SET bFehler = " + nbFehler + " WHERE bFehler = 0;";
+                        if (!string.IsNullOrEmpty(nbFehler)) SQLBlock += " UPDATE Pf_amazon_angebot_selbsterstellt SET bFehler = " + nbFehler + " WHERE bFehler = 0;";
 
-                        SQLBlock += " UPDATE Pf_amazon_angebot_selbsterstellt SET bFehler = " + nbFehler + " WHERE bFehler = 0;";
+                        if (!string.IsNullOrEmpty(nbFehler)) SQLBlock += " UPDATE Pf_amazon_angebot_selbsterstellt SET bFehler = " + nbFehler + " WHERE bFehler = 0;";
 
                         SQLBlock += " UPDATE Pf_amazon_angebot_selbsterstellt SET bFehler = 1 WHERE kPf_amazon_angebot_selbsterstellt = " + row.getPK("kPf_amazon_angebot_selbsterstellt") + " AND kWarenlager = " + row.getPK("kWarenlager") + " AND bFehler = " + 0 + ";";
 
