@@ -339,7 +339,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
                     }
                     // The selection is restored by position, not by value, so this depends on the
                     // rebuilt list keeping the original order.
-                    if (comboBox.Items.Count > 0)
+                    if (comboBox.Items.Count > 0 && current < comboBox.Items.Count)
                         comboBox.SelectedIndex = current;
                 }
             }
