@@ -385,6 +385,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
 
                 case "Categories":
                     
+                    makeRecoursion = false;
                     // bei Kategorien sind die Childs anzulegen
                     if (xmlNode.HasChildNodes)
                     {
