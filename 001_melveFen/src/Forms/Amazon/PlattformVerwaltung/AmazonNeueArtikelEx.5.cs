@@ -40,8 +40,21 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
                 // Image.FromFile keeps the file open for as long as the Image object lives, and it
                 // throws OutOfMemoryException for files GDI+ cannot decode, such as entries picked
                 // under "All files".
-                Image tmp = Image.FromFile(custom_chooseFile.FileName);
-                tmp.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                Image tmp;
+                try
+                {
+                    tmp = Image.FromFile(custom_chooseFile.FileName);
+                }
+                catch (OutOfMemoryException)
+                {
+                    cylatroMessageBox.Show("The selected file is not a supported image!", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+
+                using (tmp)
+                {
+                    tmp.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                }
                 art_img.pict = stream.ToArray();
                 art_img.nSize = (int)stream.Length;
                 art_img.nNr = listView1.VirtualListSize;
@@ -171,11 +184,21 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
                 // The stream is left open on purpose. Image.FromStream needs its source stream to
                 // stay readable for as long as the image is shown.
                 MemoryStream ms = new MemoryStream(item.pict);
+                Image oldImage = pictureBox6.Image;
                 pictureBox6.Image = Image.FromStream(ms);
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
             else
             {
+                Image oldImage = pictureBox6.Image;
                 pictureBox6.Image = null;
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -198,11 +221,16 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
         /// <summary>
         /// Without a user and a platform chosen, the category selection is undone and the platform
         /// tab is shown. Setting SelectedIndex to -1 raises this handler again, where it returns
-        /// through the same branch.
+        /// at once.
         /// </summary>
         private void comboBox1_SelectedIndexChanged(object c, EventArgs e)
         {
             Application.DoEvents();
+            if (comboBox1.SelectedIndex < 0)
+            {
+                return;
+            }
+
             if (_user == null || GetPlattform() < 0)
             {
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
@@ -326,8 +354,8 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
                     {
                         cylatroPf_amazon_item father_item = new cylatroPf_amazon_item();
                         // The parent item is found by the SKU pattern "IID" followed by the
-                        // article key, and only when the article has a parent (kVaterArtikel > 0).
-                        father_item.fillFromDB(string.Format("cSellerSKU = 'IID{0}'", _artikel.kArtikel), true);
+                        // parent article key, and only when the article has a parent (kVaterArtikel > 0).
+                        father_item.fillFromDB(string.Format("cSellerSKU = 'IID{0}'", _artikel.kVaterArtikel), true);
                         _selectedItem.kVaterItem = father_item.kItem;
                     }
 
@@ -415,11 +443,11 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
         private void btnChooseExportFile_Click(object c, EventArgs e)
         {
             OpenFileDialog dialog = new OpenFileDialog();
-            dialog.CheckFileExists = true;
+            dialog.CheckFileExists = false;
             dialog.CheckPathExists = true;
             dialog.Multiselect = false;
             dialog.RestoreDirectory = true;
-            dialog.Title = "(*.csv)|*.csv";
+            dialog.Filter = "(*.csv)|*.csv";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 textBox1.Text = dialog.FileName;
@@ -464,8 +492,8 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
             {
                 i++;
                 j++;
-                MySbInner.AppendLine(string.Format(@"<TR><TD>{0}</TD><TD>{1}</TD><TD>{2}</TD><TD>{3}</TD><TD>{4}</TD><TD>{5}</TD><TD>{6}</TD><TD>{7}</TD><TD>{8}</TD></TR>", cylatroPfAmazonValidation.cName, cylatroPfAmazonValidation.minLength, cylatroPfAmazonValidation.maxLength,
-                    cylatroPfAmazonValidation.cPattern, cylatroPfAmazonValidation.cType, string.IsNullOrWhiteSpace(cylatroPfAmazonValidation.@get("cHelp", true)) ? "-" : cylatroPfAmazonValidation.@get("cHelp", true), cylatroPfAmazonValidation.minOccurs, string.IsNullOrWhiteSpace(cylatroPfAmazonValidation.@get("Beispiel", true)) ? "&nbsp;" : cylatroPfAmazonValidation.@get("Beispiel", true), (j < 50) || (i == valList.lObject.Count) ? @"</TBODY>" : ""));
+                MySbInner.AppendLine(string.Format(@"<TR><TD>{0}</TD><TD>{1}</TD><TD>{2}</TD><TD>{3}</TD><TD>{4}</TD><TD>{5}</TD><TD>{6}</TD><TD>{7}</TD><TD>{8}</TD>{9}</TR>", cylatroPfAmazonValidation.cName, cylatroPfAmazonValidation.minLength, cylatroPfAmazonValidation.maxLength,
+                    cylatroPfAmazonValidation.cPattern, cylatroPfAmazonValidation.cType, string.IsNullOrWhiteSpace(cylatroPfAmazonValidation.@get("cHelp", true)) ? "-" : cylatroPfAmazonValidation.@get("cHelp", true), string.IsNullOrWhiteSpace(cylatroPfAmazonValidation.@get("Beispiel", true)) ? "&nbsp;" : cylatroPfAmazonValidation.@get("Beispiel", true), cylatroPfAmazonValidation.minOccurs, string.IsNullOrWhiteSpace(cylatroPfAmazonValidation.@get("maxOccurs", true)) ? "&nbsp;" : cylatroPfAmazonValidation.@get("maxOccurs", true), (j == 50) || (i == valList.lObject.Count) ? @"</TBODY>" : ""));
 
                 if (j == 50)
                 {
@@ -492,7 +520,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
             {
                 i++;
                 j++;
-                MySbInner.AppendLine(string.Format(@"<TR><TD>{0}</TD><TD>{1}</TD><TD>{2}</TD><TD>{3}</TD><TD>{4}</TD><TD>{5}</TD>{6}</TR>", katItem.kID, string.IsNullOrWhiteSpace(katItem.@get("cBeschreibung", true)) ? "-" : katItem.@get("cBeschreibung", true), katItem.cName, katItem.kBrowseNode, katItem.nPlattform, katItem.nEbene, (j < 50) || (i == katList.lObject.Count) ? @"</TBODY>" : ""));
+                MySbInner.AppendLine(string.Format(@"<TR><TD>{0}</TD><TD>{1}</TD><TD>{2}</TD><TD>{3}</TD><TD>{4}</TD><TD>{5}</TD>{6}</TR>", katItem.kID, string.IsNullOrWhiteSpace(katItem.@get("cBeschreibung", true)) ? "-" : katItem.@get("cBeschreibung", true), katItem.cName, katItem.kBrowseNode, katItem.nPlattform, katItem.nEbene, (j == 50) || (i == katList.lObject.Count) ? @"</TBODY>" : ""));
 
                 if (j == 50)
                 {
@@ -517,7 +545,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
             {
                 i++;
                 j++;
-                MySbInner.AppendLine(string.Format(@"<TR><TD>{0}</TD><TD>{1}</TD><TD>{2}</TD>{3}</TR>", transItem.cName, transItem.cEnglish, transItem.cGerman, (j < 50) || (i == transList.lObject.Count) ? @"</TBODY>" : ""));
+                MySbInner.AppendLine(string.Format(@"<TR><TD>{0}</TD><TD>{1}</TD><TD>{2}</TD>{3}</TR>", transItem.cName, transItem.cEnglish, transItem.cGerman, (j == 50) || (i == transList.lObject.Count) ? @"</TBODY>" : ""));
 
                 if (j == 50)
                 {
