@@ -317,8 +317,12 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
         private void cylatroListViewEx1_SelectedIndexChanged(object sender, EventArgs e) {
             // With no selection the preview and the selection are cleared, but the detail labels
             // keep the last image's values.
+            Image previousImage = pictureBox1.Image;
             if (cylatroListViewEx1.SelectedIndices.Count == 0) {
                 pictureBox1.Image = null;
+                if (previousImage != null) {
+                    previousImage.Dispose();
+                }
                 selectedArtikelbild = null;
                 return;
             }
@@ -329,6 +333,9 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung {
             // image.
             MemoryStream stream = new MemoryStream(selectedArtikelbild.pict);
             pictureBox1.Image = Image.FromStream(stream);
+            if (previousImage != null) {
+                previousImage.Dispose();
+            }
 
             label2.Text = selectedArtikelbild.nSize.ToString();
             label4.Text = selectedArtikelbild.nNr.ToString();
