@@ -371,9 +371,9 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
         private void prepareForAmazonButton_Click(object sender, EventArgs e)
         {
             string logFile = string.Empty;
-            var artikelBrowser = new BrowserGen(new BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode.Artikel, true,
+            using (var artikelBrowser = new BrowserGen(new BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode.Artikel, true,
                                                                   true, BrowserGen.jallaZaLagerAktiv.Alle, false,
-                                                                  false, logFile, false, false, -1, true));
+                                                                  false, logFile, false, false, -1, true)))
 
             // Exactly one chosen article goes to the single-article executer. Any other count goes
             // to the multi-article executer, including zero if the browser returns OK with nothing
@@ -440,7 +440,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
 
         private void viewArtikel_Click(object sender, EventArgs e)
         {
-            var artikelKey = SelectedArtikelkey();
+            var artikelKey = AreArtikelSelected() ? SelectedArtikelkey() : -1;
             // GetInt32OrDefault returns -1 when kArtikel is missing, so a key of 0 or less shows
             // "Artikel nicht gefunden" and no details window opens.
             if (artikelKey > 0)
