@@ -95,18 +95,24 @@ namespace melveFen.Forms.ArtikelVerwaltung.ArtikelDuplizieren
                 // adds another handler.
                 if (this.SourceArtikel != value)
                 {
+                    if (this.SourceArtikel != null)
+                    {
+                        this.SourceArtikel.PropertyChanged -= this.SourceArtikel_PropertyChanged;
+                    }
                     this.SourceArtikelBinder.DataSource = value;
                     // Keeps the header title in step when the source article's name changes while
                     // the dialog is open. Other property changes are ignored.
-                    this.SourceArtikel.PropertyChanged += (sender, e) =>
-                    {
-                        if (e.PropertyName == nameof(IArtikelProperties.Name))
-                        {
-                            this.RefreshHeaderText();
-                        }
-                    };
+                    this.SourceArtikel.PropertyChanged += this.SourceArtikel_PropertyChanged;
                     this.RefreshHeaderText();
                 }
+            }
+        }
+
+        private void SourceArtikel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(IArtikelProperties.Name))
+            {
+                this.RefreshHeaderText();
             }
         }
 
@@ -202,6 +208,10 @@ namespace melveFen.Forms.ArtikelVerwaltung.ArtikelDuplizieren
         {
             // Only the designer container is disposed here; the binders and their ErrorProviders
             // are not added to it.
+            if (disposing && this.SourceArtikelBinder?.DataSource != null)
+            {
+                this.SourceArtikelBinder.DataSource.PropertyChanged -= this.SourceArtikel_PropertyChanged;
+            }
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
