@@ -227,7 +227,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.Tabs
         {
             if (artikelTyp.ArtikelKey.IsNew())
             {
-                HideTabPageWithContent(GetTabPageFor(ArtikeldetailsTabPage.Bestaende));
+                HideTabPage(GetTabPageFor(ArtikeldetailsTabPage.Bestaende).Name);
             }
 
             HideTabPage(GetTabPageFor(ArtikeldetailsTabPage.Kombinationen).Name);
