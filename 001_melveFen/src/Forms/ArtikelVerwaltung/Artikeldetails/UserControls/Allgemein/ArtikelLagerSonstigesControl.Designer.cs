@@ -429,6 +429,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Allgemein
             this.cbLagerSonstigesAnduebergroesse.Size = new System.Drawing.Size(222, 17);
             this.cbLagerSonstigesAnduebergroesse.TabIndex = 7;
             this.cbLagerSonstigesAnduebergroesse.Text = "Artikel ist für Analog&Übergröße";
+            this.cbLagerSonstigesAnduebergroesse.UseMnemonic = false;
             this.cbLagerSonstigesAnduebergroesse.UseVisualStyleBackColor = true;
             // 
             // ArtikelLagerSonstigesControl
