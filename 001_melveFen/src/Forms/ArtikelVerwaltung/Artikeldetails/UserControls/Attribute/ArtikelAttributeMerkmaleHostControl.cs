@@ -39,12 +39,12 @@ public partial class ArtikelAttributeMerkmaleHostControl : UserControl
         
     protected override void Dispose(bool disposing)
     {
-        if (disposing && components is not null)
+        if (disposing)
         {
-            // Only runs when components is not null.
+            // Runs whenever the control is disposed explicitly.
             wpfContentHost.DisposeElementHost();
             wpfContentHost.Child = null;
-            components.Dispose();
+            components?.Dispose();
         }
         base.Dispose(disposing);
     }
