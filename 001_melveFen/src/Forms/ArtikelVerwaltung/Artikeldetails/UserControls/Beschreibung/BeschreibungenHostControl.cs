@@ -39,12 +39,12 @@ public partial class BeschreibungenHostControl : UserControl
         
     protected override void Dispose(bool disposing)
     {
-        if (disposing && components is not null)
+        if (disposing)
         {
-            // Only runs when components is not null.
+            // Runs whenever disposing, even when components is null.
             wpfContentHost.DisposeElementHost();
             wpfContentHost.Child = null;
-            components.Dispose();
+            components?.Dispose();
         }
         base.Dispose(disposing);
     }
