@@ -74,8 +74,13 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Beschreib
             get => this.BindingSource.DataSource;
             set
             {
+                if (this.BindingSource.DataSource != null)
+                {
+                    this.BindingSource.DataSource.PropertyChanged -= this.BindingSource_PropertyChanged;
+                }
+
                 this.BindingSource.DataSource = value;
-                // A null source only clears the binder. The watermarks, the subscription and the
+                // A null source only clears the binder and the subscription. The watermarks and the
                 // empty-text warnings keep whatever the previous source left.
                 if (value == null)
                 {
@@ -218,12 +223,12 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Beschreib
                 this.OnBeschreibungChanged();
             }
 
-            if (e.PropertyName.Equals(nameof(IArtikelBeschreibungVm.Beschreibung)) ||
+            if (e.PropertyName.Equals(nameof(IArtikelBeschreibungVm.KurzBeschreibung)) ||
                 e.PropertyName.Equals(nameof(IArtikelBeschreibungVm.KurzbeschreibungWaterMark)))
             {
                 this.ValidateShortDescription();
             }
-            else if (e.PropertyName.Equals(nameof(IArtikelBeschreibungVm.KurzBeschreibung)) ||
+            else if (e.PropertyName.Equals(nameof(IArtikelBeschreibungVm.Beschreibung)) ||
                      e.PropertyName.Equals(nameof(IArtikelBeschreibungVm.BeschreibungWaterMark)))
             {
                 this.ValidateLongDescription();
