@@ -63,10 +63,15 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Bilder.Ar
         #region Methoden
         protected override void Cleanup()
         {
-            // Only the double-click handler is removed here; the sources are released as plain
-            // fields without detaching DataChanged.
+            // The double-click and DataChanged handlers are removed here, and the data manager is
+            // disposed before the fields are released.
             bilderListView.DoubleClick -= BilderListViewDoubleClick;
+            if (_bilderForSelectedArtikelListViewDataSource != null)
+            {
+                _bilderForSelectedArtikelListViewDataSource.DataChanged -= _bilderForSelectedArtikelListViewDataSource_DataChanged;
+            }
             _bilderForSelectedArtikelListViewDataSource = null;
+            _bildAsyncAsyncDataManagerManager?.Dispose();
             _bildAsyncAsyncDataManagerManager = null;
             base.Cleanup();
         }
@@ -99,7 +104,8 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Bilder.Ar
         private void FillListViewWithAsyncDataManager()
         {
             // The manager is created anew for every assigned source, and the previous manager is
-            // not disposed here.
+            // disposed first.
+            _bildAsyncAsyncDataManagerManager?.Dispose();
             _bildAsyncAsyncDataManagerManager = new SelectFirstElementByDatasourceChangedListViewAsyncDataManager<IBilderForListView>(bilderListView, _bilderForSelectedArtikelListViewDataSource, lblSelectedBilderListStatus);
         }
 
