@@ -70,11 +70,11 @@ public partial class RestrictedArtikelListView : cylatroUserControl, ILocalizabl
     public void InitializeLocalizations()
     {
         // GroupBoxTexte
-        gBSelectableArtikel.Text = Artikeldetails.TabBilder_Hinzufuegen_VonArtikel_GruppeAuswahlvorschlag_Header;
+        gBSelectableArtikel.Text = global::melveFen.Forms.ArtikelVerwaltung.Resources.Artikeldetails.TabBilder_Hinzufuegen_VonArtikel_GruppeAuswahlvorschlag_Header;
 
 
         // AuswahlvorschlagListView
-        lvRestrictedArtikel.EmptyListMessage = Artikeldetails.TabBilder_Hinzufuegen_VonArtikel_GruppeAuswahlvorschlag_Tabelle_Wasserzeichen_WennLeer;
+        lvRestrictedArtikel.EmptyListMessage = global::melveFen.Forms.ArtikelVerwaltung.Resources.Artikeldetails.TabBilder_Hinzufuegen_VonArtikel_GruppeAuswahlvorschlag_Tabelle_Wasserzeichen_WennLeer;
     }
 
     #endregion Localization
