@@ -168,9 +168,15 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Freifelde
             // Initialize runs before the new fields are assigned, so the editor starts from the
             // fresh set.
             this._eigeneFelderContainerController.Initialize();
+            if (this._currentContext is not null)
+            {
+                this._currentContext.RequestCommitEigeneFelderChanges -=
+                    this.HandleRequestCommitEigeneFelderChanges;
+            }
+
             this._currentContext = context;
-            // A handler is added on every call. The previous context's handler is not removed, and
-            // loading the same context twice subscribes it twice.
+            // A handler is added on every call. The previous context's handler is removed first,
+            // so only the current context stays subscribed.
             context.RequestCommitEigeneFelderChanges += this.HandleRequestCommitEigeneFelderChanges;
             var artikelEigeneFelder =
                 context.ArtikelAggregate.EigeneFelderWerte.Where(x =>
