@@ -39,13 +39,13 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Lieferant
 
         protected override void Dispose(bool disposing)
         {
-            // The element host is released only when the designer container exists and disposal
-            // comes from Dispose rather than the finalizer.
-            if (disposing && this.components != null)
+            // The element host is released only when disposal comes from Dispose rather than
+            // the finalizer.
+            if (disposing)
             {
                 this.wpfContentHost.DisposeElementHost();
                 this.wpfContentHost.Child = null;
-                this.components.Dispose();
+                this.components?.Dispose();
             }
 
             base.Dispose(disposing);
