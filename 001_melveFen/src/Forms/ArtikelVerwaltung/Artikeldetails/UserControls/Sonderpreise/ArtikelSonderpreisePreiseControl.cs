@@ -65,14 +65,20 @@ public class ArtikelSonderpreisePreiseControl : cylatroUserControl
         get => _dataSource;
         set
         {
+            if (_dataSource != null)
+            {
+                _dataSource.PropertyChanged -= HandlePropertyChanged;
+            }
+
             _dataSource = value;
 
-            // A null value clears the field but leaves the existing tabs and the handler on the
-            // old view model in place.
+            // A null value clears the field but leaves the existing tabs in place.
             if (value != null)
             {
-                // Tabs are added without removing earlier ones, so each further non-null
-                // assignment appends another full set.
+                // Earlier tabs are removed and disposed before the new set is added.
+                var alteTabs = tabControlGruppen.TabPages.Cast<TabPage>().ToList();
+                tabControlGruppen.TabPages.Clear();
+                alteTabs.ForEach(t => t.Dispose());
                 TabPagesGenerieren();
 
                 // Removing before adding keeps a single subscription when the same view model is
