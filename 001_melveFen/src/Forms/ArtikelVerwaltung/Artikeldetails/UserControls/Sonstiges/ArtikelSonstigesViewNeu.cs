@@ -49,12 +49,12 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Sonstiges
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
-                // Cleanup only happens when disposing is true and components is set.
+                // Cleanup only happens when disposing is true.
                 wpfHost.DisposeElementHost();
                 wpfHost.Child = null;
-                components.Dispose();
+                components?.Dispose();
             }
             base.Dispose(disposing);
         }
