@@ -48,12 +48,12 @@ public class StuecklisteKonfiguratorHostControl : System.Windows.Forms.UserContr
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && (components != null))
+        if (disposing)
         {
             // Host-Child entfernen und ggf. disposen
             wpfContentHost.DisposeElementHost();
             wpfContentHost.Child = null;
-            components.Dispose();
+            components?.Dispose();
         }
         base.Dispose(disposing);
     }
