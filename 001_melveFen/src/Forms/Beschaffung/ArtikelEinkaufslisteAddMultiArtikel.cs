@@ -38,6 +38,8 @@ namespace melveFen.Forms.Beschaffung
 	{
 		private bool bArtikelExists;
 
+		private ToolTip ttBereitsAufEKListe;
+
 		private readonly string cBuchungsMenge;
 
 		private readonly jallaZaeinkaufslisteList lArtikelEinkaufslisteList = new jallaZaeinkaufslisteList();
@@ -363,8 +365,8 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 				jallaZaeinkaufsliste jallaZaeinkaufsliste2 = lArtikelEinkaufslisteList.FirstOrDefault((jallaZaeinkaufsliste oArtikelTest) => oArtikelTest.kArtikel == oArtikel.kArtikel);
 				if (jallaZaeinkaufsliste2 != null)
 				{
-					jallaZaeinkaufsliste2.fAnzahl += oArtikel.GetDoubleOrDefault("nAnzahl");
-					if (!jallaZaeinkaufsliste2.cHinweis.Contains(cBestellnr))
+					jallaZaeinkaufsliste2.fAnzahl += jallaZaeinkaufsliste.fAnzahl;
+					if (cBestellnr != null && !jallaZaeinkaufsliste2.cHinweis.Contains(cBestellnr))
 					{
 						jallaZaeinkaufsliste2.cHinweis = jallaZaeinkaufsliste2.cHinweis + ", " + cBestellnr;
 					}
@@ -399,12 +401,13 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 		public void showBereitsAufEKListeHinweis()
 		{
 			string text = LieferantenauswahlResources.ArtikelEinkaufslisteAddMultiArtikel_showBereitsAufEKListeHinweis_;
-			new ToolTip
+			ttBereitsAufEKListe?.Dispose();
+			ttBereitsAufEKListe = new ToolTip(components)
 			{
 				ToolTipTitle = LieferantenauswahlResources.ArtikelEinkaufslisteAddMultiArtikel_showBereitsAufEKListeHinweis_Wichtige_Information,
 				ShowAlways = true
-			}
-			.Show(text, lvArtikelEinkaufsListe, lvArtikelEinkaufsListe.Width / 4, lvArtikelEinkaufsListe.Height / 2, 5000);
+			};
+			ttBereitsAufEKListe.Show(text, lvArtikelEinkaufsListe, lvArtikelEinkaufsListe.Width / 4, lvArtikelEinkaufsListe.Height / 2, 5000);
 		}
 
 		/// <summary>
@@ -496,7 +499,7 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 					jallaZaeinkaufsliste2.fAnzahl += jallaZaeinkaufsliste.fAnzahl;
 					string cBestellnr = oArtikel.GetStringOrDefault("cBestellNr", cBestellNrFallback);
 					cBestellnr = (string.IsNullOrWhiteSpace(cBestellnr) ? cBestellNrFallback : cBestellnr);
-					if (!jallaZaeinkaufsliste2.cHinweis.Contains(cBestellnr))
+					if (cBestellnr != null && !jallaZaeinkaufsliste2.cHinweis.Contains(cBestellnr))
 					{
 						jallaZaeinkaufsliste2.cHinweis = jallaZaeinkaufsliste2.cHinweis + ", " + cBestellnr;
 					}
@@ -618,10 +621,10 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 		private void lvArtikelEinkaufsListe_SubItemEndEditing(object sender, cylatroSubItemEndEditingEventArgs e)
 		{
 			jallaZaeinkaufsliste jallaZaeinkaufsliste = (jallaZaeinkaufsliste)e.Object;
-			// Only column 3 is validated. Input with a dot is localized first. Divisible articles
+			// Only column 6 (quantity) is validated. Input with a dot is localized first. Divisible articles
 			// accept any parsable number; all others accept only integers, and anything else
 			// cancels the edit.
-			if (e.Header.HeaderID != 3)
+			if (e.Header.HeaderID != 6)
 			{
 				return;
 			}
