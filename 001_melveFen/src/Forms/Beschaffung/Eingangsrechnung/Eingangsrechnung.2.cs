@@ -202,11 +202,11 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
 
         private void setFaktor(cylatroLieferant oLieferant)
         {
-            // Visibility is decided against the old factor, before it is overwritten below.
-            btnFaktor.Visible = tbFaktor.Visible = !(oEingangsrechnung.fFremdFaktor == oLieferant.WaehrungsFaktor);
+            // Visibility is decided against the standard currency, once the new factor is set below.
             // A supplier factor of zero or less falls back to 1, so amounts are never multiplied
             // by zero or a negative number.
             oEingangsrechnung.fFremdFaktor = oLieferant.WaehrungsFaktor <= 0 ? 1 : oLieferant.WaehrungsFaktor;
+            btnFaktor.Visible = tbFaktor.Visible = !(oEingangsrechnung.fFremdFaktor == cylatroWaehrung.getStdWaehrung().fFaktor); //keine Stdwährung gewählt
             // The foreign amounts are worked out again with the new factor before the list is
             // bound again.
             oEingangsrechnung.Positionen.setFremdbetragAlsEK();
