@@ -221,6 +221,9 @@ public partial class Eingangsrechnung : cylatroForm, ILocalizable
                         };
 
                         oToolTip.Show(sToolTipText, this.lvPositionsDetails, lvPositionsDetails.Width / 4, lvPositionsDetails.Height / 2, 5000);
+                        var oTimer = new System.Windows.Forms.Timer { Interval = 5000 };
+                        oTimer.Tick += (s, a) => { oTimer.Dispose(); oToolTip.Dispose(); };
+                        oTimer.Start();
                         return;
                     }
                     break;
@@ -257,9 +260,10 @@ public partial class Eingangsrechnung : cylatroForm, ILocalizable
                                                                 .Intersect(zusatzkostenWertArtikel.Select(oKosten => oKosten.kZusatzkosten)))
                             {
                                 //ok wenn positionszusatzkosten der verteilung größer ist als der insgesamte artikelkostenwert
-                                if ((bUberschrittendeZusatzkosten = zusatzkostenVerteilen.PositionZusatzkosten.getZusatzkostenWert(kZusatzkosten)
-                                    > zusatzkostenWertArtikel.getZusatzkostenWert(kZusatzkosten)))
+                                if (zusatzkostenVerteilen.PositionZusatzkosten.getZusatzkostenWert(kZusatzkosten)
+                                    > zusatzkostenWertArtikel.getZusatzkostenWert(kZusatzkosten))
                                 {
+                                    bUberschrittendeZusatzkosten = true;
                                     //die Zusatzkosten von der Verteilung im Artikelzusatzkostenwert überschreiben
                                     zusatzkostenWertArtikel.getPosZusatzkosten(kZusatzkosten).dWert =
                                         zusatzkostenVerteilen.PositionZusatzkosten.getZusatzkostenWert(kZusatzkosten);
@@ -363,8 +367,8 @@ public partial class Eingangsrechnung : cylatroForm, ILocalizable
                         // 2.7 becomes 2. Free-text positions with kArtikel 0 keep their fractions.
                         if (e.Header.HeaderID == 6 && lvPosition.Artikel.kArtikel > 0 && lvPosition.Artikel.cTeilbar != "Y")
                         {
-                            // The cut runs after refresh, so values refresh worked out still used
-                            // the fractional quantity.
+                            // The cut runs after refresh; checkAutomatischVerteilen below refreshes
+                            // every position again, so the values follow the cut quantity.
                             lvPosition.fMenge = (int)lvPosition.fMenge;
                         }
                         this.checkAutomatischVerteilen(true);
