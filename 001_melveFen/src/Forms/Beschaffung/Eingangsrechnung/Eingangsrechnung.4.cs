@@ -208,7 +208,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
 
         private void btnBestellungSuchen_Click(object sender, EventArgs e)
         {
-            LieferantenbestellungNachschlagen lieferantenbestellungNachschlagen = new LieferantenbestellungNachschlagen("", oEingangsrechnung.kLieferant, bZeigeOffene: true);
+            using LieferantenbestellungNachschlagen lieferantenbestellungNachschlagen = new LieferantenbestellungNachschlagen("", oEingangsrechnung.kLieferant, bZeigeOffene: true);
             if (lieferantenbestellungNachschlagen.ShowDialog() == DialogResult.OK)
             {
                 CheckBestellung(lieferantenbestellungNachschlagen.LieferantenBestellungPrimaryKey);
@@ -233,12 +233,12 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
         {
             if (oEingangsrechnung.Positionen.Count > 0)
             {
-                ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(oEingangsrechnung, bGebucht);
+                using ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(oEingangsrechnung, bGebucht);
                 if (zusatzkostenVerteilen.Count == 0)
                 {
                     if (this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Frage_Keine_Zusatzkosten_Definiert, null, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Question, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes, false) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes)
                     {
-                        ZusatzkostenVerwaltung zusatzkostenVerwaltung = new ZusatzkostenVerwaltung();
+                        using ZusatzkostenVerwaltung zusatzkostenVerwaltung = new ZusatzkostenVerwaltung();
                         zusatzkostenVerwaltung.ShowDialog();
                     }
                 }
@@ -355,13 +355,20 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             }
         }
 
+        private ToolTip _toolTipAutomatischVerteilen;
+
         private void cbAutomatischVerteilen_CheckedChanged(object sender, EventArgs e)
         {
             if (cbAutomatischVerteilen.Checked)
             {
                 string text = EingangsrechnungResource.Eingangsrechnung_ToolTip_Text_Automatisches_Verteilen;
-                // A new tooltip is created every time the box gets checked. It shows for 7800 ms.
-                ToolTip toolTip = new ToolTip();
+                // One tooltip is created the first time the box gets checked and reused after that. It shows for 7800 ms.
+                if (_toolTipAutomatischVerteilen == null)
+                {
+                    _toolTipAutomatischVerteilen = new ToolTip();
+                    Disposed += (s, a) => _toolTipAutomatischVerteilen.Dispose();
+                }
+                ToolTip toolTip = _toolTipAutomatischVerteilen;
                 toolTip.ToolTipTitle = EingangsrechnungResource.Eingangsrechnung_ToolTip_Automatisches_Verteilen;
                 toolTip.ShowAlways = true;
                 toolTip.Show(text, cbAutomatischVerteilen, cbAutomatischVerteilen.Width / 4, cbAutomatischVerteilen.Height / 2, 7800);
@@ -421,7 +428,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             // The chained assignment sets every listed control's Enabled to false in a single
             // statement.
             btnDelete.Enabled = (btnArtikelSuchen.Enabled = (tbArtikel.Enabled = (btnBestellungSuchen.Enabled = (tbBestellnummer.Enabled = (btnFreiposition.Enabled = (cbAutomatischVerteilen.Enabled = (cmbVerteilung.Enabled = (btnLieferantSuchen.Enabled = (tbAdresszusatz.Enabled = (tbStrasse.Enabled = (tbPLZ.Enabled = (tbOrt.Enabled = (tbBundesland.Enabled = (cmbLand.Enabled = (tbTelefon.Enabled = (tbFax.Enabled = (tbMobil.Enabled = (tbMail.Enabled = (tbLieferant.Enabled = (cbFreigabe.Enabled = (cmbAnsprechpartner.Enabled = (dtpZahlungsziel.Enabled = (btnFaktor.Enabled = (btnSkonto.Enabled = false))))))))))))))))))))))));
-            dfDialogFooter.getButton(privaNix.cylatroFooterType.Cancel).Enabled = false;
+            dfDialogFooter.getButton(privaNix.cylatroFooterType.Cancel).Enabled = true;
             dfDialogFooter.getButton(privaNix.cylatroFooterType.Cancel).Text = "Schließen";
         }
     }
