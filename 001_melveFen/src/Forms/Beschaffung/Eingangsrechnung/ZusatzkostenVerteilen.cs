@@ -277,7 +277,8 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                     {
                         // The position being edited is skipped by its key, which the position
                         // constructor copies onto each row it fills.
-                        if (oPos.kEingangsrechnungPos != oPosZusatzkosten.kEingangsrechnungPos)
+                        if (oPos.kEingangsrechnungPos != oPosZusatzkosten.kEingangsrechnungPos
+                            && oPos.PosZusatzkosten.contains(oPosZusatzkosten.kZusatzkosten))
                         {
                             string cWaehrungISO = oPos.PosZusatzkosten
                                 .getPosZusatzkosten(oPosZusatzkosten.kZusatzkosten).cWaehrungISO;
@@ -419,7 +420,11 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
         public void InitializeLocalizations()
         {
             dfFooter.getButton(cylatroFooterType.Cancel).Text = EingangsrechnungResource.ZusatzkostenVerteilen_Button_Footer_Abbrechen;
-            dfFooter.getButton(cylatroFooterType.OK).Text = EingangsrechnungResource.ZusatzkostenVerteilen_Button_Footer_Verteilen;
+            var oOkButton = dfFooter.FindButton(cylatroFooterType.OK);
+            if (oOkButton != null)
+            {
+                oOkButton.Text = EingangsrechnungResource.ZusatzkostenVerteilen_Button_Footer_Verteilen;
+            }
             ZusatzkostenHeader.HeaderDescription= EingangsrechnungResource.ZusatzkostenVerteilen_HeaderDescription_Auf_Einzelne_Positionen_Verteilen;
             ZusatzkostenHeader.HeaderTitle =EingangsrechnungResource.ZusatzkostenVerteilen_HeaderTitle_Zusatzkosten_Verteilen;
             ZusatzkostenHeader.HotlinkTitle =EingangsrechnungResource.ZusatzkostenVerteilen_HotlinkTitle_Dokumentation;
@@ -429,8 +434,8 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
         #endregion
 
         /// <summary>
-        /// Clears any designer buttons so exactly one OK and one Cancel exist, which getButton in
-        /// InitializeLocalizations relies on.
+        /// Clears any designer buttons so exactly one OK and one Cancel exist, which
+        /// InitializeLocalizations relabels; a read-only dialog has its OK removed again.
         /// </summary>
         private void InitializeFooterButtons()
         {
