@@ -98,7 +98,7 @@ partial class LagerauswahlForm
         dlvLagerauswahl.IsLoading = false;
         dlvLagerauswahl.Location = new Point(4, 54);
         dlvLagerauswahl.Margin = new Padding(4, 4, 4, 4);
-        dlvLagerauswahl.MultiSelect = true;
+        dlvLagerauswahl.MultiSelect = false;
         dlvLagerauswahl.Name = "dlvLagerauswahl";
         dlvLagerauswahl.RemoveCommand = null;
         dlvLagerauswahl.SelectedItem = null;
