@@ -151,8 +151,8 @@ namespace melveFen.Forms.Beschaffung
                     tbEmail.Text                        = lieferantenBestellung.Ansprechpartner.cMail;
                     tbMobil.Text                        = lieferantenBestellung.Ansprechpartner.cMobil;
 
-                    lblVersandfreiAb.Text               = string.Format(LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_Versandfrei_Ab_Preis,  oSelectedLieferant.fVersandfreiAb > 0
-                                                              ? $"{oSelectedLieferant.fVersandfreiAb:N2}"
+                    lblVersandfreiAb.Text               = string.Format(LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_Versandfrei_Ab_Preis,  lieferantenBestellung.Lieferant.fVersandfreiAb > 0
+                                                              ? $"{lieferantenBestellung.Lieferant.fVersandfreiAb:N2}"
                                                               : "-");
 
                     if (bPreisanfrage || lieferantenBestellung.nStatus == cylatroLieferantenbestellung.Status.Preisanfrage)
