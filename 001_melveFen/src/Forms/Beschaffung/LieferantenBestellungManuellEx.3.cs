@@ -501,7 +501,7 @@ namespace melveFen.Forms.Beschaffung
             if (bPreisanfrage)
             {
                 rbKunde.Enabled = false;
-                tbKunde.ReadOnly = false;
+                tbKunde.ReadOnly = true;
                 btnKundeNeu.Enabled = false;
                 LockControls(gbKundeLieferAdresse);
                 gbStatus.Text = LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_GroupBox_Status_Der_Preisanfrage;
