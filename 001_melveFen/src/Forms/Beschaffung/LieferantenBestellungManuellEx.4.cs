@@ -68,7 +68,10 @@ namespace melveFen.Forms.Beschaffung
                 if (oLieferant != null)
                 {
                     tbTel.Text = oLieferant.cTelZentralle;
-                    tbTel.Text = oLieferant.cTelDurchwahl;
+                    if (!String.IsNullOrEmpty(oLieferant.cTelDurchwahl))
+                    {
+                        tbTel.Text = oLieferant.cTelDurchwahl;
+                    }
                     tbFax.Text = oLieferant.cFax;
                     tbMobil.Text = String.Empty;
                     tbEmail.Text = oLieferant.cEMail;
