@@ -491,7 +491,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
 
                 var ausgabeEinstellungen = new AusgabeEinstellungen(ausgabeElement, ausgabeMode, Vorlagenset);
 
-                if (cbEmail.Checked)
+                if (cbEmail.Checked && cmbMailAn.SelectedItem != null)
                 {
                     ausgabeEinstellungen.Mailen.Recipient = ((cylatroComboBoxFilterItem)cmbMailAn.SelectedItem).Value;
                     if (string.IsNullOrEmpty(ausgabeEinstellungen.Mailen.Recipient))
