@@ -112,9 +112,12 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
                         foreach (cylatroStueckliste item in cylatroStuecklisteList.FindByStueckliste(liefartikel3.Artikel.kStueckliste))
                         {
                             // FirstOrDefault returns null when a component has no supplier item
-                            // for this supplier, so the next lines rely on every component having
-                            // one.
+                            // for this supplier; such components are skipped.
                             cylatroLiefartikel liefartikel4 = item.Artikel.Lieferantenartikel.FirstOrDefault((cylatroLiefartikel liefartikelKomponenteTemp) => liefartikelKomponenteTemp.tLieferant_kLieferant == oLieferantenBestellung.Lieferant.kLieferant);
+                            if (liefartikel4 == null)
+                            {
+                                continue;
+                            }
                             // The default of -1 is used when the parent carries no fAnzahl, which
                             // would give a negative component quantity.
                             liefartikel4.addOrSetMember("fAnzahl", ((decimal)item.fAnzahl * liefartikel3.GetDecimalOrDefault("fAnzahl", decimal.MinusOne)).ToString());
