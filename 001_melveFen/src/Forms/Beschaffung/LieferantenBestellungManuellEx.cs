@@ -219,7 +219,7 @@ namespace melveFen.Forms.Beschaffung
                 // option and the new-customer button are disabled and the customer delivery
                 // address group is locked.
                 rbKunde.Enabled = false;
-                tbKunde.ReadOnly = false;
+                tbKunde.ReadOnly = true;
                 btnKundeNeu.Enabled = false;
                 LockControls(gbKundeLieferAdresse);
                 gbStatus.Text = LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_GroupBox_Status_Der_Preisanfrage;
