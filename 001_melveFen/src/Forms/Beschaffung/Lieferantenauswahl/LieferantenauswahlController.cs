@@ -51,7 +51,7 @@ namespace melveFen.Forms.Beschaffung.Lieferantenauswahl
                 // by kLieferant and every other column is collapsed with MIN. With ids 3 and 7,
                 // HAVING COUNT(*) = 2 keeps only suppliers linked to both articles. Without a
                 // filter, only active suppliers with at least one tliefartikel row are listed.
-                var sql = $@"SELECT a.kLieferant, MIN(a.cFirma) cFirma, MIN(a.cFirmenZusatz) cFirmenZusatz, MIN(a.cKontakt) cKontakt, MIN(a.cTelDurchwahl) cTelDurchwahl, MIN(a.cOrt) cOrt, MIN(a.cTelZentralle) cTelZentralle, MIN(a.cPLZ) cPLZ, MIN(a.fVersandfreiAb) fVersandfreiAb, MIN(a.cLiefNr) cLiefNr, MIN(a.cLieferantID) cLieferantID
+                var sql = $@"SELECT a.kLieferant, MIN(a.cFirma) cFirma, MIN(a.cFirmenZusatz) cFirmenZusatz, MIN(a.cKontakt) cKontakt, MIN(a.cTelDurchwahl) cTelDurchwahl, MIN(a.cOrt) cOrt, MIN(a.cTelZentralle) cTelZentralle, MIN(a.cPLZ) cPLZ, MIN(a.cLand) cLand, MIN(a.fVersandfreiAb) fVersandfreiAb, MIN(a.cLiefNr) cLiefNr, MIN(a.cLieferantID) cLieferantID
                          FROM dbo.tlieferant a
                          JOIN dbo.tliefartikel b ON b.tLieferant_kLieferant = a.kLieferant
                         WHERE cAktiv = 'Y' {(!notItemIdFilter ? $"AND b.tArtikel_kArtikel IN ({artikelIdsInClause})" : string.Empty)}
