@@ -178,8 +178,10 @@ public partial class NachrichtLogLieferant : cylatroDialog, ILocalizable
         int.TryParse(musterrow.getPK("tMessages.kMessages"), out id);
         muster.fillFromDB(id);
 
-        var show = new NachrichtShowLieferant(muster);
-        show.ShowDialog();
+        using (var show = new NachrichtShowLieferant(muster))
+        {
+            show.ShowDialog();
+        }
     }
 
     private void lvMessages_MouseDoubleClick(object sender, MouseEventArgs e)
