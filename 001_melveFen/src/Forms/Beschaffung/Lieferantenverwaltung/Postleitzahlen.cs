@@ -35,7 +35,7 @@ namespace melveFen.Forms.Beschaffung.Lieferantenverwaltung
 		/// <summary>
 		/// Gets the selected land.
 		/// </summary>
-		public string SelectedLand => ((cylatroComboBoxFilterItem)cbLand.SelectedItem).Name;
+		public string SelectedLand => this.cLand;
 
 		/// <summary>
 		/// Gibt an, ob Element selektiert wurde
@@ -43,6 +43,8 @@ namespace melveFen.Forms.Beschaffung.Lieferantenverwaltung
 		public bool IsItemSelected => lvOrte.SelectedIndices.Count > 0;
 
 		public string cPLZ, cOrt;
+
+		private string cLand;
 
 
 		/// <summary>
@@ -186,6 +188,7 @@ namespace melveFen.Forms.Beschaffung.Lieferantenverwaltung
 			{
 				this.cPLZ = null;
 				this.cOrt = null;
+				this.cLand = null;
 				btnDelete.Enabled = false;
 				return;
 			}
@@ -194,6 +197,7 @@ namespace melveFen.Forms.Beschaffung.Lieferantenverwaltung
 
 			this.cPLZ = selectedItem.GetStringOrDefault("cPLZ", null);
 			this.cOrt = selectedItem.GetStringOrDefault("cOrt", null);
+			this.cLand = selectedItem.GetStringOrDefault("cLand", null);
 			btnDelete.Enabled = true;
 		}
 
