@@ -177,12 +177,14 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Bestellungsliste
                 return;
             }
 
-            var frm = LieferantenBestellungManuellEx.CreateEditInstance(
+            using (var frm = LieferantenBestellungManuellEx.CreateEditInstance(
                 cylatroLieferantenbestellungList.FindByLieferantenBestellung(actionRunEventArgs.Element.First()
-                    .BestellungKey).FirstOrEmpty(), false);
-            if (frm.ShowDialog() == DialogResult.OK)
+                    .BestellungKey).FirstOrEmpty(), false))
             {
-                Refresh();
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    Refresh();
+                }
             }
         }
 
@@ -824,9 +826,9 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Bestellungsliste
                     cylatroObject.CopyOptions.CopyWithoutKeys);
 
                 oLieferantenbestellungNew.ResetStatus();
-                // A price request converted to an order gets a price request number; every other
+                // A price request copied without conversion gets a price request number; every other
                 // copy gets a new supplier order number.
-                oLieferantenbestellungNew.cEigeneBestellnummer = (oLieferantenbestellung.nStatus == galviVia.Status.Preisanfrage && convert)
+                oLieferantenbestellungNew.cEigeneBestellnummer = (oLieferantenbestellung.nStatus == galviVia.Status.Preisanfrage && !convert)
                     ? cylatroLieferantenbestellung.GetPreisanfragenummer(oLieferantenbestellungNew.kFirma)
                     : cylatroLieferantenbestellung.GetLieferantenBestellnummer(oLieferantenbestellungNew.kFirma);
 
@@ -975,10 +977,12 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Bestellungsliste
             // chosen by the status of the last processed source and its copy.
             if (lLieferantenbestellung.Count == 1)
             {
-                var frmLieferantenbestellung =
+                using (var frmLieferantenbestellung =
                     LieferantenBestellungManuellEx.CreateEditInstance(lLieferantenbestellung
-                        .First(), true);
-                frmLieferantenbestellung.ShowDialog();
+                        .First(), true))
+                {
+                    frmLieferantenbestellung.ShowDialog();
+                }
             }
             else
             {
