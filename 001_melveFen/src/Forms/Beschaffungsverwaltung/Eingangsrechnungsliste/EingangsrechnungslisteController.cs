@@ -46,11 +46,13 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Eingangsrechnungsliste
         {
             // The invoice dialog is modal, so the lists are reloaded only after it closes, and
             // only when it returns OK.
-            var erf = new Beschaffung.Eingangsrechnung.Eingangsrechnung();
-            erf.ShowDialog();
-            if (erf.DialogResult == DialogResult.OK)
+            using (var erf = new Beschaffung.Eingangsrechnung.Eingangsrechnung())
             {
-                RefreshAll();
+                erf.ShowDialog();
+                if (erf.DialogResult == DialogResult.OK)
+                {
+                    RefreshAll();
+                }
             }
         }
 
@@ -58,11 +60,13 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Eingangsrechnungsliste
         {
             // Single() makes editing valid for exactly one selected invoice; zero or several
             // throw.
-            var erf = new Beschaffung.Eingangsrechnung.Eingangsrechnung(actionRunEventArgs.Element.Single().EingangsrechnungKey);
-            erf.ShowDialog();
-            if (erf.DialogResult == DialogResult.OK)
+            using (var erf = new Beschaffung.Eingangsrechnung.Eingangsrechnung(actionRunEventArgs.Element.Single().EingangsrechnungKey))
             {
-                RefreshAll();
+                erf.ShowDialog();
+                if (erf.DialogResult == DialogResult.OK)
+                {
+                    RefreshAll();
+                }
             }
         }
 
@@ -88,8 +92,8 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Eingangsrechnungsliste
 
         public void ZusatzkostenverwaltungOeffnen(object sender, EventArgs eventArgs)
         {
-            var eDialog = new Beschaffung.Eingangsrechnung.ZusatzkostenVerwaltung();
-            eDialog.ShowDialog();
+            using (var eDialog = new Beschaffung.Eingangsrechnung.ZusatzkostenVerwaltung())
+                eDialog.ShowDialog();
         }
 
 
@@ -134,8 +138,8 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Eingangsrechnungsliste
             }
             // After the payment dialog only the invoice list is refreshed, regardless of its
             // result.
-            var dia = new Beschaffung.Eingangsrechnung.EingangsrechnungZahlung(erf.kEingangsrechnung);
-            dia.ShowDialog();
+            using (var dia = new Beschaffung.Eingangsrechnung.EingangsrechnungZahlung(erf.kEingangsrechnung))
+                dia.ShowDialog();
             _eingangsrechnungListeDataSource.Refresh();
         }
         
