@@ -96,13 +96,13 @@ public partial class EingangsrechnungsListeControl : cylatroUserControl, CYLATRO
         // show data for one arbitrary invoice out of the selection.
         if (this._dlvEingangsrechnungen.SelectedItems.Count == 1)
         {
-            this.Posliste.EingangsrechnungKey = this._dlvEingangsrechnungen.SelectedItem.EingangsrechnungKey;
-            this.Bestellungliste.EingangsrechnungKey = this._dlvEingangsrechnungen.SelectedItem.EingangsrechnungKey;
+            if (this.Posliste is not null) this.Posliste.EingangsrechnungKey = this._dlvEingangsrechnungen.SelectedItem.EingangsrechnungKey;
+            if (this.Bestellungliste is not null) this.Bestellungliste.EingangsrechnungKey = this._dlvEingangsrechnungen.SelectedItem.EingangsrechnungKey;
         }
         else
         {
-            this.Posliste.EingangsrechnungKey = 0;
-            this.Bestellungliste.EingangsrechnungKey = 0;
+            if (this.Posliste is not null) this.Posliste.EingangsrechnungKey = 0;
+            if (this.Bestellungliste is not null) this.Bestellungliste.EingangsrechnungKey = 0;
         }
     }
 
