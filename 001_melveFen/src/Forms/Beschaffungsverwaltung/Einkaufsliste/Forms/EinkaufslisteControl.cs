@@ -117,7 +117,7 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Einkaufsliste.Forms
             ActionArtikelstatistikOeffnen.Bind(btnArtikelstatistikOeffnen, tsmiArtikelStatistik);
 
             _actionArtikelZusammenfassen.Bind();
-            _actionArtikelZusammenfassen.Bind(btnSplitArtikelZusammenfassen, tsmiArtikelZusammenfuegen);
+            _actionArtikelZusammenfassen.Bind(btnSplitArtikelZusammenfassen);
 
             CreateArtikelZusammenfassenWarenlagerAuswahl();
             SetToolTip();
