@@ -142,7 +142,13 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Preisanfragenliste.Forms
 
             // The query controller is closed when the window handle goes away, not in Dispose, so
             // it stops with the native window.
-            HandleDestroyed += (_, _) => this._containerController.Close();
+            HandleDestroyed += (_, _) =>
+            {
+                if (!this.RecreatingHandle)
+                {
+                    this._containerController.Close();
+                }
+            };
 
             var cc = ContentControlFactory.CreateContentControlWithDevExpressTheme();
             cc.Content = this._containerController.ContentViewModel;
@@ -353,6 +359,12 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Preisanfragenliste.Forms
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this._preisanfragenManager?.Dispose();
+                this._positionenManager?.Dispose();
+            }
+
             if (disposing && components != null)
             {
                 elementHostCustomerSql.DisposeElementHost();
