@@ -106,12 +106,14 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Preisanfragenliste
 
             // Opens the first order found for the key. When none is found, FirstOrEmpty hands over
             // whatever it yields for an empty sequence.
-            var liefBestellung = melveFen.Forms.Beschaffung.LieferantenBestellungManuellEx.CreateEditInstance(EnumerableExtensions.FirstOrEmpty(cylatroLieferantenbestellungList.FindByLieferantenBestellung(actionRunEventArgs.Element.First().PreisanfrageKey)),false);
-            // Both lists are reloaded only when the dialog closes with OK.
-            if (liefBestellung.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (var liefBestellung = melveFen.Forms.Beschaffung.LieferantenBestellungManuellEx.CreateEditInstance(EnumerableExtensions.FirstOrEmpty(cylatroLieferantenbestellungList.FindByLieferantenBestellung(actionRunEventArgs.Element.First().PreisanfrageKey)),false))
             {
-                _preisanfragelisteDataSource.Refresh();
-                _preisanfragePositionslisteDataSource.Refresh();
+                // Both lists are reloaded only when the dialog closes with OK.
+                if (liefBestellung.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    _preisanfragelisteDataSource.Refresh();
+                    _preisanfragePositionslisteDataSource.Refresh();
+                }
             }
         }
 
@@ -334,8 +336,10 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Preisanfragenliste
             // message instead.
             if (listLiefbestellungen.Count == 1)
             {
-                var frm = LieferantenBestellungManuellEx.CreateEditInstance(listLiefbestellungen[0], true);
-                frm.ShowDialog();
+                using (var frm = LieferantenBestellungManuellEx.CreateEditInstance(listLiefbestellungen[0], true))
+                {
+                    frm.ShowDialog();
+                }
             }
             else
             {
@@ -405,6 +409,7 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Preisanfragenliste
 
             var elements = actionRunEventArgs.Element;
             var lieferantenBestellungen = new List<cylatroLieferantenbestellung>();
+            var bestellungKeys = new HashSet<int>();
             // The question is asked once for the whole selection, before any position changes.
             var deactivateArticle = DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(EinkaufResources.PreisanfragenlisteController_ActionBestellmengeReduzierenOnRun_Sollen_die_markierten_Artikel_auch_für_die_Bestellvorschläge_deaktiviert_werden_, null, MessageBoxButton.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 
@@ -418,6 +423,7 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Preisanfragenliste
                 var defmenge = jLieferantenbestellungpos.fMenge;
                 jLieferantenbestellungpos.fMenge = jLieferantenbestellungpos.Geliefert;
                 StoredProceduresWrapper.SpLieferantenBestellungPosBearbeiten(jLieferantenbestellungpos);
+                bestellungKeys.Add(jLieferantenbestellungpos.kLieferantenBestellung);
 
                 if (deactivateArticle && jLieferantenbestellungpos.kArtikel > 0)
                 {
@@ -433,9 +439,12 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Preisanfragenliste
                 }
             }
 
-            // The status update runs once, with the key of the first selected position only. An
-            // empty selection throws at First().
-            CYLATRO.Entities.StoredProcedures.Lieferantenbestellung_spLieferantenBestellungStatusUpdate((int?)elements.First().LieferantenbestellungposKey, 0, 0);
+            // The status update runs once for each order of the processed positions. An empty
+            // selection runs no update.
+            foreach (var bestellungKey in bestellungKeys)
+            {
+                CYLATRO.Entities.StoredProcedures.Lieferantenbestellung_spLieferantenBestellungStatusUpdate((int?)bestellungKey, 0, 0);
+            }
 
             ExecuteWorkflow(lieferantenBestellungen);
             Refresh();
