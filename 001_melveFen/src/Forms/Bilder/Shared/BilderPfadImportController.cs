@@ -44,7 +44,7 @@ public class BilderPfadImportController
   {
     if (this.SingleSelect)
     {
-      BilderPfadImportSingleView pfadImportSingleView = new BilderPfadImportSingleView();
+      using BilderPfadImportSingleView pfadImportSingleView = new BilderPfadImportSingleView();
       if (((Form) pfadImportSingleView).ShowDialog() != DialogResult.OK)
         return;
       this.Pfade = pfadImportSingleView.Pfad;
@@ -52,7 +52,7 @@ public class BilderPfadImportController
     }
     else
     {
-      BilderPfadImportView bilderPfadImportView = new BilderPfadImportView();
+      using BilderPfadImportView bilderPfadImportView = new BilderPfadImportView();
       if (((Form) bilderPfadImportView).ShowDialog() != DialogResult.OK)
         return;
       this.Pfade = bilderPfadImportView.Pfade;
