@@ -57,23 +57,23 @@ namespace talteNor.Actions
         private static bool IsFirstItemSelected<T>(IList<T> selectedItems)
         {
             // Only works with the binder's own SelectedItemsCollection; with any other list fac is
-            // null and the index check throws in release builds.
+            // null and the action is reported as not enabled.
             var fac = selectedItems as cylatroListViewExBinder<T>.SelectedItemsCollection;
             Debug.Assert(fac != null, "selectedItems ist keine SelectedItemsCollection");
-            Debug.Assert(fac.Binder != null, "SelectedItemsCollection hat keinen Binder");
+            Debug.Assert(fac == null || fac.Binder != null, "SelectedItemsCollection hat keinen Binder");
 
-            return fac.Binder.SelectedIndex > 0;
+            return fac != null && fac.Binder.SelectedIndex > 0;
         }
 
         private static bool IsLastItemSelected<T>(IList<T> selectedItems)
         {
             var fac = selectedItems as cylatroListViewExBinder<T>.SelectedItemsCollection;
             Debug.Assert(fac != null, "selectedItems ist keine SelectedItemsCollection");
-            Debug.Assert(fac.Binder != null, "SelectedItemsCollection hat keinen Binder");
+            Debug.Assert(fac == null || fac.Binder != null, "SelectedItemsCollection hat keinen Binder");
 
             // Example: with 5 rows, indexes 0 to 3 qualify and index 4 does not; -1 means no
             // selection.
-            return fac.Binder.SelectedIndex >= 0 &&
+            return fac != null && fac.Binder.SelectedIndex >= 0 &&
                    fac.Binder.SelectedIndex < (fac.Binder.DataSource.Count - 1);
         }
 
