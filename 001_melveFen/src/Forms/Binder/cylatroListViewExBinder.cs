@@ -1031,7 +1031,7 @@ namespace melveFen.Forms.Binder
 
         public void SelectFirstItem()
         {
-            SelectOnlyItem(FilteredDataSource.FirstOrDefault());
+            SelectOnlyItem((FilteredDataSource ?? Enumerable.Empty<T>()).FirstOrDefault());
         }
         #endregion
         #region SelectItem
