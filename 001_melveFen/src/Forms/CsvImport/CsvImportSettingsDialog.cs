@@ -192,6 +192,8 @@ namespace melveFen.Forms.CsvImport
                 _settings.Delmiter = FromDisplay(cmbSpaltentrennzeichen);
                 _settings.Escape = FromDisplay(cmbSchutzzeichen);
                 _settings.Quote = FromDisplay(cmbTextzeichen);
+                if (!(cmbEncoding.SelectedItem is Encoding))
+                    throw new Exception("Die ausgewählte Kodierung konnte nicht erkannt werden.");
                 _settings.Encoding = cmbEncoding.SelectedItem as Encoding;
             }
             catch (Exception e)
