@@ -291,10 +291,12 @@ namespace melveFen.Forms.DBTools
             progressBar1.Maximum = iCountAllWarehouseItems;
 
 
-            // Items are fetched in kArtikel ranges of 10000 keys, not 10000 rows; e.g. 25000
-            // warehouse items give iMaxCount 3 and ranges 0–9999, 10000–19999, 20000–29999.
+            // Items are fetched in kArtikel ranges of 10000 keys, not 10000 rows; e.g. a highest
+            // key of 25000 gives iMaxCount 3 and ranges 0–9999, 10000–19999, 20000–29999.
             int ii = 10000;
-            int iMaxCount = ((iCountAllWarehouseItems) / ii) + 1;
+            DataTable oMaxKey = DB.getDataRows(@"SELECT MAX(kArtikel) FROM max_cylatro.tArtikel");
+            int iMaxKey = oMaxKey.Rows.Count > 0 && oMaxKey.Rows[0][0] != DBNull.Value ? Convert.ToInt32(oMaxKey.Rows[0][0]) : iCountAllWarehouseItems;
+            int iMaxCount = ((iMaxKey) / ii) + 1;
 
 
             cylatroWarenlagereingang oWarenlagereingang = new cylatroWarenlagereingang();
@@ -339,20 +341,20 @@ namespace melveFen.Forms.DBTools
                     // Wenn noch negative oder Bestände >= 1.000.000.000 auftreten, 
                     // werden diese notiert.
                     if (oArtikel.nLagerbestand + oArtikel.getDouble("nLagerbestandTemp", false) < 0
-                        || oArtikel.nLagerbestand + oArtikel.getDouble("nLaengeEinheit", false) > 999999999.0
+                        || oArtikel.nLagerbestand + oArtikel.getDouble("nLagerbestandTemp", false) > 999999999.0
                         )
                     {
                         // An item outside the range is still booked, with quantity 0 and an error
                         // comment, and is listed for the log file.
                         oWarenlagereingang.fAnzahl = 0;
                         sKommentarWareneingangsposten += " Bestand fehlerhaft: ";
-                        oNegativeLager.Add(String.Format("{0} mit Bestand {1} wurde nicht migriert.", oArtikel.cArtNr, (oArtikel.nLagerbestand + oArtikel.getDouble("fZulauf", false)).ToString()));
+                        oNegativeLager.Add(String.Format("{0} mit Bestand {1} wurde nicht migriert.", oArtikel.cArtNr, (oArtikel.nLagerbestand + oArtikel.getDouble("nLagerbestandTemp", false)).ToString()));
                     }
                     else
                     {
                         // Rounded to 4 decimals, halves away from zero; e.g. 2.00005 becomes
                         // 2.0001 and -2.00005 becomes -2.0001.
-                        oWarenlagereingang.fAnzahl = Math.Round((oArtikel.nLagerbestand + oArtikel.getDouble("CFillMissingItemsZolf", false)),
+                        oWarenlagereingang.fAnzahl = Math.Round((oArtikel.nLagerbestand + oArtikel.getDouble("nLagerbestandTemp", false)),
                                                                 4, MidpointRounding.AwayFromZero);
                     }
 
