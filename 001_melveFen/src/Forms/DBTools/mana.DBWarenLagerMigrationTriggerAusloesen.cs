@@ -22,16 +22,15 @@ namespace melveFen.Forms.DBTools
             progressBar.Value = 0;
 
             prireTec.cylatroObject jCount = new prireTec.cylatroObject();
-            jCount.fillFromDB(string.Format("select max(kwarenlagerplatz) as iMax, min(kwarenlagerplatz) as iMin from twarenlagerplatz"), true);
+            jCount.fillFromDB(string.Format("select max(kwarenlagerplatz) as iMax, min(kwarenlagerplatz) as iMin, count(*) as iCount from twarenlagerplatz"), true);
 
             // Integer division runs before the widening to double, so steps is the whole number of
             // 1000-key windows between min and max. Example: min 1, max 2500 gives 2499 / 1000 =
             // 2.
             double steps = (jCount.getInt("iMax", false) - jCount.getInt("iMin", false)) / 1000;
 
-            // The count shown is the highest key, not a row count, so gaps in the key range make
-            // it larger than the number of rows.
-            label1.Text = string.Format("Anzahl Warenlagerplätze: {0}", jCount.get("iMax", true));
+            // The count shown is the number of rows in twarenlagerplatz.
+            label1.Text = string.Format("Anzahl Warenlagerplätze: {0}", jCount.get("iCount", true));
 
             progressBar.Minimum = 0;
             progressBar.Value = 0;
@@ -40,9 +39,8 @@ namespace melveFen.Forms.DBTools
             // loops at 1, 1001, 2001, three passes against a maximum of 3.
             progressBar.Maximum = (int)steps + 1;
 
-            // BETWEEN includes both ends, so each window shares its last key with the next
-            // window's first key. Example: 1..1001 then 1001..2001, so key 1001 is copied, deleted
-            // and reinserted twice.
+            // BETWEEN includes both ends, so each window ends one key before the next window's
+            // first key. Example: 1..1000 then 1001..2000, so each key is handled once.
             for (int i = jCount.getInt("iMin", false); i <= jCount.getInt("iMax", false); i += 1000)
             {
                 progressBar.Value += 1;
@@ -84,7 +82,7 @@ namespace melveFen.Forms.DBTools
 	                                            SET IDENTITY_INSERT tWarenlagerplatz ON;
 	                                                insert into tWarenlagerplatz (kWarenlagerPlatz, kWarenLager, cLagerPlatz, cISO, dZulauf, dLetzteAenderung, ndx, posx, posy, posz, width, height, color, lager_posx, lager_posy, lager_posz, lager_width, lager_height, lager_color, lagerImage)
   	                                                select kWarenlagerPlatz, kWarenLager, cLagerPlatz, cISO, dZulauf, dLetzteAenderung, ndx, posx, posy, posz, width, height, color, lager_posx, lager_posy, lager_posz, lager_width, lager_height, lager_color, lagerImage from #tmpsave
-	                                            SET IDENTITY_INSERT tWarenlagerplatz OFF;", i, i + 1000);
+	                                            SET IDENTITY_INSERT tWarenlagerplatz OFF;", i, i + 999);
 
                 prireTec.DB.executeLongRunningCommandSQL(SQL);
             }
