@@ -65,16 +65,16 @@ new cylatroListViewExHeader(4, 0, "Template", "vEbay_itemHeader.TemplateName") }
 
             // The key 0 together with bInsertInDbVorlageGlobal opens the item form for a new
             // global template instead of loading an existing one.
-            EbayItemForm.EbayItemForm oEbayItemForm = new EbayItemForm.EbayItemForm(0, oMode);
-
+            using (EbayItemForm.EbayItemForm oEbayItemForm = new EbayItemForm.EbayItemForm(0, oMode))
             if (oEbayItemForm.ShowDialog() == DialogResult.OK)
             {
                 // add to list
                 DbClassesNamespace.cylatroEbay_item newEbayItem = new DbClassesNamespace.cylatroEbay_item();
                 // Only the members behind the available list columns are copied, so the new row
-                // shows what the list displays; kItem is expected to come across this way, because
+                // shows what the list displays; kItem has no column and is copied separately, because
                 // the selection below looks the row up by it.
                 transferToEbayItem(newEbayItem, oEbayItemForm.EbayItem);
+                newEbayItem.kItem = oEbayItemForm.EbayItem.kItem;
                 // Loaded items get the Template type in the constructor, and the new row is given
                 // the same type so all rows agree.
                 newEbayItem.Type = DbClassesNamespace.cylatroEbay_item.EbayItemTypes.Template;
@@ -160,8 +160,7 @@ new cylatroListViewExHeader(4, 0, "Template", "vEbay_itemHeader.TemplateName") }
             oMode.bGlobaleVorlagenVerwaltung = true;
             oMode.bLoadEbayItemFromDb = true;
 
-            EbayItemForm.EbayItemForm oEbayItemForm = new EbayItemForm.EbayItemForm(kEbayItem, oMode);
-
+            using (EbayItemForm.EbayItemForm oEbayItemForm = new EbayItemForm.EbayItemForm(kEbayItem, oMode))
             if (oEbayItemForm.ShowDialog() == DialogResult.OK)
             {
                 // The edited values are copied into the instance already held by the list view, so
