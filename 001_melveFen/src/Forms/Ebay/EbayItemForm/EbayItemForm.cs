@@ -98,6 +98,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             // A new record is inserted before validation so that kItem exists for the dependent
             // rows written below. Setting kItem to 0 first forces a fresh key even when the object
             // was loaded from a template.
+            int kItemLoaded = this.oEbayItem.kItem;
             if (this.oMode.bInsertInDb)
             {
               this.oEbayItem.kItem = 0;
@@ -224,7 +225,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             // takes precedence, and bike rows are only copied when there is none.
             if (this.oMode.bInsertInDb && this.oMode.bLoadEbayItemFromDb && !this.oEbayItemFormCategoriesModule1.bInitialized)
             {
-              int sourcekItem = kItem;
+              int sourcekItem = kItemLoaded;
               if (this.oMode.bAusVorlage && this.oMode.bInsertInDbAngebot)
                 sourcekItem = this.oEbayItem.kTemplate;
               cylatroEbay_itemcompatibilityList itemcompatibilityList = cylatroEbay_itemcompatibilityList.FindByItem(sourcekItem);
