@@ -124,6 +124,7 @@ public partial class EbayRichtlinienControl : cylatroUserControl, ILocalizable
             // Unhooked before the boxes are dropped so later state changes no longer reach this
             // control.
             checkBox.CheckedChanged -= KonformitaetStatusChanged;
+            checkBox.Dispose();
         }
 
         flpKonformitaet.Controls.Clear();
