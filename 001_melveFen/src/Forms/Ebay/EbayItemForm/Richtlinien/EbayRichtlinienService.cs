@@ -79,6 +79,11 @@ public class EbayRichtlinienService
                              WHERE tEbayItemProductCompliance.kItem = @ItemId
                              """;
         batchConnection.ExecuteNonQuery(query, new { ItemId = itemId });
+        foreach (var konformitaetsrichtlinie in ebayItemKonformitaetsrichtlinien)
+        {
+            konformitaetsrichtlinie.ItemId = itemId;
+        }
+
         // Runs on the same batch as the delete, after it, so the new rows are not removed again.
         batchConnection.Create(ebayItemKonformitaetsrichtlinien);
     }
