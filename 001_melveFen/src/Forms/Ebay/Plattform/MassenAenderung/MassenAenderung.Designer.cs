@@ -409,9 +409,9 @@ namespace melveFen.Forms.Ebay.Plattform.MassenAenderung
             filter.addWhereSQL(@"((A_I_VK.[fVKNetto] like '%' + @positiveSuche + '%') OR (A.[cArtNr] like '%' + @positiveSuche + '%') OR (A_B.[cBarcode] like '%' + @positiveSuche + '%') OR (EI.[vItemID] like '%' + @positiveSuche + '%')
 )
 ");
-            filter.addWhereSQL(@"AND @negativeSuche = 0
+            filter.addWhereSQL(@"AND (@negativeSuche = 0
 ");
-            filter.addWhereSQL(@"OR (A_I_VK.[fVKNetto] not like '%' + @negativeSuche + '%') AND (A.[cArtNr] not like '%' + @negativeSuche + '%') AND (A_B.[cBarcode] not like '%' + @negativeSuche + '%') AND (EI.[vItemID] not like '%' + @negativeSuche + '%')");
+            filter.addWhereSQL(@"OR (A_I_VK.[fVKNetto] not like '%' + @negativeSuche + '%') AND (A.[cArtNr] not like '%' + @negativeSuche + '%') AND (A_B.[cBarcode] not like '%' + @negativeSuche + '%') AND (EI.[vItemID] not like '%' + @negativeSuche + '%'))");
             if (oMode.bAngeboteLaufende)
                 filter.addWhereSQL(@"AND (EI.[vItemID] IS NOT NULL or E.[nPlattform_live] in (6, 9))
 ");
@@ -522,12 +522,14 @@ AND A.[nIstVater] = 0");
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            MassenUpdate oMassenUpdate = new MassenUpdate(mode.takeOverLaufendeAngeboteAngebotsvorlagen(true));
-            oMassenUpdate.ShowDialog();
-            if (oMassenUpdate.bExecutedAtLeastOneUpdate)
+            using (MassenUpdate oMassenUpdate = new MassenUpdate(mode.takeOverLaufendeAngeboteAngebotsvorlagen(true)))
             {
-                this.EBayItemListView_SplitPanel1.refreshData(false);
-                EBayItemListView_SplitPanel1_SelectedIndexChanged(null, null);
+                oMassenUpdate.ShowDialog();
+                if (oMassenUpdate.bExecutedAtLeastOneUpdate)
+                {
+                    this.EBayItemListView_SplitPanel1.refreshData(false);
+                    EBayItemListView_SplitPanel1_SelectedIndexChanged(null, null);
+                }
             }
         }
 
