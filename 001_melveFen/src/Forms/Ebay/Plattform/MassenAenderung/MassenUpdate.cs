@@ -257,6 +257,7 @@ namespace melveFen.Forms.Ebay.Plattform.MassenAenderung
             cbCheckAll.CheckState =
                 !checkedItemIds.Any() ? CheckState.Unchecked :
                 !uncheckedItemIds.Any() ? CheckState.Checked : CheckState.Indeterminate;
+            previousCheckState = cbCheckAll.CheckState;
             cbCheckAll.CheckStateChanged += OnCheckAllStateChanged;
 
             UpdateItemsTabText();
