@@ -169,6 +169,11 @@ namespace melveFen.Forms.Ebay.Plattform.MassenUpdate
             // variation choice.
             cylatroOptions.EbayMassenUpdateVariationen = this.rbVariationenEinbeziehen.Checked;
 
+            if (oPerformUpdatesTask.IsFaulted)
+            {
+                return;
+            }
+
             // The count is the number of item keys passed to the constructor, not a result
             // returned by the update.
             cylatroMessageBox.Show(
