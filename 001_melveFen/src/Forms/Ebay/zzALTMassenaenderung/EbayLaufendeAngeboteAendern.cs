@@ -546,7 +546,7 @@ INSERT INTO ebay_geaenderte_laufende_angebote (kItem) VALUES (#ebay_item2Kombi.k
 
             //Filterfelder
             this.tbFilter.initialValue = "Artikelnummer, Angebotstitel, Vorlagenname, Untertitel";
-            this.tbFilter.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbFilter_KeyDown);
+            this.tbFilter.TextChanged += (s, ev) => this.tbFilter_KeyDown(s, null);
             this.tbFilter.ClearClicked += new EventHandler(tbFilter_ClearClicked);
             this.tbFilter.UseClearBox = true;
 
@@ -720,6 +720,7 @@ INSERT INTO ebay_geaenderte_laufende_angebote (kItem) VALUES (#ebay_item2Kombi.k
             if (lSelectedRows.Count > 0)
             {
                 int selindex = ((talteNor.cylatroListView)sender).SelectedIndices[0];
+                lInt.Clear();
 
                 for (int i = selindex - 5; i < selindex + 5; i++)
                 {
