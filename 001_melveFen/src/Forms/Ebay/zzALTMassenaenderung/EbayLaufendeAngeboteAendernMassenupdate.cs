@@ -438,7 +438,7 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
         {
             DateTime dt;
 
-            if (DateTime.TryParse(pWert, out dt))
+            if (DateTime.TryParse(pWert, out dt) && (pOperation == "vor dem" || pOperation == "nach dem" || pOperation == "ist genau"))
             {
                 switch (pOperation)
                 {
@@ -674,7 +674,7 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
                     if (!string.IsNullOrEmpty(pSQLValuesAuktionsInfo))
                     {
                         string temp = pSQLValuesAuktionsInfo.Replace("#KITEM#", pair.Key.ToString());
-                        pSQLComplete += string.Format(string.Format("UPDATE ebay_item SET {0} WHERE kItem = {1};{2}", temp, pair.Key.ToString(), Environment.NewLine));
+                        pSQLComplete += string.Format("UPDATE ebay_item SET {0} WHERE kItem = {1};{2}", temp, pair.Key.ToString(), Environment.NewLine);
                     }
                     if (!string.IsNullOrEmpty(pSQLValuesBeschreibung))
                     {
@@ -1066,7 +1066,7 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
                         }
                     }
                 }
-                cSQLWhere = cSQLWhere.Substring(0, cSQLWhere.Length - 4);
+                cSQLWhere = cSQLWhere == "WHERE " ? "" : cSQLWhere.Substring(0, cSQLWhere.Length - 4);
                 #region Kategoriebedingung Zusatz
 
                 if (checkedCategories.Count > 0)
@@ -1082,9 +1082,9 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
 
                 #endregion Kategoriebedingung Zusatz
 
-                if (rbFilterregelnOr.Checked)
+                if (rbFilterregelnOr.Checked && cSQLWhere.StartsWith("WHERE "))
                 {
-                    cSQLWhere = cSQLWhere.Replace("AND", "OR");
+                    cSQLWhere = string.Format("WHERE ({0})", cSQLWhere.Substring(6).Replace("AND", "OR"));
                 }
                 cSQLWhere = cSQLWhere == "WH" ? "" : cSQLWhere;
 
@@ -1109,9 +1109,9 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
 
                 #endregion Kategoriebedingung Zusatz NEU
 
-                if (rbFilterregelnOr.Checked)
+                if (rbFilterregelnOr.Checked && !string.IsNullOrEmpty(kategorieBedingungNeu))
                 {
-                    kategorieBedingungNeu = kategorieBedingungNeu.Replace("AND", "OR");
+                    kategorieBedingungNeu = string.Format(" AND ({0})", kategorieBedingungNeu.Substring(5));
                 }
                 startVorschauAbfrage(kategorieBedingungNeu);
             }
