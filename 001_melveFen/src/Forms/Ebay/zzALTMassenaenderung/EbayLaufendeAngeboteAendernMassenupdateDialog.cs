@@ -254,7 +254,8 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
                 {
                     // Rows still showing "nicht zugeordnet" or with an empty value column are
                     // skipped, so they add nothing to either result.
-                    if (lvi.Text != "nicht zugeordnet" && lvi.SubItems[2].Text.Length > 0)
+                    if (lvi.Text != "nicht zugeordnet" && lvi.SubItems[2].Text.Length > 0
+                        && !dSQLUpdateColumnsDic.ContainsKey(getDBFieldFromList(lvi.SubItems[0].Text)))
                     {
                         oSpalteninfo = getSpaltenInfo(lvi.SubItems[0].Text);
                         if (oSpalteninfo.dbMappingValues != null)
@@ -267,9 +268,8 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
                                     // the user picked; the #KITEM# placeholder is left in the text
                                     // for the caller to replace per item.
                                     cSQLUpdateColumns += string.Format("{0} {1}{2}", getDBFieldFromList(lvi.SubItems[0].Text), getOperator(lvi.SubItems[1].Text, pair.Value), ", ");
-                                    // Dictionary.Add throws ArgumentException if the same database
-                                    // field is chosen in two rows, so a duplicate field aborts the
-                                    // whole confirmation.
+                                    // A database field chosen in more than one row is taken only
+                                    // from its first row.
                                     dSQLUpdateColumnsDic.Add(getDBFieldFromList(lvi.SubItems[0].Text), getOperator(lvi.SubItems[1].Text, pair.Value));
                                 }
                             }
@@ -398,9 +398,8 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
             {
                 if (e.DisplayText != "nicht zugeordnet")
                 {
-                    // The chosen column is also kept in oSpaltInfo, which the value-column branch
-                    // below relies on; it reflects the most recently assigned row, not necessarily
-                    // the row being edited.
+                    // The chosen column is also kept in oSpaltInfo; the value-column branch below
+                    // reloads it for the row being edited.
                     this.oSpaltInfo = this.getSpaltenInfo(e.DisplayText);
                     e.Item.Tag = this.oSpaltInfo;
                     // Resets the editor combo so its next use does not begin on the previous
@@ -461,6 +460,7 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
             {
                 if (e.Item.Text != "nicht zugeordnet")
                 {
+                    this.oSpaltInfo = this.getSpaltenInfo(e.Item.Text);
                     if (this.oSpaltInfo.dbEingabeControl == EbayLaufendeAngeboteAendernMassenupdate.SpaltenInfo.InputControls.TextBox)
                     {
                         string sOldValue = e.Item.SubItems[2].Text;
