@@ -341,16 +341,23 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             }
         }
 
+        private ToolTip optionToolTip;
+
         private void chkOption_CheckedChanged(object sender, System.EventArgs e)
         {
             if (t3mHxAR9EBG.Checked)
             {
                 string text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2073324);
-                new ToolTip
+                if (optionToolTip != null)
+                {
+                    optionToolTip.Dispose();
+                }
+                optionToolTip = new ToolTip
                 {
                     ToolTipTitle = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2073756),
                     ShowAlways = true
-                }.Show(text, t3mHxAR9EBG, t3mHxAR9EBG.Width / 4, t3mHxAR9EBG.Height / 2, 7800);
+                };
+                optionToolTip.Show(text, t3mHxAR9EBG, t3mHxAR9EBG.Width / 4, t3mHxAR9EBG.Height / 2, 7800);
             }
             edwHfhE2lWj(false);
         }
@@ -366,6 +373,11 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         private void Eingangsrechnung_FormClosed(object sender, System.EventArgs e)
         {
             t3mHxAR9EBG.CheckedChanged -= chkOption_CheckedChanged;
+            if (optionToolTip != null)
+            {
+                optionToolTip.Dispose();
+                optionToolTip = null;
+            }
         }
 
         private void cboVerteilung_SelectedIndexChanged(object sender, System.EventArgs e)
