@@ -151,6 +151,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			EgmH1mHCo63.Text = WqwH11a2DTp.Lieferant.cBundesland;
 			a1DH1UrXcR4.Text = WqwH11a2DTp.Lieferant.cTelZentralle;
 			TQsH1ddGTiS.Text = WqwH11a2DTp.Lieferant.cFax;
+			yShH1bHUmuM.Text = string.Empty;
 			b3DH13GlnQ9.Text = WqwH11a2DTp.Lieferant.cEMail;
 			Dn5H1QEVdmb.Text = WqwH11a2DTp.Lieferant.cLiefNr;
 			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { WqwH11a2DTp.Lieferant, WqwH11a2DTp }, null);
