@@ -272,7 +272,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				e.Cancel = true;
 				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0];
 				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten();
-				ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos);
+				using (ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos))
 				if (zusatzkostenVerteilen.ShowDialog() == DialogResult.OK)
 				{
 					cylatroEingangsrechnungpos.PosZusatzkosten = zusatzkostenVerteilen.PositionZusatzkosten;
@@ -281,11 +281,11 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 					foreach (int getZusatzkostenWert in from kPosZusatzkosten in zusatzkostenVerteilen.PositionZusatzkosten.Select((prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkosten p) => p.GetZusatzkostenkPosZusatzkosten).Intersect(zusatzkostenWertProZusatzkosten.Select((prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkosten p) => p.GetZusatzkostenkPosZusatzkosten))
 					select kPosZusatzkosten)
 					{
-						// value holds only the result of the last matching key, so an earlier
-						// raise is not shown in the tooltip unless the last key also grew.
-						value = (zusatzkostenVerteilen.PositionZusatzkosten.getZusatzkostenWert(getZusatzkostenWert) > zusatzkostenWertProZusatzkosten.getZusatzkostenWert(getZusatzkostenWert));
-						if (value)
+						// value is set once any matching key grew, so the tooltip shows any
+						// raise of the totals.
+						if (zusatzkostenVerteilen.PositionZusatzkosten.getZusatzkostenWert(getZusatzkostenWert) > zusatzkostenWertProZusatzkosten.getZusatzkostenWert(getZusatzkostenWert))
 						{
+							value = true;
 							// The per-position amount exceeds the invoice-wide total for this
 							// extra cost, so the total is raised to match before redistribution.
 							zusatzkostenWertProZusatzkosten.getPosZusatzkosten(getZusatzkostenWert).dWert = zusatzkostenVerteilen.PositionZusatzkosten.getZusatzkostenWert(getZusatzkostenWert);
@@ -478,7 +478,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				e.Cancel = true;
 				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.F8ZHxxESNiA.SelectedCYLATROObjects[0];
 				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten();
-				ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos);
+				using (ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos))
 				if (zusatzkostenVerteilen.ShowDialog() == DialogResult.OK)
 				{
 					cylatroEingangsrechnungpos.PosZusatzkosten = zusatzkostenVerteilen.PositionZusatzkosten;
