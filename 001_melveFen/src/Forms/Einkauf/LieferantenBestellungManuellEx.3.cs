@@ -86,7 +86,7 @@ namespace melveFen.Forms.Einkauf
 					{
 						if (!neueArtikelzuordnungen.TryGetValue(pos.kArtikel, out var value))
 						{
-							value = new cylatroLiefartikel(pos.kArtikel, _lieferantenbestellung.kLieferant);
+							value = new cylatroLiefartikel(pos.kArtikel, _lieferantenbestellung.Lieferant.kLieferant);
 							neueArtikelzuordnungen[pos.kArtikel] = value;
 						}
 						// Only links with no key get filled and inserted. Existing links are left
@@ -420,7 +420,7 @@ namespace melveFen.Forms.Einkauf
 				// The order is reloaded, so edits in other fields of the form are discarded in
 				// this mode.
 				_lieferantenbestellung = new cylatroLieferantenbestellung(_lieferantenbestellung.kLieferantenBestellung);
-				_lieferantenbestellung.cInternerKommentar = tbInternerKommentar.Text;
+				_lieferantenbestellung.cInternerKommentar = ((tbInternerKommentar.Text != TextTable.Current.Get(959994)) ? tbInternerKommentar.Text : "");
 				_lieferantenbestellung.cBezugsAuftragsNummer = tbBezugsAuftragsNummer.Text;
 				StoredProcedures.SpLieferantenBestellungBearbeiten(_lieferantenbestellung);
 			}
