@@ -22,7 +22,7 @@ namespace melveFen.Forms.Einkauf
     {
       // Opens the browser in customer return mode; only the first selected customer is used, even
       // when several are selected.
-      var browserGen = new BrowserGen(new BrowserGenParams(
+      using (var browserGen = new BrowserGen(new BrowserGenParams(
         BrowserGen.jallaZaBrowserReturnMode.Kunden,
         false,
         true,
@@ -34,7 +34,7 @@ namespace melveFen.Forms.Einkauf
         false,
         -1,
         false,
-        0));
+        0)))
       if (((Form) browserGen).ShowDialog() == DialogResult.OK &&
           ((List<cylatroKunde>) browserGen.SelectedKunden).Count > 0)
       {
