@@ -69,9 +69,9 @@ namespace melveFen.Forms.Einkauf
                                         );
                                         oKomponente.LieferArtikel = oKomponenteLiefArtikel;
                                         // This line is built from the component's own article with
-                                        // quantity 1, not with the component count. The count is
-                                        // stored only on the component's supplier item.
-                                        f3CHwg8COmd.PositionenAlt.Add(ErstellePosition(oKomponente.Artikel, 1.0m));
+                                        // the component count. The count is also stored on the
+                                        // component's supplier item.
+                                        f3CHwg8COmd.PositionenAlt.Add(ErstellePosition(oKomponente.Artikel, (decimal) oKomponente.fAnzahl));
                                     });
                                 }
                                 else
@@ -118,10 +118,13 @@ namespace melveFen.Forms.Einkauf
                         {
                             foreach (cylatroStueckliste oStueckliste1 in cylatroStuecklisteList.FindByStueckliste(oStuecklisteLiefArtikel.Artikel.kStueckliste))
                             {
-                                // Takes the first supplier record of the component, whichever
-                                // supplier it belongs to. If there is none, the next line would
-                                // dereference null.
-                                cylatroLiefartikel oKomponenteLiefArtikel = oStueckliste1.Artikel.Lieferantenartikel.FirstOrDefault(a => true);
+                                // Takes the component's supplier record for the order's supplier.
+                                // Components without one are skipped.
+                                cylatroLiefartikel oKomponenteLiefArtikel = oStueckliste1.Artikel.Lieferantenartikel.FirstOrDefault(a => a.kLieferant == f3CHwg8COmd.kLieferant);
+                                if (oKomponenteLiefArtikel == null)
+                                {
+                                    continue;
+                                }
                                 // Component quantity is BOM count times the parent's selected
                                 // quantity, e.g. 3 per set × 2 sets = 6. If the parent has no
                                 // quantity, the default -1 makes the result negative. The value is
