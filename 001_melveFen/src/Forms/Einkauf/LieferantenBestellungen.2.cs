@@ -406,10 +406,9 @@ namespace melveFen.Forms.Einkauf
 
                 foreach (cylatroLieferantenbestellungpos p in z.PositionenAlt)
                 {
-                    // Positions that are fully delivered are skipped. So are articles already
-                    // collected, so an article on several orders keeps the first open quantity
-                    // only. Example: 10 ordered, 4 delivered gives 6.
-                    if (!(p.Geliefert < p.fMenge) || ds.ContainsKey(p.kArtikel))
+                    // Positions that are fully delivered are skipped. Open quantities of the same
+                    // article on several positions are summed. Example: 10 ordered, 4 delivered gives 6.
+                    if (!(p.Geliefert < p.fMenge))
                     {
                         continue;
                     }
@@ -417,7 +416,7 @@ namespace melveFen.Forms.Einkauf
                     // still emptied when willDelete is set.
                     if (p.kArtikel > 0)
                     {
-                        ds.Add(p.kArtikel, p.fMenge - p.Geliefert);
+                        ds[p.kArtikel] = (ds.TryGetValue(p.kArtikel, out var offen) ? offen : 0) + (p.fMenge - p.Geliefert);
                     }
                     if (!willDelete)
                     {
