@@ -131,7 +131,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenauswahl
 			this.lieferantenListView.InfoText = null;
 			this.lieferantenListView.IsLoading = false;
 			this.lieferantenListView.Location = new System.Drawing.Point(3, 3);
-			this.lieferantenListView.MultiSelect = true;
+			this.lieferantenListView.MultiSelect = false;
 			this.lieferantenListView.Name = "lieferantenListView";
 			this.lieferantenListView.RemoveCommand = null;
 			this.lieferantenListView.SelectedItem = null;
