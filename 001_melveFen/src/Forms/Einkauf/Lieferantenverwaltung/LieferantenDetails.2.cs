@@ -49,9 +49,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				if (gespeicherterLieferant.nDropshipping != 1 && VYemfcyvBIP.Checked)
 				{
 					// Only when the supplier switches to dropshipping: the bulk prompt appears if
-					// at least one of its articles already has nDropshipping 1, and declining it
+					// at least one of its articles still has nDropshipping 0, and declining it
 					// leaves the articles as they are.
-					if (lieferantenArtikel.Any((cylatroLiefartikel artikel) => artikel.nDropshipping == 1) && cylatroMessageBox.Show("Soll für ALLE Artikel des Lieferanten der Dropshipping Status aktiviert werden?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+					if (lieferantenArtikel.Any((cylatroLiefartikel artikel) => artikel.nDropshipping == 0) && cylatroMessageBox.Show("Soll für ALLE Artikel des Lieferanten der Dropshipping Status aktiviert werden?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 					{
 						gEWmfv4vbE2.setAlleLieferantenArtikelDropshipping(1);
 					}
@@ -333,11 +333,13 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 		private void btnKontoHinzufuegen_Click(object a, EventArgs b)
 		{
 			cylatroKontodaten kontodaten = new cylatroKontodaten();
-			LieferantBankverbindungAdd lieferantBankverbindungAdd = new LieferantBankverbindungAdd(kontodaten, gEWmfv4vbE2.cFirma);
-			if (lieferantBankverbindungAdd.ShowDialog() == DialogResult.OK)
+			using (LieferantBankverbindungAdd lieferantBankverbindungAdd = new LieferantBankverbindungAdd(kontodaten, gEWmfv4vbE2.cFirma))
 			{
-				gEWmfv4vbE2.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
-				p7BmFFRtYko.setDataObjectList(gEWmfv4vbE2.KontoDaten, setColumns: false);
+				if (lieferantBankverbindungAdd.ShowDialog() == DialogResult.OK)
+				{
+					gEWmfv4vbE2.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
+					p7BmFFRtYko.setDataObjectList(gEWmfv4vbE2.KontoDaten, setColumns: false);
+				}
 			}
 		}
 
