@@ -31,8 +31,13 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Controller
 					return;
 				}
 
-				// A replaced view model keeps its PropertyChanged handler on this controller;
+				// A replaced view model has its PropertyChanged handler removed from this controller;
 				// setting null throws on the next line.
+				if (this._datasource != null)
+				{
+					this._datasource.PropertyChanged -= this.DatasourceOnPropertyChanged;
+				}
+
 				this._datasource = value;
 
 				this._lagerzuweisungView.BestandsabgleichAction = this.Datasource.StartBestandsAbgleichAction;
