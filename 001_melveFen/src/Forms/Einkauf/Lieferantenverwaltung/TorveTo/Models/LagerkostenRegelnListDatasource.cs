@@ -62,8 +62,8 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Models
 
         public LagerkostenRegelnItem AddNewRegel()
         {
-            // This row gets no PropertyChanged handler, so editing it does not update the preview
-            // until a reload.
+            // This row gets the same PropertyChanged handler as loaded rows, so editing it updates
+            // the preview.
             var lagerkostenRegelnItem = new LagerkostenRegelnItem(new LagerkostenRegelnDto
                                                                   {
                                                                       WarenlagerKey = new WarenlagerKey(Filter.SelectedLager),
@@ -72,6 +72,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Models
                                                                   }
                                                                   , _settingsService
                                                                   , SelectArtikelAction);
+            lagerkostenRegelnItem.PropertyChanged += LagerkostenRegelnItemOnPropertyChanged;
             _regelnItems.Add(lagerkostenRegelnItem);
             
             // Preview runs before Refresh, so the redrawn view already shows the updated costs.
