@@ -24,9 +24,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Views
         public IAbrechnungViewModel Datasource
         {
             get => _datasource;
-            // A null value is ignored and keeps the previous data source. Each non-null assignment
-            // rebuilds the binders and adds the event handlers again, so assigning a second time
-            // makes every handler run twice per event.
+            // A null value is ignored and keeps the previous data source. The binders are built on
+            // the first non-null assignment and reused afterwards; the event handlers are removed
+            // before they are added again, so each handler runs once per event.
             set
             {
                 if(value == null)
@@ -34,10 +34,16 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Views
 
                 _datasource = value;
 
+                _cbAbrechnungszeitraum.SelectedIndexChanged -= CbAbrechnungszeitraumOnSelectedIndexChanged;
+                _cbTage.SelectedIndexChanged -= InitialDateChanged;
+                _cbWochentage.SelectedIndexChanged -= InitialDateChanged;
+                _dtpBeginIntervall.ValueChanged -= InitialDateChanged;
+
                 // The bindings must exist before their DataSource is set. The selection handler is
                 // attached before SelectedItem is set, so the initial selection already sets
                 // visibility and fills the date inputs.
-                InitBindings();
+                if(_binder == null)
+                    InitBindings();
                 _binder.DataSource = value;
                 _abrechnungszeitraumBindingHelper.DataSource = value.AbrechnungsZeitraumList;
 
