@@ -56,9 +56,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Views
                 InitBindings();
                 _binder.DataSource = value;
                 // The selected id is read before the list is handed to the helper. This relies on
-                // the model already having a selection, so a null SelectedBestandserfassungModel
-                // throws here.
-                var selectedBestandserfassungId = Datasource.SelectedBestandserfassungModel.Id;
+                // the model already having a selection; a null SelectedBestandserfassungModel
+                // leaves the combo without a selection.
+                var selectedBestandserfassungId = Datasource.SelectedBestandserfassungModel?.Id;
                 _bestandserfassungBindingHelper.DataSource = Datasource.BestandserfassungList;
                 // The selection is matched by Id, not by reference. If no list entry has that id,
                 // FirstOrDefault yields null.
