@@ -38,8 +38,8 @@ namespace melveFen.Forms.Einkauf.Rückstandserinnerungen
                 if (this._dataSource == value)
                     return;
 
-                if (value  != null)
-                    value.Positionsfilter.PropertyChanged -= this.PositionsfilterOnPropertyChanged;
+                if (this._dataSource != null)
+                    this._dataSource.Positionsfilter.PropertyChanged -= this.PositionsfilterOnPropertyChanged;
                 
                 this._dataSource = value;
                 // The previous manager is disposed before a new one is bound to the same list. Two
