@@ -923,14 +923,20 @@ namespace melveFen.Forms.Einkauf
                     // SQL Server error numbers 2627 and 2601 are unique-key violations, meaning
                     // the article is already on a purchase list. In that case the existing row is
                     // loaded and only its quantity is overwritten with the new suggestion. Any
-                    // other SqlException is swallowed here, and the article is still removed from
-                    // the suggestions below.
+                    // other SqlException is shown to the user, and the article stays in the
+                    // suggestions.
                     if (ex.Number == 2627 || ex.Number == 2601)
                     {
                         var obj = new jallaZaeinkaufsliste();
                         obj.fillFromDB((int)actArtikel.kArtikel);
                         obj.fAnzahl = actArtikel.getDouble("fOrder", false);
                         obj.updateInDB();
+                    }
+                    else
+                    {
+                        cylatroMessageBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand,
+                            MessageBoxDefaultButton.Button1);
+                        continue;
                     }
                 }
 
