@@ -279,6 +279,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms {
 			this.LieferantenSuche.SearchFields = null;
 			((global::System.Windows.Forms.Control)this.LieferantenSuche).Size = new global::System.Drawing.Size(160, 20);
 			((global::System.Windows.Forms.Control)this.LieferantenSuche).TabIndex = 2;
+			this.LieferantenSuche.Search += new global::System.EventHandler<global::System.EventArgs>(this.ZeitraumSelect_Search);
 			this.VorgangSuche.AllowExactSearch = true;
 			this.VorgangSuche.CueText = "Vorgangsnummer";
 			((global::System.Windows.Forms.Control)(object)this.VorgangSuche).Dock = global::System.Windows.Forms.DockStyle.Fill;
