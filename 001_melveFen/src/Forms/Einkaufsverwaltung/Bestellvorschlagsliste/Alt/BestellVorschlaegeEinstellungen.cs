@@ -106,10 +106,9 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateZeitraum()
         {
-            // OK is enabled only when start <= end and end is strictly earlier than the current
-            // time; an end equal to now keeps OK disabled, though neither message branch below
-            // fires for it.
-            dialogFooter.getButton(cylatroFooterType.Ok).Enabled = dateTimePickerStart.Value <= dateTimePickerEnde.Value && dateTimePickerEnde.Value < DateTime.Now;
+            // OK is enabled only when start <= end and end is not later than the current
+            // time, matching the two message branches below.
+            dialogFooter.getButton(cylatroFooterType.Ok).Enabled = dateTimePickerStart.Value <= dateTimePickerEnde.Value && dateTimePickerEnde.Value <= DateTime.Now;
             if (dateTimePickerEnde.Value > DateTime.Now)
             {
                 // The future-end check comes first, so when both rules fail only this message is
