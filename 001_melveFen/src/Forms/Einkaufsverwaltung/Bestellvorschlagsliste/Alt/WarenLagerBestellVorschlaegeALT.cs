@@ -338,12 +338,12 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
                     case 0:
                         // Days the missing quantity covers at the weekly rate. Example: min 14,
                         // stock 4, 7 sold per week gives (14 - 4) * 7 / 7 = 10.
-                        value4 = (this.cbxAuffuellen.Checked ? "bei.fMindestbestand * case when a.fVerkaufProWoche = 0 then 30 else 7 end / a.fVerkaufProWoche" : "(bei.fMindestbestand - IsNull((Select min(lagerbpfSql.fLagerbestand) from viewArtikelLagerbestand a where bei and a.kLager = 1), a.fLagerbestand)) * case when a.fVerkaufProWoche = 0 then 30 else 7 end / a.fVerkaufProWoche");
+                        value4 = (this.cbxAuffuellen.Checked ? "bei.fMindestbestand * case when a.fVerkaufProWoche = 0 then 30 else 7 end / NULLIF(a.fVerkaufProWoche, 0)" : "(bei.fMindestbestand - IsNull((Select min(lagerbpfSql.fLagerbestand) from viewArtikelLagerbestand a where bei and a.kLager = 1), a.fLagerbestand)) * case when a.fVerkaufProWoche = 0 then 30 else 7 end / NULLIF(a.fVerkaufProWoche, 0)");
                         break;
                     case 1:
                         // Same idea with a 31-day month. Example: min 20, stock 5, 31 sold per
                         // month gives 15 * 31 / 31 = 15.
-                        value4 = (this.cbxAuffuellen.Checked ? "bei.fMindestbestand * 31.0 / a.fVerkaufProMonat" : "(bei.fMindestbestand - IsNull((Select min(lagerbpfSql.fLagerbestand) from viewArtikelLagerbestand a where bei and a.kLager = 1), a.fLagerbestand)) * 31.0 / a.fVerkaufProMonat");
+                        value4 = (this.cbxAuffuellen.Checked ? "bei.fMindestbestand * 31.0 / NULLIF(a.fVerkaufProMonat, 0)" : "(bei.fMindestbestand - IsNull((Select min(lagerbpfSql.fLagerbestand) from viewArtikelLagerbestand a where bei and a.kLager = 1), a.fLagerbestand)) * 31.0 / NULLIF(a.fVerkaufProMonat, 0)");
                         break;
                     case 2:
                         // NULLIF turns a zero yearly-based rate into NULL, so the expression
@@ -470,14 +470,19 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
                 {
                     // 2627 and 2601 are SQL Server's unique constraint and unique index
                     // violations. The article is already on the purchase list, so its existing
-                    // entry gets the new quantity instead. Other SQL errors are swallowed, and the
-                    // row is still removed below.
+                    // entry gets the new quantity instead. Other SQL errors are shown to the user,
+                    // and the row stays in the list.
                     if (ex.Number == 2627 || ex.Number == 2601)
                     {
                         jallaZaeinkaufsliste vorhandenerEintrag = new jallaZaeinkaufsliste();
                         vorhandenerEintrag.fillFromDB(artikel.kArtikel);
                         vorhandenerEintrag.fAnzahl = artikel.GetDoubleOrDefault("fAnzahl", -1.0);
                         vorhandenerEintrag.updateInDB();
+                    }
+                    else
+                    {
+                        cylatroMessageBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        continue;
                     }
                 }
                 this.artikelList.Remove(artikel);
@@ -501,7 +506,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
             this.lblZeitraum.Text = string.Format(this.zeitraumFormat, this.dateStart.ToShortDateString(), this.dateEnde.ToShortDateString());
             TimeSpan span = this.dateEnde - this.dateStart;
             this.zeitraum = new TimeSpan(span.Ticks);
-            talteNor.cylatroListViewEx.cylatroListViewExHeader headerByID = this.listView.GetHeaderByID(8);
+            talteNor.cylatroListViewEx.cylatroListViewExHeader headerByID = this.listView.GetHeaderByID(7);
             // The column caption is updated only when the header exists and columns are built.
             if (headerByID != null && this.listView.Columns.Count > 0)
             {
