@@ -243,6 +243,12 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                this._listManager?.Dispose();
+                this._posListManager?.Dispose();
+                this._bestellungListManager?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
