@@ -73,9 +73,10 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms
             get => _binder.DataSource;
             set
             {
-                _binder.DataSource = value;
-
+                _binder.DataSource = null;
                 AvailableLieferanten = value?.Lieferanten;
+
+                _binder.DataSource = value;
             }
         }
 
@@ -230,6 +231,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms
             this.txtBestellung.SearchFields = null;
             this.txtBestellung.Size = new System.Drawing.Size(160, 20);
             this.txtBestellung.TabIndex = 24;
+            this.txtBestellung.Search += new System.EventHandler<System.EventArgs>(this.btnResetSearch_Click);
             // 
             // txtPosition
             // 
@@ -241,6 +243,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms
             this.txtPosition.SearchFields = null;
             this.txtPosition.Size = new System.Drawing.Size(160, 20);
             this.txtPosition.TabIndex = 25;
+            this.txtPosition.Search += new System.EventHandler<System.EventArgs>(this.btnResetSearch_Click);
             // 
             // cbxLieferant
             // 
