@@ -466,6 +466,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
             {
                 Artikelstatistik artikelstatistik = new Artikelstatistik(e.Element.First().ArtikelId);
                 artikelstatistik.ShowDialog();
+                artikelstatistik.Dispose();
             }
         }
         private void BestellungErzeugenAlle(object sender, EventArgs e)
@@ -536,6 +537,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
             {
                 _dataSource.Refresh();
             }
+            form.Dispose();
         }
         private void CreateBestellung(IList<LieferArtikelViewModel> items)
         {
