@@ -158,7 +158,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
 
                 // Builds "@p1,@p2,..." from the names of the generated parameters, so the SQL
                 // placeholders match the parameter array passed to fillListFromDB one to one.
-                string strsql = string.Format(@" and `kLieferant` IN (@param{0})",
+                string strsql = string.Format(@" and `kLieferant` IN ({0})",
                     string.Join<string>(",", paraitems.Select(dbparam => dbparam.oParameter.ParameterName)));
 
                 this._lieferantList.fillListFromDB(strsql, true, paraitems);
@@ -551,8 +551,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
             if (!this.jPreisanfrage.Checked 
                 && warenlagerid.Any())
             {
-                DB.executeCommandSQL(string.Format(@"UPDATE tArtikel SET dWarenlagerEingestellt=NOW() WHERE kStueckliste=0 AND kArtikel IN (
-                            SELECT DISTINCT kArtikel FROM tLieferantenbestellungpos WHERE kLieferantenBestellung IN ({0}))", 
+                DB.executeCommandSQL(string.Format(@"UPDATE tArtikel SET dWarenlagerEingestellt=NOW() WHERE kStueckliste=0 AND kArtikel IN ({0})", 
                             string.Join<int>(",", warenlagerid.ToArray())));
             }
             return true;
