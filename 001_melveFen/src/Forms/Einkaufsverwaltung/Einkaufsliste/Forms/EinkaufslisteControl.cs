@@ -289,6 +289,10 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
 			{
 				this.components.Dispose();
 			}
+			if (disposing && this.einkaufslisteAsyncDataManager != null)
+			{
+				this.einkaufslisteAsyncDataManager.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
