@@ -99,16 +99,17 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
             get => _lieferartikel.Anzahl;
             set
             {
-                if (_lieferartikel.Anzahl == value)
+                // Items that are not divisible keep whole units only. For example, 2.7 is stored
+                // as 2. The equality check below compares the rounded amount, not the raw input.
+                var anzahl = _lieferartikel.Teilbar
+                    ? value
+                    : decimal.Floor(value);
+                if (_lieferartikel.Anzahl == anzahl)
                 {
                     return;
                 }
 
-                // Items that are not divisible keep whole units only. For example, 2.7 is stored
-                // as 2. The equality check above compares the raw input, not the rounded amount.
-                _lieferartikel.Anzahl = _lieferartikel.Teilbar
-                    ? value
-                    : decimal.Floor(value);
+                _lieferartikel.Anzahl = anzahl;
                 OnBestellmengeChanged();
             }
         }
