@@ -118,9 +118,10 @@ namespace melveFen.Forms.Einkaufsverwaltung.Forms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void InitializeCustomListViews(IList<ICustomQueryOverview> customQueryOverviews)
 		{
-			// Calling this again throws away the previous custom controls without disposing them
-			// and builds new ones. Data sources are attached only by a later DataSource
-			// assignment.
+			// Calling this again disposes the previous custom controls and builds new ones. Data
+			// sources are attached only by a later DataSource assignment.
+			foreach (CustomListViewInternal previous in _customListViews.Values)
+				previous.Control.Dispose();
 			_customListViews.Clear();
 
 			// The group value selects the list type: -1 suppliers, -2 purchase list, -3 price
@@ -606,8 +607,16 @@ namespace melveFen.Forms.Einkaufsverwaltung.Forms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			// Only the designer container is disposed here; list controls that are not currently
-			// placed on the form are not children of it and are not disposed by this call.
+			// The designer container is disposed here, together with the fixed and custom list
+			// controls, which are not children of the form while they are not shown.
+			if (disposing)
+			{
+				foreach (Control control in _controls)
+					control.Dispose();
+				foreach (CustomListViewInternal customListView in _customListViews.Values)
+					customListView.Control.Dispose();
+			}
+
 			if (disposing && (components != null))
 				components.Dispose();
 
