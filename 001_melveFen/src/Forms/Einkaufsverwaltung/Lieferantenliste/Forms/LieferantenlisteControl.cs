@@ -318,11 +318,18 @@ namespace melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms
         }
 
         /// <summary>
-        /// Only the designer container is disposed here; the three list managers are disposed only
-        /// when their sources are replaced.
+        /// The designer container and the three list managers are disposed here; the managers are
+        /// also disposed when their sources are replaced.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ManagerLieferantenInternal?.Dispose();
+                ManagerAnsprechpartnerInternal?.Dispose();
+                ManagerBestellungenInternal?.Dispose();
+            }
+
             if (disposing && components != null)
             {
                 components.Dispose();
