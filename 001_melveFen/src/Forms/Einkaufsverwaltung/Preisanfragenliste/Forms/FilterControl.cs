@@ -117,7 +117,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Forms
 		}
 
 		/// <summary>
-		/// Only the Vorgang and Position search boxes raise this on Search; the Lieferant box, the
+		/// Only the Vorgang, Lieferant and Position search boxes raise this on Search; the
 		/// checkbox and the date picker do not trigger a refresh here.
 		/// </summary>
 		private void OnBindingChanged(object sender, EventArgs e)
@@ -208,6 +208,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Forms
 			txtLieferantSuche.SearchFields = null;
 			txtLieferantSuche.Size = new Size(160, 20);
 			txtLieferantSuche.TabIndex = 27;
+			txtLieferantSuche.Search += OnBindingChanged;
 			// 
 			// txtVorgangSuche
 			// 
