@@ -159,13 +159,14 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Forms
             // Single-argument actions get the whole selection list but take only a single item,
             // while ForAtLeastOneArgument actions take one or more.
             ActionPreisAnfrageOeffnen.Element = preisanfragenListView.SelectedItems;
-            ActionPreisAnfrageOeffnen.Bind(btn_Duplizieren, ÖffnenToolStripMenuItem);
+            ActionPreisAnfrageOeffnen.Bind(ÖffnenToolStripMenuItem);
 
             ActionPreisAnfrageDuplizieren.Element = preisanfragenListView.SelectedItems;
-            ActionPreisAnfrageDuplizieren.Bind(btn_Löschen, LöschenToolStripMenuItem);
+            ActionPreisAnfrageDuplizieren.Bind(btn_Duplizieren, DuplizierenToolStripMenuItem);
 
             ActionPreisAnfrageLoeschen.Element = preisanfragenListView.SelectedItems;
-            ActionPreisAnfrageLoeschen.Bind(btn_Entfernen, DuplizierenToolStripMenuItem);
+            ActionPreisAnfrageLoeschen.Bind(btn_Entfernen, LöschenToolStripMenuItem);
+            ActionPreisAnfrageLoeschen.Bind(btn_Löschen);
 
             ActionPreisAnfrageBestellung.Element = preisanfragenListView.SelectedItems;
             ActionPreisAnfrageBestellung.Bind(btn_ZuBestellung, BestellungErstellenToolStripMenuItem);
@@ -445,8 +446,13 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Forms
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // Only designer components are disposed here. The async data managers are released
-            // when their data source properties are replaced.
+            // Designer components and the async data managers are disposed here. The managers are
+            // also released when their data source properties are replaced.
+            if (disposing)
+            {
+                tsPreisAnfragen?.Dispose();
+                tsPreisanfragePositionen?.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
