@@ -108,10 +108,13 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste
 			var lieferantenBestellung = cylatroLieferantenbestellungList.FindByLieferantenBestellung(b.Element.First().PreisanfrageKey).FirstOrEmpty();
 
 			// Both lists are reloaded only when the dialog closes with OK.
-			if (LieferantenBestellungManuellEx.CreateEditInstance(lieferantenBestellung, false).ShowDialog() == DialogResult.OK)
+			using (LieferantenBestellungManuellEx editForm = LieferantenBestellungManuellEx.CreateEditInstance(lieferantenBestellung, false))
 			{
-				m_preisanfragelisteDataSource.Refresh();
-				m_preisanfragePositionslisteDataSource.Refresh();
+				if (editForm.ShowDialog() == DialogResult.OK)
+				{
+					m_preisanfragelisteDataSource.Refresh();
+					m_preisanfragePositionslisteDataSource.Refresh();
+				}
 			}
 		}
 
@@ -352,7 +355,10 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste
 			// message is shown.
 			if (newBestellungen.Count == 1)
 			{
-				LieferantenBestellungManuellEx.CreateEditInstance(newBestellungen[0], true).ShowDialog();
+				using (LieferantenBestellungManuellEx editForm = LieferantenBestellungManuellEx.CreateEditInstance(newBestellungen[0], true))
+				{
+					editForm.ShowDialog();
+				}
 			}
 			else
 			{
@@ -417,6 +423,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste
 			IList<PositionViewModel> selectedRows = actionRunEventArgs.Element;
 
 			var changedSupplyOrders = new List<cylatroLieferantenbestellung>();
+			var bestellungKeys = new HashSet<int>();
 
 			// The answer only decides whether affected articles are marked as no longer orderable;
 			// quantities are reduced either way.
@@ -433,6 +440,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste
 				// with 7 delivered becomes 7.
 				bestellpos.fMenge = bestellpos.Geliefert;
 				prireTec.classes.solsaTec.StoredProcedures.SpLieferantenBestellungPosBearbeiten(bestellpos);
+				bestellungKeys.Add(bestellpos.kLieferantenBestellung);
 
 				if (result && bestellpos.kArtikel > 0)
 				{
@@ -447,9 +455,11 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste
 					changedSupplyOrders.Add(bestellpos.Lieferantenbestellung);
 				}
 			}
-			// The status update is called once, with the first selected position's key, and
-			// assumes at least one row is selected.
-			prireTec.classes.solsaTec.StoredProcedures.Lieferantenbestellung_spLieferantenBestellungStatusUpdate(selectedRows.First().LieferantenbestellungposKey, 0, null);
+			// The status update is called once for each order of the processed positions.
+			foreach (int bestellungKey in bestellungKeys)
+			{
+				prireTec.classes.solsaTec.StoredProcedures.Lieferantenbestellung_spLieferantenBestellungStatusUpdate(bestellungKey, 0, null);
+			}
 
 			DispatchStatusChange(changedSupplyOrders);
 
