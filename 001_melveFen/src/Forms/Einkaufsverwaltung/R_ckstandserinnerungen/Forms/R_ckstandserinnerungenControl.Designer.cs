@@ -23,6 +23,11 @@ namespace melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _rückstandserinnerungAsyncManager?.Dispose();
+                _rückstandserinnerungspositionenAsyncManager?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -257,6 +262,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms
         {
             if (_rueckstandserinnerungDataSource == null) return;
             _ausgabeControl.DataSource = new CYLATRO.Ausgabe.Elemente.LieferantenbestellungerinnerungAusgabeElement(_rückstanderinnerungView.SelectedItems.Select(c => c.Id));
+            if (_rueckstandserinnerungspositionDataSource == null) return;
             _rueckstandserinnerungspositionDataSource.RueckstandserinnerungBase = _rückstanderinnerungView.SelectedItems.Count == 1
                 ? _rückstanderinnerungView.SelectedItem?.Business
                 : null;
