@@ -26,19 +26,20 @@ namespace melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms
 			get => _binder.DataSource;
 			set
 			{
-				// The binder gets the new source first, and a null source stops here so the combo
+				// The binder lets go of the old source first, and a null source stops here so the combo
 				// boxes keep whatever lists they already had.
-				_binder.DataSource = value;
+				_binder.DataSource = null;
 
 				if (value is null)
 				{
 					return;
 				}
 
-				// Assigning the lists replaces the combo box items, so the selection is read back
-				// through the Lieferant and Status properties below.
+				// Assigning the lists replaces the combo box items, so they are set before the binder
+				// pushes the filter's Lieferant and Status into the selection.
 				UIP_LieferantComboBox.DataSource = value.Lieferanten;
 				UIP_StatusComboBox.DataSource = value.Statusse;
+				_binder.DataSource = value;
 			}
 		}
 
