@@ -54,6 +54,6 @@ public class RückstandserinnerungspositionViewModel
     /// <summary>
     /// FillsFreeSpace lets this column take the width left over by the fixed-width columns.
     /// </summary>
-    [ListViewColumn("Hinweis", Width = 150, DisplayIndex = 7, FillsFreeSpace = true)]
+    [ListViewColumn("Hinweis", Width = 150, DisplayIndex = 8, FillsFreeSpace = true)]
     public string Hinweis => Model.Hinweis;
 }
