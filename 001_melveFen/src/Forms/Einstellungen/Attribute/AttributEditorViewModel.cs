@@ -130,6 +130,12 @@ namespace melveFen.Forms.Einstellungen.Attribute
 						RaisePropertyChanged(nameof(AttributSpracheNameListViewItems));
 						break;
 					}
+				case nameof(CurrentAttribut.IsMehrsprachig):
+					{
+						_selectableFeldTypen = null;
+						RaisePropertyChanged(nameof(SelectableFeldTypen));
+						break;
+					}
 			}
 		}
 
