@@ -23,7 +23,7 @@ namespace melveFen.Forms.Einstellungen.Attribute
 		[Display(ResourceType = typeof(Resources.AttributVerwaltungResources), Name = "AttributEditor_Sprache_ListView_Columns_Header_Sprache")]
 		[ListViewColumn("Sprache", MinimumWidth = 120, IsEditable = false, DisplayIndex = 0)]
 		public string SpracheName => AttributSprache.SpracheKey != 0
-				? cylatroSpracheusedList.FindAll().FirstOrDefault(u => u.kSprache == AttributSprache.SpracheKey).Name
+				? cylatroSpracheusedList.FindAll().FirstOrDefault(u => u.kSprache == AttributSprache.SpracheKey)?.Name
 				: cylatroSpracheusedList.Standard.Name;
 
 		[Display(ResourceType = typeof(Resources.AttributVerwaltungResources), Name = "AttributEditor_Sprache_ListView_Columns_Header_Name")]
