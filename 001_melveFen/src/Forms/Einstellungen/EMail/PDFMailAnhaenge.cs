@@ -142,6 +142,7 @@ namespace melveFen.Forms.Einstellungen.EMail
                 }
             }
 
+            file.Dispose();
             this.buttonAdd.Enabled = true;
         }
 
