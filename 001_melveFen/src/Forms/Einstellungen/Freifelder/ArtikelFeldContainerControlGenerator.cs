@@ -107,6 +107,8 @@ namespace melveFen.Forms.Einstellungen.Freifelder
                 // warning; only partly or wrongly filled dates set the tooltip.
                 if (dateTextBox.Text.Replace(".","").Trim()!=String.Empty && !args.IsValidInput) {
                     FeldContainerToolTip.SetToolTip(sender as Control,$"Bitte ein gültiges Datum eingeben.");
+                } else {
+                    feldContainerToolTip?.SetToolTip(sender as Control, null);
                 }
             };
 
@@ -333,7 +335,12 @@ namespace melveFen.Forms.Einstellungen.Freifelder
             openFileLabel.Click += OpenFileLabelOnClick;
 
             TableLayoutPanel layout = CreateTableLayoutPanel(feld, autoGenerateLabel);
-            // Row 1 and column 1 of row 0 are used here whether or not a caption was requested.
+            // Row 1 and column 1 of row 0 are used here whether or not a caption was requested,
+            // so the single-row layout is widened to two rows and two columns.
+            if (!autoGenerateLabel) {
+                layout.ColumnCount = 2;
+                layout.RowCount = 2;
+            }
             layout.Controls.Add(attributeFeldTextBox, 0, 1);
             layout.SetColumnSpan(attributeFeldTextBox, 2);
             layout.Controls.Add(openFileLabel, 1, 0);
