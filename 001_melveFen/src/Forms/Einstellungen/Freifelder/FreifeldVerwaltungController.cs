@@ -225,6 +225,8 @@ WHERE aw.kAttribut IS NULL OR aw.kWarengruppe IS NULL;";
                 this.Model.FreifeldBrowserViewModel.PropertyChanged -= this.OnFreifeldBrowserViewModelPropertyChanged;
             }
 
+            (this.Model as IDisposable)?.Dispose();
+
             this._warengruppenController?.Dispose();
 
             if (this.View is not null)
