@@ -470,7 +470,7 @@ namespace melveFen.Forms.Einstellungen.Globale
       // Delays are in milliseconds: 200 before the tip shows, 5000 it stays open, and 500 before
       // it shows again when moving to another control. ShowAlways keeps tips working even when the
       // form is not active.
-      var toolTip = new ToolTip { ShowAlways = true, ReshowDelay = 500, AutoPopDelay = 5000, InitialDelay = 200 };
+      var toolTip = new ToolTip(this.components) { ShowAlways = true, ReshowDelay = 500, AutoPopDelay = 5000, InitialDelay = 200 };
       toolTip.SetToolTip(this.cbAlternierendeFarbenLw, "dipliziert eine Spalte in der Bestellverwaltung, in der angezeigt werden" +
                                               " soll ob die Rechnung bezahlt wurde");
 
