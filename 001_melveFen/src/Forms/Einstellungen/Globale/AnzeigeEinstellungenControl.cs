@@ -348,8 +348,8 @@ namespace melveFen.Forms.Einstellungen.Globale
 
         private void InitToolTips()
         {
-            // This ToolTip is not added to components, so Dispose does not release it.
-            ToolTip toolTip = new ToolTip();
+            // This ToolTip is added to components, so Dispose releases it.
+            ToolTip toolTip = new ToolTip(components);
 
             //Tooltipps setzen
             toolTip.ShowAlways = true;
