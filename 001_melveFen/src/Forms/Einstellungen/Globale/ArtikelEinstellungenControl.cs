@@ -333,7 +333,7 @@ namespace melveFen.Forms.Einstellungen.Globale
 
         void Create_ToolTip()
         {
-            ToolTip toolTip1 = new ToolTip();
+            ToolTip toolTip1 = new ToolTip(components);
 
             // ShowAlways shows tips even when the form is inactive. Delays are in milliseconds:
             // 200 before the first tip, 5000 visible, and 500 when moving between controls.
