@@ -176,6 +176,7 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Bestellungsliste.Forms
             stbLieferant.SearchFields = null;
             stbLieferant.Size = new System.Drawing.Size(160, 20);
             stbLieferant.TabIndex = 1;
+            stbLieferant.Search += stbGeneric_Search;
             // 
             // stbVorgang
             // 
