@@ -541,7 +541,7 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Bestellvorschlagsliste.Alt
                 {
                     // 2627 and 2601 are SQL Server duplicate key errors. The article already has a
                     // purchase list row, so that row gets the new quantity instead. Other SQL
-                    // errors are swallowed here and the article is still removed below.
+                    // errors are shown to the user, and the article stays in the list.
                     if (cylatroDBQueryEx.Number == 2627 || cylatroDBQueryEx.Number == 2601)  // Error: Insert_duplicate, Constraint violation
                     {
                         var dbVersionArtikelEKL = new jallaZaeinkaufsliste();
@@ -549,6 +549,11 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Bestellvorschlagsliste.Alt
                         dbVersionArtikelEKL.fAnzahl = tag.GetDoubleOrDefault("fZuBestellen", -1);
 
                         dbVersionArtikelEKL.updateInDB();
+                    }
+                    else
+                    {
+                        cylatroMessageBox.Show(cylatroDBQueryEx.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        continue;
                     }
                 }
 
