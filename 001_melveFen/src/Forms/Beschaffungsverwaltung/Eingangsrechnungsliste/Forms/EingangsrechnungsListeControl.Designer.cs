@@ -17,6 +17,12 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Eingangsrechnungsliste.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _eingangsrechnungManager?.Dispose();
+                _posManager?.Dispose();
+                _bestellungManager?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
