@@ -124,15 +124,15 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms
             {
                 // Both detail sources receive the same key, so positions and purchase orders
                 // always describe the same invoice.
-                this.Posliste.EingangsrechnungKey = this._listView.SelectedItem.EingangsrechnungKey;
-                this.Bestellungliste.EingangsrechnungKey = this._listView.SelectedItem.EingangsrechnungKey;
+                if (this.Posliste != null) this.Posliste.EingangsrechnungKey = this._listView.SelectedItem.EingangsrechnungKey;
+                if (this.Bestellungliste != null) this.Bestellungliste.EingangsrechnungKey = this._listView.SelectedItem.EingangsrechnungKey;
             }
             else
             {
                 // Zero stands for "no invoice". It is used both when nothing is selected and when
                 // several invoices are selected, so the detail lists never show a mix.
-                this.Posliste.EingangsrechnungKey = 0;
-                this.Bestellungliste.EingangsrechnungKey = 0;
+                if (this.Posliste != null) this.Posliste.EingangsrechnungKey = 0;
+                if (this.Bestellungliste != null) this.Bestellungliste.EingangsrechnungKey = 0;
             }
         }
 
