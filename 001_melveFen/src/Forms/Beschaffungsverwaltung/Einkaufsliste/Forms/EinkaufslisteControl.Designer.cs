@@ -17,6 +17,7 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Einkaufsliste.Forms
             {
                 if (_lieferartikelManager != null)
                     _lieferartikelManager.ActionDataCompleted.Run -= DataSourceDataChanged;
+                _lieferartikelManager?.Dispose();
 
                 if (components != null)
                     components.Dispose();
