@@ -109,15 +109,16 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Einkaufsliste.Models
             get => _lieferartikelBase.Anzahl;
             set
             {
-                // The comparison uses the value as entered, before rounding down. Equal input
-                // leaves the quantity unchanged and raises no event.
-                if (_lieferartikelBase.Anzahl == value)
+                // Items that cannot be split keep whole units only, for example 3.7 becomes 3.
+                // The comparison uses the rounded value. Equal input leaves the quantity
+                // unchanged and raises no event.
+                var anzahl = _lieferartikelBase.Teilbar ? value : Math.Floor(value);
+                if (_lieferartikelBase.Anzahl == anzahl)
                 {
                     return;
                 }
 
-                // Items that cannot be split keep whole units only, for example 3.7 becomes 3.
-                _lieferartikelBase.Anzahl = _lieferartikelBase.Teilbar ? value : Math.Floor(value);
+                _lieferartikelBase.Anzahl = anzahl;
                 RaiseBestellmengeChanged();
             }
         }
