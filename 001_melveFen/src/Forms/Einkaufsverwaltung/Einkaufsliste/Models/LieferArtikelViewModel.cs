@@ -395,12 +395,12 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
     
 
         /// <summary>
-        /// Highlights the article number cell of inactive items. The column is matched by its
-        /// localised display name.
+        /// Highlights the article number cell of inactive items. The column is matched by the
+        /// name given in its ListViewColumn attribute.
         /// </summary>
         public void BeforeRender(ListViewRenderArgs args)
         {
-            if (!_lieferartikel.ArtikelAktiv && args.ColumnName == Beschaffungsverwaltung.Resources.EinkaufResources.LieferArtikelViewModel_ArtNr_Artikelnummer)
+            if (!_lieferartikel.ArtikelAktiv && args.ColumnName == "Artikelnummer")
             {
                 args.BackgroundColor = Color.FromArgb(255,255,128);
             }
