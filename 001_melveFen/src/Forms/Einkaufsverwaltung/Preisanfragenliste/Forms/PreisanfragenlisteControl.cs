@@ -193,9 +193,9 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Forms
             queryTabContainerController.SetKontext(CustomerQueryContext.PreisanfrageListeModul);
             queryTabContainerController.Initialize();
 
-            // Closes the query controller when the native window is destroyed. Dispose does not
-            // close it.
-            HandleDestroyed += (a, b) => queryTabContainerController.Close();
+            // Closes the query controller when the native window is destroyed, not when it is only
+            // recreated. Dispose does not close it.
+            HandleDestroyed += (a, b) => { if (!RecreatingHandle) queryTabContainerController.Close(); };
 
             // The WPF host gets a DevExpress-themed content control. Content and DataContext both
             // point at the same view model.
