@@ -287,7 +287,8 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms
 
         private void OnHandleDestroyed(object sender, EventArgs e)
         {
-            this._customerOrderQueryViewController.Close();
+            if (!this.RecreatingHandle)
+                this._customerOrderQueryViewController.Close();
         }
 
         private void RebindGridTabBestell(object sender, EventArgs e)
