@@ -543,9 +543,12 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
                 }
             }
 
-            // The status update is run only for the order of the first selected position. It is
+            // The status update is run once for each order of the selected positions. It is
             // called even when no position was loaded.
-            StoredProcedures.Lieferantenbestellung_spLieferantenBestellungStatusUpdate(selectedBestellungspositionen.First().BestellungId, 0);
+            foreach (var bestellungId in selectedBestellungspositionen.Select(pos => pos.BestellungId).Distinct())
+            {
+                StoredProcedures.Lieferantenbestellung_spLieferantenBestellungStatusUpdate(bestellungId, 0);
+            }
 
             NotifyLieferantenbestellungenGeaendert(lieferanten);
             this.RefreshAllDataSources();
