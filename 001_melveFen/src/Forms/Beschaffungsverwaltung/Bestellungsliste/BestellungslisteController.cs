@@ -774,10 +774,12 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Bestellungsliste
                 }
             }
 
-            // Only the order of the first selected position is updated. Positions from other
-            // orders do not get a status update here.
-            CYLATRO.Entities.StoredProcedures.Lieferantenbestellung_spLieferantenBestellungStatusUpdate(
-                lBestellpositionen.First().BestellungId, 0, 0);
+            // Each order of the selected positions gets its status update.
+            foreach (var bestellungId in lBestellpositionen.Select(pos => pos.BestellungId).Distinct())
+            {
+                CYLATRO.Entities.StoredProcedures.Lieferantenbestellung_spLieferantenBestellungStatusUpdate(
+                    bestellungId, 0, 0);
+            }
 
             ExecuteWorkflow(lLieferantenbestellungAnzupassen);
 
