@@ -59,6 +59,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste
             {
                 DatenAktualisieren();
             }
+            createForm.Dispose();
         }
 
         public void EingangsrechnungBearbeiten(object sender, ActionRunEventArgs<System.Collections.Generic.IList<EingangsrechnungViewModel>> actionRunEventArgs)
@@ -72,6 +73,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste
             {
                 DatenAktualisieren();
             }
+            createForm.Dispose();
         }
 
         public void EingangsrechnungLoeschen(object sender, ActionRunEventArgs<System.Collections.Generic.IList<EingangsrechnungViewModel>> actionRunEventArgs)
@@ -98,7 +100,8 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste
 
         public void ZusatzkostenverwaltungOeffnen(object sender, EventArgs eventArgs)
         {
-            new ZusatzkostenVerwaltung().ShowDialog();
+            using (var zusatzkosten = new ZusatzkostenVerwaltung())
+                zusatzkosten.ShowDialog();
         }
 
         private void BestellungOeffnen(object sender, ActionRunEventArgs<System.Collections.Generic.IList<EingangsrechnungBestellungViewModel>> e)
@@ -112,6 +115,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste
             {
                 bestellunglisteDataSource.Refresh();
             }
+            form.Dispose();
         }
 
         private void ArtikelOeffnen(object sender, ActionRunEventArgs<System.Collections.Generic.IList<EingangsrechnungPosViewModel>> e)
@@ -143,6 +147,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste
 
             var form = new EingangsrechnungZahlung(rechnung.kEingangsrechnung);
             form.ShowDialog();
+            form.Dispose();
             // Refreshed regardless of the dialog result, since a payment may have been recorded
             // either way.
             eingangsrechnungListeDataSource.Refresh();
