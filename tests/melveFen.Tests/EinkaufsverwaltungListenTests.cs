@@ -1556,7 +1556,7 @@ namespace melveFen.Tests
                     Application.Idle -= zehnTage;
                 }
 
-                Assert.That(listView.Columns[listView.GetHeaderByID(8).Sort].Text, Is.EqualTo("im Zeitraum verkauft (10 Tage)"));
+                Assert.That(listView.Columns[listView.GetHeaderByID(7).Sort].Text, Is.EqualTo("im Zeitraum verkauft (10 Tage)"));
             }
         }
 
