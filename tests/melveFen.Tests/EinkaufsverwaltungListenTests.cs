@@ -1321,14 +1321,17 @@ namespace melveFen.Tests
                 var listView = (DataListView)typeof(EinkaufslisteControl).GetField("lvwLieferartikel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
                 Warten(() => listView.Items.Count == 2);
 
-                listView.Items.Cast<ListViewItem>().Select(item => (LieferArtikelViewModel)item.Tag).Single(zeile => zeile.ArtikelId == 6).Anzahl = 2.7m;
+                var leiste = listView.Items.Cast<ListViewItem>().Select(item => (LieferArtikelViewModel)item.Tag).Single(zeile => zeile.ArtikelId == 6);
+                // 2.7 of the article held at 2 stays 2: nothing to save.
+                leiste.Anzahl = 2.7m;
+                leiste.Anzahl = 3.7m;
 
                 // The list reloads in the background: its statements are read under the connection's lock.
                 KeyValuePair<string, IDictionary<string, object>> update;
                 lock (fake.Statements)
                     update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tArtikelEinkaufsliste SET ", StringComparison.Ordinal));
                 Assert.That(update.Key, Is.EqualTo("UPDATE tArtikelEinkaufsliste SET [fAnzahl] = @p0 WHERE [kArtikel] = @pk0"));
-                Assert.That(new[] { update.Value["@p0"], update.Value["@pk0"] }, Is.EqualTo(new object[] { 2.0, 6 }));
+                Assert.That(new[] { update.Value["@p0"], update.Value["@pk0"] }, Is.EqualTo(new object[] { 3.0, 6 }));
             }
         }
 
