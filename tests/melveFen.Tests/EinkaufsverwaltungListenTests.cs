@@ -1152,6 +1152,44 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungPos WHERE kLieferantenBestellung = @kLieferantenBestellung; ").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 6, 7 }));
         }
 
+        [Test]
+        public void Preisanfragenliste_ReducingPositions_UpdatesTheStatusOfTheirOrder()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var bereich = new EinkaufsverwaltungDataSource();
+            var controller = (PreisanfragenlisteController)FormatterServices.GetUninitializedObject(typeof(PreisanfragenlisteController));
+            Setze(controller, "m_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            Setze(controller, "m_preisanfragelisteDataSource", bereich.Preisanfragenliste);
+            Setze(controller, "m_preisanfragePositionslisteDataSource", bereich.PreisanfragePositionslisteDataSource);
+            EventHandler nein = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    box.DialogResult = DialogResult.No;
+            };
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Action vergiss = () => { lock (spalten) { spalten.Remove("tArtikel"); spalten.Remove("tLieferantenBestellungPos"); } };
+            vergiss();
+            Application.Idle += nein;
+            try
+            {
+                // Positions 21 and 23 of order 3.
+                controller.ActionBestellmengeReduzierenOnRun(this, new ActionRunEventArgs<IList<PositionViewModel>>(new List<PositionViewModel>
+                {
+                    new PositionViewModel(new prireTec.classes.solsaTec.cylatroLieferantenbestellungpos { kLieferantenBestellungPos = 21 }),
+                    new PositionViewModel(new prireTec.classes.solsaTec.cylatroLieferantenbestellungpos { kLieferantenBestellungPos = 23 })
+                }));
+            }
+            finally
+            {
+                Application.Idle -= nein;
+                vergiss();
+            }
+
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellungPos SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 21, 23 }));
+            Assert.That(fake.Sent("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 3 }), "the order's key, once");
+            WorkflowsGefragt();
+        }
+
         /// <summary>The state that the last update of the order wrote, else <paramref name="nStatus"/>.</summary>
         private int GespeicherterStand(int kBestellung, int nStatus)
         {
