@@ -60,12 +60,14 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Einkaufsliste.Forms
             get => _binder.DataSource;
             set
             {
-                _binder.DataSource = value;
+                _binder.DataSource = null;
 
                 // Assigning null clears both lists, so the combo boxes never keep entries from an
                 // earlier filter.
                 AvailableLieferanten = value?.Lieferanten;
                 AvailableWarenlager  = value?.Warenlager;
+
+                _binder.DataSource = value;
             }
         }
 
