@@ -1315,6 +1315,26 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EinkaufslisteControl_AFilterWithItsSupplierChosen_ShowsThatSupplier()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Filter.SetLieferanten(new[] { (7, "Holz AG") });
+            liste.Filter.LieferantForBinding = liste.Filter.Lieferanten[1];
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EinkaufslisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+
+                var lieferanten = form.Controls.Find("cbLieferanten", true).OfType<ComboBox>().Single();
+                Assert.That(lieferanten.SelectedItem.ToString(), Is.EqualTo("Holz AG"));
+                Assert.That(liste.Filter.Lieferant, Is.EqualTo(7));
+            }
+        }
+
+        [Test]
         public void EinkaufslisteControl_TheSupplierActionsTakeTheWholeListWhenNoRowIsSelected()
         {
             var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
