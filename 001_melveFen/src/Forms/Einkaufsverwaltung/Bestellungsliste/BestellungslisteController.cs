@@ -808,7 +808,10 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
             // reported in a message.
             if (lPlace.Count == 1)
             {
-                LieferantenBestellungManuellEx.CreateEditInstance(lPlace[0], true).ShowDialog();
+                using (var oForm = LieferantenBestellungManuellEx.CreateEditInstance(lPlace[0], true))
+                {
+                    oForm.ShowDialog();
+                }
             }
             else
             {
@@ -1178,6 +1181,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
                     this._bestellungslisteDataSource.Refresh();
                     this._positionslisteDataSource.Refresh();
                 }
+                oForm.Dispose();
             }
             else
             {
