@@ -1275,6 +1275,25 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EingangsrechnungsListeControl_AFilterWithItsSupplierChosen_KeepsAndShowsThatSupplier()
+        {
+            var liste = new EinkaufsverwaltungDataSource().EingangsrechnungListeDataSource;
+            liste.Filter.LieferantForBinding = liste.Filter.Lieferanten[1];
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EingangsrechnungsListeControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.Eingangsrechnungen = liste;
+
+                var lieferanten = form.Controls.Find("cbxLieferant", true).OfType<ComboBox>().Single();
+                Assert.That(liste.Filter.Lieferant, Is.EqualTo(7));
+                Assert.That(lieferanten.SelectedItem.ToString(), Is.EqualTo("Holz AG"));
+            }
+        }
+
+        [Test]
         public void EinkaufslisteControl_ShowsThePurchaseList_AndItsFilterChoosesSupplierWarehouseAndSearch()
         {
             var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
