@@ -330,6 +330,25 @@ namespace melveFen.Tests
             Assert.That(dKosten, Is.EqualTo(0), "cancelled: no costs spread");
         }
 
+        [Test]
+        public void ExtraCosts_OfABookedInvoice_OpenWithoutTheSpreadButton()
+        {
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.Contains("FROM tEingangsrechnungZusatzkosten"))
+                    return FakeConnection.Row("kEingangsrechnungZusatzkosten", 1, "kZusatzkosten", 1, "cName", "Fracht");
+                return null;
+            });
+            DB.Verbindung = () => fake;
+
+            // As the invoice opens the dialog once it is booked: only to look at.
+            using (var verteilen = new ZusatzkostenVerteilen(new cylatroEingangsrechnung(), true))
+            {
+                Assert.That(verteilen.Controls.Find("btnCancel", true), Has.Length.EqualTo(1));
+                Assert.That(verteilen.Controls.Find("btnOK", true), Is.Empty, "no button spreads the costs of a booked invoice");
+            }
+        }
+
         /// <summary>The record layer reads a table's columns once; these tests' orders have columns of their own.</summary>
         private static void VergissSpalten()
         {
