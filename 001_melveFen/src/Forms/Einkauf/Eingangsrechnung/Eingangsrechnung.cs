@@ -201,12 +201,11 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
 		private void SetzeWaehrungsfaktor(cylatroLieferant lieferant)
 		{
-			// Visibility is compared before the factor is overwritten, so it reflects whether the
-			// supplier's factor changes the invoice.
-			adWHxdefChf.Visible = (sRhHxer30qf.Visible = WqwH11a2DTp.fFremdFaktor != lieferant.WaehrungsFaktor);
 			// A factor of zero or below falls back to 1.0 so foreign amounts are never multiplied
 			// by zero or a negative number.
 			WqwH11a2DTp.fFremdFaktor = ((!(lieferant.WaehrungsFaktor <= 0.0)) ? lieferant.WaehrungsFaktor : 1.0);
+			// Visibility is compared against the default currency factor once the new factor is set.
+			adWHxdefChf.Visible = (sRhHxer30qf.Visible = WqwH11a2DTp.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
 			WqwH11a2DTp.Positionen.setFremdbetragAlsEK();
 			sRhHxer30qf.Text = string.Format(ol99ukmDA(481342), WqwH11a2DTp.fFremdFaktor);
 			BGRH1SJML17.setDataObjectList(WqwH11a2DTp.Positionen, true);
