@@ -147,6 +147,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             tbBundesland.Text = oEingangsrechnung.Lieferant.cBundesland;
             tbTelefon.Text = oEingangsrechnung.Lieferant.cTelZentralle;
             tbFax.Text = oEingangsrechnung.Lieferant.cFax;
+            tbMobil.Text = string.Empty;
             tbMail.Text = oEingangsrechnung.Lieferant.cEMail;
             tbKundennummer.Text = oEingangsrechnung.Lieferant.cLiefNr;
             cmbAnsprechpartner.Init(ComboBoxDataSet.ComboBoxSelect.Ansprechpartner, false, null, "21", null, false, new object[] { oEingangsrechnung.Lieferant, oEingangsrechnung });
