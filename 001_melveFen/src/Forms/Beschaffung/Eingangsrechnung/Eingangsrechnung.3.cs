@@ -251,7 +251,7 @@ public partial class Eingangsrechnung : cylatroForm, ILocalizable
                         // position, so the comparison inside the loop is made against the values
                         // from before the edit.
                         var zusatzkostenWertArtikel = oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten();
-                        var zusatzkostenVerteilen = new ZusatzkostenVerteilen(zkVerteilenWertPosition, false);
+                        using var zusatzkostenVerteilen = new ZusatzkostenVerteilen(zkVerteilenWertPosition, false);
                         if (zusatzkostenVerteilen.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             zkVerteilenWertPosition.PosZusatzkosten = zusatzkostenVerteilen.PositionZusatzkosten;
@@ -444,7 +444,7 @@ public partial class Eingangsrechnung : cylatroForm, ILocalizable
                         // index throws.
                         var zkVerteilenWertPosition = (cylatroEingangsrechnungpos)lvPositionsDetails.SelectedCYLATROObjects[0];
                         var zusatzkostenWertArtikel = oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten();
-                        var zusatzkostenVerteilen = new ZusatzkostenVerteilen(zkVerteilenWertPosition, false);
+                        using var zusatzkostenVerteilen = new ZusatzkostenVerteilen(zkVerteilenWertPosition, false);
                         if (zusatzkostenVerteilen.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             zkVerteilenWertPosition.PosZusatzkosten = zusatzkostenVerteilen.PositionZusatzkosten;
