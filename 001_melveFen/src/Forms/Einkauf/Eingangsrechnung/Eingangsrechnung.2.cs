@@ -192,7 +192,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
         private void btnBestellungHinzufuegen_Click(object sender, System.EventArgs e)
         {
-            melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen lieferantenbestellungNachschlagen = new melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen("", WqwH11a2DTp.kLieferant, showAll: true);
+            using (melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen lieferantenbestellungNachschlagen = new melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen("", WqwH11a2DTp.kLieferant, showAll: true))
             if (lieferantenbestellungNachschlagen.ShowDialog() == DialogResult.OK)
             {
                 wxFHfUSu9bR(lieferantenbestellungNachschlagen.LieferantenBestellungPrimaryKey);
@@ -213,14 +213,14 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         {
             if (WqwH11a2DTp.Positionen.Count > 0)
             {
-                ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(WqwH11a2DTp);
+                using (ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(WqwH11a2DTp))
                 // Count of zero means no additional cost types can be offered, so the user is
                 // offered the cost management screen instead of the distribution dialog.
                 if (zusatzkostenVerteilen.Count == 0)
                 {
                     if (privaNix.cylatroMessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2072386), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        ZusatzkostenVerwaltung zusatzkostenVerwaltung = new ZusatzkostenVerwaltung();
+                        using (ZusatzkostenVerwaltung zusatzkostenVerwaltung = new ZusatzkostenVerwaltung())
                         zusatzkostenVerwaltung.ShowDialog();
                     }
                 }
