@@ -235,16 +235,20 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 					-1) > 0)
 				{
 					e.Cancel = true;
-					new ToolTip
+					ToolTip toolTip = new ToolTip
 					{
 						ToolTipTitle = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070276),
 						ShowAlways = true
-					}.Show(
+					};
+					toolTip.Show(
 						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070092),
 						this.F8ZHxxESNiA,
 						this.F8ZHxxESNiA.Width / 4,
 						this.F8ZHxxESNiA.Height / 2,
 						5000);
+					Timer timer = new Timer { Interval = 5000 };
+					timer.Tick += (s, a) => { timer.Dispose(); toolTip.Dispose(); };
+					timer.Start();
 					return;
 				}
 				break;
