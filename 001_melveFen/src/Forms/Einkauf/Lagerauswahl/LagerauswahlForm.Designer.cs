@@ -90,7 +90,7 @@ partial class LagerauswahlForm
         dataListView_Lager.IsLoading = false;
         dataListView_Lager.Location = new System.Drawing.Point(4, 54);
         dataListView_Lager.Margin = new Padding(4, 4, 4, 4);
-        dataListView_Lager.MultiSelect = true;
+        dataListView_Lager.MultiSelect = false;
         dataListView_Lager.Name = "dataListView_Lager";
         dataListView_Lager.RemoveCommand = null;
         dataListView_Lager.SelectedItem = null;

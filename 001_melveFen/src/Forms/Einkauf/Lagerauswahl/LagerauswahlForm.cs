@@ -42,7 +42,7 @@ public sealed partial class LagerauswahlForm : privaNix.Dialog.BaseForm, privaNi
         {
             return;
         }
-        // The list view allows multi-select, but only the single SelectedItem is passed on.
+        // The list view allows one row to be selected; its SelectedItem is passed on.
         this.DataSource.SelectedLager = this.m_lagerListView.SelectedItem;
     }
 }
