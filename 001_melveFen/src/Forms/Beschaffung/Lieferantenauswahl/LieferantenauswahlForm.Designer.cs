@@ -97,7 +97,7 @@ namespace melveFen.Forms.Beschaffung.Lieferantenauswahl
             this.dlvLieferantenAuswahl.InfoText = null;
             this.dlvLieferantenAuswahl.IsLoading = false;
             this.dlvLieferantenAuswahl.Location = new System.Drawing.Point(3, 3);
-            this.dlvLieferantenAuswahl.MultiSelect = true;
+            this.dlvLieferantenAuswahl.MultiSelect = false;
             this.dlvLieferantenAuswahl.Name = "dlvLieferantenAuswahl";
             this.dlvLieferantenAuswahl.RemoveCommand = null;
             this.dlvLieferantenAuswahl.SelectedItem = null;

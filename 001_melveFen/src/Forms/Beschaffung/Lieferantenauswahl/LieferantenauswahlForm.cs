@@ -62,7 +62,7 @@ namespace melveFen.Forms.Beschaffung.Lieferantenauswahl
                 return;
             }
 
-            // The list allows multiple selection, but only the single SelectedItem is passed on.
+            // The list allows one row to be selected; its SelectedItem is passed on.
             // Because AutoSelectFirstItem is set, the first row is usually selected already when
             // the dialog opens.
             DataSource.SelectedLieferant = _tdlvLieferanten.SelectedItem;
