@@ -200,8 +200,8 @@ namespace melveFen.Forms.Beschaffung
             // zero or negative values are shown as "-". Example: 150 is shown as "150.00" in the
             // current culture format.
             lblVersandfreiAb.Text = string.Format(LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_Versandfrei_Ab_Preis,
-                                                  oSelectedLieferant.fVersandfreiAb > 0
-                                                      ? $"{oSelectedLieferant.fVersandfreiAb:N2}"
+                                                  lieferant.fVersandfreiAb > 0
+                                                      ? $"{lieferant.fVersandfreiAb:N2}"
                                                       : "-");
 
             // Price requests hide the external document number, move the status box next to the
