@@ -292,7 +292,7 @@ namespace melveFen.Forms.Beschaffung
                 gbFremdbelegnummer.Visible                                              = false;
                 gbStatus.Location                   = new Point(gbBestellNummer.Location.X + gbBestellNummer.Width + 6, gbBestellNummer.Location.Y);
                 rbKunde.Enabled                                                 = false;
-                tbKunde.ReadOnly                                                = false;
+                tbKunde.ReadOnly                                                = true;
                 btnKundeNeu.Enabled                                             = false;
                 LockControls(gbKundeLieferAdresse);
                 gbStatus.Text                       = LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_GroupBox_Status_Der_Preisanfrage;
