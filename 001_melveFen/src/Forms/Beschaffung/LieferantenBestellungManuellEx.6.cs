@@ -562,7 +562,9 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
             // form values are discarded.
             oLieferantenBestellung = new cylatroLieferantenbestellung(oLieferantenBestellung.kLieferantenBestellung);
 
-            oLieferantenBestellung.cInternerKommentar = tbInternerKommentar.Text;
+            oLieferantenBestellung.cInternerKommentar = tbInternerKommentar.Text != Resources.LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_TextBox_Interner_Kommentar
+                ? tbInternerKommentar.Text
+                : "";
             oLieferantenBestellung.cBezugsAuftragsNummer = tbLiefBezugsAuftragsNummer.Text;
 
             StoredProceduresWrapper.SpLieferantenBestellungBearbeiten(oLieferantenBestellung);
