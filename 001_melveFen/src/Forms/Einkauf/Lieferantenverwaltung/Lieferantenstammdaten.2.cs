@@ -378,11 +378,13 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 
         private void btnBankverbindungHinzufuegen_Click(object sender, System.EventArgs e)
         {
-            LieferantBankverbindungAdd lieferantBankverbindungAdd = new LieferantBankverbindungAdd(new cylatroKontodaten(), nativeLief.cFirma);
-            if (lieferantBankverbindungAdd.ShowDialog() == DialogResult.OK)
+            using (LieferantBankverbindungAdd lieferantBankverbindungAdd = new LieferantBankverbindungAdd(new cylatroKontodaten(), nativeLief.cFirma))
             {
-                nativeLief.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
-                aJ3HZuIP9X6.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
+                if (lieferantBankverbindungAdd.ShowDialog() == DialogResult.OK)
+                {
+                    nativeLief.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
+                    aJ3HZuIP9X6.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
+                }
             }
         }
 
