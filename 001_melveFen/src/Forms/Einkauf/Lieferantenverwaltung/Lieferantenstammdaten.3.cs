@@ -56,8 +56,10 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 		}
 		cylatroMessages val = new cylatroMessages();
 		((cylatroObject)val).fillFromCylatroObject(bqjH2eWb5Pu.GetObjectAt(((ListView)bqjH2eWb5Pu).SelectedIndices[0]), default(cylatroObject.CopyOptions));
-		NachrichtShowLieferant val2 = new NachrichtShowLieferant(val);
-		((Form)(object)val2).ShowDialog();
+		using (NachrichtShowLieferant val2 = new NachrichtShowLieferant(val))
+		{
+			((Form)(object)val2).ShowDialog();
+		}
 	}
 
 	private void HilfeLinkAktualisieren(object a, EventArgs b)
