@@ -62,8 +62,7 @@ public sealed partial class LagerauswahlForm : BaseForm, IForm<LagerauswahlForm,
     }
 
     /// <summary>
-    /// The designer turns on MultiSelect, so only the wrapper's SelectedItem is copied; the other
-    /// selected rows are ignored.
+    /// The designer allows one row to be selected; the wrapper's SelectedItem is copied.
     /// </summary>
     private void DlvLagerauswahlOnSelectionChanged(object sender, EventArgs e)
     {
