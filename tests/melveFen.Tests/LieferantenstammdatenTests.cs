@@ -525,5 +525,52 @@ namespace melveFen.Tests
             Assert.That(new[] { plz, ort }, Is.EqualTo(new[] { "53113", "Bonn-Mitte" }));
             Assert.That(lieferant.Updated("tLieferant", "cPLZ"), Is.EqualTo("53113"));
         }
+
+        [Test]
+        public void APostcodeDeletedInTheChooser_IsDeletedWithItsRowsCountry()
+        {
+            var lieferant = Lieferant(0);
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.Contains("FROM tPLZ") && sql.Contains("COUNT"))
+                    return FakeConnection.Row("nAnzahl", 1);
+                if (sql.Contains("FROM tPLZ"))
+                    return FakeConnection.Row("cPLZ", "53113", "cOrt", "Bonn-Mitte", "cLand", "Deutschland", "rownum", 1L);
+                return null;
+            });
+            DialogResult result = Speichere(lieferant, form =>
+            {
+                EventHandler loeschen = null;
+                loeschen = (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<melveFen.Forms.Beschaffung.Lieferantenverwaltung.Postleitzahlen>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= loeschen;
+                    // The row is chosen with no country picked in the chooser's filter.
+                    var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)dialog.Controls.Find("lvOrte", true).Single();
+                    liste.SelectedIndices.Add(0);
+                    try
+                    {
+                        typeof(melveFen.Forms.Beschaffung.Lieferantenverwaltung.Postleitzahlen).GetMethod("btnDelete_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    }
+                    finally
+                    {
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                Application.Idle += loeschen;
+                DB.Verbindung = () => fake;
+                typeof(Lieferantenstammdaten).GetMethod("btnPlzSuche_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                DB.Verbindung = () => lieferant;
+                Application.Idle -= loeschen;
+            });
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            var delete = fake.Sent("DELETE FROM tPLZ").Single();
+            Assert.That(new[] { delete["@cPLZ"], delete["@cOrt"], delete["@cLand"] }, Is.EqualTo(new object[] { "53113", "Bonn-Mitte", "Deutschland" }));
+        }
     }
 }
