@@ -331,6 +331,51 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AnInvoiceOpenedFromPaymentMatching_IsReadOnly_AndClosesThroughItsCloseButton()
+        {
+            VergissSpalten();
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tEingangsrechnung WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEingangsrechnung", 7, "kLieferant", 4, "cLieferant", "Holz AG", "cLandISO", "DE", "nStatus", 20, "fFaktor", 1.0, "nVerteilungsArt", 0, "dBelegdatum", new DateTime(2026, 3, 1), "dZahlungsziel", new DateTime(2026, 3, 15));
+                if (sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cLiefNr", "K-77", "cWaehrungISO", "EUR", "nZahlungsziel", 14);
+                if (sql.StartsWith("SELECT TOP 1 * FROM tWaehrung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
+                return null;
+            });
+            DB.Verbindung = () => fake;
+            bool? bBearbeitbar = null;
+            DialogResult ergebnis = DialogResult.None;
+            EventHandler idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<Eingangsrechnung>().FirstOrDefault(f => f.Visible);
+                if (form == null || bBearbeitbar != null)
+                    return;
+                bBearbeitbar = form.Controls.Find("btnArtikelSuchen", true).Single().Enabled;
+                ((cylatroDialogFooter)form.Controls.Find("dfDialogFooter", true).Single()).getButton(cylatroFooterType.Cancel).PerformClick();
+                ergebnis = form.DialogResult;
+                form.Close();
+            };
+            Application.Idle += idle;
+            var ende = new Timer { Interval = 30000 };
+            ende.Tick += (sender, e) => Application.OpenForms.OfType<Eingangsrechnung>().ToList().ForEach(f => f.Close());
+            ende.Start();
+            try
+            {
+                new melveFen.Forms.Zahlungsabgleich.Interfaces.ReceiptInformation(7, "ER-7", null, melveFen.Forms.Zahlungsabgleich.Interfaces.ReceiptType.APInvoice).Show(null);
+            }
+            finally
+            {
+                ende.Dispose();
+                Application.Idle -= idle;
+            }
+
+            Assert.That(bBearbeitbar, Is.False, "read-only");
+            Assert.That(ergebnis, Is.EqualTo(DialogResult.Cancel), "closed through its close button");
+        }
+
+        [Test]
         public void ExtraCosts_OfABookedInvoice_OpenWithoutTheSpreadButton()
         {
             var fake = new FakeConnection((sql, p) =>
