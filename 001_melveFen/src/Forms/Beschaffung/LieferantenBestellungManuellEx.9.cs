@@ -261,7 +261,7 @@ namespace melveFen.Forms.Beschaffung
                 tbPLZ.Text = oLieferantenBestellung.Lieferant.cPLZ;
                 tbOrt.Text = oLieferantenBestellung.Lieferant.cOrt;
                 cmbLand.SelectedValue = oLieferantenBestellung.Lieferant.cLandISO;
-                tbTel.Text = oLieferantenBestellung.Lieferant.cTelDurchwahl;
+                tbTel.Text = string.IsNullOrEmpty(oLieferantenBestellung.Lieferant.cTelDurchwahl) ? oLieferantenBestellung.Lieferant.cTelZentralle : oLieferantenBestellung.Lieferant.cTelDurchwahl;
                 tbFax.Text = oLieferantenBestellung.Lieferant.cFax;
                 tbBundesland.Text = oLieferantenBestellung.Lieferant.cBundesland;
                 tbEmail.Text = oLieferantenBestellung.Lieferant.cEMail;
