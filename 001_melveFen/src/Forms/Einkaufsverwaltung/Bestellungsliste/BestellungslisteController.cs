@@ -576,16 +576,15 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
                 var oBestellung = new cylatroLieferantenbestellung(bestellung.BestellungKey);
                 foreach (cylatroLieferantenbestellungpos position in oBestellung.PositionenAlt)
                 {
-                    // Only the first open position of each article across all selected orders is
-                    // handled. Later open positions of the same article are neither listed nor
-                    // reduced.
-                    if (position.Geliefert < position.fMenge && !offeneArtikelmengen.ContainsKey(position.kArtikel))
+                    // Every open position is handled; the open quantities of one article on
+                    // several positions are summed.
+                    if (position.Geliefert < position.fMenge)
                     {
                         // Positions without an article are not put on the purchase list, but they
                         // are still reduced if the user chose that.
                         if (position.kArtikel > 0)
                         {
-                            offeneArtikelmengen.Add(position.kArtikel, position.fMenge - position.Geliefert);
+                            offeneArtikelmengen[position.kArtikel] = (offeneArtikelmengen.TryGetValue(position.kArtikel, out var offen) ? offen : 0) + (position.fMenge - position.Geliefert);
                         }
 
                         if (bestellmengeReduzieren)
