@@ -618,15 +618,14 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Bestellungsliste
 
                 foreach (var orderPosition in orderObject.PositionenAlt)
                 {
-                    if (orderPosition.Geliefert < orderPosition.fMenge &&
-                        !articleAmounts.ContainsKey(orderPosition.kArtikel))
+                    if (orderPosition.Geliefert < orderPosition.fMenge)
                     {
                         if (orderPosition.kArtikel > 0)
                         {
                             // The shopping list amount is ordered minus delivered. For example, 10
                             // ordered and 4 delivered gives 6. Positions without an article are
                             // still cancelled but never added.
-                            articleAmounts.Add(orderPosition.kArtikel, orderPosition.fMenge - orderPosition.Geliefert);
+                            articleAmounts[orderPosition.kArtikel] = (articleAmounts.TryGetValue(orderPosition.kArtikel, out var amount) ? amount : 0) + (orderPosition.fMenge - orderPosition.Geliefert);
                         }
 
                         if (storno)
