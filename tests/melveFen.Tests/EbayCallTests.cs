@@ -246,6 +246,7 @@ namespace melveFen.Tests
                 Assert.That((bool?)zweiter["IsPaid"], Is.Null, "a sale only shipped reports no payment");
                 Assert.That((string)zweiter["TransactionId"], Is.EqualTo("T2"));
                 Assert.That(fake.Sent("DELETE FROM ebay_queue_out").Single()["@kEbayUser"], Is.EqualTo(3), "the reported status leaves the queue");
+                Assert.That(fake.Sent("DELETE FROM ebay_queue_out").Single()["@kEbayQueueOut"], Is.EqualTo(3), "a status queued after the read stays");
                 Assert.That(fake.Sent("INSERT INTO dbo.ebay_logbuch").Select(p => p["@cTitel"]),
                     Is.EqualTo(new[] { "Zahlung bei 1 Angeboten gesetzt", "Versand bei 2 Angeboten gesetzt" }));
                 Assert.That((DateTime)fake.Updated("ebay_user", "dLetzerEbayAbgleich"), Is.GreaterThan(new DateTime(2026, 12, 1)));
