@@ -453,6 +453,66 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EbayAbgleich_AnOrderWithASaleMarkedDeleted_ImportsItsOtherSales()
+        {
+            string adresse = null;
+            const string bestellung = "{\"OrderList\":[{\"EbayOrderId\":\"12-34567-89012\",\"OrderStatus\":{\"OrderStatus\":\"Active\",\"CheckoutStatus\":\"Incomplete\",\"PaymentStatus\":\"NoPaymentFailure\"},"
+                + "\"Buyer\":{\"EiasToken\":\"nY+sHZ2\",\"EbayUserName\":\"kaeufer1\",\"Email\":\"anna@example.org\",\"Site\":\"Germany\"},"
+                + "\"BillingAddress\":{\"Name\":\"Anna Maria Berg\",\"Street\":\"Hauptstr. 1\",\"Zip\":\"10115\",\"City\":\"Berlin\",\"CountryCode\":\"DE\",\"CountryName\":\"Deutschland\"},"
+                + "\"ShippingAddress\":{\"Name\":\"Anna Maria Berg\",\"Street\":\"Hauptstr. 1\",\"Zip\":\"10115\",\"City\":\"Berlin\",\"CountryCode\":\"DE\",\"CountryName\":\"Deutschland\"},"
+                + "\"OrderPositionList\":[{\"EbayItemID\":\"110011\",\"EbayTransactionID\":\"T1\",\"EbaySiteID\":\"77\",\"Title\":\"Tasse\",\"SKU\":\"A-1\",\"Quantity\":1,"
+                + "\"Price\":{\"Price\":19.99,\"CurrencyCode\":\"EUR\",\"SalesTax\":0},\"EbayCreatedAt\":\"2026-12-14T09:00:00\"},"
+                + "{\"EbayItemID\":\"110012\",\"EbayTransactionID\":\"T2\",\"EbaySiteID\":\"77\",\"Title\":\"Teller\",\"SKU\":\"A-2\",\"Quantity\":1,"
+                + "\"Price\":{\"Price\":9.99,\"CurrencyCode\":\"EUR\",\"SalesTax\":0},\"EbayCreatedAt\":\"2026-12-14T09:00:00\"}],"
+                + "\"Shipping\":{\"ServiceName\":\"DE_DHLPaket\",\"ShippingCost\":4.90},\"Payment\":{\"PaymentMethod\":\"CreditCard\"},"
+                + "\"EbayCreatedAt\":\"2026-12-14T09:00:00\",\"EbayUpdatedAt\":\"2026-12-14T09:05:00\",\"EbayUpdatedAtTimestamp\":1797238700}],"
+                + "\"Offset\":0,\"Limit\":100,\"Total\":1}";
+            using var dienst = new EbayDienst(path => path.EndsWith("synchronize") ? (200, SyncAntwort(adresse))
+                : path.EndsWith("/orders") ? (200, bestellung)
+                : path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "{}"));
+            adresse = dienst.Address;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                switch (sql)
+                {
+                    case "SELECT TOP 0 * FROM ebay_buyer":
+                        return Spalten("kBuyer", "UserID", "Name", "Street", "PostalCode", "CityName", "Country", "Email", "EIASToken", "Site");
+                    case "SELECT TOP 0 * FROM ebay_transaction":
+                        return Spalten("kTransaction", "kBuyer", "kEbayUser", "ItemID", "TransactionID", "QuantityPurchased", "TransactionPrice", "Status", "nCheckout", "SiteID", "SKU");
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0);
+                if (sql.StartsWith("SELECT ItemID, TransactionID, nCheckout FROM dbo.ebay_transaction_deleted", StringComparison.Ordinal))
+                    return FakeConnection.Row("ItemID", "110011", "TransactionID", "T1", "nCheckout", 0);
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_item WHERE ebay_item.ItemID", StringComparison.Ordinal))
+                    return FakeConnection.Row("kItem", 41, "ItemID", "110012", "ListingType", "FixedPriceItem", "Quantity", 3);
+                if (sql.StartsWith("INSERT INTO ebay_buyer", StringComparison.Ordinal))
+                    return FakeConnection.Row("kBuyer", 5);
+                if (sql.StartsWith("INSERT INTO ebay_transaction", StringComparison.Ordinal))
+                    return FakeConnection.Row("kTransaction", 78);
+                return null;
+            });
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            try
+            {
+                MitDatenbank(dienst, fake, () =>
+                {
+                    melveFen.Classes.Ebay.Helper.EbayAbgleichService.Abgleichen(PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(),
+                        Substitute.For<melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger.ILogManager>());
+
+                    Assert.That(fake.Sent("INSERT INTO ebay_transaction"), Has.Count.EqualTo(1), "the sale marked deleted is left out");
+                    Assert.That(fake.Inserted("ebay_transaction", "TransactionID"), Is.EqualTo("T2"), "the order's next sale is still imported");
+                });
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+        }
+
+        [Test]
         public void EbayAbgleich_ACancelledOrderReadFromTheService_MarksItsStoredSaleCancelled()
         {
             string adresse = null;
