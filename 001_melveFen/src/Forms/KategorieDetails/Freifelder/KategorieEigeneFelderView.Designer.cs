@@ -15,11 +15,11 @@ namespace melveFen.Forms.KategorieDetails.Freifelder
         /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
                 CYLATRO.WPF.Extensions.ElementHostExtensions.DisposeElementHost(wpfHost);
 
-                components.Dispose();
+                components?.Dispose();
             }
 
             base.Dispose(disposing);
