@@ -172,11 +172,11 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.For
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null)
+            if (disposing)
             {
                 // The hosted WPF content is disposed before the designer components.
                 elementHostCustomerSql.DisposeElementHost(); 
-                components.Dispose();
+                components?.Dispose();
             }
 
             base.Dispose(disposing);
