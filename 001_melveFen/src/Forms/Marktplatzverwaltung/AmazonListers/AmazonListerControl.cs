@@ -46,11 +46,10 @@ public class AmazonListerControl : System.Windows.Forms.UserControl
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && components is not null)
+        if (disposing)
         {
-            // The host is disposed only when components is not null.
             wpfHost.DisposeElementHost();
-            components.Dispose();
+            components?.Dispose();
         }
 
         base.Dispose(disposing);
