@@ -47,11 +47,10 @@ public class AmazonReturnControl : System.Windows.Forms.UserControl
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && components is not null)
+        if (disposing)
         {
-            // The ElementHost is disposed only when a components container exists.
             wpfHost.DisposeElementHost();
-            components.Dispose();
+            components?.Dispose();
         }
 
         base.Dispose(disposing);
