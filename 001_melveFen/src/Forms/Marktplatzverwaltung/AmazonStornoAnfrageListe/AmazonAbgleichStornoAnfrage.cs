@@ -42,12 +42,10 @@ public partial class AmazonAbgleichStornoAnfrage : System.Windows.Forms.UserCont
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && components is not null)
+        if (disposing)
         {
-            // The ElementHost is released only when components exists; otherwise only the base
-            // class disposes.
             wpfHost.DisposeElementHost();
-            components.Dispose();
+            components?.Dispose();
         }
 
         base.Dispose(disposing);
