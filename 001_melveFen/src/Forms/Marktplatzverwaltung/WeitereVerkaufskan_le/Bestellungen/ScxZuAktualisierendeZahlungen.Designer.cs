@@ -17,11 +17,11 @@ partial class ScxZuAktualisierendeZahlungen
 	/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 	protected override void Dispose(bool disposing)
 	{
-		if (disposing && (components != null))
+		if (disposing)
 		{
 			wpfHost.DisposeElementHost();
 
-			components.Dispose();
+			components?.Dispose();
 		}
 
 		base.Dispose(disposing);
