@@ -48,11 +48,10 @@ public class ScxExternalDocument : System.Windows.Forms.UserControl
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && components is not null)
+        if (disposing)
         {
-            // The ElementHost is disposed only when a components container exists.
             wpfHost.DisposeElementHost();
-            components.Dispose();
+            components?.Dispose();
         }
 
         base.Dispose(disposing);
