@@ -42,12 +42,11 @@ public class AbonnementNeu : System.Windows.Forms.UserControl
 
     protected override void Dispose(bool disposing)
     {
-        // Only on explicit disposal with a container: the WPF host is released first, then the
-        // container.
-        if (disposing && components != null)
+        // Only on explicit disposal: the WPF host is released first, then the container.
+        if (disposing)
         {
             wpfHost.DisposeElementHost();
-            components.Dispose();
+            components?.Dispose();
         }
         base.Dispose(disposing);
     }
