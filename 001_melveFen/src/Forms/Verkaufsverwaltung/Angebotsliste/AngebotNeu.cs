@@ -46,12 +46,11 @@ public class AngebotNeu : System.Windows.Forms.UserControl
 
     protected override void Dispose(bool disposing)
     {
-        // The host is released only when the designer container exists, before the container
-        // itself.
-        if (disposing && components != null)
+        // The host is released before the designer container.
+        if (disposing)
         {
             wpfHost.DisposeElementHost();
-            components.Dispose();
+            components?.Dispose();
         }
         base.Dispose(disposing);
     }
