@@ -128,6 +128,31 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void WarenLagerMigration_BooksAnArticleWhoseKeyLiesBeyondTheCount_WithItsStockAndTemporaryStock()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel"))
+                    return FakeConnection.Row("nAnzahl", 1);
+                if (sql == "SELECT * FROM tWarenLager")
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1", "kWarenLagerPlatzOhneLagerVerwaltung", 20);
+                if (sql == "SELECT MAX(kArtikel) FROM max_cylatro.tArtikel")
+                    return FakeConnection.Row("kMax", 15000);
+                if (sql.Contains("tArtikel.kArtikel >= 10000"))
+                    return FakeConnection.Row("kArtikel", 15000, "cArtNr", "A-15000", "nLagerbestand", 2.0, "nLagerbestandTemp", 3.0, "nLaengeEinheit", 7.0, "fEKNetto", 1.5);
+                if (sql.StartsWith("INSERT INTO tWarenLagerEingang"))
+                    return FakeConnection.Row("kWarenLagerEingang", 1);
+                return null;
+            });
+
+            SchliesseDialoge(() => new CQuadeDor().CYLATRO_WarenLagerMigration("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                dialog => SchliesseDialoge(() => dialog.Controls.OfType<Button>().Single().PerformClick()));
+
+            Assert.That(fake.Sent("INSERT INTO tWarenLagerEingang (kArtikel").Select(a => (a["@kArtikel"], a["@fAnzahl"])),
+                Is.EqualTo(new[] { ((object)15000, (object)5.0) }));
+        }
+
+        [Test]
         public void WarenLagerBestandArtikel_ShowsTheArticlesStockPerLocation()
         {
             Database((sql, p) =>
