@@ -1612,6 +1612,37 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void AttributVerwaltung_ShowsTheNamesOfAMultilingualAttribute_AlsoInALanguageNoLongerUsed()
+        {
+            WawiKernStartup.Run(0, false);
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT a.* FROM tAttribut a WHERE a.nIstFreifeld = 0") && (int)parameters["@nBezugstyp"] == 0)
+                    return Table(new[] { "kAttribut", "nIstFreifeld", "nIstMehrsprachig", "nBezugstyp", "kFeldTyp", "cGruppeName", "nSortierung" }, new object[] { 3, 0, 1, 0, 1, "Technik", 1 });
+                if (sql.StartsWith("SELECT s.kAttribut, s.kSprache, s.cName FROM tAttributSprache"))
+                    return Table(new[] { "kAttribut", "kSprache", "cName" }, new object[] { 3, 1, "Gewicht" }, new object[] { 3, 7, "Weight" });
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 });
+                if (sql.StartsWith("SELECT * FROM tFeldTyp"))
+                    return Table(new[] { "kFeldTyp", "cName", "nDatenTyp" }, new object[] { 1, "Freitext", 2 });
+                return null;
+            };
+            string[] zeilen = null;
+            WhenShown<melveFen.Forms.Einstellungen.Attribute.AttributVerwaltungView>(form =>
+            {
+                var tree = (TreeView)form.Controls.Find("tvAttribute", true).Single();
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                var namen = (DataGridView)form.Controls.Find("dgvSprachen", true).Single();
+                zeilen = namen.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value).ToArray();
+            });
+
+            int result = new CQuadeDor().CYLATRO_AttributVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(zeilen, Is.EqualTo(new[] { "Deutsch:Gewicht", ":Weight" }));
+        }
+
+        [Test]
         public void AttributVerwaltung_RefusesToSaveAnAttributeNamedLikeAnotherOfItsArea_AndAsksBeforeLeavingItUnsaved()
         {
             WawiKernStartup.Run(0, false);
