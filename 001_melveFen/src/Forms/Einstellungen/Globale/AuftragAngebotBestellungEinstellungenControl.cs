@@ -400,7 +400,7 @@ namespace melveFen.Forms.Einstellungen.Globale {
         /// Initialisiert die Tooltips der Steuerelemente.
         /// </summary>
         private void InitToolTips() {
-            var toolTipMain = new ToolTip();
+            var toolTipMain = new ToolTip(components);
             toolTipMain.ShowAlways = true;
             // The delays are in milliseconds. A tooltip stays up for five seconds, although
             // several of the texts are long.
