@@ -365,7 +365,7 @@ namespace melveFen.Forms.Einstellungen.Globale
 
         private void SetTooltips()
         {
-            ToolTip toolTip1 = new ToolTip
+            ToolTip toolTip1 = new ToolTip(components)
             {
                 ShowAlways = true,
                 ReshowDelay = 500,
