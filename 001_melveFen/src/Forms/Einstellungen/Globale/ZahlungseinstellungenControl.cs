@@ -290,9 +290,8 @@ namespace melveFen.Forms.Einstellungen.Globale
 
         private void SetToolTips()
         {
-            // This ToolTip is not added to components, so the Dispose override does not release
-            // it.
-            ToolTip tt = new ToolTip();
+            // This ToolTip is added to components, so the Dispose override releases it.
+            ToolTip tt = new ToolTip(components);
             tt.ShowAlways = true;
             tt.AutoPopDelay = 5000;
             tt.ReshowDelay = 500;
