@@ -1142,9 +1142,11 @@ GROUP BY #ConnectorEigenschaftWertSprache.kEigenschaftWert, #ConnectorEigenschaf
                     i18n.cName = item.Name;
                     i18n.Save();
 
-                    // The text is added to the list even when it was already present, which can
-                    // make the object appear twice in the cached list.
-                    eigenschaft.Sprachen.Add(i18n);
+                    // Only a text not yet in the list is added.
+                    if (!eigenschaft.Sprachen.Contains(i18n))
+                    {
+                        eigenschaft.Sprachen.Add(i18n);
+                    }
                 }
             }
         }
