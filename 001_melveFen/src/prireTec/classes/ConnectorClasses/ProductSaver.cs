@@ -710,21 +710,29 @@ namespace prireTec.classes.ConnectorClasses
             // combination is reused in the end.
             var result = int.Parse(StoredProceduresWrapper.GetScalar("spGetAndUpdatePK", "tEigenschaftKombi"));
             var list = parentVariations.ToList();
+            var childList = childVariations.ToList();
 
-            foreach (var variation in childVariations)
+            foreach (var variation in childList)
             {
                 // Resolves the child's variation and value keys through the parent's variations by
                 // name in the standard language. The checks below depend on these keys.
                 variation.FillByNamesFromParent(list, standardSpracheISO);
- 
+            }
+
+            // The existing key is kept only when every property and value is already linked to the
+            // child's current combination.
+            var bestehend = childList.All(variation => variation.Values.All(value => _kombinationen.Any(item => item.kEigenschaft == variation.Id.HostId && item.kEigenschaftKombi == kEigenschaftKombi && item.kEigenschaftWert == value.Id.HostId)));
+
+            foreach (var variation in childList)
+            {
                 foreach (var value in variation.Values)
                 {
                     // A value row is written only once per property and new key. The existing key
-                    // is used instead when that property and value are already linked to the
+                    // is used instead when all properties and values are already linked to the
                     // child's current combination.
                     if (!_kombinationen.Any(item => item.kEigenschaft == variation.Id.HostId && item.kEigenschaftKombi == result))
                     {
-                        if (!_kombinationen.Any(item => item.kEigenschaft == variation.Id.HostId && item.kEigenschaftKombi == kEigenschaftKombi && item.kEigenschaftWert == value.Id.HostId))
+                        if (!bestehend)
                         {
                             var eigenschaftKombiWert = new cylatroEigenschaftkombiwert();
                             eigenschaftKombiWert.kEigenschaft = variation.Id.HostId;
