@@ -896,8 +896,9 @@ namespace prireTec.classes.ConnectorClasses
 
             // The statement recreates the temp table on every call, because the session can still
             // hold the table from an earlier product. Only values whose standard-language name
-            // does not already exist on the same property are inserted. The UPDATE then writes the
-            // full data onto the rows that were just created.
+            // does not already exist on the same property are inserted; the rows just created for
+            // the others are deleted again. The UPDATE then writes the full data onto the rows that
+            // were just created.
             var tempTableCmd = new SqlCommand
             (
                 $@"
@@ -932,6 +933,10 @@ LEFT JOIN
                         AND ConnectorEigenschaftWert.ID.value('StandardName[1]', 'NVARCHAR(255)') = EigenschaftSprachen.cName
                         AND EigenschaftSprachen.kSprache = (SELECT TOP (1) dbo.tSpracheUsed.kSprache FROM dbo.tSpracheUsed WHERE dbo.tSpracheUsed.nStandard = 1)
 WHERE EigenschaftSprachen.kEigenschaft IS NULL;
+
+DELETE FROM dbo.teigenschaftwert
+WHERE dbo.teigenschaftwert.kEigenschaftWert IN (SELECT NeuerWert.ID.value('kEigenschaftWert[1]', 'INT') FROM @xConnectorEigenschaftWert.nodes('ConnectorEigenschaftWert') AS NeuerWert(ID))
+  AND dbo.teigenschaftwert.kEigenschaftWert NOT IN (SELECT #ConnectorEigenschaftWert.kEigenschaftWert FROM #ConnectorEigenschaftWert);
 
 UPDATE teigenschaftwert
     SET teigenschaftwert.kEigenschaft = #ConnectorEigenschaftWert.kEigenschaft,
