@@ -103,7 +103,7 @@ namespace melveFen.Tests
         {
             string datei = Path.Combine(_ordner, "uebersetzungen.csv");
             File.WriteAllText(datei, "Sprache1|Wert1|Sprache2|Wert2\nde|'Rot|Blau'|en|Red\nde|Gelb|en|Yellow\n");
-            _meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNoCancel, MessageBoxIcon.Question, false).Returns(DialogResult.Yes);
+            _meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNoCancel, MessageBoxIcon.Question, false).Returns(DialogResult.No);
             _meldungen.HandleTask(Arg.Any<Task>(), Arg.Any<string>(), Arg.Any<string>(), Arg.Any<bool>(), Arg.Any<System.Threading.CancellationTokenSource>(),
                 Arg.Any<CYLATRO.Shared.IProgress>(), Arg.Any<bool>()).Returns(aufruf =>
             {
