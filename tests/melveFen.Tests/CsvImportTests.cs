@@ -166,6 +166,62 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void KeepingTheCurrentSettings_StartsTheImportAtOnce_WithoutTheSettingsDialog()
+        {
+            string datei = Path.Combine(_ordner, "uebersetzungen.csv");
+            File.WriteAllText(datei, "Sprache1|Wert1|Sprache2|Wert2\nde|'Rot|Blau'|en|Red\n");
+            _meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNoCancel, MessageBoxIcon.Question, false).Returns(DialogResult.Yes);
+            _meldungen.HandleTask(Arg.Any<Task>(), Arg.Any<string>(), Arg.Any<string>(), Arg.Any<bool>(), Arg.Any<System.Threading.CancellationTokenSource>(),
+                Arg.Any<CYLATRO.Shared.IProgress>(), Arg.Any<bool>()).Returns(aufruf =>
+            {
+                var task = (Task)aufruf[0];
+                task.Start(TaskScheduler.Default);
+                return task.Wait(TimeSpan.FromSeconds(30));
+            });
+
+            var timer = new List<Timer>();
+            bool einstellungenGezeigt = false;
+            var gelesen = new List<EbayLeecherCsvRow>();
+            ObjectCsvImportFinallyEventArgs ende = null;
+            try
+            {
+                Bei("CSV-Datei auswählen", dialog =>
+                {
+                    Alle(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = datei;
+                    Alle(dialog).OfType<Button>().First(button => button.Text.Replace("&", "") == "Open").PerformClick();
+                }, timer);
+                // A settings dialog left open is closed, so the test fails instead of hanging.
+                Bei("CSV-Import Einstellungen", dialog =>
+                {
+                    einstellungenGezeigt = true;
+                    dialog.Close();
+                }, timer);
+
+                using (var import = new CsvImportHelper<EbayLeecherCsvRow>(CsvType.EbayLeecherVariationTranslation))
+                {
+                    import.CsvImport.Readed += (sender, e) => gelesen.Add(e.Data);
+                    import.CsvImport.Finally += (sender, e) => ende = e;
+                    import.Start();
+                    var frist = DateTime.Now.AddSeconds(30);
+                    while (ende == null && DateTime.Now < frist)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(10);
+                    }
+                }
+            }
+            finally
+            {
+                timer.ForEach(t => t.Dispose());
+            }
+
+            Assert.That(einstellungenGezeigt, Is.False);
+            Assert.That(ende, Is.Not.Null, "the import did not end");
+            Assert.That(ende.Successful, Is.True);
+            Assert.That(gelesen.Select(zeile => zeile.Wert1 + "/" + zeile.Wert2), Is.EqualTo(new[] { "Rot|Blau/Red" }));
+        }
+
+        [Test]
         public void AFileWithoutTheExpectedColumns_IsRefusedWithTheMissingColumn_AndTheImportAsksForAnotherFile()
         {
             string datei = Path.Combine(_ordner, "falsch.csv");
