@@ -1183,12 +1183,12 @@ namespace QuadeDor.Tests
                     // The loaded picture is a new one in tBild, with its data and source.
                     var bild = fake.Sent("INSERT INTO dbo.tBild (").Single();
                     Assert.That(new[] { bild["@bBild"], bild["@cQuelle"], bild["@nBreite"], bild["@nHoehe"] }, Is.EqualTo(new object[] { png, "tisch.png", 4, 3 }));
-                    // It is the product's picture in the shop (place 1 is taken: behind the last) and the Wawi's next picture.
+                    // It is the product's picture in the shop (at place 1, which the deleted old link freed) and the Wawi's next picture.
                     var links = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tArtikelbildPlattform (", StringComparison.Ordinal))
                         .Select(s => s.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).Select((c, i) => new { c, v = s.Value["@p" + i] }).ToDictionary(x => x.c, x => x.v))
                         .ToList();
                     Assert.That(links.Select(l => new[] { l["[kArtikel]"], l["[kBild]"], l["[kShop]"], l["[kPlattform]"], l["[nNr]"] }),
-                        Is.EqualTo(new[] { new object[] { 7, 40, 4, 2, 2 }, new object[] { 7, 40, 0, 1, 2 } }));
+                        Is.EqualTo(new[] { new object[] { 7, 40, 4, 2, 1 }, new object[] { 7, 40, 0, 1, 2 } }));
                     Assert.That(links[0]["[cBildname]"], Is.EqualTo("Tisch"));
                     var text = fake.Sent("INSERT INTO tArtikelbildPlattformSeo (").Single();
                     Assert.That(text.Values, Is.EquivalentTo(new object[] { 41, 1, "Ein Tisch aus Eiche" }));
