@@ -645,6 +645,81 @@ namespace QuadeDor.Tests
             }
         }
         [Test]
+        public void CYLATRO_ConnectorAbgleich_LegtEinenNeuenKundenZweimalImAbruf_EinmalAn_UndGibtEinemKundenMitAndererMailKeineAttribute()
+        {
+            const string eva = "\"lastName\":\"Lind\",\"street\":\"Birkenweg 3\",\"zipCode\":\"12345\",\"city\":\"Nordstadt\",\"eMail\":\"eva@example.org\"";
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"c-a\"}," + eva + "},{\"id\":{\"endpoint\":\"c-b\"}," + eva + "},"
+                    + "{\"id\":{\"host\":13,\"endpoint\":\"c-13\"},\"customerNumber\":\"K-13\",\"lastName\":\"Neu\",\"eMail\":\"neu@example.org\","
+                    + "\"attributes\":[{\"key\":\"Hobby\",\"value\":\"Rudern\"}]}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cName", "Nordwind", "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal) && "tInetKunde".Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kNeu", 70);
+                    if (sql == "SELECT TOP 0 * FROM tInetKunde")
+                        return drariLin.Tests.FakeConnection.Row("kInetKunde", 0, "kShop", 0, "cNachname", "", "cStrasse", "", "cPLZ", "", "cStadt", "", "cMail", "");
+                    if (sql == "SELECT TOP 0 * FROM tInetKundeShop")
+                        return drariLin.Tests.FakeConnection.Row("kInetKunde", 0, "kShop", 0, "kKunde", 0, "cShopKundenNr", "", "kKundenGruppe", 0, "nRegistriert", 0, "dKundeSeit", "");
+                    // The shop's customer 13 is the Wawi's customer 9, whose mail is another.
+                    if (sql.StartsWith("SELECT kKunde FROM dbo.tInetKundeShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKunde", 9);
+                    if (sql.StartsWith("SELECT * FROM tKunde WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKunde", 9, "cKundenNr", "W-9", "cName", "Alt", "cEMail", "alt@example.org");
+                    if (sql == "SELECT TOP 0 * FROM tKunde")
+                    {
+                        var spalten = drariLin.Tests.FakeConnection.Row("kKunde", 0, "cKundenNr", "", "cName", "", "cEMail", "");
+                        spalten.Rows.Clear();
+                        return spalten;
+                    }
+                    if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", sql.StartsWith("SELECT COUNT(*) FROM tKunde", StringComparison.Ordinal) ? 1 : 0);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    // Eva Lind comes twice in one pull: she is created once, and both entries get her key.
+                    Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tInetKunde (", StringComparison.Ordinal)), Is.EqualTo(1));
+                    StringAssert.Contains("\"identities\":{\"Customer\":[{\"host\":70,\"endpoint\":\"c-a\"},{\"host\":70,\"endpoint\":\"c-b\"}]}", connector.Anfragen[6]);
+                    // Customer 9 is not changed, and his attributes are not written either.
+                    Assert.That(fake.Sent("EXEC Kunde.spKundenEigenesFeldCreateOrUpdate"), Is.Empty);
+                    StringAssert.Contains("Import von Kunde 'K-13' nicht durchgeführt", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+        [Test]
         public void CYLATRO_ConnectorAbgleich_BuchtDieZahlungDesShopsAufIhrenAuftrag_InDerZahlungsartIhresModuls()
         {
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
