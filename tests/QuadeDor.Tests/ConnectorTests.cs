@@ -792,6 +792,74 @@ namespace QuadeDor.Tests
             }
         }
         [Test]
+        public void CYLATRO_ConnectorAbgleich_EineZahlungDieNichtGebuchtWerdenKann_HaeltDieUebrigenNichtAuf_UndWirdAlsFehlerGenannt()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"pay-1\"},\"customerOrderId\":{\"host\":9,\"endpoint\":\"o-9\"},\"paymentModuleCode\":\"PayPal\",\"transactionId\":\"TX-1\",\"totalSum\":49.9},"
+                    + "{\"id\":{\"endpoint\":\"pay-2\"},\"customerOrderId\":{\"host\":10,\"endpoint\":\"o-10\"},\"paymentModuleCode\":\"PayPal\",\"transactionId\":\"TX-2\",\"totalSum\":5}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // Orders 9 and 10 have one position and their sums open; the payments of order 10 cannot be read.
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftrag", wert, "cAuftragsNr", "AU-" + wert);
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kAuftrag", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftragPosition", 31, "kAuftrag", wert, "cName", "Tasse", "fAnzahl", 1m);
+                    if (sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("fOffenerWert", 49.9m, "fWertBrutto", 49.9m);
+                    if (sql.StartsWith("SELECT * FROM tZahlung WHERE kBestellung", StringComparison.Ordinal) && 10.Equals(wert))
+                        throw new InvalidOperationException("Die Zahlungen des Auftrags 10 sind gesperrt.");
+                    if (sql.StartsWith("SELECT * FROM tZahlungsart ", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kZahlungsart", 3, "cName", "PayPal", "cKonto", "1360");
+                    if (sql == "SELECT TOP 0 * FROM tZahlung")
+                        return drariLin.Tests.FakeConnection.Row("kZahlung", 0, "cName", "", "dDatum", DateTime.Today, "fBetrag", 0m, "kBestellung", 0, "kRechnung", 0, "kBenutzer", 0,
+                            "kZahlungsart", 0, "kZahlungsabgleichUmsatz", 0, "cHinweis", "", "cExternalTransactionId", "", "nZahlungstyp", 0, "nZuweisungstyp", 0);
+                    if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kZahlung", 13);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    // The payment of order 9 is booked and acknowledged to the shop, so the shop does not send it again.
+                    Assert.That(fake.Inserted("tZahlung", "kBestellung"), Is.EqualTo(9));
+                    Assert.That(connector.Anfragen, Has.Some.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"}]}"));
+                    StringAssert.Contains("Die Zahlungen des Auftrags 10 sind gesperrt.", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+        [Test]
         public void CYLATRO_ConnectorAbgleich_BuchtEineZahlungNichtZweimal_DieTransaktionDesAuftragsNimmtNurIhreZahlungsart()
         {
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
