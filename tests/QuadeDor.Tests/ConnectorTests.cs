@@ -1659,6 +1659,109 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_EinVarkombiKindMitEinemNeuenWert_BekommtEineNeueKombination_NichtSeineAlte()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            AmazonDienst connector = null;
+            // The child 71 (Blau/S, combination 800) now comes as Blau/M.
+            string kind = "{\"jsonrpc\":\"2.0\",\"result\":[{\"id\":{\"host\":71,\"endpoint\":\"p-blau-m\"},\"sku\":\"TISCH-BLAU\",\"masterProductId\":{\"host\":55,\"endpoint\":\"p-tisch\"},"
+                + "\"isActive\":true,\"vat\":19,\"prices\":[{\"items\":[{\"quantity\":0,\"netPrice\":100.0}]}],\"variations\":["
+                + "{\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Farbe\"}],\"values\":[{\"id\":{\"endpoint\":\"v-blau\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Blau\"}]}]},"
+                + "{\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Größe\"}],\"values\":[{\"id\":{\"endpoint\":\"v-m\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"M\"}]}]}],"
+                + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tisch blau\"}]}],\"id\":2}";
+            using (connector = new AmazonDienst(pfad =>
+            {
+                string anfrage = connector.Anfragen.Last();
+                return Encoding.UTF8.GetBytes(anfrage.Contains("\"connector.identify\"") ? "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}"
+                    : anfrage.Contains("\"product.pull\"") && !connector.Anfragen.Take(connector.Anfragen.Count - 1).Any(a => a.Contains("\"product.pull\"")) ? kind
+                    : anfrage.Contains("\"connector.ack\"") ? "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}"
+                    : "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}");
+            }))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.Contains("MERGE dbo.tUniqueSession"))
+                        return drariLin.Tests.FakeConnection.Row("kSession", 1);
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM dbo.tSpracheUsed WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
+                    // The parent 55 has the variations Farbe (5: Rot 50, Blau 51) and Größe (6: S 60, M 61).
+                    if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal) && 55.Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 55, "cArtNr", "TISCH", "nIstVater", 1);
+                    if ((sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM dbo.tArtikel WHERE", StringComparison.Ordinal)) && (71.Equals(wert) || "TISCH-BLAU".Equals(wert)))
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 71, "cArtNr", "TISCH-BLAU", "kVaterArtikel", 55, "kEigenschaftKombi", 800);
+                    if (sql.StartsWith("SELECT * FROM dbo.tEigenschaft WHERE kArtikel", StringComparison.Ordinal))
+                    {
+                        DataTable eigenschaften = drariLin.Tests.FakeConnection.Row("kEigenschaft", 5, "kArtikel", 55, "cName", "Farbe", "nSort", 0);
+                        eigenschaften.Rows.Add(6, 55, "Größe", 1);
+                        return eigenschaften;
+                    }
+                    if (sql.StartsWith("SELECT * FROM tEigenschaftSprache WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kEigenschaft", wert, "kSprache", 1, "cName", 5.Equals(wert) ? "Farbe" : "Größe");
+                    if (sql.StartsWith("SELECT * FROM dbo.teigenschaftwert WHERE kEigenschaft", StringComparison.Ordinal))
+                    {
+                        DataTable werte = drariLin.Tests.FakeConnection.Row("kEigenschaftWert", 5.Equals(wert) ? 50 : 60, "kEigenschaft", wert, "nSort", 0);
+                        werte.Rows.Add(5.Equals(wert) ? 51 : 61, wert, 1);
+                        return werte;
+                    }
+                    if (sql.StartsWith("SELECT * FROM tEigenschaftWertSprache WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kEigenschaftWert", wert, "kSprache", 1, "cName", 50.Equals(wert) ? "Rot" : 51.Equals(wert) ? "Blau" : 60.Equals(wert) ? "S" : "M");
+                    // The child's combination 800 is Blau/S.
+                    if (sql == "SELECT * FROM dbo.tEigenschaftKombiWert")
+                    {
+                        DataTable kombis = drariLin.Tests.FakeConnection.Row("kEigenschaftKombi", 800, "kEigenschaft", 5, "kEigenschaftWert", 51);
+                        kombis.Rows.Add(800, 6, 60);
+                        return kombis;
+                    }
+                    if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal) && "tEigenschaftKombi".Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kNeu", 900);
+                    if (sql == "SELECT TOP 0 * FROM tArtikel")
+                        return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "kVaterArtikel", 0, "kEigenschaftKombi", 0);
+                    if (sql == "SELECT TOP 0 * FROM tEigenschaftKombiWert")
+                        return drariLin.Tests.FakeConnection.Row("kEigenschaftKombi", 0, "kEigenschaft", 0, "kEigenschaftWert", 0);
+                    if (sql.StartsWith("SELECT * FROM tKategorieArtikel WHERE", StringComparison.Ordinal) && 55.Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 8, "kKategorie", 20, "kArtikel", 55);
+                    if (sql.StartsWith("SELECT * FROM dbo.tKategorieShop WHERE kShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKategorie", 20, "kShop", 4);
+                    if (sql == "SELECT TOP 0 * FROM tKategorieArtikel")
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 0, "kKategorie", 0, "kArtikel", 0);
+                    if (sql.StartsWith("INSERT INTO tKategorieArtikel (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 80);
+                    if (sql.StartsWith("INSERT INTO tArtikelSonderpreis (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 9);
+                    if (sql.StartsWith("SELECT tShop.kShop, CAST(", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "UeberverkaufMoeglich", false);
+                    if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 1);
+                    if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 0);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0), sProtokoll);
+                    // Blau/M is no combination yet: the child gets the new combination 900 with both values.
+                    Assert.That(fake.Sent("INSERT INTO tEigenschaftKombiWert (").Select(kombi => kombi.Values.OrderBy(v => (int)v).ToArray()),
+                        Is.EqualTo(new[] { new object[] { 5, 51, 900 }, new object[] { 6, 61, 900 } }));
+                    Assert.That(fake.Sent("UPDATE tArtikel SET").Last().Values.Contains(900), Is.True);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+
         /// <summary>The record layer keeps a table's columns for the whole run: this test answers them with its own.</summary>
         private static void VergissSpalten(params string[] aTabellen)
         {
