@@ -33,9 +33,12 @@ for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xar
     xml="$out/$name.xml"
     # Mono keeps its file dialogs' config (.mono/mwf_config) and the user's registry in HOME: the run's own one; the
     # machine's registry (LocalMachine) is the run's own too (RegistryTests write and delete a fixed key there).
-    (cd "$dir/bin/Debug/net48" && HOME="$out/home" MONO_REGISTRY_PATH="$out/registry" timeout 1800 mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | awk '/^[0-9]+\) /{n=3} n>0{print; n--; next} /^(Test Count|  Failed)/{print}' || true
+    # Mono's WinForms writes a line to stderr for each window message it does not know ("SendMessage (…)"): left out, so
+    # that what CI shows of a run ends with its results. rc says why a run left no result (137: killed, 124: timed out).
+    (cd "$dir/bin/Debug/net48" && HOME="$out/home" MONO_REGISTRY_PATH="$out/registry" timeout 1800 mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out" 2> >(grep -v '^SendMessage (' >&2)) | awk '/^[0-9]+\) /{n=3} n>0{print; n--; next} /^(Test Count|  Failed)/{print}'
+    rc=${PIPESTATUS[0]}
     p=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*'); f=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
-    [ -n "$p" ] || { echo "$name: no result"; f=1; p=0; }
+    [ -n "$p" ] || { echo "$name: no result (the runner ended with exit code $rc)"; f=1; p=0; }
   else
     log="$out/$name.log"
     dotnet test "$proj" --no-build -nologo -v:q > "$log" 2>&1
