@@ -144,8 +144,8 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport
                 //Daten Vorbereiten
                 var wert = _mListViewBind.AvailableHeaders["Wert"];
                 wert.Size = 600;
-                // Maps the placeholder text to itself as the shown value.
-                wert.ValueMappings.pushValue("cWert", LeerSollteNieZuSehenSein);
+                // Maps the placeholder text to a blank shown value.
+                wert.ValueMappings.pushValue(LeerSollteNieZuSehenSein, string.Empty);
                 wert.Clickable = false;
                 wert.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.IntNumberEdit;
 
