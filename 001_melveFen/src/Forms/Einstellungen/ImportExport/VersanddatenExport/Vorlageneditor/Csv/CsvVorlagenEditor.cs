@@ -379,7 +379,7 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlagene
         /// Backing list for the editor; the fix-sort wrapper keeps the user's order, which becomes
         /// the column order of the CSV output.
         /// </summary>
-        readonly brireRix<CsvColumn> _columns = new brireRix<CsvColumn>( new cylatroObjectFixSortList<CsvColumn>( new List<CsvColumn>() ) );
+        brireRix<CsvColumn> _columns = new brireRix<CsvColumn>( new cylatroObjectFixSortList<CsvColumn>( new List<CsvColumn>() ) );
         readonly cylatroListViewExBinder<CsvColumn> _binder;
 
         public CsvVorlagenEditor()
@@ -417,8 +417,8 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlagene
             // with its final headers.
             SetupColumns();
 
-            // Binds the internal list; a caller that sets DataSource later replaces it, but the
-            // action handlers still edit _columns.
+            // Binds the internal list; a caller that sets DataSource later replaces it, and the
+            // action handlers then edit that list.
             DataSource = _columns;
         }
         /// <summary>
@@ -427,7 +427,11 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlagene
         public BindingList<CsvColumn> DataSource
         {
             get { return _binder.DataSource; }
-            set { _binder.DataSource = value; }
+            set
+            {
+                _binder.DataSource = value;
+                _columns = value as brireRix<CsvColumn> ?? _columns;
+            }
         }
 
         #region Actions
