@@ -114,7 +114,7 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlagene
             var l = new MenuItemTag
             {
                 left = left.left,
-                right = left.right == null ? new[] { right } : left.right.Union(new[] { right }).ToArray()
+                right = left.right == null ? new[] { right } : left.right.Concat(new[] { right }).ToArray()
             };
             var i = new ToolStripMenuItem(right.Name) { Tag = l };
             var wrapped = i;
@@ -129,10 +129,9 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlagene
             var item = (MenuItemTag) sender2.Tag;
             FilterInfo[] filters = item.right ?? new FilterInfo[0];
             // Builds "{{path::code1::code2}}"; with path "Order.Sender" and one filter of code
-            // "upper" this gives "{{Order.Sender::upper}}". Union also drops a filter code
-            // repeated in the chain.
+            // "upper" this gives "{{Order.Sender::upper}}".
             OnClick(
-                "{{" + string.Join("::", new[] { item.left.DisplayPath }.Union(filters.Select(c => c.Code))) +
+                "{{" + string.Join("::", new[] { item.left.DisplayPath }.Concat(filters.Select(c => c.Code))) +
                 "}}", sender2);
         }
         #endregion
