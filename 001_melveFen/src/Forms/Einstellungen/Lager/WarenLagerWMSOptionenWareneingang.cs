@@ -248,14 +248,11 @@ namespace melveFen.Forms.Einstellungen.Lager
 
             set
             {
+                // The checkbox follows the value and is set before the combobox. Changing it fires
+                // cbIstKeineLiefNachfrage_CheckedChanged, which reloads the list and enables or
+                // disables the combobox.
+                cbIstKeineLiefNachfrage.Checked = value == cylatroWarenlageroptionenBase.KeineLiefNachfrage.Immer;
                 oCbLiefNachfrageHandlingHelper.Value = value;
-                // This setter only ever ticks the checkbox and never unticks it. Ticking it fires
-                // cbIstKeineLiefNachfrage_CheckedChanged, which reloads the list and disables the
-                // combobox.
-                if (value == cylatroWarenlageroptionenBase.KeineLiefNachfrage.Immer)
-                {
-                    cbIstKeineLiefNachfrage.Checked = true;
-                }
             }
         }
 
