@@ -129,11 +129,17 @@ namespace melveFen.Forms.Einstellungen.Lager
                         this.pbProgress.Maximum = this.oWarenlager.getWarenlagerplatzArtikel().Count;
                         BackgroundWorker oWorker = new BackgroundWorker();
                         oWorker.DoWork += this.oWorker_DoBuchen;
-                        // Completion closes the dialog with OK. Any error is left in args and is
-                        // not checked here.
+                        // Completion closes the dialog with OK. If the worker failed, the error is
+                        // shown and the dialog stays open.
                         oWorker.RunWorkerCompleted += delegate(object oSender, RunWorkerCompletedEventArgs args)
                         {
                             this.Enabled = true;
+                            if (args.Error != null)
+                            {
+                                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(args.Error.Message, icon: MessageBoxIcon.Error);
+                                return;
+                            }
+
                             this.DialogResult = DialogResult.OK;
                             this.Close();
                             return;
