@@ -9,14 +9,21 @@ public class WarenlagerVerwaltungSplashScreen : Form
     private Label label1;
     private GroupBox groupBox1;
     private static WarenlagerVerwaltungSplashScreen splashForm;
+    private static readonly object splashLock = new();
+    private static ManualResetEvent splashReady;
 
     private delegate void CloseDelegate();
 
     public static void ShowSplashScreen()
     {
-        if (splashForm != null)
+        lock (splashLock)
         {
-            return;
+            if (splashReady != null)
+            {
+                return;
+            }
+
+            splashReady = new ManualResetEvent(false);
         }
 
         var thread = new Thread(ShowForm)
@@ -30,7 +37,9 @@ public class WarenlagerVerwaltungSplashScreen : Form
 
     private static void ShowForm()
     {
+        var ready = splashReady;
         splashForm = new WarenlagerVerwaltungSplashScreen();
+        splashForm.HandleCreated += (_, _) => ready.Set();
         splashForm.CenterToParent();
         splashForm.InitializeComponent();
 
@@ -39,6 +48,18 @@ public class WarenlagerVerwaltungSplashScreen : Form
 
     public static void CloseForm()
     {
+        ManualResetEvent ready;
+        lock (splashLock)
+        {
+            ready = splashReady;
+        }
+
+        if (ready == null)
+        {
+            return;
+        }
+
+        ready.WaitOne();
         splashForm.Invoke(new CloseDelegate(CloseFormInternal));
     }
 
@@ -46,6 +67,10 @@ public class WarenlagerVerwaltungSplashScreen : Form
     {
         splashForm.Close();
         splashForm = null;
+        lock (splashLock)
+        {
+            splashReady = null;
+        }
     }
 
     private void InitializeComponent()
