@@ -326,6 +326,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Amazon.View
                 if (!ValidateVm())
                 {
                     e.Cancel = true;
+                    return;
                 }
 
                 // Only pickup preference, cost warning and error-label printing are copied back to
