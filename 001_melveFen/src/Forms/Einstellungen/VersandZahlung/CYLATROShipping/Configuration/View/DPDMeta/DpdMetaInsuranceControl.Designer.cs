@@ -60,10 +60,10 @@ partial class DpdMetaInsuranceControl
         tblAdditionalInsurancePanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
         tblAdditionalInsurancePanel.Controls.Add(lblAdditionalInsuranceDescription, 0, 0);
         tblAdditionalInsurancePanel.Controls.Add(txtAdditionalInsuranceDescription, 1, 0);
-        tblAdditionalInsurancePanel.Controls.Add(btnInsuranceDescription, 3, 0);
+        tblAdditionalInsurancePanel.Controls.Add(btnInsuranceDescription, 2, 0);
         tblAdditionalInsurancePanel.Controls.Add(lblAdditionalInsuranceAmount, 0, 1);
         tblAdditionalInsurancePanel.Controls.Add(txtAdditionalInsuranceAmount, 1, 1);
-        tblAdditionalInsurancePanel.Controls.Add(btnInsuranceAmount, 3, 1);
+        tblAdditionalInsurancePanel.Controls.Add(btnInsuranceAmount, 2, 1);
         tblAdditionalInsurancePanel.Dock = System.Windows.Forms.DockStyle.Fill;
         tblAdditionalInsurancePanel.Location = new System.Drawing.Point(3, 17);
         tblAdditionalInsurancePanel.Margin = new System.Windows.Forms.Padding(4, 2, 4, 2);
@@ -82,7 +82,7 @@ partial class DpdMetaInsuranceControl
         // 
         btnInsuranceAmount.Dock = System.Windows.Forms.DockStyle.Fill;
         btnInsuranceAmount.Location = new System.Drawing.Point(450, 3);
-        btnInsuranceDescription.Name = "btnInsuranceAmount";
+        btnInsuranceAmount.Name = "btnInsuranceAmount";
         btnInsuranceAmount.Size = new System.Drawing.Size(34, 20);
         btnInsuranceAmount.TabIndex = 2;
         btnInsuranceAmount.Text = "...";
@@ -136,7 +136,7 @@ partial class DpdMetaInsuranceControl
         lblAdditionalInsuranceAmount.Dock = System.Windows.Forms.DockStyle.Fill;
         lblAdditionalInsuranceAmount.Location = new System.Drawing.Point(4, 74);
         lblAdditionalInsuranceAmount.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-        lblAdditionalInsuranceAmount.Name = "lblAdditionalInsuranceDescription";
+        lblAdditionalInsuranceAmount.Name = "lblAdditionalInsuranceAmount";
         lblAdditionalInsuranceAmount.Size = new System.Drawing.Size(190, 32);
         lblAdditionalInsuranceAmount.TabIndex = 9;
         lblAdditionalInsuranceAmount.Text = "Versicherungssumme (€) :";
