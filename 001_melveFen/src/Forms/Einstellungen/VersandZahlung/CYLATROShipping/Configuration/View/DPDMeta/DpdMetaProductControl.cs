@@ -72,9 +72,8 @@ public partial class DpdMetaProductControl : ValidatableControlBase, ILocalizabl
     private void SetProductControl(DpdMetaProduct productType)
     {
         var product = PdpMetaProductControlFactory.GetProductControl(productType);
-        // Only the first call installs a settings control. Later calls leave the installed control
-        // and its DataSource in place.
-        if (_currentProductControl == null)
+        // Each call installs the settings control for the given product in place of the previous one.
+        if (product != _currentProductControl)
         {
             product.DataSource = DataSource;
             product.Dock = DockStyle.Fill;
