@@ -18,6 +18,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         /// </summary>
         private readonly SimpleViewModelBinder<DpdMetaServiceViewModel> _binder;
 
+        private bool _bindingsInitialized;
+
         public DpdMetaServiceControl()
         {
             this.InitializeComponent();
@@ -45,9 +47,13 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             set
             {
                 // Bindings are registered before the view model is handed to the binder, so the
-                // checkbox state is loaded from the new model right away. Assigning DataSource
-                // again registers the four bindings a second time.
-                this.InitializeBindings();
+                // checkbox state is loaded from the new model right away. The four bindings are
+                // registered only on the first assignment.
+                if (!this._bindingsInitialized)
+                {
+                    this.InitializeBindings();
+                    this._bindingsInitialized = true;
+                }
                 this._binder.DataSource = value;
             }
         }
