@@ -524,6 +524,11 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                 components.Dispose();
             }
 
+            if (disposing)
+            {
+                exportDocumentDialog.Dispose();
+            }
+
             base.Dispose(disposing);
         }
 
@@ -1193,11 +1198,11 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             this.tblReturnSettingsPanel.ColumnCount = 2;
             this.tblReturnSettingsPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 131F));
             this.tblReturnSettingsPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tblReturnSettingsPanel.Controls.Add(this.selectCylatroShippingReturnUserAccountControl, 0, 2);
+            this.tblReturnSettingsPanel.Controls.Add(this.selectCylatroShippingReturnUserAccountControl, 0, 3);
             this.tblReturnSettingsPanel.Controls.Add(this.cbIsEnabledForReturnService, 0, 0);
             this.tblReturnSettingsPanel.Controls.Add(this.lblPortalId, 0, 1);
             this.tblReturnSettingsPanel.Controls.Add(this.tbPortalId, 1, 1);
-            this.tblReturnSettingsPanel.Controls.Add(this.tbReturnReceiverName, 0, 2);
+            this.tblReturnSettingsPanel.Controls.Add(this.tbReturnReceiverName, 1, 2);
             this.tblReturnSettingsPanel.Controls.Add(this.lblReturnReceiverName, 0, 2);
             this.tblReturnSettingsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tblReturnSettingsPanel.Location = new System.Drawing.Point(4, 19);
