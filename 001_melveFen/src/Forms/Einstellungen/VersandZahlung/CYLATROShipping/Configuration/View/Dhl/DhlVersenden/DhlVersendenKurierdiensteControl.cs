@@ -135,8 +135,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         }
 
         /// <summary>
-        /// Reads the box as an int even though it accepts decimals, so fractional input is not
-        /// carried into the view model as typed.
+        /// Reads the box as an int; the box accepts whole numbers only, so the value is carried
+        /// into the view model as typed.
         /// </summary>
         private int DaysFromNow
         {
@@ -308,7 +308,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             // 
             // tbDaysFromNow
             // 
-            tbDaysFromNow.AllowDecimals = true;
+            tbDaysFromNow.AllowDecimals = false;
             tbDaysFromNow.AllowNegativeValues = false;
             tbDaysFromNow.AllowSpace = false;
             tbDaysFromNow.DecimalValue = new decimal(new int[] { 0, 0, 0, 0 });
