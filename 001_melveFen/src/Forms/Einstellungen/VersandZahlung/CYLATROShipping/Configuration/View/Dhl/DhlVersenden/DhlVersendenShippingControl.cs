@@ -49,11 +49,11 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             get { return this.DhlVersendenDataSource; }
             set
             {
-                if (value is not DhlVersendenShippingConfigurationViewModel dataSource)
+                if (value is not null and not DhlVersendenShippingConfigurationViewModel)
                 {
                     throw new InvalidCastException($"Der Typ '{value.GetType()}' kann nicht in den Typ '{nameof(DhlVersendenDataSource)}' konvertiert werden");
                 }
-                this.DhlVersendenDataSource = dataSource;
+                this.DhlVersendenDataSource = value as DhlVersendenShippingConfigurationViewModel;
             }
         }
 
