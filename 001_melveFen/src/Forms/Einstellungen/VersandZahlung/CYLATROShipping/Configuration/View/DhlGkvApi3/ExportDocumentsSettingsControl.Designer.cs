@@ -64,7 +64,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.tbInvoiceNumber, 1, 3);
             this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.lblInvoiceNumber, 0, 3);
             this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.ckShrinkDescription, 1, 7);
-            this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.cbShrinkTaricCode, 1, 8);
+            this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.cbElectronicNotification, 2, 6);
             this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.lblExportType, 0, 1);
             this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.cbExportType, 1, 1);
             this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.tbExportTypeDescription, 1, 2);
@@ -83,7 +83,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.tblDppdInfoBoxPanel, 1, 0);
             this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.lblMrn, 0, 4);
             this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.tbMrn, 1, 4);
-            this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.btnMrn, 3, 4);
+            this.tblDhlExporttDocumentSettingsPanel.Controls.Add(this.btnMrn, 4, 4);
             this.tblDhlExporttDocumentSettingsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tblDhlExporttDocumentSettingsPanel.Location = new System.Drawing.Point(4, 19);
             this.tblDhlExporttDocumentSettingsPanel.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
