@@ -20,6 +20,7 @@ using CYLATRO.Wawi.Contracts;
 public class EndorsementControl : ValidatableControlBase, ILocalizable
 {
     private readonly Forms.Binder.SimpleViewModelBinder<EndorsementViewModel> _binder;
+    private bool _bindingsInitialized;
     private IContainer? components;
     private GroupBox? gbEndorsement;
     private TableLayoutPanel? tableLayoutPanel1;
@@ -60,8 +61,13 @@ public class EndorsementControl : ValidatableControlBase, ILocalizable
 
             // The combo list must be filled before binding, because the EndorsementType setter
             // searches that list.
-            this.InitializeComboBoxBindings();
-            this.InitializeBindings();
+            if (!this._bindingsInitialized)
+            {
+                this.InitializeComboBoxBindings();
+                this.InitializeBindings();
+                this._bindingsInitialized = true;
+            }
+
             this._binder.DataSource = value;
         }
     }
