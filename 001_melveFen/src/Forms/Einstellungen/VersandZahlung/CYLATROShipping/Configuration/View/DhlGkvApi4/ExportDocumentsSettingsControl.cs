@@ -463,7 +463,7 @@ public class ExportDocumentsSettingsControl : ValidatableControlBase, ILocalizab
         tblDhlExporttDocumentSettingsPanel.Controls.Add(tbInvoiceNumber, 1, 3);
         tblDhlExporttDocumentSettingsPanel.Controls.Add(lblInvoiceNumber, 0, 3);
         tblDhlExporttDocumentSettingsPanel.Controls.Add(ckShrinkDescription, 1, 7);
-        tblDhlExporttDocumentSettingsPanel.Controls.Add(cbShrinkTaricCode, 1, 8);
+        tblDhlExporttDocumentSettingsPanel.Controls.Add(cbElectronicNotification, 2, 6);
         tblDhlExporttDocumentSettingsPanel.Controls.Add(lblExportType, 0, 1);
         tblDhlExporttDocumentSettingsPanel.Controls.Add(cbExportType, 1, 1);
         tblDhlExporttDocumentSettingsPanel.Controls.Add(tbExportTypeDescription, 1, 2);
@@ -482,7 +482,7 @@ public class ExportDocumentsSettingsControl : ValidatableControlBase, ILocalizab
         tblDhlExporttDocumentSettingsPanel.Controls.Add(tblDppdInfoBoxPanel, 1, 0);
         tblDhlExporttDocumentSettingsPanel.Controls.Add(lblMrn, 0, 4);
         tblDhlExporttDocumentSettingsPanel.Controls.Add(tbMrn, 1, 4);
-        tblDhlExporttDocumentSettingsPanel.Controls.Add(btnMrn, 3, 4);
+        tblDhlExporttDocumentSettingsPanel.Controls.Add(btnMrn, 4, 4);
         tblDhlExporttDocumentSettingsPanel.Dock = DockStyle.Fill;
         tblDhlExporttDocumentSettingsPanel.Location = new Point(4, 19);
         tblDhlExporttDocumentSettingsPanel.Margin = new Padding(4, 4, 4, 4);
