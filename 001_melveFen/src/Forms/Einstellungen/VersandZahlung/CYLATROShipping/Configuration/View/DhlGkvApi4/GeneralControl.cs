@@ -79,15 +79,18 @@ public partial class GeneralControl : ShippingConfigurationControlBase, ILocaliz
                 return;
             }
 
-            // Only a Gkv4ShippingConfigurationViewModel is accepted here. A null value does not
-            // reach the throw expression as a cast failure; value.GetType() is called on it while
-            // the message is built.
-            var dataSource = value as Gkv4ShippingConfigurationViewModel ?? throw new InvalidCastException($"Der Typ '{value.GetType()}' kann nicht in den Typ '{PropertyAccessHelper.GetPropertyName(() => DhlDataSource)}' konvertiert werden");
+            // Only a Gkv4ShippingConfigurationViewModel is accepted here. A null value clears the
+            // bindings and the weight-and-size control; the account selector takes no null and keeps
+            // its accounts.
+            var dataSource = value is null ? null : value as Gkv4ShippingConfigurationViewModel ?? throw new InvalidCastException($"Der Typ '{value.GetType()}' kann nicht in den Typ '{PropertyAccessHelper.GetPropertyName(() => DhlDataSource)}' konvertiert werden");
             DhlDataSource = dataSource;
             // The account selector and the weight-and-size control get their own parts of the view
             // model, so they are switched only after DhlDataSource has taken the new object.
-            selectCylatroShippingUserAccountControl.DataSource = value.BaseShippingAccount;
-            ctrlWeightAndSize.DataSource = dataSource.WeightAndSizeViewModel;
+            if (value is not null)
+            {
+                selectCylatroShippingUserAccountControl.DataSource = value.BaseShippingAccount;
+            }
+            ctrlWeightAndSize.DataSource = dataSource?.WeightAndSizeViewModel;
         }
     }
 
