@@ -10,6 +10,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
     [ToolboxItem(false)]
     public partial class EuropaketControl : ProductControlBase
     {
+        private bool _bindingsInitialized;
+
         public EuropaketControl()
         {
             InitializeComponent();
@@ -41,9 +43,13 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             get => _binder.DataSource;
             set
             {
-                // Bindings are registered on every assignment, before the binder receives the new
-                // view model. Each set call adds the checkbox binding again.
-                InitializeBindings();
+                // Bindings are registered once, on the first assignment, before the binder receives
+                // the view model.
+                if (!_bindingsInitialized)
+                {
+                    InitializeBindings();
+                    _bindingsInitialized = true;
+                }
                 _binder.DataSource = value;
                 // A null value throws here, after the binder has already accepted it. The nested
                 // insurance and export panels then stay bound to the previous model.
