@@ -24,6 +24,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             cbGoGreen.Text = Resources.CYLATROShippingResources.ShippingConfiguration_DhlGkvApi4_PaketControl_cbGoGreen_Text;
         }
         
+        private bool _bindingsInitialized;
+
         private void InitializeBindings()
         {
             _binder
@@ -39,9 +41,13 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             get => _binder.DataSource;
             set
             {
-                // Bindings are added on every assignment and before the view model is set.
-                // Assigning twice registers both checkbox bindings twice.
-                InitializeBindings();
+                // Bindings are added once, on the first assignment, before the view model is set.
+                // Later assignments reuse the existing checkbox bindings.
+                if (!_bindingsInitialized)
+                {
+                    InitializeBindings();
+                    _bindingsInitialized = true;
+                }
                 _binder.DataSource = value;
             }
         }
