@@ -171,6 +171,10 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             get => _retourenViewModel;
             set
             {
+                if (_retourenViewModel != null)
+                {
+                    _retourenViewModel.PropertyChanged -= RetourenViewModelOnPropertyChanged;
+                }
                 _retourenViewModel = value;
                 rosyRetourenControl.DataSource = value.RosyReturnViewModel;
                 ctrlEnclosedReturn.DataSource = value.EnclosedReturnViewModel;
