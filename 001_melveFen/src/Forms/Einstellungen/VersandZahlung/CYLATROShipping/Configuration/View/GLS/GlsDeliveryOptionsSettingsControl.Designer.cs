@@ -287,6 +287,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             // 
             // gbUseIdentPin
             // 
+            this.gbUseIdentPin.Controls.Add(this.tblIdentPinSettingsPanel);
             this.gbUseIdentPin.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gbUseIdentPin.Location = new System.Drawing.Point(3, 198);
             this.gbUseIdentPin.Name = "gbUseIdentPin";
