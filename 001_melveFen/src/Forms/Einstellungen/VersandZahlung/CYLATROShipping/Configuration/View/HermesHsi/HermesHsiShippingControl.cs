@@ -47,7 +47,7 @@ public class HermesHsiShippingControl
                 throw new System.InvalidCastException(
                     string.Format(
                         "Der Typ '{0}' kann nicht in den Typ '{1}' konvertiert werden",
-                        value.GetType(),
+                        value?.GetType(),
                         CYLATRO.Framework.Core.Tools.Reflection.PropertyAccessHelper.GetPropertyName<melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.ShippingConfigurationViewModelBase>(
                             () => this.DataSource)));
             }
