@@ -83,7 +83,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                 // children on their previous view model.
                 if (value is not ParcelOneShippingConfigurationViewModel vm)
                 {
-                    throw new InvalidCastException($"Der Typ '{value.GetType()}' kann nicht in den Typ '{PropertyAccessHelper.GetPropertyName(() => DataSource)}' konvertiert werden");
+                    throw new InvalidCastException($"Der Typ '{value?.GetType()}' kann nicht in den Typ '{PropertyAccessHelper.GetPropertyName(() => DataSource)}' konvertiert werden");
                 }
 
                 _parcelOneGeneralControl.DataSource = vm;
