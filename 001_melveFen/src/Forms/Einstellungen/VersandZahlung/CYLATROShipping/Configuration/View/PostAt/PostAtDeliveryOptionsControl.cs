@@ -114,7 +114,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                 
                 // With nothing selected the panel falls back to PaketOesterreich, and no
                 // international event is raised on this path.
-                cbProductCode.SelectedItem = PostAtProductTypes.PaketOesterreich;
+                cbProductCode.SelectedItem = cbProductCode.Items.OfType<EnumValue>().FirstOrDefault(item => (PostAtProductTypes)item.Value == PostAtProductTypes.PaketOesterreich);
                 return PostAtProductTypes.PaketOesterreich;
             }
             set
