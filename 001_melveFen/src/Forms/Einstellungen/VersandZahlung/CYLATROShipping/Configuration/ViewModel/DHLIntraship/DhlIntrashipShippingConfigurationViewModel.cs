@@ -179,7 +179,10 @@ public class DhlIntrashipShippingConfigurationViewModel : DhlShippingConfigurati
         // enabled. Otherwise the stored values stay as they were.
         if (IsEnabledForReturnService)
         {
-            _model.ReturnServiceShipperAccount = ReturnServiceShipperAccount.ShipperAccount.Model;
+            if (ReturnServiceShipperAccount.ShipperAccount is not null)
+            {
+                _model.ReturnServiceShipperAccount = ReturnServiceShipperAccount.ShipperAccount.Model;
+            }
             _model.ReturnPortalId = ReturnPortalId;
             _model.ReturnReceiverId = ReturnReceiverId;
         }
