@@ -276,12 +276,12 @@ public class DpdShippingConfigurationViewModel : ShippingConfigurationViewModelB
     public bool EnclosedReturn { get; set; }
 
 	/// <summary>
-	/// Only a null Reference is reported. An empty string passes and returns string.Empty, which
+	/// A null or empty Reference is reported. Otherwise returns string.Empty, which
 	/// means no error.
 	/// </summary>
 	public string ValidateReference()
 	{
-		if (Reference is null)
+		if (string.IsNullOrEmpty(Reference))
 		{
 			return CYLATROShippingResources.ShippingConfiguration_DpdShippingConfigurationViewModel_ValidateReference_ReferenceIsEmpty_Error_Text;
 		}
