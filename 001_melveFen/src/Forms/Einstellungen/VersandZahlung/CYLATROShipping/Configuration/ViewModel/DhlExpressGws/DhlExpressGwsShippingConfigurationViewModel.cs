@@ -320,6 +320,7 @@ public class DhlExpressGwsShippingConfigurationViewModel :
             case DhlExpressGwsProducts.EconomySelect:
                 model.DutiesAndTaxesPaid = this.DutiesAndTaxesPaid;
                 model.NeutralDeliveryService = this.NeutralDeliveryService;
+                model.DocumentLiability = false;
                 // EconomySelect has no delivery-time choice, so whatever the view model holds is
                 // stored as None.
                 model.DeliveryTime = DhlExpressGwsTimesMapper.ToDb(DhlExpressGwsTimes.None);
