@@ -15,10 +15,10 @@ public class InsuranceViewModel : ValidatableViewModelBase
     {
         Enabled = model.InsuranceEnabled;
         Amount = model.InsuranceAmount;
-        // Unless both auto-calculation and self-selection are set, auto-calculation is forced on
+        // If neither auto-calculation nor self-selection is set, auto-calculation is forced on
         // in the model itself. So the model changes while the screen is only opening.
         if (!model.InsuranceAutoCalc 
-            || !model.InsuranceSelfSelection)
+            && !model.InsuranceSelfSelection)
         {
             model.InsuranceAutoCalc = true;
         }
