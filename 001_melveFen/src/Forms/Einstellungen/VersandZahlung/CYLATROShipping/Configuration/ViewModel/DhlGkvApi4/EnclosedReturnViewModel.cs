@@ -133,10 +133,10 @@ public class EnclosedReturnViewModel : ValidatableViewModelBase
 
     internal void LoadEkp()
     {
-        // The list is assigned to the field directly, so no change notification is raised for
+        // The list is assigned through the property, so a change notification is raised for
         // AvailableEkps.
-        _availableEkps = (from ekp in _ekpRepository.LoadBykShipperAccount(_kShipperAccount)
-                          select new EkpViewModel(ekp)).ToList();
+        AvailableEkps = (from ekp in _ekpRepository.LoadBykShipperAccount(_kShipperAccount)
+                         select new EkpViewModel(ekp)).ToList();
         // The return list is a separate copy of the loaded EKPs.
         AvailableReturnEkpList = [.. _availableEkps];
         // A stored id of 0 means no selection. Any other id is looked up, and the selection
