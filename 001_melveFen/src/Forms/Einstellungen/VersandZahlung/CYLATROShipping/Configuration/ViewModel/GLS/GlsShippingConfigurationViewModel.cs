@@ -70,9 +70,9 @@ public class GlsShippingConfigurationViewModel : ShippingConfigurationViewModelB
         Incoterms = GlsIncotermsMapper.FromDb(model.GlsIncoterms);
         PackageReference = model.PackageReference;
         PickAndReturn = model.PickAndReturn;
-        // ShopReturn is not read from the model but derived as the inverse of PickAndReturn, so
-        // the two always start as opposites; a stored ShopReturn value is ignored on load.
-        ShopReturn = !model.PickAndReturn;
+        // ShopReturn is read from the model independently of PickAndReturn, so the stored
+        // value is kept on load.
+        ShopReturn = model.ShopReturn;
         DropShipping = model.DropShipping;
         AddonLiability = model.AddonLiability;
         EnclosedReturnEnabled = model.EnclosedReturnEnabled;
