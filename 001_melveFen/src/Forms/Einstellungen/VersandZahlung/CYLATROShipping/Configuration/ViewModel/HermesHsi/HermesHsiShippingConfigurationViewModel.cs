@@ -271,9 +271,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                 return HermesHsiSizeTypes.XL;
             }
 
-            // A sum above 150 does not throw or flag oversize; it falls back to XS. All-zero
-            // dimensions also give XS.
-            return HermesHsiSizeTypes.XS;
+            // A sum above 150 does not throw or flag oversize; it stays at the largest class XL.
+            return HermesHsiSizeTypes.XL;
         }
     }
 }
