@@ -318,9 +318,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
         /// <summary>
         /// Derives the size class from the shortest plus the longest side; the middle side is
-        /// ignored. For 30 x 20 x 40 the sum is 20 + 40 = 60, which gives S. Bounds are inclusive,
-        /// so exactly 50 is still XS. A sum above 150 matches no branch and leaves the current
-        /// class unchanged. All sides at zero give XS.
+        /// ignored. For 30 x 20 x 40 the sum is 20 + 40 = 60, which gives M. Bounds are inclusive,
+        /// so exactly 37 is still XS. A sum above 120 gives XL. All sides at zero give XS.
         /// </summary>
         private void RecalculateSize()
         {
@@ -337,23 +336,27 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
             // The thresholds are checked in ascending order. Each branch only needs an upper bound
             // because the smaller classes have already been ruled out.
-            if (innerSum <= 50.0m)
+            if (innerSum <= 37.0m)
             {
                 // Assigning through the property raises PropertyChanged only when the class
                 // actually changes, so a bound view refreshes without redundant notifications.
                 HermesHsiSizeType = HermesHsiSizeType.XS;
             }
-            else if (innerSum <= 80.0m)
+            else if (innerSum <= 50.0m)
             {
                 HermesHsiSizeType = HermesHsiSizeType.S;
             }
-            else if (innerSum <= 120.0m)
+            else if (innerSum <= 80.0m)
             {
                 HermesHsiSizeType = HermesHsiSizeType.M;
             }
-            else if (innerSum <= 150.0m)
+            else if (innerSum <= 120.0m)
             {
                 HermesHsiSizeType = HermesHsiSizeType.L;
+            }
+            else
+            {
+                HermesHsiSizeType = HermesHsiSizeType.XL;
             }
         }
 
