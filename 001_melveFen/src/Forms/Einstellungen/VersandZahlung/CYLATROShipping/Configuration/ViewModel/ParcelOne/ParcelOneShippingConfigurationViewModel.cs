@@ -433,6 +433,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             model.SmallAndLight = false;
             model.ParcelOneEnclosedReturn = false;
             model.ParcelOneExpress = false;
+            model.SelectedBulkRecipients = false;
         }
     }
 }
