@@ -102,9 +102,12 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                 if (_possibleShipperAccounts == value)
                     return;
 
+                if (_possibleShipperAccounts is not null)
+                    _possibleShipperAccounts.ListChanged -= _possibleShipperAccounts_ListChanged;
                 _possibleShipperAccounts = value;
-                // Assumes the new list is not null, because filtering enumerates it; the old
-                // list's ListChanged handler stays attached.
+                _possibleShipperAccounts.ListChanged += _possibleShipperAccounts_ListChanged;
+                // Assumes the new list is not null, because filtering enumerates it; the
+                // ListChanged handler moves from the old list to the new one.
                 _filteredShipperAccounts = FilterShipperAccounts();
                 RaisePropertyChanged(nameof(PossibleShipperAccounts));
                 RaisePropertyChanged(nameof(FilteredShipperAccounts));
