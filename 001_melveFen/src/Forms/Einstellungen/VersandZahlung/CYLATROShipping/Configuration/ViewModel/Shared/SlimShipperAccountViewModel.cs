@@ -53,9 +53,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         }
 
         /// <summary>
-        /// Throws if DisplayName is null; equal objects share the Id and, for id 0, the name, so
+        /// For id 0, throws if DisplayName is null; equal objects share the Id and, for id 0, the name, so
         /// their hashes match.
         /// </summary>
-        public override int GetHashCode() => Id ^ DisplayName.GetHashCode();
+        public override int GetHashCode() => Id != 0 ? Id.GetHashCode() : DisplayName.GetHashCode();
     }
 }
