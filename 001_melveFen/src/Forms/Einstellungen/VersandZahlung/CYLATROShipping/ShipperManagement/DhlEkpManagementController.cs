@@ -61,7 +61,7 @@ public class DhlEkpManagementController
             )
         );
 
-        var dialog = new DhlEkpManagementForm
+        using var dialog = new DhlEkpManagementForm
         {
             DataSource = dialogViewModel,
         };
@@ -83,7 +83,7 @@ public class DhlEkpManagementController
             new DhlAlternativeEkpDataSourceSyncToDatabase(allItemsOfSyncProfile)
         );
 
-        var dialog = new DhlAlternativeEkpManagementForm
+        using var dialog = new DhlAlternativeEkpManagementForm
         {
             DataSource = dialogViewModel
         };
