@@ -69,6 +69,8 @@ public partial class DhlAlternativeEkpManagementForm : talteNor.cylatroForm.cyla
         e.Cancel = true;
       }
     }
+
+    base.OnFormClosing(e);
   }
 
   #endregion
