@@ -75,7 +75,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperMan
 			this.lblDhlNewCustomerInformationLinkLabel.AutoSize = true;
 			this.lblDhlNewCustomerInformationLinkLabel.Text = "Voraussetzung zur Nutzung von DHL in CYLATRO-ShippingLabels ist ein gültiger DHL Geschäftskundenvertrag.Diesen können Sie ab einer Summe von 200 nationalen und/oder internationalen Paketen im Jahr schnell und einfach hier abschließen.";
 			this.lblDhlNewCustomerInformationLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.DhlNewCustomerInformationLinkLabel_LinkClicked);
-			this.lblDhlNewCustomerInformationLinkLabel.LinkArea = new System.Windows.Forms.LinkArea(213, 4);
+			this.lblDhlNewCustomerInformationLinkLabel.LinkArea = new System.Windows.Forms.LinkArea(217, 4);
 			this.lblDhlNewCustomerInformationLinkLabel.Visible = true;
 			// 
 			// _selectShipperAddressControl
