@@ -195,7 +195,7 @@ public partial class DpdMetaShipperAccountControl
         gbCod.Controls.Add(tableLayoutPanel3);
         gbCod.Dock = DockStyle.Fill;
         gbCod.Location = new Point(3, 3);
-        gbCod.Name = "gbBasicSettings";
+        gbCod.Name = "gbCod";
         gbCod.Size = new Size(516, 130);
         gbCod.TabIndex = 0;
         gbCod.TabStop = false;
