@@ -60,9 +60,9 @@ public class HermesHsiGeneralDataControl : ShipperAccountControlBase, ILocalizab
 
         // Each resource image is copied into a new Bitmap, so the control owns the images it
         // shows.
-        _successbmp = new Bitmap((Bitmap) rsx.GetObject("Success")!);
-        _failedbmp = new Bitmap((Bitmap) rsx.GetObject("Failed")!);
-        _tokenExistsbmp = new Bitmap((Bitmap) rsx.GetObject("TokenExists")!);
+        using (var src = (Bitmap) rsx.GetObject("Success")!) _successbmp = new Bitmap(src);
+        using (var src = (Bitmap) rsx.GetObject("Failed")!) _failedbmp = new Bitmap(src);
+        using (var src = (Bitmap) rsx.GetObject("TokenExists")!) _tokenExistsbmp = new Bitmap(src);
         // The control starts in the "failed" state until a token is known or a login test
         // succeeds.
         statusIcon.Image = _failedbmp;
@@ -306,6 +306,14 @@ public class HermesHsiGeneralDataControl : ShipperAccountControlBase, ILocalizab
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+
+        if (disposing)
+        {
+            statusIcon.Image = null;
+            _successbmp?.Dispose();
+            _failedbmp?.Dispose();
+            _tokenExistsbmp?.Dispose();
         }
 
         base.Dispose(disposing);
