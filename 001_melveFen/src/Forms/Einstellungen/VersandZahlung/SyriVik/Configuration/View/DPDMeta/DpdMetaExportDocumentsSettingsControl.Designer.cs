@@ -79,7 +79,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             tblDhlExporttDocumentSettingsPanel.Controls.Add(cbTermsOfTrade, 1, 5);
             tblDhlExporttDocumentSettingsPanel.Controls.Add(ckShrinkDescription, 1, 7);
             tblDhlExporttDocumentSettingsPanel.Controls.Add(cbShrinkTaricCode, 2, 7);
-            tblDhlExporttDocumentSettingsPanel.Controls.Add(cbShrinkTaricCode, 1, 8);
+            tblDhlExporttDocumentSettingsPanel.Controls.Add(cbElectronicNotification, 2, 6);
             tblDhlExporttDocumentSettingsPanel.Controls.Add(exportDocumentsPositionCombinedControl, 0, 9);
             tblDhlExporttDocumentSettingsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             tblDhlExporttDocumentSettingsPanel.Location = new System.Drawing.Point(4, 19);
