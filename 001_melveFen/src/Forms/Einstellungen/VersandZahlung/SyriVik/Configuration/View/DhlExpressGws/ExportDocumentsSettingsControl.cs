@@ -332,12 +332,10 @@ public class ExportDocumentsSettingsControl : ValidatableControlBase, ILocalizab
         tblDhlExporttDocumentSettingsPanel.Controls.Add(lblExportCustomsReferenceNumberSender, 0, 8);
         tblDhlExporttDocumentSettingsPanel.Controls.Add(tbExportCustomsReferenceNumberSender, 1, 8);
         tblDhlExporttDocumentSettingsPanel.Controls.Add(btnExportCustomsReferenceNumberSender, 4, 8);
-        tblDhlExporttDocumentSettingsPanel.Controls.Add(ckShrinkDescription, 1, 4);
-        tblDhlExporttDocumentSettingsPanel.Controls.Add(cbShrinkTaricCode, 1, 5);
-        tblDhlExporttDocumentSettingsPanel.Controls.Add(exportDocumentsPositionCombinedControl, 0, 6);
-        tblDhlExporttDocumentSettingsPanel.Controls.Add(lblExportCustomsReferenceNumberSender, 0, 7);
-        tblDhlExporttDocumentSettingsPanel.Controls.Add(tbExportCustomsReferenceNumberSender, 1, 7);
-        tblDhlExporttDocumentSettingsPanel.Controls.Add(btnExportCustomsReferenceNumberSender, 4, 7);
+        tblDhlExporttDocumentSettingsPanel.Controls.Add(cbElectronicNotification, 1, 4);
+        tblDhlExporttDocumentSettingsPanel.Controls.Add(lblExportCustomsReferenceNumberAddressee, 0, 9);
+        tblDhlExporttDocumentSettingsPanel.Controls.Add(tbExportCustomsReferenceNumberAddressee, 1, 9);
+        tblDhlExporttDocumentSettingsPanel.Controls.Add(btnExportCustomsReferenceNumberAddressee, 4, 9);
         tblDhlExporttDocumentSettingsPanel.Dock = DockStyle.Fill;
         tblDhlExporttDocumentSettingsPanel.Location = new Point(4, 19);
         tblDhlExporttDocumentSettingsPanel.Margin = new Padding(4);
@@ -537,6 +535,7 @@ public class ExportDocumentsSettingsControl : ValidatableControlBase, ILocalizab
         // 
         // tbExportCustomsReferenceNumberAddressee
         // 
+        tblDhlExporttDocumentSettingsPanel.SetColumnSpan(tbExportCustomsReferenceNumberAddressee, 3);
         tbExportCustomsReferenceNumberAddressee.Dock = DockStyle.Fill;
         tbExportCustomsReferenceNumberAddressee.Location = new Point(215, 248);
         tbExportCustomsReferenceNumberAddressee.Margin = new Padding(4, 6, 4, 4);
