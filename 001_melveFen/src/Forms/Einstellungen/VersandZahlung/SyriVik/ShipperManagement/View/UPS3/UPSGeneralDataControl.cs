@@ -33,9 +33,14 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.ShipperManagement.
             var resManager = new System.Resources.ResourceManager(typeof(CYLATROShippingResources));
             // Each resource image is copied into a new Bitmap that this control holds for its
             // lifetime.
-            _successbmp = new Bitmap((Bitmap)resManager.GetObject("Success"));
-            _failedbmp = new Bitmap((Bitmap)resManager.GetObject("Failed"));
-            _tokenExistsbmp = new Bitmap((Bitmap)resManager.GetObject("TokenExists"));
+            using (var successSource = (Bitmap)resManager.GetObject("Success"))
+            using (var failedSource = (Bitmap)resManager.GetObject("Failed"))
+            using (var tokenExistsSource = (Bitmap)resManager.GetObject("TokenExists"))
+            {
+                _successbmp = new Bitmap(successSource);
+                _failedbmp = new Bitmap(failedSource);
+                _tokenExistsbmp = new Bitmap(tokenExistsSource);
+            }
 
             // The failure icon is the starting state until a token is found or a login succeeds.
             statusIcon.Image = _failedbmp;
