@@ -21,10 +21,10 @@ public partial class VersandartenEdit : cylatroForm
     private static readonly string EigenerCarrierCode = VersandklassenResources.VersandartenEdit_EigenerCarrierCode__Eigener_CarrierCode_;
     private static readonly string KeinCarrierCode = VersandklassenResources.VersandartenEdit_KeinCarrierCode__Kein_CarrierCode_;
     /// <summary>
-    /// Splits "Name (Code)" into name and code; the lazy first group makes the last parenthesised
+    /// Splits "Name (Code)" into name and code; the greedy first group makes the last parenthesised
     /// part become the code.
     /// </summary>
-    private static readonly Regex VersandartRegex = new("(.+?) \\((.+)\\)$", RegexOptions.Compiled);
+    private static readonly Regex VersandartRegex = new("(.+) \\((.+?)\\)$", RegexOptions.Compiled);
 
     #region Event-Handling
     private async void btConfigureFreightShipment_Click(object sender, EventArgs e)
