@@ -246,7 +246,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                             tFeldTyp.nDatenTyp
                             FROM dbo.tAttribut
                             JOIN dbo.tFeldTyp ON tAttribut.kFeldTyp = tFeldTyp.kFeldTyp 
-                            JOIN dbo.tAttributSprache ON tAttributSprache.kAttribut = tAttribut.kAttribut 
+                            JOIN dbo.tSpracheUsed ON tSpracheUsed.nStandard = 1
+                            JOIN dbo.tAttributSprache ON tAttributSprache.kAttribut = tAttribut.kAttribut AND tAttributSprache.kSprache IN (0, tSpracheUsed.kSprache) 
                             LEFT JOIN dbo.tVersandKonfigurationEigeneFelder ON tVersandKonfigurationEigeneFelder.kAttribut = tAttribut.kAttribut  
 	                              AND tVersandKonfigurationEigeneFelder.kVersandKonfiguration = {Versandkonfiguration.kVersandKonfiguration:D}
                             WHERE tAttribut.nIstFreifeld = 1
