@@ -352,8 +352,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                     versandarten = versandarten + "," + elem.kVersandArt;
                 }
 
-                // With no methods ticked, the string stays empty and cVersandartListe keeps its
-                // previous value.
+                // With no methods ticked, the string stays empty and cVersandartListe is stored
+                // as an empty string.
+                Versandkonfiguration.cVersandartListe = string.Empty;
                 if (!string.IsNullOrWhiteSpace(versandarten))
                 {
                     Versandkonfiguration.cVersandartListe = versandarten + ",";
