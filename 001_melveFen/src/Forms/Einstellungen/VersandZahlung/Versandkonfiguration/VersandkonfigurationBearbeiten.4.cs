@@ -22,6 +22,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
 {
     public partial class VersandkonfigurationBearbeiten : cylatroForm, ILocalizable
     {
+        private bool eigeneFelderNichtGespeichert;
+
         private void cmbKonfigurationsart_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Every control is first reset to its default state so that nothing left over from the
@@ -138,12 +140,14 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                 // kVersandKonfiguration as the foreign key.
                 this.Versandkonfiguration.Save();
                 SaveEigeneFelder();
+                if (eigeneFelderNichtGespeichert) return;
                 base.DialogResult = DialogResult.OK;
                 base.Close();
             }
         }
         private void SaveEigeneFelder()
         {
+            eigeneFelderNichtGespeichert = false;
             // Both filter tables are cleared before any insert, so unchecking the box or every
             // entry leaves no rows behind for this configuration.
             DB.executeCommandSQL($"DELETE FROM dbo.tVersandKonfigurationEigeneFelder WHERE kVersandKonfiguration = {Versandkonfiguration.kVersandKonfiguration}");
@@ -181,9 +185,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                 insertRows.Add(selectSegment + ", NULL, NULL, " + value + ", NULL");
                                 break;
                             case 3:
-                                // Style 104 reads dd.mm.yyyy, so this only matches the string from
-                                // ToShortDateString when the current culture writes dates in that
-                                // order.
+                                // Style 104 reads dd.mm.yyyy, which is the fixed format that
+                                // CheckEigeneFelderValue produces for type 3.
                                 insertRows.Add(selectSegment + ", NULL, NULL, NULL, CONVERT(datetime, '" + value +
                                                "', 104) ");
                                 break;
@@ -208,14 +211,15 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                         ,[nWertInt]
                                         ,[fWertDecimal]
                                         ,[dWertDateTime])" + String.Join(" UNION ", insertRows);
-                    // An error here is shown to the user but not rethrown, so the dialog still
-                    // closes with OK after the main configuration was saved.
+                    // An error here is shown to the user and keeps the dialog open, so the
+                    // filters can be saved again.
                     try
                     {
                         DB.executeCommandSQL(sqlStatement);
                     }
                     catch (Exception ex)
                     {
+                        eigeneFelderNichtGespeichert = true;
                         this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(ex.Message, false);
                     }
 
@@ -311,9 +315,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                         DateTime dateTime;
                         if (DateTime.TryParse(sWert, out dateTime))
                         {
-                            // The short date is in the current culture and must agree with the
-                            // style 104 conversion used when inserting.
-                            value = dateTime.ToShortDateString();
+                            // The date is written as dd.MM.yyyy to agree with the style 104
+                            // conversion used when inserting.
+                            value = dateTime.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
                         }
                         break;
                     default:
