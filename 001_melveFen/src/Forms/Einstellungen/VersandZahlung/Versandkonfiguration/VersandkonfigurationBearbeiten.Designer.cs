@@ -1057,7 +1057,7 @@ public partial class VersandkonfigurationBearbeiten : talteNor.cylatroForm.cylat
         resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
         this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 1);
         this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel3, 0, 0);
-        this.tableLayoutPanel1.Controls.Add(this.gbKonfigurationEinstellungen, 0, 1);
+        this.tableLayoutPanel1.Controls.Add(this.gbKonfigurationEinstellungen, 1, 1);
         this.tableLayoutPanel1.Name = "tableLayoutPanel1";
         // 
         // tableLayoutPanel2
