@@ -103,9 +103,6 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung
                 }
             }
 
-            // Selecting the first language fires the change handler, which fills the print text
-            // boxes from oZahlung; oZahlung must therefore be set before this line.
-            this.cbSprachen.SelectedIndex = 0;
             //ZahlungsartSprachen initialisieren
             foreach (cylatroComboBoxItemAmazon cbiSpr in cbSprachen.Items)
             {
@@ -129,6 +126,10 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung
                     lZahlungsartSprachen.Add(lSpracheTemp);
                 }
             }
+
+            // Selecting the first language fires the change handler, which fills the print text
+            // boxes from oZahlung and lZahlungsartSprachen; both must therefore be set before this line.
+            this.cbSprachen.SelectedIndex = 0;
 
             this.lvSprachen.setDataObjectList(this.lUsedSprachen, false);
         }
@@ -195,7 +196,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung
                 {
                     kZahlungsart = oZahlung.kZahlungsart,
                     kSprache = oVersandSpracheTemp.kSprache,
-                    cName = oVersandSpracheTemp.getSafe("cName"),
+                    cName = oVersandSpracheTemp.getSafe("cName") == cSpracheNichtGesetzt ? "" : oVersandSpracheTemp.getSafe("cName"),
                 };
                 lSpracheTemp.saveInDB();
             }
@@ -211,22 +212,21 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung
                     oText.kZahlungsart = oZahlung.kZahlungsart;
                 }
                 
-                // Only languages with at least one print text are written; a language whose texts
-                // were both cleared is skipped, so its existing row keeps the old texts.
-                if (!string.IsNullOrEmpty(oText.cPrtString) || (!string.IsNullOrEmpty(oText.cPrtStringVor)))
+                // An existing row is always updated, so cleared texts are written too; a new row is
+                // inserted only for languages with at least one print text.
+                // The row count decides between update and insert, because a language row may
+                // already exist from the name loop above, which runs first.
+                string cExist = DB.getScalar("SELECT count(kZahlungsart) FROM tZahlungsartSprache WHERE kZahlungsart ="
+                    + oText.kZahlungsart + " AND kSprache=" + oText.kSprache);
+                if (cExist == "1")
                 {
-                    // The row count decides between update and insert, because a language row may
-                    // already exist from the name loop above, which runs first.
-                    string cExist = DB.getScalar("SELECT count(kZahlungsart) FROM tZahlungsartSprache WHERE kZahlungsart ="
-                        + oText.kZahlungsart + " AND kSprache=" + oText.kSprache);
-                    if (cExist == "1")
-                    {
-                        oText.updateInDB();
-                    }
-                    else
-                    {
-                        oText.insertInDB();
-                    }
+                    // The name loop above has already saved the current name, so it is reloaded here.
+                    oText.cName = new ixdaZasprache(oText.kSprache, oText.kZahlungsart).cName;
+                    oText.updateInDB();
+                }
+                else if (!string.IsNullOrEmpty(oText.cPrtString) || (!string.IsNullOrEmpty(oText.cPrtStringVor)))
+                {
+                    oText.insertInDB();
                 }
             }
 
