@@ -146,9 +146,9 @@ namespace melveFen.Forms.ErweiterteSuche
             }
             else if (e.SubItem == 4)
             {
-                // The Y value is edited only while cY is empty. This is the opposite of the X test
+                // The Y value can only be edited when the field has a Y label, as with the X test
                 // above.
-                if (((melveFen.Classes.ImportFilterSonstigerFilterFeld)e.Item.Tag).cY.Length == 0)
+                if (((melveFen.Classes.ImportFilterSonstigerFilterFeld)e.Item.Tag).cY.Length > 0)
                 {
                     lvSonstigerFilter.StartEditing(tbSonstigerFilter_tb, e.Item, e.SubItem);
                 }
@@ -789,10 +789,9 @@ ORDER BY nSort, cName", DbConnectionManager.Current.ConnectionString);
             if (tnode.Checked)
             {
                 str = tnode.Name + ";";
-                // PadLeft adds '-' only up to a total width of nLevel. A name at least nLevel
-                // characters long therefore gets no indentation. For example, "Hut" at level 5
-                // becomes "--Hut".
-                cUebersicht += "\r\n" + tnode.Text.PadLeft(nLevel, '-');
+                // The name is prefixed with one '-' per level, whatever its length. For example,
+                // "Hut" at level 5 becomes "-----Hut".
+                cUebersicht += "\r\n" + new string('-', nLevel) + tnode.Text;
             }
 
             foreach (TreeNode t in tnode.Nodes)
