@@ -65,6 +65,7 @@ namespace melveFen.Forms.Fulfillment
 				}
 				fulfillmentAuftraege.Close();
 			}
+			fulfillmentAuftraege.Dispose();
 		}
 
 		/// <summary>
