@@ -338,6 +338,7 @@ namespace melveFen.Forms.HTMLEdit
             if (disposing && (components != null))
             {
                 components.Dispose();
+                _webView2Controller?.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -635,11 +636,11 @@ namespace melveFen.Forms.HTMLEdit
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
-                components.Dispose();
-                // Only the preview disposes its controller here; it happens only when the designer
-                // container exists.
+                components?.Dispose();
+                // The preview disposes its controller here, whether or not the designer container
+                // exists.
                 _webView2Controller?.Dispose();
             }
             base.Dispose(disposing);
