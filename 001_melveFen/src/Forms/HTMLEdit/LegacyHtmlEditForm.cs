@@ -18,7 +18,6 @@ public class LegacyHtmlEditForm : cylatroForm, IHtmlEditor
 {
     private readonly string[] _buttonsToRemoveArr =
     {
-        "_factoryBtnSpellCheck",
         "_factoryBtnFormatReset",
         "_factoryBtnNew",
         "_factoryBtnOpen",
