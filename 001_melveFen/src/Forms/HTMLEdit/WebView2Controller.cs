@@ -50,6 +50,11 @@ public sealed class WebView2Controller : IDisposable
         _webView2.NavigationCompleted += (_, e) =>
         {
             _navTcs?.TrySetResult(true);
+            if (!e.IsSuccess)
+            {
+                // A failed or cancelled navigation never raises DOMContentLoaded for the page.
+                _domTcs?.TrySetResult(false);
+            }
         };
     }
 
