@@ -97,7 +97,6 @@ namespace melveFen.Forms.KategorieDetails.Beschreibungen
         #region Helpers
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.DrawIcon(SystemIcons.Error, 10, 10);
             base.OnPaint(e);
         }
 
