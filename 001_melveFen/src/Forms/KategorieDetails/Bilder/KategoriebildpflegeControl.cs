@@ -106,11 +106,11 @@ namespace melveFen.Forms.KategorieDetails.Bilder
                 _dataSource = value;
 
                 this.SetButtonsEnabled();
+                _viewModelList = new BindingList<KategoriebildViewModel>();
                 if (_dataSource != null)
                 {
                     // Only entries of the DataSource's own platform and shop are listed. Entries
                     // of other platforms stay in Kategoriebilder but are not shown.
-                    _viewModelList = new BindingList<KategoriebildViewModel>();
                     foreach (var kategoriebild in _dataSource.Kategoriebilder.Where(b =>
                                  b.InternerPlattformTyp == _dataSource.InternerPlattformTyp &&
                                  b.InterneShopNummer == _dataSource.InterneShopNummer))
@@ -317,6 +317,11 @@ namespace melveFen.Forms.KategorieDetails.Bilder
         /// </summary>
         private void listView_ColumnsGenerated(object sender, ColumnsGeneratedEventArgs e)
         {
+            if (this.DataSource == null)
+            {
+                return;
+            }
+
             if (this.DataSource.InternerPlattformTyp == PlattformTyp.Interne_Shop3)
             {
                 e.Columns.Add(ListViewColumnSotierungsnummerText());
@@ -697,7 +702,11 @@ namespace melveFen.Forms.KategorieDetails.Bilder
         { 
             // The file extension and filter come from the actual image data, not from the original
             // file name.
-            var imageFormat = ImageHelper.GetFormatString(ImageHelper.CreateFromImageData(imageData)).ToLower();
+            string imageFormat;
+            using (var image = ImageHelper.CreateFromImageData(imageData))
+            {
+                imageFormat = ImageHelper.GetFormatString(image).ToLower();
+            }
             using var dialog = new SaveFileDialog
             {
                 AddExtension = true,
