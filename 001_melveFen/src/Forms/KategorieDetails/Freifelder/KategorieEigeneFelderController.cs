@@ -53,7 +53,7 @@ namespace melveFen.Forms.KategorieDetails.Freifelder
                 currentEigeneFelderSet.Except(emptyEigeneFelderSet).ToList();
 
             ApplyChanges(new KategorieKey(kategorie.Pk),
-                         kategorie.KategorieFreifelder,
+                         kategorie.KategorieFreifelder ?? new List<IKategorieFreifeld>(),
                          _ausgabeweg,
                          filteredEigeneFelderSet);
         }
