@@ -508,6 +508,7 @@ namespace melveFen.Forms.Kategorieverwaltung
                         }
                     }
                 }
+                pShopsActiveSelectionDialog.Dispose();
             }
             // The list contents and colours are reloaded after the marks change, then the
             // selection is cleared.
