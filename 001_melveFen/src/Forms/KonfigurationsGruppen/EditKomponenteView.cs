@@ -938,6 +938,7 @@ public class EditKomponenteView : talteNor.cylatroForm.cylatroForm, ILocalizable
                     foreach (var oPreisItem in oPreisItemList)
                     {
                         oPreisItem.kSteuerklasse = kSteuerklasse;
+                        oPreisItem.Steuersatz = GetSteuerErmittler().Value.GetSteuersatzOnly(new SteuerklasseKey(kSteuerklasse)) ?? 0;
                     }
                 }
 
@@ -1148,6 +1149,11 @@ public class EditKomponenteView : talteNor.cylatroForm.cylatroForm, ILocalizable
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+
+        if (disposing)
+        {
+            oToolTip?.Dispose();
         }
 
         base.Dispose(disposing);
@@ -2170,8 +2176,8 @@ public class EditKomponenteView : talteNor.cylatroForm.cylatroForm, ILocalizable
         lblQuantity.ToColor = System.Drawing.Color.FromArgb(255, 208, 0);
 
         // lblMinimum
-        lblMaximum.AutoSize = true;
-        lblMaximum.Dock = System.Windows.Forms.DockStyle.Bottom;
+        lblMinimum.AutoSize = true;
+        lblMinimum.Dock = System.Windows.Forms.DockStyle.Bottom;
         lblMinimum.Location = new System.Drawing.Point(3, 18);
         lblMinimum.Margin = new System.Windows.Forms.Padding(3, 2, 3, 0);
         lblMinimum.Name = "lblMinimum";
