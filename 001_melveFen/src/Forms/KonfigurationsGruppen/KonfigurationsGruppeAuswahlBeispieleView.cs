@@ -64,9 +64,13 @@ namespace melveFen.Forms.KonfigurationsGruppen
             this.comboBox1.SelectedIndex = selectedIndex;
 
             this.gbMultiSelect.Text = KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeAuswahlBeispieleView_GroupBox_MultiSelect_Header;
-            // Init replaces this placeholder when Shown fires. Shown fires only once, so calling
-            // this method again later leaves the placeholder visible.
+            // Init replaces this placeholder when Shown fires. Shown fires only once, so a later
+            // call runs Init directly once the form's handle exists.
             this.lblSelectInfo.Text = "xxx";
+            if (this.IsHandleCreated)
+            {
+                this.Init(this, EventArgs.Empty);
+            }
             this.x.Text = string.Empty;
 
             this.DialogHeader.Description = KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeAuswahlBeispieleView_Header_Subtitle;
