@@ -18,9 +18,9 @@ internal class KonfigitemValidator(IMessageWindowService messageWindowService) :
 
         foreach (var langItem in langItems)
         {
-            // Only the standard language must have a name. A null name passes, and only a non-null
-            // blank or whitespace name fails.
-            if (langItem.cName is not null && langItem.cName.Trim().Length == 0 && langItem.kSprache == standardLanguageId)
+            // Only the standard language must have a name. A null, blank or whitespace
+            // name fails.
+            if (string.IsNullOrWhiteSpace(langItem.cName) && langItem.kSprache == standardLanguageId)
             {
                 _messageWindowService.ShowMessage(
                     KonfigurationsGruppenVerwaltungResources.EditKomponenteView_NameFehlt_MessageBox_Message,
