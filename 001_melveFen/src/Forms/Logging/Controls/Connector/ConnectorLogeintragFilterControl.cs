@@ -62,7 +62,7 @@ internal partial class ConnectorLogeintragFilterControl : cylatroUserControl
         btnRefresh.Click += (_, _) => DataSource?.Refresh();
     }
 
-    private void btnDeleteFilters_Click(object sender, EventArgs e) => DataSource.Reset();
+    private void btnDeleteFilters_Click(object sender, EventArgs e) => DataSource?.Reset();
 
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public ConnectorLogeintragFilter? DataSource
