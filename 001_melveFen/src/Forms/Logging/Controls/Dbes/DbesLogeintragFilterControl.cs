@@ -54,8 +54,8 @@ internal class DbesLogeintragFilterControl : cylatroUserControl
 
     private void btnDeleteFilters_Click(object sender, EventArgs e)
     {
-        // Throws if no filter has been attached yet, unlike the refresh button.
-        DataSource.Reset();
+        // Reset is skipped while no filter is attached, like the refresh button.
+        DataSource?.Reset();
         CheckRechte();
     }
 
