@@ -82,7 +82,7 @@ public class ScxLogeintragControl : cylatroUserControl
 
         items
             .OrderBy(static item => item.Id)
-            .Select(static log => $"{log.Id};{log.ShopId};{log.Zeitpunkt};{log.Schweregrad};{log.Typ};\"{log.Meldung}\";{log.Inhalt};\"{log.Json}\";")
+            .Select(static log => $"{log.Id};{log.ShopId};{log.Zeitpunkt};{log.Schweregrad};{log.Typ};\"{log.Meldung?.Replace("\"", "\"\"")}\";{log.Inhalt};\"{log.Json?.Replace("\"", "\"\"")}\";")
             .ToList()
             .ForEach(item => csv.AppendLine(item));
 
@@ -187,6 +187,8 @@ public class ScxLogeintragControl : cylatroUserControl
     {
         if (disposing && (components is not null))
             components.Dispose();
+        if (disposing)
+            _einträgeManager?.Dispose();
         base.Dispose(disposing);
     }
 
