@@ -43,6 +43,9 @@ namespace melveFen.Forms.Logging.Controls.Sitzungen
 
             // Without an assigned filter, a click does nothing.
             btnRefresh.Click += (sender, args) => DataSource?.Refresh();
+
+            cmbZeitraum.SelectionChangeCommitted += (sender, args) => OnValueChanged();
+            cmbStatus.SelectionChangeCommitted += (sender, args) => OnValueChanged();
         }
 
         #endregion
