@@ -57,11 +57,11 @@ internal class LogSitzungItem : IEquatable<LogSitzungItem>
     public Logsitzung Entity { get; }
     public int Id => Entity.Id;
     /// <summary>
-    /// A running session shows its start unconverted, a finished one shows local time.
-    /// Dauer.Minutes is only the minutes part, so 1 h 5 min shows "(6 Min.)" and 30 seconds shows
+    /// Running and finished sessions both show their start in local time.
+    /// The duration counts whole minutes plus one, so 1 h 5 min shows "(66 Min.)" and 30 seconds shows
     /// "(1 Min.)".
     /// </summary>
-    public string Name => Entity.IsRunning ? $"{Start:g} - Laufend" : $"{Start.ToLocalTime():g} ({Dauer.Minutes + 1} Min.)";
+    public string Name => Entity.IsRunning ? $"{Start.ToLocalTime():g} - Laufend" : $"{Start.ToLocalTime():g} ({( int ) Dauer.TotalMinutes + 1} Min.)";
     /// <summary>
     /// Running sessions report zero duration; a finished session with no end falls back to the
     /// current time.
