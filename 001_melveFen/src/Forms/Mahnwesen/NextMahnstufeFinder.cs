@@ -46,9 +46,14 @@ public static class NextMahnstufeFinder
                     return mahnstufenKundengruppeMitFirma.MinBy(mahnstufe => mahnstufe.nStufe);
                 }
                 
-                // Can return null when the fallback company has levels only for other customer
-                // groups, since MinBy on an empty sequence of reference types yields null.
-                return passendeMahnstufenRest.Where(x => x.kKundengruppe == 0).MinBy(mahnstufe => mahnstufe.nStufe);
+                // MinBy on an empty sequence of reference types yields null when the fallback company
+                // has levels only for other customer groups; that case ends in the exception below.
+                var mahnstufeFallbackKundengruppe = passendeMahnstufenRest.Where(x => x.kKundengruppe == 0).MinBy(mahnstufe => mahnstufe.nStufe);
+
+                if (mahnstufeFallbackKundengruppe is not null)
+                {
+                    return mahnstufeFallbackKundengruppe;
+                }
             }
             
             throw new NotSupportedException("Es muss immer eine Fallbackfirma hinterlegt sein.");
