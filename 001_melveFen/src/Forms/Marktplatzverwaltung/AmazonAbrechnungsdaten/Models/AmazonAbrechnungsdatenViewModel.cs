@@ -116,10 +116,9 @@ public class AmazonAbrechnungsdatenViewModel : OverfillViewModelBase<AmazonAbrec
             throw new InvalidOperationException("Objekt vom Typ " + nameof(AmazonAbrechnungsdatenViewModel) + " erwartet!");
         }
 
-        // This never returns a negative value: equal Ids give 0 and everything else gives 1, so
-        // a.CompareTo(b) and b.CompareTo(a) are both 1 for different records. It only
-        // distinguishes equal from unequal and gives no consistent sort order.
-        return Id == amazonAbrechnungsdaten.Id ? 0 : 1;
+        // Orders by Id: equal Ids give 0, otherwise the sign follows the Id comparison, so
+        // a.CompareTo(b) and b.CompareTo(a) have opposite signs for different records.
+        return Id.CompareTo(amazonAbrechnungsdaten.Id);
     }
 
     /// <summary>
