@@ -696,7 +696,7 @@ public class AmazonAngebotViewmodel : OverfillViewModelBase<AmazonAngebotBase>, 
         }
 
         // Editing the new price also needs PreisAnpassungSenden on the business object.
-        if (args.ColumnName.Equals("Preis neu"))
+        if (args.ColumnName.Equals("Preis Neu"))
         {
             if (!_amazonAngebotBase.PreisAnpassungSenden || IstVater)
             {
@@ -705,11 +705,11 @@ public class AmazonAngebotViewmodel : OverfillViewModelBase<AmazonAngebotBase>, 
         }
         // Parent rows carry no editable offer data, so these columns are locked for them. The
         // names are compared exactly, including case and punctuation.
-        if ((args.ColumnName.Equals("Max. Bestand neu") ||
+        if ((args.ColumnName.Equals("Max Bestand Neu") ||
             args.ColumnName.Equals("Von Preis- und Bestandsänderungen ausschließen") ||
             args.ColumnName.Equals("Verfügbarkeitsdatum") ||
             args.ColumnName.Equals("Zustandstext") ||
-            args.ColumnName.Equals("B2B-Preise senden")) && IstVater)
+            args.ColumnName.Equals("B2B Preise senden")) && IstVater)
         {
             args.IsEditable = false;
         }
