@@ -267,9 +267,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
         private void AmazonGetCustomData(object sender, ActionRunEventArgs<IList<AmazonBestellungViewModel>> actionRunEventArgs)
         {
             var amazonBestellungIds = actionRunEventArgs.Element.Select(item => item.AmazonBestellungId).ToList();
-            // The user comes from the first selected order and is used for every position fetched
-            // below.
-            var userId = actionRunEventArgs.Element.Select(item => item.UserId).First();
+            // The user of each position fetched below comes from its own selected order.
+            var userIds = actionRunEventArgs.Element.Select(item => new { item.OrderId, item.UserId }).ToList();
 
             var progress = new TaltaTorress();
 
@@ -279,7 +278,6 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
                 progress.StatusMessage = "Hole AmazonCustom Daten ab";
                 // This lambda runs inside HandleTask with the progress object, so progress and
                 // status are reported through it rather than written to controls.
-                var user = new miroDex(userId);
                 var amazonBestellPositionen = cylatroPf_amazon_bestellungposList.FindByAmazonBestellungenAndCustom(amazonBestellungIds).ToList();
                 var count = 1;
 
@@ -292,6 +290,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
                     // incremented only after the status text has used it.
                     progress.PercentComplete = (int)(100.0 * count / amazonBestellPositionen.Count);
                     progress.StatusMessage = $"Hole Daten {count++}/{amazonBestellPositionen.Count}";
+                    var user = new miroDex(userIds.First(o => o.OrderId == pos.Bestellung.cOrderId).UserId);
                     var callAmazonHolCustomData = new CallAmazonHolCustomData(user, pos.Bestellung.cOrderId, pos.cOrderItemId, "Bestellungen",
                         new CallDebugSession(SessionType.AmazonTransfer), PlattformAbgleichOptionenBuilder.CreateAmazonAbgleichOptionen());
 
