@@ -361,10 +361,16 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Forms
         protected override void Dispose(bool disposing)
         {
             // The designer container holds the context menus and the split button. The list view
-            // data managers are not in it and are released only when DataSource is replaced.
+            // data managers are not in it and are released here and when DataSource is replaced.
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _listViewAsyncDataManagerBuchungsdaten?.Dispose();
+                _listViewAsyncDataManagerPositionen?.Dispose();
+                _listViewAsyncDataManagerPositionenHistory?.Dispose();
             }
             base.Dispose(disposing);
         }
