@@ -261,10 +261,17 @@ public class VcsLiteBuchungsdatenControl : cylatroUserControl, ILocalizable
     #region Methods: Component Designer
 
     /// <summary>
-    /// Disposes only the designer components container. The list managers are not released here.
+    /// Disposes the designer components container and the list managers.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            _listViewAsyncDataManagerBuchungsdaten?.Dispose();
+            _listViewAsyncDataManagerPositionen?.Dispose();
+            _listViewAsyncDataManagerPositionenHistory?.Dispose();
+        }
+
         if (disposing && components != null)
         {
             components.Dispose();
