@@ -107,7 +107,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models
 
         public string TransactionId => _business.TransactionId;
 
-        public string MeldungMitFehlerCode => _business.Meldung;
+        public string MeldungMitFehlerCode => $"[{_business.Fehlercode}] {_business.Meldung}";
 
         public List<string> OrderIdList => _business.OrderIdList;
 
