@@ -36,6 +36,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
 
             // With the condition taken from the article, a missing value is not fatal: condition 0
             // is stored and the row is flagged with an error text instead.
+            var zustandFehlt = false;
             if (artikelAufschaltenModel.ZustandAusArtikelBeziehen)
             {
                 var kildst = connection.ExecuteScalar<int>(
@@ -51,6 +52,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
                 else
                 {
                     amazonAngebot.@set(dbPf_amazon_angebot_neu_Fields.nItemCondition, 0); // kein Zustand angegeben
+                    zustandFehlt = true;
                     amazonAngebot.@set(dbPf_amazon_angebot_neu_Fields.nFehler, (int)AmazonAngebotFehler.FehlerhafteDaten);
                     amazonAngebot.@set(dbPf_amazon_angebot_neu_Fields.cFehlerhafteDaten, "Kein Zustand in Wawi-Artikel hinterlegt.");
                 }
@@ -66,15 +68,18 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
                 ArtikelId = angebot.Artikel.kArtikel
             };
 
-            // The lookup fills ProductId and ProductIdType on the parameter object; on success any
-            // error set by the condition branch is reset to no error.
+            // The lookup fills ProductId and ProductIdType on the parameter object; on success the
+            // error is reset to no error unless the condition branch flagged one.
             var getProductIdSucceeded = service.TryGetProductIdAndProductType(productIdSearchParameters);
             if (getProductIdSucceeded)
             {
                 amazonAngebot.@set(dbPf_amazon_angebot_neu_Fields.cProductId, productIdSearchParameters.ProductId);
                 amazonAngebot.@set(dbPf_amazon_angebot_neu_Fields.nProductIdType, (int)productIdSearchParameters.ProductIdType);
-                amazonAngebot.@set(dbPf_amazon_angebot_neu_Fields.nFehler, (int)AmazonAngebotFehler.KeinFehler);
-                amazonAngebot.@set(dbPf_amazon_angebot_neu_Fields.cFehlerhafteDaten, String.Empty);
+                if (!zustandFehlt)
+                {
+                    amazonAngebot.@set(dbPf_amazon_angebot_neu_Fields.nFehler, (int)AmazonAngebotFehler.KeinFehler);
+                    amazonAngebot.@set(dbPf_amazon_angebot_neu_Fields.cFehlerhafteDaten, String.Empty);
+                }
             }
             else
             {
