@@ -86,6 +86,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
                     width = newWidth;
                 }
             }
+            g.Dispose();
             senderComboBox.DropDownWidth = width;
         }
 
@@ -163,20 +164,20 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
                 mAnbotExt.SetValue(nameof(mAnbotExt.nSwitchFulfillmentTo), currentSelectedEnumValue.Value);
             }
 
-            // This reacts only to special price properties already dirty at this point. The
-            // special price section further down assigns its values after this check.
+            // This reacts only when the fulfilment switch target is dirty at this point.
             if (
                 mAnbotExt.GetDirtyProperties()
-                    .Any(p => p.Name == nameof(mAnbotExt.sonderpreis_aktiv) ||
-                              p.Name == nameof(mAnbotExt.dSaleEnd) ||
-                              p.Name == nameof(mAnbotExt.dSaleStart) ||
-                              p.Name == nameof(mAnbotExt.fSalePrice)))
+                    .Any(p => p.Name == nameof(mAnbotExt.nSwitchFulfillmentTo)))
             {
                 // The nSonderpreisGeaendert flag is set to null in every branch where a synced
                 // value changes (special price, max stock, handling time, restock date).
                 mAnbotExt.SetValue(nameof(mAnbotExt.nSonderpreisGeaendert), null);
                 VersendeDurchChanged = true;
-                UpdateFBMMappingInDB();
+                // No automatic switch has no mapping value, so the stored mapping stays.
+                if (mAnbotExt.nSwitchFulfillmentTo != cylatroPf_amazon_angebot_ext.VersandDurch.KeinAutomatischerWechsel)
+                {
+                    UpdateFBMMappingInDB();
+                }
             }
 
             #region Versandkosten auswerten
@@ -262,20 +263,12 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
             }
 
             // This runs only when the field is empty while a non-zero maximum is still stored. It
-            // inserts a row carrying the stored maximum directly through SQL.
+            // clears the stored maximum.
             if (string.IsNullOrEmpty(nudMaxBestand.Text) && mAnbotExt.nMaxBestand != 0)
             {
-                DB.executeNonQuery(
-                    @"INSERT INTO pf_amazon_angebot_ext (
-                        cSellerSKU,
-	                    kUser,
-	                    nMaxBestand,
-	                    nPlattform
-                     ) VALUES (@p1,@p2,@p3,@p4)",
-                    new pelriTix("@p1", mAnbotExt.cSellerSKU),
-                    new pelriTix("@p2", mAnbotExt.kUser),
-                    new pelriTix("@p3", mAnbotExt.nMaxBestand),
-                    new pelriTix("@p4", mAnbotExt.nPlattform));
+                mAnbotExt.SetValue(nameof(mAnbotExt.nMaxBestand), null);
+                mAnbotExt.SetValue(nameof(mAnbotExt.nSonderpreisGeaendert), null);
+                MaxBestandChanged = true;
             }
 
             #endregion
@@ -421,13 +414,6 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
                 return;
             }
 
-            // The existing row for this item and key is deleted before inserting, so after this
-            // method there is at most one mapping row per kItem and AmazonVersandkategorieKey from
-            // this path.
-            DB.executeCommandSQL(@"DELETE FROM pf_amazon_itemmapping WHERE kItem = @kItem AND cKey = @cKey",
-                                 new pelriTix("@kItem", fbm.kItem),
-                                 new pelriTix("@cKey", AmazonVersandkategorieKey));
-
             var itemMapping = new cylatroPf_amazon_itemmapping();
             itemMapping.kItem = fbm.kItem;
             itemMapping.cKey = AmazonVersandkategorieKey;
@@ -454,16 +440,23 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
                     else
                     {
                         // FBA is mapped only for European or American platforms. Any other
-                        // platform throws after the old mapping row has already been deleted.
+                        // platform throws before the old mapping row is deleted.
                         throw new NotImplementedException(@"FBA ist nur für Amazon EU und NA verfügbar, aber nicht weltweit. Kontaktieren Sie den Support.");
                     }
                     break;
 
                 default:
-                    // Any other switch value, including no automatic switch, throws here, also
-                    // after the delete above.
+                    // Any other switch value, including no automatic switch, throws here, before
+                    // the delete below.
                     throw new NotImplementedException(string.Format(@"Die Versandart {0} ist noch nicht implementiert!", typeof(cylatroPf_amazon_angebot_ext.VersandDurch).Name));
             }
+
+            // The existing row for this item and key is deleted before inserting, so after this
+            // method there is at most one mapping row per kItem and AmazonVersandkategorieKey from
+            // this path.
+            DB.executeCommandSQL(@"DELETE FROM pf_amazon_itemmapping WHERE kItem = @kItem AND cKey = @cKey",
+                                 new pelriTix("@kItem", fbm.kItem),
+                                 new pelriTix("@cKey", AmazonVersandkategorieKey));
 
             itemMapping.insertInDB();
         }
