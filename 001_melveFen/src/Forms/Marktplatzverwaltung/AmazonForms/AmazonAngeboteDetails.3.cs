@@ -19,11 +19,12 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
 
             using (var connection = DbConnectionManager.Current.GetDatabaseConnection())
             {
-                // The count of existing offers with this trimmed SKU and user becomes the suffix
-                // of the new SKU, so a first resubmission of "ABC" gives "ABC - 1". The suffix is
+                // The count of existing offers with this trimmed SKU, or a suffixed copy of it, and
+                // user becomes the suffix of the new SKU, so a first resubmission of "ABC" gives
+                // "ABC - 1" and a second one "ABC - 2". The suffix is
                 // appended to the untrimmed SKU below.
                 var exists = connection.ExecuteScalar<int>(
-                    "select count(kPlattformAngebot) from tPlattformAngebot where cSellerSKU = @CSellerSKU and kUser = @KUser", 
+                    "select count(kPlattformAngebot) from tPlattformAngebot where (cSellerSKU = @CSellerSKU or cSellerSKU like @CSellerSKU + ' - %') and kUser = @KUser", 
                     new { CSellerSKU = mDataForm.cSellerSKU.Trim(), mDataForm.kUser });
 
                 // The model is prefilled from the shown offer; the user can still change it in the
