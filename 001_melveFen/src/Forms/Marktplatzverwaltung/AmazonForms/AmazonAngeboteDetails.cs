@@ -45,9 +45,10 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
 			});
 			// Any non-empty result counts as an individual handling time; an empty string from
 			// getScalar leaves the flag false.
-			if (DB.getScalar("SELECT dEigeneBearbeitungszeitAktiv FROM dbo.tPf_amazon_angebot_ext WITH(NOLOCK) WHERE cSellerSKU = @cSellerSKU", new pelriTix[]
+			if (DB.getScalar("SELECT dEigeneBearbeitungszeitAktiv FROM dbo.tPf_amazon_angebot_ext WITH(NOLOCK) WHERE cSellerSKU = @cSellerSKU AND kUser = @kUser", new pelriTix[]
 			{
-				new pelriTix("@cSellerSKU", this.oAngebotExt.cSellerSKU)
+				new pelriTix("@cSellerSKU", this.oAngebotExt.cSellerSKU),
+				new pelriTix("@kUser", this.oAngebotExt.kUser)
 			}).Length > 0)
 			{
 				this.hasIndiviualPrepTime = true;
@@ -58,9 +59,10 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonForms
 			// read, so both sources end up in the same string.
 			if (this.hasIndiviualPrepTime && this.User.nBearbeitungszeitAnpassen == miroDex.BearbeitungszeitAendernBeiBestand0.Bearbeitungszeit)
 			{
-				value = DB.getScalar("SELECT dHandlingtimeDetailsLastChanged FROM tPf_amazon_angebot_ext WITH(NOLOCK) WHERE cSellerSKU = @cSellerSKU", new pelriTix[]
+				value = DB.getScalar("SELECT dHandlingtimeDetailsLastChanged FROM tPf_amazon_angebot_ext WITH(NOLOCK) WHERE cSellerSKU = @cSellerSKU AND kUser = @kUser", new pelriTix[]
 				{
-					new pelriTix("@cSellerSKU", this.oAngebotExt.cSellerSKU)
+					new pelriTix("@cSellerSKU", this.oAngebotExt.cSellerSKU),
+					new pelriTix("@kUser", this.oAngebotExt.kUser)
 				});
 			}
 			else
