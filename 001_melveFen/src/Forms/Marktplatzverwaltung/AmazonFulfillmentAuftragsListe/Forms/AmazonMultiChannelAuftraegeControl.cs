@@ -385,6 +385,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonFulfillmentAuftragsListe.For
 				// The WPF element host is disposed before the component container.
 				elementHostCustomerSql.DisposeElementHost();
 				components.Dispose();
+				_listViewAsyncDataManagerAuftraege?.Dispose();
+				_listViewAsyncDataManagerPositionen?.Dispose();
 			}
 
 			base.Dispose(disposing);
