@@ -202,11 +202,16 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms
         }
 
         /// <summary>
-        /// Only the designer container is released here; the async data manager is disposed when
-        /// DataSource is replaced.
+        /// The designer container and the async data manager are released here; the manager is
+        /// also disposed when DataSource is replaced.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+                _listViewAsyncDataManager = null;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
