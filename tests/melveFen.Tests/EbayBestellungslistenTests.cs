@@ -175,7 +175,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void ARatingOfAnUnknownKind_FailsTheRowsRendering()
+        public void ARatingOfAnUnknownKind_ShowsTheDefaultColour()
         {
             Verkauf(1, "Withdrawn", 0);
             var dataSource = new EbayAbgeschlosseneBestellungenDataSource();
@@ -184,7 +184,7 @@ namespace melveFen.Tests
             var zeile = dataSource.GetData().Single();
 
             Assert.That(fake.Statements.Last().Key, Does.Not.Contain("@Von"));
-            Assert.Throws<NotImplementedException>(() => Farbe(zeile, "Kundenbewertung"));
+            Assert.That(Farbe(zeile, "Kundenbewertung"), Is.EqualTo(Color.Empty));
         }
 
         [Test]

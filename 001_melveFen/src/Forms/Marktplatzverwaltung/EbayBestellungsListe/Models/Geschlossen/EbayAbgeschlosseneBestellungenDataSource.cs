@@ -139,9 +139,10 @@ public class EbayAbgeschlosseneBestellungViewModel : EbayTransactionViewmodelBas
                         return;
                     default:
                         // Any feedback type other than Positive, Neutral, Negative, null or empty
-                        // throws while the row is rendered, so a new type from the marketplace
-                        // needs its own case here.
-                        throw new System.NotImplementedException("Marktplatz/eBay/Abgeschlossene Bestellungen: unbekannter Kundenbewertungs-Typ!");
+                        // shows the default color, so a new type from the marketplace needs its
+                        // own case here to be colored.
+                        args.BackgroundColor = Drawing.Empty;
+                        return;
                 }
    
             default:
