@@ -68,14 +68,14 @@ public class EbayFehleransichtDataSource : ICanSaveToDatabase
     public MessagesDataSource MessagesDataSource { get; private set; } = null!;
 
     /// <summary>
-    /// Stays null when the data source was built empty, so AssignedProduct must not be read in that
-    /// case.
+    /// Stays null when the data source was built empty, in which case AssignedProduct reads as
+    /// null.
     /// </summary>
     public ProductBasedShoppingDataSource ProductBasedShoppingDataSource { get; set; } = null!;
 
     public PbsProductModel? AssignedProduct
     {
-        get => ProductBasedShoppingDataSource.AssignedProduct;
+        get => ProductBasedShoppingDataSource?.AssignedProduct;
         set => ProductBasedShoppingDataSource.AssignedProduct = value;
     }
 
