@@ -28,13 +28,16 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayFehleransicht.ProductBaseShopp
             // Throws if the product URL is null or not absolute, which fails the whole data source
             // construction.
             URL = ListViewActionFactory.FromUri("Auf eBay öffnen", new Uri(_pbsProduct.EbayProductURL));
-            AttributteList.AddRange(_pbsProduct.AttributeList.Select(item => new PbsAttributeModel(item)));
+            if (_pbsProduct.AttributeList != null)
+            {
+                AttributteList.AddRange(_pbsProduct.AttributeList.Select(item => new PbsAttributeModel(item)));
+            }
 
             // Always three groups in fixed order ISBN, EAN, UPC, even when a list is empty; each
             // list must be non-null.
-            Gtins.Add(new PbsGtinModel("ISBN", _pbsProduct.Gtins.IsbnList.Select(item => new PbsGtinNummerModel(item)).ToList()));
-            Gtins.Add(new PbsGtinModel("EAN", _pbsProduct.Gtins.EanList.Select(item => new PbsGtinNummerModel(item)).ToList()));
-            Gtins.Add(new PbsGtinModel("UPC", _pbsProduct.Gtins.UpcList.Select(item => new PbsGtinNummerModel(item)).ToList()));
+            Gtins.Add(new PbsGtinModel("ISBN", _pbsProduct.Gtins?.IsbnList.Select(item => new PbsGtinNummerModel(item)).ToList() ?? new List<PbsGtinNummerModel>()));
+            Gtins.Add(new PbsGtinModel("EAN", _pbsProduct.Gtins?.EanList.Select(item => new PbsGtinNummerModel(item)).ToList() ?? new List<PbsGtinNummerModel>()));
+            Gtins.Add(new PbsGtinModel("UPC", _pbsProduct.Gtins?.UpcList.Select(item => new PbsGtinNummerModel(item)).ToList() ?? new List<PbsGtinNummerModel>()));
 
             IsSelected = false;
         }
