@@ -214,14 +214,19 @@ public class EbayKundenanfragenControl : cylatroUserControl, ILocalizable
     }
 
     /// <summary>
-    /// Only designer components are disposed here; the async data manager is disposed only when
-    /// DataSource is reassigned.
+    /// Designer components and the async data manager are disposed here; the manager is also
+    /// disposed when DataSource is reassigned.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+
+        if (disposing)
+        {
+            _listViewAsyncDataManager?.Dispose();
         }
 
         base.Dispose(disposing);
