@@ -96,7 +96,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayKundenfeedbackListe.Forms {
 		[SuppressMessage( "ReSharper", "ImplicitlyCapturedClosure" )]
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		private void InitializeBottomButtonPanel() {
-			btnArtikelOeffnen = ucButtonPanel.AddButton( Translation.Actions_Refresh, 100 );
+			btnArtikelOeffnen = ucButtonPanel.AddButton( Translation.Actions_Artikel_oeffnen, 100 );
 
 			btnAngebotOeffnen = ucButtonPanel.AddButton( Translation.OpenItem, 100 );
 		}
@@ -135,6 +135,10 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayKundenfeedbackListe.Forms {
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		protected override void Dispose( bool disposing ) {
+			if ( disposing ) {
+				_listViewAsyncLoader?.Dispose();
+				_listViewAsyncLoader = null;
+			}
 			if ( disposing && components != null ) {
 				components.Dispose();
 			}
