@@ -206,8 +206,12 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe
 
         protected override void Dispose(bool disposing)
         {
-            // Only the designer component container is disposed here; the async data manager is
-            // disposed only when DataSource is replaced or cleared.
+            // The designer component container and the current async data manager are disposed
+            // here; a replaced manager is disposed when DataSource is replaced or cleared.
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
