@@ -121,12 +121,12 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe
 
         private void buttonRefresh_Click(object sender, EventArgs e)
         {
-            DataSource!.Refresh();
+            DataSource?.Refresh();
         }
 
         private void stbGeneric_Search(object sender, SearchEventArgs e)
         {
-            DataSource!.Refresh();
+            DataSource?.Refresh();
         }
 
         /// <summary> 
