@@ -195,6 +195,11 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe
                 this.components.Dispose();
             }
 
+            if (disposing && this.datasource != null)
+            {
+                this.dataManager?.Dispose();
+            }
+
             base.Dispose(disposing);
         }
 
