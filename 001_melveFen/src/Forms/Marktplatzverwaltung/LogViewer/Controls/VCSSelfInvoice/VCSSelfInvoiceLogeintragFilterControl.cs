@@ -56,7 +56,7 @@ internal class VCSSelfInvoiceLogeintragFilterControl : cylatroUserControl
     {
         // Reset changes the filter object in place, so the bindings carry the cleared values back
         // into the controls.
-        DataSource.Reset();
+        DataSource?.Reset();
         CheckRechte();
     }
 
