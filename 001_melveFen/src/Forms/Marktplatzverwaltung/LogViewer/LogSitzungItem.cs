@@ -54,7 +54,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.LogViewer
 
         public override int GetHashCode()
         {
-            return Entity?.GetHashCode() ?? 0;
+            return Entity?.Id.GetHashCode() ?? 0;
         }
 
         public Logsitzung Entity { get; }
