@@ -178,6 +178,14 @@ public class OnlineshopFehlerhafteBestellungenControl : privaNix.cylatroUserCont
     /// <inheritdoc/>
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            _bestellungManager?.Dispose();
+            _bestellungManager = null;
+            _bestellungPositionManager?.Dispose();
+            _bestellungPositionManager = null;
+        }
+
         if (disposing && components is not null)
         {
             components.Dispose();
