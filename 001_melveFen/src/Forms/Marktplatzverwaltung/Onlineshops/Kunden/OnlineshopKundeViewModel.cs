@@ -276,8 +276,9 @@ public class OnlineshopKundeViewModel(
             _entity.KundenGruppeId = value;
 
             // CallerMemberName makes the reported name "KundenGruppeId", not "KundenGruppe".
-            // Listeners watching the grid column must react to that name.
+            // Listeners watching the grid column get a second notification for "KundenGruppe".
             OnPropertyChanged();
+            OnPropertyChanged(nameof(KundenGruppe));
         }
     }
 
