@@ -203,6 +203,12 @@ public class OnlineshopKundenControl : cylatroUserControl, ILocalizable
             components.Dispose();
         }
 
+        if (disposing)
+        {
+            _toolTip.Dispose();
+            _kundenManager?.Dispose();
+        }
+
         base.Dispose(disposing);
     }
 
