@@ -218,19 +218,21 @@ namespace melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Fo
 
             if (!(selectedAngebot?.kOffer > 0))
             {
+                this._cancellationTokenSource?.Cancel();
                 return;
             }
 
-            // A price lookup still running for the previously selected offer is cancelled, so a
-            // quick change of selection does not let older results fill the panel for the new
-            // offer.
-            if (this._task != null && !this._task.IsCompleted)
+            // A price lookup for the previously selected offer is cancelled, whether still running
+            // or finished with its results not yet shown, so a quick change of selection does not
+            // let older results fill the panel for the new offer.
+            if (this._cancellationTokenSource != null)
             {
                 this._cancellationTokenSource.Cancel();
             }
 
             this._cancellationTokenSource = new CancellationTokenSource();
             this._cancellationToken = this._cancellationTokenSource.Token;
+            var cancellationToken = this._cancellationToken;
             this._task = Task.Run(
                                   () =>
                                   {
@@ -238,7 +240,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Fo
                                       // this lookup before the price service is called; only the
                                       // last selection within about 100 ms reaches the service.
                                       Thread.Sleep(100);
-                                      this._cancellationToken.ThrowIfCancellationRequested();
+                                      cancellationToken.ThrowIfCancellationRequested();
                                       return this.GetPriceService().GetOfferPriceDetails(new ScxOfferKey(selectedAngebot.kOffer)).ToList();
                                   },
                                   this._cancellationToken);
@@ -253,7 +255,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Fo
                                         // cancelled after the lookup finished but before this
                                         // continuation ran; without it the details of an offer no
                                         // longer selected would be appended.
-                                        this._cancellationToken.ThrowIfCancellationRequested();
+                                        cancellationToken.ThrowIfCancellationRequested();
                                         foreach (var preisdetail in t.Result)
                                         {
                                             var preisdetailControl = new ScxPreisdetailControl
@@ -380,7 +382,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Fo
             this.btnAngebotBeenden.Text = MarktplatzScxResources.Button_Angebot_Beenden;
             this.btnAngebotLoeschen.Text = MarktplatzScxResources.Button_Angebot_Loeschen;
             this.sbtnBestand.Text = MarktplatzScxResources.Button_ToolStripMenuItem_Bestand;
-            this.btnRemoveItemFromExternalOffer.Text = MarktplatzScxResources.MarktplatzScxResources_ToolStripMenuItem_RemoveItemFromExternalOffer;
+            this.btnRemoveItemFromExternalOffer.Text = MarktplatzScxResources.MarktplatzScxResources_Button_RemoveItemFromExternalOffer;
 
             // ToolStripMenuItem
             this.tsmiAufrufen.Text = MarktplatzScxResources.ToolStripMenuItem_Angebot_Aufrufen;
@@ -391,7 +393,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Fo
             this.tsmiBestand.Text = MarktplatzScxResources.Button_ToolStripMenuItem_Bestand;
             this.tsmiMaxBestand.Text = MarktplatzScxResources.MarktplatzScxResources_ToolStripMenuItem_Max_Bestand;
             this.tsmiMinBestand.Text = MarktplatzScxResources.MarktplatzScxResources_ToolStripMenuItem_Min_Bestand;
-            this.tsmiRemoveItemFromExternalOffer.Text = MarktplatzScxResources.MarktplatzScxResources_Button_RemoveItemFromExternalOffer;
+            this.tsmiRemoveItemFromExternalOffer.Text = MarktplatzScxResources.MarktplatzScxResources_ToolStripMenuItem_RemoveItemFromExternalOffer;
 
             // SplittButton
             this.sbtnAufMarktplaztAktualisieren.Text = MarktplatzScxResources.Button_Auf_Marktplatz_Aktualisieren;
