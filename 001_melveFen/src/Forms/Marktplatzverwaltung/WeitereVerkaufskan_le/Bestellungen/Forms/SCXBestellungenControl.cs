@@ -135,8 +135,13 @@ namespace melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Bestellunge
         /// <inheritdoc />
         protected override void Dispose(bool disposing)
         {
-            // Only designer components are disposed here; the data manager is not disposed with
-            // the control.
+            // Designer components and the data manager are disposed with the control.
+            if (disposing)
+            {
+                this.dataManager?.Dispose();
+                this.dataManager = null;
+            }
+
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
