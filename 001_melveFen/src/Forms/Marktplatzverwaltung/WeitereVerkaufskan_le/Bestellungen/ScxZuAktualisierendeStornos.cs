@@ -34,8 +34,8 @@ public partial class ScxZuAktualisierendeStornos : System.Windows.Forms.UserCont
             if (Equals(_model, value) == false)
             {
                 _model = value;
-                _wpfContent.DataContext = value.ViewModel;
-                _wpfContent.Content = value.ViewModel;
+                _wpfContent.DataContext = value?.ViewModel;
+                _wpfContent.Content = value?.ViewModel;
             }
         }
     }
