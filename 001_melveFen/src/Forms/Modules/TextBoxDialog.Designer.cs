@@ -51,7 +51,7 @@ namespace melveFen.Forms.Modules
                     if (!oValidationCombiner.validate())
                         cError = oValidationCombiner.getErrorMessage();
                 }
-                else if (sForbiddenValues != null && sForbiddenValues.Contains(tb.Text))
+                if (bValueAccepted && string.IsNullOrEmpty(cError) && sForbiddenValues != null && sForbiddenValues.Contains(tb.Text))
                 {
                     cError = cErrorMessageForbiddenValues;
                 }
