@@ -756,6 +756,15 @@ namespace melveFen.Forms.Modules
 				return lArtikelBildLinksToDelete.Contains(oArtikelBild);
 			}
 			);
+			this.sUsedInetPictNumbers.Clear();
+			foreach ( jallaZabild oArtikelBildLeft in this.lBilder )
+			{
+				int nInetPictLeft;
+				if ( int.TryParse(oArtikelBildLeft.cInetPict, out nInetPictLeft) )
+				{
+					this.sUsedInetPictNumbers.Add(nInetPictLeft);
+				}
+			}
 			// Deleted keys are collected for the caller, including linked entries that were loaded
 			// from the database.
 			foreach ( int current in lKeysOfCylatroObjectsToDeleteInDb )
@@ -789,10 +798,18 @@ namespace melveFen.Forms.Modules
 			{
 				// The image format is chosen by the text after the last dot, lowercased; "a.b.PNG"
 				// maps by "png".
-				this.pictureBoxPreview.Image.Save(saveFileDialog.FileName, this.oImageDialogTools.dctImageExtensions[saveFileDialog.FileName.Split(new char[]
+				string cExtension = saveFileDialog.FileName.Split(new char[]
 				{
 					'.'
-				}).Last<string>().ToLower()]);
+				}).Last<string>().ToLower();
+				if ( this.oImageDialogTools.dctImageExtensions.ContainsKey(cExtension) )
+				{
+					this.pictureBoxPreview.Image.Save(saveFileDialog.FileName, this.oImageDialogTools.dctImageExtensions[cExtension]);
+				}
+				else
+				{
+					cylatroMessageBox.Show("Bitte geben Sie einen Dateinamen mit gültiger Endung an.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				}
 			}
 			saveFileDialog.Dispose();
 		}
@@ -803,9 +820,11 @@ namespace melveFen.Forms.Modules
 			formImageManagementLinkModule.setDialogHeaderText(this.cLinkModuleDialogHeaderText);
 			if ( formImageManagementLinkModule.ShowDialog() != DialogResult.OK )
 			{
+				formImageManagementLinkModule.Dispose();
 				return;
 			}
 			jallaZabildList checkedArtikelBilder = formImageManagementLinkModule.CheckedArtikelBilder;
+			formImageManagementLinkModule.Dispose();
 			// Pictures already linked from this product are removed from the chosen set so each
 			// source is linked at most once.
 			List<int> lLinkKeysOld = (
