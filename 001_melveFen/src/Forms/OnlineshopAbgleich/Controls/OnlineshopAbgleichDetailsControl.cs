@@ -20,6 +20,7 @@ namespace melveFen.Forms.OnlineshopAbgleich.Controls
             // Needs dlDetail, so it must follow InitializeComponent.
             _lvDetails = new(dlDetail);
             InitializeLocalizations();
+            Disposed += (_, _) => _detailsManager?.Dispose();
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
