@@ -56,9 +56,8 @@ namespace melveFen.Forms.OnlineshopAbgleich.Controls
             }
 
             lblStartZeit.Text = DateTime.Now.ToString("dd.MM.yy HH:mm:ss");
-            // Start resumes rather than resets, so a second run keeps counting from the previous
-            // total.
-            _stopwatch.Start();
+            // Restart resets the elapsed time, so each run counts from zero.
+            _stopwatch.Restart();
             _timer.Interval = 1000;
             // Every call adds another Tick handler; after several starts, each tick runs
             // TimerExpired once per call made so far.
