@@ -90,6 +90,11 @@ public class OnlineshopAbgleichProgressControl : cylatroUserControl
 
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            _timer.Stop();
+            _timer.Dispose();
+        }
         if (disposing && components != null)
         {
             components.Dispose();
