@@ -97,6 +97,11 @@ public class OnlineshopAbgleichShopUserControl : cylatroUserControl, ILocalizabl
         {
             components.Dispose();
         }
+        if (disposing)
+        {
+            _shopUserManager?.Dispose();
+            _shopUserManager = null;
+        }
         base.Dispose(disposing);
     }
 
