@@ -106,6 +106,10 @@ public class OnlineshopAbgleichController : DialogController<OnlineshopAbgleichD
 
                 logger.Error(ex);
             }
+            finally
+            {
+                connection.Dispose();
+            }
         });
 
         // The background delegate catches everything, so the task normally ends without fault and
