@@ -52,26 +52,23 @@ public class OnlineshopAbgleichDetailViewModel : INotifyPropertyChanged
     public void ApplyChanges(SyncStepMode stepMode)
     {
         // Steps are chosen by flag, so one step with several mode flags adds into several columns.
-        var currentSteps = _syncSteps.Where(item => item.SyncStepMode.HasFlag(stepMode))
-                                     .ToList();
-
         // NONE has no flags, so it would match every step; it is skipped before any sums are made.
         if (stepMode == SyncStepMode.NONE)
             return;
 
         if (stepMode.HasFlag(SyncStepMode.EMPFANGEN))
-            EmpfangenAnzahl = currentSteps.Sum(item => item.StepInformation.ProcessedReceiveItems);
+            EmpfangenAnzahl = _syncSteps.Where(item => item.SyncStepMode.HasFlag(SyncStepMode.EMPFANGEN)).Sum(item => item.StepInformation.ProcessedReceiveItems);
 
         if (stepMode.HasFlag(SyncStepMode.GESENDET))
         {
-            SendenGesamt    = currentSteps.Sum(item => item.StepInformation.TotalSendItems);
-            GesendetAnzahl = currentSteps.Sum(item => item.StepInformation.ProcessedSendItems);
+            SendenGesamt    = _syncSteps.Where(item => item.SyncStepMode.HasFlag(SyncStepMode.GESENDET)).Sum(item => item.StepInformation.TotalSendItems);
+            GesendetAnzahl = _syncSteps.Where(item => item.SyncStepMode.HasFlag(SyncStepMode.GESENDET)).Sum(item => item.StepInformation.ProcessedSendItems);
         }
 
         if (stepMode.HasFlag(SyncStepMode.DELETE))
         {
-            LoeschenGesamt = currentSteps.Sum(item => item.StepInformation.TotalDeleteItems);
-            GeloeschtAnzahl   = currentSteps.Sum(item => item.StepInformation.ProcessedDeleteItems);
+            LoeschenGesamt = _syncSteps.Where(item => item.SyncStepMode.HasFlag(SyncStepMode.DELETE)).Sum(item => item.StepInformation.TotalDeleteItems);
+            GeloeschtAnzahl   = _syncSteps.Where(item => item.SyncStepMode.HasFlag(SyncStepMode.DELETE)).Sum(item => item.StepInformation.ProcessedDeleteItems);
         }
     }
     #region Private Methods
