@@ -238,7 +238,10 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
 
         for (var i = 0; i < lvModifikatoren.Items.Count; i++)
         {
-            lvModifikatoren.Items[i].Text = Convert.ToInt32(Math.Floor(Convert.ToDouble(lvModifikatoren.Items[i].Text))).ToString();
+            if (double.TryParse(lvModifikatoren.Items[i].Text, out var wert))
+            {
+                lvModifikatoren.Items[i].Text = Convert.ToInt32(Math.Floor(wert)).ToString();
+            }
         }
 
         // Only adjacent pairs of the ten rows are compared; one out-of-order pair is enough to
@@ -465,8 +468,9 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
         }
         else if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Amazon)
         {
-            // Unlike the old-price handler, the box is not cleared first, so each change in Amazon
-            // mode adds one more placeholder entry.
+            // Like the old-price handler, the box is cleared first, so it holds a single
+            // placeholder entry.
+            cbPreisNeuMarktplatz.Items.Clear();
             var noplatform = new cylatroComboBoxItemAmazon(PreisgrundlageTabZuBerechnenderPreisAmazonMarktplatzAusDenSelektiertenAngeboten, 0, mellaRel.Properties.Resources.disabled);
             cbPreisNeuMarktplatz.Items.Add(noplatform);
             cbPreisNeuMarktplatz.SelectedIndex = 0;
@@ -612,7 +616,7 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
     private void btnSaveModifiers_Click(object sender, EventArgs e)
     {
         // The preset stores selected indices and parsed ids. Each int.Parse throws on a
-        // non-numeric text, for example an empty stock quantity in tbLageranzahl.
+        // non-numeric text.
         using (var form = new PreiskalkulationSpeichern(lvModifikatoren))
         {
             form.nPreisBis10 = cbPreisBis10.SelectedIndex;
@@ -632,7 +636,12 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
                 if (cbSonderpreisBisLageranzahl.Checked)
                 {
                     form.bSonderpreisLager = true;
-                    form.nSonderpreisLager = int.Parse(tbLageranzahl.Text);
+                    if (!int.TryParse(tbLageranzahl.Text, out var nLager))
+                    {
+                        tbLageranzahl.Focus();
+                        return;
+                    }
+                    form.nSonderpreisLager = nLager;
                 }
                 form.bSonderpreisDelete = false;
                 form.bSonderpreisDeaktivate = cbSonderpreisDeaktivieren.Checked;
@@ -662,7 +671,7 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
             // Preisgrundlage
             form.nPreisNeu = cbPreisNeu.SelectedIndex;
             // Neu Kundengruppe
-            werteComboAlt = (cylatroComboBoxItemAmazon)cbPreisAlt.SelectedItem;
+            werteComboAlt = (cylatroComboBoxItemAmazon)cbPreisNeu.SelectedItem;
             bIsAmazonAEinstellungAusgewaehlt = "Amazon".Equals(werteComboAlt.Herkunft);
             werteItemCombo = (cylatroComboBoxItemAmazon)cbPreisNeuKundengruppe.SelectedItem;
             if (!bIsAmazonAEinstellungAusgewaehlt)
