@@ -218,7 +218,7 @@ namespace melveFen.Forms.Preiskalkulation
 						{
 							cbSonderpreisBis.Checked = true;
 							dtpSonderpreisBis.Value = DateTime.Parse(dataRows.Rows[0]["dSonderpreisBis"].ToString());
-							if (dataRows.Rows[0]["nSonderpreisLager"].ToString() == "1")
+							if (dataRows.Rows[0]["nSonderpreisLager"].ToString() != "0")
 							{
 								cbSonderpreisBisLageranzahl.Checked = true;
 								tbLageranzahl.Text = dataRows.Rows[0]["nSonderpreisLager"].ToString();
