@@ -204,6 +204,7 @@ namespace melveFen.Forms.Preiskalkulation
             
             Application.DoEvents();
             int numberOfChanges = 0;
+            HashSet<long> berechneteVaterArtikel = new HashSet<long>();
             foreach (ListViewItem vorschau_Row in lvVorschau.Items)
             {
                 Application.DoEvents();
@@ -217,14 +218,14 @@ namespace melveFen.Forms.Preiskalkulation
                 artikel.fillFromDB(sql, true);
                 
                 // Artikel VarKombi Vater?
-                if (artikel.nIstVater > 0)
+                if (artikel.nIstVater > 0 && berechneteVaterArtikel.Add(artikel.kArtikel))
                 {
                     KalkuliereVaterArtikel(artikel.kArtikel, item, kLogbuch);
                     numberOfChanges++;
                     updatedArtikelList.Add(artikel);
                 }
                 // Artikel VarKombi Kind?
-                else if (artikel.kVaterArtikel > 0)
+                else if (artikel.kVaterArtikel > 0 && berechneteVaterArtikel.Add(artikel.kVaterArtikel))
                 {
                     KalkuliereVaterArtikel(artikel.kVaterArtikel, item, kLogbuch);
                     numberOfChanges++;
@@ -459,6 +460,7 @@ ORDER by nAktiv DESC";
                 this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(OnStartupNoValidSteuereinstellungen, null, (MessageBoxButton)MessageBoxBuiltInButton.OK, (CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon)MessageBoxBuiltInIcon.Error, false);
                 this.DialogResult = System.Windows.Forms.DialogResult.Abort;
                 this.Close();
+                return;
             }
 
             dtpSonderpreisAb.Enabled = false;
