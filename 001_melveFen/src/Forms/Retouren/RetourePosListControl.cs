@@ -60,7 +60,7 @@ namespace melveFen.Forms.Retouren
         if (!_Showheader)
         {
           this.tlpOuter.RowStyles[0].Height = 0;
-          this.tlpOuter.RowStyles[2].SizeType = SizeType.Absolute;
+          this.tlpOuter.RowStyles[0].SizeType = SizeType.Absolute;
         }
         if (!_Showfooter)
         {
