@@ -22,6 +22,7 @@ public partial class ScxAbgleichDetailsControl : cylatroUserControl, ILocalizabl
         InitializeComponent();
         _lvDetails = new TypedDataListView<ScxAbgleichDetailViewModel>(dlDetail);
         InitializeLocalizations();
+        Disposed += (_, _) => _detailsManager?.Dispose();
     }
 
     /// <summary>
