@@ -35,7 +35,8 @@ public sealed partial class ScxAbgleichFooterControl : cylatroUserControl, ILoca
             // duration.
             this._stopwatch.Restart();
             this._timer.Interval = 1000;
-            this._timer.Tick += (sender, args) => this.TimerExpired();
+            this._timer.Tick -= this.OnTimerTick;
+            this._timer.Tick += this.OnTimerTick;
             this._timer.Start();
             this.btnClose.Enabled = false;
             this.btnCancel.Enabled = true;
@@ -80,6 +81,8 @@ public sealed partial class ScxAbgleichFooterControl : cylatroUserControl, ILoca
             this.lblDauer.Text = $@"{this._stopwatch.Elapsed.Hours:00}:{this._stopwatch.Elapsed.Minutes:00}:{this._stopwatch.Elapsed.Seconds:00}";
         }
     }
+
+    private void OnTimerTick(object sender, EventArgs args) => this.TimerExpired();
 
     public ISimpleAction LogbuchAction => this._logbuchAction;
 
