@@ -42,10 +42,13 @@ public sealed partial class ScxAbgleichProgressControl : cylatroUserControl, ILo
             // without changing the display.
             if (loggerProgress == null) return;
             this._timer.Interval = 1000;
-            this._timer.Tick += (sender, args) => this.TimerExpired();
+            this._timer.Tick -= this.Timer_Tick;
+            this._timer.Tick += this.Timer_Tick;
             this._timer.Start();
         }
     }
+
+    private void Timer_Tick(object? sender, EventArgs e) => this.TimerExpired();
 
     private void TimerExpired()
     {
