@@ -92,6 +92,11 @@ namespace melveFen.Forms.SCX.Controls
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				_shopUserManager?.Dispose();
+				_shopUserManager = null;
+			}
 			base.Dispose(disposing);
 		}
 
