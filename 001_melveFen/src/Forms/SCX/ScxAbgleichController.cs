@@ -249,7 +249,7 @@ namespace melveFen.Forms.SCX
                 // Blocks this background thread until the account's sync finishes. Cancellation
                 // surfaces from here or from the check before it, leaves the remaining accounts
                 // unsynced, and faults the task so that only the OnlyOnFaulted continuation runs.
-                var runResult = abgleich.RunWithoutSessionTokenAsync(_cancellationTokenSource.Token).Result;
+                var runResult = abgleich.RunWithoutSessionTokenAsync(_cancellationTokenSource.Token).GetAwaiter().GetResult();
                 benutzer.AbgleichStatus = OnlineshopAbgleichStatus.Abgeschlossen;
                 terminal.ProgressLog("Abgleich abgeschlossen", 100);
                 logger.Information("Beende Abgleich: " + shopEntity.Name);
