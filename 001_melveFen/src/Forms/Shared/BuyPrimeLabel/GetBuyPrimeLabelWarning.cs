@@ -37,7 +37,7 @@ namespace melveFen.Forms.Shared.BuyPrimeLabel
             // first, the label cost second.
             string messageText = string.Format(VersandverwaltungResources.Ausdruecklicher_Label_Kauf_Wenn_Dieser_Ueber_Den_Maximal_Definierten_Betrag_liegt, zConfigAuskunftbetrag, gewaehlterPrimelabelBetrag);
             IMessageWindowService service = DiContainer.Instance.GetInstance<IMessageWindowService>();
-            return service.ShowMessage(messageText, null, MessageBoxButton.Ok, MessageBoxIcon.Question, false);
+            return service.ShowMessage(messageText, null, MessageBoxButton.YesNo, MessageBoxIcon.Question, false);
         }
     }
 }
