@@ -46,6 +46,7 @@ namespace melveFen.Forms.SignaturPortal
 			this.buttonOk.Size = new System.Drawing.Size(75, 23);
 			this.buttonOk.TabIndex = 2;
 			this.buttonOk.Text = "OK";
+			this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.buttonOk.UseVisualStyleBackColor = true;
 			// 
 			// SignaturPortalInfo
@@ -58,6 +59,7 @@ namespace melveFen.Forms.SignaturPortal
 			this.Controls.Add(this.labelInfo);
 			this.Controls.Add(this.labelTitel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+			this.KeyPreview = true;
 			this.Name = "SignaturPortalInfo";
 			this.Text = "SignaturPortal Info";
 			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.SignaturPortalInfo_KeyPress);
