@@ -384,6 +384,10 @@ namespace melveFen.Forms.Sonderpreisverwaltung
                 dtEnde.Enabled = cbZeitraum.Checked;
                 numAnzahl.Enabled = cbAnzahl.Checked;
             }
+            else {
+                dtEnde.Enabled = false;
+                numAnzahl.Enabled = false;
+            }
         }
 
         private void cbZeitraum_CheckedChanged(object sender, EventArgs e)
