@@ -402,8 +402,8 @@ namespace melveFen.Forms.Statistik
       foreach (object series in (Collection<Series>) this.oSonstigeUmsatzNachAnredeChart.Series)
       {
         Series series1 = series as Series;
-        // The chart uses stacked 100 % areas. The pie label style is set on every series as well.
-        series1.ChartType = SeriesChartType.StackedArea100;
+        // The chart uses a pie. The pie label style is set on every series as well.
+        series1.ChartType = SeriesChartType.Pie;
         series1["PieLabelStyle"] = "Outside";
       }
     }
