@@ -171,8 +171,8 @@ public class ExtendedFilterControl : cylatroUserControl, ILocalizable
     private void DataListViewOnSelectionChanged(object? sender, EventArgs e)
     {
         // Selection changes replace the delete payload with the currently selected rows and set
-        // the delete button's enabled state from the selection alone.
-        btnAuswahlLoeschen.Enabled = dlvItems.SelectedItems.Count > 0;
+        // the delete button's enabled state from the selection and the bound rights.
+        btnAuswahlLoeschen.Enabled = dlvItems.Enabled && dlvItems.SelectedItems.Count > 0;
         _deleteSelectedAction.Element = _dataListView.SelectedItems.ToList();
     }
 
