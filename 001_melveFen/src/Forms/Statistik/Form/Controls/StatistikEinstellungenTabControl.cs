@@ -103,6 +103,8 @@ public partial class StatistikEinstellungenTabControl : cylatroUserControl, ILoc
             // remains.
             if(!Controls.Contains(_tbEinstellungenControl))
             {
+                foreach (var label in Controls.OfType<Label>().ToList())
+                    label.Dispose();
                 Controls.Clear();
                 Controls.Add(_tbEinstellungenControl);
             }
@@ -121,8 +123,8 @@ public partial class StatistikEinstellungenTabControl : cylatroUserControl, ILoc
             // with the new control.
             SuspendLayout();
             _allgemeineEinstellungen = value;
-            // The old control and the placeholder label are removed from the page but not
-            // disposed.
+            // The old control is disposed; the placeholder label is removed from the page.
+            _control?.Dispose();
             tpAllgemein.Controls.Clear();
 
             // A new control is built on each assignment, so actions taken from the previous
@@ -152,6 +154,8 @@ public partial class StatistikEinstellungenTabControl : cylatroUserControl, ILoc
 
             // This removes the placeholder label, so an empty or null group list leaves the filter
             // tab showing only an empty inner tab control.
+            foreach (var alterControl in tpFilter.Controls.OfType<cylatroStatistikTabControl>().ToList())
+                alterControl.Dispose();
             tpFilter.Controls.Clear();
 
             var control = new cylatroStatistikTabControl { Dock = DockStyle.Fill };
