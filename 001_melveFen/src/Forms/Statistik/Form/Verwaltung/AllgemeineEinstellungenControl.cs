@@ -75,7 +75,7 @@ namespace melveFen.Forms.Statistik.Form.Verwaltung
             set
             {
                 cbAuswahlBegrenzen.Enabled = value;
-                nudAnzahl.Enabled = value;
+                nudAnzahl.Enabled = value && AuswahlEinschraenkung != SortierungsTyp.Keine;
             }
         }
 
@@ -104,7 +104,10 @@ namespace melveFen.Forms.Statistik.Form.Verwaltung
             {
                 // Controls and row styles are cleared before every rebuild, so assigning a new
                 // list replaces the previous settings instead of appending rows.
+                var alteControls = tlpOptionaleEinstellungen.Controls.Cast<Control>().ToList();
                 tlpOptionaleEinstellungen.Controls.Clear();
+                foreach (var altesControl in alteControls)
+                    altesControl.Dispose();
                 tlpOptionaleEinstellungen.RowStyles.Clear();
                 if (value != null && value.Any())
                 {
@@ -140,11 +143,15 @@ namespace melveFen.Forms.Statistik.Form.Verwaltung
                                 Text = enumeration.Name,
                                 Tag = enumeration,
                                 Dock = DockStyle.Top,
-                                DropDownStyle = ComboBoxStyle.DropDownList
+                                DropDownStyle = ComboBoxStyle.DropDownList,
+                                // Its own binding context fills the list at once, so the stored
+                                // value is selected below and adding the box keeps it.
+                                BindingContext = new BindingContext()
                             };
                             var bindingHelper = new ComboBoxBindingHelper<EnumValue, int>(item => item.Value);
                             bindingHelper.Bind(comboBox, "DisplayName");
                             bindingHelper.DataSource = enumeration.AlleWerte;
+                            bindingHelper.Value = enumeration.Wert;
                             comboBox.SelectedIndexChanged += delegate(object sender, EventArgs args)
                             {
                                 // SelectedItem is read without a null check, so this handler
