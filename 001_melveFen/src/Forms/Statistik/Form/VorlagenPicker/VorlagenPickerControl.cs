@@ -219,6 +219,7 @@ public class VorlagenPickerControl : cylatroUserControl, ILocalizable
         else
         {
             _selektierteFormelChangedAction.Fire(null);
+            _speichereNeueVorlageAction.Enabled = false;
         }
     }
 
