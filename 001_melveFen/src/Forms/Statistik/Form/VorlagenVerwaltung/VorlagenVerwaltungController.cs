@@ -74,9 +74,9 @@ namespace melveFen.Forms.Statistik.Form.VorlagenVerwaltung
         {
             // The name is the UTC timestamp, then the template name, then ".mgv", with invalid
             // file name characters removed. For example, the template "Umsatz" exported at
-            // 14:15:09 on 5 March 2024 becomes "05-03-24-02-15-09-Umsatz.mgv". The hour uses the
-            // 12-hour "hh" format.
-            return PathHelper.StripInvalidFileNameChars($"{DateTime.UtcNow:dd-MM-yy-hh-mm-ss}-{vorlage.Name}.mgv");
+            // 14:15:09 on 5 March 2024 becomes "05-03-24-14-15-09-Umsatz.mgv". The hour uses the
+            // 24-hour "HH" format.
+            return PathHelper.StripInvalidFileNameChars($"{DateTime.UtcNow:dd-MM-yy-HH-mm-ss}-{vorlage.Name}.mgv");
         }
 
         private static void SingleExport(StatistikAuswertungsVorlage vorlage)
@@ -272,9 +272,15 @@ namespace melveFen.Forms.Statistik.Form.VorlagenVerwaltung
                         vorlage.Name = name;
                     }
 
-                    // This save is outside the try block. A failure here therefore ends the loop,
-                    // and the remaining files are neither imported nor reported.
-                    EigeneVorlagenVerwaltung.Instance.SaveVorlage(vorlage, e.Element);
+                    // A failure while saving is recorded, and the loop moves on to the next file.
+                    try
+                    {
+                        EigeneVorlagenVerwaltung.Instance.SaveVorlage(vorlage, e.Element);
+                    }
+                    catch (Exception ex)
+                    {
+                        exceptions.Add(ex);
+                    }
                 }
 
                 if (exceptions.Any())
@@ -451,8 +457,18 @@ namespace melveFen.Forms.Statistik.Form.VorlagenVerwaltung
             {
                 // If no target folder is returned, the parent is set to 0, which places the folder
                 // directly under the root.
+                var alterVater = e.Element.kStatistikBenutzerordnerVater;
                 e.Element.kStatistikBenutzerordnerVater = ordner?.kStatistikBenutzerordner ?? 0;
-                EigeneOrdnerVerwaltung.Instance.Save(e.Element);
+                try
+                {
+                    EigeneOrdnerVerwaltung.Instance.Save(e.Element);
+                }
+                catch (Exception ex)
+                {
+                    e.Element.kStatistikBenutzerordnerVater = alterVater;
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(ex.Message, false);
+                }
+
                 AktualisiereDaten(e.Element);
             }
         }
