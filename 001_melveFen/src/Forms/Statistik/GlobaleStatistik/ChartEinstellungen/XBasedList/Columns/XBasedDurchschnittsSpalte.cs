@@ -24,7 +24,8 @@ namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedLis
         public decimal BerechneWert(object rowId)
         {
             var anzahlSpalten = _matrixList.Columns
-                .Count(x => x.Datentyp == CYLATRO.Statistik.Datenzugriffsschicht.Datentypen.SpaltenDatenTyp.Integer);
+                .Count(x => x.Datentyp == CYLATRO.Statistik.Datenzugriffsschicht.Datentypen.SpaltenDatenTyp.Integer
+                            || x.Datentyp == CYLATRO.Statistik.Datenzugriffsschicht.Datentypen.SpaltenDatenTyp.Decimal);
 
             var gesamtwert = _matrixList.Columns
                 .Where(x => x.Datentyp == CYLATRO.Statistik.Datenzugriffsschicht.Datentypen.SpaltenDatenTyp.Integer
@@ -33,7 +34,7 @@ namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedLis
                     _matrixList.Rows.First(row => (object)row.EindeutigeId == rowId),
                     matrixColumn));
 
-            // With no Integer columns the result is 0 instead of a division by zero. Rounding is
+            // With no Integer or Decimal columns the result is 0 instead of a division by zero. Rounding is
             // to two places with midpoints away from zero, so 2.345 becomes 2.35, not 2.34.
             return Math.Round(
                 anzahlSpalten == 0 ? 0 : gesamtwert / anzahlSpalten,
@@ -43,8 +44,8 @@ namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedLis
         }
 
         /// <summary>
-        /// Sums every MatrixWerteColumn cell across all rows, then divides by the Integer column
-        /// count, not by the row count.
+        /// Sums every MatrixWerteColumn cell across all rows, then divides by the Integer and
+        /// Decimal column count, not by the row count.
         /// </summary>
         public decimal BerechneGesamtDurchschnitt()
         {
@@ -53,7 +54,8 @@ namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedLis
                     _matrixList.GetWertOrDefault(row, column)));
 
             var anzahlSpalten = _matrixList.Columns
-                .Count(x => x.Datentyp == CYLATRO.Statistik.Datenzugriffsschicht.Datentypen.SpaltenDatenTyp.Integer);
+                .Count(x => x.Datentyp == CYLATRO.Statistik.Datenzugriffsschicht.Datentypen.SpaltenDatenTyp.Integer
+                            || x.Datentyp == CYLATRO.Statistik.Datenzugriffsschicht.Datentypen.SpaltenDatenTyp.Decimal);
 
             // Same zero guard and rounding as in BerechneWert, so an empty column set yields 0.
             return Math.Round(
