@@ -116,7 +116,7 @@ namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedLis
                     newColumn.ValueType = ListViewValueType.BooleanType;
                 }
 
-                if (column.Datentyp == SpaltenDatenTyp.Fließkommanzahl || column.Datentyp == SpaltenDatenTyp.Währung)
+                else if (column.Datentyp == SpaltenDatenTyp.Fließkommanzahl || column.Datentyp == SpaltenDatenTyp.Währung)
                 {
                     // For the summary row these columns show the column total instead of a cell
                     // value.
