@@ -89,8 +89,8 @@ public partial class GlobaleStatistikverwaltungForm : cylatroForm, IVerwaltungFo
     private ChartErgebnisVorlage ErgebnisVorlage { get => chartControl1.Datasource; set => chartControl1.Datasource = value; }
     private string StatusText { get => lblStatus.Text; set => lblStatus.Text = value; }
     /// <summary>
-    /// The getter reads chart and picker state, but the setter never touches the chart, so reading
-    /// it back after setting true depends on the chart being disabled elsewhere.
+    /// The getter reads chart and picker state, and the setter switches both, so reading it back
+    /// returns the value that was set.
     /// </summary>
     private bool IsExecuting
     {
@@ -99,6 +99,7 @@ public partial class GlobaleStatistikverwaltungForm : cylatroForm, IVerwaltungFo
         {
             pbProgress.Visible = value;
             _vorlagenPicker1.Enabled = !value;
+            chartControl1.Enabled = !value;
             // Marquee shows indefinite progress while an evaluation runs; Blocks is restored
             // afterwards.
             pbProgress.Style = value ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks;
