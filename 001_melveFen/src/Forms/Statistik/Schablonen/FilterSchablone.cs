@@ -150,7 +150,6 @@ namespace melveFen.Forms.Statistik.Schablonen
             Add(_bestellungSprachen);
             Add(_bestellungZahlungsart);
             Add(_bestellungVersandart);
-            Add(_bestellungPositionstypen);
             Add(_bestellungEbayBenutzer);
             Add(_bestellungMehrwertsteuer);
             Add(_einkaufBenutzer);
