@@ -324,15 +324,15 @@ namespace melveFen.Forms.Statistik
                         if (statistikAT.kStatistikAuswertungstyp == cylatroStatistikauswertungstyp.Auswertungstyp.Neukunden ||
                             statistikAT.kStatistikAuswertungstyp == cylatroStatistikauswertungstyp.Auswertungstyp.NeukundenSalesTeams)
                         {
-                            ((cylatroStatistikControlTab)tabAuftraege.Tag).SQLJoins.Add((chbx_spracheEnable.Checked && this.cmbx_Zusammenfassung.Text.ToUpper().IndexOf("AVG") < 0 ? "LEFT " : "") + " JOIN tLand ON tLand.cISO = tRechnungAdresse.cLand");
+                            ((cylatroStatistikControlTab)tabAuftraege.Tag).SQLJoins.Add((chbx_spracheEnable.Checked && this.cmbx_Zusammenfassung.Text.ToUpper().IndexOf("AVG") < 0 ? "LEFT " : "") + " JOIN tLand AS Sprache_Land ON Sprache_Land.cISO = tRechnungAdresse.cLand");
                         }
                         else
                         {
-                            ((cylatroStatistikControlTab)tabAuftraege.Tag).SQLJoins.Add((chbx_spracheEnable.Checked && this.cmbx_Zusammenfassung.Text.ToUpper().IndexOf("AVG") < 0 ? "LEFT " : "") + "JOIN tLand 					ON 	tLand.cISO = tRechnungAdresse.cLand");
+                            ((cylatroStatistikControlTab)tabAuftraege.Tag).SQLJoins.Add((chbx_spracheEnable.Checked && this.cmbx_Zusammenfassung.Text.ToUpper().IndexOf("AVG") < 0 ? "LEFT " : "") + "JOIN tLand AS Sprache_Land 					ON 	Sprache_Land.cISO = tRechnungAdresse.cLand");
                         }
-                        // This joins tLand again without an alias, so combining it with the
-                        // country filter above gives a duplicate table name.
-                        sqlWhere = " AND ( tLand.kSprache " + (rdoSpracheper.Checked ? "=" : "IN") + " ( ";
+                        // This joins tLand under the alias Sprache_Land, so it does not clash
+                        // with tLand from the country filter above.
+                        sqlWhere = " AND ( Sprache_Land.kSprache " + (rdoSpracheper.Checked ? "=" : "IN") + " ( ";
                         addComma = true;
                         foreach (cylatroClbItem item in clbx_sprache.CheckedItems)
                         {
@@ -340,7 +340,7 @@ namespace melveFen.Forms.Statistik
                             addComma = false;
                         }
                         // With enable on, countries with no language key also pass.
-                        sqlWhere += chbx_spracheEnable.Checked ? " ) OR tLand.kSprache IS NULL ) " : " ) ) ";
+                        sqlWhere += chbx_spracheEnable.Checked ? " ) OR Sprache_Land.kSprache IS NULL ) " : " ) ) ";
                         ((cylatroStatistikControlTab)tabAuftraege.Tag).SQLWheres.Add(sqlWhere);
                     }
                 }
