@@ -239,7 +239,7 @@ namespace melveFen.Forms.Statistik
 						element.cValue = ((System.Windows.Forms.DateTimePicker)c).Text;
 						break;
 					case ("talteNor.cylatroComboBoxExt"):
-						element.cValue = ((System.Windows.Forms.ComboBox)c).SelectedItem.ToString();
+						element.cValue = ((System.Windows.Forms.ComboBox)c).SelectedItem?.ToString() ?? "";
 						break;
 					// Checked items are stored comma-separated by their identification value, or
 					// by their display text when that value is empty; restoring matches on the
