@@ -40,8 +40,8 @@ namespace melveFen.Forms.Statistik
             SpeichereEinstellungen(v);
             // The dialog decides the final name and folder; the tree is reloaded afterwards to
             // show the result.
-            var m = new StatistikVorlagenVerwaltung(v);
-            m.ShowDialog();
+            using (var m = new StatistikVorlagenVerwaltung(v))
+                m.ShowDialog();
             LadeStatistikVorlagen();
         }
 
