@@ -40,13 +40,13 @@ namespace melveFen.Tests
 
                 var zeilen = listView.Items.Cast<ListViewItem>().ToList();
                 Assert.That(zeilen.Select(z => z.SubItems[gruppe].Text), Is.EqualTo(new[] { "Februar", "Januar", "März", "Durchschnitt" }));
-                // a group's total: its integer and decimal values; its average: the total over the integer columns
+                // a group's total: its integer and decimal values; its average: the total over the integer and decimal columns
                 Assert.That(zeilen[1].SubItems[gesamt].Text, Is.EqualTo(31.5.ToString("N")));
-                Assert.That(zeilen[1].SubItems[durchschnitt].Text, Is.EqualTo(15.75.ToString("N")));
-                Assert.That(zeilen[0].SubItems[durchschnitt].Text, Is.EqualTo(3.63.ToString("N")));
-                // the closing row: all values of all groups, and that over the integer columns
+                Assert.That(zeilen[1].SubItems[durchschnitt].Text, Is.EqualTo(10.5.ToString("N")));
+                Assert.That(zeilen[0].SubItems[durchschnitt].Text, Is.EqualTo(2.42.ToString("N")));
+                // the closing row: all values of all groups, and that over the integer and decimal columns
                 Assert.That(zeilen[3].SubItems[gesamt].Text, Is.EqualTo(41.75.ToString("N")));
-                Assert.That(zeilen[3].SubItems[durchschnitt].Text, Is.EqualTo(20.88.ToString("N")));
+                Assert.That(zeilen[3].SubItems[durchschnitt].Text, Is.EqualTo(13.92.ToString("N")));
             }
         }
 
