@@ -20,7 +20,6 @@ namespace melveFen.Forms.HTMLEdit
         private readonly HTMLEditReturnType _eReturnType;
         private string _html = "";
         private readonly string[] _buttonsToRemoveArr = {
-            "_factoryBtnSpellCheck", 
             "_factoryBtnFormatReset",
             "_factoryBtnNew", 
             "_factoryBtnOpen", 
