@@ -292,7 +292,7 @@ namespace melveFen.Forms.Statistik
                     case "talteNor.cylatroComboBoxExt":
                         // The combo box stores its SelectedItem as text and is restored through
                         // Text, so the restored value must match an item's display text.
-                        oStatistiksteuerelement.cValue = ((cylatroComboBoxExt)oControlTab).SelectedItem.ToString();
+                        oStatistiksteuerelement.cValue = ((cylatroComboBoxExt)oControlTab).SelectedItem?.ToString() ?? "";
                         break;
                     case "System.Windows.Forms.CheckedListBox":
                         foreach (cylatroClbItem item in ((System.Windows.Forms.CheckedListBox)oControlTab).CheckedItems)
