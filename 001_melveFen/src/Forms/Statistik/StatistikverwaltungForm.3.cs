@@ -74,6 +74,7 @@ namespace melveFen.Forms.Statistik
 
             oStatistikVorlagenVerwaltung = new StatistikVorlagenVerwaltung(oVorlage);
             oStatistikVorlagenVerwaltung.ShowDialog();
+            oStatistikVorlagenVerwaltung.Dispose();
             // Trees are reloaded after the dialog closes so that new, renamed or deleted templates
             // show up.
             loadTreeViews();
