@@ -177,6 +177,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.For
                 // The hosted WPF content is disposed before the designer components.
                 elementHostCustomerSql.DisposeElementHost(); 
                 components?.Dispose();
+                _listViewAsyncDataManager?.Dispose();
+                _listViewAsyncDataManagerPositionen?.Dispose();
             }
 
             base.Dispose(disposing);
