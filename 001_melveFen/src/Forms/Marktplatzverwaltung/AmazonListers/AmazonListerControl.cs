@@ -37,9 +37,9 @@ public class AmazonListerControl : System.Windows.Forms.UserControl
             if (!Equals(_model, value))
             {
                 _model = value;
-                // value is dereferenced without a check, so setting null fails here.
-                _wpfContent.DataContext = value.ViewModel;
-                _wpfContent.Content     = value.ViewModel;
+                // Setting null clears the view.
+                _wpfContent.DataContext = value?.ViewModel;
+                _wpfContent.Content     = value?.ViewModel;
             }
         }
     }
