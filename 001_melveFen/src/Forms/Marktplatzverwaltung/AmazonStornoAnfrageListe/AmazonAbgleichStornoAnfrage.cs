@@ -32,10 +32,9 @@ public partial class AmazonAbgleichStornoAnfrage : System.Windows.Forms.UserCont
             if (!Equals(_model, value))
             {
                 _model = value;
-                // A null value reaches value.ViewModel here, so the model must never be set to
-                // null.
-                _wpfContent.DataContext = value.ViewModel;
-                _wpfContent.Content = value.ViewModel;
+                // A null value clears the bound WPF content.
+                _wpfContent.DataContext = value?.ViewModel;
+                _wpfContent.Content = value?.ViewModel;
             }
         }
     }
