@@ -16,6 +16,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Forms
             if (disposing && (components != null))
             {
                 components.Dispose();
+                _listViewAsyncDataManager?.Dispose();
             }
             base.Dispose(disposing);
         }
