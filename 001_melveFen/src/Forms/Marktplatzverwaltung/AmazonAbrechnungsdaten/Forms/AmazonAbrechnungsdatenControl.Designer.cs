@@ -16,6 +16,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Forms
             if (disposing && (components != null))
             {
                 components.Dispose();
+                _listViewAsyncDataManager?.Dispose();
+                _listViewAsyncDataManagerPos?.Dispose();
             }
             base.Dispose(disposing);
         }
