@@ -49,6 +49,7 @@ partial class IduBeleguploadControl
         if (disposing && (this.components is not null))
         {
             this.components.Dispose();
+            this._listViewAsyncDataManagerBuchungsdaten?.Dispose();
         }
 
         base.Dispose(disposing);
