@@ -16,6 +16,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Forms
             if (disposing && (components != null))
             {
                 components.Dispose();
+                _listViewAsyncDataManagerBuchungsdaten?.Dispose();
             }
             base.Dispose(disposing);
         }
