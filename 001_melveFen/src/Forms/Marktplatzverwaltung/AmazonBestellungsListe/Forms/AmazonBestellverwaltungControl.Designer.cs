@@ -12,6 +12,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
             {
                 ElementHostExtensions.DisposeElementHost(this.elementHostCustomerSql);
                 components.Dispose();
+                _listViewAsyncDataManagerBestellungen?.Dispose();
+                _listViewAsyncDataManagerPositionen?.Dispose();
             }
             base.Dispose(disposing);
         }
