@@ -175,6 +175,10 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
