@@ -19,6 +19,10 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayKundenfeedbackListe.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
