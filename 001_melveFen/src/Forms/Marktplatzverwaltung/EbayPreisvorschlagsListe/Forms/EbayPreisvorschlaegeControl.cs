@@ -120,6 +120,10 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
