@@ -242,9 +242,9 @@ public class VcsLiteBuchungsdatenViewModel : ViewModelBase<VcsLiteBuchungsdatenB
     public string Meldung => _business.Meldung;
 
     /// <summary>
-    /// This returns the same text as Meldung. It carries no list column attribute.
+    /// The error code in brackets before the text of Meldung. It carries no list column attribute.
     /// </summary>
-    public string MeldungMitFehlerCode => _business.Meldung;
+    public string MeldungMitFehlerCode => $"[{_business.Fehlercode}] {_business.Meldung}";
 
     // Properties list action menu
     public int UserId => _business.UserId;
