@@ -182,5 +182,14 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
             // Bulk update has no element, so its button does not depend on the selection.
             _actionMassenupdate.Bind(_buttonMassenupdate);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
