@@ -189,5 +189,14 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
             base.InitializeLocalizations();
             InitializeButtons();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
