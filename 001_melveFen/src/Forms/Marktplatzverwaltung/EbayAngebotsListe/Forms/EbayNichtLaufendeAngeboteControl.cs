@@ -223,6 +223,15 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
 
             InitializeButtons();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 	}
 
 	#endregion
