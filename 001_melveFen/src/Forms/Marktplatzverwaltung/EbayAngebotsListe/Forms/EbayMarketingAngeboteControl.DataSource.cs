@@ -39,5 +39,14 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
                 }
             }
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
