@@ -78,5 +78,14 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonAngebotsListe.Forms
         {
             dataListView.EmptyListMessage = MarktplatzAmazonResources.DataListView_EmptyListMessage;
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
