@@ -77,5 +77,14 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonAufzuschaltendeAngebotsListe
         {
             dataListView.EmptyListMessage = MarktplatzAmazonResources.DataListView_EmptyListMessage;
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _listViewAsyncDataManager?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
