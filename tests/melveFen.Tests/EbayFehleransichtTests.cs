@@ -75,5 +75,30 @@ namespace melveFen.Tests
             Assert.That(new[] { fake.Updated("ebay_item", "PrimaryCategoryId"), fake.Updated("ebay_item", "nAngebotVorbefuellen") }, Is.EqualTo(new object[] { 2000, 1 }));
             Assert.That(ansicht.IsErrorFixed, Is.True);
         }
+
+        [Test]
+        public void ASuggestedProductWithoutBarcodesAndAttributes_IsShownWithEmptyOnes()
+        {
+            DB.Verbindung = () => new FakeConnection((sql, p) => sql.StartsWith("SELECT * FROM ebay_item WHERE kItem")
+                ? FakeConnection.Row("kItem", 31, "kArtikel", 7, "SiteID", 77, "PrimaryCategoryId", 1000) : null);
+            var fehler = new cylatroEbay_item_adderrorList();
+            fehler.Add(new cylatroEbay_item_adderror { kItemAddError = 1, kItem = 31, LongMessage = "[Error][Code:21920000]Produktdaten fehlen",
+                epidSuggestion = "[{\"type\":\"Product\",\"title\":\"Lampe\",\"epid\":\"epid-1\",\"ebayProductURL\":\"https://www.ebay.de/p/epid-1\",\"imageList\":[],\"primaryCategoryID\":2000}]" });
+
+            var produkt = new EbayFehleransichtDataSource(fehler, 31).ProductBasedShoppingDataSource.Products.Single();
+
+            Assert.That(produkt.Gtins.Select(g => g.Name + g.GtinNummerModels.Count), Is.EqualTo(new[] { "ISBN0", "EAN0", "UPC0" }));
+            Assert.That(produkt.AttributeList, Is.Empty);
+        }
+
+        [Test]
+        public void TheErrorViewOfAListingWithoutRecordedErrors_SavesNothing()
+        {
+            var ansicht = new EbayFehleransichtDataSource(new cylatroEbay_item_adderrorList(), 31);
+
+            ansicht.SyncToDatabase();
+
+            Assert.That(ansicht.IsErrorFixed, Is.False);
+        }
     }
 }
