@@ -111,14 +111,8 @@ public class VcsLiteBeleguploadViewModel : ViewModelBase<VcsLiteBeleguploadBase>
             throw new InvalidOperationException("Objekt vom Typ VcsLiteBeleguploadViewModel erwartet!");
         }
 
-        // Only equality by queue id matters. Any other pair returns 1 whichever way round, so this
-        // cannot order rows.
-        if (VcsLiteUploadQueueId == target.VcsLiteUploadQueueId)
-        {
-            return 0;
-        }
-
-        return 1;
+        // Orders by queue id: equal ids give 0, otherwise the sign follows the queue ids.
+        return VcsLiteUploadQueueId.CompareTo(target.VcsLiteUploadQueueId);
     }
 
     public void BeforeRender(ListViewRenderArgs args)
