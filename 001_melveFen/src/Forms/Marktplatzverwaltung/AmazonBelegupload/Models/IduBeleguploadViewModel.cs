@@ -172,14 +172,8 @@ WHERE tIduUploadQueue.kIduUploadQueue = @Id", new { UserId, Id = IduUploadQueueI
             throw new InvalidOperationException("Objekt vom Typ IduBeleguploadViewModel erwartet!");
         }
 
-        // Only equality by queue id is meaningful here. Unequal rows always return 1, in both
-        // directions, so this gives no usable sort order.
-        if (IduUploadQueueId == target.IduUploadQueueId)
-        {
-            return 0;
-        }
-
-        return 1;
+        // Orders by queue id: equal ids give 0, otherwise the sign follows the queue ids.
+        return IduUploadQueueId.CompareTo(target.IduUploadQueueId);
     }
 
     public void BeforeEdit(ListViewBeforeEditArgs args)
