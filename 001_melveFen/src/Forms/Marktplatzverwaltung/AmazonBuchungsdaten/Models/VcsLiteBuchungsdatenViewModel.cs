@@ -296,12 +296,9 @@ public class VcsLiteBuchungsdatenViewModel : ViewModelBase<VcsLiteBuchungsdatenB
             throw new InvalidOperationException("Objekt vom Typ VcsLiteBuchungsdatenViewModel erwartet!");
         }
 
-        if (Identifier.Equals(other.Identifier, StringComparison.Ordinal) && UserId == other.UserId)
-        {
-            return 0;
-        }
-
-        return 1;
+        // Orders by identifier, then by account: 0 only for the same document of the same account.
+        var vergleich = string.CompareOrdinal(Identifier, other.Identifier);
+        return vergleich != 0 ? vergleich : UserId.CompareTo(other.UserId);
     }
     
     /// <summary>
