@@ -234,16 +234,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models
                 throw new InvalidOperationException("Objekt vom Typ VcsBuchungsdatenViewModel erwartet!");
             }
 
-            // Identifier must not be null here, or Equals throws.
-            if (Identifier.Equals(
-                    compareObject.Identifier,
-                    StringComparison.Ordinal)
-                && UserId == compareObject.UserId)
-            {
-                return 0;
-            }
-
-            return 1;
+            // Orders by identifier, then by account: 0 only for the same document of the same account.
+            var vergleich = string.CompareOrdinal(Identifier, compareObject.Identifier);
+            return vergleich != 0 ? vergleich : UserId.CompareTo(compareObject.UserId);
         }
 
         /// <summary>
