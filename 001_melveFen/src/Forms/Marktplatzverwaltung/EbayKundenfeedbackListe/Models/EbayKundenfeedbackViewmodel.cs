@@ -131,10 +131,11 @@ public class EbayKundenfeedbackViewmodel : OverfillViewModelBase<EbayKundenfeedb
                 case null:
                     args.BackgroundColor = Color.Empty;
                     break;
-                // Any rating text outside these five cases throws during rendering, so new rating
-                // types must be added here before they reach the list.
+                // Any rating text outside these five cases shows the default background, so a new
+                // rating type needs its own case here to be coloured.
                 default:
-                    throw new NotImplementedException("Marktplatz/eBay/Abgeschlossene Bestellungen: unbekannter Kundenbewertungs-Typ!");
+                    args.BackgroundColor = Color.Empty;
+                    break;
             }
         }
     }
