@@ -62,6 +62,8 @@ public partial class DhlEkpManagementForm : talteNor.cylatroForm.cylatroForm, IL
         e.Cancel = true;
       }
     }
+
+    base.OnFormClosing(e);
   }
 
   #endregion
