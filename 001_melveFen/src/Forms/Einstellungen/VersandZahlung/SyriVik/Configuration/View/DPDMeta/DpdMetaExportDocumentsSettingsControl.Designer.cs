@@ -74,7 +74,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             tblDhlExporttDocumentSettingsPanel.Controls.Add(btnInvoiceNumber, 3, 3);
             tblDhlExporttDocumentSettingsPanel.Controls.Add(lblMrn, 0, 4);
             tblDhlExporttDocumentSettingsPanel.Controls.Add(tbMrn, 1, 4);
-            tblDhlExporttDocumentSettingsPanel.Controls.Add(btnMrn, 3, 4);
+            tblDhlExporttDocumentSettingsPanel.Controls.Add(btnMrn, 5, 4);
             tblDhlExporttDocumentSettingsPanel.Controls.Add(lblTermsOfTrade, 0, 5);
             tblDhlExporttDocumentSettingsPanel.Controls.Add(cbTermsOfTrade, 1, 5);
             tblDhlExporttDocumentSettingsPanel.Controls.Add(ckShrinkDescription, 1, 7);
