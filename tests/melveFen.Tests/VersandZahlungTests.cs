@@ -1134,6 +1134,23 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void HermesHsi_APackageAboveTheLargestClass_IsStoredAsXL()
+        {
+            var model = new prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel(5);
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi.HermesHsiShippingConfigurationViewModel(
+                model, new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), "Versand");
+
+            // 120 x 50 x 40 cm: the longest and the shortest side make 160 cm, above XL's 150.
+            viewModel.Length = 120;
+            viewModel.Width = 50;
+            viewModel.Height = 40;
+            viewModel.WriteBackValues();
+
+            Assert.That(viewModel.HermesHsiSizeType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi.Enums.HermesHsiSizeTypes.XL));
+            Assert.That(model.Werte["HermesHsiSizeType"], Is.EqualTo("4"));
+        }
+
+        [Test]
         public void DhlExpressGwsMappers_TakeEveryStoredTermOfTradeByName_AndRefuseAStoredDeliveryTimeTheyDoNotKnow()
         {
             foreach (prireTec.classes.Models.Shipping.Enum.DhlExpressGws.DhlExpressGwsPaymentInfo eGespeichert in Enum.GetValues(typeof(prireTec.classes.Models.Shipping.Enum.DhlExpressGws.DhlExpressGwsPaymentInfo)))
