@@ -1151,6 +1151,20 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Gls_ASettingWithNeitherReturnKind_IsStoredAgainAsItWas()
+        {
+            var model = new prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel(5);
+            model.Werte["PickAndReturn"] = "False";
+            model.Werte["ShopReturn"] = "False";
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.GLS.GlsShippingConfigurationViewModel(
+                model, new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), "Versand");
+
+            viewModel.WriteBackValues();
+
+            Assert.That(new[] { model.Werte["PickAndReturn"], model.Werte["ShopReturn"] }, Is.EqualTo(new[] { "False", "False" }));
+        }
+
+        [Test]
         public void DhlExpressGwsMappers_TakeEveryStoredTermOfTradeByName_AndRefuseAStoredDeliveryTimeTheyDoNotKnow()
         {
             foreach (prireTec.classes.Models.Shipping.Enum.DhlExpressGws.DhlExpressGwsPaymentInfo eGespeichert in Enum.GetValues(typeof(prireTec.classes.Models.Shipping.Enum.DhlExpressGws.DhlExpressGwsPaymentInfo)))
