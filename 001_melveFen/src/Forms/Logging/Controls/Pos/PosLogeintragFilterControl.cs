@@ -54,8 +54,8 @@ internal partial class PosLogeintragFilterControl : cylatroUserControl
 
     private void btnDeleteFilters_Click(object sender, EventArgs e)
     {
-        // DataSource can be null here if no filter was assigned; the click then throws.
-        DataSource.Reset();
+        // Reset is skipped while no filter is attached, like the refresh button.
+        DataSource?.Reset();
         CheckRechte();
     }
     
