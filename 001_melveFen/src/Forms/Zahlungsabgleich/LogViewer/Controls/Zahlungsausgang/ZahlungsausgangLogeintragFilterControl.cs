@@ -132,8 +132,8 @@ public partial class ZahlungsausgangLogeintragFilterControl : cylatroUserControl
 
     private void btnDeleteFilters_Click(object sender, System.EventArgs e)
     {
-        // This throws when no filter has been assigned yet, because DataSource is then null.
-        DataSource.Reset();
+        // Reset is skipped while no filter is attached.
+        DataSource?.Reset();
     }
 
     /// <inheritdoc />
