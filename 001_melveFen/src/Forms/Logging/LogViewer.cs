@@ -45,13 +45,9 @@ internal class LogSitzungItem : IEquatable<LogSitzungItem>
         return obj.GetType() == GetType() && Equals( ( LogSitzungItem ) obj );
     }
 
-    /// <summary>
-    /// Equals compares ids while this hashes the entity, so equal items only hash alike if the
-    /// entity's own hash follows its id.
-    /// </summary>
     public override int GetHashCode()
     {
-        return Entity?.GetHashCode() ?? 0;
+        return Entity?.Id.GetHashCode() ?? 0;
     }
 
     public Logsitzung Entity { get; }
