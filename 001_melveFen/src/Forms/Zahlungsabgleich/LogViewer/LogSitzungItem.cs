@@ -94,9 +94,7 @@ internal class LogSitzungItem : IEquatable<LogSitzungItem>
 
 	public override int GetHashCode()
 	{
-		// Hash comes from the entity while equality compares Id, so two items with equal Id count
-		// as equal only when their entities also hash the same.
-		return Entity?.GetHashCode() ?? 0;
+		return Entity?.Id.GetHashCode() ?? 0;
 	}
 
 	public bool Equals(LogSitzungItem other)
