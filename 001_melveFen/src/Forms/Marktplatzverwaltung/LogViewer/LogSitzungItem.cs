@@ -85,7 +85,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.LogViewer
                 return $"{Start.ToLocalTime():g} ({(int)Dauer.TotalMinutes + 1} Min.)";
             }
 
-            return $"{Start:g} - Laufend";
+            return $"{Start.ToLocalTime():g} - Laufend";
         }
 
         /// <summary>
