@@ -75,6 +75,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls.Sitzungen
             _binder.Bind(data => data.Zeitraum, ctrl => ctrl.Zeitraum, cmbZeitraum);
             _binder.Bind(data => data.Status, ctrl => ctrl.Status, cmbStatus);
             _binder.Bind(data => data.Darstellungstyp, ctrl => ctrl.Darstellungstyp, cmbDarstellungstyp);
+
+            cmbZeitraum.SelectionChangeCommitted += (sender, args) => OnValueChanged();
+            cmbStatus.SelectionChangeCommitted += (sender, args) => OnValueChanged();
         }
 
         #endregion Methods
