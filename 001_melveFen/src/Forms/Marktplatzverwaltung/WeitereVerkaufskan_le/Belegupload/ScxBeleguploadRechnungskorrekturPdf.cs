@@ -35,8 +35,8 @@ public partial class ScxBeleguploadRechnungskorrekturPdf : System.Windows.Forms.
             if (Equals(_model, value) == false)
             {
                 _model = value;
-                _wpfContent.DataContext = value.ViewModel;
-                _wpfContent.Content = value.ViewModel;
+                _wpfContent.DataContext = value?.ViewModel;
+                _wpfContent.Content = value?.ViewModel;
             }
         }
     }
