@@ -59,9 +59,8 @@ namespace melveFen.Forms.OnlineshopAbgleich.Controls
             // Restart resets the elapsed time, so each run counts from zero.
             _stopwatch.Restart();
             _timer.Interval = 1000;
-            // Every call adds another Tick handler; after several starts, each tick runs
-            // TimerExpired once per call made so far.
-            _timer.Tick += (_, _) => TimerExpired();
+            _timer.Tick -= OnTimerTick;
+            _timer.Tick += OnTimerTick;
             _timer.Start();
             btnClose.Enabled = false;
             btnCancel.Enabled = true;
@@ -107,6 +106,8 @@ namespace melveFen.Forms.OnlineshopAbgleich.Controls
             // "01:03:04".
             lblDauer.Text = $"{_stopwatch.Elapsed.Hours:00}:{_stopwatch.Elapsed.Minutes:00}:{_stopwatch.Elapsed.Seconds:00}";
         }
+
+        private void OnTimerTick(object sender, EventArgs args) => TimerExpired();
 
         public ISimpleAction LogbuchAction => _logbuchAction;
 
