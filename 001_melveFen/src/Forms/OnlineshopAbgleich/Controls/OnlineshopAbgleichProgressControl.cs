@@ -27,7 +27,7 @@ public class OnlineshopAbgleichProgressControl : cylatroUserControl
 
     /// <summary>
     /// Marshals to the UI thread so the timer is set up there. Each call with a non-null progress
-    /// adds another Tick handler and restarts the timer.
+    /// restarts the timer.
     /// </summary>
     public void RegisterProgress(IProgress loggerProgress)
     {
@@ -43,9 +43,12 @@ public class OnlineshopAbgleichProgressControl : cylatroUserControl
         if(loggerProgress == null) return;
 
         _timer.Interval = 1000;
-        _timer.Tick += (sender, args) => TimerExpired();
+        _timer.Tick -= Timer_Tick;
+        _timer.Tick += Timer_Tick;
         _timer.Start();
     }
+
+    private void Timer_Tick(object sender, EventArgs e) => TimerExpired();
 
     /// <summary>
     /// Runs on the UI thread once a second. Updates the bar and the label only when their values
