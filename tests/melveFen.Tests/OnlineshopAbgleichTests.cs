@@ -27,6 +27,17 @@ namespace melveFen.Tests
             Assert.AreEqual(7, row.ShopId);
         }
 
+        [Test]
+        public void StepRow_SumsEveryStepOfADirection_WhenTheStepWorkingInTwoDirectionsComesLast()
+        {
+            var gesendet = Step(SyncStepMode.GESENDET, new SyncStepInformation { TotalSendItems = 1, ProcessedSendItems = 1 });
+            var empfangenUndGesendet = Step(SyncStepMode.EMPFANGEN | SyncStepMode.GESENDET, new SyncStepInformation { ProcessedReceiveItems = 3, TotalSendItems = 5, ProcessedSendItems = 2 });
+
+            var row = new OnlineshopAbgleichDetailViewModel(new List<ISyncStep> { gesendet, empfangenUndGesendet }, 7);
+
+            Assert.AreEqual("(3/6)", row.Gesendet);
+        }
+
         private static ISyncStep Step(SyncStepMode mode, SyncStepInformation information)
         {
             var step = Substitute.For<ISyncStep>();
