@@ -95,6 +95,16 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void SessionName_ShowsAFinishedSessionsWholeMinutes_HoursIncluded()
+        {
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM Sync.tLogsitzung") ? Sitzungen() : null);
+            prireTec.DB.Verbindung = () => fake;
+
+            // The POS session ran one hour: its minutes are counted whole, plus one.
+            Assert.That(new LogViewerDataSource().PosSitzungen.Single().Name, Does.EndWith("(61 Min.)"));
+        }
+
+        [Test]
         public void Filters_NarrowTheSessionsByStatusAndPeriod_AndTheEntriesBySeverityTextAndShop()
         {
             var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM Sync.tLogsitzung") ? Sitzungen() : null);
