@@ -16,6 +16,11 @@ partial class ScxAbgleichFooterControl
     /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            this._timer.Stop();
+            this._timer.Dispose();
+        }
         if (disposing && (this.components != null))
         {
             this.components.Dispose();
