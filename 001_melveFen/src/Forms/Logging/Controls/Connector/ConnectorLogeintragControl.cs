@@ -85,4 +85,11 @@ public class ConnectorLogeintragControl : cylatroUserControl
             }
         }
     }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+            _einträgeManager?.Dispose();
+        base.Dispose(disposing);
+    }
 }
