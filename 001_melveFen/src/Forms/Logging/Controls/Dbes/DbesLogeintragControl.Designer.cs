@@ -192,6 +192,8 @@ namespace melveFen.Forms.Logging.Controls.Dbes
             {
                 components.Dispose();
             }
+            if ( disposing )
+                _einträgeManager?.Dispose();
             base.Dispose( disposing );
         }
     }
