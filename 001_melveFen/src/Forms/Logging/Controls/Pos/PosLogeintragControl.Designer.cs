@@ -22,6 +22,9 @@ partial class PosLogeintragControl
             components.Dispose();
         }
 
+        if (disposing)
+            _einträgeManager?.Dispose();
+
         base.Dispose(disposing);
     }
 
