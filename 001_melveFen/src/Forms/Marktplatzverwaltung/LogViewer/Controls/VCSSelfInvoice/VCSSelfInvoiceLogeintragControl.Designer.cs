@@ -10,6 +10,8 @@ partial class VCSSelfInvoiceLogeintragControl
     {
       components.Dispose();
     }
+    if (disposing)
+      _einträgeManager?.Dispose();
     base.Dispose(disposing);
   }
 
