@@ -35,7 +35,7 @@ namespace melveFen.Forms.Einstellungen.Globale {
         /// </summary>
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing) {
-            // components only holds errorProvider1, so this disposes the error provider along with
+            // components holds errorProvider1 and the tooltip, so this disposes both along with
             // the container.
             if (disposing && components != null) {
                 components.Dispose();
