@@ -246,13 +246,11 @@ public partial class WarenLagerPTOptionenWareneingang : cylatroUserControl
 
         set
         {
+            // The checkbox follows the value and is set before the combo box. Changing it fires
+            // cbIstKeineLiefNachfrage_CheckedChanged, which reloads the list and enables or
+            // disables the combo box.
+            this.cbIstKeineLiefNachfrage.Checked = value == cylatroWarenlageroptionenBase.KeineLiefNachfrage.Immer;
             this.oCbLiefNachfrageHandlingHelper.Value = value;
-            // Only this value ticks the checkbox. Other values never untick it, so the checkbox
-            // can stay set after the value changes.
-            if (value == cylatroWarenlageroptionenBase.KeineLiefNachfrage.Immer)
-            {
-                this.cbIstKeineLiefNachfrage.Checked = true;
-            }
         }
     }
 
