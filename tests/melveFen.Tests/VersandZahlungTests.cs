@@ -364,6 +364,24 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ZahlungsartBearbeiten_ALanguageWithoutName_IsSavedWithAnEmptyName_NotWithItsPlaceholder()
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kSprache, cISO, nStandard FROM tSpracheUsed") ? FakeConnection.Row("kSprache", 1, "cISO", "ger", "nStandard", 1)
+                : sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 0") ? FakeConnection.Row("kSprache", 2, "cNameDeu", "Englisch", "cISO", "eng", "nStandard", 0)
+                : sql.StartsWith("SELECT TOP 0 * FROM tZahlungsartSprache") ? Tabelle("kZahlungsart", "kSprache", "cName", "cPrtString", "cPrtStringVor")
+                : null);
+            using (var form = new ZahlungsartBearbeiten(new ixdaZa { kZahlungsart = 3, cName = "Rechnung" }))
+            {
+                form.Show();
+                Control<Button>(form, "btnSave").PerformClick();
+            }
+
+            // The English row shows "nicht gesetzt" while it has no name.
+            Assert.That(_fake.Updated("tZahlungsartSprache", "cName"), Is.EqualTo(""));
+        }
+
+        [Test]
         public void ShipperAccountManagement_KeepsAnAccountWithoutUserNameUnsaved_AndShowsEachCarriersAccountControl()
         {
             _fake = new FakeConnection((sql, parameters) =>
