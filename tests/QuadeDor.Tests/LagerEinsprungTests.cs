@@ -1021,6 +1021,38 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void WarenlagerLoeschen_WhenBookingTheStockOutFails_StaysOpenWithoutOk()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
+                    return FakeConnection.Row("kWarenLager", 4, "cName", "Halle 2");
+                if (sql.StartsWith("DELETE tWmsInventurlog"))
+                    throw new InvalidOperationException("Verbindung unterbrochen");
+                return null;
+            });
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+
+            using (var dialog = new melveFen.Forms.Einstellungen.Lager.WarenlagerLoeschen(4, Enumerable.Empty<prireTec.classes.solsaTec.cylatroWarenlager>()))
+            {
+                dialog.Show();
+                // The question is answered with its first button, Yes; the booking's end comes back through the message loop.
+                var meldungen = SchliesseDialoge(() =>
+                {
+                    ((Button)dialog.Controls.Find("btnOK", true).Single()).PerformClick();
+                    for (int i = 0; i < 200 && !dialog.Enabled; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                }, meldung => Alle<Button>(meldung).First().PerformClick());
+
+                Assert.That(meldungen, Has.Count.EqualTo(2), "the question and the error");
+                Assert.That(dialog.Enabled && dialog.Visible && dialog.DialogResult == DialogResult.None, Is.True);
+            }
+        }
+
         /// <summary>The controls of a type anywhere in the window.</summary>
         private static IEnumerable<T> Alle<T>(Control parent) where T : Control
         {
