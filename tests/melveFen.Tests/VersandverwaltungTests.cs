@@ -134,6 +134,23 @@ namespace melveFen.Tests
             _meldungen.Received(2).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
         }
 
+        [Test]
+        public void BuyPrimeLabel_AboveTheMaximum_BuysNothingWhenTheUserDeclinesTheQuestion()
+        {
+            // The label costs 19.90, above the configured maximum of 12.50: the user answers the question with No.
+            var kauf = Substitute.For<CYLATRO.Wawi.Amazon.Contracts.PrimeLabels.IPurchasePrimeShippingLabelCommand>();
+            DiContainer.Instance.LoadModules(new[] { new Dienst<CYLATRO.Wawi.Amazon.Contracts.PrimeLabels.IPurchasePrimeShippingLabelCommand>(kauf) });
+            _meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>()).Returns(DialogResult.No);
+            var meldung = Substitute.For<melveFen.Models.MVCModels.Versand.IVersandmeldungenViewModel>();
+            meldung.MessageContent.Returns("Maximum 12.50 EUR, Label 19.90 EUR");
+            meldung.VersandKey.Returns(new CYLATRO.Data.Contracts.Keys.VersandKey(9));
+
+            typeof(Versandverwaltung).GetMethod("ActionBuyPrimeLabelRun", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(new Versandverwaltung(), new object[] { null, new ActionRunEventArgs<IList<melveFen.Models.MVCModels.Versand.IVersandmeldungenViewModel>>(new[] { meldung }) });
+
+            kauf.DidNotReceive().Execute(Arg.Any<int>());
+        }
+
         private sealed class Netzwerk : ModuleBase
         {
             private readonly IFulfillmentNetwork _netzwerk;
