@@ -1,9 +1,18 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.KonfigurationsGruppen;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
 using melveFen.Classes.Tools;
 using melveFen.Forms.KonfigurationsGruppen;
+using melveFen.Forms.KonfigurationsGruppen.Repository;
 using melveFen.Forms.KonfigurationsGruppen.Services;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec.classes.solsaTecOLD;
@@ -102,6 +111,51 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("DELETE FROM tKonfigitemsprache").Count, Is.EqualTo(1));
             Assert.That(fake.Sent("INSERT INTO tKonfigitemsprache"), Is.Empty);
             Assert.That(fake.Inserted("tKonfigitempreis", "fPreis"), Is.EqualTo(1.5));
+        }
+
+        [Test]
+        public void EditKomponenteView_AGrossPriceEnteredAfterChoosingAnotherTaxClass_IsTakenNetAtThatClassesRate()
+        {
+            // Class 1 (19 %) is the standard one; the user picks class 2 (7 %) and enters 107.00 gross for the one customer group.
+            var steuern = Substitute.For<ISteuerermittlungService>();
+            steuern.GetSteuerklassen().Returns(new[] { new Steuerklasse { SteuerklasseKey = new SteuerklasseKey(1), Steuerklassename = "Normal", IstStandard = true },
+                new Steuerklasse { SteuerklasseKey = new SteuerklasseKey(2), Steuerklassename = "Ermäßigt" } });
+            var ermittlung = Substitute.For<ISteuerermittlung>();
+            ermittlung.GetSteuersatzOnly(Arg.Any<SteuerklasseKey>()).Returns(call => call.Arg<SteuerklasseKey>().kSteuerklasse == 2 ? 7m : 19m);
+            steuern.CreateSteuerermittlungForCurrentUser().Returns(ermittlung);
+            var gruppen = Substitute.For<IKundenGruppenRepository>();
+            gruppen.GetKundenGruppen(Arg.Any<ShopKey>()).Returns(new[] { new KundenGruppenObject(1, "Endkunden", null) });
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new Dienste(registrar => { registrar.AddSingleton(steuern); registrar.AddSingleton(gruppen); }) });
+            try
+            {
+                using var dialog = new EditKomponenteView(4);
+                T Feld<T>(string name) => (T)typeof(EditKomponenteView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                typeof(EditKomponenteView).GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+                Feld<System.Windows.Forms.ComboBox>("cbTaxType").SelectedIndex = 1;
+                var zeile = Feld<System.Windows.Forms.ListView>("lvPrice").Items[0];
+                typeof(EditKomponenteView).GetMethod("lvPrice_SubItemEndEditing", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(dialog, new object[] { null, new privaNix.SubItemEndEditingEventArgs(zeile, 1, "107", false) });
+
+                Assert.That(((PreisItemKonfig)zeile.Tag).fVKNetto, Is.EqualTo(100.0).Within(0.001));
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new Dienste(registrar =>
+                {
+                    registrar.RegisterTypeInstance<ISteuerermittlungService, CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern.SteuerermittlungService>();
+                    registrar.RegisterTypeInstance<IKundenGruppenRepository, KundenGruppenRepository>();
+                }) });
+            }
+        }
+
+        private sealed class Dienste : ModuleBase
+        {
+            private readonly System.Action<ITypeRegistrar> _registrieren;
+
+            public Dienste(System.Action<ITypeRegistrar> registrieren) => _registrieren = registrieren;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => _registrieren(typeRegistrar);
         }
     }
 }
