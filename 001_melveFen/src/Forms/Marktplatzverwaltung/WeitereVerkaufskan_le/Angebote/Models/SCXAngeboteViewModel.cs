@@ -235,9 +235,9 @@ public class SCXAngeboteViewModel : ViewModelBase<SCXAngeboteBase>, IListViewCus
             throw new InvalidOperationException("Objekt vom Typ SCXAngeboteViewModel erwartet!");
         }
 
-        // Two offers match only when both the offer number and the channel are equal; 0 means
-        // equal, 1 means different, with no ordering.
-        return kOffer == scxAngebotBase.kOffer && Channel == scxAngebotBase.Channel ? 0 : 1;
+        // Orders by offer number, then by channel: 0 only when both are equal.
+        var vergleich = kOffer.CompareTo(scxAngebotBase.kOffer);
+        return vergleich != 0 ? vergleich : string.CompareOrdinal(Channel, scxAngebotBase.Channel);
     }
 
     public void BeforeRender(ListViewRenderArgs args)
