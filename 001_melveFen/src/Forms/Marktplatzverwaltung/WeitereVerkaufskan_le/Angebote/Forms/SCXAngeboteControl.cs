@@ -407,14 +407,20 @@ namespace melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Fo
         }
 
         /// <summary>
-        /// Only the designer container is disposed here; the async data managers and the
-        /// cancellation source are not released by this method.
+        /// Disposes the designer container and the async data managers; the cancellation source
+        /// is not released by this method.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
+            }
+
+            if (disposing)
+            {
+                this._listViewAsyncDataManager?.Dispose();
+                this._angeboteFehlerAsyncDataManager?.Dispose();
             }
 
             base.Dispose(disposing);
