@@ -17,6 +17,10 @@ partial class SCXWichtigeEreignisseControl
         {
             components.Dispose();
         }
+
+        if (disposing)
+            _listViewAsyncDataManager?.Dispose();
+
         base.Dispose(disposing);
     }
 
