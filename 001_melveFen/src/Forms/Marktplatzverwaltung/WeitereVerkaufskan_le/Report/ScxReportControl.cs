@@ -85,6 +85,10 @@ namespace melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Report
             {
                 components.Dispose();
             }
+
+            if (disposing)
+                listViewDataManager?.Dispose();
+
             base.Dispose(disposing);
         }
 
