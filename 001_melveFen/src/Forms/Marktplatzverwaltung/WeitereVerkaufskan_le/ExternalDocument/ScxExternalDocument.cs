@@ -38,10 +38,9 @@ public class ScxExternalDocument : System.Windows.Forms.UserControl
             if (!Equals(_model, value))
             {
                 _model = value;
-                // DataContext and Content both take the view model; value must not be null, since
-                // it is dereferenced here.
-                _wpfContent.DataContext = value.ViewModel;
-                _wpfContent.Content     = value.ViewModel;
+                // DataContext and Content both take the view model; a null model clears them.
+                _wpfContent.DataContext = value?.ViewModel;
+                _wpfContent.Content     = value?.ViewModel;
             }
         }
     }
