@@ -83,7 +83,8 @@ namespace melveFen.Forms.KonfigurationsGruppen
         }
 
         /// <summary>
-        /// Runs once, from the Shown event wired in InitializeComponent.
+        /// Runs from the Shown event wired in InitializeComponent, and from InitializeLocalizations
+        /// once the handle exists.
         /// </summary>
         private void Init(object sender, EventArgs e)
         {

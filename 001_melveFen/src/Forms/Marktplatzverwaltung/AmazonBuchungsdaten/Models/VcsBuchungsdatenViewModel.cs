@@ -223,8 +223,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models
         }
 
         /// <summary>
-        /// Only equality is meaningful here: same Identifier (ordinal, case-sensitive) and same
-        /// UserId give 0, everything else gives 1, so this does not define an ordering.
+        /// Orders by Identifier (ordinal, case-sensitive), then by UserId; only the same Identifier
+        /// and UserId give 0.
         /// </summary>
         public int CompareTo(object obj)
         {

@@ -285,8 +285,7 @@ public class VcsLiteBuchungsdatenViewModel : ViewModelBase<VcsLiteBuchungsdatenB
     
     /// <summary>
     /// Equality needs both the ordinal Identifier match and the same UserId. Every other pair
-    /// returns 1, never -1, so this gives no ordering and only tells equal from unequal. Identifier
-    /// being null throws here.
+    /// is ordered by Identifier, then by UserId.
     /// </summary>
     public int CompareTo(object obj)
     {

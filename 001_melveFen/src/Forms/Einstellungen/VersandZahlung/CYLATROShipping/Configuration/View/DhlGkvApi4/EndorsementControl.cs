@@ -52,8 +52,7 @@ public class EndorsementControl : ValidatableControlBase, ILocalizable
         get => this._binder.DataSource!;
         set
         {
-            // Reassigning the same model would rebuild the combo list and add the binding again,
-            // so it is skipped.
+            // Reassigning the same model is skipped.
             if (ReferenceEquals(this._binder.DataSource, value))
             {
                 return;
