@@ -559,7 +559,7 @@ namespace melveFen.Forms.Statistik
 
         private void BtnRemoveKunde_Click(object sender, EventArgs e)
         {
-            foreach (int index in ((ListView)propertyKunde).SelectedIndices)
+            foreach (int index in ((ListView)propertyKunde).SelectedIndices.Cast<int>().OrderByDescending(i => i).ToList())
             {
                 propertyKunde.RemoveDataObject(index);
             }
