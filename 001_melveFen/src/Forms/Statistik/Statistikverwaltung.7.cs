@@ -430,12 +430,12 @@ namespace melveFen.Forms.Statistik
                 this.F5B8ldI0P9j(null, null);
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
                 saveFileDialog.RestoreDirectory = true;
-                // The metainfo is cleared so it is not written into the exported JSON.
-                this.StatistikVorlage.SetValue("cMetainfo", null);
                 saveFileDialog.RestoreDirectory = true;
                 saveFileDialog.Filter = prireTec.cylatroFunctions.getTranslatedText("VorlagenForm");
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
+                    // The metainfo is cleared so it is not written into the exported JSON.
+                    this.StatistikVorlage.SetValue("cMetainfo", null);
                     System.IO.StreamWriter streamWriter = System.IO.File.CreateText(saveFileDialog.FileName);
                     streamWriter.WriteLine(JsonConvert.SerializeObject(this.StatistikVorlage));
                     streamWriter.Close();
@@ -532,9 +532,9 @@ namespace melveFen.Forms.Statistik
                 TreeNode treeNode = e.Data.GetData(typeof(TreeNode)) as TreeNode;
                 // A drop is allowed only on a node that is not the root folder and whose folder
                 // key differs from the dragged template's folder, so a template cannot be dropped
-                // onto its own folder. The node's Tag is cast to a folder and the dragged Tag to a
-                // template, so both casts assume those Tag types.
-                if (nodeAt != null && nodeAt.Text != prireTec.classes.solsaTec.cylatroStatistikvorlageordnerList.VorlageOrdnerNamen[prireTec.classes.solsaTec.cylatroStatistikvorlageordnerList.VorlageOrdner.Root] && ((prireTec.classes.solsaTec.cylatroStatistikvorlageordner)nodeAt.Tag).kStatistikVorlageOrdner != ((prireTec.classes.solsaTec.cylatroStatistikvorlage)treeNode.Tag).kStatistikVorlageOrdner)
+                // onto its own folder. The node's Tag must be a folder, and the dragged Tag is cast
+                // to a template, so that cast assumes that Tag type.
+                if (nodeAt != null && nodeAt.Text != prireTec.classes.solsaTec.cylatroStatistikvorlageordnerList.VorlageOrdnerNamen[prireTec.classes.solsaTec.cylatroStatistikvorlageordnerList.VorlageOrdner.Root] && nodeAt.Tag is prireTec.classes.solsaTec.cylatroStatistikvorlageordner && ((prireTec.classes.solsaTec.cylatroStatistikvorlageordner)nodeAt.Tag).kStatistikVorlageOrdner != ((prireTec.classes.solsaTec.cylatroStatistikvorlage)treeNode.Tag).kStatistikVorlageOrdner)
                 {
                     e.Effect = this.wjF8zlCfwSC;
                     return;
