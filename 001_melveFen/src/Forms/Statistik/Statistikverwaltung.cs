@@ -25,7 +25,8 @@ public partial class Statistikverwaltung : talteNor.cylatroForm.cylatroForm
             {
                 // The fixed path is overwritten on each export, not appended to. The using block
                 // flushes and closes the file even if a later step throws. A missing C:/Temp
-                // folder makes the constructor throw before anything is written.
+                // folder is created before the file is opened.
+                Directory.CreateDirectory("C:/Temp");
                 using (TextWriter textWriter = new StreamWriter("C:/Temp/Statistik.sql"))
                 {
                     List<string> list = new List<string>();
@@ -50,14 +51,14 @@ public partial class Statistikverwaltung : talteNor.cylatroForm.cylatroForm
                     System.Diagnostics.Debug.WriteLine("Insert Statistik Bericht-Finanzen");
                     // The fixed setup statements come after all template statements, in this
                     // order.
-                    textWriter.WriteLine("EXISTS(select *\r\nfrom tStatistikVorlage\r\nwhere kStatistikVorlageKategorie = 1 and\r\nnBenutzerdefiniert = 1 and\r\ncKurzbezeichnung = 'Finanzdaten')\r\ninsert into dbo.tStatistikVorlage(kSprache, kBenutzerExternal, kStatistikVorlageMaster, kStatistikVorlageKategorie, dIndaten, dGeaendertIndaten, cBereich, cKey, cSQL, cInfotext, cGroessenstufe, cVerfuegbarBei, cKurzbezeichnung, cBeschreibung, cVersion, nBenutzerdefiniert, nId, fPositionX, fPositionY, dErstelltIndaten, dGeaendertIndaten)\r\nvalues");
+                    textWriter.WriteLine("EXISTS(select *\r\nfrom tStatistikVorlage\r\nwhere kStatistikVorlageKategorie = 1 and\r\nnBenutzerdefiniert = 1 and\r\ncKurzbezeichnung = 'Finanzdaten')\r\ninsert into dbo.tStatistikVorlage(kSprache, kBenutzerExternal, kStatistikVorlageMaster, kStatistikVorlageKategorie, dIndaten, dGeaendertIndaten, cBereich, cKey, cSQL, cInfotext, cGroessenstufe, cVerfuegbarBei, cKurzbezeichnung, cBeschreibung, cVersion, nBenutzerdefiniert, nId, fPositionX, fPositionY, dErstelltIndaten)\r\nvalues");
                     foreach (string text3 in list)
                     {
                         textWriter.WriteLine(text3);
                     }
                     textWriter.WriteLine("");
                     textWriter.WriteLine("");
-                    textWriter.WriteLine("EXISTS(Select *\r\nfrom tStatistikVorlage\r\nwhere kStatistikVorlageKategorie = 1 and\r\nnBenutzerdefiniert = 1 and cKurzbezeichnung =\r\n'Finanzdaten')\r\nInsert into tStatistikVorlage\r\n(kSprache, kBenutzerExternal, kStatistikVorlageMaster, kStatistikVorlageKategorie, dIndaten, dGeaendertIndaten, cBereich, cKey, cSQL, cInfotext, cGroessenstufe, cVerfuegbarBei, cKurzbezeichnung, cBeschreibung, cVersion, nBenutzerdefiniert, nId, fPositionX, fPositionY, dErstelltIndaten, dGeaendertIndaten)\r\nVALUES");
+                    textWriter.WriteLine("EXISTS(Select *\r\nfrom tStatistikVorlage\r\nwhere kStatistikVorlageKategorie = 1 and\r\nnBenutzerdefiniert = 1 and cKurzbezeichnung =\r\n'Finanzdaten')\r\nInsert into tStatistikVorlage\r\n(kSprache, kBenutzerExternal, kStatistikVorlageMaster, kStatistikVorlageKategorie, dIndaten, dGeaendertIndaten, cBereich, cKey, cSQL, cInfotext, cGroessenstufe, cVerfuegbarBei, cKurzbezeichnung, cBeschreibung, cVersion, nBenutzerdefiniert, nId, fPositionX, fPositionY, dErstelltIndaten)\r\nVALUES");
                     foreach (string text4 in list2)
                     {
                         textWriter.WriteLine(text4);
