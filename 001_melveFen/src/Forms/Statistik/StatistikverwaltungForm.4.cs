@@ -397,6 +397,7 @@ namespace melveFen.Forms.Statistik
             // selection.
             if (artikelBrowser.DialogResult != DialogResult.OK)
             {
+                artikelBrowser.Dispose();
                 return;
             }
             // Variation parents are never stored themselves. Their child items take their place,
@@ -427,6 +428,7 @@ namespace melveFen.Forms.Statistik
             // drops the earlier selection.
             lvArtikelAuswahl.setDataObjectList(l, false);
             lvArtikelAuswahl.refreshData(false);
+            artikelBrowser.Dispose();
         }
 
         private void btnArtikelAuswahlDelete_Click(object sender, EventArgs e)
@@ -496,6 +498,7 @@ namespace melveFen.Forms.Statistik
                 lvKundenAuswahl.setDataObjectList(kundenBrowser.SelectedKunden, false);
                 lvKundenAuswahl.refreshData(false);
             }
+            kundenBrowser.Dispose();
         }
 
         /// <summary>
@@ -503,7 +506,7 @@ namespace melveFen.Forms.Statistik
         /// </summary>
         private void btnKundenAuswahlDelete_Click(object sender, EventArgs e)
         {
-            foreach (int i in lvKundenAuswahl.SelectedIndices)
+            foreach (int i in lvKundenAuswahl.SelectedIndices.Cast<int>().OrderByDescending(x => x).ToList())
             {
                 lvKundenAuswahl.RemoveDataObject(i);
             }
