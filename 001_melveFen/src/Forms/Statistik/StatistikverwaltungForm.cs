@@ -78,6 +78,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (i == 0 ? "" : ", ") + ((cylatroObject)this.lvKundenAuswahl.Items[i].Tag).GetIdentificationValue();
                         i++;
                     }
+                    if (this.lvKundenAuswahl.Items.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += "))";
                     ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLWheres.Add(value);
                 }
@@ -108,6 +112,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "" : ", ") + ((cylatroKundengruppe)chkboxItem.Object).kKundenGruppe;
                         isFirst = false;
                     }
+                    if (this.clbKundenGruppen.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += "))";
                     ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLWheres.Add(value);
                 }
@@ -136,6 +144,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "" : ", ") + ((cylatroKundenkategorie)chkboxItem.Object).kKundenKategorie;
                         isFirst = false;
                     }
+                    if (this.clbKundenKategorien.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += "))";
                     ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLWheres.Add(value);
                 }
@@ -157,12 +169,16 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "'" : ", '") + EscapeText(((cylatroLand)chkboxItem.Object).cISO) + "'";
                         isFirst = false;
                     }
+                    if (this.clbLieferadresseLaender.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += "))";
                     ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLWheres.Add(value);
                 }
             }
-            // Both this block and the delivery address block join tland. When both are active for
-            // the same type, the join list holds two tland joins under the same name.
+            // This block joins tland under its own alias, so it can be active together with the
+            // delivery address block.
             if (!this.rbRechnungsadresseLandAlle.Checked)
             {
                 if ((this.rbRechnungsadresseLandAuswahlAusschließen.Checked && this.clbRechnungsadresseLaender.CheckedItems.Count > 0) || this.rbRechnungsadresseLandNurAuswahl.Checked)
@@ -171,19 +187,23 @@ namespace melveFen.Forms.Statistik
                         Auswertung.kStatistikAuswertungstyp == cylatroStatistikauswertungstypBase.Auswertungstyp.Einstellungen_GutschriftenNachVerkauf)
                     {
                         ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLJoins.Add((this.rbRechnungsadresseLandAuswahlAusschließen.Checked && this.cbX.Text.ToUpper().IndexOf("TOP") < 0 ? "LEFT " : "") + "JOIN trechnungsadresse ON tgutschrift.kRechnungsAdresse = trechnungsadresse.kRechnungsAdresse");
-                        ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLJoins.Add((this.rbRechnungsadresseLandAuswahlAusschließen.Checked && this.cbX.Text.ToUpper().IndexOf("TOP") < 0 ? "LEFT " : "") + "JOIN tland ON trechnungsadresse.cISO = tland.cISO");
+                        ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLJoins.Add((this.rbRechnungsadresseLandAuswahlAusschließen.Checked && this.cbX.Text.ToUpper().IndexOf("TOP") < 0 ? "LEFT " : "") + "JOIN tland AS tRechnungsland ON trechnungsadresse.cISO = tRechnungsland.cISO");
                     }
                     else
                     {
                         ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLJoins.Add("JOIN trechnungsadresse ON tbestellung.kRechnungsAdresse = trechnungsadresse.kRechnungsAdresse");
-                        ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLJoins.Add("JOIN tland ON trechnungsadresse.cISO = tland.cISO");
+                        ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLJoins.Add("JOIN tland AS tRechnungsland ON trechnungsadresse.cISO = tRechnungsland.cISO");
                     }
-                    value = "(tland.cISO " + (this.rbRechnungsadresseLandNurAuswahl.Checked ? "IN (" : "NOT IN (");
+                    value = "(tRechnungsland.cISO " + (this.rbRechnungsadresseLandNurAuswahl.Checked ? "IN (" : "NOT IN (");
                     isFirst = true;
                     foreach (cylatroClbItem chkboxItem in this.clbRechnungsadresseLaender.CheckedItems)
                     {
                         value = value + (isFirst ? "'" : ", '") + EscapeText(((cylatroLand)chkboxItem.Object).cISO) + "'";
                         isFirst = false;
+                    }
+                    if (this.clbRechnungsadresseLaender.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
                     }
                     value += "))";
                     ((cylatroStatistikControlTab)this.tpKunden.Tag).SQLWheres.Add(value);
@@ -217,6 +237,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "'" : ", '") + ((cylatroFirma)chkboxItem.Object).kFirma + "'";
                         isFirst = false;
                     }
+                    if (this.clbFirmen.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += (this.rbFirmaAuswahlAusschließen.Checked ? ") OR tfirma.kFirma IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
                 }
@@ -236,6 +260,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "'" : ", '") + ((drameTor)chkboxItem.Object).kShop + "'";
                         isFirst = false;
                     }
+                    if (this.clbShops.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += (this.rbShopsAuswahlAusschließen.Checked ? ") OR tShop.kShop IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
                 }
@@ -252,6 +280,10 @@ namespace melveFen.Forms.Statistik
                     {
                         value = value + (isFirst ? "'" : ", '") + ((cylatroPlattform)chkboxItem.Object).nPlattform + "'";
                         isFirst = false;
+                    }
+                    if (this.clbPlattformen.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
                     }
                     value += (this.rbPlattformenAuswahlAusschließen.Checked ? ") OR tPlattform.nPlattform IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
@@ -277,6 +309,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "'" : ", '") + ((cylatroSprachen)chkboxItem.Object).kSprache + "'";
                         isFirst = false;
                     }
+                    if (this.clbSprachen.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += (this.rbSprachenAuswahlAusschließen.Checked ? ") OR tSprachen.kSprache IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
                 }
@@ -294,6 +330,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "'" : ", '") + ((cylatroBestellungcolor)chkboxItem.Object).kColor + "'";
                         isFirst = false;
                     }
+                    if (this.clbFarbkodierungen.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += (this.rbFarbkodierungenAuswahlAusschließen.Checked ? ") OR tBestellungColor.kColor IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
                 }
@@ -310,6 +350,10 @@ namespace melveFen.Forms.Statistik
                     {
                         value = value + (isFirst ? "'" : ", '") + ((cylatroVersandart)chkboxItem.Object).kVersandArt + "'";
                         isFirst = false;
+                    }
+                    if (this.clbVersandarten.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
                     }
                     value += (this.rbVersandartAuswahlAusschließen.Checked ? ") OR tversandart.kVersandArt IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
@@ -337,6 +381,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "'" : ", '") + ((cylatroBenutzer)chkboxItem.Object).kBenutzer + "'";
                         isFirst = false;
                     }
+                    if (this.clbBenutzer.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += (this.rbBenutzerAuswahlAusschließen.Checked ? ") OR tbenutzer.kBenutzer IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
                 }
@@ -353,6 +401,10 @@ namespace melveFen.Forms.Statistik
                     {
                         value = value + (isFirst ? "'" : ", '") + ((ixdaZa)chkboxItem.Object).kZahlungsart + "'";
                         isFirst = false;
+                    }
+                    if (this.clbZahlungsarten.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
                     }
                     value += (this.rbZahlungsartenAuswahlAusschließen.Checked ? ") OR tZahlungsart.kZahlungsart IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
@@ -404,6 +456,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "'" : ", '") + ((cylatroEbay_user)chkboxItem.Object).kEbayuser + "'";
                         isFirst = false;
                     }
+                    if (this.clbEbayAccounts.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += (this.rbEbayAccountsAuswahlAusschließen.Checked ? ") OR vEbayUserBestellungen.kEbayuser IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
                 }
@@ -421,6 +477,10 @@ namespace melveFen.Forms.Statistik
                     {
                         value = value + (isFirst ? "'" : ", '") + ((miroDex)chkboxItem.Object).kUser + "'";
                         isFirst = false;
+                    }
+                    if (this.clbAmazonAccounts.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
                     }
                     value += (this.rbAmazonAccountsAuswahlAusschließen.Checked ? ") OR pf_user.kUser IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpBestellung.Tag).SQLWheres.Add(value);
@@ -444,6 +504,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "'" : ", '") + ((cylatroLieferant)chkboxItem.Object).kLieferant + "'";
                         isFirst = false;
                     }
+                    if (this.clbEinkaufLieferanten.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += (this.rbEinkaufLieferantenAuswahlAusschliessen.Checked ? ") OR tlieferant.kLieferant IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpEinkauf.Tag).SQLWheres.Add(value);
                 }
@@ -461,6 +525,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (isFirst ? "'" : ", '") + ((cylatroWarenlager)chkboxItem.Object).kWarenLager + "'";
                         isFirst = false;
                     }
+                    if (this.clbEinkaufLaeger.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += (this.rbEinkaufLaegerAuswahlAusschließen.Checked ? ") OR tWarenLager.kWarenLager IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpEinkauf.Tag).SQLWheres.Add(value);
                 }
@@ -477,6 +545,10 @@ namespace melveFen.Forms.Statistik
                     {
                         value = value + (isFirst ? "'" : ", '") + ((cylatroFirma)chkboxItem.Object).kFirma + "'";
                         isFirst = false;
+                    }
+                    if (this.clbEinkaufFirmen.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
                     }
                     value += (this.rbEinkaufFirmenAuswahlAusschließen.Checked ? ") OR tfirma.kFirma IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpEinkauf.Tag).SQLWheres.Add(value);
@@ -513,6 +585,10 @@ namespace melveFen.Forms.Statistik
                     value = value + (isFirst ? "'" : ", '") + ((cylatroSprachen)chkboxItem.Object).kSprache + "'";
                     isFirst = false;
                 }
+                if (this.clbEinkaufSprachen.CheckedItems.Count == 0)
+                {
+                    value += "NULL";
+                }
                 value += (this.rbEinkaufSprachenAuswahlAusschließen.Checked ? ") OR tSprachen.kSprache IS NULL)" : "))");
                 ((cylatroStatistikControlTab)this.tpEinkauf.Tag).SQLWheres.Add(value);
             }
@@ -526,6 +602,10 @@ namespace melveFen.Forms.Statistik
                 {
                     value = value + (isFirst ? "'" : ", '") + ((cylatroBenutzer)chkboxItem.Object).kBenutzer + "'";
                     isFirst = false;
+                }
+                if (this.clbEinkaufBenutzer.CheckedItems.Count == 0)
+                {
+                    value += "NULL";
                 }
                 value += (this.rbEinkaufBenutzerAuswahlAusschließen.Checked ? ") OR tbenutzer.kBenutzer IS NULL)" : "))");
                 ((cylatroStatistikControlTab)this.tpEinkauf.Tag).SQLWheres.Add(value);
@@ -559,6 +639,10 @@ namespace melveFen.Forms.Statistik
                         value = value + (i == 0 ? "" : ", ") + ((cylatroObject)this.lvArtikelAuswahl.Items[i].Tag).GetIdentificationValue();
                         i++;
                     }
+                    if (this.lvArtikelAuswahl.Items.Count == 0)
+                    {
+                        value += "NULL";
+                    }
                     value += (this.rbArtikelAuswahlAuswahlAusschließen.Checked ? ") OR tartikel.kArtikel IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpArtikel.Tag).SQLWheres.Add(value);
                 }
@@ -584,6 +668,10 @@ namespace melveFen.Forms.Statistik
                     {
                         value = value + (isFirst ? "'" : ", '") + ((cylatroWarengruppe)chkboxItem.Object).kWarengruppe + "'";
                         isFirst = false;
+                    }
+                    if (this.clbWarengruppen.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
                     }
                     value += (this.rbWarengruppenAuswahlAusschließen.Checked ? ") OR tWarengruppe.kWarengruppe IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpArtikel.Tag).SQLWheres.Add(value);
@@ -615,6 +703,10 @@ namespace melveFen.Forms.Statistik
                     {
                         value = value + (isFirst ? "'" : ", '") + EscapeText(((cylatroHersteller)chkboxItem.Object).kHersteller.ToString()) + "'";
                         isFirst = false;
+                    }
+                    if (this.clbHersteller.CheckedItems.Count == 0)
+                    {
+                        value += "NULL";
                     }
                     value += (this.rbHerstellerAuswahlAusschließen.Checked ? $") OR {notNullCheck} IS NULL)" : "))");
                     ((cylatroStatistikControlTab)this.tpArtikel.Tag).SQLWheres.Add(value);
@@ -658,8 +750,8 @@ namespace melveFen.Forms.Statistik
                     ((cylatroStatistikControlTab)this.tpArtikel.Tag).SQLWheres.Add(this.rbArtikeltypAuswahlNurStueckliste.Checked ? "(tArtikel.kStueckliste > 0)" : "(tArtikel.kStueckliste = 0)");
                 }
             }
-            // The return states filter has no empty-selection check. When nothing is checked, the
-            // IN list is left with no values.
+            // When nothing is checked, the return states filter writes NULL into the IN list, and
+            // excluding nothing adds no condition.
             if (!this.rbAlleArtikelzuständeBerücksichtigen.Checked)
             {
                 foreach (cylatroStatistikControlTab objStatistikControlTab in Auswertung.StatistikControlTabs)
@@ -681,10 +773,17 @@ namespace melveFen.Forms.Statistik
                     value = value + (isFirst ? "'" : ", '") + objZust.kZustand + "'";
                     isFirst = false;
                 }
+                if (this.clbArtikelzustände.CheckedItems.Count == 0)
+                {
+                    value += "NULL";
+                }
                 // Here the IS NULL branch depends on "Nur ausgewählte" not being checked, rather
                 // than on an exclude button.
                 value += (!this.rbNurAusgewählteArtikelzuständeBerücksichtigen.Checked ? ") OR tRMRetourePos.kZustand IS NULL)" : "))");
-                ((cylatroStatistikControlTab)this.tpArtikel.Tag).SQLWheres.Add(value);
+                if (this.clbArtikelzustände.CheckedItems.Count > 0 || this.rbNurAusgewählteArtikelzuständeBerücksichtigen.Checked)
+                {
+                    ((cylatroStatistikControlTab)this.tpArtikel.Tag).SQLWheres.Add(value);
+                }
             }
             #endregion
 
@@ -842,7 +941,7 @@ namespace melveFen.Forms.Statistik
                 i = 0;
                 // Headers come from the properties of the first pivot row only, and the loop stops
                 // after it. Header indexes start at 1.
-                foreach (cylatroObject pivotRow in newStatistikVorlage.getPivotRows())
+                foreach (cylatroObject pivotRow in newStatistikVorlage?.getPivotRows() ?? new cylatroObjectList<cylatroObject>())
                 {
                     foreach (var propInfo in pivotRow.GetProperties())
                     {
@@ -912,7 +1011,10 @@ namespace melveFen.Forms.Statistik
             this.tbZusammenfassung.Text = this.Zusammenfassung;
 
             // The loaded template's name is copied again here, after the summary text is set.
-            newStatistikVorlage.cName = this.StatistikVorlage.cName;
+            if (newStatistikVorlage != null && this.StatistikVorlage != null)
+            {
+                newStatistikVorlage.cName = this.StatistikVorlage.cName;
+            }
 
             // The result is remembered as the current template for the next run's log and for
             // later actions on this form.
