@@ -88,7 +88,7 @@ namespace melveFen.Forms.Statistik.TypStatistiken
 
         /// <summary>
         /// Write-only switch for the controls this panel owns. ZeigeErgebnisseAn and ZeigeFehlerAn
-        /// turn it back on, but neither resets DataSource.CanExecute.
+        /// turn it back on, together with DataSource.CanExecute.
         /// </summary>
         private bool CanExecute
         {
@@ -284,6 +284,7 @@ namespace melveFen.Forms.Statistik.TypStatistiken
         private void ZeigeFehlerAn(AggregateException exception)
         {
             CanExecute = true;
+            DataSource.CanExecute = true;
             lblProgressText.Visible= false;
             pbProgress.Visible = false;
             this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowError(exception);
@@ -292,6 +293,7 @@ namespace melveFen.Forms.Statistik.TypStatistiken
         private void ZeigeErgebnisseAn(Dictionary<SubStatistikVorlage, MatrixList> werte)
         {
             CanExecute = true;
+            DataSource.CanExecute = true;
             // Anzeigen der Ergebnisse
             foreach (var pair in werte)
             {
@@ -373,7 +375,7 @@ namespace melveFen.Forms.Statistik.TypStatistiken
             tabControl1.TabPages.Add(tabPage);
 
             // The map from template to tab is the only lookup for charts. EntferneChart removes
-            // the page from the TabControl but leaves the entry in the map.
+            // the page from the TabControl and the entry from the map, and disposes the page.
             _tappages.AddOrSet(model, tabPage);
         }
 
@@ -384,6 +386,8 @@ namespace melveFen.Forms.Statistik.TypStatistiken
             if (page != null)
             {
                 tabControl1.TabPages.Remove(page);
+                _tappages.Remove(model);
+                page.Dispose();
             }
         }
 
