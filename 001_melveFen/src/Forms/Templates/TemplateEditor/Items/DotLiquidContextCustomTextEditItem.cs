@@ -151,6 +151,11 @@ namespace melveFen.Forms.Templates.TemplateEditor.Items
                         nodeLabelEditEventArgs.CancelEdit = true;
                     }
                 }
+                else
+                {
+                    // The cleaned name matches the current one, so the node keeps its label.
+                    nodeLabelEditEventArgs.CancelEdit = true;
+                }
             }
         }
     }
