@@ -31,10 +31,10 @@ namespace melveFen.Forms.Templates.TemplateEditor.Items
                 {
                     _ebayItem = ebayRenderData.Vorgang as EbayItem;
                     TreeNode selected = toolStripMenuItem.Tag as TreeNode;
-                    if (selected != null)
+                    if (selected != null && _ebayItem != null)
                     {
-                        // _ebayItem is null when Vorgang is no EbayItem, and this line then
-                        // throws.
+                        // _ebayItem is null when Vorgang is no EbayItem, and nothing is then
+                        // deleted.
                         _ebayItem.TexteFactory.HtmlTemplateTagRepository.DeleteText(selected.Name);
                         // Assumes the node has a parent; a root node has none.
                         selected.Parent.Nodes.Remove(selected);
