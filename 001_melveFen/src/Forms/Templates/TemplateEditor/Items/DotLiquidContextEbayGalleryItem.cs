@@ -18,6 +18,7 @@ namespace melveFen.Forms.Templates.TemplateEditor.Items
         public override Dictionary<DotLiquidToolStripItem, Func<object>> GetToolStripCodeSnippets(Type type,
             IRenderData renderData)
         {
+            ToolStripCodeSnippets = new Dictionary<DotLiquidToolStripItem, Func<object>>();
             var code = renderData.Variables.Get("Vorgang");
             var constructorInfo = type.GetConstructor(new[] { code.GetType(), });
             if (constructorInfo != null)
@@ -33,8 +34,6 @@ namespace melveFen.Forms.Templates.TemplateEditor.Items
                 foreach (KeyValuePair<DotLiquidToolStripItem, Func<object>> dotLiquidToolStripItem in classinstance
                              .CodeBlocks)
                 {
-                    // Adds to the shared snippet list without clearing it first, so a second call
-                    // with the same keys throws on a duplicate key.
                     ToolStripCodeSnippets.Add(dotLiquidToolStripItem.Key, dotLiquidToolStripItem.Value);
                 }
             }
