@@ -53,29 +53,32 @@ namespace melveFen.Forms.Templates.TemplateEditor
         {
             richTextBox.Text = @"Aktualisiere Vorschau ...";
 
-            // Rendering runs on a thread-pool thread and reads m_sPlainText, m_oTemplate and
-            // RenderData directly, not copies. A setter called while a task is still running can
-            // change what that task renders.
+            // Rendering runs on a thread-pool thread and works on copies of m_sPlainText and
+            // m_oTemplate, but reads RenderData directly. A setter called while a task is still
+            // running can change the render data that task uses.
+            var sPlainText = m_sPlainText;
+            var oTemplate  = m_oTemplate;
+            var nVersion   = ++m_nPreviewVersion;
             var oTask = new Task<PreviewResult>(() =>
                                                      {
                                                          string sResult;
 
-                                                         if (m_sPlainText != null && RenderData != null)
+                                                         if (sPlainText != null && RenderData != null)
                                                          {
                                                              try
                                                              {
                                                                  // The parsed template is cached and reused until the
                                                                  // Text setter resets it to null. Changing only
                                                                  // RenderData renders again without parsing again.
-                                                                 if (m_oTemplate == null)
-                                                                     m_oTemplate = new Template(m_sPlainText);
+                                                                 if (oTemplate == null)
+                                                                     oTemplate = new Template(sPlainText);
 
                                                                  // When Render returns false, the partial output is
                                                                  // still shown along with the template's errors.
-                                                                 if (m_oTemplate.Render(RenderData, out sResult))
+                                                                 if (oTemplate.Render(RenderData, out sResult))
                                                                      return new PreviewResult(sResult, Enumerable.Empty<System.Exception>());
                                                                  else
-                                                                     return new PreviewResult(sResult, m_oTemplate.Errors);
+                                                                     return new PreviewResult(sResult, oTemplate.Errors);
                                                              }
                                                              catch (System.Exception e)
                                                              {
@@ -91,10 +94,14 @@ namespace melveFen.Forms.Templates.TemplateEditor
                                                      });
 
             // The continuation runs on the UI synchronization context, so it can touch controls.
-            // This requires UpdatePreview to be called from the UI thread. Overlapping updates can
-            // finish out of order, and the last one to finish is what stays on screen.
+            // This requires UpdatePreview to be called from the UI thread. Only the most recently
+            // started update is shown; results of older updates are discarded.
             oTask.ContinueWith(t =>
                                {
+                                   if (nVersion != m_nPreviewVersion)
+                                       return;
+
+                                   m_oTemplate = oTemplate;
                                    errorControl.Header = "Vorschau-Fehler";
                                    richTextBox.Text    = t.Result.Text;
 
@@ -157,5 +164,6 @@ namespace melveFen.Forms.Templates.TemplateEditor
         private Template                m_oTemplate;
         private IRenderData             m_oRenderData;
         private string                  m_sPlainText;
+        private int                     m_nPreviewVersion;
     }
 }
