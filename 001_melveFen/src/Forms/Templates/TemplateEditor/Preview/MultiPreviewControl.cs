@@ -226,6 +226,8 @@ namespace melveFen.Forms.Templates.TemplateEditor.Preview
                 // not render itself.
                 if (_fullScreenForm != null)
                     _fullScreenForm.RenderedText = RenderedText;
+
+                OnValueChanged();
             }
         }
 
