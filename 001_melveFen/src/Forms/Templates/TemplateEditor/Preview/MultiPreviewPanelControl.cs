@@ -155,8 +155,8 @@ namespace melveFen.Forms.Templates.TemplateEditor.Preview
             _cancellationTokenSource = new CancellationTokenSource();
             var token = _cancellationTokenSource.Token;
 
-            _renderTask = _renderTask.ContinueWith(task => SetRenderRunning(), token, TaskContinuationOptions.None, _schedulerUi)
-                                     .ContinueWith(task => Render(Value, token), token, TaskContinuationOptions.None, _schedulerBackground)
+            _renderTask = _renderTask.ContinueWith(task => SetRenderRunning(), token, TaskContinuationOptions.LazyCancellation, _schedulerUi)
+                                     .ContinueWith(task => Render(Value, token), token, TaskContinuationOptions.LazyCancellation, _schedulerBackground)
                                      .ContinueWith(task =>
                                                    {
                                                        if(task.IsFaulted)
@@ -175,7 +175,7 @@ namespace melveFen.Forms.Templates.TemplateEditor.Preview
                                                        }
 
                                                        SetRenderResult(task.Result);
-                                                   }, token, TaskContinuationOptions.None, _schedulerUi);
+                                                   }, token, TaskContinuationOptions.LazyCancellation, _schedulerUi);
         }
 
         private void SetRenderRunning()
