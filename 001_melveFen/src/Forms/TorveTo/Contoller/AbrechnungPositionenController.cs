@@ -196,6 +196,13 @@ namespace melveFen.Forms.TorveTo.Contoller
                 EinzelnachweisController.InitDatasource(DetailsControl.Datasource.AbrechnungPos, _bestellungVorhanden);
                 EinzelnachweisController.Datasource.DataChanged += DatasourceOnDataChanged;
             }
+            else
+            {
+                // No position selected, so the entry list is cleared with position 0.
+                EinzelnachweisController.Datasource.DataChanged -= DatasourceOnDataChanged;
+                EinzelnachweisController.InitDatasource(0, false);
+                EinzelnachweisController.Datasource.DataChanged += DatasourceOnDataChanged;
+            }
         }
 
         /// <summary>
