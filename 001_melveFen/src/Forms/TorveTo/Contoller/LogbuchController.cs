@@ -197,11 +197,11 @@ namespace melveFen.Forms.TorveTo.Contoller
 
         /// <summary>
         /// Needs both a purchase order key and a delivery notice key, because ShowLieferavis takes
-        /// both keys. Each count must be exactly 1 over the whole selection.
+        /// both keys. Exactly one selected entry must carry both keys.
         /// </summary>
         private static Predicate<IList<CylatroFuflillmentLogItem>> LieferavisCondition
-        => list => list?.Count(item => item.LieferantenBestellungKey != null && item.LieferantenBestellungKey.klieferantenBestellung > 0) == 1
-            && list.Count(item => item.LieferavisKey != null && item.LieferavisKey.kLieferarvis > 0) == 1;
+        => list => list?.Count(item => item.LieferantenBestellungKey != null && item.LieferantenBestellungKey.klieferantenBestellung > 0
+            && item.LieferavisKey != null && item.LieferavisKey.kLieferarvis > 0) == 1;
 
         /// <summary>
         /// A double-click wraps the single entry in a list so the same conditions and handlers as
@@ -336,12 +336,19 @@ namespace melveFen.Forms.TorveTo.Contoller
         /// </summary>
         private async void UpdateRetryButtonText()
         {
-            var count = await SyncService.GetFailedCountAsync();
-            // RetryButtonText is a format string whose {0} receives the failed count, e.g. a count
-            // of 3 yields the text with "3" inserted; the button stays disabled when the count is
-            // 0.
-            DataViewControl.SetButtonText("StartRetry", string.Format(RetryButtonText, count.ToString()));
-            DataViewControl.SetButtonState("StartRetry", count > 0);
+            try
+            {
+                var count = await SyncService.GetFailedCountAsync();
+                // RetryButtonText is a format string whose {0} receives the failed count, e.g. a count
+                // of 3 yields the text with "3" inserted; the button stays disabled when the count is
+                // 0.
+                DataViewControl.SetButtonText("StartRetry", string.Format(RetryButtonText, count.ToString()));
+                DataViewControl.SetButtonState("StartRetry", count > 0);
+            }
+            catch (Exception)
+            {
+                // The button keeps its previous text and state; the next refresh recounts.
+            }
         }
 
         /// <summary>
@@ -496,7 +503,7 @@ namespace melveFen.Forms.TorveTo.Contoller
         private void ActionShowLieferavisOnRun(object sender, ActionRunEventArgs<IList<CylatroFuflillmentLogItem>> actionRunEventArgs)
         {
             if (TryGetLogItem(actionRunEventArgs,
-                    a => a.LieferavisKey is { kLieferarvis: > 0 }, out var item) == false)
+                    a => a.LieferantenBestellungKey is { klieferantenBestellung: > 0 } && a.LieferavisKey is { kLieferarvis: > 0 }, out var item) == false)
             {
                 return;
             }
