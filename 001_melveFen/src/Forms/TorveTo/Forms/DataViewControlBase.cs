@@ -50,25 +50,24 @@ namespace melveFen.Forms.TorveTo.Forms
         {
             get
             {
-                // Column 1 of the bottom row holds the refresh button. The status line counts as
-                // visible only while that column is sized absolutely.
-                return _tlpListView.ColumnStyles[1].SizeType == SizeType.Absolute;
+                // Column 2 of the bottom row holds the status label. The status line counts as
+                // visible unless that column is sized absolutely.
+                return _tlpListView.ColumnStyles[2].SizeType != SizeType.Absolute;
             }
             set
             {
-                // Setting true when the column is already absolute changes nothing. Setting false
-                // switches to AutoSize with zero width, and a later true restores Absolute but
-                // keeps whatever Width is stored.
-                if (value && _tlpListView.ColumnStyles[1].SizeType != SizeType.Absolute)
+                // Setting true when the column is not absolute changes nothing. Setting false
+                // switches to Absolute with zero width, and a later true restores AutoSize.
+                if (value && _tlpListView.ColumnStyles[2].SizeType == SizeType.Absolute)
                 {
-                    _tlpListView.ColumnStyles[1].SizeType = SizeType.Absolute;
+                    _tlpListView.ColumnStyles[2].SizeType = SizeType.AutoSize;
                 }
                 else
                 {
                     if (!value)
                     {
-                        _tlpListView.ColumnStyles[1].SizeType = SizeType.AutoSize;
-                        _tlpListView.ColumnStyles[1].Width = 0;
+                        _tlpListView.ColumnStyles[2].SizeType = SizeType.Absolute;
+                        _tlpListView.ColumnStyles[2].Width = 0;
                     }
                 }
             }
