@@ -97,6 +97,7 @@ namespace melveFen.Forms.TorveTo.Forms
             if (datasource is INotifyCollectionChanged collection)
             {
                 collection.CollectionChanged += NotifyCollectionChangedOnCollectionChanged;
+                myComboBox.Disposed += (s, e) => collection.CollectionChanged -= NotifyCollectionChangedOnCollectionChanged;
             }
 
             if (firstRow)
