@@ -302,8 +302,8 @@ public class AbrechnungPositionItem : ObservableObject, IHinweisItem, IEquatable
         // Restores every field from the entity, including values the user changed, but raises
         // nothing by itself.
         Init(_entity);
-        // Called with no argument, the caller name "Reset" is passed as the property name, so
-        // listeners get a single notification for that name instead of one per field.
-        OnPropertyChanged();
+        // An empty property name tells listeners that all properties changed, so a single
+        // notification refreshes every field.
+        OnPropertyChanged(string.Empty);
     }
 }
