@@ -37,6 +37,8 @@ namespace melveFen.Forms.TorveTo.Models
             get => _filter;
             set
             {
+                if (_filter != null)
+                    _filter.PropertyChanged -= FilterOnPropertyChanged;
                 _filter = value;
                 // Every property change on the filter now raises DataChanged. Setting null throws
                 // here because the handler is attached without a check.
