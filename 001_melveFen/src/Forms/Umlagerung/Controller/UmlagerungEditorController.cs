@@ -501,9 +501,9 @@ WHERE pf_amazon_angebot_fba.kUser = @UserId
                 if (asinCondition is null)
                 {
                     this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(string.Format(UmlagerungenResources.UmlagerungEditorController_CallAmazon_MessageBox_Error_Content, position.cArtNr), UmlagerungenResources.UmlagerungEditorController_CallAmazon_MessageBox_Error_Caption_ArtikelzustandNichGefunden, icon: MessageBoxIcon.Error);
-                    // One position without offer details stops the whole plan. The empty list that
-                    // is returned is not null, so the caller still goes on with no rows.
-                    return new();
+                    // One position without offer details stops the whole plan. Returning null tells
+                    // the caller to stop without opening the plan view.
+                    return null;
                 }
 
                 string asin = asinCondition.ASIN;
@@ -528,7 +528,7 @@ WHERE pf_amazon_angebot_fba.kUser = @UserId
         if (string.IsNullOrEmpty(cZielland))
         {
             this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(UmlagerungenResources.UmlagerungEditorController_CallAmazon_MessageBox_Error_Content_ZiellandNichtFestgelegt, UmlagerungenResources.UmlagerungEditorController_CallAmazon_MessageBox_Error_Caption_ZiellandNichtFestgelegt, icon: MessageBoxIcon.Error);
-            return new();
+            return null;
         }
 
         // The same token source goes into the call and into HandleTask, so a cancel from the
