@@ -92,7 +92,7 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             colHeader.Add(new cylatroListViewExHeader(3, colHeader.Count, UmlagerungenResources.UmlagerungDataListView_CreatPicklistenlPositionenListViewHeader_Lieferschein_Nr, "tLieferschein.cLieferscheinNr") { Size = 180 });
             // Quantity is summed over picklist positions, so the list groups rows; a position
             // split into 2 and 3 shows as 5.
-            colHeader.Add(new cylatroListViewExHeader(4, colHeader.Count, UmlagerungenResources.UmlagerungDataListView_CreatPicklistenlPositionenListViewHeader_Anzahl, "SUM(tPicklistePos.fAnzahl) AS fAnzahl") { PropertyType = typeof(double), RoundHeader = true, RoundAnzahlStellen = 2, Size = 100 });   
+            colHeader.Add(new cylatroListViewExHeader(4, colHeader.Count, UmlagerungenResources.UmlagerungDataListView_CreatPicklistenlPositionenListViewHeader_Anzahl, "SUM(tPicklistePos.fAnzahl) AS fAnzahl") { SqlAggregation = true, PropertyType = typeof(double), RoundHeader = true, RoundAnzahlStellen = 2, Size = 100 });   
             colHeader.Add(new cylatroListViewExHeader(5, colHeader.Count, UmlagerungenResources.UmlagerungDataListView_CreatPicklistenlPositionenListViewHeader_Pickliste, "tPickliste.cPicklisteNr") { Size = 130 });
             colHeader.Add(new cylatroListViewExHeader(6, colHeader.Count, UmlagerungenResources.UmlagerungDataListView_CreatPicklistenlPositionenListViewHeader_Status, "tPicklistePos.nStatus") { Size = 120 });
             // Must follow the status column directly; the mappings go to the last header added.
@@ -386,7 +386,7 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
                 // Finale Sicherheitsabfrage
                 if (this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(string.Format(
                         UmlagerungenResources.UmlagerungDataListView_RequestKorrekturbuchungSelected_MessageBox_Question_EnglueltigLoeschen,
-                        UmlagerungUebersichtListView.SelectedCYLATROObjects.Sum(o => o.GetDoubleOrDefault("Anzahl", 0.0))),
+                        UmlagerungUebersichtListView.SelectedCYLATROObjects.Sum(o => o.GetDoubleOrDefault("ArtikelMengeInStreckenLager", 0.0))),
                     null,
                     MessageBoxButton.YesNo, MessageBoxIcon.Warning, DialogResult.Yes, MessageBoxAutoHideMode.Yes, new MessageBoxAutoHideKey("UmlagerungDataListView_RequestKorrekturbuchungSelected_HideKey")) == DialogResult.Yes)
                 {
