@@ -208,7 +208,10 @@ public partial class UmlagerungDataListView : cylatroUserControl, ILocalizable
             // Only the first selected row is exported, even when several are selected. A missing
             // delivery note id becomes 0.
             int iLieferschein = UmlagerungUebersichtListView.SelectedCYLATROObjects[0].GetInt32OrDefault("kLieferschein", 0);
-            dts.Add(iLieferschein);
+            if (iLieferschein > 0)
+            {
+                dts.Add(iLieferschein);
+            }
             if (dts.Any())
             {
                 // Export runs only if every listed delivery note passes the shipping validation.
