@@ -146,7 +146,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Abonnementliste.Forms {
             this.cbFirma.Name = nameof(cbFirma);
             this.cbFirma.Size = new Size(160, 21);
             this.cbFirma.TabIndex = 8;
-            this.cbFirma.SelectedIndexChanged += new EventHandler(this.AdjustDropDownWidth);
+            this.cbFirma.DropDown += new EventHandler(this.AdjustDropDownWidth);
             // zeitraumPicker
             this.zeitraumPicker.AutoSize = true;
             this.zeitraumPicker.Dock = DockStyle.Fill;
