@@ -129,7 +129,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service
 
             var verkaufSessionManager = this.GetDependencyResolver().GetInstance<IVerkaufSessionManager<VerkaufAuftragKey>>();
             // The session is ended on both the success path and the exception path. An exception
-            // is swallowed after the session ends, so the caller sees no error.
+            // is logged and shown to the user after the session ends, and not passed to the caller.
             try
             {
                 var sessionInfo = verkaufSessionManager.StartSession(_userAccountService.CurrentUser.UserDisplayName, verkaufAuftragKey);
@@ -145,9 +145,11 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service
                     DialogMessage.ShowError(sessionInfo.GetMessageTitel(), sessionInfo.GetMessage());
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 verkaufSessionManager.EndSession();
+                LogDebug($"{nameof(AdresseBearbeiten)}: {ex}");
+                DialogMessage.Show(ex.Message);
             }
         }
 
