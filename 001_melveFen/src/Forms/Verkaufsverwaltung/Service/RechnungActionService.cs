@@ -316,7 +316,10 @@ public class RechnungActionService : ServiceBase
 
                 // A failed finalization ends the action without opening the correction dialog.
                 if (festschreibenResult.HasError)
+                {
+                    DialogMessage.ShowError(festschreibenResult.GetResultMessage());
                     return false;
+                }
             }
         }
 
