@@ -363,7 +363,7 @@ public partial class VerkaufsverwaltungController : VerwaltungBase<Verkaufsverwa
 			item.AddVirtualProperty("kFirma", rechnungViewModel.kFirma);
 			// The first order of the invoice is looked up separately for every row, so this costs
 			// one lookup per selected invoice.
-			item.AddVirtualProperty("kBestellung", _actionService.Rechnung.GetFirstAuftragKey(new RechnungKey(rechnungViewModel.Id)));
+			item.AddVirtualProperty("kBestellung", _actionService.Rechnung.GetFirstAuftragKey(new RechnungKey(rechnungViewModel.Id))?.kAuftrag ?? 0);
 			item.AddVirtualProperty("kGutschrift", 0);
 			item.AddVirtualProperty("kVersand", 0);
 			item.AddVirtualProperty("kLieferschein", 0);
