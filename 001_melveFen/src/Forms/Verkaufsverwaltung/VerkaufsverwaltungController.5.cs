@@ -237,10 +237,12 @@ namespace melveFen.Forms.Verkaufsverwaltung
                 return;
             }
 
-            // The dialog is shown modally and is not disposed here.
-            var frm = new NachrichtVersenden();
-            frm.PushDataList(vorgaenge);
-            frm.ShowDialog();
+            // The dialog is shown modally and is disposed once it closes.
+            using (var frm = new NachrichtVersenden())
+            {
+                frm.PushDataList(vorgaenge);
+                frm.ShowDialog();
+            }
         }
 
         private void AdresseInZwischenablageKopieren(ICopyClipboardAdressen adressen, AdressTyp adressTyp)
@@ -333,7 +335,10 @@ namespace melveFen.Forms.Verkaufsverwaltung
             if (vorgang != null)
             {
                 // Modal. The statistics dialog blocks the screen until it is closed.
-                new Kundenstatistik(vorgang.kKunde).ShowDialog();
+                using (var statistik = new Kundenstatistik(vorgang.kKunde))
+                {
+                    statistik.ShowDialog();
+                }
             }
         }
 
