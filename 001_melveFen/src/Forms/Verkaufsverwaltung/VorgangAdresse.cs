@@ -146,7 +146,7 @@ internal class VorgangAdresse
     private IEnumerable<string> SelectFirmaUstId()
     {
         yield return Firma;
-        if (!string.IsNullOrEmpty(UstId)) yield return "(" + UstId + ")";
+        if (IsNotEmpty(UstId)) yield return "(" + UstId + ")";
     }
 
     private IEnumerable<string> SelectAnredeVornameName()
