@@ -408,13 +408,13 @@ namespace melveFen.Forms.Versand
             // Both halves of the UNION use note key '0', so the view starts empty; UNION also
             // drops duplicate rows.
             artikelVerfolgungListView.SQLOverFill.Add("SELECT * FROM ("
-                + "SELECT l.kLieferschein, li.kLieferscheinPos, li.kArtikel, li.cArTnr, li.cHinweis, li.cName, li.cCoBezeichnung, li.nAnzahl, li.cFulfillmentText FROM `tLieferscheinpos` li INNER JOIN `tLieferschein` l ON l.`kLieferschein` = li.`kLieferschein` WHERE li.kLieferschein = '0'"
+                + "SELECT l.kLieferschein, vs.kVersand, vs.tLieferschein_kLieferschein, li.kLieferscheinPos, li.kArtikel, li.cArTnr, li.cHinweis, li.cName, li.cCoBezeichnung, li.nAnzahl, li.cFulfillmentText FROM `tLieferscheinpos` li INNER JOIN `tLieferschein` l ON l.`kLieferschein` = li.`kLieferschein` LEFT JOIN `tversand` vs ON vs.`tLieferschein_kLieferschein` = l.`kLieferschein` WHERE li.kLieferschein = '0'"
 
-                + " UNION SELECT lieferschein.kLieferschein, lieferscheinpos.kLieferscheinPos, lieferscheinpos.kArtikel, lieferscheinpos.cArTnr, lieferscheinpos.cHinweis, lieferscheinpos.cName, lieferscheinpos.cCoBezeichnung, lieferscheinpos.nAnzahl, lieferscheinpos.cFulfillmentText FROM `tLieferschein` lieferschein "
+                + " UNION SELECT lieferschein.kLieferschein, versand.kVersand, versand.tLieferschein_kLieferschein, lieferscheinpos.kLieferscheinPos, lieferscheinpos.kArtikel, lieferscheinpos.cArTnr, lieferscheinpos.cHinweis, lieferscheinpos.cName, lieferscheinpos.cCoBezeichnung, lieferscheinpos.nAnzahl, lieferscheinpos.cFulfillmentText FROM `tLieferschein` lieferschein "
                 + " INNER JOIN `tLieferscheinpos` lieferscheinpos ON lieferschein.`kLieferschein` = lieferscheinpos.`kLieferschein` "
                 +
                 " LEFT JOIN (SELECT kLieferungPackstueck, Max(dErstellt) as dErstellt FROM tPaket GROUP by kLieferungPackstueck) p ON p.kLieferungPackstueck = lieferschein.kLieferschein "
-                + " WHERE lieferschein.kLieferschein = '0'");
+                + " LEFT JOIN `tversand` versand ON versand.`tLieferschein_kLieferschein` = lieferschein.`kLieferschein` WHERE lieferschein.kLieferschein = '0'");
 
             artikelVerfolgungListView.SQLOverFill.Add(") c WHERE 1 ");
 
@@ -565,7 +565,7 @@ namespace melveFen.Forms.Versand
             // gross total is scaled by the share that was delivered, e.g. 30.00 * 2 / 3 = 20.00
             // for 2 of 3 units. A pos.fAnzahl of 0 makes this a division by zero.
             positionsQuery = string.Format(
-                "SELECT  NULL AS kLieferscheinPos, lpb.kLieferscheinposBestellpos, v.kVersand, l.kLieferschein, pos.kArtikel, pos.cArtNr pj_cArtNr, pos.cName pj_cName, pos.cHinweis pj_cHinweis,  lpb.fAnzahl pj_fAnzahl, pos.fMwSt pj_fMwSt, pos.fEinzelpreis pj_fEinzelpreis, pos.fBruttoVKEinzeln pj_fBruttoVKEinzeln, pos.fVKMwStEinzeln pj_fVKMwStEinzeln, pos.cUnique pj_cUnique, pos.kKonfigitem pj_kKonfigitem, pos.kKonfigitemAsso pj_kKonfigitemAsso, (pos.fInetBruttogesamt * lpb.fAnzahl/pos.fAnzahl) pj_fBruttogesamt, pos.fInetgesamt pj_fInetgesamt, pos.cClassName pj_cClassName, pos.cEinheit pj_cEinheit, pos.cFulfillmentText pj_cFulfillmentText, cCoBezeichnung  FROM `tLieferscheinpos` pos INNER JOIN `tLieferscheinPosBestellpos` lpb ON lpb.kLieferscheinPos = pos.kLieferscheinPos INNER JOIN `tlieferschein` l ON (l.kLieferschein = pos.kLieferschein) INNER JOIN `tversand` v ON (v.`tLieferschein_kLieferschein` = l.`kLieferschein`) WHERE l.tLieferschein_kLieferschein = '{0}'",
+                "SELECT  NULL AS kLieferscheinPos, lpb.kLieferscheinposBestellpos, v.kVersand, l.kLieferschein, pos.kArtikel, pos.cArtNr pj_cArtNr, pos.cName pj_cName, pos.cHinweis pj_cHinweis,  lpb.fAnzahl pj_fAnzahl, pos.fMwSt pj_fMwSt, pos.fEinzelpreis pj_fEinzelpreis, pos.fBruttoVKEinzeln pj_fBruttoVKEinzeln, pos.fVKMwStEinzeln pj_fVKMwStEinzeln, pos.cUnique pj_cUnique, pos.kKonfigitem pj_kKonfigitem, pos.kKonfigitemAsso pj_kKonfigitemAsso, (pos.fInetBruttogesamt * lpb.fAnzahl/pos.fAnzahl) pj_fBruttogesamt, pos.fInetgesamt pj_fInetgesamt, pos.cClassName pj_cClassName, pos.cEinheit pj_cEinheit, pos.cFulfillmentText pj_cFulfillmentText, cCoBezeichnung  FROM `tLieferscheinpos` pos INNER JOIN `tLieferscheinPosBestellpos` lpb ON lpb.kLieferscheinPos = pos.kLieferscheinPos INNER JOIN `tlieferschein` l ON (l.kLieferschein = pos.kLieferschein) INNER JOIN `tversand` v ON (v.`tLieferschein_kLieferschein` = l.`kLieferschein`) WHERE l.kLieferschein = '{0}'",
                 kLieferschein);
 
             teilListe.fillListFromDB(positionsQuery, true);
@@ -669,6 +669,7 @@ namespace melveFen.Forms.Versand
 
             f2.PushDataList(datenListe);
             f2.ShowDialog();
+            f2.Dispose();
         }
 
         /// <summary>
@@ -683,6 +684,7 @@ namespace melveFen.Forms.Versand
                 LieferscheinGUI lieferscheinGui =
                     new LieferscheinGUI(selected.getInt("kLieferschein"));
                 lieferscheinGui.ShowDialog();
+                lieferscheinGui.Dispose();
             }
         }
 
@@ -706,7 +708,8 @@ namespace melveFen.Forms.Versand
             {
                 var item = positionenListView.getLVI(i);
                 cylatroObject cylatroObj = (cylatroObject) item.Tag;
-                item.SubItems[index].Text = cylatroObj.get("cGesendetTotal", true);
+                if (index >= 0) item.SubItems[index].Text = cylatroObj.get("cGesendetTotal", true);
+                item.BackColor = positionenListView.BackColor;
                 // Turning off item styling lets each subitem keep its own colour; the marked rows
                 // below switch it back on so their row colour shows.
                 item.UseItemStyleForSubItems = false;
@@ -729,7 +732,7 @@ namespace melveFen.Forms.Versand
                     cylatroObject cylatroObj = (cylatroObject) positionItem.Tag;
                     if (cylatroObj.getInt("kLieferscheinPos") == versandPos.kLieferscheinPos)
                     {
-                        positionItem.SubItems[index].Text = string.Format("{0} ({1})", cylatroObj.get("cGesendetTotal", true), versandPos.fAnzahl);
+                        if (index >= 0) positionItem.SubItems[index].Text = string.Format("{0} ({1})", cylatroObj.get("cGesendetTotal", true), versandPos.fAnzahl);
                         positionItem.UseItemStyleForSubItems = true;
                         positionItem.BackColor = Color.LightGreen;
                     }
