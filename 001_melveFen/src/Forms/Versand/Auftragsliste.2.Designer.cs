@@ -192,7 +192,7 @@ namespace melveFen.Forms.Versand {
             header.StdVisible = false;
             headerList.Add(header);
 
-            header = new cylatroListViewExHeader(HeaderID: 40, ID: 41, HeaderCaption: "ECl5i", HeaderText: "Y2R38");
+            header = new cylatroListViewExHeader(HeaderID: 40, ID: 39, HeaderCaption: "ECl5i", HeaderText: "Y2R38");
             header.StdVisible = false;
             header.Size = 150;
             headerList.Add(header);
