@@ -326,7 +326,7 @@ namespace melveFen.Forms.Versand
             // and disables the single-order buttons until a new order is chosen.
             listViewAuftraege.UnselectAll();
             nachAuslieferungAktualisieren();
-           buttonAusliefern.Enabled = true;
+           buttonAusliefern.Enabled = aktuellerTyp != AuftragslisteType.NichtLieferbar && aktuellerTyp != AuftragslisteType.KategorieNichtLieferbar && aktuellerTyp != AuftragslisteType.ZahlungErforderlich && aktuellerTyp != AuftragslisteType.EinkaufErforderlich && listViewAuftraege.SelectedCYLATROObjects.lObject.Count > 0;
             ResumeListView();
         }
 
