@@ -14,15 +14,18 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess.Controls
 
         // Sonstiges
         private readonly Dictionary<LieferscheinCtrl, TreeNode> _dctTreeNodes;
+        private Font _fntFett;
+        private Font _fntNormal;
         private List<LieferscheinCtrl>  _lAuftraege;
         public List<LieferscheinCtrl> DataSource
         {
             get { return _lAuftraege; }
             set
             {
-                // New orders are added to the tree without clearing old nodes, so assigning twice
-                // duplicates nodes and makes the dictionary Add throw for orders already present.
+                // Old nodes are cleared before the new orders are added to the tree.
                 _lAuftraege = value;
+                tvAuftraege_Nodes.Clear();
+                _dctTreeNodes.Clear();
                 if (DataSource != null)
                 {
                     foreach(var a in DataSource)
@@ -50,6 +53,7 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess.Controls
             _dctTreeNodes = new Dictionary<LieferscheinCtrl, TreeNode>();
             _lAuftraege = new List<LieferscheinCtrl>();
             InitializeComponent();
+            Disposed += (s, e) => { _fntFett?.Dispose(); _fntNormal?.Dispose(); };
         }
 
         public void SelectNode(TreeNode oNode)
@@ -66,7 +70,8 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess.Controls
             removeFettDruck();
             foreach (var x in lItems)
             {
-                _dctTreeNodes[x].NodeFont = new Font(tvAuftraege.Font, FontStyle.Bold);
+                if (_fntFett == null) _fntFett = new Font(tvAuftraege.Font, FontStyle.Bold);
+                _dctTreeNodes[x].NodeFont = _fntFett;
             }
         }
 
@@ -77,7 +82,8 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess.Controls
             var nodes = tvAuftraege.Nodes.Cast<TreeNode>().Where(x => x.NodeFont?.Bold == true);
             foreach (var k in nodes)
             {
-                k.NodeFont = new Font(tvAuftraege.Font, FontStyle.Regular);
+                if (_fntNormal == null) _fntNormal = new Font(tvAuftraege.Font, FontStyle.Regular);
+                k.NodeFont = _fntNormal;
             }
         }
 
