@@ -51,9 +51,9 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess.Controls
 					lvPositions.ListViewID = 254; // 250,254
 					lvPositions.SettingsColumnAvailable = SettingsColumn.Benutzer; // Verwendung der Settings-Files möglich
 					sMenge = "fGepickt";
-					// This second assignment overwrites the 254 set above, so picklist mode ends
-					// up with ListViewID 250, the same as delivery mode.
-					lvPositions.ListViewID = 250; // 250,254
+					// This second assignment repeats the 254 set above, so picklist mode keeps
+					// ListViewID 254, separate from delivery mode.
+					lvPositions.ListViewID = 254; // 250,254
 					_oLvPositionenBinder.AvailableHeaders["ZuBearbeiten"].StdVisible = _oLvPositionenBinder.AvailableHeaders["Reserviert"].StdVisible = _oLvPositionenBinder.AvailableHeaders["Variation"].StdVisible = _oLvPositionenBinder.AvailableHeaders["AufPicklisten"].StdVisible = false;
 					break;
 				default:
