@@ -77,7 +77,7 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess.Controls
                         strFilter = "Picklist";
 
                         // Ansicht Picklisten-Erstellung
-                        LVHuman.ListViewID = 250;
+                        LVHuman.ListViewID = 254;
                         m_oPosBinder.AvailableHeaders["Bestand"].StdVisible = false;
                         m_oPosBinder.AvailableHeaders["WarenlagerName"].StdVisible = false;
                         m_oPosBinder.AvailableHeaders["VKNettoGesamtWaehrung"].StdVisible = false;
