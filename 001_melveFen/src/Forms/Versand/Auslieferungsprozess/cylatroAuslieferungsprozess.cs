@@ -85,9 +85,9 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess
         /// <param name="oBestellung">Bestellung</param>
         public void addOrder(cylatroBestellung oBestellung)
         {
-            // Unlike the range variants, this does not refresh the list, so the new order only
-            // appears after a later refresh.
+            // Like the range variants, this refreshes the list, so the new order appears at once.
             _deliveryProcess.addOrder(oBestellung);
+            _refreshTreeView();
         }
 
         /// <summary>
@@ -106,9 +106,9 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess
         /// <param name="oBestellung">Bestellung</param>
         public void removeOrder(cylatroBestellung oBestellung)
         {
-            // The list is not refreshed here, so a removed order stays visible until the next
-            // refresh.
+            // The list is refreshed here, so a removed order disappears at once.
             _deliveryProcess.removeOrder(oBestellung);
+            _refreshTreeView();
         }
 
         /// <summary>
@@ -117,8 +117,9 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess
         /// <param name="lBestellungen">Liste der Bestellungen</param>
         public void removeOrderRange(cylatroBestellungList lBestellungen)
         {
-            // As with removeOrder, the visible list is left unchanged.
+            // As with removeOrder, the visible list is refreshed.
             _deliveryProcess.removeOrderRange(lBestellungen);
+            _refreshTreeView();
         }
 
         //========================================//
@@ -212,11 +213,14 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess
         /// </summary>
         private void form_OnFormClosing(object s, FormClosingEventArgs e)
         {
-            // This handler runs on every close, including after OK, Save and Cancel, so close() is
-            // also called after deliver() or save(). It sets DialogResult to Cancel even then.
-            _deliveryProcess.close();
+            // This handler runs on every close, including after OK, Save and Cancel. After
+            // deliver() or save() the result is OK, and the process is left as it is.
+            if (DialogResult != DialogResult.OK)
+            {
+                _deliveryProcess.close();
 
-            DialogResult = DialogResult.Cancel;
+                DialogResult = DialogResult.Cancel;
+            }
         }
 
         /// <summary>
@@ -238,7 +242,11 @@ namespace melveFen.Forms.Versand.Auslieferungsprozess
             };
 
             // Clearing Panel2 drops the detail control of the previous selection, so only one
-            // detail panel is shown at a time. The removed control is not disposed here.
+            // detail panel is shown at a time. The previous control is disposed first.
+            foreach (Control oOldControl in _vSplitterPanel.Controls.Cast<Control>().ToList())
+            {
+                oOldControl.Dispose();
+            }
             _vSplitterPanel.Controls.Clear();
             _vSplitterPanel.Controls.Add(tempControl);
 
