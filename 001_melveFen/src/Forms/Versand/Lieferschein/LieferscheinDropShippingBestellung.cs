@@ -204,9 +204,9 @@ namespace melveFen.Forms.Versand.Lieferschein
                         oPosInserted.addOrSetMember("ArtikelTyp", 1.ToString(), SqlDbType.VarChar);
                         // A component without an article record for this supplier is priced at 0.
                         oPosInserted.addOrSetMember("Einkaufpreis", (oArtikelInserted.kLiefArtikel > 0 ? oArtikelInserted.getNettoPreis(oPosInserted.fAnzahl).ToString() : @"0"), SqlDbType.Float);
-                        // This total multiplies by the set position's fAnzahl, not by the
-                        // component's scaled quantity.
-                        oPosInserted.addOrSetMember("EinkaufpreisGesammt", (oPos.fAnzahl * Convert.ToDouble(oPosInserted.getMember("Einkaufpreis").getWertSafe())).ToString(), SqlDbType.VarChar);
+                        // This total multiplies by the component's scaled quantity, not by the
+                        // set position's fAnzahl.
+                        oPosInserted.addOrSetMember("EinkaufpreisGesammt", (oPosInserted.fAnzahl * Convert.ToDouble(oPosInserted.getMember("Einkaufpreis").getWertSafe())).ToString(), SqlDbType.VarChar);
                         //
                         oPosInserted.addOrSetMember("EinkaufpreisVSt", (Convert.ToDouble(oPosInserted.getMember("EinkaufpreisGesammt").getWertSafe()) * oLieferant.VstFaktor).ToString(), SqlDbType.VarChar);
                         //
@@ -463,6 +463,15 @@ namespace melveFen.Forms.Versand.Lieferschein
                     this.BestelltePosten.Add(oPosition);
                 }
             }
+            //// Zusatzpositionen
+            var lZusatzpositionen = new cylatroLieferscheinposList();
+            foreach (cylatroLieferscheinpos oExtra in this.listViewPositionen.CheckedCYLATROObjects)
+            {
+                if (oExtra.memberExists("PosTypeInsert") && oExtra.getInt("PosTypeInsert", false) != 1 && oExtra.getInt("PosTypeInsert", false) != 0)
+                {
+                    lZusatzpositionen.Add(oExtra);
+                }
+            }
             //// Wenn Positionen
             if (this.BestelltePosten.lObject.Count > 0)
             {
@@ -513,7 +522,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     cPLZ = Lieferant.cPLZ,
                     cOrt = Lieferant.cOrt,
                     cBundesland = Lieferant.cBundesland,
-                    cLandISO = Lieferant.cLand,
+                    cLandISO = cylatroLand.getLandByName(Lieferant.cLand).cISO,
                     cTel = Lieferant.cTelDurchwahl ?? Lieferant.cTelZentralle,
                     cFax = Lieferant.cFax,
                     cMail = Lieferant.cEMail
@@ -563,14 +572,14 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // iSort numbers the purchase order positions in the order they are saved,
                 // components included.
                 var iSort = 0;
-                foreach (var oPosition in this.BestelltePosten)
+                foreach (var oPosition in this.BestelltePosten.Concat(lZusatzpositionen))
                 {
                     // && binds tighter than ||, so this branch takes every row that is not
                     // freight, surcharge or discount, plus any row with a Rabatt value.
                     if (oPosition.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Versandkosten]
                         && oPosition.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Mindermengenzuschlag]
                         && oPosition.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Rabatt]
-                        || oPosition.getMember("Rabatt").getWert().Length > 0)
+                        || oPosition.getMember("Rabatt")?.getWert().Length > 0)
                     {
                         var oLiefArtikel = new cylatroLiefartikel((int)oPosition.Artikel.kArtikel, (int)Lieferant.kLieferant);
                         //// Lieferscheinpos
@@ -784,7 +793,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     // A row with a positive AuftragspositionId carries its check state to the rows
                     // whose parent id matches, and to the positions in _oLieferPostenOnly whose
                     // article key matches.
-                    if ((kStueckliste = oPos.getInt("AuftragspositionId", false)) > 0)
+                    if ((kStueckliste = oPos.getInt("AuftragspositionId", true)) > 0)
                     {
                         var bCheckedStatus = oPos.Checked;
                         foreach (cylatroLieferscheinpos pos in this.listViewPositionen.DataObjectList.Where(p => p.getInt("AuftragspositionIdParent", false) == kStueckliste))
@@ -804,7 +813,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                         if (oPos.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Versandkosten]
                             && oPos.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Mindermengenzuschlag]
                             && oPos.getMember("PosTypeExtended").getWert() != cylatroLieferantenbestellungpos.PosTypeList[cylatroLieferantenbestellungpos.Positionstypen.Rabatt]
-                            || oPos.getMember("Rabatt").getWert().Length > 0)
+                            || oPos.getMember("Rabatt")?.getWert().Length > 0)
                         {
                             this.checkInserts();
                         }
@@ -839,10 +848,10 @@ namespace melveFen.Forms.Versand.Lieferschein
                             //// Wert des Editierten Feldes
                             //// OffeneMenge
                             double fMenge = 0;
-                            // The quantity is turned into text with '.' replaced by ',' before
-                            // parsing. If parsing fails, the quantity is set to the full open
+                            // The quantity is turned into text and parsed back in the current
+                            // culture. If parsing fails, the quantity is set to the full open
                             // quantity.
-                            if (double.TryParse(oPos.fAnzahl.ToString().Replace('.', ','), out fMenge))
+                            if (double.TryParse(oPos.fAnzahl.ToString(), out fMenge))
                             {
                                 // Open quantity is ordered minus nOffene, for example 10 - 4 = 6.
                                 // An entry of 8 or of -1 becomes 6.
