@@ -290,6 +290,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     header.SQLDbType = System.Data.SqlDbType.Float;
                     header.RoundHeader = true;
                     header.RoundAnzahlStellen = 4;
+                    headerListe.Add(header);
                     header = new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, mellaRel.StringResources.Menge_Ausgelagert, "");
                     header.SQLDbType = System.Data.SqlDbType.Float;
                     header.RoundHeader = true;
@@ -372,6 +373,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     header.SQLDbType = System.Data.SqlDbType.Float;
                     header.RoundHeader = true;
                     header.RoundAnzahlStellen = 4;
+                    einlagerungHeader.Add(header);
                     header = new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5,mellaRel.StringResources.Menge_Gesamt, "");
                     header.SQLDbType = System.Data.SqlDbType.Float;
                     header.RoundHeader = true;
