@@ -259,7 +259,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             if (!this.chkUseLieferschein.Checked)
             { this.txtTrackingNummer.Text = txtTrackingNummer.initialValue; this.cbxKundenNummer.Text = this.cbxKundenNummer.initialValue; this.chkAddTrackingNumberToDelNote.Checked = false; this.oVersandList = new cylatroVersandList(); this.logistikVersandImageComboBox.setDataObjectList(this.oVersandList, false); }
 
-            this.TrackingTableGroupBox.Enabled = this.pnlEndkundendaten.Enabled = this.chkEndkundendatenUebergeben.Checked;
+            this.TrackingTableGroupBox.Enabled = this.chkUseLieferschein.Checked;
+            this.pnlEndkundendaten.Enabled = this.chkEndkundendatenUebergeben.Checked;
 
             // Customer data for the end customer is available only while tracking is off.
             this.grpKundendatenFuerEndkunde.Enabled = !this.chkUseLieferschein.Checked;
