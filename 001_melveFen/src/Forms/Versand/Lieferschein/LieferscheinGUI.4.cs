@@ -86,7 +86,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 						foreach (cylatroWarenlagerplatzartikel Wplatzartikel in pos.WarenlagerplatzartikelList.Where( x => x.fAnzahlVerfuegbar > 0 )) {
 							if (Wplatzartikel.fAnzahlVerfuegbar > 0) {
 								cylatroComboBoxFilterItem comboBoxItem = new cylatroComboBoxFilterItem(
-									Wplatzartikel["cWarenlagerplatz", true], pos["cWarenlagerlagerplatz", true]
+									Wplatzartikel["cWarenlagerplatz", true], Wplatzartikel["cWarenlagerplatz", true]
 								);
 								comboBox.Items.Add( comboBoxItem );
 							}
@@ -119,7 +119,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 					e.Cancel = true; //onedit canceln (wie im Auftragsscanner)
 					if (pos.getInt( "kStueckliste", false ) == 0) {
 						if (pos.getDouble( "fAnzahl", false ) > 0.0) {
-							LieferscheinGuiMHD_Charge_SR MHDForm = new LieferscheinGuiMHD_Charge_SR( pos );
+							using (LieferscheinGuiMHD_Charge_SR MHDForm = new LieferscheinGuiMHD_Charge_SR( pos )) {
 							if (pos["cLieferant", true] == "CYLATRO" && LieferscheinSeriennummern.ContainsKey( pos.kBestellPos ))
 								MHDForm.SerienNummernAusgewählt = LieferscheinSeriennummern[pos.kBestellPos];
 							if (MHDForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
@@ -156,6 +156,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 									return;
 								}
 							}
+							}
 						} else {
 							MessageBoxButtons buttons = MessageBoxButtons.OK;
 							MessageBoxIcon icon = MessageBoxIcon.Hand;
@@ -179,7 +180,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 							Bstuecklisten.fillListFromDB( "SELECT * FROM tBestellstueckliste WHERE kBestellpos=" + pos.getInt( "kStueckliste", false ) + " AND kBestellPosFrei=" + pos.kBestellPos + " AND kArtikel != 0 ORDER BY nSort" );
 							foreach (cylatroBestellstueckliste sLPos in Bstuecklisten) {
 								if (sLPos.getInt( "nMHDBetrag", false ) > 0 || sLPos.getInt( "nChargeBetrag", false ) > 0 || sLPos["cLieferant", true] == "CYLATRO") {
-									LieferscheinGuiMHD_Charge_SR MHDForm = new LieferscheinGuiMHD_Charge_SR( pos, sLPos );
+									using (LieferscheinGuiMHD_Charge_SR MHDForm = new LieferscheinGuiMHD_Charge_SR( pos, sLPos )) {
 									if (sLPos["cLieferant", true] == "CYLATRO") {
 										MHDForm.SerienNummernAusgewählt = new bririLiaList();
 										// The dialog is seeded only with the serials of this
@@ -257,6 +258,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 										pos.WarenLagerAusgaengeAlt = this.LieferscheinWarenLagerAusgaenge[pos.kBestellPos];
 										pos.SeriennummernNurFuerDenAltenLieferschein = this.LieferscheinSeriennummern[pos.kBestellPos];
 										return;
+									}
 									}
 								} else {
 									bool exist = false;
