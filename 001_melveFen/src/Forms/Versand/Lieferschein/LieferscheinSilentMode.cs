@@ -35,10 +35,9 @@ namespace melveFen.Forms.Versand.Lieferschein
         /// </summary>
         public static bool Ausliefern(IWin32Window owner, string cArrBestellung, int kWarenlager = -1)
         {
-            // The string is rejected unless it is non-empty, contains a colon and ends with a
-            // comma. Only the trailing comma is relied on by the following steps; the colon is
-            // checked here but not used further.
-            if (string.IsNullOrEmpty(cArrBestellung) || !cArrBestellung.Contains(@":") || !cArrBestellung.EndsWith(@","))
+            // The string is rejected unless it is non-empty and ends with a comma. The trailing
+            // comma is relied on by the following steps.
+            if (string.IsNullOrEmpty(cArrBestellung) || !cArrBestellung.EndsWith(@","))
             {
                 cylatroMessageBox.Show(Translation.Translation.kTranslations["kCouldNotCompleteTheDeliveryProcess"], MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -65,7 +64,10 @@ namespace melveFen.Forms.Versand.Lieferschein
             var listMessages = new List<string>();
 
             if (lsControl.ShowDialog(owner) != DialogResult.OK)
+            {
+                lsControl.Dispose();
                 return false;
+            }
 
             kWarenlager = lsControl.kWarenLager;
             var bAutomatischLagerErmitteln = lsControl.AutomatischLagerErmitteln;
@@ -96,6 +98,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             var bLagerPacklisteDrucken = lsControl.LagerPacklisteDrucken;
             var bLieferscheinAutoVorlage = lsControl.LieferscheinVorlageAuto;
             var bRechnungAutoVorlage = lsControl.RechnungsVorlageAuto;
+            var bOverrideExportFile = lsControl.OverrideExportFile;
+            lsControl.Dispose();
 
             var arrBestellungen = cArrBestellungsNr.Split(',');
             var tmpBestellIst = 0L;
@@ -129,9 +133,8 @@ namespace melveFen.Forms.Versand.Lieferschein
                 if (auftrag.OffenePositionen.Count <= 0)
                 {
                     cBestellungNichtIst.Add(tmpBestellIst);
-                    // Dictionary.Add throws on a duplicate key. An order id listed twice that
-                    // fails a check a second time would therefore abort the whole run.
-                    cBestellungMitFehler.Add(tmpBestellIst, Translation.Translation.kTranslations["kThereAreNoPositionsForDelivery"]);
+                    // An order id listed twice keeps the reason of its last failed check.
+                    cBestellungMitFehler[tmpBestellIst] = Translation.Translation.kTranslations["kThereAreNoPositionsForDelivery"];
                     continue;
                 }
 
@@ -146,7 +149,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 if (!tmpLieferschein.bestellungWirdKomplettAusgeliefert(ref cErrors))
                 {
                     cBestellungNichtIst.Add(tmpBestellIst);
-                    cBestellungMitFehler.Add(tmpBestellIst, cErrors);
+                    cBestellungMitFehler[tmpBestellIst] = cErrors;
                     continue;
                 }
 
@@ -227,7 +230,8 @@ namespace melveFen.Forms.Versand.Lieferschein
                             versand.kLogistik = cylatroLogistik.kLogistik;
 
                             versandliste.Add(versand);
-                            versandList.Add(versand);
+                            if (lieferschein.nFulfillment <= 0)
+                                versandList.Add(versand);
 
                             //bMitVersand - Versandetiketten
                             if (bMitVersand)
@@ -324,17 +328,16 @@ namespace melveFen.Forms.Versand.Lieferschein
                             }
                         }
 
-                        if (bVersandetiketten)
+                        if (bVersandetiketten && lVersandetiketten.Any())
                         {
-                            // Any exception while printing labels is swallowed without a message,
+                            // Any exception while printing labels is reported in the messages,
                             // and the run continues.
                             try
                             {
                                 // When shipments were booked, labels are built from all shipment
                                 // records; otherwise they come from the delivery notes.
-                                // versandList holds an entry for every note, including fulfilment
-                                // notes, while lVersandetiketten stays unused.
-                                var aElement = bMitVersand && versandList.Any() ? (IAusgabeElement) VersandetikettAusgabeElement.CreateFromVersand(versandList) : VersandetikettAusgabeElement.CreateFromLieferschein(lieferscheinList.Select(c => c.kLieferschein));
+                                // Fulfilment notes are excluded from both sources.
+                                var aElement = bMitVersand && versandList.Any() ? (IAusgabeElement) VersandetikettAusgabeElement.CreateFromVersand(versandList) : VersandetikettAusgabeElement.CreateFromLieferschein(lieferscheinList.Where(c => c.nFulfillment <= 0).Select(c => c.kLieferschein));
                                 var einstellungen = new cylatroAusgabeEinstellungen(aElement, AusgabeModus.Druck, cylatroFormularVersandetikett);
                                 // nVersandetikettAb is 1-based, and the offset counts label
                                 // positions to skip. A start position of 3 skips 2 labels.
@@ -342,8 +345,9 @@ namespace melveFen.Forms.Versand.Lieferschein
 
                                 AusgabeController.Instance.Execute(aElement, einstellungen);
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                listMessages.Add(string.Concat("Versandetiketten konnten nicht gedruckt werden: ", ex.Message));
                             }
                         }
 
@@ -353,7 +357,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                             {
 
                                 // The boolean is the negation of OverrideExportFile.
-                                lsCtrl.initVersandadressenExport(kAdressExportVorlage, !lsControl.OverrideExportFile);
+                                lsCtrl.initVersandadressenExport(kAdressExportVorlage, !bOverrideExportFile);
                                 lsCtrl.getVersanddaten(lieferscheinList);
                                 lsCtrl.saveVersanddaten();
                             }
