@@ -301,6 +301,11 @@ ORDER BY tLieferschein.dErstellt DESC";
 				catch (Exception e)
 				{
 					Debug.WriteLine(e.Message);
+					cylatroMessageBox.Show($"Die Versandetiketten konnten nicht gedruckt werden: {e.Message}",
+					                   MessageBoxButtons.OK,
+					                   MessageBoxIcon.Error,
+					                   MessageBoxDefaultButton.Button1
+					                  );
 				}
 			}
 		}
