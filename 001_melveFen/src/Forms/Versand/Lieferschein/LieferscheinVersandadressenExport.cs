@@ -93,6 +93,7 @@ namespace melveFen.Forms.Versand.Lieferschein
 			{
 				this.ctlPath.Text = folderBrowserDialog.SelectedPath;
 			}
+			folderBrowserDialog.Dispose();
 		}
 
 		private void cylatroDialogFooter_ClickedOK(object sender, EventArgs e)
