@@ -29,7 +29,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             }
 
             this._klsLieferscheinpose = new cylatroLieferscheinposList();
-            this._klsLieferscheinpose.fillListFromDB(("cLieferscheinNr = " + this._klsLieferschein.kLieferschein), true);
+            this._klsLieferscheinpose.fillListFromDB(("kLieferschein = " + this._klsLieferschein.kLieferschein), true);
 
             this._klsBestellung = new cylatroBestellung();
             this._klsBestellung.fillFromDB(this._klsLieferschein.kBestellung);
