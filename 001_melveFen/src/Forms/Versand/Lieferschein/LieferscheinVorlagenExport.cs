@@ -38,7 +38,16 @@ namespace melveFen.Forms.Versand.Lieferschein
             {
                 // If the dialog is cancelled, the settings already held stay in place, so the
                 // result reflects the old list.
-                _mainObjectList = JsonConvert.DeserializeObject<cylatroObjectList<cylatroObject>>(System.IO.File.ReadAllText(ofd.FileName));
+                try
+                {
+                    _mainObjectList = JsonConvert.DeserializeObject<cylatroObjectList<cylatroObject>>(System.IO.File.ReadAllText(ofd.FileName))
+                        ?? new prireTec.cylatroObjectList<prireTec.cylatroObject>();
+                }
+                catch (JsonException)
+                {
+                    // A file that holds no settings list loads nothing.
+                    _mainObjectList = new prireTec.cylatroObjectList<prireTec.cylatroObject>();
+                }
             }
             // True only when at least one control entry is available to load.
             return _mainObjectList.lObject.Count > 0;
@@ -53,10 +62,12 @@ namespace melveFen.Forms.Versand.Lieferschein
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 // CreateText replaces any existing file with the same name.
-                StreamWriter sw = File.CreateText(ofd.FileName);
-                sw.WriteLine(JsonConvert.SerializeObject(_mainObjectList));
-                sw.Flush();
-                sw.Close();
+                using (StreamWriter sw = File.CreateText(ofd.FileName))
+                {
+                    sw.WriteLine(JsonConvert.SerializeObject(_mainObjectList));
+                    sw.Flush();
+                    sw.Close();
+                }
                 return true;
             }
             return false;
@@ -147,11 +158,15 @@ namespace melveFen.Forms.Versand.Lieferschein
                 }
                 else if (oControl is ComboBox)
                 {
-                    ((ComboBox)oControl).SelectedIndex = currentSettingObject.getInt("pValue", true);
+                    int storedIndex = currentSettingObject.getInt("pValue", true);
+                    if (storedIndex < ((ComboBox)oControl).Items.Count)
+                    {
+                        ((ComboBox)oControl).SelectedIndex = storedIndex;
+                    }
                 }
                 else if (oControl is NumericUpDown)
                 {
-                    ((NumericUpDown)oControl).Value = currentSettingObject.getInt("pValue", true);
+                    ((NumericUpDown)oControl).Value = decimal.Parse(currentSettingObject.getSafe("pValue"));
                 }
                 else if (oControl is TextBox)
                 {
