@@ -77,9 +77,9 @@ namespace melveFen.Forms.Versand.Picklisten
         new cylatroListViewExHeader(35, 34, "A_gesGewVersandkartoneGeschaetzt", "Geschätztes Gesamtgewicht Pack.") { StdVisible=false },
         new cylatroListViewExHeader(36, 35, "A_gesGewPicklpos", "Gesamtgewicht Picklistenposten") { StdVisible=false },
         new cylatroListViewExHeader(37, 36, "kunde VersandartZahlungsart.fVersandKostenFrei", "[Kunde] Versand frei ab") { RoundHeader=true, RoundAnzahlStellen=4,StdVisible=false }, 
-        new cylatroListViewExHeader(38, 37, "kunde VersandartZahlungsart.fNettoNachnahme", "[Kunde] Versand Nachnahme") { StdVisible=false, SQLDbType = System.Data.SqlDbType.DateTime, DateFormat = talteNor.cylatroListViewEx.cylatroListViewExHeader.DateTimeFormat.dd_MM_yyy_HH_mm_ss},
+        new cylatroListViewExHeader(38, 37, "kunde VersandartZahlungsart.fNettoNachnahme", "[Kunde] Versand Nachnahme") { RoundHeader = true, RoundAnzahlStellen=4, StdVisible=false },
         new cylatroListViewExHeader(39, 38, "kunde VersandartZahlungsart.fAufpreis", "[Kunde] Aufpreis") { RoundHeader = true, RoundAnzahlStellen=4 ,StdVisible=false},
-        new cylatroListViewExHeader(40, 41, "fGesamtgewichtInKlampar", "Gesamtgewicht (in Klampar)") { StdVisible=false, Size = 150 },
+        new cylatroListViewExHeader(40, 39, "fGesamtgewichtInKlampar", "Gesamtgewicht (in Klampar)") { StdVisible=false, Size = 150 },
         new cylatroListViewExHeader(41, 40, "fVerpackGewicht", "Verpackungsgewicht") { StdVisible=false },
         new cylatroListViewExHeader(42, 41, "fSendungswert", "Sendungswert") { StdVisible=false },
         new cylatroListViewExHeader(43, 42, "MPSfZusatzEigeneKosten", "MPS Eigene Kosten") { StdVisible=false }
@@ -264,7 +264,7 @@ LEFT JOIN tStueckliste ON tStueckliste.kArtikel = tPicklPos.kArtikelStueckliste"
         // ReSharper disable once StringLiteralTypo
         this.cylatroListView_Picklisten.deleteFilter("kBestellbPicklist");
         this.cylatroListView_Picklisten.addFilter(new cylatroListViewExFilter("kBestellbPicklist", string.Format(
-        "tBestellung.kBestellung = '{0}'",
+        "tPicklPos.kBestellung = '{0}'",
         this.cylatroListView_Auftraege.SelectedCYLATROObjects[0].getInt("kBestellung", false))));
         this.cylatroListView_Picklisten.refreshData(true);
       }
