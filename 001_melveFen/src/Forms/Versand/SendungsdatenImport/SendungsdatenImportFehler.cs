@@ -297,6 +297,7 @@ namespace melveFen.Forms.Versand.SendungsdatenImport
             this.cylatroListViewEx1.AllowColumnReorder = true;
             this.cylatroListViewEx1.AutoEvents = true;
             this.cylatroListViewEx1.AutoResizeLastColumn = false;
+            this.cylatroListViewEx1.ContextMenuStrip = this.contextMenuStrip1;
             this.cylatroListViewEx1.DataCountSummary = "";
             this.cylatroListViewEx1.Dock = DockStyle.Fill;
             this.cylatroListViewEx1.DontMoveEditControl = false;
