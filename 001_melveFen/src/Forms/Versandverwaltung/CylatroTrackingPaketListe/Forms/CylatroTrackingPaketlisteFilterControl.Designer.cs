@@ -67,9 +67,9 @@ namespace melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms
             tlpMain.ColumnStyles.Add(new ColumnStyle());
             tlpMain.Controls.Add(cmbVersandart, 0, 1);
             tlpMain.Controls.Add(cmbFirma, 1, 1);
-            tlpMain.Controls.Add(cmbZahlungsart, 1, 1);
-            tlpMain.Controls.Add(cmbVersanddienstleister, 2, 1);
-            tlpMain.Controls.Add(cmbSendungsZustand, 3, 1);
+            tlpMain.Controls.Add(cmbZahlungsart, 2, 1);
+            tlpMain.Controls.Add(cmbVersanddienstleister, 3, 1);
+            tlpMain.Controls.Add(cmbSendungsZustand, 4, 1);
             tlpMain.Controls.Add(lieferscheinZeitraumPicker, 9, 0);
             tlpMain.Controls.Add(stbVorgang, 0, 0);
             tlpMain.Controls.Add(stbKunde, 1, 0);
