@@ -436,14 +436,14 @@ public partial class LieferscheinlisteControl : global::privaNix.cylatroUserCont
 		// btnPaketWorkflow
 		// 
 		btnPaketWorkflow.AutoSize = true;
-		btnPaketWorkflow.ContextMenuStrip = cmsWorkflow;
+		btnPaketWorkflow.ContextMenuStrip = cmsPaketWorkflow;
 		btnPaketWorkflow.Enabled = false;
 		btnPaketWorkflow.ImageKey = "SplitButtonImage.gif";
 		btnPaketWorkflow.Location = new global::System.Drawing.Point(844, 315);
 		btnPaketWorkflow.Margin = new global::System.Windows.Forms.Padding(3, 4, 3, 4);
 		btnPaketWorkflow.Name = "btnPaketWorkflow";
 		btnPaketWorkflow.Size = new global::System.Drawing.Size(338, 37);
-		btnPaketWorkflow.SplitMenuStrip = cmsWorkflow;
+		btnPaketWorkflow.SplitMenuStrip = cmsPaketWorkflow;
 		btnPaketWorkflow.TabIndex = 12;
 		btnPaketWorkflow.Text = "Workflow-Ereignis auslösen";
 		btnPaketWorkflow.UseVisualStyleBackColor = true;
