@@ -256,8 +256,9 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         // cancelled, context stays null and the method returns without delivering or refreshing.
         _ = this.GetDependencyResolver().GetInstance<IMessageWindowService>().HandleTask(() =>
         {
-            context = AuslieferungAusliefernContext.CreateForPickliste(pickliste.PicklisteId, AuslieferungContextSerializationContext.Picklisten);
-            context.LadeBestände();
+            var ausliefernContext = AuslieferungAusliefernContext.CreateForPickliste(pickliste.PicklisteId, AuslieferungContextSerializationContext.Picklisten);
+            ausliefernContext.LadeBestände();
+            context = ausliefernContext;
         }, VersandverwaltungResources.String_Auslieferung_Wird_Vorbereitet, VersandverwaltungResources.String_Datenbank_Uebergeben, true);
         if (context == null)
         {
@@ -294,8 +295,9 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         AuslieferungPickenContext? context = null;
         _ = this.GetDependencyResolver().GetInstance<IMessageWindowService>().HandleTask(() =>
         {
-            context = AuslieferungPickenContext.CreateForPickliste(pickliste.PicklisteId, AuslieferungContextSerializationContext.Picklisten);
-            context.LadeBestände();
+            var pickenContext = AuslieferungPickenContext.CreateForPickliste(pickliste.PicklisteId, AuslieferungContextSerializationContext.Picklisten);
+            pickenContext.LadeBestände();
+            context = pickenContext;
         }, VersandverwaltungResources.String_Auslieferung_Wird_Vorbereitet, VersandverwaltungResources.String_Datenbank_Uebergeben, true);
         if (context == null)
         {
