@@ -206,9 +206,17 @@ namespace melveFen.Forms.Versandverwaltung
                 var aufträge = cylatroAuftragList.FindByAuftragsNr(fulfillmentauftrag.cBestellnummer);
                 if (aufträge.Any())
                 {
-                    // If no order matches the number, auftragId stays 0 and the editor is still
-                    // opened with key 0.
                     auftragId = aufträge.First().kAuftrag;
+                }
+                else
+                {
+                    // If no order matches the number, an error is shown and the editor is not
+                    // opened.
+                    _messageWindowService.ShowMessage(
+                        VersandverwaltungResources.MessageBox_Auftrag_Wurde_Nicht_Gefunden,
+                        VersandverwaltungResources.MessageBox_Fehler,
+                        icon: MessageBoxIcon.Error);
+                    return;
                 }
             }
             else
