@@ -131,9 +131,9 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         }
 
         var lieferschein = e.Element.FirstOrDefault();
-        // Ordering ascending by Id and taking the first yields the package with the lowest Id,
+        // Ordering descending by Id and taking the first yields the package with the highest Id,
         // whose shipping method is reused for the new parcel.
-        var letztesPaket = DataSource.Lieferscheinpositionspakete.GetData().OrderBy(a => a.Id).FirstOrDefault();
+        var letztesPaket = DataSource.Lieferscheinpositionspakete.GetData().OrderByDescending(a => a.Id).FirstOrDefault();
         // Without an existing package, the first own shipping method whose cAktiv contains "Y" is
         // used; if none matches, versandart is null and reading kVersandArt below throws.
         var versandart = letztesPaket != null
