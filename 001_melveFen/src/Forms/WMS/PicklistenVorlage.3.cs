@@ -35,9 +35,9 @@ namespace melveFen.Forms.WMS
 
         private void SelectShippingCountries()
         {
-            // Doubled separators are removed before splitting. The split also drops empty entries,
+            // Doubled separators are collapsed before splitting. The split also drops empty entries,
             // so an empty or null-free string of only separators yields no countries.
-            utaPudt7eV0.cLieferlaender = utaPudt7eV0.cLieferlaender.Replace(";;", "");
+            utaPudt7eV0.cLieferlaender = utaPudt7eV0.cLieferlaender.Replace(";;", ";");
             var lander = utaPudt7eV0.cLieferlaender.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
             var models = cuKPkFJjLjw.DataObjectList.ToArray()
