@@ -148,7 +148,7 @@ namespace melveFen.Forms.WMS
       if (this.cbManufacturer.Checked && this.clbManufacturers.CheckedCYLATROObjects.Count > 0)
       {
         foreach (prireTec.cylatroObject checkedCylatroObject in this.clbManufacturers.CheckedCYLATROObjects)
-          empty3 += checkedCylatroObject.GetStringOrDefault("kPicklisteVorlage") + ",";
+          empty3 += checkedCylatroObject.GetStringOrDefault("cName") + ",";
         empty3 = empty3.TrimEnd(',');
       }
 
