@@ -310,6 +310,8 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen
                 cylatroListViewEx4.addFilter(lFilter);
 
                 _lieferscheinFilter.ResetSQLWhere(cylatroResourceManagerCpp.GetString("MSG_STR_STRING70034"));
+
+                cylatroListViewEx4.refreshData(false);
             }
             #endregion
         }
