@@ -172,8 +172,10 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             // Setting Checked raises chkLagerbestandsversorgungNeu_CheckedChanged only if the
             // value actually changes. When it does, that handler clears and disables every carrier
             // field loaded above. Speichern then writes the carrier flags as 0 and creates a
-            // storage location.
-            chkLagerbestandsversorgungNeu.Checked = true;
+            // storage location. Types 0 and 3 keep the state set by the type handler, so their
+            // loaded carrier values stay intact.
+            if (cylatroCbxLagerTyp.SelectedIndex != 0 && cylatroCbxLagerTyp.SelectedIndex != 3)
+                chkLagerbestandsversorgungNeu.Checked = true;
             chkLagerbestandsversorgungNeu.Enabled = false;
         }
 
