@@ -385,6 +385,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             }
 
             korrekturbuchungen.ShowDialog();
+            korrekturbuchungen.Dispose();
             aW5d2k9yGiI.refreshData(false);
         }
 
