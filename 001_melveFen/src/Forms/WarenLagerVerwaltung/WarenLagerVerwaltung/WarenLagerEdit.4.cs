@@ -291,16 +291,16 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                     {
                         // This draws from the whole table, so the "Eigene" variant mixes uppercase
                         // and lowercase characters.
-                        var x = rd.Next(0, buchstaben.Length - 1);
+                        var x = rd.Next(0, buchstaben.Length);
                         barEigene += buchstaben[x];
 
                         // This draws only from the uppercase part of the table.
-                        x = rd.Next(0, 25);
+                        x = rd.Next(0, 26);
                         barSerien += buchstaben[x];
 
                         // This draws only from the lowercase tail of the table, which starts at
                         // index 26.
-                        x = rd.Next(26, buchstaben.Length - 1);
+                        x = rd.Next(26, buchstaben.Length);
                         barLos += buchstaben[x];
                     }
 
@@ -388,13 +388,13 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                     var barLos = "";
                     for (var z = 1; z <= m_numericNeustartSeriennummer.Value; z++)
                     {
-                        var x = rd.Next(0, buchstaben.Length - 1);
+                        var x = rd.Next(0, buchstaben.Length);
                         barEigene += buchstaben[x];
 
-                        x = rd.Next(0, 25);
+                        x = rd.Next(0, 26);
                         barSerien += buchstaben[x];
 
-                        x = rd.Next(26, buchstaben.Length - 1);
+                        x = rd.Next(26, buchstaben.Length);
                         barLos += buchstaben[x];
                     }
 
@@ -469,13 +469,13 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                     var barLos = "";
                     for (var z = 1; z <= m_numericNeustartKundenbarcode.Value; z++)
                     {
-                        var x = rd.Next(0, buchstaben.Length - 1);
+                        var x = rd.Next(0, buchstaben.Length);
                         barEigene += buchstaben[x];
 
-                        x = rd.Next(0, 25);
+                        x = rd.Next(0, 26);
                         barSerien += buchstaben[x];
 
-                        x = rd.Next(26, buchstaben.Length - 1);
+                        x = rd.Next(26, buchstaben.Length);
                         barLos += buchstaben[x];
                     }
 
@@ -550,13 +550,13 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                     var barLos = "";
                     for (var z = 1; z <= m_numericNeustartLose.Value; z++)
                     {
-                        var x = rd.Next(0, buchstaben.Length - 1);
+                        var x = rd.Next(0, buchstaben.Length);
                         barEigene += buchstaben[x];
 
-                        x = rd.Next(0, 25);
+                        x = rd.Next(0, 26);
                         barSerien += buchstaben[x];
 
-                        x = rd.Next(26, buchstaben.Length - 1);
+                        x = rd.Next(26, buchstaben.Length);
                         barLos += buchstaben[x];
                     }
 
@@ -631,13 +631,13 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                     var barLos = "";
                     for (var z = 1; z <= m_numericXXXXBarcode.Value; z++)
                     {
-                        var x = rd.Next(0, buchstaben.Length - 1);
+                        var x = rd.Next(0, buchstaben.Length);
                         barEigene += buchstaben[x];
 
-                        x = rd.Next(0, 25);
+                        x = rd.Next(0, 26);
                         barSerien += buchstaben[x];
 
-                        x = rd.Next(26, buchstaben.Length - 1);
+                        x = rd.Next(26, buchstaben.Length);
                         barLos += buchstaben[x];
                     }
 
