@@ -34,10 +34,12 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung {
                 oWarenlager.kWarenLager = oWarenlager.GetWarenLagerByName(oWarenlager.cName);
                     
                     //Ansprechpartner für das Warenlager festlegen
-            var frmAnsprechpartner = new DBWarenLagerMigrationAnsprechpartner(oWarenlager);
-            // Shown modally, so the storage location is created only after the contact dialog
-            // closes, whatever its result.
-            frmAnsprechpartner.ShowDialog();
+            using (var frmAnsprechpartner = new DBWarenLagerMigrationAnsprechpartner(oWarenlager))
+            {
+                // Shown modally, so the storage location is created only after the contact dialog
+                // closes, whatever its result.
+                frmAnsprechpartner.ShowDialog();
+            }
 
 
             // Needs the warehouse key resolved above, otherwise the storage location would point
