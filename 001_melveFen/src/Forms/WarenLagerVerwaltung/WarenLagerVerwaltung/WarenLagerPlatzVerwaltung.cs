@@ -431,11 +431,14 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 // Template type 320 selects the label template; with several rows, getScalar
                 // decides which one is used.
                 string kLLVorlage = DB.getScalar("SELECT kLLVorlage FROM tLLVorlage WHERE nTyp = 320");
-                // An empty selection passes an empty list; any error during printing is swallowed
-                // without a message.
+                // An empty selection passes an empty list; any error during printing is shown
+                // in a message.
                 cylatroDruckManager.DruckeLagerplatzEtikett(kWarenLagerPlatz, kLLVorlage, DruckVorgang.Druck, "");
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                cylatroMessageBox.Show(ex.Message);
+            }
         }
         #endregion
 
