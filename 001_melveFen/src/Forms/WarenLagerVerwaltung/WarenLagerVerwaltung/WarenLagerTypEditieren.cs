@@ -84,8 +84,8 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             lager.select(DBHelp.get(DBHelp.tableWarenLager.kLager), _kLager);
             
             lager.set(DBHelp.get(DBHelp.tableWarenLager.cTyp), typBearbeiter);
-            lager.set(DBHelp.get(DBHelp.tableWarenLager.kPlattformVersandRunden_Aufrunden), roundingDown);
-            lager.set(DBHelp.get(DBHelp.tableWarenLager.kPlattformVersandRunden_Abrunden), roundingUp);
+            lager.set(DBHelp.get(DBHelp.tableWarenLager.kPlattformVersandRunden_Aufrunden), roundingUp);
+            lager.set(DBHelp.get(DBHelp.tableWarenLager.kPlattformVersandRunden_Abrunden), roundingDown);
 
             // The checkbox text is negated ("Kein Lagerbuch…"), so checked stores 0 and unchecked
             // stores 1.
