@@ -393,6 +393,8 @@ namespace melveFen.Forms.WawiSettings
                         cylatroMessageBox.Show(string.Format("Datei '{0}' wird gerade verwendet. Datenimport bitte schließen.", str8.Substring(str8.LastIndexOf(@"\") + 1)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         return;
                     }
+                    try
+                    {
                     while ((str = reader.ReadLine()) != null)
                     {
                         if (!string.IsNullOrEmpty(str))
@@ -411,7 +413,7 @@ namespace melveFen.Forms.WawiSettings
                                     str5 = null;
                                     str6 = null;
                                     myLieferschein = null;
-                                    if ((this.ForwarderFormat.nIntKey - 1) >= 0)
+                                    if (((this.ForwarderFormat.nIntKey - 1) >= 0) && (strArray.Length >= this.ForwarderFormat.nIntKey))
                                     {
                                         str3 = strArray[this.ForwarderFormat.nIntKey - 1];
                                         if (!string.IsNullOrEmpty(str3))
@@ -549,8 +551,12 @@ namespace melveFen.Forms.WawiSettings
                             num4++;
                         }
                     }
-                    reader.Close();
-                    reader.Dispose();
+                    }
+                    finally
+                    {
+                        reader.Close();
+                        reader.Dispose();
+                    }
                 }
                 this.LVCSV.setDataObjectList<prireTec.classes.solsaTec.cylatroVersand>(this.LiVersandadapter, false);
             }
