@@ -795,13 +795,13 @@ namespace melveFen.Forms.Wizard.WMS
         private void ShowArtikelBildOptionen(object sender, EventArgs e)
         {
             // Opens the options dialog modally. The form blocks until the dialog closes.
-            new ArtikelAnzeigeOptionen(ArtikelAnzeigeOptionen.WMS_Verwendung.ArtikelBild).ShowDialog();
+            using (var dlg = new ArtikelAnzeigeOptionen(ArtikelAnzeigeOptionen.WMS_Verwendung.ArtikelBild)) dlg.ShowDialog();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowAuftragsDetailsOptionen(object sender, EventArgs e)
         {
-            new ArtikelAnzeigeOptionen(ArtikelAnzeigeOptionen.WMS_Verwendung.AuftragsDetails).ShowDialog();
+            using (var dlg = new ArtikelAnzeigeOptionen(ArtikelAnzeigeOptionen.WMS_Verwendung.AuftragsDetails)) dlg.ShowDialog();
         }
 
 
