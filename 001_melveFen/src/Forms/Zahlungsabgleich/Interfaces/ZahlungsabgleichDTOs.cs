@@ -112,6 +112,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Interfaces
                     // parent window.
                     eingangsrechnung.SetReadOnly();
                     eingangsrechnung.ShowDialog(parentWindow);
+                    eingangsrechnung.Dispose();
                     break;
 
                 case ReceiptType.InvoiceCorrection:
