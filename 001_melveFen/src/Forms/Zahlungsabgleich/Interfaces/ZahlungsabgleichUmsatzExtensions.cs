@@ -42,6 +42,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Interfaces
                     model.kBenutzer = BenutzerManager.Current.AngemeldeterBenutzer.kBenutzer;
                     model.nBuchungstyp = (int)umsatz.Buchungstyp;
                     model.nSichtbar = umsatz.Sichtbar;
+                    model.cInterneKommentar = umsatz.InternerKommentar ?? string.Empty;
                     return model;
                 })
                 .ToList();
