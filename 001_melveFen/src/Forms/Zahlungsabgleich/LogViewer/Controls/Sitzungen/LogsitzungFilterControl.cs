@@ -52,6 +52,10 @@ namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Sitzungen
             // Bindings need the binder, so it is created first.
             this.InitializeBindings();
 
+            // Auswahländerungen melden, nachdem die Datenbindungen registriert sind.
+            this.cmbZeitraum.SelectedIndexChanged += (sender, e) => this.OnValueChanged();
+            this.cmbStatus.SelectedIndexChanged += (sender, e) => this.OnValueChanged();
+
             // Lokalisierungen
             this.InitializeLocalizations();
         }
