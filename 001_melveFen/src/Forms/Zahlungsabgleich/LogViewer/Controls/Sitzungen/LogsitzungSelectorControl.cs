@@ -365,10 +365,16 @@ namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Sitzungen
 
         protected override void Dispose(bool disposing)
         {
-            // Only components, which owns the ImageList, is disposed here.
+            // components owns the ImageList; the shared entry controls are disposed here as well,
+            // since one of them may not be hosted in any parent at this time.
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _logeintragControl?.Dispose();
+                _ausgangLogeintragControl?.Dispose();
             }
             base.Dispose(disposing);
         }
