@@ -86,6 +86,11 @@ namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Zahlungsabgleich
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _einträgeManager?.Dispose();
+                _einträgeManager = null;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
