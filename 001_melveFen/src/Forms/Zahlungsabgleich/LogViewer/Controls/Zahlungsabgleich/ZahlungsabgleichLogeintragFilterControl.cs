@@ -107,9 +107,9 @@ namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Zahlungsabgleich
         /// </summary>
         private void btnDeleteFilters_Click(object sender, System.EventArgs e)
         {
-            // Throws if no data source is set, because the button is usable before a filter is
-            // bound.
-            DataSource!.Reset();
+            // Does nothing if no data source is set, because the button is usable before a filter
+            // is bound.
+            DataSource?.Reset();
             CheckRechte();
         }
 
