@@ -117,9 +117,9 @@ namespace melveFen.Forms.Zahlungsabgleich.Logging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void UserCancellation(this ILogger logger, string message)
 		{
-			// Unlike the other helpers, this passes null instead of logger.Data, so attached
-			// context is not handed over by this call.
-			logger.Enqueue(LogeintragSchweregrad.Abbruch, message, null);
+			// Like the other helpers, this passes logger.Data, so attached context is handed over
+			// by this call.
+			logger.Enqueue(LogeintragSchweregrad.Abbruch, message, logger.Data);
 		}
 	}
 }
