@@ -91,12 +91,12 @@ internal sealed class ProductiveLogger : IZahlungsabgleichLogger
     }
 
     /// <summary>
-    /// Returns the inner logger's proxy without this wrapper, so Debug entries reach that proxy
-    /// again.
+    /// Returns the inner logger's proxy inside this wrapper, so Debug entries are dropped there
+    /// as well.
     /// </summary>
     public IZahlungsabgleichLogger CreateProxy()
     {
-        return _logger.CreateProxy();
+        return new ProductiveLogger(_logger.CreateProxy());
     }
 
     #endregion

@@ -96,7 +96,7 @@ internal sealed class ZahlungsabgleichAusgangLoggerNoDebug : IZahlungsabgleichAu
     }
 
     /// <summary>
-    /// The proxy is wrapped again, so Debug filtering survives CreateProxy, unlike in
+    /// The proxy is wrapped again, so Debug filtering survives CreateProxy, as in
     /// ProductiveLogger.
     /// </summary>
     public IZahlungsabgleichAusgangLogger CreateProxy()
