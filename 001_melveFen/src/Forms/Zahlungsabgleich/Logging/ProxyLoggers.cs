@@ -138,11 +138,11 @@ namespace melveFen.Forms.Zahlungsabgleich.Logging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static ILogger CreateFromSteps(ILogger logger, string context, int numStep, int anzSteps)
 		{
-			// Integer division: with anzSteps 3 the step is 33, so step 2 covers 66 to 99 and 100
-			// is not reached. An anzSteps of 0 throws DivideByZeroException.
-			var step = 100 / anzSteps;
-			var start = step * numStep;
-			return new ProgressProxyLogger(logger, start, start + step);
+			// Both bounds are computed from the step index, so with anzSteps 3 step 2 covers 66 to
+			// 100. An anzSteps of 0 throws DivideByZeroException.
+			var start = 100 * numStep / anzSteps;
+			var end = 100 * (numStep + 1) / anzSteps;
+			return new ProgressProxyLogger(logger, start, end);
 		}
 
 		#endregion
