@@ -45,8 +45,8 @@ internal sealed class ZahlungDebugLogTarget : ILogTarget<ZahlungLogEntry>
 
                 break;
             case LogeintragSchweregrad.Critical:
-                // Critical is written at warning level, not error level.
-                Log.Logger.Warn(entry.ToString());
+                // Critical is written at error level.
+                Log.Logger.Error(entry.ToString());
                 break;
             default:
                 // Any severity not listed here throws, so a new enum value needs a case here.
