@@ -132,6 +132,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmaPay
                     // Kein Programmabbruch - einfach einsammeln
                     var exTransactionGelesen = new Exception(@"Fehler beim Einlesen des Reports - " + report.GeneratedReportId, ex);
                     Trace.WriteLine(exTransactionGelesen);
+                    logger.Error(exTransactionGelesen.Message, ex);
                     exList.Add(exTransactionGelesen);
                 }
             }
