@@ -41,9 +41,9 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmaPay.Views
             binder
                 .Bind(x => x.Bezeichnung, this.txtBezeichnung)
                 .Bind(x => x.Beschreibung, this.txtBeschreibung)
-                .Bind(x => x.AWSAccessKey, this.txtSecretKey)
+                .Bind(x => x.SecretKey, this.txtSecretKey)
                 .Bind(x => x.SellerId, this.txtSellerId)
-                .Bind(x => x.SecretKey, this.txtKey);
+                .Bind(x => x.AWSAccessKey, this.txtKey);
         }
 
         /// <summary>
