@@ -72,7 +72,14 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.API
 			}
 			// The raw body may not be JSON in the error shape; a null result or an empty reason
 			// code falls through to the raw text.
-			var errorResponse = JsonConvert.DeserializeObject<ErrorResponse>(response.RawResponse);
+			ErrorResponse errorResponse = null;
+			try
+			{
+				errorResponse = JsonConvert.DeserializeObject<ErrorResponse>(response.RawResponse);
+			}
+			catch (JsonException)
+			{
+			}
 			if (errorResponse != null && !String.IsNullOrEmpty(errorResponse.ReasonCode))
 			{
 				throw new AmazonPayClientException($"API call to {apiMethod} failed! HTTP status code: {response.Status}, Response: {errorResponse}");
