@@ -49,11 +49,13 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.API
 			// and commas are trimmed; otherwise the file is rejected.
 			if (_stringReader.ReadLine()?.Trim().Trim(',', '"') != "Amazon.com - Amazon Pay - Settlement Report")
 			{
+				_stringReader.Dispose();
 				throw new Exception("Report data format not supported.");
 			}
 
 			if (_stringReader.ReadLine()?.Trim().Trim(',', '"') != "Version: 2.0")
 			{
+				_stringReader.Dispose();
 				throw new Exception("Report data format version not supported.");
 			}
 			
