@@ -18,21 +18,21 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.API
 
         private readonly string[] _filters = new[]
         {
-            nameof(SettlementEntry.SettlementID),
-            nameof(SettlementEntry.TransactionDate),
-            nameof(SettlementEntry.Type),
-            nameof(SettlementEntry.Value),
-            nameof(SettlementEntry.OtherAmountCurrency),
-            nameof(SettlementEntry.FulfillmentModelType),
-            nameof(SettlementEntry.AmazonOrderID),
-            nameof(SettlementEntry.Tax),
-            nameof(SettlementEntry.Principal),
-            nameof(SettlementEntry.Shipping),
-            nameof(SettlementEntry.CouponRedemptionFee),
-            nameof(SettlementEntry.Commission),
-            nameof(SettlementEntry.FixedClosingFee),
-            nameof(SettlementEntry.RefundCommission),
-            nameof(SettlementEntry.VariableClosingFee)
+            "SettlementID",
+            "TransactionDate",
+            "Type",
+            "Value",
+            "OtherAmountCurrency",
+            "FulfillmentModelType",
+            "AmazonOrderID",
+            "Tax",
+            "Principal",
+            "Shipping",
+            "CouponRedemptionFee",
+            "Commission",
+            "FixedClosingFee",
+            "RefundCommission",
+            "VariableClosingFee"
         };
 
         private readonly Stream _stream;
@@ -98,13 +98,13 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.API
             // label row padded with empty CSV cells still matches; a missing line yields null and
             // fails the check.
             var line = _streamReader.ReadLine()?.Trim().Trim(',', '"');
-            if (line != nameof(SettlementEntry.SettlementData))
+            if (line != "SettlementData")
             {
                 throw new Exception("Expected Settlement Data row");
             }
             
             line = _streamReader.ReadLine()?.Trim().Trim(',', '"');
-            if (line != nameof(SettlementEntry.SettlementID))
+            if (line != "SettlementID")
             {
                 throw new Exception("Expected Settlement ID row");
             }
