@@ -85,15 +85,18 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay
                         Trace.WriteLine(string.Format(ZahlungResources.AmazonPayClientWawi_UmsätzeAbrufen_SettlementPos__0_, i2));
                         switch (entry.TransactionType)
                         {
-                            // Chargebacks are counted and logged only, and never become
-                            // transactions.
+                            // Chargebacks and unknown entries are counted and logged only, and
+                            // never become transactions.
                             case SettlementEntryTransactionType.CHARGEBACK:
+                            case SettlementEntryTransactionType.Unknown:
                                 i2ignored++;
                                 logger.Debug(
                                     string.Format(ZahlungResources.AmazonPayClientWawi_UmsätzeAbrufen_Umsatz_ignoriert___0_s____1____2_, entry.TransactionPostedDate, entry.TransactionTypeText, entry.AmazonTransactionId));
                                 break;
                             case SettlementEntryTransactionType.AGCHARGE:
                             case SettlementEntryTransactionType.OTHER_CREDIT:
+                            case SettlementEntryTransactionType.Capture:
+                            case SettlementEntryTransactionType.Refund:
                                 // Every imported entry gets the report's end time as its
                                 // reconciliation time, not the time of the call, and the id of the
                                 // user who is logged in at that moment.
@@ -101,7 +104,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay
                                     , BenutzerManager.Current.kAngemeldeterBenutzer, entry));
                                 break;
                             default:
-                                // Any entry type other than the three handled above throws here,
+                                // Any entry type other than those handled above throws here,
                                 // and the catch below then drops the rest of this report's
                                 // entries. Entries already added from the same report stay in the
                                 // result, so a report can be imported only in part.
@@ -118,6 +121,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay
                     errors.Add(wrapException);
                 }
             }
+            foreach (var error in errors)
+                logger.Error(error.Message, error);
             logger.ProgressLog(string.Format(ZahlungResources.AmazonPayClientWawi_UmsätzeAbrufen__0__Berichte_verarbeitet, reports.Count), percentage: 100);
             return umsätze;
         }
