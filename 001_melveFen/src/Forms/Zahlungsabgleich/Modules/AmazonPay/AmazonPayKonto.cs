@@ -133,9 +133,9 @@ internal sealed class AmazonPayKonto(
                 reportToDownload.StartTime!,
                 reportToDownload.EndTime!));
 
-            // A report that fails to download or parse is logged and skipped, so the remaining
-            // reports still contribute their entries; the result may therefore be partial without
-            // any exception reaching the caller.
+            // A report that fails to download or parse is logged and the exception is rethrown, so
+            // the run aborts instead of returning a partial result that the next run would resume
+            // past.
             try
             {
                 using var reportReader = _client.Execute(client => client.GetSettlementReport(reportToDownload.ReportDocumentId));
@@ -148,6 +148,7 @@ internal sealed class AmazonPayKonto(
             catch (Exception ex)
             {
                 logger.Error(string.Format(ZahlungResources.AmazonPayKonto_Receive_Logging_ErrorProcessing, reportToDownload.ReportDocumentId), ex);
+                throw;
             }
         }
 
