@@ -135,8 +135,9 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client
                     if (tries == 0)
                         throw;
                     
-                    // The held key still has a value here, so InitializePrivateKey returns at once
-                    // without asking for a new one; a retry reuses the same key.
+                    // The held key is cleared here, so InitializePrivateKey asks for a new one
+                    // before the retry.
+                    PrivateKey = null;
                     InitializePrivateKey(ex.Message);
                 }
             }
