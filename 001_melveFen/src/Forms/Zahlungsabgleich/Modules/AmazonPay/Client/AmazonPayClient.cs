@@ -162,7 +162,17 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client
             
             // The raw body is parsed as a provider error; when no reason code is found, the raw
             // text goes into the message instead.
-            var errorResponse = JsonConvert.DeserializeObject<ErrorResponse>(response.RawResponse);
+            ErrorResponse errorResponse = null;
+            try
+            {
+                errorResponse = JsonConvert.DeserializeObject<ErrorResponse>(response.RawResponse);
+            }
+            catch (JsonException)
+            {
+            }
+            catch (ArgumentException)
+            {
+            }
 
             if (errorResponse != null && !string.IsNullOrEmpty(errorResponse.ReasonCode))
                 throw new AmazonPayClientException($"{callName} ({response.Status}) - {errorResponse}");
