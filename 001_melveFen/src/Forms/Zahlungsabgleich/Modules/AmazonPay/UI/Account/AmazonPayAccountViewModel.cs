@@ -35,6 +35,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Account
             _publicKeyId            = settings.PublicKeyId;
             _region                 = settings.Region;
             _useSandbox             = settings.UseSandbox;
+            _useExtendedLogging     = settings.UseExtendedLogging;
             _privateKey             = credentials.PrivateKey;
             // The vault option starts ticked only when a private key is already stored, so an
             // account without a key opens with it off.
@@ -89,8 +90,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Account
         }
 
         /// <summary>
-        /// The getter returns the field directly, and the constructor never reads the setting, so
-        /// this always starts false on a new instance.
+        /// The getter returns the field directly; the constructor loads its initial value from the
+        /// settings.
         /// </summary>
         public bool UseExtendedLogging
         {
