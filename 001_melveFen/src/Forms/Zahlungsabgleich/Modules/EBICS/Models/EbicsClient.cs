@@ -142,9 +142,14 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.EBICS.Models
                 switch (ebicsSecurityMedium.SecurityMediumType)
                 {
                     case EbicsSecurityMediumType.SOFTWARE:
-                        message = "Software Zertifikat konnte nicht gelesen werden " + EbicsSecurityMediumError.GetErrorText(this.ebicsContact.SecurityMediumType, this.ebicsContact.SecurityMediumID, ebicsSecurityMedium.LastError);
-                        this.Logger?.Error(message);
-                        throw new EbicsSecurityMediaException(message);
+                        if (!authenticated)
+                        {
+                            message = "Software Zertifikat konnte nicht gelesen werden " + EbicsSecurityMediumError.GetErrorText(this.ebicsContact.SecurityMediumType, this.ebicsContact.SecurityMediumID, ebicsSecurityMedium.LastError);
+                            this.Logger?.Error(message);
+                            throw new EbicsSecurityMediaException(message);
+                        }
+
+                        break;
                     case EbicsSecurityMediumType.CHIPCARD_CLASS1:
                     case EbicsSecurityMediumType.CHIPCARD_CLASS2_PASSWORD_CACHED:
                         // The PIN dialog is only shown when no password was supplied. A supplied
