@@ -242,17 +242,8 @@ internal class FinTSController :
             {
                 Trace.WriteLine(_contact.LoggingInfo(item.Yield()));
 
+                // Settings are keyed by the bare account number, the key GetKonten looks them up by.
                 var accountkey = item.AcctNo;
-                if (!string.IsNullOrWhiteSpace(item.AcctCcy))
-                {
-                    // Keys with a currency take the form number + Separator + currency +
-                    // Separator, while GetKonten looks settings up by the bare account number, so
-                    // those accounts get a fresh default entry there.
-                    accountkey = item.AcctNo + Separator + item.AcctCcy + Separator;
-                }
-
-                // The blank check runs on the composed key, so an account with an empty number but
-                // a currency still passes.
                 if (string.IsNullOrWhiteSpace(accountkey) || !ValidFinAcctTypeClasses.Contains(item.AcctTypeClass))
                 {
                     continue;
