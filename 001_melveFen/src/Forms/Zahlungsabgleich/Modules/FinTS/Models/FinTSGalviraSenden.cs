@@ -101,11 +101,11 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.FinTS.Models
 
             var payInfo = new Galvira.Sepa.SepaCreditTransferPaymentInformation { Debtor = { Name = auftraggeberName }, DebtorAccountIBAN = FinAcctKonto.IBAN.ParseIBAN(SepaParty.Sender), DebtorAgentBIC = FinAcctKonto.BIC.ParseBICOrDefault(SepaParty.Sender) };
 
-            // Batch booking is set only for several payments. It follows SingleBookgAllowed as the
-            // code stands, so Yes is requested exactly when the bank reports that flag.
+            // Batch booking is set only for several payments. It follows SingleBookgAllowed, so
+            // No (single booking) is requested exactly when the bank reports that flag.
             if (zahlungen.Count > 1)
             {
-                payInfo.BatchBooking = builder.SingleBookgAllowed ? Galvira.Sepa.SepaTriState.Yes : Galvira.Sepa.SepaTriState.No;
+                payInfo.BatchBooking = builder.SingleBookgAllowed ? Galvira.Sepa.SepaTriState.No : Galvira.Sepa.SepaTriState.Yes;
                 Logger.Debug($"Einzelbuchung der Transaktionen unterstützt: {builder.SingleBookgAllowed}");
             }
 
