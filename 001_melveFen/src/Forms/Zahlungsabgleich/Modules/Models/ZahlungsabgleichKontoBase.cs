@@ -207,9 +207,9 @@ internal abstract class ZahlungsabgleichKontoBase<TKonto, TModul> : Notification
 	{
 		unchecked
 		{
-			// The hash uses only Identifikation and the module instance, never Id. Two objects
-			// that IsAccountEqual matches only by Id can therefore hash differently.
-			return (Identifikation != null ? Identifikation.GetHashCode() : 0) * 397 ^ Modul.InstanceId;
+			// The hash uses only the runtime type, because IsAccountEqual matches either by Id or by
+			// module instance and Identifikation ignoring case, and both ways must hash equally.
+			return GetType().GetHashCode();
 		}
 	}
 
