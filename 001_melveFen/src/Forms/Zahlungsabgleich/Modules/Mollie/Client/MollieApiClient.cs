@@ -155,7 +155,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie.Client
                     {
                         errorMessage.AppendLine(" * Hinweis: Der Live-Modus ist aktiv");
                     }
-                    if (!this._apiKey.StartsWith("access_"))
+                    if (!string.IsNullOrEmpty(this._apiKey) && !this._apiKey.StartsWith("access_"))
                     {
                         errorMessage.AppendLine(" * Der Token muss mit access_ starten");
                     }
@@ -414,6 +414,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie.Client
             _orderClient?.Dispose();
             _chargebacksClient?.Dispose();
             _balanceClient?.Dispose();
+            _profileClient?.Dispose();
+            _paymentMethodClient?.Dispose();
         }
 
         public async Task<ListResponse<PaymentResponse>> GetPaymentListAsync(IZahlungsabgleichLogger logger)
