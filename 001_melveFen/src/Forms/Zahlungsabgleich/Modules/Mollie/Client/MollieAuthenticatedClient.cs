@@ -131,8 +131,9 @@ internal sealed class MollieAuthenticatedClient
                     throw;
                 }
 
-                // Token is not cleared here; the prompt with the rejection message only runs if
+                // Token is cleared here; the prompt with the rejection message only runs if
                 // Token is empty.
+                Token = null;
                 InitializeToken(exception.Message);
             }
         }
