@@ -134,9 +134,9 @@ internal sealed class MollieAccountController
                 EnableSecureVault = false
             };
             var controller = new MollieCredentialsController(Form, credentialsDataSource);
-            // The test is abandoned only when the dialog was not confirmed and no token was
+            // The test is abandoned when the dialog was not confirmed or no token was
             // entered.
-            if (!controller.Execute() && string.IsNullOrEmpty(credentialsDataSource.Token))
+            if (!controller.Execute() || string.IsNullOrEmpty(credentialsDataSource.Token))
             {
                 return null;
             }
