@@ -106,6 +106,8 @@ internal sealed class MollieAccountForm : ZaBaseForm, IForm<MollieAccountForm, M
             {
                 _locked = false;
             }
+
+            ValidateAll();
         }
     }
 
@@ -181,6 +183,8 @@ internal sealed class MollieAccountForm : ZaBaseForm, IForm<MollieAccountForm, M
         {
             StoreCredentialsInTresor = true;
         }
+
+        ValidateAll();
     }
 
     /// <summary>
@@ -441,7 +445,7 @@ internal sealed class MollieAccountForm : ZaBaseForm, IForm<MollieAccountForm, M
         tlpCommon.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 169f));
         tlpCommon.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 23f));
         tlpCommon.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
-        tlpCommon.Controls.Add(lblSecureVaultAdmin, 3, 6);
+        tlpCommon.Controls.Add(lblSecureVaultAdmin, 2, 6);
         tlpCommon.Controls.Add(cbIgnorePayPalTransactions, 2, 13);
         tlpCommon.Controls.Add(lblSettings, 0, 12);
         tlpCommon.Controls.Add(cbSandbox, 2, 7);
