@@ -96,9 +96,14 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.Client
                 return 1;
             }
 
-            // Compares the text, not the number: "9.00" sorts after "10.00", and currency is
-            // ignored.
-            return string.Compare(Value, other.Value, StringComparison.Ordinal);
+            // Orders by currency code first, then by the numeric value.
+            var currencyOrder = string.Compare(CurrencyCode, other.CurrencyCode, StringComparison.Ordinal);
+            if (currencyOrder != 0)
+            {
+                return currencyOrder;
+            }
+
+            return ((decimal)this).CompareTo((decimal)other);
         }
     }
 }
