@@ -258,11 +258,10 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.Client
             var urlBuilder = new UriBuilder(GetUrl(GetTransactionsEndpoint)) { Port = -1 };
             var query = HttpUtility.ParseQueryString(urlBuilder.Query);
 
-            // Only the UTC calendar date is sent, with the time cut to midnight and marked "Z". A
-            // local midnight can therefore fall on the previous UTC date, and the 23:59:59 end
-            // becomes the start of its UTC day.
-            query["start_date"] = $"{start.ToUniversalTime().Date:s}Z";
-            query["end_date"] = $"{end.ToUniversalTime().Date:s}Z";
+            // Date and time are sent converted to UTC and marked "Z", so the 23:59:59 end keeps
+            // the whole last day.
+            query["start_date"] = $"{start.ToUniversalTime():s}Z";
+            query["end_date"] = $"{end.ToUniversalTime():s}Z";
             query["fields"] = "transaction_info,payer_info";
 
             if (!string.IsNullOrEmpty(transactionId))
@@ -311,11 +310,10 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.Client
             //solange wie end > startCheck
             while (start < end)
             {
-                // Each window covers 31 days minus one second from start, but start moves on by
-                // only 30 days. For example, a window from Jan 1 00:00 ends Jan 31 23:59:59, and
-                // the next one starts at Jan 31 00:00. Consecutive windows therefore share one
-                // day, and transactions from that day can be added twice.
-                var currEnd = start.AddDays(30).AddDays(1).AddSeconds(-1);
+                // Each window covers 30 days minus one second from start, and start moves on by
+                // 30 days. For example, a window from Jan 1 00:00 ends Jan 30 23:59:59, and the
+                // next one starts at Jan 31 00:00. Consecutive windows therefore do not overlap.
+                var currEnd = start.AddDays(30).AddSeconds(-1);
                 if (currEnd > end)
                 {
                     currEnd = end;
