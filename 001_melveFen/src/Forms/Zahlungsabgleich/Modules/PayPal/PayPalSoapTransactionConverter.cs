@@ -132,12 +132,12 @@ internal sealed class PayPalSoapTransactionConverter
 	}
 
 	/// <summary>
-	/// Fees are booked only for type Payment and only when the parsed fee is non-zero; FeeAmount is
-	/// read without a null check.
+	/// Fees are booked only for type Payment and only when the parsed fee is non-zero; a missing
+	/// FeeAmount counts as zero.
 	/// </summary>
 	private void ProcessFees(PaymentTransactionSearchResultType paymentTransaction, GetTransactionDetailsResponseType transactionDetails)
 	{
-		decimal.TryParse(paymentTransaction.FeeAmount.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out var result);
+		decimal.TryParse(paymentTransaction.FeeAmount?.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out var result);
 		if (!string.Equals(paymentTransaction.Type, "Payment", StringComparison.OrdinalIgnoreCase) || result == decimal.Zero)
 		{
 			return;
