@@ -167,6 +167,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
         /// </summary>
         private void cbStoreCredentials_CheckedChanged(object sender, EventArgs e)
         {
+            ValidateAll();
             if (_locked)
             {
                 return;
@@ -229,9 +230,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
         }
 
         /// <summary>
-        /// The password and username boxes check the whole form when they lose focus, so the footer
-        /// button follows edits in any field. The signature box has no Validating handler, so a
-        /// change there takes effect through its property setter or another box's validation.
+        /// The password, username and signature boxes check the whole form when they lose focus, so
+        /// the footer button follows edits in any field.
         /// </summary>
         private void tbSecretKey_Validating(object sender, CancelEventArgs e)
         {
@@ -247,14 +247,17 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
         private void ValidateAll()
         {
             bool anyInvalid = false;
-            // When the password is empty and vault storage is off, the earlier error is not
-            // cleared here. An icon set while storage was on stays until the password is filled in
-            // or the next check clears it.
+            // When the password is empty and vault storage is off, the earlier error is cleared
+            // here, since an empty password is only an error while storage is on.
             if (string.IsNullOrEmpty(Password))
             {
                 if (StoreCredentialsInTresor)
                 {
                     errorProvider1.SetError(tbPassword, "Es muss ein Passwort angegeben werden.");
+                }
+                else
+                {
+                    errorProvider1.SetError(tbPassword, string.Empty);
                 }
             }
             else
@@ -524,6 +527,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
             tbSignature.Name = "tbSignature";
             tbSignature.Size = new Size(418, 23);
             tbSignature.TabIndex = 15;
+            tbSignature.Validating += tbClientId_Validating;
             // 
             // lblTitle
             // 
