@@ -20,6 +20,8 @@ internal class SepaDuplicateTransactionManager
         var alleTransaktionen = _transaktionen.GetAddedTransactions();
         // The lookup is built once from the identifiers as they stand before any changes.
         var lookup = alleTransaktionen.ToLookup(transaction => transaction.TransaktionId);
+        // Every identifier in use so far, including ones assigned during this run.
+        var vergebeneIds = alleTransaktionen.Select(transaction => transaction.TransaktionId).ToHashSet();
         foreach (var grp in lookup.Where(grp => grp.Count() > 1))
         {
             // The first transaction in each group keeps its identifier. Each later one is moved
@@ -34,7 +36,7 @@ internal class SepaDuplicateTransactionManager
                     // the identifier stay consistent.
                     dup.TransaktionId = SepaTransactionIdService.GenerateLegacy(dup.Konto, dup.Kontozusatz, dup.Name, dup.Buchungsdatum, dup.Betrag, dup.Waehrung, dup.Verwendungszweck);
                 }
-                while (lookup.Contains(dup.TransaktionId));
+                while (!vergebeneIds.Add(dup.TransaktionId));
             }
         }
     }
