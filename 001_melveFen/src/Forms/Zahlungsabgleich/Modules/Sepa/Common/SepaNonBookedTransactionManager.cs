@@ -236,7 +236,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common
             {
                 // Amazon pendenter Umsatz has no name. Compare details in purpose instead
                 if (!verwendungszweckVergleichen &&
-                    !nonBookedTransaction.Verwendungszweck.Contains(bookedTransaction.Name, StringComparison.CurrentCultureIgnoreCase))
+                    (bookedTransaction.Name == null ||
+                     nonBookedTransaction.Verwendungszweck?.Contains(bookedTransaction.Name, StringComparison.CurrentCultureIgnoreCase) != true))
                 {
                     return false;
                 }
