@@ -142,7 +142,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common
         {
             // Invariant culture keeps the decimal point a dot, for example 12.5 becomes new
             // SepaAmount(12.50m, @"EUR").
-            return string.Format(CultureInfo.InvariantCulture, "new SepaAmount({0:F2}m, {1})", amount.Value, Escape(amount.Currency));
+            return amount == null ? "null" : string.Format(CultureInfo.InvariantCulture, "new SepaAmount({0:F2}m, {1})", amount.Value, Escape(amount.Currency));
         }
 
         private string Escape(DateTime date)
