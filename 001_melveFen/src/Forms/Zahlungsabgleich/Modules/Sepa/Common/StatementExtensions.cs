@@ -56,8 +56,8 @@ internal static class StatementExtensions
         if (!string.IsNullOrEmpty(account.AccountNumber) && !string.IsNullOrEmpty(statement.AccountNumber) &&
             !string.Equals(account.AccountNumber, statement.AccountNumber, StringComparison.OrdinalIgnoreCase))
         {
-            // Account numbers may differ by padding, so a match is accepted when the shorter one
-            // occurs in the longer one. For example, "12345" matches "0000012345".
+            // Account numbers may differ by padding, so a match is accepted when the longer one
+            // is the shorter one with leading zeros. For example, "12345" matches "0000012345".
             string longNumber;
             string shortNumber;
             if (account.AccountNumber.Length > statement.AccountNumber.Length)
@@ -71,7 +71,8 @@ internal static class StatementExtensions
                 shortNumber = account.AccountNumber;
             }
 
-            if (longNumber.IndexOf(shortNumber, StringComparison.OrdinalIgnoreCase) == -1)
+            if (!longNumber.EndsWith(shortNumber, StringComparison.OrdinalIgnoreCase) ||
+                longNumber.Substring(0, longNumber.Length - shortNumber.Length).TrimStart('0').Length != 0)
             {
                 return false;
             }
