@@ -84,10 +84,9 @@ internal class CsvKonto
 		switch ((CsvZahlenformate)zahlenformat)
 		{
 			case CsvZahlenformate.Deutsch:
-				// "Deutsch" relies on the current UI culture rather than a fixed German culture.
-				// The decimal separator therefore follows the Windows settings of the machine
-				// running the import.
-				return CultureInfo.CurrentCulture;
+				// "Deutsch" uses a fixed German culture, so the decimal separator does not depend
+				// on the Windows settings of the machine running the import.
+				return CultureInfo.GetCultureInfo("de-DE");
 			case CsvZahlenformate.Englisch:
 				return CultureInfo.InvariantCulture;
 		}
@@ -322,7 +321,7 @@ internal class CsvKonto
 		if (verwendungszweck.StartsWith(GebuehrenSchluesselwort))
 		{
 			isFeeTransaction = true;
-			verwendungszweck = verwendungszweck.Substring(GebuehrenSchluesselwort.Length);
+			verwendungszweck = verwendungszweck.Substring(GebuehrenSchluesselwort.Length).TrimStart();
 		}
 
 		string name = GetSafe(dataset, _columnMapping.SpalteUmsatzNameVorname);
