@@ -452,6 +452,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS
         public override bool Bearbeiten(IWin32Window parentForm)
         {
             var (contactForm, settingsCtrl, securityCtrl, debugCtrl) = GetEbicsContactForm(Settings.Contact);
+            using var ownedContactForm = contactForm;
 
             if (contactForm.ShowSettings(parentForm, Settings.Contact) != DialogResult.OK)
             {
