@@ -52,12 +52,12 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS.UI.Edit
 
         private static decimal ParseAmount(string amount)
         {
-            // Strips everything except digits, ',' and '.', so the currency code and any sign are
-            // dropped. With a currency code that is itself all letters, "1.234,56 EUR" becomes
-            // "1.234,56", which decimal.Parse then reads with the current culture. Empty or
-            // unparsable text throws.
-            amount = Regex.Replace(amount, @"[^0-9,.]", "");
-            return decimal.Parse(amount);
+            // Strips everything except digits, '-', ',' and '.', so the currency code is
+            // dropped and a sign is kept. With a currency code that is itself all letters, "1.234,56 EUR" becomes
+            // "1.234,56", which decimal.TryParse then reads with the current culture. Empty or
+            // unparsable text yields 0.
+            amount = Regex.Replace(amount ?? "", @"[^0-9,.\-]", "");
+            return decimal.TryParse(amount, out var result) ? result : 0m;
         }
 
         /// <summary>
