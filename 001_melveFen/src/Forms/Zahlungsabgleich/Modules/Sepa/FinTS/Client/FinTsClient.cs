@@ -417,9 +417,12 @@ internal class FinTsClient
                 // If the first run returns false (the vault button aborted the PIN form and set
                 // _retry), the order is sent once more with a fresh FinBanking that uses the PIN
                 // just taken from the vault. A second false result is not retried again.
+                _retry = false;
                 if (!ExecuteOrder(GetFinBankingInteractive(), order, infoText))
                 {
-                    ExecuteOrder(GetFinBankingInteractive(), order, infoText);
+                    var retryBanking = GetFinBankingInteractive();
+                    _retry = false;
+                    ExecuteOrder(retryBanking, order, infoText);
                 }
             });
         }
@@ -639,17 +642,13 @@ internal class FinTsClient
             }
             else
             {
-                // When the bank allows single booking, this explicitly asks for it (False). Batch
-                // booking (True) is only requested when the bank does not offer single booking.
-                aPaymentInfo.BatchBooking = aOrderBuilder.SingleBookgAllowed
-                                                ? SepaTriState.False
-                                                : SepaTriState.True;
+                // Batch booking (True) is requested as the setting asks, whether or not the bank
+                // also allows single booking; a bank without single booking books a batch anyway.
+                aPaymentInfo.BatchBooking = SepaTriState.True;
 
                 if (UseDebug)
                 {
-                    _logger.Debug(aPaymentInfo.BatchBooking == SepaTriState.False
-                                      ? "Batch booking: not supported by account"
-                                      : "Batch booking: enabled");
+                    _logger.Debug("Batch booking: enabled");
                 }
             }
         }
