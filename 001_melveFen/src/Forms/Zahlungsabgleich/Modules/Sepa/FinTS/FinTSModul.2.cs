@@ -338,9 +338,16 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
             }
 
             // New settings are built before editing, and Bearbeiten's result decides success.
+            var previousSettings = _settings;
             _settings = FinTSAccountSettings.Initialize(contact);
 
-            return Bearbeiten(parentForm);
+            if (!Bearbeiten(parentForm))
+            {
+                _settings = previousSettings;
+                return false;
+            }
+
+            return true;
         }
 
         public override bool Bearbeiten(IWin32Window parentForm)
@@ -392,12 +399,13 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
             }
 
             // The import block is reset only when the fetch method differs from the one loaded in
-            // Initialisieren. Example: loaded with one method, saved with another, and the block
+            // Initialisieren or last saved. Example: loaded with one method, saved with another, and the block
             // for this module id is set to null. A module created through Anlegen never went
             // through Initialisieren, so the value stays null and nothing is reset.
             if (_initialFetchMethod.HasValue && _initialFetchMethod.Value != _settings.FetchMethod)
             {
                 KontoRepository.Instance.SetImportSperre(kZahlungsabgleichModul, null);
+                _initialFetchMethod = _settings.FetchMethod;
             }
         }
     }
