@@ -88,11 +88,11 @@ internal partial class FinTsEditRefundForm : ZaBaseForm, IForm<FinTsEditRefundFo
     /// <returns>The parsed decimal value of the amount.</returns>
     private static decimal ParseAmount(string amount)
     {
-        // Remove any characters except digits, commas and periods
-        amount = Regex.Replace(amount, @"[^0-9,.]", "");
+        // Remove any characters except digits, commas, periods and the minus sign
+        amount = Regex.Replace(amount ?? "", @"[^0-9,.\-]", "");
 
         // Parse the cleaned string to decimal
-        return decimal.Parse(amount);
+        return decimal.TryParse(amount, out decimal result) ? result : 0m;
     }
 
 
