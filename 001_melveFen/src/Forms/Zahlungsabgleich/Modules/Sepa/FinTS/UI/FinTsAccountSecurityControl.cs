@@ -80,11 +80,11 @@ public class FinTsAccountSecurityControl : UserControl, ILocalizable
         get => cbPINInTresor.Enabled;
         set
         {
-            // The setter does not call RefreshTresorEnabledState. tbPIN and lblPIN may stay
-            // enabled even when the vault box is unchecked, until the next checkbox change.
+            // The setter does not call RefreshTresorEnabledState. tbPIN and lblPIN are
+            // enabled only when the vault box is also checked.
             cbPINInTresor.Enabled = value;
-            tbPIN.Enabled = value;
-            lblPIN.Enabled = value;
+            tbPIN.Enabled = value && cbPINInTresor.Checked;
+            lblPIN.Enabled = value && cbPINInTresor.Checked;
             lblTresor.Enabled = value;
         }
     }
