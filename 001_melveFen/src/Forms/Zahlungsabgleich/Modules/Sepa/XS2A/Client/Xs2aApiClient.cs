@@ -72,6 +72,7 @@ internal abstract class Xs2aApiClientBase : IDisposable
             throw new Xs2aException(ZahlungResources.Xs2aClient_LoginSession_Es_wurde_kein_Scraper_für_den_angegebenen_Account_gefunden__Bitte_prüfen_Sie_in_den_XS2A_Kontoeinstellungen_die_angegebene_IBAN_und_BIC_auf_Korrektheit_);
         }
 
+        Session?.Logout();
         Session = contact.CreateSession();
         var loginResult = Session.Login(credentials.JsonObject);
         // Loops until success; each handled round either retries or continues, and
