@@ -49,8 +49,9 @@ internal sealed class Xs2aApiClientInteractive : Xs2aApiClientBase
 
                 // The static credential manager counts as found even when ReadPassword fails,
                 // which also hides the secure-vault option in the dialog.
-                var foundCredentials = ReadPassword(out var privateKey) || _credentialManager is ZahlungsabgleichStaticCredentialManager;
-                if (foundCredentials)
+                var passwordRead = ReadPassword(out var privateKey);
+                var foundCredentials = passwordRead || _credentialManager is ZahlungsabgleichStaticCredentialManager;
+                if (passwordRead)
                 {
                     credentials.Password = privateKey;
                 }
