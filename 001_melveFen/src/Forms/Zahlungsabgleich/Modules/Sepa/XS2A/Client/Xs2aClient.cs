@@ -89,6 +89,12 @@ internal sealed class Xs2aClient
         {
             // Drops the stored secret so a wrong password is not reused on the next run.
             credentialManager.Invalidate();
+            client.Dispose();
+            throw;
+        }
+        catch
+        {
+            client.Dispose();
             throw;
         }
 
@@ -96,6 +102,7 @@ internal sealed class Xs2aClient
         {
             logger.Error(ZahlungResources.Xs2aClient_GetPayments_Der_verwendete_ScraperContact_unterstützt_keine_Kontoauszüge_);
             logger.Debug(string.Format(ZahlungResources.Xs2aClient_GetPayments_ScraperName____0___ProductName____1__, client.Contact.ScraperName, client.Contact.ProductName));
+            client.Dispose();
             throw new Xs2aException(ZahlungResources.Xs2aClient_GetPayments_Der_verwendete_ScraperContact_unterstützt_keine_Kontoauszüge_);
         }
 
