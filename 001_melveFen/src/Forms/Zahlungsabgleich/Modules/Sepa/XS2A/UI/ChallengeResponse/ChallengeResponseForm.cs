@@ -44,7 +44,13 @@ internal partial class ChallengeResponseForm : BaseForm, IForm<ChallengeResponse
             case ScraperResultChallengeType.PhotoTan:
             case ScraperResultChallengeType.AppTan:
             {
-                pbPhotoTan.Image = ImageHelper.CreateFromImageData(DataSource.ScraperResult.ChallengeData);
+                var challengeImage = ImageHelper.CreateFromImageData(DataSource.ScraperResult.ChallengeData);
+                pbPhotoTan.Image = challengeImage;
+                FormClosed += (_, _) =>
+                {
+                    pbPhotoTan.Image = null;
+                    challengeImage?.Dispose();
+                };
                 // AutoSize sizes the picture box to the image, so the image is shown at its own
                 // dimensions rather than scaled or cropped.
                 pbPhotoTan.SizeMode = PictureBoxSizeMode.AutoSize;
