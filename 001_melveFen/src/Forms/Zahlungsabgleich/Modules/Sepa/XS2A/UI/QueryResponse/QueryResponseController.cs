@@ -42,7 +42,7 @@ internal class QueryResponseController : DialogControllerAsync<QueryResponseCont
             // With choices the selected value is returned, otherwise the typed text; the selection
             // may be null if the user cleared it.
             return controller.DataSource.ChooseFromMultipleMode
-                ? controller.DataSource.SelectedQueryChoice.Value
+                ? controller.DataSource.SelectedQueryChoice?.Value
                 : controller.DataSource.UserResponse;
         }
 
