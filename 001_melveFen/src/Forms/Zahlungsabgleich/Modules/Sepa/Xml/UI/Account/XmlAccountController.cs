@@ -36,13 +36,14 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Xml.UI.Account
         /// </summary>
         private static bool Run(IWin32Window parentForm, XmlAccountViewModel dataSource)
         {
-            var controller = new XmlAccountController
+            using (var controller = new XmlAccountController
             {
                 DataSource = dataSource,
                 ParentForm = parentForm
-            };
-
-            return controller.ShowDialog() == DialogResult.OK;
+            })
+            {
+                return controller.ShowDialog() == DialogResult.OK;
+            }
         }
 
         protected override XmlAccountViewModel CreateDatasource()
