@@ -102,6 +102,7 @@ internal class Xs2aClient
 
     public bool TestLogin(IWin32Window parentForm)
     {
+        var loginOk = false;
         try
         {
             var context = new ZahlungsabgleichContext(true, parentForm);
@@ -116,6 +117,7 @@ internal class Xs2aClient
                 try
                 {
                     lSession = LoginSession(context, logger);
+                    loginOk  = lSession != null;
                 }
                 catch (Exception lEx)
                 {
@@ -137,8 +139,13 @@ internal class Xs2aClient
             cylatroErrorHandler.Show(exc);
             return false;
         }
-        // Reached whenever the dialog returns without throwing, even if LoginSession logged an
-        // error or returned null.
+        if (!loginOk)
+        {
+            return false;
+        }
+
+        // Reached only when the dialog returns without throwing and LoginSession returned a
+        // session.
         cylatroMessageBox.Show(ZahlungResources.Xs2aClient_TestLogin_Der_Login_über_XS2A_war_erfolgreich_, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         return true;
     }
