@@ -132,7 +132,9 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.XS2A
 
             // Edits go to a copy, so cancelling leaves _account unchanged.
             var account = new Xs2aBankkontakt().UpdateFromOther(_account);
-            var viewModel = new Xs2aViewModel(account, KontoEinstellungen);
+            var einstellungen = JsonConvert.DeserializeObject<ZahlungsabgleichKontoEinstellungen>(
+                JsonConvert.SerializeObject(KontoEinstellungen));
+            var viewModel = new Xs2aViewModel(account, einstellungen);
 
             string oldPassword = null;
 
@@ -172,6 +174,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.XS2A
                 // The copy is written back only after OK, and IsDirty marks the profile for
                 // persistence.
                 _account.UpdateFromOther(account);
+                KontoEinstellungen = einstellungen;
                 IsDirty = true;
                 return true;
             }
