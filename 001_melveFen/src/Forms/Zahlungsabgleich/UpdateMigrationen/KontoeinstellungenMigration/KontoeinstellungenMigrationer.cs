@@ -162,6 +162,7 @@ namespace melveFen.Forms.Zahlungsabgleich.UpdateMigrationen.KontoeinstellungenMi
             Visible = einstellungen.Visible;
             VorgemerkteUmsatzeAbholenDeprecated = einstellungen.VorgemerkteUmsatzeAbholenDeprecated;
             SammelbuchungVerwendenDeprecated = einstellungen.SammelbuchungVerwendenDeprecated;
+            AutomatischerAbgleichGesperrt = einstellungen.AutomatischerAbgleichGesperrt;
         }
     }
 
