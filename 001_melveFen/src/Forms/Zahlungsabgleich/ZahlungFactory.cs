@@ -90,11 +90,18 @@ namespace melveFen.Forms.Zahlungsabgleich
 
         /// <summary>
         /// Lazy iterator: the account lookup and payment creation run only when the result is
-        /// enumerated, and again on each enumeration. No simulation check is made here, so an
-        /// overpayment is built even while the desktop file exists.
+        /// enumerated, and again on each enumeration. While the desktop file exists, it only
+        /// appends a line to it and yields nothing.
         /// </summary>
         public IEnumerable<cylatroZahlung> CreateUeberzahlungenManuell(ViewModels.IUmsatzzuordnung umsatzzuordnung, IZahlungsabgleichUmsatz zahlungsabgleichUmsatz, decimal betrag)
         {
+            if (File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "CYLATRO-Wawi-Zahlungen.txt")))
+            {
+                File.AppendAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "CYLATRO-Wawi-Zahlungen.txt"), $"Ueberzahlung: Umsatz: {zahlungsabgleichUmsatz.Id} - Betrag: {betrag:C}{Environment.NewLine}");
+                Trace.WriteLine("DEBUG-MODUS -- ZAHLUNG WIRD NUR SIMULIERT!!!");
+                yield break;
+            }
+
             var konto = _kontoRepository.GetKonto(zahlungsabgleichUmsatz);
             // A missing payment method leaves the name null; the key is still set from the
             // account.
