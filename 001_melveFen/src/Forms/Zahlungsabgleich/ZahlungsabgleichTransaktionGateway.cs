@@ -128,7 +128,7 @@ internal sealed class ZahlungsabgleichTransaktionGateway
 
         // MaxLength without an argument yields a negative length, which fails the length
         // comparison, so such text is returned whole.
-        if (lengthAttribute is not null and < int.MaxValue && lengthAttribute < text.Length)
+        if (lengthAttribute is not null and >= 0 and < int.MaxValue && lengthAttribute < text.Length)
         {
             return text[..lengthAttribute.Value];
         }
