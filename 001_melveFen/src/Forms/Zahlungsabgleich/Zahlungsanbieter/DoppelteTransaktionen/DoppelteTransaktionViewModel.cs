@@ -101,11 +101,10 @@ internal sealed class DoppelteTransaktionViewModel : ObservableObject
     public string? Rechnungsnummer { get => _entity.Rechnungsnummer; }
 
     /// <summary>
-    /// Shares display index 14 with the invoice number; the order between these two columns is then
-    /// not fixed by the indexes alone.
+    /// Placed at display index 15, directly after the invoice number.
     /// </summary>
     [Display(ResourceType = typeof(ZahlungResources), Name = "ListView_Zahlung_Column_Gutschriftnummer")]
-    [ListViewColumn(nameof(Gutschriftsnummer), Width = -1, DisplayIndex = 14)]
+    [ListViewColumn(nameof(Gutschriftsnummer), Width = -1, DisplayIndex = 15)]
     public string? Gutschriftsnummer { get => _entity.Gutschriftsnummer; }
     #endregion Indikator der Zahlung
 }
@@ -119,7 +118,7 @@ internal sealed class DoppelteTransaktionViewModelCsvMap
 {
     /// <summary>
     /// Columns are written in the order the maps are added here, which matches the list's display
-    /// indexes 0 to 14.
+    /// indexes 0 to 15.
     /// </summary>
     public DoppelteTransaktionViewModelCsvMap()
     {
