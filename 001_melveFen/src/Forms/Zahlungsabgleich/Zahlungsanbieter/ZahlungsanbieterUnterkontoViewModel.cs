@@ -260,9 +260,9 @@ internal sealed class ZahlungsanbieterUnterkontoViewModel
 
     public void BeforeRender(ListViewRenderArgs args)
     {
-        // Editability is decided while rendering by comparing the column name to nameof(Inhaber),
-        // so the property name and the column must stay matched.
-        if (args.ColumnName == nameof(Inhaber))
+        // Editability is decided while rendering by comparing the column name to the holder's
+        // column id, so that id and this comparison must stay matched.
+        if (args.ColumnName == "Kontoinhaber")
         {
             args.IsEditable = KontoinhaberEditable();
         }
