@@ -49,8 +49,11 @@ internal sealed class OrderCancellationRefundsSource : IRefundsSource
                 break;
             }
 
-            // The indexer throws if a payment's booking id was not returned by GetBookings.
-            var booking = bookings[payment.ZahlungsabgleichUmsatzId.GetValueOrDefault()];
+            // A payment whose booking id was not returned by GetBookings is left to the standalone refund.
+            if (!bookings.TryGetValue(payment.ZahlungsabgleichUmsatzId.GetValueOrDefault(), out var booking))
+            {
+                continue;
+            }
 
             // if the current associated booking belongs to the payment, add its amount for refund-calculation
             var refundWithBooking = booking.BetragErstattbar - booking.BetragZugewiesen;
@@ -68,8 +71,12 @@ internal sealed class OrderCancellationRefundsSource : IRefundsSource
             // calculate refund amount of the booking
             var refundAmount = Math.Min(refundWithBooking, restOverpaidAmount);
 
-            // This refund is added even when refundAmount is zero or negative; there is no skip
-            // check as in the other sources.
+            // A refund with zero or negative amount is skipped, as in the other sources.
+            if (refundAmount <= 0.0m)
+            {
+                continue;
+            }
+
             var refund = ZahlungsabgleichZahlungsausgang.CreateForOverpayment(_currentUser,
                                                                             booking,
                                                                             orderInfo.ReceiptNo,
