@@ -158,8 +158,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.UI
 				_refunds.Select(refund =>
 				{
 					// GetKonto may return an account that does not implement the outgoing-account
-					// interface, and the cast then throws; an unknown id leaves the account null.
-					var account = (IZahlungsabgleichZahlungsausgangKonto) KontoRepository.Instance.GetKonto(refund.ZahlungsabgleichKontoId);
+					// interface, which leaves the account null, as does an unknown id.
+					var account = KontoRepository.Instance.GetKonto(refund.ZahlungsabgleichKontoId) as IZahlungsabgleichZahlungsausgangKonto;
 
 					return new ZahlungsausgangVorschauListViewItem(
 						refund,
