@@ -35,10 +35,10 @@ internal sealed class ZahlungsausgangDatenGutschrift : ZahlungsausgangDaten
             throw new InvalidZahlungsausgangException();
         }
         
-        // The refund is capped at the sum of the incoming payments found, so a credit note larger
-        // than what was paid in refunds at most that sum. Example: 120.004 rounds to 120.00, and
-        // with payments of 80 and 30 it becomes 110.
-        _betrag = Math.Min(Math.Round(gutschrift.fPreis, 2, MidpointRounding.AwayFromZero), _zahlungen.Sum(item => item.Betrag));
+        // The refund is capped at what is still free of the incoming payments found (after earlier
+        // outgoing payments), so a credit note larger than what was paid in refunds at most that sum.
+        // Example: 120.004 rounds to 120.00, and with payments of 80 and 30 it becomes 110.
+        _betrag = Math.Min(Math.Round(gutschrift.fPreis, 2, MidpointRounding.AwayFromZero), _zahlungen.Sum(item => Math.Max(GetFreierBetrag(item), 0)));
 
         LadeEmpfaengerKonten();
         InitializeZahlungsausgaenge();
@@ -76,10 +76,14 @@ internal sealed class ZahlungsausgangDatenGutschrift : ZahlungsausgangDaten
                 break;
             }
 
-            var teilbetrag = zahlung.Betrag;
+            var teilbetrag = GetFreierBetrag(zahlung);
+            if (teilbetrag <= 0)
+            {
+                continue;
+            }
             // The last payment used only covers the remainder. Example: remaining 50 with payments
             // of 30 and 40 gives parts of 30 and 20.
-            if (_betrag - zahlung.Betrag < 0)
+            if (_betrag - teilbetrag < 0)
             {
                 teilbetrag = _betrag;
             }
@@ -106,6 +110,14 @@ internal sealed class ZahlungsausgangDatenGutschrift : ZahlungsausgangDaten
         // Earlier outgoing payments reduce what is still free, and more than 0.05 must remain
         // after rounding, so a leftover of 0.05 or less throws in the constructor.
         return Math.Round(_zahlungen.Sum(item => item.Betrag) - _bereitsAbgeglicheneAusgaenge.Sum(item => item.Betrag), 2, MidpointRounding.AwayFromZero) > 0.05M;
+    }
+
+    /// <summary>
+    /// Liefert den noch nicht durch frühere Zahlungsausgänge abgedeckten Betrag eines Eingangs.
+    /// </summary>
+    private decimal GetFreierBetrag(cylatroZahlung zahlung)
+    {
+        return zahlung.Betrag - _bereitsAbgeglicheneAusgaenge.Where(item => item.kZahlungEingang == zahlung.kZahlung).Sum(item => item.Betrag);
     }
     
     /// <summary>
