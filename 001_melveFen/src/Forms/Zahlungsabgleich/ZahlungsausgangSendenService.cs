@@ -126,9 +126,9 @@ internal class ZahlungsausgangSendenService : ZahlungsabgleichService, IDisposab
             logger.CreateProxy(null, ProgressRange.CreateFromRange(75, 95));
             _gateway.UpdateAfterSending(requests);
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-            logger.Error(String.Format(ZahlungResources.ZahlungsausgangSendenService_GruppiertSenden_Kein_gültiges_Zahlungsausgangskonto___0_, konto.ToString()));
+            HandleException(ex, logger, konto);
         }
 
         IZahlungsabgleichAusgangLogger? outerLogger = logger.CreateProxy(null, ProgressRange.CreateFromRange(95, 100));
