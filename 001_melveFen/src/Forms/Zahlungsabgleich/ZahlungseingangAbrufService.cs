@@ -258,6 +258,7 @@ internal sealed class ZahlungseingangAbrufService : ZahlungsabgleichService
                     logger.Information("Transaktion " + transaction.TransaktionId + " auf Grund eines Workflows verworfen.");
                     list.Remove(transaction);
                     removedTransactions++;
+                    continue;
                 }
 
                 if (!umsatz.nSichtbar)
