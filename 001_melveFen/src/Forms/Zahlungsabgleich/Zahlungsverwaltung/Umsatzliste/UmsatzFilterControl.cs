@@ -27,6 +27,11 @@ internal partial class UmsatzFilterControl : cylatroUserControl
     private readonly ObjectBinder<UmsatzFilterControl, UmsatzFilter> _binder;
 
     /// <summary>
+    /// True while a new <see cref="DataSource"/> is being written into the controls.
+    /// </summary>
+    private bool _isAssigningDataSource;
+
+    /// <summary>
     /// Initializes an instance of the UmsatzFilterControl class.
     /// Sets up the user control interface, including initializing components,
     /// configuring numeric box limits, setting up data sources,
@@ -86,7 +91,15 @@ internal partial class UmsatzFilterControl : cylatroUserControl
         }
         set
         {
-            _binder.DataSource = value;
+            _isAssigningDataSource = true;
+            try
+            {
+                _binder.DataSource = value;
+            }
+            finally
+            {
+                _isAssigningDataSource = false;
+            }
             // Clearing the source skips the rights check, and visibility is recalculated only when
             // a filter is assigned.
             if (value is not null)
@@ -191,10 +204,11 @@ internal partial class UmsatzFilterControl : cylatroUserControl
         }
         set
         {
-            // Compares against the value the "bis" box shows at that moment. For example, with
+            // Outside a DataSource assignment, compares against the value the "bis" box shows at
+            // that moment. For example, with
             // "bis" at 20, assigning 50 shows the warning and leaves "von" unchanged, and the
             // binder gets no exception.
-            if (value > BetragBis)
+            if (!_isAssigningDataSource && value > BetragBis)
             {
                 this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(ZahlungResources.UmsatzFilterControl_BetragVon__Betrag_von__ist_größer_als__Betrag_bis__, ZahlungResources.UmsatzFilterControl_BetragVon_Ungültige_Einschränkung, MessageBoxButton.OK, MessageBoxIcon.Warning, false);
                 return;
