@@ -210,8 +210,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
         }
 
         /// <summary>
-        /// Visibility follows only the first selected row. It replaces whatever the constructor set
-        /// from the user's rights whenever the selection changes.
+        /// Visibility follows only the first selected row. The assignment buttons also stay limited
+        /// by the user's rights, as set in the constructor.
         /// </summary>
         private void RefreshButtonVisibility()
         {
@@ -219,8 +219,10 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
 
             btnHide.Visible = itemVisible;
             btnShow.Visible = !itemVisible;
-            btnAssign.Visible = itemVisible;
-            btnEdit.Visible = itemVisible;
+            btnAssign.Visible = itemVisible && CheckRecht(BenutzerRecht.Zahlungsabgleich_Umsatzmanager_Aendern) &&
+                (CheckRecht(BenutzerRecht.Zahlungsabgleich_Umsatzmanager_Nur_Ansehen) || CheckRecht(BenutzerRecht.Zahlungsabgleich_Umsatzmanager_Ansehen));
+            btnEdit.Visible = itemVisible &&
+                (CheckRecht(BenutzerRecht.Zahlungsabgleich_Umsatzmanager_Nur_Ansehen) || CheckRecht(BenutzerRecht.Zahlungsabgleich_Umsatzmanager_Ansehen));
             btnRefundOfRemainder.Visible = itemVisible;
         }
 
@@ -234,7 +236,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
            
             tsmiAusblenden.Visible = itemVisible;
             tsmiEinblenden.Visible = !itemVisible;
-            tsmiAutomatischZuweisen.Visible = itemVisible;
+            tsmiAutomatischZuweisen.Visible = itemVisible && CheckRecht(BenutzerRecht.Zahlungsabgleich_Umsatzmanager_Aendern);
             tsmiManuellZuweisen.Visible = itemVisible;
             tsmiRueckbuchungRestbetrag.Visible = itemVisible;
         }
@@ -313,12 +315,14 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
         }
 
         /// <summary>
-        /// These texts replace the designer defaults, including the list's empty message that may
-        /// have been set earlier in the constructor.
+        /// These texts replace the designer defaults. Without either viewing right, the list's empty
+        /// message explains the missing permission.
         /// </summary>
         public void InitializeLocalizations()
         {
-            lvPayments.EmptyListMessage = ZahlungResources.UmsatzlisteControl_ListView_EmptyListMessage;
+            lvPayments.EmptyListMessage = CheckRecht(BenutzerRecht.Zahlungsabgleich_Umsatzmanager_Nur_Ansehen) || CheckRecht(BenutzerRecht.Zahlungsabgleich_Umsatzmanager_Ansehen)
+                ? ZahlungResources.UmsatzlisteControl_ListView_EmptyListMessage
+                : ZahlungResources.UmsatzlisteControl_ListView_Keine_Rechte;
             tsmiManuellZuweisen.Text = ZahlungResources.UmsatzlisteControl_ToolStrip_Manuell_Zuweisen;
             tsmiAutomatischZuweisen.Text = ZahlungResources.UmsatzlisteControl_ToolStrip_Automatisch_Zuweisen;
             tsmiRueckbuchungRestbetrag.Text = ZahlungResources.UmsatzlisteControl_ToolStrip_Rueckbuchung_Restbetrag;
