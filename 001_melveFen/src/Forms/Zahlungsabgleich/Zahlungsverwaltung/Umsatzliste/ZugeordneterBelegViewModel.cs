@@ -42,11 +42,10 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
         public Amount Amount { get; }
 
         /// <summary>
-        /// Shares the column key "Betrag" with Amount above; only the display name tells the two
-        /// apart.
+        /// Has its own column key "BetragZugewiesen", separate from "Betrag" of Amount above.
         /// </summary>
         [DisplayName("Betrag (zugewiesen)")]
-        [ListViewColumn("Betrag", Width = 80, ValueType = ListViewValueType.Currency)]
+        [ListViewColumn("BetragZugewiesen", Width = 80, ValueType = ListViewValueType.Currency)]
         public Amount AmountAssigned { get; }
 
         [DisplayName("Typ")]
