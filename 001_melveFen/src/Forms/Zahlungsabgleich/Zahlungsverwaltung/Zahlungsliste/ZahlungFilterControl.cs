@@ -84,9 +84,9 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Zahlungsliste
             get => numBetragVon.Value;
             set
             {
-                // Rejects a lower bound above the current upper bound: warns and returns, so the
-                // spin box keeps its old value. Equal bounds are accepted.
-                if (value > BetragBis)
+                // Rejects a lower bound above both the current upper bound and the filter's upper
+                // bound: warns and returns, so the spin box keeps its old value. Equal bounds are accepted.
+                if (value > BetragBis && (DataSource == null || value > DataSource.BetragBis))
                 {
                     this.GetDependencyResolver()
                         .GetInstance<IMessageWindowService>()
