@@ -150,6 +150,11 @@ public class ZahlungslisteControl : cylatroUserControl, ILocalizable
         {
             components.Dispose();
         }
+        if (disposing)
+        {
+            _lvZahlungenManager?.Dispose();
+            _lvZahlungenManager = null;
+        }
         base.Dispose(disposing);
     }
 
