@@ -147,7 +147,7 @@ public sealed class ZahlungsverwaltungForm : Form, ILayoutSerializableChildren, 
     }
 
     /// <inheritdoc cref="ILayoutSerializableChildren.Children" />
-    public IEnumerable<object> Children => new List<Control> { _fehlendeRechteControl, _umsatzlisteControl, _zahlungsausgangslisteControl, }.Concat(base.Controls.Cast<Control>()).Distinct();
+    public IEnumerable<object> Children => new List<Control> { _fehlendeRechteControl, _umsatzlisteControl, _zahlungsausgangslisteControl, _zahlungslisteControl, }.Concat(base.Controls.Cast<Control>()).Distinct();
 
     private void DataSourceOnPropertyChanged(object? sender, PropertyChangedEventArgs propertyChangedEventArgs)
     {
@@ -331,7 +331,12 @@ public sealed class ZahlungsverwaltungForm : Form, ILayoutSerializableChildren, 
     private void sbAbgleichStarten_Click(object sender, EventArgs e)
     {
         // Starts the reconciliation for all accounts at once without a period.
-        _actKontoAbgleichen.Fire(new ZahlungsabgleichStartenParameter() { Konten = DataSource.Konten.ToList() });
+        var konten = DataSource?.Konten;
+        if (konten is null)
+        {
+            return;
+        }
+        _actKontoAbgleichen.Fire(new ZahlungsabgleichStartenParameter() { Konten = konten.ToList() });
     }
 
     private void cmsAbgleichen_Opening(object sender, CancelEventArgs e)
@@ -514,6 +519,13 @@ public sealed class ZahlungsverwaltungForm : Form, ILayoutSerializableChildren, 
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+        if (disposing)
+        {
+            _fehlendeRechteControl.Dispose();
+            _umsatzlisteControl.Dispose();
+            _zahlungsausgangslisteControl.Dispose();
+            _zahlungslisteControl.Dispose();
         }
         base.Dispose(disposing);
     }
