@@ -148,14 +148,15 @@ internal sealed class OffenerPostenAuftrag : IOffenerPosten
     /// </summary>
     public decimal Mahngebühr => (decimal)_offenerPosten.fMahngebuehr;
     /// <summary>
-    /// Distinct runs before Trim, so values differing only in surrounding whitespace still produce
-    /// duplicate entries.
+    /// Trim runs before Distinct, so values differing only in surrounding whitespace produce a
+    /// single entry.
     /// </summary>
     public static List<NormalizedString> Normalize(IEnumerable<string> items)
     {
         return items.Where(item => !string.IsNullOrWhiteSpace(item))
+                    .Select(item => item.Trim())
                     .Distinct()
-                    .Select(item => new NormalizedString(item.Trim()))
+                    .Select(item => new NormalizedString(item))
                     .ToList();
     }
 
