@@ -116,14 +116,15 @@ internal sealed class OffenerPostenRechnung : IOffenerPostenRechnung
     public decimal Mahngebühr => (decimal)_offenerPosten.fMahngebuehr;
 
     /// <summary>
-    /// Distinct runs before Trim, so values that differ only in surrounding spaces can both be
-    /// kept.
+    /// Trim runs before Distinct, so values that differ only in surrounding spaces are kept
+    /// once.
     /// </summary>
     public static List<NormalizedString> Normalize(IEnumerable<string> items)
     {
         return items.Where(item => !string.IsNullOrWhiteSpace(item))
+                    .Select(item => item.Trim())
                     .Distinct()
-                    .Select(item => new NormalizedString(item.Trim()))
+                    .Select(item => new NormalizedString(item))
                     .ToList();
     }
 
