@@ -168,8 +168,7 @@ internal sealed class OffenerPostenRechnungZahlung : IOffenerPostenRechnung, IOf
     /// <remarks>Da eine bestehende Zahlung überschrieben wird sind keine (weiteren) Prüfungen auf doppelte Zahlung / Rechnung oder ähnliches möglich. </remarks>
     public bool TryApplyZahlung(IOffenerUmsatz umsatz, Action<IVorgangsZahlungModel> zahlungSetupAction, ILogger logger, IZahlungFactory zahlungFactory, out decimal betrag)
     {
-        // The out value is set before any check, so callers see the rounded payment amount even
-        // when the method returns false; a zero amount returns false with betrag 0.
+        // The out value is set before any check; whenever the method returns false, betrag is 0.
         betrag = Zahlungsbetrag;
 
         if (betrag == 0M)
@@ -182,6 +181,8 @@ internal sealed class OffenerPostenRechnungZahlung : IOffenerPostenRechnung, IOf
         if (Zahlungsbetrag != umsatz.Betrag)
         {
             logger.Information(ZahlungResources.OffenerPostenRechnungZahlung_TryApplyZahlung____Fehlerhafte_Daten_bei_Umsatzzuweisung_auf_bestehende_Zahlung_);
+
+            betrag = 0M;
 
             return false;
         }
