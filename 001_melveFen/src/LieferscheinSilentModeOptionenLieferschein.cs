@@ -806,10 +806,11 @@ namespace melveFen
                         this.ExportiereAdressen = this.chkAdressenExportieren.Checked;
                         if (this.ExportiereAdressen)
                         {
-                            // Throws if address export is on while the template combo has no
-                            // selection.
+                            // Without a selected template, kAdressExportVorlage keeps its
+                            // current value.
                             cylatroComboBoxItemAmazon tmpselAdrExportVorlage = (cylatroComboBoxItemAmazon)this.cbAdressexportvorlage.SelectedItem;
-                            int.TryParse(tmpselAdrExportVorlage.Value, out this.kAdressExportVorlage);
+                            if (tmpselAdrExportVorlage != null)
+                                int.TryParse(tmpselAdrExportVorlage.Value, out this.kAdressExportVorlage);
                         }
                         
 
@@ -1176,11 +1177,10 @@ namespace melveFen
                         {
                             switch (item.cControl)
                             {
-                                // The row stored for automatic invoice template turns on invoice
-                                // printing, not the automatic box itself. The automatic box is
-                                // never restored from its own row.
+                                // The automatic invoice template box is restored only when an
+                                // invoice is created.
                                 case "JSu7djAqyws":
-                                    this.chkRechnungDrucken.Checked = this.chkRechnung.Checked;
+                                    this.chkRechnungsVorlageAuto.Checked = this.chkRechnung.Checked;
                                     break;
 
                                 case "uZy7dpL9mnL":
