@@ -843,7 +843,7 @@ namespace QuadeDor.Tests
         }
     
         [Test]
-        public void ArtikelDetailsKopieren_Prices_ReplaceTheTargetsPriceColumnsAndCustomerGroupPrices_AppendTheTakingsOfGroupsTheTargetLacks_AndResetThePurchasePrice()
+        public void ArtikelDetailsKopieren_Prices_ReplaceTheTargetsPriceColumnsCustomerGroupPricesAndTakings_AndResetThePurchasePrice()
         {
             var fake = Datenbank();
             prireTec.DB.Verbindung = () => fake;
@@ -862,7 +862,7 @@ namespace QuadeDor.Tests
                 Assert.That(preise[0].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKundenGruppe0=1", "@kKunde0=0", "@kShop0=0",
                     "@nAnzahlAb0_0=0", "@fNettoPreis0_0=9.5", "@nAnzahlAb0_1=10", "@fNettoPreis0_1=8", "@kKundenGruppe1=2", "@kKunde1=0", "@kShop1=3" }));
                 var abnahmen = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelAbnahme").First();
-                Assert.That(abnahmen.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKundenGruppe0=1", "@fMindestabnahme0=2", "@fAbnahmeintervall0=1",
+                Assert.That(abnahmen.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKundenGruppe0=1", "@fMindestabnahme0=5", "@fAbnahmeintervall0=5",
                     "@kKundenGruppe1=2", "@fMindestabnahme1=6", "@fAbnahmeintervall1=3", "@kArtikel=8" }));
             }
             finally

@@ -50,8 +50,8 @@ namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren
 
         private void UpdateAbnahmen(IArtikel source, IArtikel destination)
         {
-            // Source entries are added to the existing list, so entries already on the destination
-            // stay.
+            // Existing entries on the destination are removed, then the source entries are added.
+            destination.Abnahmen.Clear();
             foreach (var abnahme in source.Abnahmen)
             {
                 destination.Abnahmen.Add(abnahme);
