@@ -26,8 +26,7 @@ namespace melveFen.Models.MVCModels.Browser.ProxyClasses
         /// </summary>
         public override string getSqlForSearch(List<IBrowsableObject> filterObjects)
         {
-            // No WHERE clause uses @query, so every search returns all matching transfers whatever
-            // was typed.
+            // The WHERE clause matches @query against the linked order's number.
             return @"
                 SELECT dbo.tUmlagerung.kUmlagerung, dbo.tUmlagerung.kBestellung, dbo.tUmlagerung.kQuellLager, dbo.tUmlagerung.kZielLager, dbo.tUmlagerung.kStreckenLager, dbo.tUmlagerung.kLieferantenBestellung
                 FROM dbo.tUmlagerung
@@ -36,6 +35,7 @@ namespace melveFen.Models.MVCModels.Browser.ProxyClasses
                 JOIN dbo.tWarenLager as StreckenLager on dbo.tUmlagerung.kStreckenLager = StreckenLager.kWarenLager
                 JOIN Verkauf.tAuftrag AS tAuftrag on dbo.tUmlagerung.kBestellung = tAuftrag.kAuftrag
                 JOIN dbo.tLieferantenBestellung on dbo.tUmlagerung.kLieferantenBestellung = dbo.tLieferantenBestellung.kLieferantenBestellung
+                WHERE tAuftrag.cAuftragsNr LIKE '%' + @query + '%'
             ";
         }
     }
