@@ -28,7 +28,7 @@ internal static class SqlValidation
             {
                 if (IsInvalidToken(token, invalidToken, foundTokens))
                 {
-                    foundTokens.Add(token);
+                    foundTokens.Add(invalidToken);
                     yield return token;
                 }
             }
