@@ -25,10 +25,10 @@ namespace melveFen.Models.PropertyProxy.Artikel.Allgemein
         private string _grundPreisError;
         /// <summary>
         /// Guard against re-entrant base price calculation: each setter clears it while calculating
-        /// and sets it again afterwards. It starts false and nothing here sets it true, so until it
-        /// is enabled the guarded branches are skipped.
+        /// and sets it again afterwards. It starts true, so the guarded branches run unless a
+        /// calculation is already in progress.
         /// </summary>
-        private bool _calculateGrundPreis;
+        private bool _calculateGrundPreis = true;
 
         public ArtikelWithPreisen(IArtikel model, IMassEinheit volumenBaseEinheit, IMassEinheit masseBaseEinheit) : base(model)
         {
