@@ -92,13 +92,13 @@ internal sealed class GrundPreisRechner
 		return _artikelVm.MassMenge <= 0.25
 			&& _artikelVm.MassEinheit is not null
 			&& _artikelVm.MassEinheit.DisplayCode == "kg"
-			|| _artikelVm.MassMenge <= 2500000
+			|| _artikelVm.MassMenge <= 250000
 			&& _artikelVm.MassEinheit is not null
 			&& _artikelVm.MassEinheit.DisplayCode == "mg"
 			|| _artikelVm.MassMenge <= 250
 			&& _artikelVm.MassEinheit is not null
 			&& _artikelVm.MassEinheit.DisplayCode == "g"
-			|| _artikelVm.MassMenge <= 0.113
+			|| _artikelVm.MassMenge <= 0.25 / 0.45359237
 			 && _artikelVm.MassEinheit is not null
 			 && _artikelVm.MassEinheit.DisplayCode == "lb"
 			|| _artikelVm.MassMenge <= 0.00025
