@@ -256,7 +256,7 @@ SELECT Attribut.kAttribut
 ,      AuftragEigenesFeldSprache.cWertVarchar
 ,      AuftragEigenesFeldSprache.dWertDateTime
 ,      REPLACE( AttributSprache.cName , ' ' , '_' ) AS cName
-,      REPLACE(Attribut.cGruppeName , ' ' , '_' )AS Gruppe
+,      REPLACE(REPLACE(Attribut.cGruppeName , ' ' , '_' ), '/', '')AS Gruppe
 
 ,      FeldTyp.nDatenTyp
 ,      FeldTyp.kFeldTyp
