@@ -161,8 +161,9 @@ namespace melveFen.Models.PropertyProxy.Auftrag.EigeneFelder
                     }
                     break;
                 case FeldTyp.BOOLEAN:
-                    // Only a real bool is accepted. Anything else, such as the string "true" or
-                    // the number 1, is stored as 0 (false) without an error.
+                    // A bool, or a value whose text parses as a bool or an integer (above 0 is
+                    // true) or reads "Wahr" as the order's field list takes it, is accepted. Any
+                    // other value is stored as 0 (false), as there.
                     if (value is Boolean)
                     {
                         var nValueBool = (bool)value;
@@ -177,7 +178,20 @@ namespace melveFen.Models.PropertyProxy.Auftrag.EigeneFelder
                     }
                     else
                     {
-                        Attribut.nWertInt = 0;
+                        bool parsedBoolValue;
+                        int parsedBoolIntValue;
+                        if (Boolean.TryParse(value.ToString(), out parsedBoolValue))
+                        {
+                            Attribut.nWertInt = parsedBoolValue ? 1 : 0;
+                        }
+                        else if (Int32.TryParse(value.ToString(), out parsedBoolIntValue))
+                        {
+                            Attribut.nWertInt = parsedBoolIntValue > 0 ? 1 : 0;
+                        }
+                        else
+                        {
+                            Attribut.nWertInt = value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase) ? 1 : 0;
+                        }
                     }
                     break;
                 case FeldTyp.DECIMAL:
