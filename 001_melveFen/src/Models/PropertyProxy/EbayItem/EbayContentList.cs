@@ -22,12 +22,12 @@ namespace melveFen.Models.PropertyProxy.EbayItem
         public string Wert { get; private set; }
 
         /// <summary>
-        /// Liquid output and ToString both give only Wert. Name is reached only through the item's
+        /// Liquid output is the drop itself and ToString gives only Wert. Name is reached only through the item's
         /// own property.
         /// </summary>
         public override object ToLiquid()
         {
-            return Wert;
+            return this;
         }
 
         public override string ToString()
