@@ -112,9 +112,10 @@ namespace melveFen.Forms.Statistik
 
                 if (dlgFile.ShowDialog() == DialogResult.OK)
                 {
-                    StreamWriter sw = System.IO.File.CreateText(dlgFile.FileName);
-                    sw.WriteLine(JsonConvert.SerializeObject(StatistikVorlage));
-                    sw.Close();
+                    using (StreamWriter sw = System.IO.File.CreateText(dlgFile.FileName))
+                    {
+                        sw.WriteLine(JsonConvert.SerializeObject(StatistikVorlage));
+                    }
                 }
             }
         }
@@ -478,7 +479,7 @@ namespace melveFen.Forms.Statistik
                         lvSeries.ListViewID,
                         "Gesamt Spalte",
                         "",
-                        "IIF('" + ((cylatroStatistikControlItem)cbX.SelectedItem).cName + "' = 'Summe', 1, IIF('" + ((cylatroStatistikControlItem)cbX.SelectedItem).cName + "' = 'Ø', 0, 1))");
+                        "IIF('" + ((cylatroStatistikControlItem)cbX.SelectedItem).cName + "' = 'Summe', 1, IIF('" + ((cylatroStatistikControlItem)cbX.SelectedItem).cName + "' = 'Ø', 0, 0))");
                     oColor.lSubColors.Add(new cylatroListViewExSubColorObject(1, Color.LightBlue, "1", "Gesamt"));
 
                     lColors.Add(oColor);
