@@ -104,14 +104,14 @@ namespace melveFen.Forms.Statistik
 
                 SaveFileDialog dlgFile = new SaveFileDialog();
                 dlgFile.RestoreDirectory = true;
-                // The database key is cleared on the in-memory template before writing, so the
-                // file carries no key of this database.
-                StatistikVorlage.SetValue("kStatistikVorlage", null);
                 dlgFile.RestoreDirectory = true;
                 dlgFile.Filter = "CYLATRO Statistikvorlage (*.svl)|*.svl";
 
                 if (dlgFile.ShowDialog() == DialogResult.OK)
                 {
+                    // The database key is cleared on the in-memory template before writing, so the
+                    // file carries no key of this database.
+                    StatistikVorlage.SetValue("kStatistikVorlage", null);
                     using (StreamWriter sw = System.IO.File.CreateText(dlgFile.FileName))
                     {
                         sw.WriteLine(JsonConvert.SerializeObject(StatistikVorlage));
