@@ -43,13 +43,13 @@ public class AbrechnungEinzelnachweisItem : ObservableObject, IListViewCustomRen
     }
 
     /// <summary>
-    /// Restores all fields from the stored entity, then raises a single notification named Reset
-    /// instead of one per property; listeners must treat that name as a refresh of the whole row.
+    /// Restores all fields from the stored entity, then raises a single notification with an empty
+    /// name, which tells listeners that every property changed.
     /// </summary>
     public void Reset()
     {
         Init(_entity);
-        OnPropertyChanged(nameof(Reset));
+        OnPropertyChanged(string.Empty);
     }
 
     /// <summary>
