@@ -152,7 +152,8 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             // The alias names the aggregated value so the row can be read by name.
             lHeader.Add(new cylatroListViewExHeader(44, lHeader.Count, Properties.Resources.HeaderNamePos, "COUNT(tAuftragPosition.kAuftragPosition) AS AnzahlPos ")
             {
-                Size = 52
+                Size = 52,
+                SqlAggregation = true
             });
 
             // Only positions whose nType is in the listed set add their fAnzahl; all others add 0.
@@ -162,7 +163,8 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             {
                 RoundHeader = true,
                 RoundAnzahlStellen = 2,
-                Size = 100
+                Size = 100,
+                SqlAggregation = true
             });
 
             lHeader.Add(new cylatroListViewExHeader(42, lHeader.Count, Properties.Resources.HeaderNamePrioritaet, "tAuftrag.nLieferprioritaet")
@@ -209,7 +211,8 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             // literals, so they are not localized.
             lHeader.Add(new cylatroListViewExHeader(16, lHeader.Count, Properties.Resources.HeadernamePicklistenStatus, "CASE MIN(PickPosStatus.nStatus) WHEN 5 THEN 'Schwebend' WHEN 10 THEN 'Angelegt'  WHEN 20 THEN 'Gepickt'  WHEN 30 THEN 'In Box'  WHEN 40 THEN 'Abgeschlossen' ELSE '' END AS Status")
             {
-                Size = 123
+                Size = 123,
+                SqlAggregation = true
             });
 
             lHeader.Add(new cylatroListViewExHeader(13, lHeader.Count, Properties.Resources.HeaderNameAnmerkung, "tAuftragText.cAnmerkung")
@@ -456,7 +459,8 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             // repeat it.
             lHeader.Add(new cylatroListViewExHeader(11, lHeader.Count, Resources.UmlagerungenResources.UmlagerungDataListView_CreateEingehendeUmlagerungListViewHeader_Pos, "COUNT(DISTINCT tLieferantenBestellungPos.kLieferantenBestellungPos) AS AnzahlPositionen")
             {
-                Size = 57
+                Size = 57,
+                SqlAggregation = true
             });
 
             lHeader.Add(new cylatroListViewExHeader(12, lHeader.Count, Properties.Resources.HeaderNameGesamtmenge, "Gesamtmenge.SummeGesamt")
@@ -618,7 +622,8 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             // The oldest intermediate storage value across the grouped rows is shown.
             oHeader.Add(new cylatroListViewExHeader(5, oHeader.Count, Resources.UmlagerungenResources.UmlagerungDataListView_CreateStreckenlagerArtikelListViewHeader_Max_unterwegs_seit__in_Tagen, "MAX(AeltesteZwischenlagerung) AS AeltesteZwischenlagerung")
             {
-                Size = 400
+                Size = 400,
+                SqlAggregation = true
             });
 
             return oHeader;
