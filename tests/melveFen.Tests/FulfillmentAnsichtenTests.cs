@@ -180,6 +180,31 @@ namespace melveFen.Tests
             Assert.That(new[] { gespeichert["@cHinweis"], gespeichert["@kAbrechnungPos"] }, Is.EqualTo(new object[] { "Palette fehlt", 310 }));
         }
 
+        /// <summary>
+        /// Cancel in the note dialog (HinweisController) takes back what was typed, on the position or entry and in the
+        /// dialog, which shows the stored note again.
+        /// </summary>
+        [Test]
+        public void Hinweis_Cancel_ShowsTheStoredNoteAgain_ForAPositionAndAnEntry()
+        {
+            var zeilen = new melveFen.Forms.TorveTo.Models.Hinweis.IHinweisItem[]
+            {
+                new AbrechnungPositionItem(new prireTec.DbaLayer.TorveTo.Entity.AbrechnungPositionenEntity { kAbrechnungPos = 310, cHinweis = "Palette 1" }),
+                new AbrechnungEinzelnachweisItem(new prireTec.DbaLayer.TorveTo.Entity.AbrechnungEinzelnachweisEntity { kAbrechnungEinzelnachweis = 3100, cName = "L-17", cHinweis = "Palette 1" })
+            };
+            foreach (var zeile in zeilen)
+            {
+                var dialog = new melveFen.Forms.TorveTo.Forms.Hinweis.HinweisView();
+                new HinweisController(dialog) { Datasource = zeile };
+                dialog.Hinweis = "Palette fehlt";
+                Assert.That(zeile.Hinweis, Is.EqualTo("Palette fehlt"));
+
+                dialog.PressedCancelAction();
+                Assert.That(new[] { zeile.Hinweis, dialog.Hinweis }, Is.EqualTo(new[] { "Palette 1", "Palette 1" }), zeile.GetType().Name);
+                dialog.Dispose();
+            }
+        }
+
         private class MeldungenModule : ModuleBase
         {
             private readonly IMessageWindowService _messages;
