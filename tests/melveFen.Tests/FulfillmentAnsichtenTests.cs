@@ -205,6 +205,44 @@ namespace melveFen.Tests
             }
         }
 
+        /// <summary>When no position of the billing is chosen any more, the list of entries is emptied.</summary>
+        [Test]
+        public void Abrechnung_APositionNoLongerChosen_TakesItsEntriesOffTheList()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tAbrechnung.kAbrechnung") ? FakeConnection.Row("kAbrechnung", 31, "cAbrechnungsNummer", "AB-31", "nAktiveAbrechnung", 0,
+                    "kFulfillmentLieferant", 4, "kKunde", 8)
+                : sql.StartsWith("SELECT kAbrechnungPos") ? FakeConnection.Row("kAbrechnungPos", 310, "cArtNr", "LAGER", "cName", "Lagerkosten", "cHinweis", "",
+                    "fAnzahl", 2m, "fVkNetto", 10m, "fMwSt", 19m, "fRabatt", 0m)
+                : sql.StartsWith("SELECT kAbrechnungEinzelnachweis") && Equals(parameters["@kAbrechnungPos"], 310) ? FakeConnection.Row("kAbrechnungEinzelnachweis", 3100,
+                    "cName", "Lieferschein L-17", "cHinweis", "", "fAnzahl", 1m, "dErstellt", new DateTime(2026, 11, 3), "nObjekt", 7, "kObjektPk", 17)
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var seite = new FormBase { Dock = DockStyle.Fill, AutoSize = true, Name = "CylatroFulfillmentAbrechnung" };
+                form.Controls.Add(seite);
+                new AbrechnungController(seite);
+                form.Show();
+                var listen = form.Controls.Find("_dataListView", true).OfType<DataListView>().ToList();
+                Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungItem>().Any()));
+                var abrechnungsliste = listen.Single(l => l.Objects.OfType<AbrechnungItem>().Any());
+                abrechnungsliste.SelectedItem = abrechnungsliste.Objects.OfType<AbrechnungItem>().Single();
+                Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungPositionItem>().Any()));
+                var positionen = listen.Single(l => l.Objects.OfType<AbrechnungPositionItem>().Any());
+                positionen.SelectedItem = positionen.Objects.OfType<AbrechnungPositionItem>().Single();
+                Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungEinzelnachweisItem>().Any()));
+                var eintraege = listen.Single(l => l.Objects.OfType<AbrechnungEinzelnachweisItem>().Any());
+
+                positionen.SelectedItem = null;
+                Warten(() => !eintraege.Objects.OfType<AbrechnungEinzelnachweisItem>().Any());
+                Assert.That(eintraege.Objects.OfType<AbrechnungEinzelnachweisItem>(), Is.Empty);
+                Assert.That(fake.Sent("SELECT kAbrechnungEinzelnachweis").Last()["@kAbrechnungPos"], Is.EqualTo(0));
+            }
+        }
+
         private class MeldungenModule : ModuleBase
         {
             private readonly IMessageWindowService _messages;
