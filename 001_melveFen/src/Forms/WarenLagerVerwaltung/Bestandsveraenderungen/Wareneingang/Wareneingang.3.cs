@@ -300,8 +300,8 @@ public partial class Wareneingang : cylatroForm, ILocalizable
 		if (rbFreierEingang.Checked)
 		{
 			var hasUnfinishedLieferanten = string.Empty;
-			// The message text accumulates over all selected articles, so a later question also
-			// lists articles from earlier rounds.
+			// The message text accumulates over all selected articles and is shown in one question
+			// after all of them are collected.
 			foreach (var o in lAuswahl)
 			{
 				var lieferantenBestellungList = new cylatroLieferantenbestellungList();
@@ -314,13 +314,13 @@ public partial class Wareneingang : cylatroForm, ILocalizable
 						hasUnfinishedLieferanten += string.Format(Properties.WarenLagerVerwaltungResources.Wareneingang_addAuswahl_Lieferant, lb.Lieferant.cFirma, lb.cEigeneBestellnummer);
 					}
 				}
+			}
 
-				// The question is asked only when no delivery notes are loaded; answering Yes
-				// skips adding any selected position.
-				if (hasUnfinishedLieferanten.Length > 0 && !Lieferscheine.Any() && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(string.Format(Properties.WarenLagerVerwaltungResources.Wareneingang_addAuswahl_lieferantenbestellung, hasUnfinishedLieferanten), null, MessageBoxButton.YesNo, MessageBoxIcon.Question) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes)
-				{
-					lieferantenbestellungErstellt = true;
-				}
+			// The question is asked only when no delivery notes are loaded; answering Yes
+			// skips adding any selected position.
+			if (hasUnfinishedLieferanten.Length > 0 && !Lieferscheine.Any() && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(string.Format(Properties.WarenLagerVerwaltungResources.Wareneingang_addAuswahl_lieferantenbestellung, hasUnfinishedLieferanten), null, MessageBoxButton.YesNo, MessageBoxIcon.Question) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes)
+			{
+				lieferantenbestellungErstellt = true;
 			}
 		}
 		if (!lieferantenbestellungErstellt)
@@ -405,9 +405,9 @@ public partial class Wareneingang : cylatroForm, ILocalizable
 				// Positions from an existing delivery note can only be booked in, never edited.
 				if (selectedObj.GetInt32OrDefault("kLieferscheinPos", -1) <= 0)
 				{
-					// The index is taken within the selection, and after rebinding it is used to
-					// reselect an item in the whole list, so the reselected row can differ.
-					var pos = lvWareneingangVorschau.SelectedCYLATROObjects.IndexOf(selectedObj);
+					// The index is taken within the whole preview list, and after rebinding it is
+					// used to reselect the edited row.
+					var pos = lvWareneingangVorschau.IndexOf(selectedObj);
 					using (var editFrm = new WareneingangEditPosition())
 					{
 						// The dialog type follows the stored reference: order line first, then
