@@ -509,6 +509,15 @@ public partial class LogsitzungSelectorControl : UserControl, ILocalizable
             elementHost1.DisposeElementHost();
             components.Dispose();
         }
+        if (disposing)
+        {
+            // The shared entry views that are not hosted at this time have no parent to dispose them.
+            _posLogeintragControl.Dispose();
+            _wawiLogeintragControl.Dispose();
+            _dbesLogeintragControl.Dispose();
+            _connectorLogeintragControl.Dispose();
+            _scxLogeintragControl.Dispose();
+        }
         base.Dispose(disposing);
     }
 
