@@ -10,6 +10,11 @@ namespace melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls.Sitzungen
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // The shared entry control has no parent to dispose it while no session is shown.
+                _logeintragControl.Dispose();
+            }
             base.Dispose(disposing);
         }
 
