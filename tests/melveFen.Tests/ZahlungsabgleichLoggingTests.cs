@@ -66,6 +66,18 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ProductiveLogger_DropsDebugEntries_AlsoInTheProxiesItCreates()
+        {
+            var zeilen = new List<string>();
+            var proxy = new ProductiveLogger(LoggerFactory.CreateDiagnosticLogger(zeilen)).CreateProxy(typeof(ZahlungsabgleichUmsatzAdapter), ProgressRange.Full);
+
+            proxy.Debug("nicht zu sehen");
+            proxy.Information("3 Umsätze abgeholt");
+
+            Assert.That(zeilen, Is.EqualTo(new[] { "[ZahlungsabgleichUmsatzAdapter] 3 Umsätze abgeholt" }));
+        }
+
+        [Test]
         public void LogViewer_ListsTheSessionsByKind_AndTheChosenSessionsEntriesFromItsSeverityOn_TheSendRunsWithTheirAccounts()
         {
             var sitzungen = new DataTable();
