@@ -103,6 +103,9 @@ internal sealed class PaymentRecipientManager : IPaymentRecipientManager
             .GetAddedItems()
             .Select(item => new KontodatenEntity()
             {
+                LieferantId = _auszahlung.LieferantId.GetValueOrDefault() != 0 ? _auszahlung.LieferantId : null,
+                KundeId = _auszahlung.LieferantId.GetValueOrDefault() != 0 ? null : _auszahlung.KundeId,
+                Inhaber = item.Name,
                 IBAN = item.IBAN,
                 BIC = item.BIC,
                 BankName = item.BankName
