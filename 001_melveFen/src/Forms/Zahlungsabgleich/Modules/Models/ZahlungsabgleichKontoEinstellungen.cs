@@ -24,8 +24,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Models
         }
 
         /// <summary>
-        /// Copies every field except AutomatischerAbgleichGesperrt, so a copy always starts with
-        /// automatic matching not blocked.
+        /// Copies every field, including AutomatischerAbgleichGesperrt.
         /// </summary>
         public ZahlungsabgleichKontoEinstellungen(ZahlungsabgleichKontoEinstellungen einstellungen)
         {
@@ -37,6 +36,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Models
             Visible = einstellungen.Visible;
             VorgemerkteUmsatzeAbholenDeprecated = einstellungen.VorgemerkteUmsatzeAbholenDeprecated;
             SammelbuchungVerwendenDeprecated = einstellungen.SammelbuchungVerwendenDeprecated;
+            AutomatischerAbgleichGesperrt = einstellungen.AutomatischerAbgleichGesperrt;
         }
 
         [JsonProperty("InternerZahlungsartenschluesselUeberweisung")]
