@@ -46,8 +46,9 @@ internal sealed class OrderOverpaymentRefundsSource : IRefundsSource
         // during the loop do not re-sort it.
         foreach (var payment in payments.Where(pmnt => pmnt.ZahlungsabgleichUmsatzId.HasValue &&
                                                        pmnt.ZahlungsabgleichUmsatzId.Value != 0)
-                                        .OrderByDescending(payment => bookings[payment.ZahlungsabgleichUmsatzId.Value]
-                                                               .BetragErstattbar)
+                                        .OrderByDescending(payment => bookings.TryGetValue(payment.ZahlungsabgleichUmsatzId.Value, out var booking)
+                                                               ? booking.BetragErstattbar
+                                                               : 0.0m)
                                         .ToList())
         {
             // OverpaidAmount on the loaded entity is used as the running rest and is reduced as
@@ -57,7 +58,11 @@ internal sealed class OrderOverpaymentRefundsSource : IRefundsSource
                 break;
             }
 
-            var booking = bookings[payment.ZahlungsabgleichUmsatzId.Value];
+            // A payment whose booking id was not returned by GetBookings is left to the standalone refund.
+            if (!bookings.TryGetValue(payment.ZahlungsabgleichUmsatzId.Value, out var booking))
+            {
+                continue;
+            }
 
             // if the current associated booking belongs to the payment, add its amount for refund-calculation
             var refundWithBooking = booking.BetragErstattbar - booking.BetragZugewiesen;
