@@ -342,6 +342,11 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
             {
                 components.Dispose();
             }
+            if(disposing)
+            {
+                _zahlungManager?.Dispose();
+                _zahlungManager = null;
+            }
             base.Dispose(disposing);
         }
 
