@@ -27,6 +27,11 @@ partial class ZahlungsausgangslisteControl
         {
             components.Dispose();
         }
+        if (disposing)
+        {
+            _asyncDataManager?.Dispose();
+            _asyncDataManager = null;
+        }
         base.Dispose(disposing);
     }
 
