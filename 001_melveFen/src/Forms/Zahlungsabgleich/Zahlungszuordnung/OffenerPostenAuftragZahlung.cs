@@ -189,6 +189,7 @@ internal sealed class OffenerPostenAuftragZahlung : IOffenerPosten, IOffenerPost
         if (Zahlungsbetrag != umsatz.Betrag)
         {
             logger.Information(ZahlungResources.OffenerPostenAuftragZahlung_TryApplyZahlung____Fehlerhafte_Daten_bei_Umsatzzuweisung_auf_bestehende_Zahlung_);
+            betrag = 0.0m;
             return false;
         }
 
