@@ -63,6 +63,22 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void PaymentRecipientManager_ANewRecipientOfACustomer_IsSavedForTheCustomerWithItsHolder()
+        {
+            var zahlungsausgang = Substitute.For<IZahlungsabgleichZahlungsausgang>();
+            zahlungsausgang.KundeId.Returns(9);
+            var connection = Substitute.For<IDatabaseConnection>();
+            connection.Select<KontodatenEntity>().Returns(_ => new SelectQuery<KontodatenEntity>(connection));
+            connection.Query<KontodatenEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<KontodatenEntity>());
+            var manager = new PaymentRecipientManager(connection, zahlungsausgang);
+
+            manager.GetSEPARecipients().Add(new SEPAPaymentRecipient(0, "Eva Muster", "DE75512108001245126199", null, "Bank"));
+            manager.CommitSEPARecipients();
+
+            connection.Received(1).Create(Arg.Is<IEnumerable<KontodatenEntity>>(l => l.Single().KundeId == 9 && l.Single().LieferantId == null && l.Single().Inhaber == "Eva Muster"));
+        }
+
+        [Test]
         public void Request_ApprovedByTheProvider_CarriesItsTransactionId_ARefusedOneTheCauseOnly()
         {
             var zahlungsausgang = Substitute.For<IZahlungsabgleichZahlungsausgang>();
@@ -223,6 +239,43 @@ namespace melveFen.Tests
             Assert.That(refunds.Select(r => (r.Betrag, r.ZahlungsabgleichUmsatzEingangId, r.ZahlungEingangId, r.ZahlungsabgleichKontoId, r.GutschriftId)),
                 Is.EqualTo(new[] { (80m, (int?)2, (int?)12, 5, (int?)7), (20m, (int?)1, (int?)11, 5, (int?)7) }));
             Assert.That(refunds.First().Verwendungszweck, Does.StartWith("Rückzahlung wegen Rechnungskorrektur GU-7"));
+        }
+
+        [Test]
+        public void OrderCancellationRefund_LeavesOutAPaymentWhoseTransactionIsGoneOrHasNothingLeft_AndRefundsWhatWasPaidOnItsOwn()
+        {
+            // Order 6 was paid 100.00: 40.00 on transaction 1 (which brought 100.00, 60.00 of it for order 7, and of which
+            // 70.00 went back already), 60.00 on transaction 2, which is no longer stored.
+            var zahlungen = new List<ZahlungEntity>
+            {
+                new() { Id = 11, Betrag = 40m, BestellungId = 6, ZahlungsabgleichUmsatzId = 1 },
+                new() { Id = 12, Betrag = 60m, BestellungId = 6, ZahlungsabgleichUmsatzId = 2 },
+                new() { Id = 13, Betrag = 60m, BestellungId = 7, ZahlungsabgleichUmsatzId = 1 },
+            };
+            var datenbank = Datenbank();
+            datenbank.Query<RefundOrderInfoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RefundOrderInfoEntity>
+            {
+                new() { PaidAmount = 100m, ReceiptNo = "AU-6", CustomerId = 9, CurrencyIso = "EUR", CustomerInfo = "Eva Muster", CreatedAt = new DateTime(2026, 12, 1) },
+            });
+            datenbank.Select<ZahlungEntity>().Returns(_ => new SelectQuery<ZahlungEntity>(datenbank));
+            datenbank.Query<ZahlungEntity>(Arg.Is<string>(sql => sql.EndsWith("[kBestellung] = @p0")), Arg.Any<object>(), Arg.Any<int?>()).Returns(zahlungen.Take(2).ToList());
+            datenbank.Query<ZahlungEntity>(Arg.Is<string>(sql => sql.EndsWith("[kZahlungsabgleichUmsatz] = @p0")), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(call => zahlungen.Where(z => z.ZahlungsabgleichUmsatzId == ((Dapper.DynamicParameters)call[1]).Get<int>("p0")).ToList());
+            datenbank.Select<RefundBookingEntity>().Returns(_ => new SelectQuery<RefundBookingEntity>(datenbank));
+            datenbank.Query<RefundBookingEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RefundBookingEntity>
+            {
+                new() { Id = 1, Betrag = 100m, ZahlungsabgleichKontoId = 5, Name = "Eva Muster" },
+            });
+            datenbank.Select<ZahlungsabgleichAusgangEntity>().Returns(_ => new SelectQuery<ZahlungsabgleichAusgangEntity>(datenbank));
+            datenbank.Query<ZahlungsabgleichAusgangEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichAusgangEntity>
+            {
+                new() { Id = 3, Betrag = 70m, ZahlungsabgleichUmsatzEingangId = 1 },
+            });
+
+            var refunds = new OrderCancellationRefundsSource(new VerkaufAuftragKey(6), new BenutzerKey(2)).GetRefunds(datenbank);
+
+            // Neither transaction can pay anything of it back, so the 100.00 is one refund without a transaction.
+            Assert.That(refunds.Select(r => (r.Betrag, r.ZahlungEingangId)), Is.EqualTo(new[] { (100m, (int?)null) }));
         }
 
         /// <summary>A credit note GU-5 without an invoice and without payments, of the amount, of which the sum is paid back.</summary>
