@@ -132,6 +132,44 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Umsatzliste_ARowChosenByAUserWithoutTheTransactionRights_ShowsNoAssignmentButtons_AndTheEmptyTextNamesTheMissingRights()
+        {
+            // The user may see the payment runs, but holds no right on the transactions.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.ZahllaufAnzeigen)
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tZahlungsabgleichUmsatz.kZahlungsabgleichUmsatz") ? FakeConnection.Row("kZahlungsabgleichUmsatz", 4, "kZahlungsabgleichKonto", 3,
+                    "cName", "Holz AG", "fBetrag", -50m, "cWaehrungISO", "EUR", "dBuchungsdatum", new DateTime(2026, 12, 1), "nSichtbar", 1, "cKontoName", "PayPal", "fSumme", -20m)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var konten = NSubstitute.Substitute.For<melveFen.Forms.Zahlungsabgleich.IKontoRepository>();
+            konten.GetKonten().Returns(new melveFen.Forms.Zahlungsabgleich.Interfaces.IZahlungsabgleichKonto[0]);
+            try
+            {
+                using (var form = new Form())
+                {
+                    var control = new UmsatzlisteControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    control.DataSource = new UmsatzlisteDataSource(konten);
+                    // The list chooses its first row, a visible one, once it is loaded.
+                    Warten(() => control.SelectedItems.Count > 0);
+
+                    Assert.That(new[] { "btnAssign", "btnEdit" }.Select(name => form.Controls.Find(name, true).Single().Visible), Is.EqualTo(new[] { false, false }));
+                    Assert.That(form.Controls.Find("lvPayments", true).OfType<CYLATRO.Common.Forms.ListView.DataListView>().Single().EmptyListMessage,
+                        Is.EqualTo(melveFen.Forms.Zahlungsabgleich.Resources.ZahlungResources.UmsatzlisteControl_ListView_Keine_Rechte));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+        }
+
+        [Test]
         public void Zahlungsausgangsliste_ShowsTheOutgoingPaymentsWithTheirUsers_AndOnlyOneNotSentMayBeEdited_AndTheTreesStateAndTheAmountNarrowTheQuery()
         {
             var fake = new FakeConnection((sql, parameters) =>
