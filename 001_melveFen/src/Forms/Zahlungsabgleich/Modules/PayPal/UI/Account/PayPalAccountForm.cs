@@ -742,7 +742,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
             tlpCommon.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
             tlpCommon.Controls.Add(tbSignature, 2, 10);
             tlpCommon.Controls.Add(lblSignature, 0, 10);
-            tlpCommon.Controls.Add(lblSecureVaultAdmin, 3, 4);
+            tlpCommon.Controls.Add(lblSecureVaultAdmin, 2, 4);
             tlpCommon.Controls.Add(cbIgnoreMollieTransactions, 2, 15);
             tlpCommon.Controls.Add(lblSettings, 0, 14);
             tlpCommon.Controls.Add(cbSandbox, 2, 5);
