@@ -156,9 +156,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
           EnableSecureVault = false
         };
         var credentialsController = new PayPalCredentialsController(Form, credentialsDataSource);
-        // The test is abandoned only when the dialog was cancelled and no password was entered; a
-        // password typed before cancelling is still used.
-        if (!credentialsController.Execute() && string.IsNullOrWhiteSpace(credentialsDataSource.Password))
+        // The test is abandoned when the dialog was cancelled or no password was entered.
+        if (!credentialsController.Execute() || string.IsNullOrWhiteSpace(credentialsDataSource.Password))
           return null;
         
         password = credentialsDataSource.Password;
