@@ -70,6 +70,27 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ARefundWithoutAFeeAmountBecomesTheRefundAlone_AndTheImportGoesOn()
+        {
+            var added = new List<IZahlungsabgleichTransaktion>();
+            var transaktionen = Substitute.For<IZahlungsabgleichTransaktionList>();
+            transaktionen.AddNew().Returns(_ => { var transaktion = Substitute.For<IZahlungsabgleichTransaktion>(); added.Add(transaktion); return transaktion; });
+            var converter = new PayPalSoapTransactionConverter(transaktionen, ignoreMollieTransactions: false);
+            var erstattung = Suchergebnis("PP-4", "Refund", "Completed", "-10.00", null);
+            erstattung.FeeAmount = null;
+
+            converter.Add(erstattung, Details(null), Substitute.For<IZahlungsabgleichLogger>());
+            converter.Add(Suchergebnis("PP-5", "Payment", "Completed", "30.00", "-1.20"), Details(null), Substitute.For<IZahlungsabgleichLogger>());
+
+            Assert.That(added.Select(t => (t.TransaktionId, t.Betrag, t.Buchungstyp)), Is.EqualTo(new[]
+            {
+                ("PP-4", -10.00m, ZahlungsabgleichUmsatzBuchungstyp.Rückzahlung),
+                ("PP-5", 30.00m, ZahlungsabgleichUmsatzBuchungstyp.Zahlung),
+                ("PP-5:Fee", -1.20m, ZahlungsabgleichUmsatzBuchungstyp.Gebuehr)
+            }));
+        }
+
+        [Test]
         public void TheSoapClientRefusesAnAccountWithoutUserNameOrSignature_BeforeItAsksForThePassword()
         {
             var credentials = Substitute.For<IZahlungsabgleichCredentialManager>();
