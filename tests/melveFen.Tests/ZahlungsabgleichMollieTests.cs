@@ -189,6 +189,52 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AuthenticatedClient_ARejectedToken_AsksForANewOne_AndRetriesWithIt()
+        {
+            var context = Substitute.For<IZahlungsabgleichContext>();
+            context.CanUseUi.Returns(true);
+            context.SendToUiThread(Arg.Any<Func<bool>>()).Returns(call => call.Arg<Func<bool>>()());
+            var client = new melveFen.Forms.Zahlungsabgleich.Modules.Mollie.Client.MollieAuthenticatedClient(
+                new ZahlungsabgleichStaticCredentialManager("{\"Token\":\"access_alt\"}"), context, false, false);
+            var verbindung = new FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => verbindung;
+            var gefragt = 0;
+            System.EventHandler idle = null;
+            idle = (_, _) =>
+            {
+                var form = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Modules.Mollie.UI.Credentials.MollieCredentialsForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                System.Windows.Forms.Application.Idle -= idle;
+                gefragt++;
+                form.Controls.Find("tbToken", true)[0].Text = "access_neu";
+                form.ValidateChildren();
+                ((System.Windows.Forms.Button)form.AcceptButton).PerformClick();
+                if (form.Visible)
+                    form.Close();
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            object abgelehnt = null;
+            try
+            {
+                // Mollie rejects the first client's token; the call is repeated with the token typed into the dialog.
+                var ergebnis = client.Execute(c =>
+                {
+                    abgelehnt ??= c;
+                    return ReferenceEquals(c, abgelehnt) ? throw new InvalidCredentialsException("Ungültiges Token", "Das Token scheint abgelaufen zu sein.") : Task.FromResult(true);
+                }).GetAwaiter().GetResult();
+
+                Assert.That(ergebnis, Is.True);
+                Assert.That(gefragt, Is.EqualTo(1));
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= idle;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
         public void AccountSetup_SavesTheNameThroughTheDialogsSaveButton_AndItsAccountIsTheMollieAccount()
         {
             // No key to the secure vault's slot: the token cannot be stored.
