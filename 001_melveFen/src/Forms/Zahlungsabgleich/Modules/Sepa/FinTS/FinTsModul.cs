@@ -410,10 +410,17 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
             }
 
             // Replaces the whole settings object, so previous fetch options and flags are reset to
-            // those of the new contact. The contact is kept even if the following edit dialog is
-            // cancelled.
+            // those of the new contact. Cancelling the following edit dialog restores the previous
+            // settings.
+            var previousSettings = Settings;
             Settings = new FinTsAccountSettings(contact);
-            return Bearbeiten(parentForm);
+            if (!Bearbeiten(parentForm))
+            {
+                Settings = previousSettings;
+                return false;
+            }
+
+            return true;
         }
 
         public override bool Bearbeiten(IWin32Window parentForm)
@@ -463,6 +470,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
             if (_initialFetchMethod != null && _initialFetchMethod != Settings.FetchMethod)
             {
                 KontoRepository.Instance.SetImportSperre(kZahlungsabgleichModul, null);
+                _initialFetchMethod = Settings.FetchMethod;
             }
         }
     }
