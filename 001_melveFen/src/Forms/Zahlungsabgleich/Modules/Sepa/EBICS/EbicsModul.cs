@@ -537,6 +537,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS
             {
                 // Die Sperre aufheben, wenn die Import-Methode geändert wurde.
                 KontoRepository.Instance.SetImportSperre(kZahlungsabgleichModul, null);
+                _initialFetchMethod = Settings.FetchMethod;
             }
         }
 
