@@ -76,13 +76,13 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS.UI
         public bool HasCredentials
         {
             get => cbPINInTresor.Enabled;
-            // Enables or disables the vault checkbox, the PIN field and both labels together.
-            // Getting returns only the checkbox state.
+            // Enables or disables the vault checkbox and its label; the PIN field and its label
+            // only while the vault box is also checked. Getting returns only the checkbox state.
             set
             {
                 cbPINInTresor.Enabled = value;
-                tbPIN.Enabled = value;
-                lblPIN.Enabled = value;
+                tbPIN.Enabled = value && cbPINInTresor.Checked;
+                lblPIN.Enabled = value && cbPINInTresor.Checked;
                 lblTresor.Enabled = value;
             }
         }
