@@ -77,15 +77,15 @@ internal partial class PayPalEditRefundForm : ZaBaseForm, IForm<PayPalEditRefund
 	#endregion
 
 	/// <summary>
-	/// Removes everything except digits, commas and dots, so currency symbols, spaces and the minus
-	/// sign are all dropped and the result is never negative. Parsing uses the current culture:
+	/// Removes everything except digits, commas, dots and the minus sign, so currency symbols and
+	/// spaces are dropped and a sign is kept. Parsing uses the current culture:
 	/// "1.234,56 €" becomes "1.234,56", read as 1234.56 under German settings. An empty or
-	/// symbol-only text throws a FormatException.
+	/// symbol-only text yields 0.
 	/// </summary>
 	private static decimal ParseAmount(string amount)
 	{
-		amount = Regex.Replace(amount, @"[^0-9,.]", "");
-		return decimal.Parse(amount);
+		amount = Regex.Replace(amount ?? "", @"[^0-9,.\-]", "");
+		return decimal.TryParse(amount, out var result) ? result : 0m;
 	}
 
 	/// <summary>
