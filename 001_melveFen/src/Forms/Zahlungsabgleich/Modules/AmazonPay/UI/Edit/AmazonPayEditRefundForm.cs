@@ -128,19 +128,19 @@ internal class AmazonPayEditRefundForm : ZaBaseForm, IForm<AmazonPayEditRefundFo
     }
 
     /// <summary>
-    /// Parst einen als <see cref="string"/> übergebenen Betrag in einen <see cref="decimal"/> Wert
+    /// Parst einen als <see cref="string"/> übergebenen Betrag in einen <see cref="decimal"/> Wert;
+    /// ein nicht lesbarer Betrag ergibt 0.
     /// </summary>
-    /// <exception cref="FormatException">Wenn der übergebene Betrag nicht geparst werden kann</exception>
     private static decimal ParseAmount(string amount)
     {
-        // Entfernt alle bis auf 0-9, Komma und Punkt
-        amount = Regex.Replace(amount, "[^0-9,.]", string.Empty);
+        // Entfernt alle bis auf 0-9, Komma, Punkt und Minus
+        amount = Regex.Replace(amount ?? string.Empty, @"[^0-9,.\-]", string.Empty);
 
-        // Everything except digits, comma and dot has been stripped, so a minus sign is lost and
-        // "-12,50" parses as positive. decimal.Parse uses the current culture: "12,50" gives 12.50
-        // under a German culture but 1250 under an English one, where the comma is a group
-        // separator. Text with no digits leaves an empty string, which throws a FormatException.
-        return decimal.Parse(amount);
+        // Everything except digits, comma, dot and minus has been stripped, so "-12,50" stays
+        // negative. decimal.TryParse uses the current culture: "12,50" gives 12.50 under a German
+        // culture but 1250 under an English one, where the comma is a group separator. Text with
+        // no digits leaves an empty string, which yields 0.
+        return decimal.TryParse(amount, out var result) ? result : 0m;
     }
 
     /// <summary>
