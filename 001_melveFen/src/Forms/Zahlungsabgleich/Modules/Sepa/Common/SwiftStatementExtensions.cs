@@ -31,9 +31,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common
                 return false;
             }
 
-            // Account numbers also match when the shorter one occurs inside the longer one, e.g.
-            // "1234567" against "0001234567", so leading zeros or prefixes do not make them
-            // differ.
+            // Account numbers also match when the longer one is the shorter one with leading
+            // zeros, e.g. "1234567" against "0001234567", so padding does not make them differ.
             if (!string.IsNullOrEmpty(account.AcctNo) &&
                 !string.IsNullOrEmpty(statement.AccountNumber))
             {
@@ -54,7 +53,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common
                         shorter = account.AcctNo;
                     }
 
-                    if (longer.IndexOf(shorter, StringComparison.OrdinalIgnoreCase) == -1)
+                    if (!longer.EndsWith(shorter, StringComparison.OrdinalIgnoreCase) ||
+                        longer.Substring(0, longer.Length - shorter.Length).TrimStart('0').Length != 0)
                     {
                         return false;
                     }
