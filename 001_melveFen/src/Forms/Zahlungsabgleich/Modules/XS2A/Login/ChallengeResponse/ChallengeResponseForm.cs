@@ -37,7 +37,13 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.XS2A.Login.ChallengeResponse
                     break;
                 case ScraperResultChallengeType.Flicker:
                 case ScraperResultChallengeType.PhotoTAN:
-                    picAuthImage.Image = DataSource.ScraperResult.ChallengeData.CreateFromImageData();
+                    var challengeImage = DataSource.ScraperResult.ChallengeData.CreateFromImageData();
+                    picAuthImage.Image = challengeImage;
+                    FormClosed += (sender, e) =>
+                    {
+                        picAuthImage.Image = null;
+                        challengeImage?.Dispose();
+                    };
                     picAuthImage.SizeMode = PictureBoxSizeMode.AutoSize;
                     grbAuthImage.Visible = true;
                     break;
