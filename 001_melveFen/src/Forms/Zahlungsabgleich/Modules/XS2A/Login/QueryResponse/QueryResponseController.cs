@@ -47,7 +47,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.XS2A.Login.QueryResponse
             // returned, not its display text.
             return !controller.DataSource.ChooseFromMultipleMode
                 ? controller.DataSource.UserResponse
-                : controller.DataSource.SelectedQueryChoice.Value;
+                : controller.DataSource.SelectedQueryChoice?.Value;
         }
 
         #endregion Static Methods
