@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
@@ -77,6 +79,51 @@ namespace melveFen.Tests
             }
             finally
             {
+                File.Delete(file);
+            }
+        }
+
+        [Test]
+        public void GermanNumbers_AreReadAsGermanOnAnEnglishMachine_AndAFeeMarkerInItsOwnPurposeColumnStillLinksTheFee()
+        {
+            // German numbers; columns: date, amount, purpose 1, purpose 2, name, IBAN.
+            const string profil = @"{""Startzeile"":2,""Trennzeichen"":1,""Datumsformat"":1,""Textkodierung"":1,""Zahlenformat"":0,
+""Definitionen"":[{""Spaltennummer"":1,""Spaltentyp"":1},{""Spaltennummer"":2,""Spaltentyp"":2},{""Spaltennummer"":3,""Spaltentyp"":3},
+{""Spaltennummer"":4,""Spaltentyp"":4},{""Spaltennummer"":5,""Spaltentyp"":9},{""Spaltennummer"":6,""Spaltentyp"":11}]}";
+            const string datei = "Datum;Betrag;Zweck;Zweck 2;Name;IBAN\r\n"
+                + "01.03.2024;1.119,50;Rechnung RE-4711;;Anna Schmidt;DE02120300000000202051\r\n"
+                + "01.03.2024;-2,50;#GEBUEHR#;Rechnung RE-4711;Zahlungsdienst;DE02120300000000202051\r\n";
+            var added = new List<IZahlungsabgleichTransaktion>();
+            var transaktionen = Substitute.For<IZahlungsabgleichTransaktionList>();
+            transaktionen.AddNew().Returns(_ =>
+            {
+                var transaktion = Substitute.For<IZahlungsabgleichTransaktion>();
+                added.Add(transaktion);
+                return transaktion;
+            });
+            transaktionen.GetAddedTransactions().Returns(_ => added.ToList());
+            var file = Path.Combine(Path.GetTempPath(), "umsaetze_" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, datei, Encoding.UTF8);
+            var kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var modul = new CsvModul();
+                Assert.That(modul.Initialisieren(7, profil, new List<ZahlungsabgleichKontoEntity>()), Is.True);
+                var context = Substitute.For<IZahlungsabgleichContext>();
+                context.CanUseUi.Returns(true);
+                context.SendToUiThread(Arg.Any<Func<string>>()).Returns(file);
+
+                ((IZahlungsabgleichZahlungseingangKonto)modul.GetZahlungsabgleichKonten().Single())
+                    .Empfangen(null, context, Substitute.For<IZahlungsabgleichLogger>(), transaktionen);
+
+                Assert.That(added.Select(umsatz => umsatz.Betrag), Is.EqualTo(new[] { 1119.50m, -2.50m }));
+                Assert.That(added[1].Verwendungszweck, Is.EqualTo("Rechnung RE-4711"));
+                Assert.That(added[1].ReferenzTransaktionId, Is.EqualTo(added[0].TransaktionId).And.Not.Empty);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultur;
                 File.Delete(file);
             }
         }
