@@ -13,7 +13,8 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The bank modules' pending bookings (Modules/Sepa/Common/SepaNonBookedTransactionManager): a pending booking gives way
-    /// to the booked one that the bank reports later, a stored one takes over its data; an ambiguous one stays.
+    /// to the booked one that the bank reports later, a stored one takes over its data; an ambiguous one stays. Copies of one
+    /// booking in an import (SepaDuplicateTransactionManager) get distinct identifiers.
     /// </summary>
     [TestFixture]
     public class ZahlungsabgleichVorgemerkteUmsaetzeTests
@@ -86,6 +87,19 @@ namespace melveFen.Tests
             Assert.That(gespeichertVorgemerkt.Buchungsdatum, Is.EqualTo(new DateTime(2024, 3, 3)));
             Assert.That(mehrdeutig.Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz));
             transaktionen.Received().GetPendingTransactions(new DateTime(2024, 2, 20));
+        }
+
+        [Test]
+        public void ThreeCopiesOfOneBooking_GetOneSecondEach_AndThreeDifferentIds()
+        {
+            var kopien = Enumerable.Range(0, 3).Select(_ => Umsatz("Anna Schmidt", 119.00m, 1, false, "X")).ToList();
+            var transaktionen = Substitute.For<IZahlungsabgleichTransaktionList>();
+            transaktionen.GetAddedTransactions().Returns(kopien);
+
+            new SepaDuplicateTransactionManager(transaktionen, Substitute.For<IZahlungsabgleichLogger>()).Run();
+
+            Assert.That(kopien.Select(kopie => kopie.Buchungsdatum.Second), Is.EqualTo(new[] { 0, 1, 2 }));
+            Assert.That(kopien.Select(kopie => kopie.TransaktionId).Distinct().Count(), Is.EqualTo(3));
         }
     }
 }
