@@ -49,7 +49,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms {
             Size = new Size(1055, 56);
 
             errorProvider.ContainerControl = this;
-            cbFirma.SelectedIndexChanged += (sender, e) => Global.AdjustDropDownWidthComboBox_DropDown(sender, e);
+            cbFirma.DropDown += (sender, e) => Global.AdjustDropDownWidthComboBox_DropDown(sender, e);
             btnRefresh.Click += (sender, e) => DataSource.Refresh();
             btnClearFilter.Click += (sender, e) => DataSource.ClearFilter();
             txtVorgangSuche.Search += (sender, e) => DataSource.Refresh();
