@@ -52,9 +52,11 @@ namespace melveFen.Forms.Verkaufsverwaltung
             if (vorgang != null)
             {
                 // The dialog is modal, so the handler does not return until the message window is
-                // closed.
-                var form = new NachrichtAnsehen(vorgang.kKunde, 0);
-                form.ShowDialog();
+                // closed; it is disposed then.
+                using (var form = new NachrichtAnsehen(vorgang.kKunde, 0))
+                {
+                    form.ShowDialog();
+                }
             }
         }
 
