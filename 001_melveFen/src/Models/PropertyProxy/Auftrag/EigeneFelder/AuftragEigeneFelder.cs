@@ -194,8 +194,8 @@ public class AuftragEigeneFelder : PropertyProxyBaseClass<DispatchableAuftrag>, 
 
                     break;
                 case (int)CYLATRO.Data.Contracts.TransferObjects.Attribute.FeldTyp.Ja_Nein:
-                    // A bool is taken as is; any other value is true only for the text "Wahr",
-                    // case-insensitive, and every other text, including "true", stores 0.
+                    // A bool is taken as is; any other value is true for the text "Wahr",
+                    // case-insensitive, "true" or an integer above 0, and every other text stores 0.
                     if (value is bool)
                     {
                         if ((bool)value)
@@ -207,7 +207,7 @@ public class AuftragEigeneFelder : PropertyProxyBaseClass<DispatchableAuftrag>, 
                             artikelAttributSprache.nWertInt = 0;
                         }
                     }
-                    else if (value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase))
+                    else if (value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase) || bool.TryParse(value.ToString(), out var istWahr) && istWahr || int.TryParse(value.ToString(), out var wahrZahl) && wahrZahl > 0)
                     {
                         artikelAttributSprache.nWertInt = 1;
                     }
