@@ -176,13 +176,13 @@ public class FirmaEigeneFelder : PropertyProxyBaseClass<cylatroFirma>, IDynamicP
                     break;
                 }
                 case FeldTyp.Bool:
-                    // Anything that is neither a bool nor the text "Wahr" in any casing is stored
-                    // as 0, so unrecognised input silently becomes false.
+                    // Besides a bool, the text "Wahr" in any casing, "true" or an integer above 0
+                    // is true; anything else is stored as 0.
                     if (value is bool boolValue)
                     {
                         eigenesFeld.nWertInt = boolValue ? 1 : 0;
                     }
-                    else if (value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase))
+                    else if (value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase) || bool.TryParse(value.ToString(), out var istWahr) && istWahr || int.TryParse(value.ToString(), out var wahrZahl) && wahrZahl > 0)
                     {
                         eigenesFeld.nWertInt = 1;
                     }
