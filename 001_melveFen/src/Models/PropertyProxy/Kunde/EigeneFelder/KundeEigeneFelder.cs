@@ -213,9 +213,9 @@ public class KundeEigeneFelder : PropertyProxyBaseClass<cylatroKunde>, IDynamicP
                     }
                     else
                     {
-                        // Non-bool input counts as true only for the text "Wahr", in any letter
-                        // case. Every other text, including "true" or "1", stores 0.
-                        if (value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase))
+                        // Non-bool input counts as true for the text "Wahr", in any letter case,
+                        // "true" or an integer above 0. Every other text stores 0.
+                        if (value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase) || bool.TryParse(value.ToString(), out var istWahr) && istWahr || int.TryParse(value.ToString(), out var wahrZahl) && wahrZahl > 0)
                         {
                             kundeeigenesfeld.nWertInt = 1;
                         }
