@@ -154,8 +154,8 @@ namespace melveFen.Models.PropertyProxy.Firma.EigeneFelder
                     }
                     break;
                 case FeldTyp.Boolean:
-                    // Only a real bool can set true. Any other input, such as the text "true", is
-                    // stored as 0 (false).
+                    // Besides a real bool, the text "Wahr" in any casing, "true" or an integer
+                    // above 0 sets true. Any other input is stored as 0 (false).
                     if (value is bool)
                     {
                         var val = (bool)value;
@@ -170,7 +170,7 @@ namespace melveFen.Models.PropertyProxy.Firma.EigeneFelder
                     }
                     else
                     {
-                        Attribut.nWertInt = 0;
+                        Attribut.nWertInt = value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase) || bool.TryParse(value.ToString(), out var istWahr) && istWahr || int.TryParse(value.ToString(), out var wahrZahl) && wahrZahl > 0 ? 1 : 0;
                     }
                     break;                
                 case FeldTyp.Dezimal:
