@@ -129,8 +129,7 @@ namespace melveFen.Models.PropertyProxy.Kunde.EigeneFelder
 				case FeldTyp.CHECKBOX:
 					if (value is bool) {
 						
-						// Only a real bool true stores 1; any other input, including the string
-						// "true", stores 0.
+						// A bool true stores 1, false 0.
 						if ((bool)value) {
 							Attribut.nWertInt = 1;
 						} else {
@@ -138,7 +137,8 @@ namespace melveFen.Models.PropertyProxy.Kunde.EigeneFelder
 						}
 						
 					} else {
-						Attribut.nWertInt = 0;
+						// Other input stores 1 for the text "Wahr" in any casing, "true" or an integer above 0.
+						Attribut.nWertInt = value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase) || bool.TryParse(value.ToString(), out var istWahr) && istWahr || int.TryParse(value.ToString(), out var wahrZahl) && wahrZahl > 0 ? 1 : 0;
 					}
 					break;
 				case FeldTyp.KOMMAZAHL:
