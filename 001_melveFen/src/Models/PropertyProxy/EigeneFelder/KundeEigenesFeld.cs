@@ -136,7 +136,8 @@ namespace melveFen.Models.PropertyProxy.EigeneFelder
 						throw new System.Configuration.SettingsPropertyWrongTypeException($"Der Wert '{value}' kann nicht in eine Ganzzahl konvertiert werden.");
 					break;
 				case CYLATRO.Data.Contracts.TransferObjects.Attribute.FeldTyp.Ja_Nein:
-					// Anything that is not a bool, including the string "true", is stored as 0.
+					// Besides a bool, the text "Wahr" in any casing, "true" or an integer above 0
+					// is true; anything else is stored as 0.
 					if (value is bool)
 					{
 						if ((bool)value)
@@ -145,7 +146,7 @@ namespace melveFen.Models.PropertyProxy.EigeneFelder
 							Attribut.nWertInt = 0;
 					}
 					else
-						Attribut.nWertInt = 0;
+						Attribut.nWertInt = value.ToString().Equals("Wahr", StringComparison.OrdinalIgnoreCase) || bool.TryParse(value.ToString(), out var istWahr) && istWahr || int.TryParse(value.ToString(), out var wahrZahl) && wahrZahl > 0 ? 1 : 0;
 					break;
 				case CYLATRO.Data.Contracts.TransferObjects.Attribute.FeldTyp.Kommazahl:
 				case CYLATRO.Data.Contracts.TransferObjects.Attribute.FeldTyp.Waehrung:
