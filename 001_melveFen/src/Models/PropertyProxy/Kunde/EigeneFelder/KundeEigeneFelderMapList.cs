@@ -249,7 +249,7 @@ SELECT Attribut.kAttribut
 ,      KundeEigenesFeld.cWertVarchar
 ,      KundeEigenesFeld.dWertDateTime
 ,      REPLACE( AttributSprache.cName , ' ' , '_' ) AS cName
-,      REPLACE(Attribut.cGruppeName , ' ' , '_' )AS Gruppe
+,      REPLACE(REPLACE(Attribut.cGruppeName , ' ' , '_' ), '/', '')AS Gruppe
 
 ,      FeldTyp.nDatenTyp
 ,      FeldTyp.kFeldTyp
