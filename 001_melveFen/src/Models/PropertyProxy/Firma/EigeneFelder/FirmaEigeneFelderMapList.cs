@@ -176,7 +176,7 @@ SELECT Attribut.kAttribut
 ,      FirmaEigenesFeld.cWertVarchar
 ,      FirmaEigenesFeld.dWertDateTime
 ,      REPLACE( AttributSprache.cName , ' ' , '_' ) AS cName
-,      REPLACE(Attribut.cGruppeName , ' ' , '_' )AS Gruppe
+,      REPLACE(REPLACE(Attribut.cGruppeName , ' ' , '_' ), '/', '')AS Gruppe
 
 ,      FeldTyp.nDatenTyp
 ,      FeldTyp.kFeldTyp
