@@ -139,12 +139,66 @@ namespace melveFen.Tests
             }
         }
 
-        /// <summary>Two import templates of tVersandvorlage; the second is the standard one (DHL's file: number, code, date, note).</summary>
-        private static System.Data.DataTable Vorlagen()
+        [Test]
+        public void VersanddatenImportieren_ATemplatesKeyColumnBeyondTheRowsColumns_FindsTheNoteByItsNumber()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), "versanddaten-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(datei, "LieferscheinNr;IdentCode;Versendet;Info\r\nLS-100;00340434161;02.03.2026;Nachbar\r\n", Encoding.GetEncoding("iso-8859-1"));
+            var fake = new FakeConnection((sql, p) =>
+                sql.StartsWith("SELECT * FROM tVersandvorlage", StringComparison.Ordinal) ? Vorlagen(5)
+                : sql == "SELECT kLieferschein FROM tlieferschein WHERE cLieferscheinNr = 'LS-100'" ? FakeConnection.Row("kLieferschein", 100)
+                : null);
+            var verbindung = DB.Verbindung;
+            var stand = new Verbindungsstand();
+            int zeilen = -1;
+            Exception fehler = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var fenster = Application.OpenForms.OfType<melveFen.Forms.WawiSettings.VersanddatenImport>().FirstOrDefault(f => f.Visible);
+                if (fenster == null || zeilen != -1 || fehler != null)
+                    return;
+                fenster.Controls.Find("TBCSVFilename", true).Single().Text = datei;
+                try
+                {
+                    ((Button)fenster.Controls.Find("btnVersandartFilterSelect", true).Single()).PerformClick();
+                    zeilen = ((talteNor.cylatroListViewEx.cylatroListViewEx)fenster.Controls.Find("LVCSV", true).Single()).DataObjectList.Count;
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                }
+                fenster.Close();
+            };
+            Application.Idle += idle;
+            try
+            {
+                DB.Verbindung = () => fake;
+                WawiKernStartup.Run(0, false);
+
+                typeof(Versandverwaltung).GetMethod("ActionLieferscheinVersanddatenImportierenOnRun", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(CppConnector.Instance.Versandverwaltung, new object[] { this, EventArgs.Empty });
+
+                Assert.That(fehler, Is.Null);
+                Assert.That(zeilen, Is.EqualTo(1));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                DB.Verbindung = verbindung;
+                stand.Zuruecksetzen();
+                File.Delete(datei);
+            }
+        }
+
+        /// <summary>
+        /// Two import templates of tVersandvorlage; the second is the standard one (DHL's file: number, code, date, note; its
+        /// internal key in column <paramref name="nIntKey"/>, 0: none).
+        /// </summary>
+        private static System.Data.DataTable Vorlagen(int nIntKey = 0)
         {
             var vorlagen = FakeConnection.Row("kVersandvorlage", 2, "cName", "Hermes", "nStandard", 0, "cTrennzeichen", ",", "nAbZeile", 1,
                 "nLieferscheinNr", 2, "nIdentcode", 1, "nVersandt", 0, "nVersandInfo", 0, "nIntKey", 0, "cDateFormat", "", "kLogistik", 4);
-            vorlagen.Rows.Add(3, "DHL", 1, ";", 2, 1, 2, 3, 4, 0, "dd.MM.yyyy", 9);
+            vorlagen.Rows.Add(3, "DHL", 1, ";", 2, 1, 2, 3, 4, nIntKey, "dd.MM.yyyy", 9);
             return vorlagen;
         }
     }
