@@ -99,7 +99,9 @@ namespace melveFen.Tests
                 }
                 if (sql.TrimStart().StartsWith("MERGE dbo.tUniqueSession"))
                     return FakeConnection.Row("kSession", "3");
-                // Order 7's delivery address (nTyp 0) and billing address (nTyp 1).
+                // Order 7's delivery address (nTyp 0) and billing address (nTyp 1); order 8's cannot be read.
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragAdresse WHERE kAuftrag") && Equals(parameters["@kAuftrag"], 8))
+                    throw new InvalidOperationException("Die Adressen des Auftrags sind gesperrt.");
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragAdresse WHERE kAuftrag"))
                 {
                     var tabelle = new DataTable();
@@ -340,6 +342,16 @@ namespace melveFen.Tests
                 () => AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(7), AdressTyp.Rechnungsadresse));
             Assert.That(geoeffnet, Is.False);
             Assert.That(Gesendet("MERGE dbo.tUniqueSession"), Has.Count.EqualTo(2));
+        }
+
+        [Test]
+        public void AdresseBearbeiten_AnAddressThatCannotBeRead_TellsTheUserWhy_AndEndsTheSession()
+        {
+            MitDialog<AdresseEditorForm>(dialog => dialog.DialogResult = DialogResult.Cancel,
+                () => AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(8), AdressTyp.Lieferadresse));
+
+            _messages.Received(1).ShowMessage("Die Adressen des Auftrags sind gesperrt.", true);
+            Assert.That(Gesendet("DELETE FROM dbo.tUniqueSession"), Has.Count.EqualTo(1));
         }
 
         [Test]
