@@ -12,6 +12,11 @@ namespace melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms
             {
                 components.Dispose();
             }
+            if (disposing && (_dataManager != null))
+            {
+                _dataManager.Dispose();
+                _dataManager = null;
+            }
             base.Dispose(disposing);
         }
 
