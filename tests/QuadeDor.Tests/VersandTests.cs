@@ -722,16 +722,68 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>
+        /// Below the supplier's free shipping limit the dialog offers his freight as a row of its own, unticked; ticked, it goes with
+        /// the order as an own position (no article, quantity 1) after the article's, and the window takes the article as ordered.
+        /// </summary>
+        [Test]
+        public void CYLATRO_Lieferschein_DropShipping_WithTheFreightRowTicked_OrdersTheFreightToo()
+        {
+            VergissSpalten();
+            var datenbank = DropShippingDatenbank();
+            prireTec.DB.Verbindung = () => datenbank;
+            EventHandler meldungSchliessen = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.OfType<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    box.Close();
+            };
+            Application.Idle += meldungSchliessen;
+            pending.Add(meldungSchliessen);
+            Form fenster = null;
+            WhenShown("Lieferschein Bearbeiten", form => DropShippingBeimLieferanten(fenster = form, footer =>
+            {
+                Form dialog = footer.FindForm();
+                var liste = (cylatroListViewEx)dialog.Controls.Find("listViewPositionen", true)[0];
+                var fracht = liste.DataObjectList.Single(p => p.memberExists("PosTypeInsert"));
+                // What the row's check box does: the row is ticked and the dialog told.
+                fracht.Checked = true;
+                dialog.GetType().GetMethod("listViewPositionen_cylatroCheckedChangedEvent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(dialog, new object[] { new cylatroItemCheckedEventArgs(null, liste.DataObjectList.Count - 1, fracht, true) });
+                return footer.getButton(privaNix.cylatroFooterType.OK);
+            }, lieferant =>
+            {
+                lieferant.set("fFrachtkosten", 4.9);
+                lieferant.set("fVersandfreiAb", 100.0);
+            }));
+
+            try
+            {
+                MitZeitgrenze(() => new CQuadeDor().CYLATRO_Lieferschein("srv", "eazybusiness", "sa", "x", 1, "9", out _, 0));
+
+                // The window takes the ordered article alone: with nothing left open it closes with OK.
+                Assert.That(fenster.DialogResult, Is.EqualTo(DialogResult.OK));
+                Assert.That(datenbank.Sent("INSERT INTO tLieferantenBestellungPos"), Has.Count.EqualTo(2));
+                Assert.That(new[] { datenbank.Inserted("tLieferantenBestellungPos", "kArtikel"), datenbank.Inserted("tLieferantenBestellungPos", "fMenge") },
+                    Is.EqualTo(new object[] { 0, 1.0 }));
+            }
+            finally
+            {
+                VergissSpalten();
+            }
+        }
+
+        /// <summary>
         /// The window's drop shipping at supplier 7 for the open position: the test puts the supplier into the choice and enables the
         /// button (the window fills and enables them from the positions' members under names the first commit hides,
-        /// LoadDropShippingSuppliers), clicks it, and presses the dialog's button that <paramref name="taste"/> gives.
+        /// LoadDropShippingSuppliers), clicks it, and presses the dialog's button that <paramref name="taste"/> gives;
+        /// <paramref name="lieferantSetzen"/> sets more of the supplier's values.
         /// </summary>
-        private static cylatroLieferscheinpos DropShippingBeimLieferanten(Form form, Func<privaNix.cylatroDialogFooter, Button> taste)
+        private static cylatroLieferscheinpos DropShippingBeimLieferanten(Form form, Func<privaNix.cylatroDialogFooter, Button> taste, Action<cylatroLieferant> lieferantSetzen = null)
         {
             var position = ((cylatroLieferschein)form.GetType().GetField("oLieferschein", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PositionenOffen.Single();
             var lieferant = new cylatroLieferant();
             lieferant.set("kLieferant", 7);
             lieferant.set("cFirma", "Holz AG");
+            lieferantSetzen?.Invoke(lieferant);
             var auswahl = (ComboBox)form.GetType().GetField("t7WTe7V6cFe", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
             auswahl.Items.Add(new cylatroComboBoxFilterItem("Holz AG", "7", lieferant));
             auswahl.SelectedIndex = 0;
