@@ -52,8 +52,8 @@ internal sealed class AccountInformation
             && !string.IsNullOrEmpty(statement.AccountNumber)
             && !string.Equals(this.AccountNumber, statement.AccountNumber, StringComparison.InvariantCultureIgnoreCase))
         {
-            // Account numbers that differ still match when the shorter one occurs within the
-            // longer, e.g. "1234567" within "0001234567" where leading zeros are padded.
+            // Account numbers that differ still match when the longer one is the shorter one
+            // with leading zeros, e.g. "1234567" and "0001234567".
             string a, b;
             if (this.AccountNumber.Length > statement.AccountNumber.Length)
             {
@@ -64,9 +64,9 @@ internal sealed class AccountInformation
                 a = statement.AccountNumber; b = this.AccountNumber;
             }
 
-            // This containment test is ordinal ignoring case, while the equality checks above use
+            // This suffix test is ordinal ignoring case, while the equality checks above use
             // the invariant culture.
-            if (a.IndexOf(b, StringComparison.OrdinalIgnoreCase) == -1)
+            if (!a.EndsWith(b, StringComparison.OrdinalIgnoreCase) || a.Substring(0, a.Length - b.Length).TrimStart('0').Length != 0)
                 return false;
         }
 
