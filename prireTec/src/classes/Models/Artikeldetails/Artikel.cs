@@ -525,7 +525,7 @@ namespace prireTec.classes.Models.Artikeldetails
         }
 
         /// <summary>
-        /// Schreibt die Abnahmen neu unter den Artikel, je Kundengruppe die erste der Liste (die schon vorhandenen vor den angefügten).
+        /// Schreibt die Abnahmen neu unter den Artikel, je Kundengruppe die erste der Liste.
         /// </summary>
         private void AbnahmenSpeichern()
         {
