@@ -54,7 +54,7 @@ namespace melveFen.Models.PropertyProxy {
             set {
                 // The EnumValue and Value setters call each other. These equality checks end that
                 // recursion once both sides agree.
-                if ((object.Equals(this.currentEnumValue, value) == true)) {
+                if ((object.Equals(this.currentEnumValue, value) == true) && (this.currentValue != null)) {
                     return;
                 }
                 this.currentEnumValue = value;
