@@ -36,8 +36,8 @@ namespace melveFen.Models.PropertyProxy.Kunde.EigeneFelder {
 
         /// <summary>
         /// With kKunde 0 the full attribute list is loaded without values; any other key uses
-        /// SqlForKunde, which returns only fields this customer already has a row for, so fields
-        /// never set for that customer are missing.
+        /// SqlForKunde, which returns every field with this customer's values, left empty where
+        /// no value is stored for that customer.
         /// </summary>
         public override void FindAll( int kKunde ) {
 
@@ -236,8 +236,8 @@ AlleAttributeMitWerten AS
     WHERE NOT AlleAttributeMitWerten.cName IS NULL";
 
         /// <summary>
-        /// Joins tAttributSprache with an inner join and filters on KundeEigenesFeld.kKunde in
-        /// WHERE, which turns the value LEFT JOIN into an inner match.
+        /// Joins tAttributSprache with an inner join restricted to kSprache 0; the filter on
+        /// KundeEigenesFeld.kKunde sits in the value LEFT JOIN, so fields without a value remain.
         /// </summary>
         private static readonly string SqlForKunde = @"
 SELECT *
@@ -265,10 +265,10 @@ SELECT Attribut.kAttribut
 FROM dbo.tAttribut AS Attribut
 JOIN dbo.tAttributSprache AS AttributSprache ON AttributSprache.kAttribut = Attribut.kAttribut
 JOIN dbo.tFeldTyp AS FeldTyp ON FeldTyp.kFeldTyp = Attribut.kFeldTyp
-LEFT JOIN Kunde.tKundeEigenesFeld AS KundeEigenesFeld ON KundeEigenesFeld.kAttribut = Attribut.kAttribut AND AttributSprache.kSprache = 0
+LEFT JOIN Kunde.tKundeEigenesFeld AS KundeEigenesFeld ON KundeEigenesFeld.kAttribut = Attribut.kAttribut AND AttributSprache.kSprache = 0 AND KundeEigenesFeld.kKunde = @kKunde
 LEFT JOIN dbo.tkunde ON tkunde.kKunde = KundeEigenesFeld.kKunde
 WHERE Attribut.nIstStandard = 0 AND Attribut.nBezugstyp = 3 AND Attribut.nIstFreifeld = 1
-AND KundeEigenesFeld.kKunde = @kKunde--(KundeEigenesFeld.kKunde = @kKunde OR KundeEigenesFeld.kKunde IS NULL)
+AND AttributSprache.kSprache = 0
 ) AS AlleAttributeMitWerten";
         #endregion
     }
