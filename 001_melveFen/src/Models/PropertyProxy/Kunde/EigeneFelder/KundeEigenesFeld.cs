@@ -66,7 +66,7 @@ namespace melveFen.Models.PropertyProxy.Kunde.EigeneFelder
 						return new NamedPropertyInfo(typeof(System.Boolean), id, propertyName, string.Empty, VisibleAttributeModes.Visible);
 					case FeldTyp.KOMMAZAHL:
 					case FeldTyp.GEWICHT:	
-						return new NamedPropertyInfo(typeof(System.Decimal), id, propertyName, string.Empty, VisibleAttributeModes.Visible);                       
+						return new NamedPropertyInfo(typeof(System.Double), id, propertyName, string.Empty, VisibleAttributeModes.Visible);                       
 					case FeldTyp.DATUM:						
 						return new NamedPropertyInfo(typeof(System.DateTime), id, propertyName, string.Empty, VisibleAttributeModes.Visible);
 					default:
