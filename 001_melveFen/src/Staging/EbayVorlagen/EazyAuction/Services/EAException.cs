@@ -16,6 +16,6 @@ internal class EAException : Exception
     {
         // The message always starts with the fixed German prefix, followed by the response's
         // ShowError text.
-        return string.Format("Fehler bei der Kommunikation mit dem eBay-Server: " + response.ShowError);
+        return "Fehler bei der Kommunikation mit dem eBay-Server: " + response.ShowError;
     }
 }
