@@ -126,7 +126,7 @@ public class cylatroAktionLabelKonfigurator : WorkflowAktionConfigurator
 
             // cColor must be a colour string that ColorTranslator.FromHtml accepts, such as
             // "#FF0000", otherwise drawing throws.
-            Brush brush = new SolidBrush( ColorTranslator.FromHtml( label.cColor ) );
+            using Brush brush = new SolidBrush( ColorTranslator.FromHtml( label.cColor ) );
             drawItemEventArgs.Graphics.FillRectangle( brush, rect );
             drawItemEventArgs.Graphics.DrawRectangle( Pens.Black, rect );
 
