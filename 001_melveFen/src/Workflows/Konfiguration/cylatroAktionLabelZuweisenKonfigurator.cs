@@ -97,9 +97,10 @@ public class cylatroAktionLabelZuweisenKonfigurator<T>(evneRel workflow, cylatro
             }
         }
 
-        // With no valid id the caption keeps its previous text and the database is not queried.
+        // With no valid id the caption shows that nothing is selected and the database is not queried.
         if (!labelIds.Any())
         {
+            _labels["lblSelectedLabels"].Text = "Keine Auswahl";
             return;
         }
 
