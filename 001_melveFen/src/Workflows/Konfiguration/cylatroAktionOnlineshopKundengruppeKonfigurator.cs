@@ -96,6 +96,7 @@ namespace melveFen.Workflows.Konfiguration
 
                 // The list is cleared and refilled in place rather than replaced, so the combobox
                 // keeps the same bound source.
+                var gespeicherteKundengruppeId = Aktion.KundengruppeId;
                 _kundengruppeSource.Clear();
                 foreach (var item in data)
                 {
@@ -104,7 +105,7 @@ namespace melveFen.Workflows.Konfiguration
 
                 // select kundengruppe
                 var defaultItem = data.FirstOrDefault(
-                                      x => x.kKundenGruppe == Aktion.KundengruppeId
+                                      x => x.kKundenGruppe == gespeicherteKundengruppeId
                                   ) ?? data.First();
 
                 _comboBoxen[Ids.Kundengruppen].SelectedItem = defaultItem;
