@@ -198,6 +198,7 @@ namespace melveFen.Workflows.Konfiguration
                        "Accept:text/html\n" +
                        "Accept-Charset:utf-8";
             toolTip.SetToolTip(pictureBox1, text);
+            pictureBox1.Disposed += (sender, e) => toolTip.Dispose();
 
             return pictureBox1;
         }
@@ -233,9 +234,9 @@ namespace melveFen.Workflows.Konfiguration
                 ShowPropertiesCombobox(false);
             }
 
-            // The header checkbox is enabled again whenever waiting is on, even if SetWert is
-            // unchecked; only its label then stays as SetWert last left it.
-            _checkBoxes["WriteHeaderValues"].Enabled = value;
+            // The header checkbox and its label are enabled only while waiting is on and SetWert
+            // is checked.
+            ShowWriteHeaderValues(value && SetWert);
             if (!value)
             {
                 Aktion.WriteHeaderValues = false;
