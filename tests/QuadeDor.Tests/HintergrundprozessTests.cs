@@ -153,7 +153,7 @@ namespace QuadeDor.Tests
                     Is.EqualTo(new[] { "1 Paket als zugestellt markieren Error Paket zugestellt", "2  Info Workflow beendet" }));
                 IDictionary<string, object> filter = connection.Statements.Single(s => s.Key.Contains("FROM tWorkflowLog")).Value;
                 Assert.That(filter["@from"], Is.EqualTo(DateTime.Today.AddDays(-7)));
-                Assert.That(filter["@to"], Is.EqualTo(DateTime.Today.AddDays(1).AddSeconds(-1)));
+                Assert.That(filter["@to"], Is.EqualTo(DateTime.Today.AddDays(1)));
             }
             finally
             {

@@ -46,9 +46,9 @@ namespace melveFen.Workflows.Proxy.Log
             }
 
             DateTime from = new DateTime(filter.From.Year, filter.From.Month, filter.From.Day);
-            // The upper bound is the last second of the To day, so the whole day is included, e.g.
-            // To 5 March gives 05.03 23:59:59. Time parts of From are dropped.
-            DateTime to = new DateTime(filter.To.Year, filter.To.Month, filter.To.Day, 23, 59, 59);
+            // The upper bound is the start of the day after To and is exclusive, so the whole day is included, e.g.
+            // To 5 March gives 06.03 00:00:00. Time parts of From are dropped.
+            DateTime to = new DateTime(filter.To.Year, filter.To.Month, filter.To.Day).AddDays(1);
             parameters.Add(new pelriTix("from", from));
             parameters.Add(new pelriTix("to", to));
 
@@ -58,7 +58,7 @@ namespace melveFen.Workflows.Proxy.Log
                                   FROM tWorkflowLog 
                                     LEFT JOIN tWorkflowAktion ON tWorkflowAktion.kWorkflowAktion = tWorkflowLog.kWorkflowAktion 
                                     LEFT JOIN tWorkflow  ON tWorkflowLog.kWorkflow = tWorkflow.kWorkflow
-                                    WHERE dDatum >= @from AND dDatum <= @to {whereObjId} {whereWorkflowId}
+                                    WHERE dDatum >= @from AND dDatum < @to {whereObjId} {whereWorkflowId}
                                     ORDER BY tWorkflowLog.kWorkflowLog DESC
                                 ", MissingPropertiesMode.NoCheck, parameters.ToArray());
 
