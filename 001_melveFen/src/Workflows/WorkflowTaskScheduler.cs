@@ -59,7 +59,14 @@ namespace melveFen.Workflows
 			if (taskWasPreviouslyQueued)
 				TryDequeue(task);
 
-			task.Start();
+			try
+			{
+				task.RunSynchronously();
+			}
+			catch (InvalidOperationException)
+			{
+				return false;
+			}
 			
 			return true;
 		}
@@ -106,10 +113,8 @@ namespace melveFen.Workflows
 						{
 							if (_tasks.Count == 0)
 							{
-								// The counter is decremented only on an empty list; the cancel
-								// path below exits without decrementing, so after a cancel
-								// QueueTask stops starting new loops once the counter reaches the
-								// limit.
+								// The counter is decremented on an empty list and on the cancel
+								// path below, so QueueTask starts a new loop whenever one is free.
 								--_delegatesQueuedOrRunning;
 								break;
 							}
@@ -122,6 +127,8 @@ namespace melveFen.Workflows
 							if (_cancelRequest)
 							{
 								_tasks.Clear();
+								_cancelRequest = false;
+								--_delegatesQueuedOrRunning;
 								break;
 							}
 						}
