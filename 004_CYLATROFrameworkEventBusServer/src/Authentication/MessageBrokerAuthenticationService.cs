@@ -64,7 +64,7 @@ internal sealed class MessageBrokerAuthenticationService : IMessageBrokerAuthent
         // Step 2: Try the matching providers in turn
         this._logger.LogDebug(
             "Using authentication provider {ProviderType} for client {ClientId}",
-            availableProviders.GetType().Name,
+            string.Join(", ", availableProviders.Select(p => p.GetType().Name)),
             clientId);
 
         foreach (var availableProvider in availableProviders)
