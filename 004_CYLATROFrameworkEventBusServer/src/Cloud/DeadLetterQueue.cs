@@ -104,12 +104,12 @@ public sealed class DeadLetterQueue : IDeadLetterQueue, IDisposable
         try
         {
             // Read and parse failures are logged and turned into null, so one corrupt file does
-            // not stop a listing. Cancellation is also caught here and becomes null.
+            // not stop a listing. Cancellation is not caught here and reaches the caller.
             var json = await File.ReadAllTextAsync(filePath, System.Text.Encoding.UTF8, cancellationToken).ConfigureAwait(false);
 
             return JsonConvert.DeserializeObject<DeadLetterEntry>(json);
         }
-        catch (Exception ex)
+        catch (Exception ex) when (ex is not OperationCanceledException)
         {
             this._logger.LogError(ex, "Failed to deserialize dead-letter entry from file: {File}", filePath);
         }
@@ -119,7 +119,7 @@ public sealed class DeadLetterQueue : IDeadLetterQueue, IDisposable
 
     /// <summary>
     /// Asynchronously reads a dead-letter entry from the specified file path,
-    /// handling exceptions by returning null and logging the error.
+    /// handling exceptions other than cancellation by returning null and logging the error.
     /// </summary>
     /// <param name="filePath">The file path.</param>
     /// <param name="cancellationToken">The cancellation token.</param>
@@ -128,11 +128,11 @@ public sealed class DeadLetterQueue : IDeadLetterQueue, IDisposable
     {
         try
         {
-            // This is a second guard around ReadEntryAsync, so anything it lets through is also
-            // logged and turned into null.
+            // This is a second guard around ReadEntryAsync, so anything it lets through other than
+            // cancellation is also logged and turned into null.
             return await this.ReadEntryAsync(filePath, cancellationToken).ConfigureAwait(false);
         }
-        catch (Exception ex)
+        catch (Exception ex) when (ex is not OperationCanceledException)
         {
             this._logger.LogError(ex, "Failed to read dead-letter entry from file: {File}", filePath);
 
@@ -353,7 +353,7 @@ public sealed class DeadLetterQueue : IDeadLetterQueue, IDisposable
 
             return true;
         }
-        catch (Exception ex)
+        catch (Exception ex) when (ex is not OperationCanceledException)
         {
             this._logger.LogError(ex, "Failed to retry dead-letter entry: {EntryId}", entryId);
             activity?.SetStatus(ActivityStatusCode.Error, ex.Message);
