@@ -152,11 +152,11 @@ internal sealed class MessageBrokerSessionBackgroundService : BackgroundService
             // configured port.
             var hostnameSplit = hostname.Split(':', StringSplitOptions.RemoveEmptyEntries);
             // Trennen von Host und Port in der Docker-Umgebung, wenn der Port mit angegeben wird.
-            if (hostnameSplit.Length == 2 && int.TryParse(hostnameSplit[1], out port))
+            if (hostnameSplit.Length == 2 && int.TryParse(hostnameSplit[1], out var parsedPort))
             {
-                // TryParse writes to port even when it fails, but on failure the condition is
-                // false and the value it sets is not the one expected; only a successful parse
-                // reaches this branch.
+                // TryParse writes to a separate variable, so a failed parse leaves the configured
+                // port untouched; only a successful parse reaches this branch.
+                port = parsedPort;
                 connectionUriBuilder.Host = hostnameSplit[0];
             }
             else
