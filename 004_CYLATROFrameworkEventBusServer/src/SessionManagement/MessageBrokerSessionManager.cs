@@ -122,7 +122,7 @@ internal sealed class MessageBrokerSessionManager : IMessageBrokerSessionManager
 
         _logger.LogInformation(
             "Started MessageBroker session {SessionKey} for {ApplicationId} on {Hostname} (Mode: {Mode})",
-            session.SessionKey, applicationId, payload.ConnectionUri, _brokerConfig.Mode);
+            session.SessionKey, applicationId, hostname, _brokerConfig.Mode);
 
         return session;
     }
