@@ -76,7 +76,7 @@ namespace Draderio.Shared.Users
         /// Copy constructor. The address is copied and a new roles list is built, so editing the
         /// copy leaves the source unchanged. Every assigned property is marked as changed.
         /// </summary>
-        public User(User model)
+        public User(User model) : this()
         {
             UserId = model.UserId;
             Address = model.Address != null ? new Address(model.Address) : null;
