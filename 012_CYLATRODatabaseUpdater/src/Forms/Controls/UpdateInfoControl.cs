@@ -118,10 +118,9 @@ namespace CYLATRO.Database.Updater.Forms.Controls
             get => progressBar1.Value;
             set
             {
-                // Repeating the current value returns early, so a negative value arriving while
-                // the bar already rests at 0 in marquee style changes nothing, and an equal value
-                // never resets a marquee bar to continuous.
-                if (progressBar1.Value == value)
+                // Repeating the current value returns early only while the bar is in continuous
+                // style, so an equal value still resets a marquee bar to continuous.
+                if (progressBar1.Value == value && progressBar1.Style == ProgressBarStyle.Continuous)
                 {
                     return;
                 }
