@@ -129,6 +129,7 @@ public partial class UpdateModusControl : privaNix.cylatroUserControl
         var insCurTp = new ToolTip();
         var performanceTp = new ToolTip();
         var insPerformanceTp = new ToolTip();
+        Disposed += (sender, e) => { insAllTp.Dispose(); insCurTp.Dispose(); performanceTp.Dispose(); insPerformanceTp.Dispose(); };
 
         insAllTp.SetToolTip(rBtnAllMandants, $"Das Update wird auf allen Torsatorn, einschließlich der EazyBusiness-Datenbank ausgeführt.{Environment.NewLine}{_infoSimulate}");
         insCurTp.SetToolTip(rBtnCurrentMandant, $"Das Update wird ausschließlich auf dem aktuell ausgewählten Torsatorn ausgeführt.{Environment.NewLine}{_infoSimulate}");
