@@ -170,7 +170,7 @@ namespace CYLATRO.Database.Updater
             var sqlErrorCollector = e.Errors.Cast<SqlError>().Where(err => err.Number.Equals(50000) && err.Class.Equals(1) && err.State.Equals(1)).ToList();
             if (sqlErrorCollector.Any())
             {
-                _progress.SetProgress(_currentProgress, $"{(int)_currentProgress}% abgeschlossen - {sqlErrorCollector.FirstOrDefault().Message.Trim()}");
+                _progress?.SetProgress(_currentProgress, $"{(int)_currentProgress}% abgeschlossen - {sqlErrorCollector.FirstOrDefault().Message.Trim()}");
             }
 
             // Messages with severity class above 10 are recorded as errors against the current SQL
@@ -419,7 +419,7 @@ namespace CYLATRO.Database.Updater
                 Trace.WriteLine("Warum?!");
             }
             _currentProgress = (int)Math.Round((versionenErledigt + ((double)_updateContext.UpdateInfo.FortschrittAktuell / (double)_updateContext.UpdateInfo.FortschrittMax)) * 99 / versionGesamt, MidpointRounding.AwayFromZero);
-            _progress.SetProgress(_currentProgress, $"{_currentProgress}% abgeschlossen");
+            _progress?.SetProgress(_currentProgress, $"{_currentProgress}% abgeschlossen");
         }
 
         private class UpdateLogger
