@@ -317,15 +317,15 @@ namespace CYLATRO.Database.Updater
                 foreach (var mandant in torsatornList)
                 {
                     csb.InitialCatalog = mandant;
-                    server = new DBServer(csb);
-                    var dataSize       = server.Databases[mandant].DataSize;
-                    var skipBackup     = server.Databases[mandant].SkipAutomaticBackup;
+                    using var mandantServer = new DBServer(csb);
+                    var dataSize       = mandantServer.Databases[mandant].DataSize;
+                    var skipBackup     = mandantServer.Databases[mandant].SkipAutomaticBackup;
 
                     if (updateMenue.Simulation)
                     {
                         backup += BackupDecision.RequiredBackupSpace(dataSize, BackupPurpose.Arbeitskopie, skipBackup);
                         space  += (long) (dataSize * 1.1);
-                        space  += server.Databases[mandant].LogSize;
+                        space  += mandantServer.Databases[mandant].LogSize;
                     }
 
                     backup += BackupDecision.RequiredBackupSpace(dataSize, BackupPurpose.Kundensicherung, skipBackup);
@@ -346,7 +346,7 @@ namespace CYLATRO.Database.Updater
 
                 if (updateMenue.Simulation && space > free)
                 {
-                    error.Append(string.Format(UpdaterResources.UpdateController_Hinweis_Kein_Speicherplatz_Fuer_Simulation, free, backup));
+                    error.Append(string.Format(UpdaterResources.UpdateController_Hinweis_Kein_Speicherplatz_Fuer_Simulation, free, space));
                 }
 
                 if (!string.IsNullOrWhiteSpace(error.ToString()))
@@ -1121,7 +1121,7 @@ namespace CYLATRO.Database.Updater
             }
             catch
             {
-                return true;
+                return false;
             }
         }
     }
