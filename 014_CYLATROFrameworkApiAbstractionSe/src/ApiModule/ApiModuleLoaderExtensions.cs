@@ -80,9 +80,10 @@ public static class ApiModuleLoaderExtensions
             }
             catch (Exception ex)
             {
-                // A module that fails to configure stays registered. The error is written to the
-                // console whatever IgnoreLoadErrors says.
+                // A module that fails to configure stops startup unless IgnoreLoadErrors is set.
                 Console.WriteLine($"Error configuring services for module {module.GetType().Name}: {ex.Message}");
+                if (!config.IgnoreLoadErrors)
+                    throw;
             }
             
             try
@@ -92,6 +93,8 @@ public static class ApiModuleLoaderExtensions
             catch (Exception ex)
             {
                 Console.WriteLine($"Error configuring Controllers for module {module.GetType().Name}: {ex.Message}");
+                if (!config.IgnoreLoadErrors)
+                    throw;
             }
         }
 
