@@ -12,8 +12,8 @@ namespace CYLATRO.Framework.Api.Abstraction.Services.GraphQL.Converters;
 internal class MayConverterTypeProvider : IChangeTypeProvider
 {
     /// <summary>
-    /// True only for May&lt;T&gt; whose T, with any Nullable unwrapped, can hold a value of
-    /// mayOfType. For example, May&lt;int?&gt; accepts int.
+    /// True only for May&lt;T&gt; whose T, with any Nullable unwrapped, is mayOfType or derives
+    /// from it. For example, May&lt;int?&gt; matches int and May&lt;ArtikelKey&gt; matches ISimpleIdentityKey.
     /// </summary>
     public static bool IsMay(Type mayType, Type mayOfType)
     {
@@ -34,6 +34,12 @@ internal class MayConverterTypeProvider : IChangeTypeProvider
         return mayOfType.IsAssignableFrom(innerType);
     }
 
+    private static bool CanHold(Type mayType, Type valueType)
+    {
+        var innerType = mayType.GetGenericArguments().Single();
+        return (Nullable.GetUnderlyingType(innerType) ?? innerType).IsAssignableFrom(valueType);
+    }
+
     public static object? ConvertToMayValue(Type mayType, object? input)
     {
         // Relies on May<T> having a constructor that takes the value. Passing a null input calls
@@ -48,7 +54,9 @@ internal class MayConverterTypeProvider : IChangeTypeProvider
         ChangeTypeProvider                    root,
         [NotNullWhen(true)] out ChangeType? converter)
     {
-        if (IsMay(target, source))
+        // A May also takes a source that its value type can hold, so a derived type converts to a
+        // May of its base.
+        if (IsMay(target, source) || (MayTypeInterceptor.IsMayType(target) && CanHold(target, source)))
         {
             // The target type is captured, so each converter creates exactly that May type.
             converter = input => ConvertToMayValue(target, input);
