@@ -85,7 +85,7 @@ public class ScxLogbuchAdvancedSettingsViewModel : ViewModelBase
         {
             // This is a Windows Forms dialog used from WPF. If it is cancelled or closed, LogPath
             // stays as it was.
-            var dialog = new FolderBrowserDialog();
+            using var dialog = new FolderBrowserDialog();
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 LogPath = dialog.SelectedPath;
