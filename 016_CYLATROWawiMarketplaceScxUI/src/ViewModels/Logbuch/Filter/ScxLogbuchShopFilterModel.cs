@@ -19,9 +19,9 @@ internal class ScxLogbuchShopFilterModel : ComboboxFilterViewModel<Expression<Fu
             return;
         }
         
-        // "~" sorts after letters in ordinal order, which puts unnamed shops at the end; Distinct
+        // Unnamed shops are put at the end, the named ones sorted by name before them; Distinct
         // drops only pairs whose id and name are both equal.
-        foreach (var value in shops.Distinct().OrderBy(x => string.IsNullOrWhiteSpace(x.ShopName) ? "~" : x.ShopName))
+        foreach (var value in shops.Distinct().OrderBy(x => string.IsNullOrWhiteSpace(x.ShopName)).ThenBy(x => x.ShopName))
         {
             var displayName = string.IsNullOrWhiteSpace(value.ShopName)
                 ? ScxResources.Logbuch_NoShop
