@@ -196,6 +196,7 @@ public class ScxLogbuchEintraegeViewModel : ViewModelBase
         _logController.DataSource = _dataService.GetLogbuchBySitzungFilter(sitzungFilter);
         SelectedLog = null;
         RebuildShopFilter();
+        RefreshLogData();
         _exportCommand?.RaiseCanExecuteChanged();
         _focusEntryResetFiltersCommand?.RaiseCanExecuteChanged();
     }
