@@ -98,8 +98,8 @@ internal sealed class ApiGatewayDomainService : IApiGatewayDomainService
     }
 
     /// <summary>
-    /// String variant; empty or non-absolute values are left as they are, and the result is written
-    /// back via Uri.ToString.
+    /// String variant; empty or non-absolute values are left as they are, and a rewritten result is
+    /// written back via Uri.AbsoluteUri.
     /// </summary>
     public void ResolveUrl<T>(T target, Expression<Func<T, string>> urlPropertySelector) where T: class
     {
@@ -115,7 +115,10 @@ internal sealed class ApiGatewayDomainService : IApiGatewayDomainService
         
         var resolvedUrl = ResolveUrl(url);
         
-        propertyInfo.SetValue(target, resolvedUrl.ToString());
+        if (ReferenceEquals(resolvedUrl, url))
+            return;
+        
+        propertyInfo.SetValue(target, resolvedUrl.AbsoluteUri);
     }
 
     public CloudEnvironment GetEnvironmentFromUrl(Uri url)
