@@ -69,7 +69,7 @@ namespace CYLATRO.Wawi.CloudConnected.Core.ApplicationServices.ApiServiceEndpoin
             var stopWatch = Stopwatch.StartNew();
             using (var response = await CallApiAsync(uriBuilder.Uri, token, cancellationToken).ConfigureAwait(false))
             {
-                // Any non-success status other than 401 counts as not available; the status code
+                // Any non-success status, a repeated 401 included, counts as not available; the status code
                 // itself is not reported.
                 if (response.IsSuccessStatusCode)
                 {
@@ -83,13 +83,14 @@ namespace CYLATRO.Wawi.CloudConnected.Core.ApplicationServices.ApiServiceEndpoin
         }
 
         /// <summary>
-        /// Retries with a renewed token for as long as the API answers 401; the loop has no retry
-        /// limit, so it ends only on a non-401 response, a cancellation or an exception.
+        /// Retries once with a renewed token if the API answers 401; a second 401 is returned to
+        /// the caller as is.
         /// </summary>
         private async Task<HttpResponseMessage> CallApiAsync(Uri uri, IOAuth oAuthToken, CancellationToken cancellationToken)
         {
             var token = oAuthToken.Authorization;
             HttpResponseMessage response = null;
+            var renewed = false;
 
             do
             {
@@ -99,13 +100,14 @@ namespace CYLATRO.Wawi.CloudConnected.Core.ApplicationServices.ApiServiceEndpoin
                 {
                     response.Dispose();
                     token = await oAuthToken.RefreshTokenAsync(cancellationToken).ConfigureAwait(false);
+                    renewed = true;
                 }
 
                 // The header is set on the shared default headers, so it also applies to later
                 // requests made through this client.
                 _httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token.AccessToken);
                 response = await _httpClient.GetAsync(uri, cancellationToken).ConfigureAwait(false);
-            } while (response.StatusCode == HttpStatusCode.Unauthorized);
+            } while (response.StatusCode == HttpStatusCode.Unauthorized && !renewed);
 
             return response;
         }
