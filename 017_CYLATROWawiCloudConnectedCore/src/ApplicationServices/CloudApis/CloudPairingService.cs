@@ -94,8 +94,15 @@ internal class CloudPairingService : ICloudPairingService
                 cancellationToken)
             .ConfigureAwait(false);
 
+        response.EnsureSuccessStatusCode();
+
         var responseString = await response.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
         var info = JsonConvert.DeserializeObject<PairingInfoDto>(responseString);
+
+        if (string.IsNullOrEmpty(info?.UrlTemplate))
+        {
+            return null;
+        }
 
         // The token is generated on the client and placed into the hosted page URL; the same value
         // is later used to poll the session.
@@ -237,11 +244,13 @@ internal class CloudPairingService : ICloudPairingService
                 $"{config.PairingEndpoint}/pairing-sessions/{token}", cancellationToken)
             .ConfigureAwait(false);
 
-        // Only 404 means "no session yet"; other statuses fall through to deserialisation.
+        // Only 404 means "no session yet"; other non-success statuses throw.
         if (response.StatusCode is HttpStatusCode.NotFound)
         {
             return null;
         }
+
+        response.EnsureSuccessStatusCode();
 
         var responseString = await response.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
         var dto = JsonConvert.DeserializeObject<PairingDataDto>(responseString);
