@@ -53,9 +53,10 @@ internal class CloudTenantService : ICloudTenantService
 
         var response = await httpClient.GetAsync(config.TenantsEndpoint, cancellationToken)
             .ConfigureAwait(false);
+        response.EnsureSuccessStatusCode();
 
         var responseString = await response.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-        // The status code is not checked; a null deserialisation result becomes an empty list.
+        // A null deserialisation result becomes an empty list.
         return JsonConvert.DeserializeObject<List<Tenant>>(responseString) ?? [];
     }
 }
