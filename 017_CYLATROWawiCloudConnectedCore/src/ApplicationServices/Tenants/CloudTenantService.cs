@@ -61,10 +61,12 @@ namespace CYLATRO.Wawi.CloudConnected.Core.ApplicationServices.Tenants
             var response = await client.GetAsync(configuration.TenantsEndpoint, cancellationToken)
                 .ConfigureAwait(false);
 
+            response.EnsureSuccessStatusCode();
+
             var result = await response.Content.ReadAsStringAsync()
                 .ConfigureAwait(false);
 
-            // The body is deserialized without checking the status code; a JSON null body yields
+            // The body is deserialized only after a success status code; a JSON null body yields
             // null rather than an empty list.
             return JsonConvert.DeserializeObject<List<Tenant>>(result);
         }
