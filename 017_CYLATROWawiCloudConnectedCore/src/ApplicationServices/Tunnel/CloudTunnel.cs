@@ -55,14 +55,14 @@ internal class CloudTunnel : DisposableBase, ICloudTunnel
     }
 
     /// <summary>
-    /// Refreshes only when the cached token has already expired. A null token makes the comparison
+    /// Refreshes when the cached token expires before the next timer tick. A null token makes the comparison
     /// false, so nothing is refreshed then.
     /// </summary>
     private async Task RefreshTokenAsync(CancellationToken cancellationToken)
     {
         var authService = _serviceProvider.GetRequiredService<IIdentityProviderOauthService>();
         var token = await authService.GetTokenForConfigAsync(cancellationToken).ConfigureAwait(false);
-        if (token?.ValidUntil < DateTime.UtcNow)
+        if (token?.ValidUntil < DateTime.UtcNow.AddMinutes(10))
         {
             await authService.RefreshTokenAsync(cancellationToken).ConfigureAwait(false);
             _logger.LogTrace(new EventId(98, "Token Refresh"), "OAuth Token Refreshed");
