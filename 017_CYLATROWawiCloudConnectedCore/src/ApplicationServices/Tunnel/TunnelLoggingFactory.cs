@@ -25,11 +25,12 @@ namespace CYLATRO.Wawi.CloudConnected.Core.ApplicationServices.Tunnel
             if (configuration.LoggerFactory != null) return configuration.LoggerFactory;
 
             var reCreate = false;
+            IConfigurationRoot configurationRoot = null;
 
             // The cached factory is rebuilt once, the first time an IConfigurationRoot becomes
             // resolvable from the container; later calls reuse it.
             if (!_withConfiguration &&
-                DiContainer.Instance.TryGetInstance<IConfigurationRoot>(out var configurationRoot)
+                DiContainer.Instance.TryGetInstance<IConfigurationRoot>(out configurationRoot)
             )
             {
                 reCreate = true;
@@ -46,6 +47,7 @@ namespace CYLATRO.Wawi.CloudConnected.Core.ApplicationServices.Tunnel
             // rebuild.
             _factory = LoggerFactory.Create(builder =>
             {
+                if (configurationRoot != null) builder.AddConfiguration(configurationRoot.GetSection("Logging"));
                 builder.AddConsole();
                 builder.AddDebug();
                 builder.AddEventSourceLogger();
