@@ -20,7 +20,7 @@ internal sealed class PropertySelectCallback : BlocklyCallbackBase<PropertySelec
 
     /// <summary>
     /// Shows a message for the resolved entity type and returns the given path unchanged; Abort is
-    /// never set.
+    /// set only when the entity type is missing.
     /// </summary>
     protected override Task<PropertySelectResponse> OnCallbackAsync(PropertySelectRequest requestData, CancellationToken cancellationToken)
     {
@@ -29,11 +29,12 @@ internal sealed class PropertySelectCallback : BlocklyCallbackBase<PropertySelec
         IBlocklyExtendedRegistrationsService reg = GetDependencyResolver().GetInstance<IBlocklyExtendedRegistrationsService>();
         if (string.IsNullOrEmpty(requestData.EntityType))
         {
-            // A missing entity type returns a resource text in Path, which the block receives as
-            // its selected path.
+            // A missing entity type shows a resource text and aborts, keeping the incoming path.
+            msgService.ShowMessage(BlocklyUIRessources.BlocklyPropertySelectCallback_TypeMissing, false);
             return Task.FromResult<PropertySelectResponse>(new PropertySelectResponse()
             {
-                Path = BlocklyUIRessources.BlocklyPropertySelectCallback_TypeMissing
+                Path = requestData.Path,
+                Abort = true
             });
         }
 
