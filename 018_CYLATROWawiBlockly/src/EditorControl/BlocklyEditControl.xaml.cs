@@ -299,6 +299,12 @@ public partial class BlocklyEditControl : UserControl
             return;
         }
 
+        // Without a repository there is no toolbox or block definitions, so no page is built.
+        if (BlockRepository is null)
+        {
+            return;
+        }
+
         var htmlBlock = BuildHtml();
         var htmlPath = Path.Combine(_editorHtmlPath, "blockly_editor.html");
         File.WriteAllText(htmlPath, htmlBlock);
@@ -422,9 +428,6 @@ public partial class BlocklyEditControl : UserControl
 
     private async void WebViewOnWebMessageReceivedAsync(object sender, CoreWebView2WebMessageReceivedEventArgs e)
     {
-        // Marks the following BlocklyXml assignment as coming from the page, so
-        // OnBlocklyXmlChangedAsync does not send the same XML back and reload the workspace.
-        _internalChange = true;
         var stringMessage = e.WebMessageAsJson;
 
         try
@@ -437,7 +440,11 @@ public partial class BlocklyEditControl : UserControl
                     // The page sends the workspace XML as text; it is re-parsed here and stored
                     // indented, so bindings see formatted XML rather than the raw string.
                     XDocument document = XDocument.Parse(msg.data.ToString());
+                    // Marks the following BlocklyXml assignment as coming from the page, so
+                    // OnBlocklyXmlChangedAsync does not send the same XML back and reload the workspace.
+                    _internalChange = true;
                     BlocklyXml = document.ToString(SaveOptions.None);
+                    _internalChange = false;
                     WorkspaceId = (string)msg.workspaceId;
                     break;
                 case "DOMContentLoaded":
@@ -744,8 +751,8 @@ public partial class BlocklyEditControl : UserControl
         foreach (var kvp in dictionary)
         {
             // Keys are upper-cased for Blockly.Msg, so two keys that differ only in case end up on
-            // the same message. Values are inserted between double quotes unescaped.
-            localizations.AppendLine(string.Format(CultureInfo.CurrentCulture, "Blockly.Msg[\"{0}\"] = \"{1}\";", kvp.Key.ToUpper(CultureInfo.InvariantCulture), kvp.Value));
+            // the same message. Values are written as escaped JavaScript string literals.
+            localizations.AppendLine(string.Format(CultureInfo.CurrentCulture, "Blockly.Msg[\"{0}\"] = {1};", kvp.Key.ToUpper(CultureInfo.InvariantCulture), JsonConvert.SerializeObject(kvp.Value)));
         }
 
         localizations.AppendLine();
