@@ -291,6 +291,9 @@ namespace CYLATRO.Wawi.Blockly.UI.ViewModels
         /// </summary>
         private void DeleteTreeViewItems()
         {
+            if (SelectedBlocklyItem == null)
+                return;
+
             if (_messageWindowService.ShowMessage(string.Format(CultureInfo.CurrentCulture,
                         BlocklyUIRessources.BlocklyManagementViewModel_DeleteTreeViewItems_DeleteDialogQuestion,
                         SelectedBlocklyItem.Name),
@@ -307,10 +310,10 @@ namespace CYLATRO.Wawi.Blockly.UI.ViewModels
 
             // Scripts found under the folder are removed at once through DeleteScript. Only
             // folders are collected in the delete list and removed together afterwards.
+            _deleteList.Clear();
             AddDirectoryScriptAndSubdirectoryToDeletelist(SelectedBlocklyItem);
 
-            // _deleteList is never cleared here, so nodes from earlier deletions are passed again
-            // on later calls.
+            // _deleteList is cleared before collecting, so only nodes of this deletion are passed.
             _container.Remove(_deleteList.Select(x => x.Model));
 
             _treeViewItemController.RemoveRange(_deleteList);
