@@ -56,7 +56,7 @@ internal abstract class TreeNodeViewModel : ViewModelBase
         set
         {
             Model.Name = value;
-            RaisePropertyChanged(BlocklyUIRessources.TreeNodeViewModel_Name);
+            RaisePropertyChanged(nameof(Name));
         }
     }
 
@@ -120,14 +120,17 @@ internal abstract class TreeNodeViewModel : ViewModelBase
         // without end.
         if (_inValidation)
             return;
+        var others = siblingList.Where(x => x != this).ToList();
         try
         {
             _inValidation = true;
-            siblingList.Where(x => x != this).ForEach(x => x.Validate());
+            others.ForEach(x => x._inValidation = true);
+            others.ForEach(x => x.Validate());
         }
         finally
         {
             _inValidation = false;
+            others.ForEach(x => x._inValidation = false);
         }
     }
 }
