@@ -141,8 +141,8 @@ internal class CylatroElementSizerController : ElementSizerController
     }
 
     /// <summary>
-    /// Returns DefaultSize if it is set, otherwise the percentage of MaxSize, otherwise 0, so the
-    /// result is NaN only if DefaultSize itself holds NaN.
+    /// Returns DefaultSize if it is set, otherwise the percentage of MaxSize, otherwise NaN, so the
+    /// result is NaN only if neither a default nor a percentage size is configured.
     /// </summary>
     private static double GetDefaultSize(CylatroElementSizer ownElementSizer)
     {
@@ -153,7 +153,7 @@ internal class CylatroElementSizerController : ElementSizerController
                 return ownElementSizer.MaxSize / 100.0 * ownElementSizer.DefaultPercentSize;
             }
 
-            return 0;
+            return double.NaN;
         }
 
         return ownElementSizer.DefaultSize;
