@@ -50,9 +50,11 @@ namespace CYLATRO.Framework.Core.Tools.Linq
             // moves it to the end.
             var oldValue = keyMatchingFunc != null ? list.FirstOrDefault(keyMatchingFunc) : list.Contains(value) ? value : default;
 
-            // When nothing matched, oldValue is default and Remove looks for that; for reference
-            // types this removes a null element if the collection holds one.
-            list.Remove(oldValue);
+            // Remove is only called when a match exists, so an unrelated default element stays.
+            if (keyMatchingFunc != null ? list.Any(keyMatchingFunc) : list.Contains(value))
+            {
+                list.Remove(oldValue);
+            }
             list.Add(value);
         }
 
@@ -78,10 +80,11 @@ namespace CYLATRO.Framework.Core.Tools.Linq
             var count = 0;
             foreach (var item in items)
             {
-                list.Remove(item);
-                // Counts every item passed in, not only those actually found and removed, because
-                // the result of Remove is ignored.
-                count++;
+                // Counts only the items actually found and removed.
+                if (list.Remove(item))
+                {
+                    count++;
+                }
             }
             return count;
         }
