@@ -306,7 +306,8 @@ GROUP BY tWE.fMengeReserviert ,
             int nAnzahl = Request["nAnzahl"].asInt();
 
             bool bOhneReservierte = true;
-            bool.TryParse(Request["bOhneReservierte"].asString(), out bOhneReservierte);
+            if (!bool.TryParse(Request["bOhneReservierte"].asString(), out bOhneReservierte))
+                bOhneReservierte = true;
 
             bool bSortierung = false;
             bool.TryParse(Request["bSortierung"].asString(), out bSortierung);
