@@ -198,6 +198,12 @@ namespace drariLin.Controller
         public void artikelAction()
         {
             var artikel = Request.Session.oArtikel;
+            if (artikel == null)
+            {
+                this.SetError(Global.getText(202000052));
+                return;
+            }
+
             // The article's key decides between changing its condition and just returning the
             // current view model.
             if (artikel.kArtikel > 0)
