@@ -100,7 +100,7 @@ public class Image : Base
         {
             if (bild.Bilddaten != null)
             {
-                System.Drawing.Image Pic = ImageHelper.CreateFromImageData(bild.Bilddaten);
+                using System.Drawing.Image Pic = ImageHelper.CreateFromImageData(bild.Bilddaten);
 
                 if (Pic == null)
                 {
@@ -109,7 +109,7 @@ public class Image : Base
 
                 // Fits the picture's stored width and height into 40×40, keeping the aspect ratio.
                 var scaleSize = EbayBilderRepository.ScaleSize(new Size(40, 40), new Size(bild.Breite, bild.Hoehe));
-                var thumbPic = Pic.GetThumbnailImage(scaleSize.Width, scaleSize.Height,
+                using var thumbPic = Pic.GetThumbnailImage(scaleSize.Width, scaleSize.Height,
                     GetThumbnailImageAbortCallback, new IntPtr());
 
                 // The content type comes from the original's format, while the bytes are produced
