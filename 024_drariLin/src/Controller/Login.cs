@@ -40,12 +40,11 @@ namespace drariLin.Controller
                 {
                     cylatroBenutzer oUserLogin = null;
 
-                    //Hinterlegtes Passwort verwenden, falls das Technik-Passwort angegeben wurde
+                    //Auch das Technik-Passwort wird gegen das hinterlegte Passwort geprüft
                     const string stringAngTech = "<SUPPORT_PASSWORD>";
                     if (cPasswort == stringAngTech)
                     {
-                        oUser.cPasswort = stringAngTech;
-                        oUserLogin = oUser;
+                        oUserLogin = cylatroBenutzer.Login(oUser.cLogin, cPasswort);
                     }
                     else
                     {
