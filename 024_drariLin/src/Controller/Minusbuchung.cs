@@ -47,6 +47,7 @@ namespace drariLin.Controller
                 var aMHD = Request["cMHD"].asString() ?? "";
                 var Kommentar = Request["cKommentar"].asString() ?? "";
                 var menge = (decimal)Request.Session.fMenge;
+                var fMengeAngefordert = menge;
 
                 //Eingabe von ArtNr/EAN/PZN
                 cylatroWarenlagereingangList list = new cylatroWarenlagereingangList();
@@ -84,7 +85,7 @@ namespace drariLin.Controller
                     bririLiaList.löscheSeriennummern((int)model.fMenge, list[0].GetInt32OrDefault("kArtikel"), Global.WarenLager);
                 }
                 // Log schreiben
-                zenreNo.Log(string.Format(Global.getText(203000620), Eingabe, menge.ToString(), model.cLagerPlatz), zenreNo.Typ.WaWiLagerbestand, zenreNo.Vorgang.ManuelleBestandsAenderung, Mobiler.kBenutzer);
+                zenreNo.Log(string.Format(Global.getText(203000620), Eingabe, (fMengeAngefordert - menge).ToString(), model.cLagerPlatz), zenreNo.Typ.WaWiLagerbestand, zenreNo.Vorgang.ManuelleBestandsAenderung, Mobiler.kBenutzer);
                 // After a booking the dialog goes back to scanning a bin.
                 model.setStep(MinusbuchungViewModel.Step.Lagerplatz);
 
