@@ -175,7 +175,7 @@ FROM
 			cylatroAuftragList oBestellungList = new cylatroAuftragList();
 			oBestellungList.fillListFromDB(
 				@"
-SELECT
+SELECT DISTINCT
     Bestellung.kBestellung
 FROM
 				tbestellung	 AS Bestellung	
@@ -319,10 +319,10 @@ WHERE
 				}
 			}
 
-			// The pick-by-light data is rebuilt before oPicklisteInBox is replaced, so it still
-			// uses the previously stored list.
-			picken.CreatePickByLightForPicklisteBoxen();
+			// The pick-by-light data is rebuilt after oPicklisteInBox is replaced, so it uses the
+			// list just updated.
 			picken.oPicklisteInBox = oPickliste;
+			picken.CreatePickByLightForPicklisteBoxen();
 			picken.setStep(PickViewModel.Step.Boxen2);
 			this.SetResponse(picken.oPickViewModel, "", null, null);
 		}
