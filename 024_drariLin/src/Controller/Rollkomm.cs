@@ -642,10 +642,10 @@ namespace drariLin.Controller
             fTMPToBook = 0;
             foreach (cylatroWarenlagereingang oEingang in lWEs)
             {
-                // Each receipt is booked out by its whole free amount (current minus reserved for
-                // picks), not just by what is still missing. Example: fDiff 4, free amounts 3 then
-                // 5 gives 1 after the first and -4 after the second, then the loop stops.
-                fTMPToBook = (decimal)(oEingang.fAnzahlAktuell - oEingang.fAnzahlReserviertPickpos);
+                // Each receipt is booked out by its free amount (current minus reserved for
+                // picks), but never by more than is still missing. Example: fDiff 4, free amounts 3
+                // then 5 gives 1 after the first and 0 after the second, then the loop stops.
+                fTMPToBook = Math.Min((decimal)(oEingang.fAnzahlAktuell - oEingang.fAnzahlReserviertPickpos), fDiff);
                 oEingang.BucheAus(fTMPToBook, "MDE Pick Minusbuchung", cylatroBuchungsartBase.Buchungsart.WAWIPROD_PICK_REDUCE_COUNT);
                 fDiff = fDiff - fTMPToBook;
                 if (fDiff <= 0)
