@@ -492,7 +492,7 @@ namespace drariLin.Controller
                     else
                     {
                         // Hier gibt es nur die wenigk sinnvolle Information die man sagen kann
-                        lSuccessParams[0] = lUpdate.Sum(oArtikel => int.Parse(oArtikel.fGesAnzahlRes)).ToString();
+                        lSuccessParams[0] = lUpdate.Sum(oArtikel => decimal.Parse(oArtikel.fGesAnzahlRes.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture)).ToString();
 
                     }
                 }
@@ -821,7 +821,8 @@ namespace drariLin.Controller
         }
 
         /// <summary>
-        /// Refuses with 204000015 if any stock on the location is reserved for pick positions.
+        /// Refuses with 204000015 if any stock on the location is reserved for pick positions, and with
+        /// 203000101 if the transit warehouse has no normal location.
         /// Otherwise it records a transfer as an already delivered order plus a fully returned
         /// supplier order with positions for everything on the location, then books all stock onto
         /// the first normal location of the transit warehouse between source and target warehouse.
@@ -843,6 +844,11 @@ namespace drariLin.Controller
             cylatroWarenlagerplatz oWarenLagerPlatz = new cylatroWarenlagerplatz(kWarenLagerPlatz);
             var oEingangsLagerplatzList = cylatroWarenlager.GetStreckenLager(oWarenLagerPlatz.kWarenLager, kWarenLager).WarenlagerPlaetze;
             cylatroWarenlagerplatz oEingangLagerPlatz = oEingangsLagerplatzList.FirstOrDefault(o => o.kWarenLagerPlatzTyp == cylatroWarenlagerplatz.Platztyp.Normal);
+            if (oEingangLagerPlatz == null)
+            {
+                nErrorCode = 203000101; // Kein Lagerplatz vorhanden
+                return;
+            }
 
             // Erstelle Fake Bestellung und Liefer-Adresse für Lagerplatzumbuchung im Lager
             var oLieferadresse = new cylatroLieferadresse();
@@ -964,7 +970,7 @@ namespace drariLin.Controller
                 return;
 
             // Stock of the article on the location is summed per batch and expiry combination.
-            const string cSql = @"SELECT sum(fAnzahl) AS fAnzahl , 
+            const string cSql = @"SELECT sum(fAnzahlAktuell) AS fAnzahl , 
                                                cChargenNr AS cCharge, 
                                                dbo.tWarenLagerEingang.dMHD
                                           FROM dbo.tWarenLagerEingang
