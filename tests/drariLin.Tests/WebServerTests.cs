@@ -112,7 +112,7 @@ namespace drariLin.Tests
         public void RequestGoesToTheActionOfItsController()
         {
             StringAssert.StartsWith("HTTP/1.1 200", Get("/Index/index"));
-            StringAssert.Contains("\"Error\":\"Unknown Request: Index\"", Get("/index/keine"));
+            StringAssert.Contains("\"Error\":\"Unknown Request: keine\"", Get("/index/keine"));
 
             string unknown = Get("/keiner/index");
             StringAssert.StartsWith("HTTP/1.1 404", unknown);

@@ -61,7 +61,7 @@ namespace drariLin.Core
 
         public void SetRequestError(string cTemplate)
         {
-            SetError(string.Format("Unknown Request: {0}", GetType().Name));
+            SetError(string.Format("Unknown Request: {0}", cTemplate));
         }
 
         public void SetResponse(object oData, string cSuccess = "", string[] lSuccessParams = null, string cError = null)
