@@ -60,9 +60,9 @@ namespace drariLin.Login
             // Parameter in Key/Value-Pairs aufteilen
             foreach (var parameter in commandLineArguments)
             {
-                // An argument with a second '=' splits into more than two parts and is silently
-                // ignored, as is one that does not start with '-'.
-                var keyValuePair = parameter.Split('=');
+                // An argument is split at its first '=' only, so the value may contain '='. One
+                // without '=' or that does not start with '-' is ignored.
+                var keyValuePair = parameter.Split(new[] { '=' }, 2);
 
                 if (keyValuePair.Length == 2 && parameter.StartsWith("-"))
                 {
