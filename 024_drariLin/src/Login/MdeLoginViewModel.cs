@@ -46,12 +46,14 @@ namespace drariLin.Login
             // properties leave the loaded settings as they are.
             if (propertyChangedEventArgs.PropertyName.Equals("CurrentSelectedWarenlager"))
             {
-                RegistryKey registryKey = RegistryRepository.GetOrCreateRegistryKey(GetProfileWarenlagerPath());
-                // AutoStart is stored as the string "1" or "0"; any other stored value reads as
-                // false.
-                CurrentSelectedRegistryWarenlager.AutoStart = RegistryRepository.GetString(registryKey, "AutoStart", false).Equals("1");
-                CurrentSelectedRegistryWarenlager.ServerPort = RegistryRepository.GetString(registryKey, "ServerPort", false);
-                CurrentSelectedRegistryWarenlager.ServerInterface = RegistryRepository.GetString(registryKey, "ServerInterface", false);
+                using (RegistryKey registryKey = RegistryRepository.GetOrCreateRegistryKey(GetProfileWarenlagerPath()))
+                {
+                    // AutoStart is stored as the string "1" or "0"; any other stored value reads as
+                    // false.
+                    CurrentSelectedRegistryWarenlager.AutoStart = RegistryRepository.GetString(registryKey, "AutoStart", false).Equals("1");
+                    CurrentSelectedRegistryWarenlager.ServerPort = RegistryRepository.GetString(registryKey, "ServerPort", false);
+                    CurrentSelectedRegistryWarenlager.ServerInterface = RegistryRepository.GetString(registryKey, "ServerInterface", false);
+                }
             }
         }
 
@@ -90,11 +92,13 @@ namespace drariLin.Login
         /// </summary>
         public void SaveNetworkSettings()
         {
-            RegistryKey registryKey = RegistryRepository.GetOrCreateRegistryKey(GetProfileWarenlagerPath());
-            // Written as "1" or "0" to match the read side, which only treats "1" as true.
-            RegistryRepository.SetString(registryKey, "AutoStart", CurrentSelectedRegistryWarenlager.AutoStart ? "1" : "0", false);
-            RegistryRepository.SetString(registryKey, "ServerPort", CurrentSelectedRegistryWarenlager.ServerPort, false);
-            RegistryRepository.SetString(registryKey, "ServerInterface", CurrentSelectedRegistryWarenlager.ServerInterface, false);
+            using (RegistryKey registryKey = RegistryRepository.GetOrCreateRegistryKey(GetProfileWarenlagerPath()))
+            {
+                // Written as "1" or "0" to match the read side, which only treats "1" as true.
+                RegistryRepository.SetString(registryKey, "AutoStart", CurrentSelectedRegistryWarenlager.AutoStart ? "1" : "0", false);
+                RegistryRepository.SetString(registryKey, "ServerPort", CurrentSelectedRegistryWarenlager.ServerPort, false);
+                RegistryRepository.SetString(registryKey, "ServerInterface", CurrentSelectedRegistryWarenlager.ServerInterface, false);
+            }
         }
     }
 
