@@ -52,13 +52,17 @@ namespace drariLin.Model
                 // reuse the cached bytes.
                 if ( !_bilderCache.ContainsKey(kBild))
                 {
-                    MemoryStream ms = new MemoryStream(bild.bBild);
-                    Image image = Image.FromStream(ms);
-                    // Scales the image to fit within 400 x 400 before it is re-encoded.
-                    Size NewImageSize = EbayBilderRepository.ScaleSize(new Size(400, 400), image);
-                    Bitmap NewImage = EbayBilderRepository.ResizeImage(NewImageSize, image);
-                    byte[] bData = ImageHelper.GetImageData(NewImage);
-                    _bilderCache.Add(this.kBild, bData);
+                    using (MemoryStream ms = new MemoryStream(bild.bBild))
+                    using (Image image = Image.FromStream(ms))
+                    {
+                        // Scales the image to fit within 400 x 400 before it is re-encoded.
+                        Size NewImageSize = EbayBilderRepository.ScaleSize(new Size(400, 400), image);
+                        using (Bitmap NewImage = EbayBilderRepository.ResizeImage(NewImageSize, image))
+                        {
+                            byte[] bData = ImageHelper.GetImageData(NewImage);
+                            _bilderCache.Add(this.kBild, bData);
+                        }
+                    }
                 }
                 bBild = _bilderCache[this.kBild];
             }
