@@ -282,12 +282,11 @@ namespace drariLin.Model
                     //Prüfung auf ganze Zahlen
                     if (!hasError)
                     {
-                        int iGanzeMenge = 0;
                         if (!oNeuerArtikel.IstTeilbar)
                         {
-                            // The decimal's text form must parse as an integer, so "5" passes but
-                            // "5.5" fails. Trailing zeros such as "5.0" fail too.
-                            if (!Int32.TryParse(oArtikel.fMenge.ToString(), out iGanzeMenge))
+                            // The quantity must have no fractional part, so "5" passes but
+                            // "5.5" fails. Trailing zeros such as "5.0" pass.
+                            if (oArtikel.fMenge != decimal.Truncate(oArtikel.fMenge))
                             {
                                 ArtikelMDEBackModel oFehlerArtikel = new ArtikelMDEBackModel(oArtikel.cEingabe, (float)oArtikel.fMenge, oArtikel.cCharge, oInventurDaten.dMHD, "", "");
                                 oFehlerArtikel.cError = Global.Instance.getText(201000031);
@@ -330,11 +329,12 @@ namespace drariLin.Model
             }
 
             //Vor dem Saven die Einträge auf dem Platz asuchräumen
-            DB.executeCommandSQL(string.Format("DELETE FROM tWmsinventurlog where tWmsinventurlog.kWarenlagerPlatz = {0} AND tWMSInventurLog.kWMSInventur = {1} ", oWarenlagerplatz.kWarenLagerPlatz, kWmsInventur));
+            if (lInventurzaehlungen.Count > 0 || oInventurViewModel.lErrorArtikel.Count == 0)
+                DB.executeCommandSQL(string.Format("DELETE FROM tWmsinventurlog where tWmsinventurlog.kWarenlagerPlatz = {0} AND tWMSInventurLog.kWMSInventur = {1} ", oWarenlagerplatz.kWarenLagerPlatz, kWmsInventur));
 
-            if (lInventurzaehlungen.Count == 0)
+            if (lInventurzaehlungen.Count == 0 && oInventurViewModel.lErrorArtikel.Count == 0)
             {
-                // With no valid entries the bin is recorded as empty.
+                // With no entries at all the bin is recorded as empty.
                 setEmptyPlatz();
             }
             else
