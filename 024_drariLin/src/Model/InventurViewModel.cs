@@ -154,6 +154,7 @@ namespace drariLin.Model
             this.oInventurDaten = null;
             this.eArtButton = Buttons.None;
             this.lWmsInventuren = lWmsInventuren;
+            this.lWmsinventurlogs = null;
         }
     }
 }
