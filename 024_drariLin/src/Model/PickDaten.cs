@@ -147,11 +147,12 @@ namespace drariLin.Model
                 }
             }
 
-            // No open position left: the list is announced as changed. kPickliste keeps its
-            // previous value here, 0 on a fresh instance.
+            // No open position left: the list is announced as changed. The list is taken from the
+            // first position, or from kPickliste when the list is empty.
             if (!gefundenePosition)
             {
-                cylatroPickliste oPickliste = new cylatroPickliste(kPickliste);
+                cylatroPicklistepos oErstePos = lPickpositionen.FirstOrDefault();
+                cylatroPickliste oPickliste = new cylatroPickliste(oErstePos != null ? oErstePos.kPickliste : kPickliste);
                 cyteVo.cyteVo.NotifyReceiver(oPickliste, NotifyStatus.Changed);
             }
 
