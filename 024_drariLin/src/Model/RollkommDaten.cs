@@ -150,16 +150,15 @@ namespace drariLin.Model {
                     fGesamtMenge += oPicklistepos.GetDecimalOrDefault("fPickMenge", -1);
                     fGesamtMengePicked += oPicklistepos.GetDecimalOrDefault("fPickMenge", -1);
                 }
+            }
 
-                // This sits inside the loop. While no open position has been seen yet, a
-                // notification goes out for each closed position, so a list with only closed
-                // positions sends one per position.
-                if (!blarePick){
+            // This sits after the loop. When no open position was found, one notification goes
+            // out for the pick list of this list's positions.
+            if (!blarePick && lPickpositionen.Any()){
 
-                    cylatroPickliste oPickliste = new cylatroPickliste(kPickliste);
+                cylatroPickliste oPickliste = new cylatroPickliste(lPickpositionen.First().kPickliste);
 
-                    cyteVo.cyteVo.NotifyReceiver(oPickliste, (int)cyteVoHauptuebergabe.Pickliste, NotifyArguments.WMSMDE);
-                }
+                cyteVo.cyteVo.NotifyReceiver(oPickliste, (int)cyteVoHauptuebergabe.Pickliste, NotifyArguments.WMSMDE);
             }
 
             return blarePick;
