@@ -269,6 +269,10 @@ namespace drariLin.Model
 				oRollkommViewModel.setStep(NextStep, oRollKommDaten);
 				return;
 
+			case RollkommViewModel.Step.Versand:
+				oRollkommViewModel.setStep(NextStep, oRollKommDaten);
+				return;
+
 			case RollkommViewModel.Step.Box:
 				// A quantity of zero or less needs no target box, so the pick is booked at once
 				// and the flow moves on.
