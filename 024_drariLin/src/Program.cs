@@ -97,7 +97,7 @@ namespace drariLin
         }
 
         /// <summary>
-        /// Only hides the tray icon; the exception is neither logged nor shown.
+        /// Hides the tray icon, shows the exception and exits the application.
         /// </summary>
         private static void ApplicationOnThreadException(object sender, ThreadExceptionEventArgs threadExceptionEventArgs)
         {
@@ -105,6 +105,8 @@ namespace drariLin
             {
                 _mainForm.notifyIcon.Visible = false;
             }
+            MessageBox.Show(threadExceptionEventArgs.Exception.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Application.Exit();
         }
     }
 }
