@@ -34,8 +34,8 @@ namespace drariLin
             MimeTypes[".ico"] = "image/ico";
             MimeTypes[".wav"] = "audio/wav";
             MimeTypes[".mp3"] = "audio/mp3";
-            MimeTypes[".json"] = "json/json";
-            MimeTypes[".appcache"] = "cache/appcache";
+            MimeTypes[".json"] = "application/json";
+            MimeTypes[".appcache"] = "text/cache-manifest";
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace drariLin
 
                 // Compared against the page with its leading slash removed, so only the file at
                 // the Template root is rewritten.
-                if (page == "wms.config.js")
+                if (substitute && page == "wms.config.js")
                 {
                     // Every occurrence of "{sessionid}" in the script becomes the id of the
                     // requesting client's session.
