@@ -311,12 +311,11 @@ namespace WarehouseInventory
 					}
 					if (!flag)
 					{
-						int num1 = 0;
 						if (!_jallaZa.IstTeilbar)
 						{
 							// For an article that is not divisible, a fractional quantity such as
-							// 2.5 does not parse as an int and is rejected.
-							if (!int.TryParse(inventurZaehlung.fMenge.ToString(), out num1))
+							// 2.5 is rejected.
+							if (inventurZaehlung.fMenge != decimal.Truncate(inventurZaehlung.fMenge))
 							{
 								InventurZaehlungMDE inventurZaehlungMDE1 = new InventurZaehlungMDE(inventurZaehlung.cEingabe, (float)inventurZaehlung.fMenge, inventurZaehlung.cCharge, inventurDaten.dMHD, string.Empty, string.Empty);
 								inventurZaehlungMDE1.cError = Global.Instance.getText(201000031);
