@@ -83,7 +83,7 @@ namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkRequests
 			// Throws for any failed status before deserializing, so only success bodies reach the
 			// response type.
 			var restResponseContent = CheckResponse(restResponse);
-			var responseObject = JsonConvert.DeserializeObject<T>(restResponseContent);
+			var responseObject = JsonConvert.DeserializeObject<T>(string.IsNullOrWhiteSpace(restResponseContent) ? "{}" : restResponseContent);
 
 			SetLogResponse(restResponse, responseObject);
 			// Attaches the client's log items so the caller receives the request and response
@@ -126,7 +126,7 @@ namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkRequests
 			}
 
 			var restResponseContent = CheckResponse(restResponse);
-			var responseObject = JsonConvert.DeserializeObject<T>(restResponseContent);
+			var responseObject = JsonConvert.DeserializeObject<T>(string.IsNullOrWhiteSpace(restResponseContent) ? "{}" : restResponseContent);
 
 			SetLogResponse(restResponse, responseObject);
 			responseObject.LogList.AddRange(_restClient.LogItems);
