@@ -54,15 +54,15 @@ namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkRequests.Fulfillment
         {
             this.Method = Method.GET;
 
-            // The query string is written into the resource by hand, so values are inserted as
-            // given; no step here escapes characters such as "&" or spaces.
+            // The query string is written into the resource by hand; each value is escaped
+            // before it is inserted.
             var searchParams = "products/search/{merchantId}?";
             var resourceParams = "";
             // A merchant SKU takes precedence: when it is set, han, asin, isbn, un and ean are all
             // ignored.
             if (!string.IsNullOrEmpty(merchantSku))
             {
-                resourceParams = $"sku={merchantSku}";
+                resourceParams = $"sku={Uri.EscapeDataString(merchantSku)}";
             }
             else
             {
@@ -70,24 +70,24 @@ namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkRequests.Fulfillment
                 {
                     // Every key but ean appends a trailing "&", so han and asin alone give
                     // "han=1&asin=2&" with a dangling separator.
-                    resourceParams += $"han={han}&";
+                    resourceParams += $"han={Uri.EscapeDataString(han)}&";
                 }
                 if (!string.IsNullOrEmpty(asin))
                 {
-                    resourceParams += $"asin={asin}&";
+                    resourceParams += $"asin={Uri.EscapeDataString(asin)}&";
                 }
                 if (!string.IsNullOrEmpty(isbn))
                 {
-                    resourceParams += $"isbn={isbn}&";
+                    resourceParams += $"isbn={Uri.EscapeDataString(isbn)}&";
                 }
                 if (!string.IsNullOrEmpty(un))
                 {
-                    resourceParams += $"un={un}&";
+                    resourceParams += $"un={Uri.EscapeDataString(un)}&";
                 }
                 if (!string.IsNullOrEmpty(ean))
                 {
                     // Ean comes last and carries no trailing "&".
-                    resourceParams += $"ean={ean}";
+                    resourceParams += $"ean={Uri.EscapeDataString(ean)}";
                 }
             }
 
