@@ -61,9 +61,9 @@ namespace CYLATRO.Domain.Wawi.Services.Artikel
             var artikelUrl = string.Format("{0}{1}{2}", validWebServerUrlEnding, "index.php?a=", artikelKey.kArtikel);
 
             Uri returnValue;
-            // RelativeOrAbsolute accepts a server URL without a scheme as a relative URI instead
-            // of rejecting it; only strings that parse neither way return null.
-            if (!Uri.TryCreate(artikelUrl, UriKind.RelativeOrAbsolute, out returnValue))
+            // Only absolute URIs are accepted; a server URL without a scheme or one that does
+            // not parse returns null.
+            if (!Uri.TryCreate(artikelUrl, UriKind.Absolute, out returnValue))
             {
                 return null;
             }
