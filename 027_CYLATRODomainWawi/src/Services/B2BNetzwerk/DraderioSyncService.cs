@@ -593,7 +593,7 @@ namespace CYLATRO.Domain.Wawi.Services.B2BNetzwerk
             // Reads the delegate into a local so a concurrent unsubscribe does not cause a null
             // call between the check and the invocation.
             Action<FulfillmentNetworkStatus> handler = StatusChanged;
-            if (handler != null) StatusChanged(status);
+            if (handler != null) handler(status);
         }
 
         /// <summary>
@@ -686,7 +686,7 @@ namespace CYLATRO.Domain.Wawi.Services.B2BNetzwerk
             var newPartItemList = GetProducts(newJfpids, webApi2Client);
             ChangeStatus(FulfillmentNetworkStatus.None);
 
-            if (newPartItemList.Count != newJfpids.Count)
+            if (newPartItemList.Count(f => newJfpids.Contains(f.FulfillmentProductKey.cJfpid)) != newJfpids.Count)
             {
                 var logModelBase = new DbLogItem(LogLevel.Error, DbLogItem.MessageFromEnum.B2BAPI,
                                                  webApi2Client.SessionId);
