@@ -12,7 +12,7 @@ namespace CYLATRO.Reunion.Extension
         {
             try
             {
-                RegistryKey subkey = hive.OpenSubKey(path);
+                using RegistryKey subkey = hive.OpenSubKey(path);
 
                 if (subkey != null)
                 {
