@@ -21,7 +21,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.DownloadJobs.Data
             : base()
         {
             // Gives every order a UTC placement date when the JSON has no "date_order".
-            this.OrderPlaceDate = new DateTime(DateTime.UtcNow.Ticks);
+            this.OrderPlaceDate = new DateTime(DateTime.UtcNow.Ticks, DateTimeKind.Utc);
         }
 
         public override string BuildSignature()
