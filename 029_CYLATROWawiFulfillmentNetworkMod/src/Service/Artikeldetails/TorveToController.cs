@@ -64,6 +64,10 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.Artikeldetails
         /// </summary>
         private void StatusChanged(FulfillmentNetworkStatus fulfillmentNetworkStatus)
         {
+            if (DataSource == null)
+            {
+                return;
+            }
             switch (fulfillmentNetworkStatus)
             {
                 case FulfillmentNetworkStatus.None:
@@ -349,6 +353,11 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.Artikeldetails
         {
             var result = _fulfillmentNetwork.FindProduct(DataSource.Jfpid).Result;
             var productDetailsDto = result.FulfillmentProduct;
+            if (productDetailsDto == null)
+            {
+                DataSource.FulfillmentNetworkStatus = "Artikel konnte nicht gefunden werden. ";
+                return;
+            }
             UpdateDatasource(productDetailsDto);
             UpdateProductDetails(productDetailsDto);
         }
