@@ -43,7 +43,14 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.Artikeldetails
         ContinueWith( async task =>
         {
           _model.AddLogItem(new LogItem("Starte Abgleich", LogLevel.Info));
-          await _fulfillmentNetwork.WorkerCall();
+          try
+          {
+            await _fulfillmentNetwork.WorkerCall();
+          }
+          catch (Exception ex)
+          {
+            _model.AddLogItem(new LogItem(ex.Message, LogLevel.Error));
+          }
           _model.AddLogItem(new LogItem("Abgleich beendet", LogLevel.Info));
         }, TaskScheduler.FromCurrentSynchronizationContext());
     }
