@@ -115,8 +115,8 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
                     if (wawiLogs.Any())
                     {
                         // The collected log entries go to the server before the connection is
-                        // disposed, and the call waits for this. The queue is only emptied when
-                        // the server answers Ok. After a fault or any other result the entries
+                        // disposed, and the call waits for this. The sent entries are only removed
+                        // when the server answers Ok. After a fault or any other result the entries
                         // stay queued and are sent again when the next factory is disposed.
                         _draderioSyncService.SendLogAsync(wawiLogs, networkApi).ContinueWith(t =>
                         {
@@ -124,11 +124,15 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
                             {
                                 if (t.Result != null && t.Result.Result == CallResult.Success)
                                 {
-                                    while (!_log4Jfn.IsEmpty)
+                                    var pending = new List<FulfillmentWawiLog>();
+                                    FulfillmentWawiLog item;
+                                    while (_log4Jfn.TryTake(out item))
                                     {
-                                        FulfillmentWawiLog item;
-                                        _log4Jfn.TryTake(out item);
+                                        if (!wawiLogs.Any(w => ReferenceEquals(w, item)))
+                                            pending.Add(item);
                                     }
+                                    foreach (var p in pending)
+                                        _log4Jfn.Add(p);
                                 }
                             }
                         }).Wait();
