@@ -155,6 +155,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
 
             var console = new log4net.Appender.ConsoleAppender();
             console.Name = "DRADERIO-Console";
+            LogPatternLayout.ActivateOptions();
             console.Layout = LogPatternLayout;
             hierarchy.Root.AddAppender(console);
 
