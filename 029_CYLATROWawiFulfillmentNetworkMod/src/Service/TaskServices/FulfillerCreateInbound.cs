@@ -84,19 +84,31 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.TaskServices
                             }
                         }
                         
-                        // Set before the supplier order is created. If creation throws, the catch
-                        // blocks below overwrite Success.
+                        // Set before the supplier order is created. If creation throws anything
+                        // other than order-in-progress, the catch blocks below overwrite Success.
                         ret.TaskId = merchantTask.Id;
                         ret.Success = true;
 
-                        var dto = fulfillerDataGateway.CreateFulfillmentSupplierOrder(inbound, webApi2Client.BenutzerPk, webApi2Client.BenutzerFirmaPk);
-                        var item2 = new DbLogItem(LogLevel.Info, DbLogItem.MessageFromEnum.Draderio, webApi2Client.SessionId);
-                        item2.LieferantenBestellungKey = new LieferantenBestellungKey(dto.FulfillmentSupplierOrderKey.kLieferantenBestellung);
-                        item2.LogMessage = $"Erstelle neue Lieferanten-Bestellung: {dto.InboundNumber} mit {dto.Positions.Count} Positionen";
-                        WriteLog(item2);
-                        // The workflow event is raised only after the supplier order exists and
-                        // its log entry has been written.
-                        _workflowDispatcherCoreConnector.ExecuteWorkflowLieferantenBestellungErstelltEvent(dto.FulfillmentSupplierOrderKey.kLieferantenBestellung);
+                        try
+                        {
+                            var dto = fulfillerDataGateway.CreateFulfillmentSupplierOrder(inbound, webApi2Client.BenutzerPk, webApi2Client.BenutzerFirmaPk);
+                            var item2 = new DbLogItem(LogLevel.Info, DbLogItem.MessageFromEnum.Draderio, webApi2Client.SessionId);
+                            item2.LieferantenBestellungKey = new LieferantenBestellungKey(dto.FulfillmentSupplierOrderKey.kLieferantenBestellung);
+                            item2.LogMessage = $"Erstelle neue Lieferanten-Bestellung: {dto.InboundNumber} mit {dto.Positions.Count} Positionen";
+                            WriteLog(item2);
+                            // The workflow event is raised only after the supplier order exists and
+                            // its log entry has been written.
+                            _workflowDispatcherCoreConnector.ExecuteWorkflowLieferantenBestellungErstelltEvent(dto.FulfillmentSupplierOrderKey.kLieferantenBestellung);
+                        }
+                        catch (OrderInProgressException orderInProgressException)
+                        {
+                            // An order that is already in progress still counts as success and is
+                            // only logged as a warning; the remaining inbounds are still handled.
+                            ret.Exception = orderInProgressException;
+                            var warnItem = new DbLogItem(LogLevel.Warning, DbLogItem.MessageFromEnum.Draderio, webApi2Client.SessionId);
+                            warnItem.AddMessage(orderInProgressException.Message);
+                            WriteLog(warnItem);
+                        }
                     }
                 }
                 catch (NoValidFulfillmentProductException e)
