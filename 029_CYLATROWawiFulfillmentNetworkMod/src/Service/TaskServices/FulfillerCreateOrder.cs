@@ -38,6 +38,8 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.TaskServices
 
                     foreach (var outboundDto in obDtos)
                     {
+                        try
+                        {
                         foreach (var orderPos in outboundDto.Positions)
                         {
                             string jfpid = orderPos.FulfillmentProductKey.cJfpid;
@@ -64,10 +66,21 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.TaskServices
                                 WriteLog(CreateDbLogItem(LogLevel.Error, fullFillmentProducDtosResult.Exception.Message));
                             }
                         }
+                        }
+                        catch (OrderInProgressException orderInProgressException)
+                        {
+                            // An order that is already in progress is only logged as a warning and
+                            // the remaining orders are still processed.
+                            obj.Exception = orderInProgressException;
+                            var item = new DbLogItem(LogLevel.Warning, DbLogItem.MessageFromEnum.Draderio, webApi2Client.SessionId);
+                            item.AddMessage(orderInProgressException.Message);
+                            WriteLog(item);
+                        }
                     }
                     
                     // Success is reached only after every outbound order in the body has been
-                    // processed. An exception in one order skips all the orders after it.
+                    // processed. An order already in progress is skipped alone; any other exception
+                    // in one order skips all the orders after it.
                     obj.Success = true;
                     obj.TaskId = merchantTask.Id;
                 }
