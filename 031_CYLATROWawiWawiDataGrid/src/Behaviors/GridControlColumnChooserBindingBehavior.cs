@@ -294,10 +294,10 @@ namespace CYLATRO.Wawi.WawiDataGrid.Behaviors
 
             if (_columnChooserViewModel != null)
             {
-                // Any grid column whose field is not in VisibleColumns is hidden, including
-                // columns left out of the chooser.
+                // Any chooser grid column whose field is not in VisibleColumns is hidden; columns
+                // left out of the chooser keep their visibility.
                 var columns = _columnChooserViewModel.VisibleColumns.ToList();
-                var gridColumns = AssociatedObject.Columns.ToList();
+                var gridColumns = AssociatedObject.Columns.Where(gridColumn => gridColumn.ShowInColumnChooser).ToList();
 
                 foreach (var gridColumn in gridColumns)
                 {
