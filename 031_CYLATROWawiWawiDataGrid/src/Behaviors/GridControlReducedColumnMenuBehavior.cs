@@ -57,9 +57,9 @@ namespace CYLATRO.Wawi.WawiDataGrid.Behaviors
         /// <inheritdoc />
         protected override void OnCleanup()
         {
-            if (this.AssociatedObject != null)
+            if (this.AssociatedObject != null && this.AssociatedObject.View != null)
             {
-                // Assumes View is still set; a view removed after setup would make this throw.
+                // Only unsubscribes when a view is set; without a view there is nothing to detach.
                 this.AssociatedObject.View.ShowGridMenu -= this.ViewOnShowGridMenu;
             }
         }
