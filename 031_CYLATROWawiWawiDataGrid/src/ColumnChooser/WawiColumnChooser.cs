@@ -45,16 +45,23 @@ namespace CYLATRO.Wawi.WawiDataGrid.ColumnChooser
 
         void IColumnChooser.Destroy()
         {
-            
+            if (_columnChooserViewModel != null)
+            {
+                _columnChooserViewModel.RequestClose -= People_CloseWindowRequest;
+            }
         }
 
 
         /// <summary>
-        /// Throws if called before the first Show, because Container is still null then.
+        /// Does nothing while no Show has built a container, e.g. after a first Show without a
+        /// chooser view model.
         /// </summary>
         void IColumnChooser.Hide()
         {
-            Container.IsOpen = false;
+            if (Container != null)
+            {
+                Container.IsOpen = false;
+            }
         }
 
         void IColumnChooser.SaveState(IColumnChooserState state)
@@ -88,12 +95,19 @@ namespace CYLATRO.Wawi.WawiDataGrid.ColumnChooser
             if (Container == null || Container.IsClosed)
             {
                 // If the DataContext is not a DataListViewModelBase, the view model from an
-                // earlier Show is reused; on the first Show it stays null and the title line
-                // throws.
+                // earlier Show is reused; on the first Show it stays null and no dialog is shown.
+                if (_columnChooserViewModel != null)
+                {
+                    _columnChooserViewModel.RequestClose -= People_CloseWindowRequest;
+                }
                 var template = _hostingControl.DataContext as DataListViewModelBase;
                 if (template != null)
                 {
                     _columnChooserViewModel = template.ColumnChooserViewModel;
+                }
+                if (_columnChooserViewModel == null)
+                {
+                    return;
                 }
 
 
@@ -113,8 +127,8 @@ namespace CYLATRO.Wawi.WawiDataGrid.ColumnChooser
                         Icon = getWindowIcon()
                     });
 
-                // Each new dialog adds another RequestClose subscription on the same view model,
-                // and none is ever removed.
+                // Each new dialog holds a single RequestClose subscription; the previous one is
+                // removed before the view model is chosen.
                 _columnChooserViewModel.RequestClose += People_CloseWindowRequest;
                 Container.Hidden += OnContainerHidden;
             }
