@@ -12,11 +12,11 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.FulfillmentResponse
     [DataContract]
     public enum OutboundStatusType
     {
-        Created,
-        Pending,
-        Shipped,
-        Canceled,
-        Completed,
-        Picking
+        [EnumMember] Created,
+        [EnumMember] Pending,
+        [EnumMember] Shipped,
+        [EnumMember] Canceled,
+        [EnumMember] Completed,
+        [EnumMember] Picking
     }
 }
