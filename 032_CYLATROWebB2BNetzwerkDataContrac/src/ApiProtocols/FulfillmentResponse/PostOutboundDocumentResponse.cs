@@ -8,8 +8,9 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.FulfillmentResponse
     public class PostOutboundDocumentResponse : ResponseBase
     {
         /// <summary>
-        /// Has no DataMember, so this status is not serialized and the receiver never gets it.
+        /// The outbound status, serialized so the receiver gets it.
         /// </summary>
+        [DataMember]
         public OutboundStatus OutboundStatus { get; set; }
     }
 }
