@@ -6,7 +6,7 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment
 	/// <summary>
 	/// A serializable list of stock history entries.
 	/// </summary>
-	[DataContract]
+	[CollectionDataContract]
 	public class StockUpdateList : List<StockHistoryDto>
 	{
 		public StockUpdateList() { }
