@@ -51,7 +51,7 @@ namespace talteNor.Amazon
         {
             // Row index selects the object and column index the header, so columns must stay in
             // lHeaders order. Only VarChar members take edits.
-            cylatroObject oTmp = this.lObject[e.RowIndex];
+            cylatroObject oTmp = oDataSet.GetFilteredObjectList(this.lObject, this.lFilters)[e.RowIndex];
             string csql = this.lHeaders[e.ColumnIndex].SQL;
             cylatroMember oMemb = oTmp.getMember(csql);
 
@@ -450,10 +450,10 @@ namespace talteNor.Amazon
 
         public void refreshData()
         {
-            // Wenn Objectlist und Headerlist gesetzt wurde, 
+            // Wenn die Headerlist gesetzt wurde, 
             // dann wird das OBjekt mit den Daten gefüllt, welche 
             // angezeigt werden soll
-            if (this.lObject.Count > 0 && lHeaders.Count > 0)
+            if (lHeaders.Count > 0)
             {
                 oDataSet.clearDataRows();
                 oDataSet.fill(oDataSet.GetFilteredObjectList(this.lObject, this.lFilters), this.lHeaders, new List<cylatroListViewColor>());
