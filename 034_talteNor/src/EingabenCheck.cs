@@ -75,6 +75,10 @@ namespace talteNor
                             {
                                 check.setError("Nur positive Zahlen möglich!");
                                 check.setValue("");
+                                if (bMessageboxAnzeigen)
+                                {
+                                    MessageBox.Show(check.getError());
+                                }
                                 return check;
                             }
                             break;
@@ -102,12 +106,12 @@ namespace talteNor
                 case "int16":
                 case "int32":
                 case "int64":
-                    int nInt = 0;
+                    long nInt = 0;
                     if (cStr.Length > 0)
                     {
                         try
                         {
-                            nInt = Convert.ToInt32(cStr);
+                            nInt = cTyp == "int64" ? Convert.ToInt64(cStr) : Convert.ToInt32(cStr);
                         }
                         catch
                         {
@@ -219,7 +223,7 @@ namespace talteNor
                             DateTime dt = new DateTime();
                             DateTime.TryParse(cStr, out dt);
                             check.setValue(dt.ToString("d"));
-                            if (check.ToString() == "01.01.0001")
+                            if (dt == DateTime.MinValue)
                             {
                                 check.setError("Datumformat falsch! Geben Sie das Datum in diesem Format ein: 14.07.2009 (tt.mm.jjjj)");
                                 check.setValue("");
