@@ -121,7 +121,7 @@ namespace talteNor
             lvSelectColors.generateEnabledHeaders();
             lvSelectColors.showHeaders();
             lvSubColors.ListViewID = 15;
-            lvSelectColors.URLtoHelp = "http://wiki.vendor.example/index.php?title=1_Einrichtung_Amazon#Farben_einstellen";
+            lvSubColors.URLtoHelp = "http://wiki.vendor.example/index.php?title=1_Einrichtung_Amazon#Farben_einstellen";
             lHeaders = new List<cylatroListViewHeader>();
             lvSubColors.SettingsColumnAvailable = StructsAndEnums.SettingsColumn.Width;
             lvSubColors.UseDatabase = false;
