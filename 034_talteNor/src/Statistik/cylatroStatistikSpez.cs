@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using prireTec.classes.solsaTec;
@@ -35,7 +36,7 @@ namespace talteNor.Statistik
         /// <summary>
         /// A missing purchase price falls back to the sales price.
         /// </summary>
-        private string cFormelVerkauf_BetragMinusEK = "SUM(((ISNULL(tbestellpos.fVKNetto, 0.0) * ISNULL(tbestellpos.nAnzahl, 0.0) * (1 - (ISNULL(tbestellpos.fRabatt, 0)) / 100) - (ISNULL(tbestellpos.fEKNetto, ISNULL(tbestellpos.fVKNetto, 0.0)) * ISNULL(tbestellpos.nAnzahl, 0.0)) / ISNULL(tbestellung.fFaktor, 1.0))))";
+        private string cFormelVerkauf_BetragMinusEK = "SUM(((ISNULL(tbestellpos.fVKNetto, 0.0) * ISNULL(tbestellpos.nAnzahl, 0.0) * (1 - (ISNULL(tbestellpos.fRabatt, 0)) / 100) - (ISNULL(tbestellpos.fEKNetto, ISNULL(tbestellpos.fVKNetto, 0.0)) * ISNULL(tbestellpos.nAnzahl, 0.0))) / ISNULL(tbestellung.fFaktor, 1.0)))";
         private string cFormelMenge = "SUM(tbestellpos.nAnzahl)";
         private string cFormelAnzahl = "COUNT(DISTINCT tBestellung.kBestellung)";
         private string cFormelLieferantenBestellungAnzahl = "COUNT(DISTINCT tLieferantenBestellung.kLieferantenBestellung)";
@@ -118,7 +119,7 @@ namespace talteNor.Statistik
                         break;
 
                     case talteNor.Statistik.StatistikTyp.Lieferantenstatistik:
-                        if (cNewSQL.IndexOf("tLieferantenBestellung") < 0)
+                        if (!Regex.IsMatch(cNewSQL, @"\btLieferantenBestellung\b"))
                         {
                             cFrom += "JOIN tLieferantenBestellung ON tLieferantenBestellungPos.kLieferantenBestellung = tLieferantenBestellung.kLieferantenBestellung \r\n";
                         }
@@ -330,7 +331,8 @@ namespace talteNor.Statistik
                         .Replace("#TYP#", "Gewinn (DB1)")
                         .Replace("#REPLACEWITH#", cReplaceWith)
                         .Replace("#FORMEL#", cFormelVerkauf_BetragMinusEK)
-                        .Replace("#MWST#", "");
+                        .Replace("#MWST#", "")
+                        .Replace("#MWSTGUTSCHRIFT#", "");
                     oVorlage.cZeitraum = this.cbTime.Text;
 
                     oChart.addVorlage(oVorlage);
