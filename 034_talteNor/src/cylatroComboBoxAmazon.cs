@@ -1431,9 +1431,9 @@ WHERE nAktiv = 1");
             string cPlattform, cLand;
             foreach (DataRow dr in oAmazon.Rows)
             {
-                // A direct cast; a null platform name from the LEFT JOIN (an account with no
-                // matching platform) arrives as DBNull and makes this cast throw.
-                cPlattform = (string)dr["cPlattform"];
+                // A null platform name from the LEFT JOIN (an account with no matching platform)
+                // arrives as DBNull and becomes an empty string, so the account is skipped.
+                cPlattform = dr["cPlattform"].ToString();
                 if (cPlattform.Contains("Amazon"))
                 {
                     // Same suffix rule as initMarktplatz: the text from the first dot on is the
