@@ -42,7 +42,7 @@ namespace talteNor
             {
                 // An object is kept only when every filter passes. The first failing filter drops
                 // it and the remaining filters are skipped.
-                bResult = false;
+                bResult = true;
                 foreach (cylatroFilter f in lFilter)
                 {
                     bool bTempResult = false;
@@ -105,10 +105,17 @@ namespace talteNor
                                                 break;
                                             }
                                         }
-                                        else if (oAmazonObjectMember == null && (((cylatroComboBoxItemAmazon)((cylatroComboBoxAmazon)f.getControl()).SelectedItem).Value == o.getMember(MemberName).getWert()))
+                                        else if (f.getControl() is cylatroComboBoxAmazon && oAmazonObjectMember == null && (((cylatroComboBoxItemAmazon)((cylatroComboBoxAmazon)f.getControl()).SelectedItem).Value == o.getMember(MemberName).getWert()))
                                         {
                                             bTempResult = true;
                                             break;
+                                        }
+
+                                        // A selection on a plain combo box that does not match fails for this member.
+                                        if (!(f.getControl() is cylatroComboBoxAmazon))
+                                        {
+                                            bTempResult = false;
+                                            continue;
                                         }
 
                                     }
@@ -164,7 +171,7 @@ namespace talteNor
                                     {
                                         // right, rightnot, left and leftnot compare
                                         // case-sensitively.
-                                        if (oMember.getWert().EndsWith(cSearch))
+                                        if (oMember.getWert() != null && oMember.getWert().EndsWith(cSearch))
                                         {
                                             bTempResult = true;
                                             break;
@@ -177,7 +184,7 @@ namespace talteNor
                                     }
                                 case msDatabase.msFilterOperations.rightnot:
                                     {
-                                        if (!oMember.getWert().EndsWith(cSearch))
+                                        if (oMember.getWert() == null || !oMember.getWert().EndsWith(cSearch))
                                         {
                                             bTempResult = true;
                                             break;
@@ -190,7 +197,7 @@ namespace talteNor
                                     }
                                 case msDatabase.msFilterOperations.like:
                                     {
-                                        if (!oMember.getWert().Contains(cSearch))
+                                        if (oMember.getWert() != null && oMember.getWert().Contains(cSearch))
                                         {
                                             bTempResult = true;
                                             break;
@@ -203,7 +210,7 @@ namespace talteNor
                                     }
                                 case msDatabase.msFilterOperations.left:
                                     {
-                                        if (oMember.getWert().StartsWith(cSearch))
+                                        if (oMember.getWert() != null && oMember.getWert().StartsWith(cSearch))
                                         {
                                             bTempResult = true;
                                             break;
@@ -216,7 +223,7 @@ namespace talteNor
                                     }
                                 case msDatabase.msFilterOperations.leftnot:
                                     {
-                                        if (!oMember.getWert().StartsWith(cSearch))
+                                        if (oMember.getWert() == null || !oMember.getWert().StartsWith(cSearch))
                                         {
                                             bTempResult = true;
                                             break;
@@ -242,7 +249,7 @@ namespace talteNor
                                     }
                                 case msDatabase.msFilterOperations.NotNull:
                                     {
-                                        if (string.IsNullOrEmpty(cSearch))
+                                        if (!string.IsNullOrEmpty(oMember.getWert()))
                                         {
                                             bTempResult = true;
                                             break;
@@ -255,7 +262,7 @@ namespace talteNor
                                     }
                                 case msDatabase.msFilterOperations.IsNull:
                                     {
-                                        if (!string.IsNullOrEmpty(cSearch))
+                                        if (string.IsNullOrEmpty(oMember.getWert()))
                                         {
                                             bTempResult = true;
                                             break;
