@@ -236,16 +236,16 @@ namespace talteNor
                     {
                         if (this.ctrl is TextBox)
                         {
-                            cylatroTextBox txt = (cylatroTextBox)this.ctrl;
-                            if (txt.Text != txt.initialValue)
+                            cylatroTextBox txt = this.ctrl as cylatroTextBox;
+                            if (txt == null || txt.Text != txt.initialValue)
                             {
-                                cValue = txt.Text;
+                                cValue = this.ctrl.Text;
                             }
                         }
                         else if (this.ctrl is NumericUpDown)
                         {
                             NumericUpDown n = (NumericUpDown)this.ctrl;
-                            cValue = n.Value.ToString();
+                            cValue = n.Value.ToString(CultureInfo.InvariantCulture);
                         }
                         else if (this.ctrl is DateTimePicker)
                         {
