@@ -122,6 +122,7 @@ namespace privaNix
                 g.DrawLine(p, sizeOfText.Width + 2f, 5f, rect.Width - 2, 5f);
                 g.DrawLine(p, rect.Width - 2, 5, rect.Width - 2, rect.Height - 2);
                 g.DrawLine(p, rect.Width - 2, rect.Height - 2, 0, rect.Height - 2);
+                p.Dispose();
 
             }
 
@@ -153,10 +154,11 @@ namespace privaNix
             {
                 sizeOfText = g.MeasureString(this.Text, this.Font);
             }
+            if (this.linePen != null) this.linePen.Dispose();
             this.linePen = new Pen(Color.FromArgb(86, 136, 186), sizeOfText.Height * 0.1f);
         }
 
-        public cylatroGroupBox(SerializationInfo info, StreamingContext ctxt)
+        public cylatroGroupBox(SerializationInfo info, StreamingContext ctxt) : this()
         {
             BorderColor = (Color)info.GetValue("BorderColor", typeof(Color));
             BorderWidth = (int)info.GetValue("BorderWidth", typeof(int));
