@@ -298,10 +298,11 @@ namespace talteNor
             int nDataID = 0;
             string cSQL = replaceSQL(cFrameSQL, cSelectSQL, cWhereSQL, cJoinSQL, cGroupBySQL, cHavingSQL);
 
-            if (cOrderBySQL.IndexOf(" AS ",StringComparison.CurrentCultureIgnoreCase) > 0)
-                cOrderBySQL = cOrderBySQL.Substring((cOrderBySQL.LastIndexOf(" AS ", StringComparison.CurrentCultureIgnoreCase) + 4));
+            string cOrderBy = string.IsNullOrEmpty(cOrderBySQL) ? "(SELECT NULL)" : cOrderBySQL;
+            if (cOrderBy.IndexOf(" AS ",StringComparison.CurrentCultureIgnoreCase) > 0)
+                cOrderBy = cOrderBy.Substring((cOrderBy.LastIndexOf(" AS ", StringComparison.CurrentCultureIgnoreCase) + 4));
 
-            cOrderBySQL = cOrderBySQL.Substring(cOrderBySQL.IndexOf('.') + 1);
+            cOrderBy = cOrderBy.Substring(cOrderBy.IndexOf('.') + 1);
 
             string cTopLimit = "";
 
@@ -312,8 +313,8 @@ namespace talteNor
 
             string cResultSQL =
                                 "WITH OuterResult AS (" + cSQL + ")," + "\r\n" +
-                                "  Result2 AS (SELECT " + cTopLimit + " *, row_number() OVER (ORDER BY " + cOrderBySQL + ") AS rownum FROM OuterResult) " + "\r\n" +
-                                "  SELECT * FROM Result2 WHERE rownum>" + nIndexFrom.ToString() + " AND rownum<" + (nIndexFrom + nCount).ToString();
+                                "  Result2 AS (SELECT " + cTopLimit + " *, row_number() OVER (ORDER BY " + cOrderBy + ") AS rownum FROM OuterResult) " + "\r\n" +
+                                "  SELECT * FROM Result2 WHERE rownum>" + nIndexFrom.ToString() + " AND rownum<=" + (nIndexFrom + nCount).ToString();
 
             Debug.WriteLine(cResultSQL);
 
