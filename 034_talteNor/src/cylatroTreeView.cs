@@ -54,6 +54,7 @@ namespace talteNor
 
                 CheckBoxRenderer.DrawCheckBox(g, new Point(2, 2), ret);
                 g.Save();
+                g.Dispose();
 
                 _ilStateImages.Images.Add(b);
 
@@ -270,6 +271,7 @@ namespace talteNor
             // there'll be no need to continue
             if ((e.X > e.Node.Bounds.Left - nImageWidth || e.X < e.Node.Bounds.Left - (nImageWidth + 16)) && e.Button != MouseButtons.None)
             {
+                _bPreventCheckEvent = false;
                 return;
             }
 
@@ -328,11 +330,12 @@ namespace talteNor
                 {
                     if (tnLoop.StateImageIndex == 1)
                     {
-                        tnLoop.Parent.Checked = true;
+                        // The image of a node the user has just unchecked still shows checked.
+                        tnLoop.Parent.Checked = tnLoop.Checked;
 
                         if (!tnLoop.Checked)
                         {
-                            tnLoop.Parent.StateImageIndex = 2;
+                            tnLoop.Parent.StateImageIndex = 0;
                         }
                         else
                         {
@@ -341,9 +344,9 @@ namespace talteNor
                     }
                     else if (tnLoop.StateImageIndex == 0)
                     {
-                        tnLoop.Parent.Checked = true;
+                        tnLoop.Parent.Checked = false;
 
-                        tnLoop.Parent.StateImageIndex = 2;
+                        tnLoop.Parent.StateImageIndex = 0;
                     }
                 }
 
@@ -416,7 +419,7 @@ namespace talteNor
         {
             ContextMenuStrip contextMenu = (ContextMenuStrip)sender;
             cylatroTreeView oView = ((cylatroTreeView)contextMenu.SourceControl);
-            if (oView.SelectedNode.GetNodeCount(true) == 0)
+            if (oView.SelectedNode == null || oView.SelectedNode.GetNodeCount(true) == 0)
             {
                 e.Cancel = true;
             }
