@@ -135,6 +135,7 @@ namespace talteNor
             this.Name = "LvZusammenfassung";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Zusammenfassung konfigurieren";
+            this.KeyPreview = true;
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LvZusammenfassung_KeyPress);
             this.ResumeLayout(false);
             this.PerformLayout();
