@@ -242,6 +242,7 @@ namespace talteNor
     [Serializable()]
     public class cylatroListViewEditableCellButton : cylatroListViewEditableCell
     {
+        [NonSerialized]
         private Button btnEdit = new Button();
         private string cTyp;
         private int ListViewId;
@@ -253,6 +254,14 @@ namespace talteNor
             this.CellColor = color;
             this.ListViewId = ListViewId;
             this.HeaderId = HeaderId;
+            btnEdit.Text = "editieren";
+            btnEdit.Click += new EventHandler(btnEdit_Click);
+        }
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void onDeserialized(System.Runtime.Serialization.StreamingContext context)
+        {
+            btnEdit = new Button();
             btnEdit.Text = "editieren";
             btnEdit.Click += new EventHandler(btnEdit_Click);
         }
