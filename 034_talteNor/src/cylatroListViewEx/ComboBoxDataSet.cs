@@ -688,15 +688,14 @@ namespace talteNor.cylatroListViewEx
         }
 
         /// <summary>
-        /// The first entry is created with value "0" and then set to "1", so both entries end up
-        /// with the value "1". A lookup by value always finds the first entry, and "1" can't select
-        /// the yearly turnover choice.
+        /// The first entry carries the value "0" and the second the value "1", so a lookup by
+        /// value finds each choice.
         /// </summary>
         static void InitLieferantenStaffelRabattArt()
         {
             cylatroComboBoxFilterItem cbi;
             cbi = new cylatroComboBoxFilterItem("gilt pro Bestellung", "0", null, null);
-            cbi.Value = "1";
+            cbi.Value = "0";
             lRet.Add(cbi);
             cbi = new cylatroComboBoxFilterItem("gilt für Gesamtumsatz im Jahr", "1", null, null);
             lRet.Add(cbi);
