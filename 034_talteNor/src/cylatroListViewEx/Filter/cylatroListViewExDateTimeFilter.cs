@@ -420,12 +420,12 @@ namespace talteNor.cylatroListViewEx.Filter
         }
 
         /// <summary>
-        /// Removes every item except the period items. "Alle" also matches none of the excluded
-        /// names, so it is removed too.
+        /// Removes every item except "Alle" and the period items, so the built-in items keep their
+        /// indices.
         /// </summary>
         public void ClearComboBoxItems()
         {
-            var defaultItems = oComboBox.Items.Cast<cylatroFilterComboBoxItem>().Where(oItem => oItem.Name != jahresFilter && oItem.Name != monatsFilter && oItem.Name != tagesFilter && oItem.Name != letzte30Tage).ToList();
+            var defaultItems = oComboBox.Items.Cast<cylatroFilterComboBoxItem>().Where(oItem => oItem.Name != alle && oItem.Name != jahresFilter && oItem.Name != monatsFilter && oItem.Name != tagesFilter && oItem.Name != letzte30Tage).ToList();
 
             foreach (var oItem in defaultItems)
             {
