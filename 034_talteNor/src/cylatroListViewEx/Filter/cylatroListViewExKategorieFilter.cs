@@ -287,6 +287,7 @@ ORDER BY nSort, cName",
                 // The brush is created on every draw of the selected node.
                 SolidBrush oBrush = new SolidBrush(this.oSelectionColor);
                 e.Graphics.FillRectangle(oBrush, e.Bounds);
+                oBrush.Dispose();
                 ControlPaint.DrawFocusRectangle(e.Graphics, e.Bounds, this.ForeColor, SystemColors.Highlight);
             }
             else
