@@ -523,6 +523,7 @@ AND
                 {
                     oPlatz = f.WarenLagerPlatz;
                 }
+                f.Dispose();
             }
 
             
@@ -795,7 +796,7 @@ AND
             }
 
             // Ist das Textfeld noch nicht aufgefüllt?
-            if (Removing && e.KeyCode != Keys.Back)
+            if (Removing && e.KeyCode != Keys.Back && oWarenLager != null && oWarenLager.nLagerplatzVerwaltung == 1)
             {
                 // After a Backspace, the next other key refills the mask from InitialValue,
                 // starting at the current length. Example: mask "__-___" and text "12" give
