@@ -101,8 +101,19 @@ ORDER BY {0}", cSpalte, cTabelle);
             bool bVorhanden = false;
             // Spalte schon vorhanden?
             cylatroObjectList<cylatroObject> lOV;
-            // If the column was never loaded, SetWert starts a list holding only the new value. A
-            // later GetWert then returns that list and does not query the database.
+            // If the column was never loaded, SetWert first loads the existing values from the
+            // database so that the cached list stays complete. Without a database the list below
+            // starts with the new value alone.
+            if (!dTabelle.ContainsKey(cSpalte))
+            {
+                try
+                {
+                    GetWert(cTabelle, cSpalte);
+                }
+                catch (Exception)
+                {
+                }
+            }
             if (dTabelle.ContainsKey(cSpalte))
             {
                 // ja, vorhandene lOV abrufen
