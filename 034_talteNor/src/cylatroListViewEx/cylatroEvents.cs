@@ -411,6 +411,7 @@ namespace talteNor.cylatroListViewEx
         cylatroListViewExConfigurationException(
             System.Runtime.Serialization.SerializationInfo info,
             System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
 
         }
