@@ -231,7 +231,7 @@ namespace talteNor.cylatroListViewEx
                     {
                         if (cOrderBySQL.ToLower().Contains(" as "))
                         {
-                            string cAscDesc = cOrderBySQL.ToLower().Contains("asc") ? " ASC" : " DESC";
+                            string cAscDesc = cOrderBySQL.ToLower().Contains(" desc") ? " DESC" : " ASC";
                             cOrderBySQL = cOrderBySQL.Substring(0, cOrderBySQL.ToLower().IndexOf(" as ")) + cAscDesc;
 
                         }
@@ -386,13 +386,13 @@ namespace talteNor.cylatroListViewEx
                 }
                 else
                 {
-                    cOuterOrderBy = cOuterOrderBy.Substring(cOuterOrderBy.IndexOf('.') + 1);
+                    cOuterOrderBy = string.Join(",", Array.ConvertAll(cOuterOrderBy.Split(','), s => s.Substring(s.IndexOf('.') + 1)));
                 }
             }
 
             string cResultSQL = string.Format("WITH OuterResult AS \r\n(\r\n    {0}\r\n),\r\n" +
                                         "  Result2 AS \r\n(\r\n    SELECT {1} *, row_number() OVER (ORDER BY {2}) AS rownum FROM OuterResult\r\n) " + "\r\n" +
-                                        "  SELECT * FROM Result2 WHERE rownum >= {3} AND rownum <= ( {3} + {4} )",
+                                        "  SELECT * FROM Result2 WHERE rownum > {3} AND rownum <= ( {3} + {4} )",
                                         cSQL,cTopLimit,cOuterOrderBy,nIndexFrom,nCount);
 
             if (!string.IsNullOrEmpty(cTempTable))
