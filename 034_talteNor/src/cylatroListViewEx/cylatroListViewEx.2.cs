@@ -380,46 +380,36 @@ namespace talteNor.cylatroListViewEx
                             case "45":
                                 DateTime.TryParse(cWert, out now);
                                 source = from oObject in source
-                                         where oObject.getDate(filter2.Member) > now
+                                         where oObject.getDate(filter2.Member) > now || string.IsNullOrEmpty(oObject.get(filter2.Member, true))
                                          select oObject;
-                                source = from oObject in source
-                                         where string.IsNullOrEmpty(oObject.get(filter2.Member, true)) select oObject;
                                 continue;
 
                             case "46":
                                 DateTime.TryParse(cWert, out now);
                                 source = from oObject in source
-                                         where oObject.getDate(filter2.Member) < now
+                                         where oObject.getDate(filter2.Member) < now || string.IsNullOrEmpty(oObject.get(filter2.Member, true))
                                          select oObject;
-                                source = from oObject in source
-                                         where string.IsNullOrEmpty(oObject.get(filter2.Member, true)) select oObject;
                                 continue;
 
                             case "47":
                                 DateTime.TryParse(cWert, out now);
                                 source = from oObject in source
-                                         where oObject.getDate(filter2.Member) == now
+                                         where oObject.getDate(filter2.Member) == now || string.IsNullOrEmpty(oObject.get(filter2.Member, true))
                                          select oObject;
-                                source = from oObject in source
-                                         where string.IsNullOrEmpty(oObject.get(filter2.Member, true)) select oObject;
                                 continue;
 
                             case "48":
                                 DateTime.TryParse(cWert, out now);
                                 source = from oObject in source
-                                         where oObject.getDate(filter2.Member) >= now
+                                         where oObject.getDate(filter2.Member) >= now || string.IsNullOrEmpty(oObject.get(filter2.Member, true))
                                          select oObject;
-                                source = from oObject in source
-                                         where string.IsNullOrEmpty(oObject.get(filter2.Member, true)) select oObject;
                                 continue;
 
                             case "49":
                                 DateTime.TryParse(cWert, out now);
                                 source = from oObject in source
-                                         where oObject.getDate(filter2.Member) <= now
+                                         where oObject.getDate(filter2.Member) <= now || string.IsNullOrEmpty(oObject.get(filter2.Member, true))
                                          select oObject;
-                                source = from oObject in source
-                                         where string.IsNullOrEmpty(oObject.get(filter2.Member, true)) select oObject;
                                 continue;
 
                             case "50":
