@@ -207,7 +207,7 @@ namespace talteNor.cylatroListViewEx
         public cylatroObject GetObjectAt(int X, int Y)
         {
             ListViewItem lvi = GetItemAt(X, Y);
-            return (cylatroObject)lvi.Tag;
+            return lvi == null ? null : (cylatroObject)lvi.Tag;
         }
         /// <summary>
         /// The checkbox member is added to the new object so that it has the same members as the
@@ -706,6 +706,7 @@ namespace talteNor.cylatroListViewEx
                         cb.Visible = false;
                         cb.CheckedChanged -= cylatroCheckBox_CheckedChanged;
                         this.Controls.Remove(cb);
+                        cb.Dispose();
                     }
 
                     ljtlCheckBoxes = new List<CheckBox>();
@@ -722,7 +723,7 @@ namespace talteNor.cylatroListViewEx
                                 cb.Checked = cylatroObject.Checked;
                                 // An unchecked object keeps its row in dNotEditableRows, while a
                                 // checked one is taken out.
-                                CheckRows(lvi.Index, !cb.Checked);
+                                CheckRows(lvi.Index, cb.Checked);
                                 cb.Tag = cylatroObject;
                                 // The object and its checkbox reference each other. The change
                                 // handler uses cb.Tag to find the row.
