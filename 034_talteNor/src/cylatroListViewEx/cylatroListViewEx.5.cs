@@ -167,9 +167,9 @@ namespace talteNor.cylatroListViewEx
                                 if (e.KeyCode == Keys.Up)
                                 {
                                     // Shift+Up deselects the last selected row and scrolls one row
-                                    // up. This happens only when that row is not the last row of
+                                    // up. This happens only when that row is not the first row of
                                     // the list.
-                                    if (nIndex < VirtualListSize - 1)
+                                    if (nIndex > 0)
                                     {
                                         getLVI(nIndex).Selected = false;
                                         EnsureVisible(nIndex - 1);
