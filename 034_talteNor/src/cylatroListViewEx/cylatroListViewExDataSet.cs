@@ -359,7 +359,11 @@ namespace talteNor.cylatroListViewEx
                     string args = "";
                     if (oControl != null)
                     {
-                        if (oControl is TextBox)
+                        if (oControl is TextBox && !(oControl is cylatroTextBox))
+                        {
+                            args = ((TextBox)oControl).Text.Replace("'", "''");
+                        }
+                        else if (oControl is cylatroTextBox)
                         {
                             cylatroTextBox oTB = (cylatroTextBox)oControl;
                             if (oTB.Text != oTB.initialValue)
