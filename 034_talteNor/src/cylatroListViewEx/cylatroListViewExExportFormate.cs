@@ -56,7 +56,7 @@ namespace talteNor.cylatroListViewEx
             // value lines up under its header.
             foreach (cylatroListViewExHeader h in lEnabledHeaders)
             {
-                sb.Append(h.cCustomName + ";");
+                sb.Append(csvField(Convert.ToString(h.cCustomName)) + ";");
             }
             sb.Append(Environment.NewLine);
 
@@ -67,12 +67,18 @@ namespace talteNor.cylatroListViewEx
                 {
                     // Every field, the last one included, is followed by a semicolon, so header
                     // and data lines all end in a separator.
-                    sb.Append(o.get(ho.Member, true) + ";");
+                    sb.Append(csvField(Convert.ToString(o.get(ho.Member, true))) + ";");
                 }
                 sb.Append(Environment.NewLine);
             }
 
             return sb.ToString();
+        }
+
+        private static string csvField(string s)
+        {
+            if (s == null || s.IndexOfAny(new[] { ';', '"', '\r', '\n' }) < 0) return s ?? "";
+            return "\"" + s.Replace("\"", "\"\"") + "\"";
         }
         /// <summary>
         /// Export CSV Button
