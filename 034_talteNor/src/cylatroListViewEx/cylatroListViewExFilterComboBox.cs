@@ -113,6 +113,8 @@ namespace talteNor.cylatroListViewEx
         public void Init(ComboBoxDataSet.ComboBoxSelect select, bool bAlle = false, string cSQLWhere = null, string cOperation = "21", string cLabelMemberName = null, bool EmptyItem = false, object[] args = null)
         {
             this.Items.Clear();
+            this.lObject.Clear();
+            bool bSelectFirst = false;
 
             if (EmptyItem)
             {
@@ -156,7 +158,7 @@ namespace talteNor.cylatroListViewEx
             {
                 // Only this branch preselects the first item. The other branches leave no
                 // selection after the rebuild.
-                this.SelectedIndex = 0;
+                bSelectFirst = true;
             }
             // set, ende
 
@@ -176,6 +178,10 @@ namespace talteNor.cylatroListViewEx
                 this.PushSQLWhereIntoItems(cSQLWhere, cOperation);
             }
 
+            if (bSelectFirst)
+            {
+                this.SelectedIndex = 0;
+            }
 
             // Nur für das Refill!!
             if (select == ComboBoxDataSet.ComboBoxSelect.Default)
@@ -285,22 +291,22 @@ namespace talteNor.cylatroListViewEx
                     cOperation = " < #VALUE#";
                     break;
                 case "51":
-                    cOperation = " = '%#VALUE#'";
+                    cOperation = " LIKE '%#VALUE#'";
                     break;
                 case "57":
-                    cOperation = " != '%#VALUE#'";
+                    cOperation = " NOT LIKE '%#VALUE#'";
                     break;
                 case "52":
-                    cOperation = " = '%#VALUE#%'";
+                    cOperation = " LIKE '%#VALUE#%'";
                     break;
                 case "58":
-                    cOperation = " != '%#VALUE#%'";
+                    cOperation = " NOT LIKE '%#VALUE#%'";
                     break;
                 case "50":
-                    cOperation = " = '#VALUE#%'";
+                    cOperation = " LIKE '#VALUE#%'";
                     break;
                 case "56":
-                    cOperation = " != '#VALUE#%'";
+                    cOperation = " NOT LIKE '#VALUE#%'";
                     break;
                 case "53":
                     cOperation = " = '#VALUE#'";
