@@ -189,7 +189,7 @@ namespace talteNor.cylatroListViewEx
         }
 
         /// <summary>
-        /// Derived once and cached. Changing SQL afterwards does not refresh the cached value. It
+        /// Derived once and cached. Setting SQL clears the cached value. It
         /// is empty for aggregated columns and for expressions starting with a quoted literal.
         /// </summary>
         public String SQLGroupBy
@@ -219,9 +219,9 @@ namespace talteNor.cylatroListViewEx
                         && !this.cSQL.ToUpper().Contains("COUNT(") && !this.cSQL.ToUpper().Contains("MAX(") 
                         && !this.cSQL.ToUpper().Contains("MIN(") && !this.cSQL.ToUpper().Contains("SUM("))
                     {
-                        // The split uses Environment.NewLine, so a CASE written on one line or
-                        // with bare line feeds is seen as a single line.
-                        string[] zeilen = System.Text.RegularExpressions.Regex.Split(cSQL, Environment.NewLine);
+                        // The split breaks at any line ending and before each WHEN or ELSE, so
+                        // every branch is looked at on its own.
+                        string[] zeilen = System.Text.RegularExpressions.Regex.Split(cSQL, @"\r\n|\n|\r|(?=\bWHEN\b)|(?=\bELSE\b)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                         string[] zeile = null;
                         double dblTemp = 0;
 
@@ -247,9 +247,8 @@ namespace talteNor.cylatroListViewEx
                                 foreach (String wert in zeile)
                                 {
                                     // A word starting with "0." is skipped as a decimal constant.
-                                    // Substring matching against the list can also drop a column
-                                    // whose name is contained in one already added.
-                                    if (wert.Contains(".") && !wert.StartsWith("0.") && !double.TryParse(wert, out dblTemp) && !cSQLGroupBy.Contains(wert) && !wert.StartsWith("'"))
+                                    // A column already in the list is matched as a whole entry.
+                                    if (wert.Contains(".") && !wert.StartsWith("0.") && !double.TryParse(wert, out dblTemp) && !GroupByEnthaelt(cSQLGroupBy, wert) && !wert.StartsWith("'"))
                                     {
                                         if (String.IsNullOrEmpty(cSQLGroupBy))
                                         {
@@ -311,6 +310,11 @@ namespace talteNor.cylatroListViewEx
             }
         }
 
+        private static bool GroupByEnthaelt(String cListe, String wert)
+        {
+            return Array.IndexOf(cListe.Split(new[] { ", " }, StringSplitOptions.None), wert) >= 0;
+        }
+
         /// <summary>
         /// Inner ORDER BY uses the alias when there is one, otherwise the whole expression.
         /// Length-based orders sort by len() first and then by the value. This is empty when
@@ -353,8 +357,8 @@ namespace talteNor.cylatroListViewEx
         }
 
         /// <summary>
-        /// Outer ORDER BY, used after the inner select. Any order other than ascending, including
-        /// the length-based ones, ends up as DESC here.
+        /// Outer ORDER BY, used after the inner select. Ascending and length-ascending orders end
+        /// up as ASC here, all others as DESC.
         /// </summary>
         internal String SQLOuterOrderBy
         {
@@ -388,7 +392,7 @@ namespace talteNor.cylatroListViewEx
                     }
                 }
 
-                if (this.orderBy == OrderBy.SortierungAufsteigend)
+                if (this.orderBy == OrderBy.SortierungAufsteigend || this.orderBy == OrderBy.SortierungLaengeAufsteigend)
                     cOrderBy += " ASC";
                 else
                     cOrderBy += " DESC";
@@ -638,7 +642,7 @@ namespace talteNor.cylatroListViewEx
         public String SQL
         {
             get { return this.cSQL; }
-            set { this.cSQL = value; }
+            set { this.cSQL = value; this.cSQLGroupBy = null; }
         }
 
         public Boolean StdVisible
