@@ -11,8 +11,11 @@ namespace talteNor.cylatroListViewEx
         private static extern IntPtr SendMessage(IntPtr hwnd, int message, int wParam, int lParam);
         [DllImport("user32.dll")]
         private static extern bool GetWindowRect(IntPtr hwnd, out RECT rect);
+        [DllImport("user32.dll")]
+        private static extern IntPtr SendMessage(IntPtr hwnd, int message, int wParam, out RECT lParam);
 
         private const int LVM_GETHEADER = 0x1000 + 31;
+        private const int HDM_GETITEMRECT = 0x1200 + 7;
 
         /// <summary>
         /// Returns the column under a screen point, or null outside Details view or outside the
@@ -32,14 +35,14 @@ namespace talteNor.cylatroListViewEx
             if (screenPoint.X >= headerRect.left && screenPoint.X <= headerRect.right &&
                             screenPoint.Y >= headerRect.top && screenPoint.Y <= headerRect.bottom)
             {
-                int x = headerRect.left;
-                // Column widths are summed in collection order from the header's left edge, so
-                // reordered columns or horizontal scrolling make the result differ from the
-                // visible column.
+                int x = screenPoint.X - headerRect.left;
+                // Each column's rectangle is read from the header control, which reflects the
+                // display order and horizontal scrolling.
                 foreach (ColumnHeader column in listView.Columns)
                 {
-                    x += column.Width;
-                    if (screenPoint.X < x)
+                    RECT itemRect;
+                    SendMessage(hHeader, HDM_GETITEMRECT, column.Index, out itemRect);
+                    if (x >= itemRect.left && x < itemRect.right)
                         return column;
                 }
             }
