@@ -47,6 +47,10 @@ namespace talteNor
         void oBgWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             oListView.VisibleRows = 60;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
             this.Close();
         }
 
@@ -110,6 +114,7 @@ namespace talteNor
         {
             if (e.KeyChar == Convert.ToChar(Keys.Escape))
             {
+                oBgWorker.CancelAsync();
                 this.Close();
             }
         }
