@@ -165,11 +165,7 @@ namespace privaNix
             }
             else
             {
-                // Otherwise abort the sunning operation and start a fresh one.
-                this.bgWorker.CancelAsync();
-
-                // Normal initialisieren
-                this.Initialize();
+                // Otherwise the running operation calls Initialize when it completes.
             }
         }
 
@@ -192,8 +188,8 @@ namespace privaNix
         protected DataTable GetLanguages()
         {
             // The table is cached for the lifetime of the control, so only the first call queries
-            // the database. A failed query caches an empty table, which is never retried, and the
-            // combo stays empty.
+            // the database. A failed query returns an empty table without caching it, so a later
+            // call queries again.
             if (this.oLanguage == null)
             {
                 try
@@ -202,7 +198,7 @@ namespace privaNix
                 }
                 catch (Exception)
                 {
-                    this.oLanguage = new DataTable();
+                    return new DataTable();
                 }
             }
 
@@ -254,7 +250,8 @@ namespace privaNix
         protected void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // BackgroundWorker raises RunWorkerCompleted on the creating UI thread, so Items may
-            // be touched here. GetLanguages then returns the table cached by DoWork.
+            // be touched here. GetLanguages then returns the table cached by DoWork,
+            // or queries again if DoWork's query failed.
             this.Initialize();
         }
         #endregion
