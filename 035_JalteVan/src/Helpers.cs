@@ -220,7 +220,7 @@ namespace JalteVan.TypeDescriptor
         /// </summary>
         static Type GetTOfIEnumerableOfT(Type type)
         {
-            return type.GetInterfaces().Where(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>))
+            return new[] { type }.Concat(type.GetInterfaces()).Where(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>))
                                        .Select(t => t.GetGenericArguments().First())
                                        .FirstOrDefault();
         }
