@@ -195,7 +195,7 @@ namespace JalteVan.LL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool CheckInjection(string sql) => !Regex.IsMatch(sql, @"(\s|^)(CREATE|INSERT|UPDATE|DROP|DELETE)(\s|$)", RegexOptions.IgnoreCase);
+        private static bool CheckInjection(string sql) => !Regex.IsMatch(sql, @"\b(CREATE|INSERT|UPDATE|DROP|DELETE|ALTER|MERGE|TRUNCATE|EXEC|EXECUTE|GRANT|REVOKE|DENY|INTO|BACKUP|RESTORE|SHUTDOWN|DBCC|BULK|OPENROWSET|OPENQUERY|OPENDATASOURCE|WRITETEXT|UPDATETEXT)\b|\b(sp|xp)_", RegexOptions.IgnoreCase);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddFunctionsToListLabelEngine()
@@ -253,7 +253,14 @@ namespace JalteVan.LL
 
                 if (!string.IsNullOrEmpty(key))
                 {
-                    e.ResultValue = this._Container[key] = e.Parameter2;
+                    if (e.Parameter2 == null)
+                    {
+                        this._Container.Remove(key);
+                    }
+                    else
+                    {
+                        e.ResultValue = this._Container[key] = e.Parameter2;
+                    }
                 }
             }
             catch (Exception)
