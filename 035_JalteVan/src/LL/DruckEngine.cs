@@ -264,8 +264,8 @@ namespace JalteVan.LL
 		}
 
 		/// <summary>
-		/// The export options are filled before Export runs. HTML and PDF settings are added only
-		/// afterwards, so this call does not use them.
+		/// The export options are filled before Export runs. HTML and PDF settings, when assigned,
+		/// are added to them as well.
 		/// </summary>
 		public void export(FileTypes exportTyp, string dateiname)
 		{
@@ -282,8 +282,6 @@ namespace JalteVan.LL
 			_listLabelInstance.ExportOptions.Add(LlExportOption.ExportOptionShowAfterExportEnabled, "1");
 			_listLabelInstance.ExportOptions.Add(LlExportOption.ExportOptionShowProgressWindowEnabled, "0");
 			
-			_listLabelInstance.Export(new ExportConfiguration(FileTypesHelper.GetExportTarget(exportTyp), dateiname, _listLabelInstance.AutoProjectFile));
-
             if (HTMLEinstellungen != null) {
                 _listLabelInstance.ExportOptions.Add(LlExportOption.ExportOptionHtmlPageSizeMode, HTMLEinstellungen.DynamischeSeitenhoehe ? "0" : "1");
                 _listLabelInstance.ExportOptions.Add(LlExportOption.ExportOptionHtmlDrawPageBorders, HTMLEinstellungen.LayoutZurSeitenbreite ? "1" : "0");
@@ -293,6 +291,8 @@ namespace JalteVan.LL
             if (PDFEinstellungen != null) {
                 _listLabelInstance.ExportOptions.Add(LlExportOption.ExportOptionPdfIsoStandard, PDFEinstellungen.PDFA ? "1" : "0");
             }
+			_listLabelInstance.Export(new ExportConfiguration(FileTypesHelper.GetExportTarget(exportTyp), dateiname, _listLabelInstance.AutoProjectFile));
+
         }
 
 		/// <summary>
@@ -397,9 +397,14 @@ namespace JalteVan.LL
             {
                 if (cBlacklist_list.Contains(v1.Key)) { continue; }
                 if (v1.Key.EndsWith(".Bild", StringComparison.CurrentCultureIgnoreCase)) { continue; }
-                // The indexer throws when a variable has no mapping entry, which ends the check
-                // before the aggregate is built.
-                var v2Key = mapping.Variables[v1.Key];
+                // A variable without a mapping entry is reported and skipped.
+                string v2Key;
+                try {
+                    v2Key = mapping.Variables[v1.Key];
+                } catch (KeyNotFoundException) {
+                    exceptions.Add(new Exception(string.Format("Variable [{0}] hat kein Mapping", v1.Key)));
+                    continue;
+                }
                 if (v2Key == "const") { continue; }
                 if (v2Key == "formula") { continue; }
                 // Output and default variables are set per run, not by the data set, so they are
@@ -448,8 +453,8 @@ namespace JalteVan.LL
 
 								object oContent1 = oRow1[oColumn1];
                                 string key;
-                                // A missing field mapping is reported and skipped here, unlike the
-                                // label branch below where it throws.
+                                // A missing field mapping is reported and skipped here, as in the
+                                // label branch below.
                                 try {
                                     key = mapping.Fields[cTable1][oColumn1.ColumnName];
                                 } catch (KeyNotFoundException) {
@@ -494,7 +499,13 @@ namespace JalteVan.LL
 							if (cBlacklist_list.Contains(cTable1 + "." + oColumn1.ColumnName)) { continue; }
 
 							object oContent1 = oRow1[oColumn1];
-							string key = mapping.Fields[cTable1][oColumn1.ColumnName];
+							string key;
+							try {
+								key = mapping.Fields[cTable1][oColumn1.ColumnName];
+							} catch (KeyNotFoundException) {
+								exceptions.Add(new Exception(string.Format("Feld [{0}] hat kein Mapping", cTable1 + "." + oColumn1.ColumnName)));
+								continue;
+							}
 							if (key == "const") { continue; }
 							if (key == "formula") { continue; }
 							cylatroTableColumn oColumn2 = oRow2.GetColumn(key);
@@ -502,7 +513,7 @@ namespace JalteVan.LL
 
 							string cReason2;
 							if (!CompareValues(oContent1, oContent2, out cReason2)) {
-								exceptions.Add(new Exception(string.Format("Feld [{0}->{1}] in Datensatz #{2}: {3} ", cTable1 + "." + oColumn1.ColumnName, "foo." + key, nIndex, cReason2)));
+								exceptions.Add(new Exception(string.Format("Feld [{0}->{1}] in Datensatz #{2}: {3} ", cTable1 + "." + oColumn1.ColumnName, cRootTableName + "." + key, nIndex, cReason2)));
 							}
 						}
 					}
@@ -770,8 +781,8 @@ namespace JalteVan.LL
 					var cDirectory = Path.GetDirectoryName(cOriginalAbsPath);
 					var cResult = string.Format(@"""{0}""", cOriginalAbsPath);
 					if (string.Equals(cDirectory, cProjectPath)) {
-						// The inserted text has a space before the file name.
-						cResult = string.Format(@"ProjectPath$() + "" {0}""", Path.GetFileName(cOriginalAbsPath));
+						// The inserted text holds the file name directly after the quote.
+						cResult = string.Format(@"ProjectPath$() + ""{0}""", Path.GetFileName(cOriginalAbsPath));
 					}
 					
 					Trace.WriteLine(string.Format(@"[FixRelativePaths] {0} => {1}", cOriginalRelPath, cResult));
