@@ -552,7 +552,7 @@ namespace JalteVan.LL
 		/// </summary>
 		private void FixMissingVariablen()
 		{
-			if (FixMissingVariables)
+			if (FixMissingVariables && File.Exists(ProjectFile))
 			{
 				byte[] projectData = File.ReadAllBytes(ProjectFile);
 				string[] variablesFromProject = GetVariablenFromProjectFile(projectData);
@@ -603,7 +603,7 @@ namespace JalteVan.LL
 							newPath = String.Format("::R::{0}", Path.GetFileName(pathToFile));
 
 						return newPath;
-					});
+					}, RegexOptions.Multiline);
 
 				File.WriteAllText(this.ProjectFile, projectText, Encoding.Unicode);
 			}
