@@ -122,8 +122,9 @@ namespace QuadeDor
             }
             catch (Exception ex)
             {
-                // This method returns 0 even after an error has been shown.
+                // This method returns 1 after an error has been shown.
                 cylatroErrorHandler.Show(ex);
+                return 1;
             }
             return 0;
         }
