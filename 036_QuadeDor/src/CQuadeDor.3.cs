@@ -75,27 +75,28 @@ namespace QuadeDor
                 if (oArtikel.cLagerKleinerNull == "Y" || (dAnzahl <= oLagerbestandList.Sum(oLagerbestandEx => oLagerbestandEx.fBestand) && oLagerbestandList.Count > 0))
                 {
                     // Each pass books from one warehouse. With negative stock allowed, the last
-                    // warehouse can be booked beyond its stock: its fBestand is then 0, so the
-                    // amount booked is 0 and the quantity drops by 0.
+                    // warehouse can be booked beyond its stock: if no warehouse has positive stock
+                    // left, the whole remaining quantity is booked there and the loop ends.
                     while (dAnzahl > 0f)
                     {
                         var oLagerBestand = oLagerbestandList[0];
                         var oWarenlager = new cylatroWarenlager();
                         int i = 1;
-                        // Skips warehouses with zero stock but stops at the last entry. If every
-                        // entry is zero, the last warehouse is used anyway, which matters when
-                        // negative stock is allowed.
-                        while ((oLagerBestand.fBestand == 0) && (oLagerBestand != oLagerbestandList[oLagerbestandList.Count - 1]))
+                        // Skips warehouses with zero or negative stock but stops at the last entry.
+                        // If no entry is positive, the last warehouse is used anyway, which matters
+                        // when negative stock is allowed.
+                        while ((oLagerBestand.fBestand <= 0) && (oLagerBestand != oLagerbestandList[oLagerbestandList.Count - 1]))
                         {
                             oLagerBestand = oLagerbestandList[i];
                             i++;
                         }
                         oWarenlager = new cylatroWarenlager(oLagerBestand.kWarenlager);
                         // Books out the smaller of the remaining quantity and this warehouse's
-                        // stock, so the booking never exceeds what the chosen warehouse holds.
+                        // stock, so the booking never exceeds what the chosen warehouse holds,
+                        // unless it holds no positive stock; then the remaining quantity is booked.
                         // Example: 7 requested and 4 in stock books 4, and the remaining 3 goes on
                         // to the next warehouse.
-                        var ausgang = WarenLagerBestandsBuchung.ausbuchenFiFo(kArtikel, oWarenlager.kWarenLagerPlatzOhneLagerVerwaltung, "", (dAnzahl > oLagerBestand.fBestand) ? oLagerBestand.fBestand : dAnzahl, WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.AUTOMATISCH, "Manuelle Bestandsverminderung", cylatroBuchungsartBase.Buchungsart.KOM2VIP, "", 0, 0);
+                        var ausgang = WarenLagerBestandsBuchung.ausbuchenFiFo(kArtikel, oWarenlager.kWarenLagerPlatzOhneLagerVerwaltung, "", (oLagerBestand.fBestand > 0 && dAnzahl > oLagerBestand.fBestand) ? oLagerBestand.fBestand : dAnzahl, WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.AUTOMATISCH, "Manuelle Bestandsverminderung", cylatroBuchungsartBase.Buchungsart.KOM2VIP, "", 0, 0);
 
                         foreach (cylatroWarenlagerausgang oWarenlagerausgang in ausgang)
                         {
@@ -106,7 +107,7 @@ namespace QuadeDor
                         // The full warehouse stock is subtracted, not the booked amount. With 7
                         // requested and 4 in stock, 3 is left. With 3 requested and 4 in stock,
                         // the result is -1, which ends the loop.
-                        dAnzahl = dAnzahl - oLagerBestand.fBestand;
+                        dAnzahl = (oLagerBestand.fBestand > 0) ? dAnzahl - oLagerBestand.fBestand : 0;
                         // Sets the local copy to zero so the inner search skips this warehouse on
                         // the next pass. Only the list in memory changes here.
                         oLagerBestand.fBestand = 0;
