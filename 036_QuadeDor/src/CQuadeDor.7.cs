@@ -45,7 +45,8 @@ namespace QuadeDor
                 // The connection must be set up before the article is loaded, because jallaZa
                 // reads from the database selected here.
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
-                new SeriennummernVerfolgung(new jallaZa(kArtikel)).ShowDialog();
+                using (var dialog = new SeriennummernVerfolgung(new jallaZa(kArtikel)))
+                    dialog.ShowDialog();
                 
                 return 0;
             }
