@@ -227,7 +227,7 @@ namespace QuadeDor
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
 
-                Form frm = new melveFen.Forms.Preiskalkulation.PreiskalkulationGUI(cArtikel,kBenutzer.ToString());                
+                using (Form frm = new melveFen.Forms.Preiskalkulation.PreiskalkulationGUI(cArtikel,kBenutzer.ToString()))
                 frm.ShowDialog(melveFen.Classes.CppConnector.CppConnector.Instance.MainWindow);
             }
             catch (Exception ex)
@@ -276,7 +276,7 @@ namespace QuadeDor
 
                 var filter = new prireTec.dbArtikelFilter.DbExportVorlageFilter();
 
-                Form frm = new melveFen.Forms.ErweiterteSuche.ArtikelExportFilter(filter, false);
+                using (Form frm = new melveFen.Forms.ErweiterteSuche.ArtikelExportFilter(filter, false))
 
                 // Cancelling the dialog returns 1 and leaves both SQL outputs as empty strings.
                 if (DialogResult.OK == frm.ShowDialog(melveFen.Classes.CppConnector.CppConnector.Instance.MainWindow))
@@ -605,8 +605,9 @@ namespace QuadeDor
                     nRetVal = 1;
                 }
 
-                // The handler is attached every time this method runs. Repeated calls therefore
-                // add the same handler more than once.
+                // The handler is detached before it is attached, so repeated calls keep a single
+                // subscription.
+                DB.ConnectionLost -= melveFen.Classes.DatabaseReconnectHandler.OnConnectionLost;
                 DB.ConnectionLost += melveFen.Classes.DatabaseReconnectHandler.OnConnectionLost;
 
                 try
