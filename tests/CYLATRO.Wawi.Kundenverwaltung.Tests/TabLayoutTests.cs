@@ -28,7 +28,7 @@ namespace CYLATRO.Wawi.Kundenverwaltung.Tests
 
             Assert.That(gelesen.Items[4].ContainerId, Is.EqualTo(KundeBearbeitenContainerIds.RightContainer));
             Assert.That(gelesen.Items[5].DisplayIndex, Is.EqualTo(4));
-            Assert.That(gelesen.Items[5].IsActive, Is.True);
+            Assert.That(gelesen.Items[5].IsActive, Is.False);
         }
 
         [Test]

@@ -53,7 +53,7 @@ namespace CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.TabContainer
         /// <summary>
         /// DisplayIndex counts separately for each container. Here the left container uses 0 to 4
         /// and the right container uses 0. One active tab per container: Adressen on the left and
-        /// EigeneFelder on the right. DraderioLagerZuweisung is left with index 4 and is also marked
+        /// EigeneFelder on the right. DraderioLagerZuweisung is left with index 4 and is not
         /// active.
         /// </summary>
         public static TabLayout Default => new(new[]
@@ -63,7 +63,7 @@ namespace CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.TabContainer
             new TabLayoutItem(KundeBearbeitenContainerIds.LeftContainer, ContentIds.Bankverbindungen, 2, false),
             new TabLayoutItem(KundeBearbeitenContainerIds.LeftContainer, ContentIds.ShopZuordnungen, 3, false),
             new TabLayoutItem(KundeBearbeitenContainerIds.RightContainer, ContentIds.EigeneFelder, 0, true),
-            new TabLayoutItem(KundeBearbeitenContainerIds.LeftContainer, ContentIds.DraderioLagerZuweisung, 4, true),
+            new TabLayoutItem(KundeBearbeitenContainerIds.LeftContainer, ContentIds.DraderioLagerZuweisung, 4, false),
         });
     }
 }
