@@ -66,18 +66,17 @@ namespace Shoprechnungen
                     }
                     else
                     {
-                        // Profile 0 is put only into the combo box text and never into Items.
-                        // Later entries are added only when kLogin is greater than 0. The combo
-                        // box therefore never lists the first profile as an item.
+                        // Profile 0 is also put into the combo box text.
+                        // Entries are added only when kLogin is greater than 0.
                         for (int i = 0; i < this.LoginListe.Count; i++)
                         {
+                            this.LoginListe[i].entschlüsselePasswort();
                             if (i == 0)
                             {
-                                this.LoginListe[i].entschlüsselePasswort();
                                 comb_db_profiles.Text = this.LoginListe[i].cUser + "- " + this.LoginListe[i].cServer;
                                 this.setzeLoginDaten(this.LoginListe[i]);
                             }
-                            if (this.LoginListe[i].kLogin > 0 && i > 0)
+                            if (this.LoginListe[i].kLogin > 0)
                             {
                                 comb_db_profiles.Items.Add(this.LoginListe[i].cUser + "- " + this.LoginListe[i].cServer);
                             }
@@ -204,8 +203,9 @@ namespace Shoprechnungen
         {
             // When nothing has been selected, the login is found by comparing the combo box text
             // with "user- server", ignoring case and surrounding spaces.
-            if (AktuellerLogin == null)
+            if (AktuellerLogin == null || AktuellerLogin.kLogin <= 0)
             {
+                this.AktuellerLogin = null;
                 if (this.LoginListe.Count > 0)
                 {
                     for (int i = 0; i < this.LoginListe.Count; i++)
