@@ -31,13 +31,14 @@ namespace Shoprechnungen {
     private void execute( string[] args ) {
       // Arguments are re-joined with spaces and then split on ';', so a value containing spaces
       // survives even if the caller split it into several arguments. Empty segments are dropped
-      // and every "p=" is removed, e.g. "p=4711;p=Shop A;..." gives "4711", "Shop A".
+      // and a leading "p=" is removed from each, e.g. "p=4711;p=Shop A;..." gives "4711", "Shop A".
       string[] argss = String.Join( " ", args ).Split( ';' );
       List<string> aparams = new List<string>();
 
       for( int i = 0; i < argss.Length; i++ ) {
         if( argss[ i ] != String.Empty ) {
-          aparams.Add( argss[ i ].Replace( "p=", String.Empty ).Trim() );
+          string a = argss[ i ].Trim();
+          aparams.Add( ( a.StartsWith( "p=" ) ? a.Substring( 2 ) : a ).Trim() );
         }
       }
       // Exactly seven values are required, in the order document number, shop, client, template,
@@ -69,15 +70,19 @@ namespace Shoprechnungen {
       bool manuell = false
     ) {
       if( cDokumentNr != String.Empty ) {
-        if( AktuellesProfil == null ) {
-          // A profile name that matches no entry yields an empty dbprofile, not null, so this
-          // branch is entered at most once per window.
+        if( AktuellesProfil == null || AktuellesProfil.cName != cProfil ) {
+          // A profile name that matches no entry yields an empty dbprofile, not null. The profile
+          // is looked up again whenever the requested name differs from the loaded one.
           AktuellesProfil = HoleProfil( cProfil );
         }
         if( AktuellerLogin == null ) {
           // The workflow passes the password in encrypted form, so it is decrypted here before it
           // is compared with the stored logins.
           AktuellerLogin = HoleLogin( cUser, crypt.Entschlüssle( cPasswort ) );
+          if( AktuellerLogin == null ) {
+            rtb_errors.Text = "Es wurde keine passende Anmeldung gefunden!";
+            return;
+          }
         }
         // The login has to hold the decrypted password before the uploader opens its connection
         // with it.
@@ -93,10 +98,10 @@ namespace Shoprechnungen {
             int key = upl.ErmittleKey( profildb, AktuellerLogin, cMandant, cShop, bid, ivt );
             DataTable bestellung = upl.HoleBestellung( profildb, AktuellerLogin, cMandant, bid );
             DataTable kunde = upl.ErmittleKunde( profildb, AktuellerLogin, cMandant, key, ivt );
-            // The customer and order tables are read at row 0 before key and customer are checked,
-            // so both lookups must return at least one row.
-            int kkund = Convert.ToInt32( kunde.Rows[ 0 ].ItemArray[ upl.HoleSpaltenIndex( kunde, "kInetKunde" ) ] );
-            string bestellnr = bestellung.Rows[ 0 ].ItemArray[ upl.HoleSpaltenIndex( bestellung, "cInetBestellNr" ) ].ToString();
+            // The customer and order tables are read at row 0 before key and customer are checked;
+            // an empty table gives 0 or an empty string.
+            int kkund = kunde.Rows.Count > 0 ? Convert.ToInt32( kunde.Rows[ 0 ].ItemArray[ upl.HoleSpaltenIndex( kunde, "kInetKunde" ) ] ) : 0;
+            string bestellnr = bestellung.Rows.Count > 0 ? bestellung.Rows[ 0 ].ItemArray[ upl.HoleSpaltenIndex( bestellung, "cInetBestellNr" ) ].ToString() : String.Empty;
             if( key > 0 && kkund > 0 ) {
               upl.setzeKey( key );
               upl.setzeKunde( kkund );
@@ -136,6 +141,12 @@ namespace Shoprechnungen {
               }
             }
           }
+          else {
+            rtb_errors.Text = "Es konnte keine interne ID zur Dokument-Nr. gefunden werden!";
+          }
+        }
+        else {
+          rtb_errors.Text = "Der Vorlagentyp konnte nicht gefunden werden!";
         }
       }
       else {
@@ -236,7 +247,7 @@ namespace Shoprechnungen {
           Close();
         }
       }
-      catch( Exception ) { }
+      catch( Exception ex ) { MessageBox.Show( ex.Message ); }
     }
 
     private void Btn_create_fileuploader_Click( object sender, EventArgs e ) {
