@@ -187,15 +187,14 @@ namespace Shoprechnungen
             {
                 Shops = Datenbank.holeShops(cb_mandant.Text, AktuellerLogin);
 
-                // When the chosen client has no shops, the old entries and selection stay in the
-                // box.
+                // The old entries are cleared even when the chosen client has no shops.
+                if (clear)
+                {
+                    cb_shop.Items.Clear();
+                }
+
                 if (Shops.Rows.Count > 0)
                 {
-                    if (clear)
-                    {
-                        cb_shop.Items.Clear();
-                    }
-
                     for (int i = 0; i < Shops.Rows.Count; i++)
                     {
                         string name = dbcore.holeWertAlsString("cName", Shops.Rows[i], Shops);
@@ -220,13 +219,13 @@ namespace Shoprechnungen
             {
                 Vorlagen = Datenbank.holeVorlagen(cb_mandant.Text, AktuellerLogin);
 
+                if (clear)
+                {
+                    cb_vorlage.Items.Clear();
+                }
+
                 if (Vorlagen.Rows.Count > 0)
                 {
-                    if (clear)
-                    {
-                        cb_vorlage.Items.Clear();
-                    }
-
                     for (int i = 0; i < Vorlagen.Rows.Count; i++)
                     {
                         string name = dbcore.holeWertAlsString("cName", Vorlagen.Rows[i], Vorlagen);
@@ -334,8 +333,8 @@ namespace Shoprechnungen
         {
             bool closingMethod = false;
 
-            // The create branch sets AktuellesProfil, so the update branch below also runs in the
-            // same click and saves the new profile a second time.
+            // The create branch sets AktuellesProfil; the update branch below is an else, so it
+            // does not run in the same click.
             if (UeberpruefeAngaben() && AktuellesProfil == null)
             {
                 dbprofile newProfile = new dbprofile();
@@ -349,8 +348,8 @@ namespace Shoprechnungen
 
                 newProfile.VerschlüsselePasswort();
 
-                // -1 from a failed name lookup keeps a new profile from being saved; the update
-                // branch below has no such check and stores -1.
+                // -1 from a failed name lookup keeps a profile from being saved, here and in the
+                // update branch below.
                 if (newProfile.kShop > 0 && newProfile.kVorlage > 0)
                 {
                     newProfile.kProfil = Datenbank.SpeicherProfil(newProfile, true).kProfil;
@@ -360,7 +359,8 @@ namespace Shoprechnungen
                 }
             }
 
-            if (UeberpruefeAngaben() && AktuellesProfil != null)
+            else if (UeberpruefeAngaben() && AktuellesProfil != null
+                && holeShopID(cb_shop.Text) > 0 && holeVorlagenID(cb_vorlage.Text) > 0)
             {
                 AktuellesProfil.kShop = holeShopID(cb_shop.Text);
                 AktuellesProfil.kVorlage = holeVorlagenID(cb_vorlage.Text);
