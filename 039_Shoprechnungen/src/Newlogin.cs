@@ -51,6 +51,7 @@ namespace Shoprechnungen
 
                 // The dialog closes only when the input passes; otherwise it stays open with its
                 // error labels.
+                DialogResult = DialogResult.OK;
                 Close();
             }
         }
@@ -100,9 +101,7 @@ namespace Shoprechnungen
             }
 
             Init(AktuellerLogin);
-            ShowDialog();
-
-            return DialogResult.OK;
+            return ShowDialog();
         }
 
         /// <summary>
