@@ -263,8 +263,10 @@ namespace Shoprechnungen {
         w.SetzeShop( profildb.holeShopAttribut( AktuellesProfil.kShop, AktuellesProfil.cMandant, AktuellerLogin, "cName" ) );
         w.SetzeVorlagenSet( profildb.holeVorlagenNamen( AktuellesProfil.kVorlage, AktuellesProfil.cMandant, AktuellerLogin ) );
         w.SetzeUser( AktuellerLogin.cUser );
-        // The workflow stores the password in encrypted form. The login is switched back right
-        // after so it can still be used decrypted.
+        // The workflow stores the password in encrypted form. The lookups above leave it encrypted,
+        // so it is decrypted first; the login is switched back right after so it can still be used
+        // decrypted.
+        AktuellerLogin.entschlüsselePasswort();
         AktuellerLogin.verschlüsselePasswort();
         w.SetzeKey( AktuellerLogin.cPassword );
         AktuellerLogin.entschlüsselePasswort();

@@ -209,6 +209,7 @@ namespace Shoprechnungen
                                                     break;
 
                                                 case SqlDbType.DateTimeOffset:
+                                                    dr[dc.ColumnName] = (DateTimeOffset)data;
                                                     break;
 
                                                 case SqlDbType.Decimal:
@@ -216,7 +217,7 @@ namespace Shoprechnungen
                                                     break;
 
                                                 case SqlDbType.Float:
-                                                    dr[dc.ColumnName] = Convert.ToSingle(data);
+                                                    dr[dc.ColumnName] = Convert.ToDouble(data);
                                                     break;
 
                                                 case SqlDbType.Image:
@@ -247,9 +248,11 @@ namespace Shoprechnungen
                                                     break;
 
                                                 case SqlDbType.SmallDateTime:
+                                                    dr[dc.ColumnName] = Convert.ToDateTime(data);
                                                     break;
 
                                                 case SqlDbType.SmallInt:
+                                                    dr[dc.ColumnName] = Convert.ToInt16(data);
                                                     break;
 
                                                 case SqlDbType.SmallMoney:
@@ -263,6 +266,7 @@ namespace Shoprechnungen
                                                     break;
 
                                                 case SqlDbType.Time:
+                                                    dr[dc.ColumnName] = (TimeSpan)data;
                                                     break;
 
                                                 case SqlDbType.Timestamp:
@@ -270,16 +274,18 @@ namespace Shoprechnungen
                                                     break;
 
                                                 case SqlDbType.TinyInt:
+                                                    dr[dc.ColumnName] = Convert.ToByte(data);
                                                     break;
 
                                                 case SqlDbType.Udt:
                                                     break;
 
                                                 case SqlDbType.UniqueIdentifier:
+                                                    dr[dc.ColumnName] = (Guid)data;
                                                     break;
 
                                                 case SqlDbType.VarBinary:
-                                                    dr[dc.ColumnName] = System.Text.Encoding.UTF8.GetBytes(data.ToString());
+                                                    dr[dc.ColumnName] = (byte[])data;
                                                     break;
 
                                                 case SqlDbType.VarChar:
@@ -299,12 +305,13 @@ namespace Shoprechnungen
                         }
 
                         var UniqueRows = dt.AsEnumerable().Distinct(DataRowComparer.Default);
-                        dt = UniqueRows.CopyToDataTable();
+                        dt = UniqueRows.Any() ? UniqueRows.CopyToDataTable() : dt;
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Fehlermeldungen.Add(e);
                 dt = new DataTable();
             }
 
@@ -331,7 +338,7 @@ namespace Shoprechnungen
                     conn.Close();
                 }
 			}
-			catch (Exception) { }
+			catch (Exception e) { Fehlermeldungen.Add(e); }
 
 			login.verschlüsselePasswort();
 
@@ -345,7 +352,15 @@ namespace Shoprechnungen
                 if (login.cDatabase == null) { login.cDatabase = "eazybusiness"; }
 				if (login.cDatabase == "") { login.cDatabase = "eazybusiness"; }
 
-                Verbindungszeichenfolge = "Data Source=" + login.cServer + ";Integrated Security=False;Database=" + login.cDatabase + ";User Id=" + login.cUser + ";Password=" + login.cPassword + ";";
+                var builder = new SqlConnectionStringBuilder
+                {
+                    DataSource = login.cServer,
+                    IntegratedSecurity = false,
+                    InitialCatalog = login.cDatabase,
+                    UserID = login.cUser,
+                    Password = login.cPassword
+                };
+                Verbindungszeichenfolge = builder.ConnectionString;
                 return Verbindungszeichenfolge;
 			}
 
@@ -523,6 +538,7 @@ namespace Shoprechnungen
 
                 conn.Close();
             }
+            login.verschlüsselePasswort();
             return dt;
         }
 
@@ -564,6 +580,7 @@ namespace Shoprechnungen
 
                 conn.Close();
             }
+            login.verschlüsselePasswort();
             return dt;
         }
 
@@ -599,7 +616,6 @@ namespace Shoprechnungen
 						return holeWertAlsString(cAttribut, dt.Rows[i], dt);
 					}
 				}
-				login.verschlüsselePasswort();
 			}
 			return string.Empty;
         }
@@ -617,7 +633,6 @@ namespace Shoprechnungen
 						return holeWertAlsString("cName", dt.Rows[i], dt);
 					}
 				}
-				login.verschlüsselePasswort();
 			}
 			return string.Empty;
         }
