@@ -25,6 +25,7 @@ namespace Shoprechnungen
         private dbcore Datenbank { get; set; }
         private dblogin AKtuellerLogin { get; set; }
         public Main Hauptfenster { get; set; }
+        private readonly Dictionary<string, DateTime> hochgeladen = new Dictionary<string, DateTime>();
         public string Join()
         {
             // Builds the value part of an SQL insert in the order kShop, kVorlage, cName,
@@ -60,7 +61,7 @@ namespace Shoprechnungen
 
         /// <summary>
         /// A single save can raise several Changed events. The open test below lets only the events
-        /// for a file that is no longer locked go through.
+        /// for a file that is no longer locked go through, each version of a file once.
         /// </summary>
         private void OnChanged(object sender, FileSystemEventArgs e)
         {
@@ -72,7 +73,7 @@ namespace Shoprechnungen
                 {
 
                     FileInfo file = new FileInfo(e.FullPath);
-                    if (!isFileChecked(file))
+                    if (!isFileChecked(file) && MerkeUpload(file))
                     {
                         // Blocks the watcher thread until the upload is done. The passwords are
                         // encrypted again only after that, because StarteUpload leaves this
@@ -90,6 +91,23 @@ namespace Shoprechnungen
                         catch (System.InvalidOperationException) { }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Notes the upload of this file version; false when the same version was uploaded before.
+        /// </summary>
+        private bool MerkeUpload(FileInfo fi)
+        {
+            lock (this.hochgeladen)
+            {
+                DateTime zuletzt;
+                if (this.hochgeladen.TryGetValue(fi.FullName, out zuletzt) && zuletzt == fi.LastWriteTimeUtc)
+                {
+                    return false;
+                }
+                this.hochgeladen[fi.FullName] = fi.LastWriteTimeUtc;
+                return true;
             }
         }
 
@@ -203,7 +221,8 @@ namespace Shoprechnungen
                 {
                     SQLiteConnection con = this.Datenbank.holeAktiveVerbindung();
                     con.Open();
-
+                    try
+                    {
                     using (SQLiteCommand cmd = con.CreateCommand())
                     {
                         cmd.CommandText = "DELETE FROM profiles where kProfil=" + this.kProfil.ToString();
@@ -213,7 +232,11 @@ namespace Shoprechnungen
                             Profile.Remove(this);
                         }
                     }
+                    }
+                    finally
+                    {
                     con.Close();
+                    }
                 }
             }
         }
