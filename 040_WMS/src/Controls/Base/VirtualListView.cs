@@ -95,7 +95,7 @@ namespace WMS.Controls.Base
 
         private ObjectListProvider oProvider;
         
-        private VirtualDataGridTextColumn _CurSortCol;
+        private DataGridColumn _CurSortCol;
         private System.ComponentModel.ListSortDirection _CurSortDirection;
 
 
@@ -148,7 +148,7 @@ namespace WMS.Controls.Base
             base.OnItemsSourceChanged(oldValue, newValue);
 
             // Raised on every ItemsSource change, including the virtualizing collection set in
-            // oProvider_Updated, so listeners can be called more than once for one load.
+            // oProvider_Updated, which therefore does not raise it again for that update.
             if (DataLoaded != null)
               DataLoaded(this, new myEventArg(true));
         }
@@ -170,8 +170,13 @@ namespace WMS.Controls.Base
             if (MultiThreading) bMultiThreading = MultiThreading;
             this.nRowsToFetch = nRowsToFetch;
             
-            // The old provider is replaced without detaching its handlers, which lets a slow
-            // earlier query still raise Updated on this grid.
+            // Handlers are removed from the old provider before it is replaced so that a slow
+            // earlier query can no longer raise Updated on this grid.
+            if (oProvider != null)
+            {
+                oProvider.Updated -= new ObjectListProvider.MyUpdated(oProvider_Updated);
+                oProvider.BeginLoading -= new ObjectListProvider.BeginLoadingData(oProvider_BeginLoading);
+            }
             oProvider = new ObjectListProvider(cSQL, cSQLOrderBy, this,
                 nRowsToFetch, this.bMultiThreading, cSortDirection, SQLParameter);
 
@@ -190,7 +195,7 @@ namespace WMS.Controls.Base
             // Marked as handled so the DataGrid does not sort the rows already loaded; sorting is
             // done by the query or in memory.
             e.Handled = true;
-            var column = e.Column as VirtualDataGridTextColumn;
+            var column = e.Column;
             var field = e.Column.SortMemberPath;
             var dir = System.ComponentModel.ListSortDirection.Ascending;
             // Clicking the same column again while it is ascending switches to descending; any
@@ -202,9 +207,9 @@ namespace WMS.Controls.Base
 
             if (cSQL != null && cSQL.Length > 0)
             {
-                // Queries again with the clicked column as ORDER BY and a page size of 120,
-                // whatever RowsToFetch was before.
-                Initialize(cSQL, field, 120, true, dir);
+                // Queries again with the clicked column as ORDER BY and the current RowsToFetch
+                // as page size.
+                Initialize(cSQL, field, nRowsToFetch, true, dir);
             }
             else
             {
@@ -259,7 +264,7 @@ namespace WMS.Controls.Base
                 // Initialize passes to the next provider.
                 bMultiThreading = false; // Deaktivieren, da das sehr oft aufgerufen wird
             }
-            if (DataLoaded != null)
+            else if (DataLoaded != null)
             {
                 DataLoaded(this, e);
             }
