@@ -147,13 +147,15 @@ namespace WMS.Controls
         /// </summary>
         protected void OKClicked()
         {
-            // Clicks every button registered as OK or Yes; if one of them closes, later ones in
-            // the loop close again.
+            // Clicks every button registered as OK or Yes; stops after the first one that
+            // closes the dialog.
             foreach (KeyValuePair<Button, ModalDialogResult> oPaar in dVerknuepfung)
             {
                 if (oPaar.Value == ModalDialogResult.OK || oPaar.Value == ModalDialogResult.Yes)
                 {
                     oButton_Click(oPaar.Key, null);
+                    if (oPaar.Key.Tag is bool && (bool)oPaar.Key.Tag)
+                        break;
                 }
             }
         }
