@@ -160,13 +160,13 @@ namespace WMS.Controls
 
 				position.fIstAnzahl += fAnzahl;
 
-				// A parent step adds one share per child, whatever fAnzahl was for the parent. For
-				// example, a parent ordered 2 times with a child of 6 gives the child +3.
+				// A parent step adds the child's share for each parent unit added. For example, a
+				// parent ordered 2 times with a child of 6 gives the child +3 per parent unit.
 				if (position.eTyp == BestellungItem.eFreiPosTyp.StücklistenVater)
 				{
 					foreach (var oBestellPosKind in lBestellungsItemList.Where(o => o.kStueckliste == position.kStueckliste && o.eTyp != BestellungItem.eFreiPosTyp.StücklistenVater))
 					{
-						oBestellPosKind.AddStuecklistenAnteil();
+						oBestellPosKind.fIstAnzahl += oBestellPosKind.fAnzahl / position.fAnzahl * fAnzahl;
 					}
 				}
 			}
@@ -198,14 +198,16 @@ namespace WMS.Controls
 					fAnzahl = (int)fAnzahl;
 				}
 
+				fAnzahl = Math.Min(fAnzahl, position.fIstAnzahl);
+
 				position.fIstAnzahl -= fAnzahl;
 
-				// Mirrors the plus handler: each child loses one share per parent step.
+				// Mirrors the plus handler: each child loses its share for each parent unit removed.
 				if (position.eTyp == BestellungItem.eFreiPosTyp.StücklistenVater)
 				{
 					foreach (var oBestellPosKind in lBestellungsItemList.Where(o => o.kStueckliste == position.kStueckliste && o.eTyp != BestellungItem.eFreiPosTyp.StücklistenVater))
 					{
-						oBestellPosKind.SubstractStuecklistenAnteil();
+						oBestellPosKind.fIstAnzahl -= oBestellPosKind.fAnzahl / position.fAnzahl * fAnzahl;
 					}
 				}
 			}
