@@ -121,7 +121,9 @@ namespace WMS.Controls
                 {
                     // Assigning Text raises this handler again. The nested call sees no dot and
                     // finishes first.
+                    var caretIndex = tbGutschriftkorrektur.CaretIndex;
                     tbGutschriftkorrektur.Text = tbGutschriftkorrektur.Text.Replace(".", ",");
+                    tbGutschriftkorrektur.CaretIndex = caretIndex;
                 }
 
                 var rx = new Regex(@"^-?([0-9]*[\.|,][0-9]*|[0-9]+)$");
