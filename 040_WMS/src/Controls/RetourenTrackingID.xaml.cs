@@ -64,7 +64,7 @@ namespace WMS.Controls
 
 			// KeyDown runs before the key's character is added to Text, so this check sees the
 			// text from before the current key.
-			btOk.IsEnabled = (TrackingID.Text.Trim().Length > 0 || Versandart.Text.Trim().Length > 0);
+			btOk.IsEnabled = (TrackingID.Text.Trim().Length > 0 && Versandart.Text.Trim().Length > 0);
 		}
 
 		/// <summary>
@@ -83,7 +83,7 @@ namespace WMS.Controls
 				}
 			}
 
-			btOk.IsEnabled = (TrackingID.Text.Trim().Length > 0 || Versandart.Text.Trim().Length > 0);
+			btOk.IsEnabled = (TrackingID.Text.Trim().Length > 0 && Versandart.Text.Trim().Length > 0);
 		}
 	}
 }
