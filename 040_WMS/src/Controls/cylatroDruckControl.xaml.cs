@@ -476,6 +476,11 @@ namespace WMS.Controls
 
 		private void btnEinProArt_Click(object sender, RoutedEventArgs e)
 		{
+			if (this.cbDrucker.SelectedIndex == 0)
+			{
+                this.oBase.ShowMessage("Bitte wählen Sie einen Drucker aus.", MessageType.Error);
+                return;
+			}
 			// The mode is set here, not through PushInformation, just before printing.
 			this.myDruckModus = DruckModus.ArtikelEtikettenEinProArtikel;
             this.Drucken();
@@ -484,6 +489,11 @@ namespace WMS.Controls
 
 		private void btnMengeArt_Click(object sender, RoutedEventArgs e)
 		{
+			if (this.cbDrucker.SelectedIndex == 0)
+			{
+                this.oBase.ShowMessage("Bitte wählen Sie einen Drucker aus.", MessageType.Error);
+                return;
+			}
 			this.myDruckModus = DruckModus.ArtikelEtikettenNachMenge;
             this.Drucken();
 			this.oBase.HideOverlay(false);
