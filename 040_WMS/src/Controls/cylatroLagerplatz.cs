@@ -331,7 +331,8 @@ namespace WMS.Controls
                 if (kWarenlagerPlatz > 0)
                 {
                     // Double-click confirms directly without going through btnUmlagern_Click, so
-                    // isUmlagernFertig is not set on this path.
+                    // isUmlagernFertig is set here as well.
+                    isUmlagernFertig = true;
                     HideOverlay(false);
                     ONjtlLagerplatzClosed(new cylatroLagerplatzClosed(cWarenlagerPlatz, kWarenlagerPlatz));
                 }
@@ -350,7 +351,7 @@ namespace WMS.Controls
             VirtualListView iVirtualListView = (VirtualListView)sender;
             // A bin is chosen automatically only for a real search that returns exactly one row;
             // the empty-bin list is never picked automatically.
-            if (iVirtualListView.Items.Count == 1 && !String.IsNullOrEmpty(tbWarenlagerPlatz.Text))
+            if (iVirtualListView.Items.Count == 1 && !String.IsNullOrWhiteSpace(tbWarenlagerPlatz.Text))
             {
                 int kWarenlagerPlatzSearch;
                 cylatroObject oObj = (cylatroObject)iVirtualListView.Items[0];
@@ -360,9 +361,8 @@ namespace WMS.Controls
                     return;
 
                 kWarenlagerPlatz = kWarenlagerPlatzSearch;
-                // The name comes from the provider data, while the key comes from Items[0]. Both
-                // refer to the single loaded row.
-                cWarenlagerPlatz = lvPlaetzeFrei.cylatroObjects[0].GetStringOrDefault("cLagerPlatz");
+                // The name and the key both come from Items[0], the single loaded row.
+                cWarenlagerPlatz = oObj.GetStringOrDefault("cLagerPlatz");
 
                 btnOK.IsEnabled = true;
                 if (isPressedUmlagern == true)
