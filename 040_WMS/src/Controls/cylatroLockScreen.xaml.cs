@@ -82,9 +82,10 @@ namespace WMS.Controls
             // A comma is ignored so that only digits can reach the PIN box.
             if (e.Key == @",") return;
 
-            // After locking, the box shows asterisks. The first key press clears them so the
-            // entered PIN is not appended to the mask.
-            if (this.eModus == Modus.Gesperrt && this.tbPass.Text.Contains("*"))
+            // After locking, the box shows asterisks or an error text. The first key press clears
+            // them so the entered PIN is not appended to the mask or the text.
+            double dblCurrent;
+            if (this.eModus == Modus.Gesperrt && (this.tbPass.Text.Contains("*") || !double.TryParse(this.tbPass.Text, out dblCurrent)))
             {
                 this.tbPass.Text = "";
             }
