@@ -34,6 +34,7 @@ namespace WMS.Controls
                 // Stopping first clears any running fade, so a new message does not continue an
                 // earlier hide or show.
                 this.storyboard.Stop(this.oWrapper);
+                this.storyboard.Children.Clear();
 
                 // Each fade lasts 0.5 s; the banner is never fully opaque and peaks at 0.95.
                 var duration = TimeSpan.FromMilliseconds(500);
