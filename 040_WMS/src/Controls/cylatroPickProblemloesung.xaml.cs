@@ -336,6 +336,12 @@ namespace WMS.Controls
 
                 cylatroPicklistepos oPosition = (cylatroPicklistepos)lvPickpositionen.SelectedItem;
 
+                if (fAnzahl < 0)
+                {
+                    ShowMessage(GlobalWMS.Instance.getFehlertext(202000003), MessageType.Error);
+                    return;
+                }
+
                 // fAnzahlZuBeginn caps additions: with 5 at the start and 3 now, at most 2 may be
                 // added, and the box is set to that limit.
                 double fAnzahlOld = oPosition.GetDoubleOrDefault("fAnzahlZuBeginn", -1);
@@ -379,6 +385,12 @@ namespace WMS.Controls
                 cylatroPicklistepos oPosition = (cylatroPicklistepos)lvPickpositionen.SelectedItem;
 
                 double fAnzahlIst = oPosition.GetDoubleOrDefault("fAnzahl", -1);
+
+                if (fAnzahl < 0)
+                {
+                    ShowMessage(GlobalWMS.Instance.getFehlertext(202000003), MessageType.Error);
+                    return;
+                }
 
                 // Removing more than is present is refused and the box is set to the current
                 // quantity as the maximum.
