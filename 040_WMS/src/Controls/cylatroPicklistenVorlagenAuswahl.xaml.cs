@@ -80,6 +80,7 @@ namespace WMS.Controls
             // is a partial result whose pick list number is its absolute value, and a positive
             // value is the pick list number.
             int nPickliste = oVorlage.Reservieren(kVorauswahlSession, nDetailsErstellen);
+            bool bTeilweise = false;
             if (nPickliste == -999999999)
             {
                 ShowMessage(GlobalWMS.Instance.getFehlertext(202000014), MessageType.Error);
@@ -87,9 +88,10 @@ namespace WMS.Controls
             else if (nPickliste < 0)
             {
                 ShowMessage(string.Format(GlobalWMS.Instance.getFehlertext(202000018), -nPickliste), MessageType.Error);
-                // From here on nPickliste holds the positive number, so the check below treats
-                // this case as a success and shows no error details.
+                // From here on nPickliste holds the positive number; bTeilweise marks this case
+                // so the check below still shows the error details.
                 nPickliste = -nPickliste;
+                bTeilweise = true;
                 PushHistory(string.Format(GlobalWMS.Instance.getFehlertext(202000016), nPickliste), prireTec.classes.solsaTec.zenreNoBase.Typ.eNonCritical);
             }
             else if (nPickliste == 0)
@@ -104,7 +106,7 @@ namespace WMS.Controls
 
             // The error view is opened only when a detail session was created above, since
             // kVorauswahlSession stays 0 otherwise.
-            if (cbDetailInfo.IsChecked == true && nPickliste <= 0)
+            if (cbDetailInfo.IsChecked == true && (nPickliste <= 0 || bTeilweise))
             {
                 PicklistenFehlerAnzeige oPicklistenFehlerAnzeige = new PicklistenFehlerAnzeige(this.MainView, kVorauswahlSession, true);
                 ShowDialog(oPicklistenFehlerAnzeige, true, 600);
