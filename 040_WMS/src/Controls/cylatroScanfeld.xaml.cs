@@ -139,6 +139,10 @@ namespace WMS.Controls
 	    /// </summary>
 	    void UserControl_Loaded(object sender, RoutedEventArgs e)
 		{
+			// Event auf UC
+			GotFocus -= UserControl_GotFocus;
+			GotFocus += UserControl_GotFocus;
+
 			// event Klicks
 			oGrid.MouseLeftButtonDown += Grid_MouseLeftButtonDown;
 
@@ -149,8 +153,8 @@ namespace WMS.Controls
 		}
 
 	    /// <summary>
-	    /// The UserControl GotFocus handler is attached only in the constructor, so after an unload
-	    /// and reload it no longer forwards focus to the TextBox.
+	    /// The UserControl GotFocus handler is attached again on Loaded, so after an unload
+	    /// and reload it still forwards focus to the TextBox.
 	    /// </summary>
 	    void UserControl_Unloaded(object sender, RoutedEventArgs e)
 		{
