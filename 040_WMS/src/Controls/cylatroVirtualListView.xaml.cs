@@ -231,9 +231,9 @@ namespace WMS.Controls
             get => GridView.Columns;
             set
             {
-                foreach (var element in Columns)
+                GridView.Columns.Clear();
+                foreach (var element in value)
                 {
-                    GridView.Columns.Clear();
                     GridView.Columns.Add(element);
                 }
             }
@@ -346,6 +346,10 @@ namespace WMS.Controls
             {
                 obj.GridView.ItemsSource = enumerable;
             }
+            else
+            {
+                obj.GridView.ItemsSource = null;
+            }
         }
 
         protected virtual void RaiseSelectionChanged(int index)
@@ -359,6 +363,9 @@ namespace WMS.Controls
         {
             if (Wpf.IsDesignMode)
                 return;
+
+            Dispatcher.ShutdownStarted -= DispatcherOnShutdownStarted;
+            Dispatcher.ShutdownStarted += DispatcherOnShutdownStarted;
 
             oFilterShow.MouseDown += oFilterShow_MouseDown;
             oButton.Click += ClearButtonOnClick;
@@ -384,9 +391,8 @@ namespace WMS.Controls
         }
 
         /// <summary>
-        /// On unload the handlers are detached, the layout is saved, and the filters and panel are
-        /// cleared. It also unsubscribes its own Loaded handler, so a control that is loaded again
-        /// does not reattach handlers or reload its configuration.
+        /// On unload the handlers are detached, the layout is saved, and the filters are reset.
+        /// A control that is loaded again reattaches its handlers and reloads its configuration.
         /// </summary>
         private void cylatroVirtualListView_Unloaded(object sender, RoutedEventArgs e)
         {
@@ -415,15 +421,13 @@ namespace WMS.Controls
 
             ResetFilter();
 
-            oFilterPanel.Children.Clear();
-
-            Unloaded -= cylatroVirtualListView_Unloaded;
-            Loaded -= cylatroVirtualListView_Loaded;
+            Dispatcher.ShutdownStarted -= DispatcherOnShutdownStarted;
         }
 
         /// <summary>
-        /// On dispatcher shutdown the same teardown runs as on unload, so the layout is saved even
-        /// when the window is never unloaded.
+        /// On dispatcher shutdown the unload's teardown runs, and the filter panel is cleared and the
+        /// Loaded and Unloaded handlers are removed too, so the layout is saved even when the window
+        /// is never unloaded.
         /// </summary>
         private void DispatcherOnShutdownStarted(object sender, EventArgs eventArgs)
         {
@@ -489,7 +493,7 @@ namespace WMS.Controls
                 {
                     dataGridColumn =
                         Columns.FirstOrDefault(
-                            c => c.Header.ToString().Equals(item.HeaderName, StringComparison.OrdinalIgnoreCase));
+                            c => string.Equals(c.Header?.ToString(), item.HeaderName, StringComparison.OrdinalIgnoreCase));
                 }
 
                 if (dataGridColumn != null)
@@ -532,7 +536,7 @@ namespace WMS.Controls
                 {
                     SpaltenReihenfolge = col.DisplayIndex,
                     BindingName = col.SortMemberPath,
-                    ColumnWidth = col.Width.Value,
+                    ColumnWidth = col.Width.IsAbsolute || col.Width.IsStar ? col.Width.Value : 0,
                     IsColumnWidthPercentage = col.Width.IsStar,
                     HeaderName = col.Header?.ToString() ?? string.Empty
                 };
