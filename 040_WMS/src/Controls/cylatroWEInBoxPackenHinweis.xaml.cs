@@ -36,6 +36,7 @@ namespace WMS.Controls
         /// <param name="cBox">The Box.</param>
         public void InitControl([NotNull]string cMenge, [NotNull]string cBox,bool bTeilmenge = false,bool bBoxvoll = false)
         {
+            btOk.IsEnabled = true;
             gButton.Background = bTeilmenge ? Brushes.Orange : Brushes.Green;
             // Collapsed rather than Hidden, so the Auto hint row takes no space.
             tbBoxHint.Visibility = bBoxvoll ? Visibility.Visible : Visibility.Collapsed;
