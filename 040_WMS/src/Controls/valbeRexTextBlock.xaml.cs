@@ -101,16 +101,16 @@ namespace WMS.Controls
             this.context = context;
             string cProblemtexte = "";
             // The try only covers scheduling the task. An exception thrown inside getProblemText
-            // faults the task and is not caught here; the continuation still runs and shows an
-            // empty text.
+            // faults the task and is not caught here; the continuation still runs and shows the
+            // error message.
             try
             {
                 System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
                     getProblemText(nProblemSelection, out cProblemtexte);
-                }).ContinueWith((_) =>
+                }).ContinueWith((t) =>
                 {
-                    this.tbText.Text = cProblemtexte;
+                    this.tbText.Text = t.IsFaulted ? t.Exception.GetBaseException().Message : cProblemtexte;
                 }, context);
             }
             catch (Exception e)
@@ -226,9 +226,9 @@ namespace WMS.Controls
                         cRes += string.Format("{0} {1} {2}", "- ", string.Format(Core.GlobalWMS.Instance.getFehlertext(203000522), oLhm.GetStringOrDefault("cbestellnr", null), oLhm.GetStringOrDefault("clhmid", null)), "\n");
                     }
 
-                    // Throws if cUnique is missing, since GetStringOrDefault returns null in that
-                    // case.
-                    if (oLhm.GetStringOrDefault("cUnique", null).Length > 0)
+                    // A missing cUnique, for which GetStringOrDefault returns null, writes no
+                    // line.
+                    if (!string.IsNullOrEmpty(oLhm.GetStringOrDefault("cUnique", null)))
                     {
                         cRes += string.Format("{0} {1} {2}", "- ", string.Format(Core.GlobalWMS.Instance.getFehlertext(203000523), oLhm.GetStringOrDefault("cbestellnr", null), oLhm.GetStringOrDefault("clhmid", null)), "\n");
                     }
