@@ -55,11 +55,11 @@ namespace WMS.Core.Controller
                 var oPickListePos = new cylatroPicklistepos(){kPicklistePos = oWarenlagerEingang.GetInt32OrDefault("kPicklistePos", -1), kLieferscheinPos = oLieferscheinpos.kLieferscheinPos};
                 oPickListePos.updateInDB();
 
-                // Only the first nonzero value is kept. A row without "klhm" stores -1, which is
-                // nonzero, so later rows do not replace it.
+                // Only the first nonzero value is kept. A row without "klhm" stores 0, so a later
+                // row can still set it.
                 if (klhm == 0)
                 {
-                    klhm = oWarenlagerEingang.GetInt32OrDefault("klhm", -1);
+                    klhm = oWarenlagerEingang.GetInt32OrDefault("klhm", 0);
                 }
 
                 if (pbText != null)
@@ -97,8 +97,8 @@ namespace WMS.Core.Controller
             {
                 int kLSPosTemp = 0;
                 // Books the remaining quantity, for example ordered 10 with 4 delivered gives 6.
-                // If "fAnzahlGeliefert" is missing, the default -1 yields 11.
-                StoredProcedures.Versand_spLieferscheinPosErstellen(null, oLieferschein.kLieferschein, _oBestPos.kBestellPos, Convert.ToDecimal(_oBestPos.nAnzahl - _oBestPos.GetDoubleOrDefault("fAnzahlGeliefert", -1)), "", 0, out kLSPosTemp);
+                // If "fAnzahlGeliefert" is missing, the default 0 yields 10.
+                StoredProcedures.Versand_spLieferscheinPosErstellen(null, oLieferschein.kLieferschein, _oBestPos.kBestellPos, Convert.ToDecimal(_oBestPos.nAnzahl - _oBestPos.GetDoubleOrDefault("fAnzahlGeliefert", 0)), "", 0, out kLSPosTemp);
             }
 
             return oLieferschein;
