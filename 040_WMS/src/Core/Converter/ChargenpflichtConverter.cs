@@ -16,8 +16,8 @@ namespace WMS.Core.Converter
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             string s = "";
-            // Throws on a null value, so the null check below never sees null.
-            var v = value.ToString();
+            // A null value gives a null string, which the check below skips.
+            var v = value != null ? value.ToString() : null;
             if (v != null)
             {
                 switch (v)
