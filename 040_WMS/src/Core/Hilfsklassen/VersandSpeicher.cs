@@ -198,7 +198,10 @@ namespace WMS.Core.Hilfsklassen
             Versand_Controller.erstelleVersand(this.oLieferschein, oVersandArt, 0.00, 0);
             // Raises the cached count instead of reloading. If the count was still 0 (not loaded),
             // the next read queries the database and counts the new parcel there.
-            _nAnzahlPakete++;
+            if (_nAnzahlPakete > 0)
+            {
+                _nAnzahlPakete++;
+            }
         }
 
         public void ClearVersandLog()
