@@ -183,9 +183,11 @@ namespace WMS.Login
                 // Only active warehouses are kept, and the pack station also drops WMS warehouses.
                 this.WarenlagerList = new ObservableCollection<cylatroWarenlager>(cylatroWarenlager.Where(lager => (activeApplication != Applikation.Packtisch || !lager.IstWMSLager) && lager.Aktiv));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 this.WarenlagerList = null;
+                this.LoginValidator.Error = "Die Warenlager konnten nicht geladen werden: " + ex.Message;
+                this.OnPropertyChanged(nameof(this.Error));
             }
         }
 
