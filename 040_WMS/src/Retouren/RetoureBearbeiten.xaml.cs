@@ -335,9 +335,9 @@ namespace WMS.Retouren
                         _retoure.AktuellerArtikel = oBestellungsartikel;
                     }
                 }
-                // Asked whenever the article was found in another order of the customer; Yes links
+                // Asked when the article was found only in another order of the customer; Yes links
                 // that order's article.
-                if (oAuftragsartikel != null)
+                if (oAuftragsartikel != null && oBestellungsartikel == null)
                 {
                     oMessageBox.InitControl(cylatroMessageControl.ControlMode.Frage, "Artikel in anderem Auftrag gefunden", "Der Artikel wurde für andere Aufträge des Kunden gefunden. Soll dieser Auftrag mit der Retoure verknüpft werden?", "OK", "Abbrechen", "", "", "", false, false, null);
                     if (this.fr.ShowDialog(oMessageBox, false, 300, true, ColorMode.Normal) == ModalUserControl.ModalDialogResult.Yes)
@@ -655,7 +655,13 @@ namespace WMS.Retouren
             {
                 var item = (ComboBoxItem) this.cbWarenlagerplatz.SelectedItem;
 
-                var oWarenlagerplatz = (cylatroWarenlagerplatz) item.ValueObject;
+                var oWarenlagerplatz = item != null ? (cylatroWarenlagerplatz) item.ValueObject : null;
+                if (oWarenlagerplatz == null)
+                {
+                    this.ShowMessage("Bitte wählen Sie einen Retourenplatz aus.", MessageType.Error, true);
+                    this.PushHistory("Bitte wählen Sie einen Retourenplatz aus.", zenreNo.Typ.Error);
+                    return;
+                }
                 _retoure.AktuellerArtikel.kWarenlagerPlatz = oWarenlagerplatz.kWarenLagerPlatz;
                 _retoure.AktuellerArtikel.Warenlagerplatz = oWarenlagerplatz.cName;
             }
@@ -973,7 +979,7 @@ namespace WMS.Retouren
             if (this.fr.ShowDialog(ersatzAnlieferung, false, 650, false, ColorMode.Normal) == ModalUserControl.ModalDialogResult.OK)
             {
                 this.ShowMessage("Es wurde ein Ersatzauftrag mit den ausgewählten Artikeln erzeugt.", MessageType.Success, true);
-                this.PushHistory("Es wurde ein Ersatzauftrag mit den ausgewählten Artikeln erzeugt.", zenreNo.Typ.Error);
+                this.PushHistory("Es wurde ein Ersatzauftrag mit den ausgewählten Artikeln erzeugt.", zenreNo.Typ.Info);
             }
         }
 
