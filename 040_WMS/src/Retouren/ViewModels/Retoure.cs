@@ -19,7 +19,7 @@ namespace WMS.Retouren.ViewModels
         private int _retourenId;
         private List<RetourenEtiketten> _pakete;
         private string _KorrekturBetragKommentar;
-        private int _VersandkostenErstatten;
+        private int? _VersandkostenErstatten;
         private decimal _KorrekturBetrag;
         private RetourenArtikel _aktuellerArtikel;
 
@@ -99,9 +99,8 @@ namespace WMS.Retouren.ViewModels
         }
         public int VersandkostenErstatten
         {
-            // The getter always reads the stored column; a value passed to the setter is kept but
-            // never returned.
-            get { return this.GetInt32OrDefault("nVersandkostenerstatten", 0); }
+            // Any value set, 0 included, takes precedence over the stored column.
+            get { return _VersandkostenErstatten ?? this.GetInt32OrDefault("nVersandkostenerstatten", 0); }
             set { _VersandkostenErstatten = value; }
         }
 
