@@ -35,6 +35,11 @@ namespace WMS.Views
         /// </summary>
         protected static string cCurrentStyle;
 
+        /// <summary>
+        /// Der aktuell geladene Theme-Typ.
+        /// </summary>
+        private static string cCurrentType;
+
         public Control InitialFocus { get; set; }
 
         /// <summary>
@@ -168,19 +173,20 @@ namespace WMS.Views
         /// <param name="cType"></param>
         public static void SetStyle(string cStyle, string cType = "Touch")
         {
-            // Returns early when the requested colour set is already active, so no dictionaries
-            // are swapped; the type dictionary is then not reloaded even if cType differs.
-            if (!string.IsNullOrEmpty(cCurrentStyle) && cCurrentStyle == cStyle)
+            // Returns early when the requested colour set and theme type are already active, so
+            // no dictionaries are swapped.
+            if (!string.IsNullOrEmpty(cCurrentStyle) && cCurrentStyle == cStyle && cCurrentType == cType)
             {
                 return;
             }
             cCurrentStyle = cStyle;
+            cCurrentType = cType;
 
             var DictionaryColor = new ResourceDictionary();
             var DictionaryThemetype = new ResourceDictionary();
 
-            // A missing theme file or fewer than two merged dictionaries is swallowed, but
-            // cCurrentStyle is already set, so a later call with the same name does nothing.
+            // A missing theme file or fewer than two merged dictionaries is swallowed, and the
+            // stored style is cleared, so a later call with the same name tries again.
             try
             {
                 DictionaryColor.Source = new Uri(string.Format("Theme/ColorSets/{0}.xaml", cStyle), UriKind.Relative);
@@ -197,6 +203,8 @@ namespace WMS.Views
             }
             catch (Exception)
             {
+                cCurrentStyle = null;
+                cCurrentType = null;
             }
         }
 
