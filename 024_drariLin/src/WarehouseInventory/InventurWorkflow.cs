@@ -355,9 +355,9 @@ namespace WarehouseInventory
 			}
 			// The location is reset to uncounted before its logs are written.
 			DB.executeCommandSQL(string.Format("UPDATE tWarenlagerPlatz SET nInvGezaehlt = 0  WHERE kWarenLagerPlatz = {0} AND kInventur = {1}", (object)this.GetWarehouseLocation().kWarenLagerPlatz, (object)this.kWmsInventur));
-			// If no valid entry is left, the location is logged as empty and the stock-take status
+			// With no entries at all, the location is logged as empty and the stock-take status
 			// is set to 30.
-			if (cylatroWmsinventurlogList.Count == 0)
+			if (cylatroWmsinventurlogList.Count == 0 && viewModel.lErrorArtikel.Count == 0)
 			{
 				this.FinishEmptyInventur();
 			}
