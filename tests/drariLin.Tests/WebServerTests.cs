@@ -215,6 +215,19 @@ namespace drariLin.Tests
         }
 
         [Test]
+        public void StocktakingKeepsTheBinsCountsWhenEveryEntryIsRejected()
+        {
+            FakeConnection db = Database((sql, p) => sql.StartsWith("SELECT * FROM tArtikel WHERE") ? FakeConnection.Row("kArtikel", 5, "cArtNr", "4711") : null);
+            string session = UserSession();
+            Get("/inventur/index?kWmsInventur=3&" + session);
+
+            string answer = Get("/inventur/multiartikel?lArtikel=[{\"kArtikel\":5,\"fMenge\":2,\"cMHD\":\"kein\"}]&" + session);
+
+            StringAssert.Contains("#201000006", answer);
+            Assert.That(db.Sent("DELETE FROM tWmsinventurlog"), Is.Empty);
+        }
+
+        [Test]
         public void ArticleImagesAreReadFromTheDatabaseOnlyForArticlesAsked()
         {
             StringAssert.StartsWith("HTTP/1.1 404", Get("/image/index"));
