@@ -190,5 +190,35 @@ namespace talteNor.Tests
                 Assert.That(grid.RowCount, Is.EqualTo(3));
             }
         }
+
+        private class EditGrid : cylatroDataGridView
+        {
+            public void Eingeben(int nZeile, string cWert)
+            {
+                OnCellValuePushed(new DataGridViewCellValueEventArgs(0, nZeile) { Value = cWert });
+            }
+        }
+
+        [Test]
+        public void AmazonGrid_ShowsAndEditsOnlyTheFilteredObjects()
+        {
+            var oA = new cylatroObject();
+            oA.addOrSetMember("cSKU", "SKU-1", SqlDbType.VarChar);
+            var oB = new cylatroObject();
+            oB.addOrSetMember("cSKU", "SKU-2", SqlDbType.VarChar);
+            using (var grid = new EditGrid())
+            using (var tbSuche = new cylatroTextBox { Text = "SKU-2" })
+            {
+                grid.setHeaderList(new List<cylatroListViewHeader> { new cylatroListViewHeader(1, 0, "SKU", "cSKU") });
+                grid.setFilters(new List<cylatroFilter> { new cylatroFilter("SKU", msDatabase.msFilterOperations.contains, "cSKU", tbSuche) });
+                grid.setDataObjectList(new List<cylatroObject> { oA, oB });
+                Assert.That(grid.RowCount, Is.EqualTo(2));
+
+                grid.Eingeben(0, "SKU-2b");
+
+                Assert.That(oB.getMember("cSKU").getWert(), Is.EqualTo("SKU-2b"));
+                Assert.That(oA.getMember("cSKU").getWert(), Is.EqualTo("SKU-1"));
+            }
+        }
     }
 }
