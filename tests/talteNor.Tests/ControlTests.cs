@@ -191,6 +191,24 @@ namespace talteNor.Tests
             }
         }
 
+        [Test]
+        public void TreeView_UncheckingTheLastCheckedChild_UnchecksTheParent()
+        {
+            using (var tree = new cylatroTreeView { CheckBoxes = true })
+            {
+                TreeNode oParent = tree.Nodes.Add("Alle");
+                TreeNode oKind = oParent.Nodes.Add("A");
+                oParent.Nodes.Add("B");
+
+                oKind.Checked = true;
+                Assert.That(oParent.StateImageIndex, Is.EqualTo(2));
+                oKind.Checked = false;
+
+                Assert.That(oParent.Checked, Is.False);
+                Assert.That(oParent.StateImageIndex, Is.EqualTo(0));
+            }
+        }
+
         private class EditGrid : cylatroDataGridView
         {
             public void Eingeben(int nZeile, string cWert)
