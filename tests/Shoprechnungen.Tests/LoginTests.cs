@@ -76,6 +76,23 @@ namespace Shoprechnungen.Tests
         }
 
         [Test]
+        public void Anmelden_listet_jeden_gespeicherten_Login_mit_offenem_Passwort()
+        {
+            Speichere("sa", "127.0.0.1,1");
+            Speichere("wawi", "127.0.0.1,2");
+            using (var form = new Login())
+            {
+                Testumgebung.Rufe(form, "LeereFelder");
+                var cbLogins = (System.Windows.Forms.ComboBox)Testumgebung.Wert(form, "comb_db_profiles");
+                Assert.That(cbLogins.Items.Count, Is.EqualTo(2));
+
+                cbLogins.SelectedIndex = 1;
+
+                Assert.That(((System.Windows.Forms.TextBox)Testumgebung.Wert(form, "txt_db_password")).Text, Is.EqualTo("geheim123"));
+            }
+        }
+
+        [Test]
         public void Anmelden_nimmt_den_gespeicherten_Login_zum_Server()
         {
             dblogin gespeichert = Speichere("sa", "127.0.0.1,1");
