@@ -301,7 +301,7 @@ namespace melveFen.Forms.Preiskalkulation
 			}
 			foreach (DataRow row in oAmazon.Rows)
 			{
-				string langShort = (string)row["cPlattform"];
+				string langShort = row["cPlattform"].ToString();
 				if (!langShort.Contains("Amazon"))
 				{
 					continue;
