@@ -154,6 +154,7 @@ namespace talteNor
             this.Name = "LvSelectColor";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Eigene Farben auswählen";
+            this.KeyPreview = true;
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LvSelectColor_KeyPress);
             this.ResumeLayout(false);
             this.PerformLayout();
