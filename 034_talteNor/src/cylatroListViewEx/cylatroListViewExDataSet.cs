@@ -374,7 +374,7 @@ namespace talteNor.cylatroListViewEx
                         else if (oControl is NumericUpDown)
                         {
                             NumericUpDown oNud = (NumericUpDown)oControl;
-                            args = oNud.Value.ToString();
+                            args = oNud.Value.ToString(CultureInfo.InvariantCulture);
                         }
                         else if (oControl is DateTimePicker)
                         {
