@@ -105,7 +105,7 @@ public sealed class OutboundQueue : IOutboundQueue, IDisposable
             // a read failure.
             return JsonConvert.DeserializeObject<OutboundQueueEntry>(json);
         }
-        catch (Exception ex)
+        catch (Exception ex) when (ex is not OperationCanceledException)
         {
             _logger.LogError(ex, "Failed to deserialize outbound queue entry from file: {File}", filePath);
             return null;
@@ -122,7 +122,7 @@ public sealed class OutboundQueue : IOutboundQueue, IDisposable
             var entry = await ReadEntryAsync(filePath, cancellationToken).ConfigureAwait(false);
             return entry;
         }
-        catch (Exception ex)
+        catch (Exception ex) when (ex is not OperationCanceledException)
         {
             _logger.LogError(ex, "Failed to read outbound queue entry from file: {File}", filePath);
             return null;
