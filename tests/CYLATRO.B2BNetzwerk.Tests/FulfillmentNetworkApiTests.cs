@@ -91,6 +91,15 @@ namespace CYLATRO.B2BNetzwerk.Tests
         }
 
         [Test]
+        public void SearchProduct_FindsASkuWithAPlusOrAnAmpersand()
+        {
+            var haendler = Api("M");
+            haendler.SendNewProducts(new[] { new ProductDto { Sku = "Set 2+1 & Co", FulfillmentProductKey = new FulfillmentProductKey(8, null) } });
+
+            Assert.That(haendler.SearchProduct("M", "Set 2+1 & Co", null, null, null, null, null).FulfillmentProducts, Has.Count.EqualTo(1));
+        }
+
+        [Test]
         public void InboundsLogsAndSupplierRemoval_AreAnswered_AnEmptyTokenIsRefused()
         {
             var haendler = Api("M");
