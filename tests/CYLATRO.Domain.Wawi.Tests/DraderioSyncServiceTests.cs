@@ -1,9 +1,13 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using CYLATRO.Domain.Wawi.Services.B2BNetzwerk;
 using CYLATRO.Web.B2BNetzwerk.DataContracts;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.FulfillmentResponse;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Keys;
 using NSubstitute;
 using NUnit.Framework;
 
@@ -53,6 +57,25 @@ namespace CYLATRO.Domain.Wawi.Tests
             Assert.That(response.Result, Is.EqualTo(CallResult.Failed));
             Assert.That(response.Proceed, Is.EqualTo(CallProceed.Stop));
             _fulfiller.Received(1).DeleteSupplier("L1");
+        }
+
+        [Test]
+        public void GetProducts_ComponentThatIsItselfAMaster_BringsItsOwnComponentsAlong()
+        {
+            ProductDto Produkt(string jfpid, params string[] komponenten) => new ProductDto
+            {
+                FulfillmentProductKey = new FulfillmentProductKey(0, jfpid),
+                IsPartMasterProduct = komponenten.Length > 0,
+                PartItems = komponenten.Select(k => new PartItemDto(k, 1)).ToList()
+            };
+            _api.GetFulfillmentProduct(Arg.Any<List<string>>()).Returns(call => new GetFulfillmentProductListResponse
+            {
+                FulfillmentProducts = call.Arg<List<string>>().Select(j => j == "M" ? Produkt("M", "K1") : j == "K1" ? Produkt("K1", "K2") : Produkt(j)).ToList()
+            });
+
+            var produkte = _service.GetProducts(new List<string> { "M" }, _api);
+
+            Assert.That(produkte.Select(p => p.FulfillmentProductKey.cJfpid), Is.EqualTo(new[] { "M", "K1", "K2" }));
         }
     }
 }
