@@ -116,6 +116,23 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
         }
 
         [Test]
+        public void WorkOrder_AnOrderAlreadyHere_TheOrdersAfterItAreStillCreated()
+        {
+            _connection.ExecuteScalar<int>(Arg.Is<string>(s => s.Contains("COUNT(*) FROM FulfillmentNetwork.tOutboundRef")), Arg.Is<object>(p => Hat(p, "cOutboundId", "O-ALT")), Arg.Any<int?>()).Returns(1);
+            _connection.ExecuteScalar<int?>(Arg.Is<string>(s => s.Contains("tFulfillereinstellungen")), Arg.Any<object>(), Arg.Any<int?>()).Returns(3);
+            _connection.ExecuteScalar<int>(Arg.Is<string>(s => s.Contains("INSERT INTO dbo.tBestellung")), Arg.Any<object>(), Arg.Any<int?>()).Returns(78);
+
+            var ergebnis = Verarbeite(TaskType.FulfillmentWorkOrder, new[]
+            {
+                new OutboundDto { OutboundId = "O-ALT", OutboundNumber = "O-1", Positions = new List<OutboundPosDto>() },
+                new OutboundDto { OutboundId = "O-NEU", OutboundNumber = "O-2", Positions = new List<OutboundPosDto>() }
+            });
+
+            Assert.That(ergebnis.Success, Is.True);
+            _workflow.Received(1).ExecuteWorkflowAuftragErstelltEvent(78);
+        }
+
+        [Test]
         public void MessageIsLogged_AnUnknownTaskTypeFails()
         {
             Assert.That(Verarbeite(TaskType.DraderioMessage, "Hallo").Success, Is.True);
