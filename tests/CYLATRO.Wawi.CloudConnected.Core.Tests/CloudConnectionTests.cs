@@ -49,6 +49,7 @@ public class CloudConnectionTests
     private HttpListener _wawiApi = null!;
     private string _wawiApiAddress = null!;
     private volatile bool _wawiApiUp = true;
+    private volatile bool _wawiApiRefuses;
     private FakeOAuthStore _oAuthStore = null!;
 
     [OneTimeSetUp]
@@ -99,6 +100,7 @@ public class CloudConnectionTests
     public void WawiApiUp()
     {
         _wawiApiUp = true;
+        _wawiApiRefuses = false;
     }
 
     [Test, Order(1)]
@@ -224,6 +226,24 @@ public class CloudConnectionTests
     }
 
     [Test]
+    public async Task WawiApiMonitor_AnApiThatStillRefusesARenewedToken_IsNotAvailable()
+    {
+        Load(v2: true);
+        var wawiApi = DiContainer.Instance.GetInstance<IApiServiceEndpointMonitorRegister>().GetAll().Single();
+        var oAuth = Substitute.For<IOAuth>();
+        IOAuthAuthorization token = new OAuthAuthorization("wawi-api-token", null, DateTime.UtcNow.AddHours(1));
+        oAuth.Authorization.Returns(token);
+        oAuth.RefreshTokenAsync(Arg.Any<CancellationToken>()).Returns(token);
+        _wawiApiRefuses = true;
+
+        using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(10));
+        var status = await wawiApi.CheckEndpointAsync(new Uri(_wawiApiAddress), oAuth, null!, timeout.Token);
+
+        Assert.That(status.State, Is.EqualTo(EndpointState.NotAvailable));
+        await oAuth.Received(1).RefreshTokenAsync(Arg.Any<CancellationToken>());
+    }
+
+    [Test]
     public async Task V2Migration_UpgradeDropsTheTokens_DowngradeRestoresClientCredentialsWithoutTokens()
     {
         await PairAsync();
@@ -292,7 +312,7 @@ public class CloudConnectionTests
         {
             var context = await _wawiApi.GetContextAsync();
             var body = Encoding.UTF8.GetBytes("Wawi API: " + context.Request.Url.AbsolutePath);
-            context.Response.StatusCode = _wawiApiUp ? 200 : 503;
+            context.Response.StatusCode = _wawiApiRefuses ? 401 : _wawiApiUp ? 200 : 503;
             context.Response.OutputStream.Write(body, 0, body.Length);
             context.Response.Close();
         }
