@@ -140,6 +140,22 @@ namespace CYLATRO.Wawi.Marketplace.Scx.UI.Tests
         }
 
         [Test]
+        public void Eintraege_ASessionFilterKeepsTheActiveMessageFilter()
+        {
+            var controller = Container().GetRequiredService<ITableListViewController<ScxLogbuchItemViewModel>>();
+            var dataService = Substitute.For<IScxLogbuchDataService<ScxLogbuchItemViewModel, ScxLogbuchSitzungItemViewModel>>();
+            var alle = new[] { Eintrag(1, "Fehler beim Abgleich", 3), Eintrag(2, "Abgleich fertig") };
+            dataService.GetLogbuchBySitzungFilter(Arg.Any<Expression<Func<ScxLogbuchSitzungEntity, bool>>>(), Arg.Any<Expression<Func<ScxLogbuchEntity, bool>>>())
+                .Returns(c => new ObservableCollection<ScxLogbuchItemViewModel>(alle.Where(e => c.Arg<Expression<Func<ScxLogbuchEntity, bool>>>()?.Compile()(new ScxLogbuchEntity { Id = e.Id, Message = e.Message }) ?? true)));
+            var vm = new ScxLogbuchEintraegeViewModel(controller, dataService, Substitute.For<IScxLogbuchExportService<ScxLogbuchItemViewModel>>());
+
+            vm.MessageSearchText = "fehler";
+            vm.UpdateSitzungFilter(s => s.Id > 0);
+
+            Assert.That(controller.DataSource.Select(e => e.Id), Is.EqualTo(new[] { 1 }));
+        }
+
+        [Test]
         public async Task SettingsDialog_LoadsAndSavesTheApiLoggingConfiguration()
         {
             var service = Substitute.For<IScxLogbuchLoggingConfigurationService>();
