@@ -811,6 +811,7 @@ namespace talteNor.cylatroListViewEx
                 cb.CheckedChanged -= cylatroCheckBox_CheckedChanged;
                 // Reduziert Ressourcenverbrauch
                 this.Controls.Remove(cb);
+                cb.Dispose();
             }
             ljtlCheckBoxes = new List<CheckBox>();
             dNotEditableRows.Clear();
