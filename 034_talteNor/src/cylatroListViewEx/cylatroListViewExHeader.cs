@@ -280,7 +280,7 @@ namespace talteNor.cylatroListViewEx
                         double dblTemp = 0;
                         foreach (String wert in zeile)
                         {
-                            if (wert.Contains(".") && !double.TryParse(wert, out dblTemp) && !cSQLGroupBy.Contains(wert))
+                            if (wert.Contains(".") && !double.TryParse(wert, out dblTemp) && !GroupByEnthaelt(cSQLGroupBy, wert))
                             {
                                 if (String.IsNullOrEmpty(cSQLGroupBy))
                                 {
