@@ -721,11 +721,11 @@ namespace JalteVan.LL
 
 		/// <summary>
 		/// When enabled, every variable the project uses but the engine does not define is added
-		/// with an empty value. The project file must exist.
+		/// with an empty value. A project file that does not exist yet is skipped.
 		/// </summary>
 		private void SetupVariables_FixMissing()
 		{
-			if (!FixMissingVariables) { return; }
+			if (!FixMissingVariables || !File.Exists(ProjectFile)) { return; }
 			var bContent_arr = File.ReadAllBytes(ProjectFile);
 			var aVars_arr = GetUsedVariables(bContent_arr);
 			foreach (string cUsedVariable in aVars_arr.Where(cUsedVariable => !_listLabelInstance.Variables.Contains(cUsedVariable))) {
