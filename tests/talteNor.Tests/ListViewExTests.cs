@@ -110,6 +110,27 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void ObjectList_DateFilterOrEmpty_KeepsTheLaterAndTheEmptyDates()
+        {
+            Func<string, string, cylatroObject> Geliefert = (cArtNr, dDatum) =>
+            {
+                var oArtikel = Artikel(cArtNr, "1");
+                oArtikel.addOrSetMember("dLieferdatum", dDatum, SqlDbType.DateTime);
+                return oArtikel;
+            };
+            using (var lv = Liste())
+            using (var dtp = new DateTimePicker { Value = new DateTime(2026, 12, 1) })
+            {
+                var oFilter = new cylatroListViewExFilter("Lieferdatum", "dLieferdatum", dtp);
+                oFilter.setOperation("45");
+                lv.addFilter(oFilter);
+                lv.setDataObjectList(new List<cylatroObject> { Geliefert("A1", "2026-11-20"), Geliefert("A2", "2026-12-24"), Geliefert("A3", "") });
+
+                Assert.That(Enumerable.Range(0, lv.VirtualListSize).Select(i => lv.GetObjectAt(i).get("cArtNr")), Is.EqualTo(new[] { "A2", "A3" }));
+            }
+        }
+
+        [Test]
         public void InPlaceEdit_WritesAValidNumberAndRejectsOneOutsideTheRule()
         {
             using (var oForm = new Form())
