@@ -147,6 +147,21 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void ValueCache_ValueEnteredBeforeTheListIsLoaded_StillListsTheStoredValues()
+        {
+            Datenbank((sql, p) => sql.Contains("AS cString") ? FakeConnection.Row("cString", "Gruen") : null);
+            using (var cb = new cylatroListViewExUserEingabeComboBox("tWertCacheDb", "cFarbe"))
+            {
+                cb.Text = "Rot";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cb, new object[] { new KeyEventArgs(Keys.Return) });
+
+                cb.LoadItems();
+
+                Assert.That(cb.Items, Is.EqualTo(new[] { "Gruen", "Rot" }));
+            }
+        }
+
+        [Test]
         public void SaveLayoutAtScope_WritesTheLayoutToTheDatabase()
         {
             var oFake = Datenbank((sql, p) => null);
