@@ -105,6 +105,17 @@ namespace JalteVan.Tests
             Assert.That(engine._listLabelInstance.Variables.Cast<evrilix.ListLabel22.Variable>().Count(), Is.EqualTo(4 + erwartet.Length));
         }
 
+        /// <summary>A new project: the designer opens on a project file that does not exist yet, also with FixMissingVariables.</summary>
+        [Test]
+        public void Design_OfANewProject_OpensWithFixMissingVariables()
+        {
+            var engine = Engine();
+            engine.ProjectFile = Path.Combine(ordner, "Neu.lst");
+            engine.FixMissingVariables = true;
+
+            Assert.That(engine.Design(), Is.False);
+        }
+
         /// <summary>jSet keeps a value for the print under its key (any case), jGet reads it back or its default.</summary>
         [Test]
         public void DesignerFunctions_JSetKeepsAValue_ThatJGetReadsBack_ElseItsDefault()
