@@ -192,10 +192,10 @@ SELECT Attribut.kAttribut
 FROM dbo.tAttribut AS Attribut
 JOIN dbo.tAttributSprache AS AttributSprache ON AttributSprache.kAttribut = Attribut.kAttribut
 JOIN dbo.tFeldTyp AS FeldTyp ON FeldTyp.kFeldTyp = Attribut.kFeldTyp
-LEFT JOIN Firma.tFirmaEigenesFeld AS FirmaEigenesFeld ON FirmaEigenesFeld.kAttribut = Attribut.kAttribut AND AttributSprache.kSprache = 0
+LEFT JOIN Firma.tFirmaEigenesFeld AS FirmaEigenesFeld ON FirmaEigenesFeld.kAttribut = Attribut.kAttribut AND AttributSprache.kSprache = 0 AND FirmaEigenesFeld.kFirma = @kFirma
 LEFT JOIN dbo.tFirma ON tFirma.kFirma = FirmaEigenesFeld.kFirma
 WHERE Attribut.nIstStandard = 0 AND Attribut.nBezugstyp = 5 AND Attribut.nIstFreifeld = 1
-AND FirmaEigenesFeld.kFirma = @kFirma--(FirmaEigenesFeld.kFirma = @kFirma OR FirmaEigenesFeld.kFirma IS NULL)
+AND AttributSprache.kSprache = 0
 ) AS AlleAttributeMitWerten";
         public FirmaEigeneFelderMapList(int pk) : base(pk)
         {
@@ -210,7 +210,7 @@ AND FirmaEigenesFeld.kFirma = @kFirma--(FirmaEigenesFeld.kFirma = @kFirma OR Fir
 
         /// <summary>
         /// kFirma 0 selects the general query, which covers all field definitions. Any other key
-        /// selects the query restricted to that company's stored values.
+        /// selects the query with that company's values, left empty where none is stored.
         /// </summary>
         public override void FindAll(int kFirma)
         {
