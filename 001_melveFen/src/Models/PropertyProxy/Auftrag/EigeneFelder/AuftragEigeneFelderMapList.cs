@@ -199,9 +199,8 @@ AlleAttributeMitWerten AS
 
         /// <summary>
         /// With kAuftrag 0, the full field list is loaded, where every field appears even without a
-        /// stored value. Any other order uses the stricter query, which returns only fields that
-        /// already have a row for that order. A new order therefore gets every field, while an
-        /// existing one lists only fields it has stored.
+        /// stored value. Any other order uses the per-order query, which returns every field with
+        /// that order's values, left empty where none is stored.
         /// </summary>
         public override void FindAll(int kAuftrag)
         {
@@ -242,8 +241,8 @@ AlleAttributeMitWerten AS
 
         /// <summary>
         /// Inner joins on tAttributSprache and tFeldTyp drop fields that have no name row or no
-        /// field type. The WHERE on AuftragEigenesFeld.kAuftrag turns the left join into a filter,
-        /// so fields without a stored value are missing from the result. The "OrFallback" columns
+        /// field type. The filter on AuftragEigenesFeld.kAuftrag sits in the left join, so fields
+        /// without a stored value remain with empty values. The "OrFallback" columns
         /// repeat the raw values to fit the same shape as Sql, so the mapper reads both alike.
         /// Decimals are written with ',' as separator, for example 12.5 becomes "12,5".
         /// </summary>
@@ -272,11 +271,11 @@ SELECT Attribut.kAttribut
 FROM dbo.tAttribut AS Attribut
 JOIN dbo.tAttributSprache AS AttributSprache ON AttributSprache.kAttribut = Attribut.kAttribut
 JOIN dbo.tFeldTyp AS FeldTyp ON FeldTyp.kFeldTyp = Attribut.kFeldTyp
-LEFT JOIN Verkauf.tAuftragAttribut AS AuftragEigenesFeld ON AuftragEigenesFeld.kAttribut = Attribut.kAttribut AND AttributSprache.kSprache = 0
+LEFT JOIN Verkauf.tAuftragAttribut AS AuftragEigenesFeld ON AuftragEigenesFeld.kAttribut = Attribut.kAttribut AND AttributSprache.kSprache = 0 AND AuftragEigenesFeld.kAuftrag = @kAuftrag
 LEFT JOIN Verkauf.tAuftragAttributSprache AS AuftragEigenesFeldSprache ON AuftragEigenesFeld.kAuftragAttribut = AuftragEigenesFeldSprache.kAuftragAttribut AND AuftragEigenesFeldSprache.kSprache = 0
 LEFT JOIN Verkauf.tAuftrag ON tAuftrag.kAuftrag = AuftragEigenesFeld.kAuftrag
 WHERE Attribut.nIstStandard = 0 AND Attribut.nBezugstyp = 4 AND Attribut.nIstFreifeld = 1
-AND AuftragEigenesFeld.kAuftrag = @kAuftrag--(AuftragEigenesFeld.kAuftrag = @kAuftrag OR AuftragEigenesFeld.kAuftrag IS NULL)
+AND AttributSprache.kSprache = 0
 ) AS AlleAttributeMitWerten";
 
         /// <summary>
