@@ -61,7 +61,7 @@ namespace melveFen.Models.PropertyProxy.Firma.EigeneFelder
                         break;
                     case FeldTyp.Dezimal:
                     case FeldTyp.Dezimal2: 
-                        property = new NamedPropertyInfo(typeof(decimal), Id.ToString(CultureInfo.InvariantCulture), propertyName, "");
+                        property = new NamedPropertyInfo(typeof(double), Id.ToString(CultureInfo.InvariantCulture), propertyName, "");
                         break;
                     case FeldTyp.Varchar:
                     case FeldTyp.Text:
