@@ -58,7 +58,7 @@ namespace melveFen.Models.PropertyProxy.Auftrag.EigeneFelder
         /// <summary>
         /// The CLR type is chosen by kFeldTyp, but GetValue picks by nDatenTyp. Both must agree, or
         /// the declared type and the returned value differ. DECIMAL and EURO are both declared as
-        /// decimal, and any unknown field type falls back to string.
+        /// double, the type of fWertDecimal, and any unknown field type falls back to string.
         /// </summary>
         public NamedPropertyInfo NamedPropertyInfo
         {
@@ -84,7 +84,7 @@ namespace melveFen.Models.PropertyProxy.Auftrag.EigeneFelder
                         break;
                     case FeldTyp.DECIMAL:
                     case FeldTyp.EURO:
-                        result = new NamedPropertyInfo( typeof( decimal ) , this.Id.ToString(),
+                        result = new NamedPropertyInfo( typeof( double ) , this.Id.ToString(),
                                                        this.PropertyName, "",
                                                        VisibleAttributeModes.DEFAULT, "", "");
                         break;
@@ -198,7 +198,7 @@ namespace melveFen.Models.PropertyProxy.Auftrag.EigeneFelder
                 case FeldTyp.EURO:
                     double parsedDoubleValue = 0;
 
-                    // A double is parsed even though the declared type is decimal. Values beyond
+                    // A double is parsed, the type the field is declared with. Values beyond
                     // double precision are rounded.
                     if (Double.TryParse(value.ToString(), out parsedDoubleValue))
                     {
