@@ -60,6 +60,16 @@ namespace CYLATRO.Framework.Core.Tools.Linq.Tests
         }
 
         [Test]
+        public void AddOrUpdate_NewValue_IsAdded_AndAZeroInTheListStays()
+        {
+            var list = new List<int> { 0, 5 };
+
+            list.AddOrUpdate(7);
+
+            Assert.That(list, Is.EqualTo(new[] { 0, 5, 7 }));
+        }
+
+        [Test]
         public void Swap_AbsentValue_ThrowsAndLeavesListUnchanged()
         {
             var list = new List<string> { "a", "b", "c" };
