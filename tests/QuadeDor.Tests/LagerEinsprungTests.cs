@@ -249,6 +249,42 @@ namespace QuadeDor.Tests
                 Is.EqualTo(new[] { new object[] { 20, 4.0 }, new object[] { 30, 3.0 } }));
         }
 
+        [Test, Timeout(30000)]
+        public void WarenLagerBestandVermindern_WithNegativeStockAllowed_SkipsANegativeWarehouse_AndBooksTheRestOnTheLast()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM vLagerbestandProLager"))
+                {
+                    var table = FakeConnection.Row("kWarenlager", 2, "fBestand", -1.0);
+                    table.Rows.Add(3, 4.0);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cLagerKleinerNull", "Y");
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
+                {
+                    int kWarenLager = p.Values.OfType<int>().Single();
+                    return FakeConnection.Row("kWarenLager", kWarenLager, "kWarenLagerPlatzOhneLagerVerwaltung", kWarenLager * 10);
+                }
+                if (sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang"))
+                {
+                    int kWarenLagerPlatz = (int)p["@kWarenLagerPlatz"];
+                    return FakeConnection.Row("kWarenLagerEingang", 100 + kWarenLagerPlatz, "kArtikel", 5, "kWarenLagerPlatz", kWarenLagerPlatz, "fAnzahlAktuell", 10.0);
+                }
+                if (sql.StartsWith("UPDATE tWarenLagerEingang"))
+                    return FakeConnection.Row("kWarenLagerAusgang", 500);
+                return null;
+            });
+
+            int result = new CQuadeDor().CYLATRO_WarenLagerBestandVermindern("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5, 7.0, out double gebucht, 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(gebucht, Is.EqualTo(7.0));
+            Assert.That(fake.Sent("UPDATE tWarenLagerEingang").Select(a => new[] { a["@kWarenLagerPlatz"], a["@fAnzahl"] }),
+                Is.EqualTo(new[] { new object[] { 30, 4.0 }, new object[] { 30, 3.0 } }));
+        }
+
         [Test]
         public void RetourenStatusEinstellungen_ShowsTheTopLevelStatusesInTheirOrder()
         {
