@@ -46,5 +46,14 @@ namespace melveFen.Tests
             oProxy.Value = "Unbekannt";
             Assert.AreEqual("Unbekannt", oProxy.DisplayName);
         }
+
+        [Test]
+        public void EnumDisplayNameProxy_WithTheDefaultValue_ShowsTheDefaultMember()
+        {
+            var oProxy = new EnumDisplayNameProxy<System.DayOfWeek>();
+
+            Assert.AreEqual("Sunday", oProxy.Value);
+            Assert.AreEqual("Sunday", oProxy.DisplayName);
+        }
     }
 }
