@@ -75,9 +75,8 @@ namespace WMS.Controls
 				// divides its own quantity.
 				foreach (var oBestellPosKind in lBestellungsItemList.Where(o => o.kStueckliste == oBestellPosVater.kStueckliste && o.eTyp != BestellungItem.eFreiPosTyp.StücklistenVater))
 				{
-					// The parent quantity is cut to int. A parent quantity below 1 becomes 0, so
-					// the share divides by zero and gives Infinity or NaN, not an exception.
-					oBestellPosKind.BerechneStuecklistenAnteile((int)oBestellPosVater.fAnzahl);
+					// The share divides by the parent quantity as ordered, a fraction included.
+					oBestellPosKind.BerechneStuecklistenAnteile(oBestellPosVater.fAnzahl);
 				}
 			}
 
@@ -166,7 +165,7 @@ namespace WMS.Controls
 				{
 					foreach (var oBestellPosKind in lBestellungsItemList.Where(o => o.kStueckliste == position.kStueckliste && o.eTyp != BestellungItem.eFreiPosTyp.StücklistenVater))
 					{
-						oBestellPosKind.fIstAnzahl += oBestellPosKind.fAnzahl / position.fAnzahl * fAnzahl;
+						oBestellPosKind.AddStuecklistenAnteil(fAnzahl);
 					}
 				}
 			}
@@ -207,7 +206,7 @@ namespace WMS.Controls
 				{
 					foreach (var oBestellPosKind in lBestellungsItemList.Where(o => o.kStueckliste == position.kStueckliste && o.eTyp != BestellungItem.eFreiPosTyp.StücklistenVater))
 					{
-						oBestellPosKind.fIstAnzahl -= oBestellPosKind.fAnzahl / position.fAnzahl * fAnzahl;
+						oBestellPosKind.SubstractStuecklistenAnteil(fAnzahl);
 					}
 				}
 			}
@@ -546,21 +545,21 @@ namespace WMS.Controls
 			/// Berechnung des prozentual der Artikelanteile für Stücklisten
 			/// </summary>
 			/// <param name="fMengeVater"></param>
-			public void BerechneStuecklistenAnteile(int fMengeVater)
+			public void BerechneStuecklistenAnteile(double fMengeVater)
 			{
 				// The per-child share is the child quantity per one parent unit. For example, 6 /
 				// 2 = 3.
 				this._fAnzahlProStueckliste = _fAnzahl/fMengeVater;  
 			}
 
-			public void AddStuecklistenAnteil()
+			public void AddStuecklistenAnteil(double fMengeVater)
 			{
-				fIstAnzahl += _fAnzahlProStueckliste;
+				fIstAnzahl += _fAnzahlProStueckliste * fMengeVater;
 			}
 
-			public void SubstractStuecklistenAnteil()
+			public void SubstractStuecklistenAnteil(double fMengeVater)
 			{
-				fIstAnzahl -= _fAnzahlProStueckliste;
+				fIstAnzahl -= _fAnzahlProStueckliste * fMengeVater;
 			}
 
 			public cylatroRmretoureaustauschartikel CreateAustauschartikel()

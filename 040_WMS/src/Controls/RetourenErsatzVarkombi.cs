@@ -70,7 +70,7 @@ namespace WMS.Controls
             {
                 foreach (var oBesPo in lBestellungsItemList.Where(o => o.kStueckliste == oBestellPosVater.kStueckliste && (o.eTyp != RetourenErsatz.BestellungItem.eFreiPosTyp.StücklistenVater)))
                 {
-                    oBesPo.BerechneStuecklistenAnteile((int)oBestellPosVater.fAnzahl);
+                    oBesPo.BerechneStuecklistenAnteile(oBestellPosVater.fAnzahl);
                 }
             }
 
