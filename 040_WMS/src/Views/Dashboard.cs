@@ -214,6 +214,7 @@ namespace WMS.Views
                     // writes to the chart.
                     Task<List<KeyValuePair<string, int>>>.Factory.StartNew(() => getBoxenStatus()).ContinueWith(bs =>
                     {
+                        if (bs.Exception != null) return;
                         PieChartBoxen.setCharts(bs.Result, 5);
                     }, context);
                 }
@@ -222,6 +223,7 @@ namespace WMS.Views
                     // Location statuses are used when neither box process is active.
                     Task<List<KeyValuePair<string, int>>>.Factory.StartNew(() => getPlatzStatus()).ContinueWith(bs =>
                     {
+                        if (bs.Exception != null) return;
                         PieChartBoxen.setCharts(bs.Result, 5);
                     }, context);
                 }
@@ -235,6 +237,7 @@ namespace WMS.Views
             {
                 Task<List<KeyValuePair<String, int>>[]>.Factory.StartNew(() => loadTodaysBestellMengen()).ContinueWith(bs =>
                 {
+                    if (bs.Exception != null) return;
                     // 203000524 labels the order series and 203000525 the quantity series, the
                     // same text IDs the line chart uses for orders and parcels.
                     Picklisten.setCharts(bs.Result[0], bs.Result[1], GlobalWMS.Instance.getFehlertext(203000524), GlobalWMS.Instance.getFehlertext(203000525));
