@@ -710,10 +710,14 @@ namespace WMS.Views.Einstellungen
             {
                 string nSelectedWePlatz = ((ComboBoxItem)cbWePlatz.SelectedItem).Value;
                 int nResultWePlatz = 0;
-                // Only a value that parses as an int replaces the stored goods-in bin.
+                // A value that parses as an int replaces the stored goods-in bin; the empty entry clears it.
                 if (int.TryParse(nSelectedWePlatz, out nResultWePlatz))
                 {
                     GlobalWMS.Instance.ArbeitsplatzInfos.LocalWePlatz = nResultWePlatz;
+                }
+                else if (nSelectedWePlatz.Length == 0)
+                {
+                    GlobalWMS.Instance.ArbeitsplatzInfos.LocalWePlatz = 0;
                 }
             }
 
@@ -727,7 +731,11 @@ namespace WMS.Views.Einstellungen
                 }
             }
 
-            SaveShortKeys();
+            // The shortcut combo boxes are filled only for WMS (fillShortcutList).
+            if (GlobalWMS.Instance.AktivApplication == cyteVo.Applikation.WMS)
+            {
+                SaveShortKeys();
+            }
 
             // Persists only after every field above has been copied into the settings object.
             GlobalWMS.Instance.ArbeitsplatzInfos.speicherInRegistryOrFile();
@@ -831,10 +839,17 @@ namespace WMS.Views.Einstellungen
         /// </summary>
         private bool CheckIfBoxenbereicheValid()
         {
+            int nZahl;
             if ((tbBoxenBereichBoxBis.Text.Trim().Length > 0 && tbBoxenBereichBoxVon.Text.Trim().Length == 0) ||
                 (tbBoxenBereichBoxBis.Text.Trim().Length == 0 && tbBoxenBereichBoxVon.Text.Trim().Length > 0))
             {
                 this.ShowMessage("'Von Box' und 'Bis Box' müßen beide gefüllt oder leer sein.", MessageType.Error);
+                return true;
+            }
+            else if (tbBoxenBereichBoxBis.Text.Trim().Length > 0 &&
+                (!int.TryParse(tbBoxenBereichBoxBis.Text.Trim(), out nZahl) || !int.TryParse(tbBoxenBereichBoxVon.Text.Trim(), out nZahl)))
+            {
+                this.ShowMessage("'Von Box' und 'Bis Box' müßen Zahlen sein.", MessageType.Error);
                 return true;
             }
             else if (tbBoxenBereichBoxBis.Text.Trim().Length > 0 &&
