@@ -28,6 +28,8 @@ namespace WMS.Views.Einstellungen
 
         private readonly ObservableCollection<VersandVerwaltungImportViewModel> _versandGruppen;
 
+        private VersandVerwaltungImportViewModel _platzhalter;
+
         #endregion
 
         #region Constructors and Destructors
@@ -62,8 +64,8 @@ namespace WMS.Views.Einstellungen
         {
             get
             {
-                // No group assigned shows the attention icon; any group, even the placeholder set
-                // in BeforeEdit, shows the accepted icon.
+                // No group assigned shows the attention icon; any assigned group shows the
+                // accepted icon.
                 return VersandGruppe == null
                     ? ImageToByte(Resources.task_attention)
                     : ImageToByte(Resources.task_accepted);
@@ -84,7 +86,7 @@ namespace WMS.Views.Einstellungen
         {
             get
             {
-                return VersandGruppe;
+                return VersandGruppe ?? _platzhalter;
             }
             set
             {
@@ -109,8 +111,8 @@ namespace WMS.Views.Einstellungen
                 // them.
                 if(VersandGruppe == null)
                 {
-                    // From here on the row counts as assigned and its icon switches to accepted.
-                    VersandGruppe = new VersandVerwaltungImportViewModel(new WMS.Core.Controller.VersandDaten{Name = "Bitte wählen"});
+                    // The placeholder is only displayed; the row stays unassigned until a group is chosen.
+                    _platzhalter = new VersandVerwaltungImportViewModel(new WMS.Core.Controller.VersandDaten{Name = "Bitte wählen"});
                 }
                 args.EditMode = new RestrictedValuesEditMode(filteredValues);
             }
