@@ -163,10 +163,10 @@ namespace WMS.Views.Einstellungen
             VersandVerwaltungImportViewModels.ToList().ForEach(m => m.RequestDelete += GroupViewModelOnRequestDelete);
             VersandVerwaltungImportViewModels.ToList()
                 .ForEach(m => m.PropertyChanged += GroupViewModelOnPropertyChanged);
-            // The counter restarts from the group count, so a name produced by RepairData may be
-            // issued again by CreateNewGroup. With three groups, the next new group is "Neue
-            // Gruppe 4".
-            _groupCounter = VersandVerwaltungImportViewModels.Count();
+            // The counter continues from the group count or from the last number used by
+            // RepairData, whichever is higher. With three groups and no repair, the next new
+            // group is "Neue Gruppe 4".
+            _groupCounter = Math.Max(_groupCounter, VersandVerwaltungImportViewModels.Count());
         }
 
         private void RepairData(List<VersandDaten> versandDaten)
