@@ -703,9 +703,13 @@ namespace WMS.Views.Intern
             if (this.tbArtikelArtikelGewicht.Text.Trim().Length > 0)
             {
                 // The text is parsed with the current culture, the same as the ToString that
-                // filled the box. An entry that cannot be parsed leaves fTmp at 0, which is then
-                // saved.
-                double.TryParse(this.tbArtikelArtikelGewicht.Text.Trim(), out fTmp);
+                // filled the box. An entry that cannot be parsed stops the save with a message.
+                if (!double.TryParse(this.tbArtikelArtikelGewicht.Text.Trim(), out fTmp))
+                {
+                    ShowMessage("Bitte ein gültiges Artikelgewicht eingeben.", MessageType.Error);
+
+                    return;
+                }
                 oArtikel.fArtGewicht = fTmp;
             }
             else
@@ -716,7 +720,12 @@ namespace WMS.Views.Intern
             double fTmpVers;
             if (this.tbArtikelVersandGewicht.Text.Trim().Length > 0)
             {
-                double.TryParse(this.tbArtikelVersandGewicht.Text.Trim(), out fTmpVers);
+                if (!double.TryParse(this.tbArtikelVersandGewicht.Text.Trim(), out fTmpVers))
+                {
+                    ShowMessage("Bitte ein gültiges Versandgewicht eingeben.", MessageType.Error);
+
+                    return;
+                }
                 oArtikel.fGewicht = fTmpVers;
             }
             else
@@ -785,6 +794,33 @@ namespace WMS.Views.Intern
                 }
             }
 
+            if (string.IsNullOrEmpty(this.tbVorgabePlatz.Text.Trim()))
+            {
+                this.kVorgabeplatz = 0;
+            }
+            // A typed name always overrides a key taken from the bin picker. The name is looked up
+            // only within the current warehouse, and FirstOrEmpty gives key 0 when nothing
+            // matches. It is looked up before anything is saved, so a name that is not found
+            // stores nothing.
+            if (!string.IsNullOrEmpty(this.tbVorgabePlatz.Text.Trim()))
+            {
+                int vp = cylatroWarenlagerplatzList.FindByName(this.tbVorgabePlatz.Text.Trim()).Where(
+                    t => t.kWarenLager == GlobalWMS.Instance.cylatroWarenlager.kWarenLager).FirstOrEmpty().kWarenLagerPlatz;
+
+                if (vp > 0)
+                {
+                    this.kVorgabeplatz = vp;
+                }
+                else
+                {
+                    ShowMessage(
+                        "Vorgabeplatz im Warenlager nicht gefunden.",
+                        MessageType.Error);
+
+                    return;
+                }
+            }
+
             // The article must be saved first, because the description and warehouse options below
             // need its kArtikel.
             oArtikel.Save();
@@ -819,34 +855,6 @@ namespace WMS.Views.Intern
                 oArtOptions.kWarenlager = GlobalWMS.Instance.cylatroWarenlager.kWarenLager;
             }
 
-            if (string.IsNullOrEmpty(this.tbVorgabePlatz.Text.Trim()))
-            {
-                this.kVorgabeplatz = 0;
-            }
-            // A typed name always overrides a key taken from the bin picker. The name is looked up
-            // only within the current warehouse, and FirstOrEmpty gives key 0 when nothing
-            // matches.
-            if (!string.IsNullOrEmpty(this.tbVorgabePlatz.Text.Trim()))
-            {
-                int vp = cylatroWarenlagerplatzList.FindByName(this.tbVorgabePlatz.Text.Trim()).Where(
-                    t => t.kWarenLager == GlobalWMS.Instance.cylatroWarenlager.kWarenLager).FirstOrEmpty().kWarenLagerPlatz;
-
-                if (vp > 0)
-                {
-                    this.kVorgabeplatz = vp;
-                }
-                else
-                {
-                    // The article and its description were saved above, so they stay in the
-                    // database when this returns with the error.
-                    cyteVo.cyteVo.NotifyReceiver(oArtikel, 2, NotifyArguments.Update);
-                    ShowMessage(
-                        "Vorgabeplatz im Warenlager nicht gefunden.",
-                        MessageType.Error);
-
-                    return;
-                }
-            }
             oArtOptions.kWarenLagerPlatz = kVorgabeplatz;
 
             int iBereichId = 0;
