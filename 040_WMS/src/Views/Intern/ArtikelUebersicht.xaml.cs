@@ -68,6 +68,8 @@ namespace WMS.Views.Intern
             this.OCArtikelPos = new System.Collections.ObjectModel.ObservableCollection<cylatroWarenlagereingang>();
             bAktualisiere = false;
             InitializeComponent();
+            lvArtikel.ConfigurationElementId = 344;
+            lvArtikelPos.ConfigurationElementId = 345;
             if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nChargen != 1)
             {
                 lvArtikelPos.HideHeader("cChargenNr");
