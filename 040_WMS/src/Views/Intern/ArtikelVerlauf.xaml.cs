@@ -87,6 +87,12 @@ namespace WMS.Views.Intern
 
         private void loadVerlauf(int kArtikel = 0)
         {
+            // Another article typed over the one the view was opened for filters by the text.
+            if (oArtikel.kArtikel > 0 && this.tbArtikel.Text.Trim() != oArtikel.cArtNr.Trim())
+            {
+                oArtikel = new jallaZa();
+                kArtikel = 0;
+            }
             if (kArtikel > 0
                 || !String.IsNullOrWhiteSpace(this.tbArtikel.Text.Trim())
                 || !String.IsNullOrWhiteSpace(this.tbStartplatz.Text.Trim())
@@ -150,12 +156,12 @@ JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel A
                 if (!String.IsNullOrEmpty(this.tbStartplatz.Text.Trim()))
                 {
                     cTmpSql += string.Format(" and t1.cname  like '{0}%' ", EscapeSql(this.tbStartplatz.Text.Trim()));
-                    cTmpHistorieSql += string.Format(" and tWarenlagerplatz.cname  like '{0}%' ", EscapeSql(this.tbStartplatz.Text.Trim()));
+                    cTmpHistorieSql += string.Format(" and history.kBuchungsart not in (10,32,110) and tWarenlagerplatz.cname  like '{0}%' ", EscapeSql(this.tbStartplatz.Text.Trim()));
                 }
                 if (!String.IsNullOrEmpty(this.tbZielplatz.Text.Trim()))
                 {
                     cTmpSql += string.Format(" and t2.cname  like '{0}%' ", EscapeSql(this.tbZielplatz.Text.Trim()));
-                    cTmpHistorieSql += string.Format(" and tWarenlagerplatz.cname  like '{0}%' ", EscapeSql(this.tbZielplatz.Text.Trim()));
+                    cTmpHistorieSql += string.Format(" and history.kBuchungsart in (10,32,110) and tWarenlagerplatz.cname  like '{0}%' ", EscapeSql(this.tbZielplatz.Text.Trim()));
                 }
                 if (kArtikel == 0
                     && !String.IsNullOrWhiteSpace(this.tbArtikel.Text.Trim()))
