@@ -170,7 +170,7 @@ namespace WMS.Views.Intern
                                             JOIN dbo.tWarenLagerOptionen ON tWarenLagerOptionen.kWarenlager = {GlobalWMS.Instance.cylatroWarenlager.kWarenLager} 
                                             LEFT JOIN tArtikel on (tArtikel.kArtikel = tBestellpos.tArtikel_kArtikel)
                                             JOIN tSpracheUsed ON 1=1 AND tSpracheUsed.nStandard = 1
-                                            JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel AND tArtikelBeschreibung.kSprache = tSpracheUsed.kSprache AND tArtikelBeschreibung.kPlattform = 1
+                                            LEFT JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel AND tArtikelBeschreibung.kSprache = tSpracheUsed.kSprache AND tArtikelBeschreibung.kPlattform = 1
                                             LEFT JOIN (select sum(fAnzahl) fAnzahl, kBestellPos from tlieferscheinpos group by kBestellPos) as t2 on t2.kBestellPos = tBestellpos.kBestellpos
                                             LEFT JOIN (select sum(isNull(fAnzahl,0)) fAnzahl,kBestellPos from tpicklistepos 
                                                                                                   where tPicklistePos.nStatus < {40} group by kBestellPos ) as t3 on  t3.kBestellPos = tBestellpos.kBestellpos
