@@ -32,13 +32,13 @@ namespace WMS.Views.Intern
             // with rolling picking use both 4 and 6.
             nPlatztypen[0] = 6;
             nPlatztypen[1] = 0;
-            if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1)
-                nPlatztypen[0] = 4;
-            else if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1 && GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzessmitRoKo == 1)
+            if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1 && GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzessmitRoKo == 1)
             {
                 nPlatztypen[0] = 4;
                 nPlatztypen[1] = 6;
             }
+            else if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1)
+                nPlatztypen[0] = 4;
 
             List<ComboBoxItem> items = new List<ComboBoxItem>();
             List<ComboBoxItem> neuanlage = new List<ComboBoxItem>();
