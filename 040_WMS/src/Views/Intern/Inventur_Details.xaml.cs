@@ -414,8 +414,8 @@ namespace WMS.Views.Intern
                                             GROUP BY tWarenlagerPlatz.kWarenlagerPlatz,tWarenlagereingang.kArtikel,tWarenlagereingang.cChargenNr,tWarenlagereingang.dMHD,tWarenlagerPlatz.kWmsInventur", DB.kAngemeldeterBenutzer, oWmsinventur.kWmsInventur);
             DB.executeCommandSQL(sSQL);
 
-            oWmsinventur.Save();
             nIsStatus = 70;
+            oWmsinventur.Save();
             oMain.PushHistory(GlobalWMS.Instance.getFehlertext(203000032), zenreNoBase.Typ.CYLATRO_AKTIONEN, true); //Bestand angepasst und Inventur auf "Komissioniert" gesetzt
         }
         private void btBuchen_Click(object sender, RoutedEventArgs e)
@@ -458,7 +458,7 @@ namespace WMS.Views.Intern
                  {
                      // The third step runs off the UI thread, so every UI change goes through
                      // Dispatcher.Invoke.
-                     if (nRet != 0)
+                     if (nRet != 0 || f.IsFaulted)
                      {
                          this.Dispatcher.Invoke(() =>
                          {
@@ -520,6 +520,7 @@ namespace WMS.Views.Intern
                             {
                                 double fMenge;
                                 cylatroLocalizer.TryParseDouble(tbMengePlus.Text.Trim(), out fMenge);
+                                fMenge = Math.Min(fMenge, oInvArtikel.GetDoubleOrDefault("fAnzahl", -1));
                                 cylatroWmsinventurlog.UpdateAnzahl(oInvArtikel.GetInt32OrDefault("kWmsInventurlog", -1),
                                                                                               oInvArtikel.GetDoubleOrDefault("fAnzahl", -1) - fMenge,
                                                                                               oInvArtikel.GetDoubleOrDefault("fDifferenz", -1) - fMenge);
@@ -658,7 +659,7 @@ namespace WMS.Views.Intern
         private void btOnePosErstellen_Click(object sender, RoutedEventArgs e)
         {
             cylatroWarenlagerplatz oSelItem = (cylatroWarenlagerplatz)lvInvPlaetze.SelectedItem;
-            if (oSelItem.kWarenLagerPlatz > 0)
+            if (oSelItem != null && oSelItem.kWarenLagerPlatz > 0)
             {
                 Inventur_Details_NeuPos oInv_Details_NeuPos = new Inventur_Details_NeuPos(oMain, oWmsinventur.kWmsInventur, oSelItem.kWarenLagerPlatz);
                 oMain.ShowDialog(oInv_Details_NeuPos, true, 800, false);
