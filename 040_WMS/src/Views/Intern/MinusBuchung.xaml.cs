@@ -256,7 +256,7 @@ namespace WMS.Views.Intern
             Int32 kArtikel = oItem.GetInt32OrDefault("kArtikel");
             string cStellplatz = oItem.GetStringOrDefault("SELStellplatz");
             Int32 kWarenlagerplatz = oItem.GetInt32OrDefault("kWarenlagerplatz");
-            string cCharge = oItem.GetStringOrDefault("cCharge");
+            string cCharge = oItem.GetStringOrDefault("SELCharge");
             string cTeilbar = oItem.GetStringOrDefault("cTeilbar");
             string cLagerArtikel = oItem.GetStringOrDefault("cLagerArtikel");
             DateTime dMHD = oItem.GetDateTimeOrDefault("dMHD");
@@ -290,7 +290,7 @@ namespace WMS.Views.Intern
                     return;
                 }
             }
-            if (fMengeGesamt == 0)
+            if (fMengeGesamt <= 0)
             {
                 ShowMessage(GlobalWMS.Instance.getFehlertext(203000130), MessageType.Error);
                 return;
