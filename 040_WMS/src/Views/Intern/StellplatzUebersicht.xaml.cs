@@ -483,9 +483,8 @@ namespace WMS.Views.Intern
         private void tbArtikelName_OnTextChanged(object sender, TextChangedEventArgs e)
         {
             this.lvStellplaetze.gvMain.UnselectAll();
-            // Clearing the field does not requery. The name condition only disappears on the next
-            // reload triggered elsewhere, because loadStellplaetze reads the current text.
-            if (bAktualisiere && tbArtikelName.Text.Trim().Length > 0)
+            // Every change requeries, because loadStellplaetze reads the current text.
+            if (bAktualisiere)
                 this.loadStellplaetze();
         }
 
