@@ -291,7 +291,7 @@ ORDER BY tKategorieSprache.cName");
                     return 203000687;
                 }
             }
-            oWE.getWarenlagerEingaengeForWMSUmbuchung(kArtikel, kWarenlagerPlatzStartplatz, GlobalWMS.Instance.cylatroWarenlager.kWarenLager, cMHD, this.tbCharge.Text);
+            oWE.getWarenlagerEingaengeForWMSUmbuchung(kArtikel, kWarenlagerPlatzStartplatz, GlobalWMS.Instance.cylatroWarenlager.kWarenLager, cMHD, cCharge);
             if (!oWE.Any())
                 return 202000058;
 
@@ -331,7 +331,7 @@ ORDER BY tKategorieSprache.cName");
                 // Bei Charge / MHD prüfen, ob der Zielplatz erlaubt ist
                 if (dMHD > DateTime.MinValue || !string.IsNullOrWhiteSpace(cCharge))
                 {
-                    int nError = cylatroWarenlagereingang.checkObZielplatzErlaubtWMS(kArtikel, e.ValuePK, cCharge, dMHD.ToShortDateString());
+                    int nError = cylatroWarenlagereingang.checkObZielplatzErlaubtWMS(kArtikel, e.ValuePK, cCharge, cMHD);
 
                     if (nError > 0)
                     {
