@@ -330,7 +330,7 @@ namespace WMS.Views.Intern
 
 			// The uniqueness lookup runs only for new locations or renamed ones, so saving an
 			// unchanged name does not find the location itself.
-			if (oWarenLagerPlatz == null || oWarenLagerPlatz.cName != tbPlatzOne.Text.Trim())
+			if (nMode == 0 || oWarenLagerPlatz == null || oWarenLagerPlatz.cName != tbPlatzOne.Text.Trim())
 			{
 				cylatroWarenlagerplatz oCheckWarenlagerPlatz = new cylatroWarenlagerplatz();
 				oCheckWarenlagerPlatz.fillByWarenLagerPlatzNurLagerplatz(tbPlatzOne.Text.Trim(), GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
