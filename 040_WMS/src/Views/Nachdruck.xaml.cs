@@ -356,6 +356,11 @@ namespace WMS.Views
         {
             VersandSpeicher oVersand = (VersandSpeicher)lvVersand.SelectedItem;
 
+            if (oVersand == null)
+            {
+                return;
+            }
+
             cylatroHtmlMessageControl wc = new cylatroHtmlMessageControl();
 
             wc.InitializeControl(oVersand.GetVersandlogAsHtmlText(), "Meldungen von CYLATRO-Shipping", "OK");
