@@ -428,6 +428,8 @@ namespace WMS.Views.WA
                 oNew.oWmspackitem.kArtikel = oWmspackitem.kArtikel;
                 oNew.oWmspackitem.kBestellung = oWmspackitem.kBestellung;
                 oNew.oWmspackitem.kPickliste = oWmspackitem.kPickliste;
+                oNew.oWmspackitem.kBestellpos = oWmspackitem.kBestellpos;
+                oNew.oWmspackitem.kBestellStueckliste = oWmspackitem.kBestellStueckliste;
                 oNew.oWmspackitem.fMenge = oWmspackitem.fMenge;
                 oNew.fMaxAnzahl = fAnzahl;
                 // Decimal subtraction avoids binary leftovers such as 0.3 - 0.1 giving
