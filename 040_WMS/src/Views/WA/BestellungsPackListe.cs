@@ -230,8 +230,8 @@ namespace WMS.Views.WA
             cKundenkommentar = posList[0].GetStringOrDefault("cKundenkommentar", null);
             kUmlagerung = posList[0].GetInt32OrDefault("kUmlagerung", -1);
             fZusatzgewicht = posList[0].GetDecimalOrDefault("fZusatzGewicht", 0);
-            cHint = GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVerpackenBestellhinweis == 1 ? posList[0].GetStringOrDefault("cBestellHinweis", null) : "";
-            cAnmerkung = GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVerpackenAnmerkung == 1 ? posList[0].GetStringOrDefault("cBestellAnmerkung", null) : "";
+            cHint = GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVerpackenBestellhinweis == 1 ? posList[0].GetStringOrDefault("cBestellHinweis", "") : "";
+            cAnmerkung = GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVerpackenAnmerkung == 1 ? posList[0].GetStringOrDefault("cBestellAnmerkung", "") : "";
 
 
             jallaZaspeicherList artSpeicher = new jallaZaspeicherList();
@@ -1190,8 +1190,8 @@ namespace WMS.Views.WA
 
         private void CheckLiefArtNr(string cLiefArtNr, BestellungsPackItem oBestellungsPackItems, jallaZaspeicherList lAktivArtikelspeicher)
         {
-            // A null supplier number throws here, because Length is read without a null check.
-            if (cLiefArtNr.Length > 0 && lAktivArtikelspeicher.Any(o => o.kArtikel == oBestellungsPackItems.oArtikel.kArtikel &&
+            // A null or empty supplier number is skipped.
+            if (!String.IsNullOrEmpty(cLiefArtNr) && lAktivArtikelspeicher.Any(o => o.kArtikel == oBestellungsPackItems.oArtikel.kArtikel &&
                                                 o.nID == jallaZaspeicher.Nummernart.Lieferanten_Artikelnummer))
             {
                 oBestellungsPackItems.AddLieferArtNrIfNotExisting(cLiefArtNr);
