@@ -24,6 +24,7 @@ namespace WMS.Views.WA
     {
         private bool IsSortAscending = true;
         SearchItem oSearchItem = new SearchItem();
+        SearchItem oSearchItemArt = new SearchItem();
         cylatroObject oLastSelectedItem = new cylatroObject();
         DispatcherTimer timerRefresh;
         /// <summary>
@@ -243,7 +244,7 @@ namespace WMS.Views.WA
 
         private void lvBoxArt_FilterChanged(object sender, FilterChangedEventArgs e)
         {
-            oSearchItem = e.Search;
+            oSearchItemArt = e.Search;
             cylatroLhm lhm = (cylatroLhm)lvBoxen.SelectedItem;
             if (lhm != null)
             {
@@ -282,7 +283,7 @@ namespace WMS.Views.WA
             // Clears the remembered detail row, because the detail list is rebuilt for the new
             // box.
             oLastSelectedItem = null;
-            string cQuery = GetBoxArt(kLhm, oSearchItem.Get("tbArtikel").asString(), oSearchItem.Get("cbArtStatus").asInt());
+            string cQuery = GetBoxArt(kLhm, oSearchItemArt.Get("tbArtikel").asString(), oSearchItemArt.Get("cbArtStatus").asInt());
             lvBoxArt.Initialize(cQuery, "cLHMID", 120, true, ListSortDirection.Ascending);
             cylatroLhm lhm = new cylatroLhm();
             // Reloads only the lock flag for the box, with null read as 0, so the lock button
@@ -507,9 +508,6 @@ namespace WMS.Views.WA
                 Int32 nBestellung = iNeueBestellung > 0
                     ? iNeueBestellung
                     : itm.Status.kBestellung;
-                // The status is set to print-ready before the invoice is created. When invoice
-                // creation fails, the method returns with the status already changed.
-                itm.setStatus(cylatroLhmstatus.eStatus.Druck_Fertig, nBestellung);
 
                 // An invoice is created only when the order has none yet and no Umlagerung exists
                 // for it.
@@ -531,6 +529,9 @@ namespace WMS.Views.WA
                         return;
                     }
                 }
+
+                // The status is set to print-ready only after any needed invoice exists.
+                itm.setStatus(cylatroLhmstatus.eStatus.Druck_Fertig, nBestellung);
 
                 //Evtl. Altlasten aus anderen Aufträgen in der Box löschen
                 cylatroDruckqueueList altDruckquequqeauftraege = new cylatroDruckqueueList();
