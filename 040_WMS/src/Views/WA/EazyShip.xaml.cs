@@ -82,12 +82,12 @@ namespace WMS.Views.WA
                 variable.kArtikel = scanned.kArtikel;
                 variable.kMitarbeiter = scanned.kMitarbeiter;
                 // The split position holds exactly the one scanned unit with its own batch and
-                // best-before data. It starts at 0 picked, so it is not yet counted.
+                // best-before data. It starts at 1 picked, so the scan is counted.
                 variable.fAnzahl = 1;
                 variable.SetValue("cArtNr", scanned.GetValue("cArtNr", true), SqlDbType.VarChar);
                 variable.SetValue("cLieferantnummer", scanned.GetValue("cLieferantnummer", true), SqlDbType.VarChar);
                 variable.SetValue("dEinlagerungsdatum", scanned.GetValue("dEinlagerungsdatum", true), SqlDbType.VarChar);
-                variable.SetValue("nKommissioniert", "0", SqlDbType.VarChar);
+                variable.SetValue("nKommissioniert", "1", SqlDbType.VarChar);
                 if (!string.IsNullOrEmpty(scanned.GetValue("cMenge", true)))
                 {
                     variable.SetValue("cMenge", scanned.GetValue("cMenge", true), SqlDbType.VarChar);
