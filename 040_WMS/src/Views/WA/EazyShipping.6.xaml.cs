@@ -68,7 +68,7 @@ namespace WMS.Views.WA
                 m.VersandartName = x.cName;
                 m.Versandart = x;
                 Packages.Add(m);
-                PushHistory(string.Format(RM.Value("history_package"), m.Bezeichnung, m.Gewicht, m.Bezeichnung), BaseLogFilter(), zenreNo.Typ.History, true);
+                PushHistory(string.Format(RM.Value("history_package"), m.Bezeichnung, m.Gewicht, x.cName), BaseLogFilter(), zenreNo.Typ.History, true);
             }
             lvPakete.RefreshList(Packages);
         }
