@@ -125,7 +125,7 @@ namespace WMS.Views.WA
             DBInfo.PermissionNeeded = GlobalWMS.Instance.checkRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Versand_Andere_Versandart_setzen);
             WeiterButton.PermissionNeeded = GlobalWMS.Instance.checkRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Versand_Versenden);
             // Registers this method as the navigation action, so going back runs the whole fill
-            // again, including appending the items a second time.
+            // again.
             GlobalWMS.Instance.AktivApplication.PushNavigationAction(FillVersandarten);
 
             myOpt = GlobalWMS.Instance.cylatroWarenlager.Optionen;
@@ -139,8 +139,8 @@ namespace WMS.Views.WA
 
             #region letzte Auswahl merken
 
-            // Items is not cleared before the list is refilled below, so whatever a previous call
-            // left in the combo box stays there and is selected here.
+            // Whatever a previous call left in the combo box is still there at this point and its
+            // first entry is selected here.
             var tmpListe = VersandartenComboBox.Items.OfType<ComboBoxItem>();
             if (tmpListe.Count() > 0)
             {
@@ -159,6 +159,7 @@ namespace WMS.Views.WA
 
             // Placeholder with a null Value. Selection and Weiter ignore items whose Value is
             // null, so choosing it does nothing.
+            VersandartenComboBox.Items.Clear();
             VersandartenComboBox.Items.Add(new ComboBoxItem("##### Bitte wählen Sie eine Versandart #####", null));
             // With no loaded methods the loop below has nothing to add; only the notice and the
             // missing-method frame take effect.
@@ -185,11 +186,12 @@ namespace WMS.Views.WA
                 var versandartWhitelist = GlobalWMS.Instance.cylatroWarenlager.Optionen.cVersandartWhitelist?.Split(',');
 
                 if(versandartWhitelist == null || versandartWhitelist.Length == 0 || versandartWhitelist.Equals(item.kVersandArt.ToString()) || versandartWhitelist.Contains(item.kVersandArt.ToString()))
+                {
                     VersandartenComboBox.Items.Add(new ComboBoxItem(item.cName, item));
-                // With a single method it is applied and the event fires right away, even if the
-                // whitelist filtered it out of the combo box.
-                GlobalWMS.Instance.setEazySets(item);
-                EineVersandArtAusgewaehlt?.Invoke(this, new EineVersandArtAusgewaehltEventArgs(GlobalWMS.Instance.nPickListeKommiID));
+                    // With a single allowed method it is applied and the event fires right away.
+                    GlobalWMS.Instance.setEazySets(item);
+                    EineVersandArtAusgewaehlt?.Invoke(this, new EineVersandArtAusgewaehltEventArgs(GlobalWMS.Instance.nPickListeKommiID));
+                }
             }
             else
             {
@@ -483,7 +485,7 @@ namespace WMS.Views.WA
             //0 ist kein zulässiger Wert
             if (!(Command == "0" && intAmount == "1"))
             {
-                string Eingabe = Command;
+                string Eingabe = intAmount + Command;
 
                 //Nur 1 Komma Pro Wert
                 if (Command == "," && intAmount.Contains(","))
@@ -509,7 +511,7 @@ namespace WMS.Views.WA
                 if ((Command != "," && //Kommst werden mit 0 ersetzt
                     intAmount.Length < 21 && //Max 21 Zeichen
                     intAmount.Length != 0) //Bei Startwert und Komma
-                    || Command != "0"
+                    || (Command != "0" && intAmount.Length < 21 && (Command != "," || intAmount.Length != 0))
                     || Command == "Back")
                 {
                     if (artikelFuerTGA.Count > 0 && aktuellerTGAArtikel < artikelFuerTGA.Count)
@@ -799,7 +801,7 @@ namespace WMS.Views.WA
             NumPadControll.setData(VersandartenBarcode, false, Content5.Width);
 
             // The pick list's packing table is read and cleared before the dialog. If the dialog
-            // is cancelled it is not put back.
+            // is cancelled it is put back.
             int iPacktisch = GlobalWMS.Instance.getAndClearPicklistePacktisch();
             int iPacktischAlt = iPacktisch;
             // showForPacktisch overwrites iPacktisch through out, so the old value is kept in
@@ -819,6 +821,10 @@ namespace WMS.Views.WA
                     //vorherigen Wert wiederherstellen, da die Pickliste beim Kommiissionieren als Nutzer für Pack-Tisch eingetragen wird
                     GlobalWMS.Instance.setNeuePicklistePacktisch(iPacktischAlt);
                 }
+            }
+            else
+            {
+                GlobalWMS.Instance.setNeuePicklistePacktisch(iPacktischAlt);
             }
         }
 
@@ -992,6 +998,7 @@ namespace WMS.Views.WA
             if (ValidData)
             {
                 //MHD zu Barcode hinzufügen
+                string eanOhneMHD = VersandartenBarcode.Text;
                 VersandartenBarcode.Text = append_MHD_To_EAN(VersandartenBarcode.Text, MHD.Text);
                 VersandartenBarcode.Text = VersandartenBarcode.Text.Trim();
 
@@ -1019,6 +1026,11 @@ namespace WMS.Views.WA
                         VersandartenBarcode.SetFocus();
                     }
                 }
+                else
+                {
+                    GlobalWMS.Instance.ShowMessage("Fehler", ResourcesControl.getText("BestellungenMHDERfassen_6") + VersandartenBarcode.Text + ResourcesControl.getText("BestellungenMHDERfassen_7"));
+                    VersandartenBarcode.Text = eanOhneMHD;
+                }
             }
             else
             {
@@ -1032,11 +1044,11 @@ namespace WMS.Views.WA
         {
             // Builds a barcode from EanPrefix, the last 5 characters of the scanned code, then two
             // 2-character slices of the date text taken from the end, then a trailing "0". For
-            // "31.12.2025" the slices are "25" (last two) and "20" (positions Length-5 and
-            // Length-4), so a code ending "12345" becomes prefix + "12345" + "25" + "20" + "0".
+            // "31.12.2025" the slices are "25" (last two) and "12" (positions Length-7 and
+            // Length-6), so a code ending "12345" becomes prefix + "12345" + "25" + "12" + "0".
             // Throws ArgumentOutOfRangeException if the code is shorter than 5 or the date text
-            // shorter than 5 characters.
-            EAN = VersandartenBarcode.EANPrefix + EAN.Substring(EAN.Length - 5) + MHD.Substring(MHD.Length - 2, 2) + MHD.Substring(MHD.Length - 5, 2) + "0";
+            // shorter than 7 characters.
+            EAN = VersandartenBarcode.EANPrefix + EAN.Substring(EAN.Length - 5) + MHD.Substring(MHD.Length - 2, 2) + MHD.Substring(MHD.Length - 7, 2) + "0";
             return EAN;
         }
 
