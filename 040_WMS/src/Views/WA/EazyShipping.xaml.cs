@@ -158,9 +158,9 @@ namespace WMS.Views.WA
                 _vShowStueckliste = value;
                 OnPropertyChanged("vShowStueckliste");
 
-                // Raised as well so views bound to the order detail panel re-evaluate whenever a
-                // legend flag changes.
-                OnPropertyChanged("vShowAuftragDet");
+                // Raised as well so views bound to the computed legend visibility re-evaluate
+                // whenever a legend flag changes.
+                OnPropertyChanged("vShowLegend");
             }
         }
 
@@ -173,13 +173,13 @@ namespace WMS.Views.WA
                 _vShowFreiPos = value;
                 OnPropertyChanged("vShowFreiPos");
 
-                OnPropertyChanged("vShowAuftragDet");
+                OnPropertyChanged("vShowLegend");
             }
         }
 
         /// <summary>
-        /// Computed from five flags with no setter of its own and never raised by name in this
-        /// code, so bindings to it refresh only when a full refresh is signalled.
+        /// Computed from five flags with no setter of its own; each flag setter raises it by
+        /// name so bindings to it refresh when any flag changes.
         /// </summary>
         public Visibility vShowLegend =>
             vShowFreiPos == Visibility.Visible || vShowStueckliste == Visibility.Visible ||
@@ -194,11 +194,11 @@ namespace WMS.Views.WA
             set
             {
                 _vShowLagerAktiv = value;
-                // Raises vShowVariation, not vShowLagerAktiv, so a binding to vShowLagerAktiv
-                // itself is not notified by this setter.
-                OnPropertyChanged("vShowVariation");
+                // Raises vShowLagerAktiv so a binding to vShowLagerAktiv itself is notified by
+                // this setter.
+                OnPropertyChanged("vShowLagerAktiv");
 
-                OnPropertyChanged("vShowAuftragDet");
+                OnPropertyChanged("vShowLegend");
             }
         }
 
@@ -210,7 +210,7 @@ namespace WMS.Views.WA
                 _vShowVariation = value;
                 OnPropertyChanged("vShowVariation");
 
-                OnPropertyChanged("vShowAuftragDet");
+                OnPropertyChanged("vShowLegend");
             }
         }
 
@@ -220,11 +220,11 @@ namespace WMS.Views.WA
             set
             {
                 _vShowInAktiv = value;
-                // Raises vShowVariation, not vShowInAktiv, so a binding to vShowInAktiv itself is
-                // not notified by this setter.
-                OnPropertyChanged("vShowVariation");
+                // Raises vShowInAktiv so a binding to vShowInAktiv itself is notified by this
+                // setter.
+                OnPropertyChanged("vShowInAktiv");
 
-                OnPropertyChanged("vShowAuftragDet");
+                OnPropertyChanged("vShowLegend");
             }
         }
 
