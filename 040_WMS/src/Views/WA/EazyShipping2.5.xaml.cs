@@ -465,7 +465,10 @@ namespace WMS.Views.WA
 			if (CheckPacketHinzufuegenAktion(cInputString))
 			{
 				tbArtikel.Text = "";
-				PaketHinzufuegen();
+				if (!btNeuPaket.PermissionNeeded)
+				{
+					PaketHinzufuegen();
+				}
 				return;
 			}
 			if (CheckAbsplittenAktion(cInputString))
@@ -525,9 +528,9 @@ namespace WMS.Views.WA
 				{
 					showMessageAndHistory("Sie besitzen nicht das Recht um Pakete hinzuzufügen.",
 						"Sie besitzen nicht das Recht um Pakete hinzuzufügen.", true, MessageType.Error);
-					// Without the right, false is returned, so the input goes on through the later
-					// checks like a normal scan.
-					return false;
+					// Without the right, true is still returned, so the input is not treated as a
+					// normal scan; the caller adds no parcel.
+					return true;
 				}
 				return true;
 			}
