@@ -129,10 +129,15 @@ namespace WMS.Views.WA
             // warehouse; zero or less falls through to the article lookup.
             if (kAuftrage > 0)
             {
-                // Takes the first lieferinfo row for this warehouse; with no such row,
-                // FirstOrDefault gives null and reading nLieferbarEigen throws instead of opening
-                // the order.
-                int nLieferbarEigen = cylatroVbestellunglieferinfoprolagerList.FindByBestellung(kAuftrage).FirstOrDefault(o => o.kWarenlager == GlobalWMS.Instance.cylatroWarenlager.kWarenLager).nLieferbarEigen;
+                // Takes the first lieferinfo row for this warehouse; with no such row, the order
+                // is reported as not packable and nothing opens.
+                var oLieferinfo = cylatroVbestellunglieferinfoprolagerList.FindByBestellung(kAuftrage).FirstOrDefault(o => o.kWarenlager == GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
+                if (oLieferinfo == null)
+                {
+                    showMessageAndHistory("Auftrag wurde nicht gefunden oder kann nicht verpackt werden.", "Auftrag wurde nicht gefunden oder kann nicht verpackt werden.", true, MessageType.Error, true);
+                    return;
+                }
+                int nLieferbarEigen = oLieferinfo.nLieferbarEigen;
                 initPackfensterForBestellung(kAuftrage, nLieferbarEigen);
                 showMessageAndHistory("Auftrag anhand von Auftragsnummer/Rechnungsnummer identifiziert.", "Auftrag anhand von Auftragsnummer/Rechnungsnummer identifiziert.", true, MessageType.Success, true);
                 return;
@@ -143,7 +148,13 @@ namespace WMS.Views.WA
             cylatroBestellungList oBestellungen = cylatroBestellungList.GetBestellungenFromArtikel(cBestellNr, GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
             if (oBestellungen.Count == 1)
             {
-                int nLieferbarEigen = cylatroVbestellunglieferinfoprolagerList.FindByBestellung(oBestellungen.First().kBestellung).FirstOrDefault(o => o.kWarenlager == GlobalWMS.Instance.cylatroWarenlager.kWarenLager).nLieferbarEigen;
+                var oLieferinfo = cylatroVbestellunglieferinfoprolagerList.FindByBestellung(oBestellungen.First().kBestellung).FirstOrDefault(o => o.kWarenlager == GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
+                if (oLieferinfo == null)
+                {
+                    showMessageAndHistory("Auftrag wurde nicht gefunden oder kann nicht verpackt werden.", "Auftrag wurde nicht gefunden oder kann nicht verpackt werden.", true, MessageType.Error, true);
+                    return;
+                }
+                int nLieferbarEigen = oLieferinfo.nLieferbarEigen;
                 // Unlike the order-number path, the message is shown before the packing window
                 // opens.
                 showMessageAndHistory("Auftrag anhand von Artikel identifiziert.", "Auftrag anhand von Artikel identifiziert.", true, MessageType.Success, true);
