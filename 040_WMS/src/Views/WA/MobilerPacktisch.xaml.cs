@@ -27,6 +27,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using System.Windows.Media;
 using System.Windows.Interop;
+using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using CYLATRO.Domain.Base;
@@ -43,6 +44,7 @@ namespace WMS.Views.WA
         BestellungsPick AktuelleBestellungsPick;
 
         private cylatroPicklistevorlageList lPicklisteVorlagenQuickSlot = new cylatroPicklistevorlageList();
+        private readonly Dictionary<cylatroButton, double> dQuickIconBreiten = new Dictionary<cylatroButton, double>();
         private DispatcherTimer _keepArtikelFocusTask;
 
         bool bIsButton1Loading, bIsButton2Loading, bIsButton3Loading, bIsButton4Loading, bIsButton5Loading, bIsButton6Loading, bIsButton7Loading, bIsButton8Loading, bIsButton9Loading, bIsButton10Loading, bIsButton11Loading, bIsButton12Loading, bIsButton13Loading, bIsButton14Loading, bIsButton15Loading, bIsOnUpdate;
@@ -270,7 +272,7 @@ namespace WMS.Views.WA
             public string GetUeberNextPlatz()
             {
                 if (lArtikelPicks.Count(o => !o.bGepickt) > 1)
-                    return lArtikelPicks.Skip(1).First(o => !o.bGepickt).cLagerplatz;
+                    return lArtikelPicks.Where(o => !o.bGepickt).Skip(1).First().cLagerplatz;
 
                 return "";
             }
@@ -374,9 +376,10 @@ namespace WMS.Views.WA
             var cMHD = string.Empty;
             var elist = new List<string>();
             var eCheckArtikelErrors = BestellungsPackListe.eCheckArtikelErrors.KeineFehler;
-            // A blank or hidden quantity field counts as 1. A visible field must hold text that
-            // double.Parse accepts under the current culture.
-            var InputMenge = (string.IsNullOrWhiteSpace(tbMenge.Text.Trim()) || tbMenge.Visibility != System.Windows.Visibility.Visible) ? 1d : double.Parse(tbMenge.Text.Trim());
+            // A blank or hidden quantity field counts as 1. Text in a visible field that does not
+            // parse as a number under the current culture counts as 0, an invalid quantity.
+            double fParsedMenge;
+            var InputMenge = (string.IsNullOrWhiteSpace(tbMenge.Text.Trim()) || tbMenge.Visibility != System.Windows.Visibility.Visible) ? 1d : (double.TryParse(tbMenge.Text.Trim(), out fParsedMenge) ? fParsedMenge : 0d);
 
             // Menge zu groß
             if (InputMenge > (double)AktuelleBestellungsPick.AktuellerPick.fMenge)
@@ -846,9 +849,7 @@ namespace WMS.Views.WA
 
             var btnInfo = (ButtonInfo)btn.Tag;
             Task.Factory.StartNew<int>(() => PicklisteErstellen(btnInfo.kPicklisteVorlage)).
-                    ContinueWith(task => Reload(), TaskScheduler.FromCurrentSynchronizationContext());
-
-            btn.IsEnabled = true;
+                    ContinueWith(task => { btn.IsEnabled = true; Reload(); }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void oWorkerAuftragButton_DoWork(object sender, DoWorkEventArgs e)
@@ -1436,9 +1437,11 @@ namespace WMS.Views.WA
                 oImage.UriSource = new Uri(cUri);
                 oImage.EndInit();
 
-                // Each call widens the left image by its own width plus 10. For example, 16
-                // becomes 42, and a second call makes it 94.
-                btnQuick.oImageLeft.Width += (btnQuick.oImageLeft.Width + 10);
+                // The left image is widened to twice its original width plus 10. For example, 16
+                // becomes 42, and later calls keep it at 42.
+                if (!dQuickIconBreiten.ContainsKey(btnQuick))
+                    dQuickIconBreiten[btnQuick] = btnQuick.oImageLeft.Width;
+                btnQuick.oImageLeft.Width = dQuickIconBreiten[btnQuick] + (dQuickIconBreiten[btnQuick] + 10);
                 btnQuick.Image = oImage;
 
             }
@@ -1597,8 +1600,16 @@ namespace WMS.Views.WA
             {
                 bs = null;
             }
+            finally
+            {
+                DeleteObject(ip);
+            }
             return bs;
         }
+
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         private void InitPickUndPackStartGui()
         {
@@ -1640,10 +1651,13 @@ namespace WMS.Views.WA
         /// </summary>
         private void setVerpackstatus(int nPercent, string cText)
         {
-            if (gVerpackstatus.Visibility == Visibility.Visible)
+            this.Dispatcher.Invoke(() =>
             {
-                this.Dispatcher.Invoke(() => { pbText.Text = cText; pbVerpackstatus.Value = nPercent; });
-            }
+                if (gVerpackstatus.Visibility == Visibility.Visible)
+                {
+                    pbText.Text = cText; pbVerpackstatus.Value = nPercent;
+                }
+            });
         }
 
         /// <summary>
@@ -1936,12 +1950,12 @@ namespace WMS.Views.WA
         #region Artikelfunktionen
 
         /// <summary>
-        /// Because Select keeps every element, the count is the number of orders in the pick list,
-        /// packed or not. Skipping needs at least two.
+        /// Only orders in the pick list that are not yet fully packed are counted. Skipping needs
+        /// at least two.
         /// </summary>
         private void AktuelleBestellungZurückstellen()
         {
-            if (lGlobalPickList.Select(o => o.bKomplettVerpackt).Count() > 1)
+            if (lGlobalPickList.Count(o => !o.bKomplettVerpackt) > 1)
             {
                 ShowMessage(string.Format("Auftrag {0} wurde übersprungen.", AktuelleBestellungsPick.AktuelleBestellungsPackListe.oBestellung.cBestellNr), MessageType.Success, true);
                 PushHistory(string.Format("Auftrag {0} wurde übersprungen.", AktuelleBestellungsPick.AktuelleBestellungsPackListe.oBestellung.cBestellNr), DateTime.Now, zenreNo.Typ.PickListe);
