@@ -73,6 +73,7 @@ namespace WMS.Views.WA
 
         private SearchItem oSearchItem = new SearchItem();
         private cylatroPicklistevorlageList lPicklisteVorlagenQuickSlot = new cylatroPicklistevorlageList();
+        private HashSet<cylatroPicklistenButton> hsIconWidened = new HashSet<cylatroPicklistenButton>();
 
         #region properties    
         /// <summary>
@@ -102,7 +103,7 @@ namespace WMS.Views.WA
         private bool bIsOnUpdate;
         /// <summary>
         /// Sets the slot icon and widens its left image to twice its width plus 10, e.g. 16 becomes
-        /// 42. A second call on the same button widens it again (42 becomes 94). Any failure is
+        /// 42. Later calls on the same button keep that width. Any failure is
         /// swallowed.
         /// </summary>
         private void setEazyIcon(cylatroPicklistenButton btnQuick, string cUri)
@@ -116,7 +117,7 @@ namespace WMS.Views.WA
 
                 // Reached only when the image initialised without throwing, so a failed load
                 // leaves both width and image as they were.
-                btnQuick.oImageLeft.Width = btnQuick.oImageLeft.Width + btnQuick.oImageLeft.Width + 10;
+                if (this.hsIconWidened.Add(btnQuick)) btnQuick.oImageLeft.Width = btnQuick.oImageLeft.Width + btnQuick.oImageLeft.Width + 10;
                 btnQuick.Image = biImage;
             }catch (Exception)
             {
@@ -283,9 +284,8 @@ namespace WMS.Views.WA
 
         /// <summary>
         /// CancelAsync only sets CancellationPending. setAuftragsVorschauTemp checks it before each
-        /// template, so a running pass stops at the next one. Only oTimerButtonUpdate is stopped.
-        /// The other two timers keep ticking, but their list reload and caption update are skipped
-        /// because oWorkerAuftragButton is null.
+        /// template, so a running pass stops at the next one. All three timers are stopped and the
+        /// handlers attached in Loaded are detached.
         /// </summary>
         private void Picklisten_Unloaded(object sender, RoutedEventArgs e)
         {
@@ -315,6 +315,32 @@ namespace WMS.Views.WA
             {
                 this.oTimerButtonUpdate.Stop();
             }
+            if (this.oTimerButtonUpdateGlobal != null)
+            {
+                this.oTimerButtonUpdateGlobal.Stop();
+            }
+            if (this.oTimerReleadButton != null)
+            {
+                this.oTimerReleadButton.Stop();
+            }
+
+            this.lvPicklisten.FilterChanged -= new cylatroVirtualListView.MyFilterChanged(lvPicklisten_FilterChanged);
+            this.btnNeuePickliste.Click -= new RoutedEventHandler(btnNeuePickliste_Click);
+            this.btnQuick1.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick2.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick3.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick4.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick5.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick6.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick7.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick8.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick9.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick10.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick11.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick12.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick13.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick14.Click -= new RoutedEventHandler(btnQuick_Click);
+            this.btnQuick15.Click -= new RoutedEventHandler(btnQuick_Click);
         }
 
         /// <summary>
@@ -589,7 +615,7 @@ namespace WMS.Views.WA
                 foreach (cylatroPicklistevorlage oPicklisteVorlage in lPicklisteVorlagenQuickSlot.Where(oPicklisteVorlage => !this.oWorkerAuftragButton.CancellationPending))
                 {
                     oPicklisteVorlage.kWarenlager = GlobalWMS.Instance.cylatroWarenlager.kWarenLager;
-                    if (this.btnQuick1.Visibility == Visibility.Visible && !this.btnQuick1.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 1)
+                    if (oPicklisteVorlage.nQuickSlot == 1 && this.Dispatcher.Invoke(() => this.btnQuick1.Visibility == Visibility.Visible && !this.btnQuick1.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -603,7 +629,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick2.Visibility == Visibility.Visible && !this.btnQuick2.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 2)
+                    if (oPicklisteVorlage.nQuickSlot == 2 && this.Dispatcher.Invoke(() => this.btnQuick2.Visibility == Visibility.Visible && !this.btnQuick2.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -615,7 +641,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick3.Visibility == Visibility.Visible && !this.btnQuick3.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 3)
+                    if (oPicklisteVorlage.nQuickSlot == 3 && this.Dispatcher.Invoke(() => this.btnQuick3.Visibility == Visibility.Visible && !this.btnQuick3.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -627,7 +653,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick4.Visibility == Visibility.Visible && !this.btnQuick4.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 4)
+                    if (oPicklisteVorlage.nQuickSlot == 4 && this.Dispatcher.Invoke(() => this.btnQuick4.Visibility == Visibility.Visible && !this.btnQuick4.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -639,7 +665,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick5.Visibility == Visibility.Visible && !this.btnQuick5.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 5)
+                    if (oPicklisteVorlage.nQuickSlot == 5 && this.Dispatcher.Invoke(() => this.btnQuick5.Visibility == Visibility.Visible && !this.btnQuick5.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -651,7 +677,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick6.Visibility == Visibility.Visible && !this.btnQuick6.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 6)
+                    if (oPicklisteVorlage.nQuickSlot == 6 && this.Dispatcher.Invoke(() => this.btnQuick6.Visibility == Visibility.Visible && !this.btnQuick6.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -663,7 +689,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick7.Visibility == Visibility.Visible && !this.btnQuick7.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 7)
+                    if (oPicklisteVorlage.nQuickSlot == 7 && this.Dispatcher.Invoke(() => this.btnQuick7.Visibility == Visibility.Visible && !this.btnQuick7.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -675,7 +701,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick8.Visibility == Visibility.Visible && !this.btnQuick8.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 8)
+                    if (oPicklisteVorlage.nQuickSlot == 8 && this.Dispatcher.Invoke(() => this.btnQuick8.Visibility == Visibility.Visible && !this.btnQuick8.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -687,7 +713,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick9.Visibility == Visibility.Visible && !this.btnQuick9.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 9)
+                    if (oPicklisteVorlage.nQuickSlot == 9 && this.Dispatcher.Invoke(() => this.btnQuick9.Visibility == Visibility.Visible && !this.btnQuick9.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -699,7 +725,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick10.Visibility == Visibility.Visible && !this.btnQuick10.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 10)
+                    if (oPicklisteVorlage.nQuickSlot == 10 && this.Dispatcher.Invoke(() => this.btnQuick10.Visibility == Visibility.Visible && !this.btnQuick10.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -711,7 +737,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick11.Visibility == Visibility.Visible && !this.btnQuick11.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 11)
+                    if (oPicklisteVorlage.nQuickSlot == 11 && this.Dispatcher.Invoke(() => this.btnQuick11.Visibility == Visibility.Visible && !this.btnQuick11.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -723,7 +749,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick12.Visibility == Visibility.Visible && !this.btnQuick12.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 12)
+                    if (oPicklisteVorlage.nQuickSlot == 12 && this.Dispatcher.Invoke(() => this.btnQuick12.Visibility == Visibility.Visible && !this.btnQuick12.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -735,7 +761,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick13.Visibility == Visibility.Visible && !this.btnQuick13.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 13)
+                    if (oPicklisteVorlage.nQuickSlot == 13 && this.Dispatcher.Invoke(() => this.btnQuick13.Visibility == Visibility.Visible && !this.btnQuick13.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -747,7 +773,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick14.Visibility == Visibility.Visible && !this.btnQuick14.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 14)
+                    if (oPicklisteVorlage.nQuickSlot == 14 && this.Dispatcher.Invoke(() => this.btnQuick14.Visibility == Visibility.Visible && !this.btnQuick14.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
@@ -759,7 +785,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (this.btnQuick15.Visibility == Visibility.Visible && !this.btnQuick15.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 15)
+                    if (oPicklisteVorlage.nQuickSlot == 15 && this.Dispatcher.Invoke(() => this.btnQuick15.Visibility == Visibility.Visible && !this.btnQuick15.PermissionNeeded))
                     {
                         this.cTempButtonText1 = oPicklisteVorlage.cName + " (" + oPicklisteVorlage.ReservierenTest(0, ComputeNew) + ")";
                         this.Dispatcher.Invoke(() =>
