@@ -164,6 +164,7 @@ namespace WMS.Views.WA
             if (!oTimer.Enabled)
             {
                 oTimer.Interval = 4000;
+                oTimer.Tick -= new EventHandler(oTimer_Tick);
                 oTimer.Tick += new EventHandler(oTimer_Tick);
                 oTimer.Start();
             }
