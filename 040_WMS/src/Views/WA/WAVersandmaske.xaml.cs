@@ -849,6 +849,7 @@ namespace WMS.Views.WA
                 lDebugListe.Add("Seriennummern lesen");
                 List<LagerArtikelInhalt> lLagerArtikelInhaltList = new List<LagerArtikelInhalt>();
                 List<Tuple<int, string>> lOldSerNoList = new List<Tuple<int, string>>();
+                bool bSerNoAbbruch = false;
                 // The serial number dialogs must open on the UI thread. Invoke blocks this worker
                 // until every dialog is closed.
                 this.Dispatcher.Invoke(() => 
@@ -862,6 +863,7 @@ namespace WMS.Views.WA
                         {
                             ShowMessage(GlobalWMS.Instance.getFehlertext(203000200), MessageType.Error, true);
                             PushHistory(string.Format("Fehler: {0} ", GlobalWMS.Instance.getFehlertext(203000200)), DateTime.Now, zenreNo.Typ.Info, true);
+                            bSerNoAbbruch = true;
                             return;
                         }
                         WMS.Controls.cylatroMessageScanIntoListViewControl oControl = new cylatroMessageScanIntoListViewControl();
@@ -878,11 +880,18 @@ namespace WMS.Views.WA
                         {
                             ShowMessage(GlobalWMS.Instance.getFehlertext(203000052), MessageType.Error, true);
                             PushHistory(string.Format(GlobalWMS.Instance.getFehlertext(203000052), DateTime.Now), zenreNo.Typ.Info, true);
+                            bSerNoAbbruch = true;
                             return;
                         }
                     }
 
                 });
+
+                if (bSerNoAbbruch)
+                {
+                    this.Dispatcher.Invoke(setForNewBox);
+                    return;
+                }
 
                 cylatroWmsboxenpackverpacktesernosList oWMSBoxenPackVerpackteSerNollist = new cylatroWmsboxenpackverpacktesernosList();
 
@@ -1266,6 +1275,8 @@ namespace WMS.Views.WA
         {
             // setPaket completes the current package. When it fails, the button is re-enabled and
             // nothing is packed.
+            if (!btVerpacken.IsEnabled)
+                return;
             btVerpacken.IsEnabled = false;
             if (!setPaket())
             {
@@ -2009,7 +2020,13 @@ namespace WMS.Views.WA
 
                 // The quantity comes from tbMenge, 1 when empty. tbMenge keeps its value for the
                 // next scan.
-                if (oGlobalBoxPackliste.CheckAndAddArtikel(tbArtikel.Text.Trim(), tbMenge.Text.Trim().Length == 0 ? 1 : (double.Parse(tbMenge.Text.Trim()))))
+                double fMenge = 1;
+                if (tbMenge.Text.Trim().Length > 0 && !cylatroLocalizer.TryParseDouble(tbMenge.Text.Trim(), out fMenge))
+                {
+                    ShowMessage("Ungültige Menge.", MessageType.Error, true);
+                    return;
+                }
+                if (oGlobalBoxPackliste.CheckAndAddArtikel(tbArtikel.Text.Trim(), fMenge))
                 {
                     LoadArtikelListViewWithBestellpackItems();
                 }
@@ -2100,6 +2117,8 @@ namespace WMS.Views.WA
         private void AlterArtikel(bool Addieren)
         {
             BoxPackItem oBoxPackItemToAdd = (BoxPackItem)lvArtikel.SelectedItem;
+            if (oBoxPackItemToAdd == null)
+                return;
             decimal fMenge;
             if (tbMenge.Text.Trim().Length == 0)
             {
