@@ -98,7 +98,11 @@ namespace WMS.Views.WA
 				// The status query runs off the UI thread, and only setCharts is marshalled back
 				// through context.
 				Task<List<KeyValuePair<string, int>>>.Factory.StartNew(() => getPickposStatus())
-				.ContinueWith(bs => PieChartPickPosStatus.setCharts(bs.Result, 4), context);
+				.ContinueWith(bs =>
+				{
+					if (bs.Exception != null) return;
+					PieChartPickPosStatus.setCharts(bs.Result, 4);
+				}, context);
 			}
 			catch (Exception) { }
 		}
@@ -239,7 +243,8 @@ namespace WMS.Views.WA
 			}
 			if (!string.IsNullOrWhiteSpace(oSearchItem.Get("tbMHD").asString()))
 			{
-				sQuery += " JOIN tWarenlagereingang ON tWarenlagereingang.kWarenlagereingang = tPicklistePos.kWarenlagereingang ";
+				if (string.IsNullOrWhiteSpace(oSearchItem.Get("tbCharge").asString()))
+					sQuery += " JOIN tWarenlagereingang ON tWarenlagereingang.kWarenlagereingang = tPicklistePos.kWarenlagereingang ";
 				// The MHD is compared as text in SQL Server style 104, day.month.four-digit year,
 				// so the input must match that form exactly. Only receipts with remaining stock
 				// count.
