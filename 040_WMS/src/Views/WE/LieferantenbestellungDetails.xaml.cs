@@ -144,7 +144,7 @@ namespace WMS.Views.WE
                     having = " HAVING tLieferantenBestellungPos.fMengeGeliefert = 0";
                     break;
                 case 4:
-                    having = " HAVING tLieferantenBestellungPos.fMengeGeliefert > 0 ";
+                    having = " HAVING tLieferantenBestellungPos.fMengeGeliefert > 0 AND tLieferantenBestellungPos.fMengeGeliefert < tLieferantenBestellungPos.fMenge ";
                     break;
                 case 5:
                     // fMengeGeliefert >= 0 also matches undelivered lines, so this option shows
@@ -434,17 +434,17 @@ namespace WMS.Views.WE
                 if (oLWE.GetInt32OrDefault("nMHD", -1) != 1 && oLWE.GetInt32OrDefault("nCharge", -1) != 1 && oLWE.GetInt32OrDefault("nSeriennummernVerfolgung", -1) != 1 && oLWE.GetDoubleOrDefault("fOffeneMenge", -1) > 0 && oLWE.GetStringOrDefault("cLagerVariation", null) != "Y" &&
                     !(oLWE.GetStringOrDefault("cLagerAktiv", null) == "Y" && oLWE.GetInt32OrDefault("kWMSArtikel", -1) == 0))
                 {
+                    int kPositionsPlatz = kBuchungsPlatz;
                     if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.istWeAufVorgabeplatz)
                     {
-                        // kBuchungsPlatz is overwritten inside the loop. When a later item has no
-                        // default slot, it keeps the slot assigned to the previous item instead of
-                        // falling back to the slot passed in.
+                        // Each item starts from the slot passed in. When an item has no default
+                        // slot, it is booked onto the slot passed in.
                         if (AufVorgabePlatz)
                         {
                             cylatroWarenlagerartikeloptionen oVorgabePlatz = cylatroWarenlagerartikeloptionenList.FindByArtikel(oLWE.GetInt32OrDefault("kArtikel", -1)).Where(o => o.kWarenlager == GlobalWMS.Instance.cylatroWarenlager.kWarenLager).FirstOrDefault();
                             if (oVorgabePlatz != null && oVorgabePlatz.kWarenLagerPlatz > 0)
                             {
-                                kBuchungsPlatz = oVorgabePlatz.kWarenLagerPlatz;
+                                kPositionsPlatz = oVorgabePlatz.kWarenLagerPlatz;
                             }
                         }
                     }
@@ -456,7 +456,7 @@ namespace WMS.Views.WE
                     {
                         WEController.WarenLagerEingaengeDieserBuchung.Add(
                             WarenLagerBestandsBuchung.erzeugeWareneingang(oLWE.GetInt32OrDefault("kArtikel", -1),
-                                oLWE.GetDoubleOrDefault("fOffeneMenge", -1), kBuchungsPlatz, null,
+                                oLWE.GetDoubleOrDefault("fOffeneMenge", -1), kPositionsPlatz, null,
                                 null, "",
                                 kSessionID, oLWE.GetInt32OrDefault("kLieferantenBestellungPos", -1), 0, DB.kAngemeldeterBenutzer,
                                 oLWE.GetDoubleOrDefault("fEKNetto", -1), WEController.cLieferscheinNr, DateTime.Now.ToString(), false, true, 1));
@@ -477,8 +477,7 @@ namespace WMS.Views.WE
             cylatroUmlagerung.ArtikelAusStreckenlagerAusbuchen(oLieferantenbestellung.kLieferantenBestellung, WEController.WarenLagerEingaengeDieserBuchung);
             loadPositionen(oLieferantenbestellung.kLieferantenBestellung);
 
-            // The history entry uses the last value of kBuchungsPlatz, which may be a default slot
-            // rather than the slot passed in. Default slots are reported only when the warehouse
+            // The history entry uses the slot passed in. Default slots are reported only when the warehouse
             // option is enabled.
             WEController.SchreibeWarenlagereingaengeInHistorieFromExtern(kBuchungsPlatz, GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.istWeAufVorgabeplatz ? AufVorgabePlatz : false);
             ShowMessage(GlobalWMS.Instance.getFehlertext(203000698), MessageType.Success);
