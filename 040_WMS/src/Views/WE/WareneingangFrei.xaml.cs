@@ -549,8 +549,8 @@ namespace WMS.Views.WE
                         }
                         else
                         {
-                            ShowMessage(string.Format(GlobalWMS.Instance.getFehlertext(201000007), dCheck.ToShortDateString(), oArtikel.cArtNr), MessageType.Error);   //Datum: {0} nicht im gültigen Format! Vorgang für Artikel: {1} wird abgebrochen!
-                            PushHistory(string.Format(GlobalWMS.Instance.getFehlertext(201000007), dCheck.ToShortDateString(), oArtikel.cArtNr), DateTime.Now, ProtokollTyp.WARNUNG, true);    //Datum: {0} nicht im gültigen Format! Vorgang für Artikel: {1} wird abgebrochen!
+                            ShowMessage(string.Format(GlobalWMS.Instance.getFehlertext(201000007), oMSg.Eingabe, oArtikel.cArtNr), MessageType.Error);   //Datum: {0} nicht im gültigen Format! Vorgang für Artikel: {1} wird abgebrochen!
+                            PushHistory(string.Format(GlobalWMS.Instance.getFehlertext(201000007), oMSg.Eingabe, oArtikel.cArtNr), DateTime.Now, ProtokollTyp.WARNUNG, true);    //Datum: {0} nicht im gültigen Format! Vorgang für Artikel: {1} wird abgebrochen!
                             return;
                         }
                     }
@@ -651,8 +651,8 @@ namespace WMS.Views.WE
                 //Prüfen ob eingescannter Barcode mit Längenangabe zu diesem Artikel passt
                 if (oArtikel.GetDoubleOrDefault("fGebindeAnzahl", -1) > 0)
                 {
-                    if (cScannerEingabe.ToLower() == oArtikel.GetStringOrDefault("cGebindeEAN",null).ToLower()
-                        || cScannerEingabe.ToLower() == oArtikel.GetStringOrDefault("cGebindeUPC", null).ToLower())
+                    if (cScannerEingabe.ToLower() == oArtikel.GetStringOrDefault("cGebindeEAN",null)?.ToLower()
+                        || cScannerEingabe.ToLower() == oArtikel.GetStringOrDefault("cGebindeUPC", null)?.ToLower())
                     {
                         Menge *= oArtikel.GetDoubleOrDefault("fGebindeAnzahl", -1);
                     }
