@@ -1788,7 +1788,7 @@ namespace WMS.Views.WA
                     {
                         if (oWarenlagereingang.dMHD > DateTime.MinValue || !string.IsNullOrWhiteSpace(oWarenlagereingang.cChargenNr))
                         {
-                            int z = cylatroWarenlagereingang.checkObZielplatzErlaubtWMS(oWarenlagereingang.kArtikel, oWePlatz.kWarenLagerPlatz, oWarenlagereingang.cChargenNr, oWarenlagereingang.dMHD.ToShortDateString());
+                            int z = cylatroWarenlagereingang.checkObZielplatzErlaubtWMS(oWarenlagereingang.kArtikel, oWePlatz.kWarenLagerPlatz, oWarenlagereingang.cChargenNr, oWarenlagereingang.dMHD == DateTime.MinValue ? "" : oWarenlagereingang.dMHD.ToShortDateString());
                             if (z > 0)
                             {
                                 this.ShowMessage(string.Format("Der We Platz ist für den Artikel {0} mit Menge {1} nicht erlaubt.", oWarenlagereingang.GetStringOrDefault("cArtNr", null), (decimal)oWarenlagereingang.fAnzahlAktuell), MessageType.Error, false);
