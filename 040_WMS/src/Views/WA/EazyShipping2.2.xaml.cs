@@ -381,7 +381,7 @@ namespace WMS.Views.WA
                             if (item.dMHD > DateTime.MinValue || !string.IsNullOrWhiteSpace(item.cChargenNr))
                             {
                                 int tmpBuchung2 = cylatroWarenlagereingang.checkObZielplatzErlaubtWMS(item.kArtikel,
-                                    oWePlatz.kWarenLagerPlatz, item.cChargenNr, item.dMHD.ToShortDateString());
+                                    oWePlatz.kWarenLagerPlatz, item.cChargenNr, item.dMHD == DateTime.MinValue ? "" : item.dMHD.ToShortDateString());
 
                                 // A positive result from the target-place check means the place is
                                 // rejected for this batch or best-before date.
