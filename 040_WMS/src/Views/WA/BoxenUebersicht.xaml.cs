@@ -701,7 +701,7 @@ namespace WMS.Views.WA
                 {
                     if (weingang.dMHD > DateTime.MinValue || !String.IsNullOrWhiteSpace(weingang.cChargenNr))
                     {
-                        int nError = cylatroWarenlagereingang.checkObZielplatzErlaubtWMS(weingang.kArtikel, wePlatz.kWarenLagerPlatz, weingang.cChargenNr, weingang.dMHD.ToShortDateString());
+                        int nError = cylatroWarenlagereingang.checkObZielplatzErlaubtWMS(weingang.kArtikel, wePlatz.kWarenLagerPlatz, weingang.cChargenNr, weingang.dMHD == DateTime.MinValue ? "" : weingang.dMHD.ToShortDateString());
                         if (nError > 0)
                         {
                             ShowMessage(String.Format("Der We Platz ist für den Artikel {0} mit Menge {1} nicht erlaubt.", weingang.GetStringOrDefault("cArtNr"), (decimal)weingang.fAnzahlAktuell), MessageType.Error);
