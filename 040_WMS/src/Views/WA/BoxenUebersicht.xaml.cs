@@ -185,6 +185,7 @@ namespace WMS.Views.WA
                 // to the UI thread through the captured context.
                 Task.Factory.StartNew<List<KeyValuePair<String, Int32>>>(() => getBoxenStatus()).ContinueWith((bs) =>
                 {
+                    if (bs.Exception != null) return;
                     // Reading Result is safe here because the continuation only starts after the
                     // query task has finished.
                     PieChartBoxen.setCharts(bs.Result, 5);
