@@ -425,13 +425,12 @@ namespace WMS.Views.WE
                     }
                     else
                     {
-                        // MHD is DateTime.MinValue here because parsing failed, so the message
-                        // shows that value and not what was typed.
-                        ShowMessage(String.Format(GlobalWMS.Instance.getFehlertext(201000007), MHD.ToShortDateString(), oArtikel.cArtNr),
+                        // Parsing failed, so the message shows what was typed.
+                        ShowMessage(String.Format(GlobalWMS.Instance.getFehlertext(201000007), oMMC.Eingabe, oArtikel.cArtNr),
                             MessageType.Error, true);
 
                         PushHistory(
-                            String.Format(GlobalWMS.Instance.getFehlertext(201000007), MHD.ToShortDateString(), oArtikel.cArtNr),
+                            String.Format(GlobalWMS.Instance.getFehlertext(201000007), oMMC.Eingabe, oArtikel.cArtNr),
                             DateTime.Now,
                             zenreNoBase.Typ.Fehler, true);
                         return;
