@@ -547,8 +547,8 @@ namespace WMS.Retouren
                     }
                     else
                     {
-                        this.ShowMessage(string.Format(GlobalWMS.Instance.getFehlertext(201000007), Datum.ToShortDateString(), Artikelnummer), MessageType.Error, true);
-                        this.PushHistory(string.Format(GlobalWMS.Instance.getFehlertext(201000007), Datum.ToShortDateString(), Artikelnummer), DateTime.Now, GlobalWMS.Instance.AktivApplication == Applikation.WMS ? zenreNo.Typ.Warning : zenreNo.Typ.Info, true);
+                        this.ShowMessage(string.Format(GlobalWMS.Instance.getFehlertext(201000007), messageBox.Eingabe, Artikelnummer), MessageType.Error, true);
+                        this.PushHistory(string.Format(GlobalWMS.Instance.getFehlertext(201000007), messageBox.Eingabe, Artikelnummer), DateTime.Now, GlobalWMS.Instance.AktivApplication == Applikation.WMS ? zenreNo.Typ.Warning : zenreNo.Typ.Info, true);
                         return;
                     }
                 }
