@@ -10,6 +10,7 @@ using prireTec.classes.Models.Bilder;
 using lanvaFen.Image;
 using System.Drawing;
 using System.Windows.Interop;
+using System.Runtime.InteropServices;
 using System.Windows.Media.Imaging;
 using System.Windows;
 using Microsoft.Win32;
@@ -368,8 +369,16 @@ namespace WMS.Controls
                 {
                 bs = null;
                 }
+            finally
+                {
+                DeleteObject(ip);
+                }
             return bs;
             }
+
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         private void btBewHist_Click(object sender, RoutedEventArgs e)
             {
