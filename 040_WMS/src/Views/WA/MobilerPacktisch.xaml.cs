@@ -966,7 +966,7 @@ namespace WMS.Views.WA
                 foreach (var oPicklisteVorlage in lPicklisteVorlagenQuickSlot.Where(oPicklisteVorlage => !oWorkerAuftragButton.CancellationPending))
                 {
                     oPicklisteVorlage.kWarenlager = GlobalWMS.Instance.cylatroWarenlager.kWarenLager;
-                    if (btnQuick1.Visibility == System.Windows.Visibility.Visible && !btnQuick1.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 1)
+                    if (oPicklisteVorlage.nQuickSlot == 1 && this.Dispatcher.Invoke(() => btnQuick1.Visibility == System.Windows.Visibility.Visible && !btnQuick1.PermissionNeeded))
                     {
 
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
@@ -983,7 +983,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick2.Visibility == System.Windows.Visibility.Visible && !btnQuick2.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 2)
+                    if (oPicklisteVorlage.nQuickSlot == 2 && this.Dispatcher.Invoke(() => btnQuick2.Visibility == System.Windows.Visibility.Visible && !btnQuick2.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -996,7 +996,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick3.Visibility == System.Windows.Visibility.Visible && !btnQuick3.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 3)
+                    if (oPicklisteVorlage.nQuickSlot == 3 && this.Dispatcher.Invoke(() => btnQuick3.Visibility == System.Windows.Visibility.Visible && !btnQuick3.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1009,7 +1009,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick4.Visibility == System.Windows.Visibility.Visible && !btnQuick4.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 4)
+                    if (oPicklisteVorlage.nQuickSlot == 4 && this.Dispatcher.Invoke(() => btnQuick4.Visibility == System.Windows.Visibility.Visible && !btnQuick4.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1022,7 +1022,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick5.Visibility == System.Windows.Visibility.Visible && !btnQuick5.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 5)
+                    if (oPicklisteVorlage.nQuickSlot == 5 && this.Dispatcher.Invoke(() => btnQuick5.Visibility == System.Windows.Visibility.Visible && !btnQuick5.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1035,7 +1035,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick6.Visibility == System.Windows.Visibility.Visible && !btnQuick6.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 6)
+                    if (oPicklisteVorlage.nQuickSlot == 6 && this.Dispatcher.Invoke(() => btnQuick6.Visibility == System.Windows.Visibility.Visible && !btnQuick6.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1048,7 +1048,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick7.Visibility == System.Windows.Visibility.Visible && !btnQuick7.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 7)
+                    if (oPicklisteVorlage.nQuickSlot == 7 && this.Dispatcher.Invoke(() => btnQuick7.Visibility == System.Windows.Visibility.Visible && !btnQuick7.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1061,7 +1061,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick8.Visibility == System.Windows.Visibility.Visible && !btnQuick8.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 8)
+                    if (oPicklisteVorlage.nQuickSlot == 8 && this.Dispatcher.Invoke(() => btnQuick8.Visibility == System.Windows.Visibility.Visible && !btnQuick8.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1074,7 +1074,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick9.Visibility == System.Windows.Visibility.Visible && !btnQuick9.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 9)
+                    if (oPicklisteVorlage.nQuickSlot == 9 && this.Dispatcher.Invoke(() => btnQuick9.Visibility == System.Windows.Visibility.Visible && !btnQuick9.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1087,7 +1087,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick10.Visibility == System.Windows.Visibility.Visible && !btnQuick10.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 10)
+                    if (oPicklisteVorlage.nQuickSlot == 10 && this.Dispatcher.Invoke(() => btnQuick10.Visibility == System.Windows.Visibility.Visible && !btnQuick10.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1100,7 +1100,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick11.Visibility == System.Windows.Visibility.Visible && !btnQuick11.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 11)
+                    if (oPicklisteVorlage.nQuickSlot == 11 && this.Dispatcher.Invoke(() => btnQuick11.Visibility == System.Windows.Visibility.Visible && !btnQuick11.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1113,7 +1113,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick12.Visibility == System.Windows.Visibility.Visible && !btnQuick12.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 12)
+                    if (oPicklisteVorlage.nQuickSlot == 12 && this.Dispatcher.Invoke(() => btnQuick12.Visibility == System.Windows.Visibility.Visible && !btnQuick12.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1126,7 +1126,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick13.Visibility == System.Windows.Visibility.Visible && !btnQuick13.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 13)
+                    if (oPicklisteVorlage.nQuickSlot == 13 && this.Dispatcher.Invoke(() => btnQuick13.Visibility == System.Windows.Visibility.Visible && !btnQuick13.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1139,7 +1139,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick14.Visibility == System.Windows.Visibility.Visible && !btnQuick14.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 14)
+                    if (oPicklisteVorlage.nQuickSlot == 14 && this.Dispatcher.Invoke(() => btnQuick14.Visibility == System.Windows.Visibility.Visible && !btnQuick14.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
@@ -1152,7 +1152,7 @@ namespace WMS.Views.WA
                             }
                         });
                     }
-                    if (btnQuick15.Visibility == System.Windows.Visibility.Visible && !btnQuick15.PermissionNeeded && oPicklisteVorlage.nQuickSlot == 15)
+                    if (oPicklisteVorlage.nQuickSlot == 15 && this.Dispatcher.Invoke(() => btnQuick15.Visibility == System.Windows.Visibility.Visible && !btnQuick15.PermissionNeeded))
                     {
                         cTempButtonText1 = oPicklisteVorlage.cName + " (" +
                                            oPicklisteVorlage.ReservierenTest() + ")";
