@@ -94,5 +94,19 @@ namespace WMS.Tests
             Assert.That(liste.CheckArtikel("4005", 1), Is.EqualTo(BestellungsPackListe.eCheckArtikelErrors.WrongArtikel),
                 "a barcode counts only where the article has an active external number");
         }
+
+        [Test]
+        public void BestellungsPackListe_LoadsAnOrderWithoutSupplierNumberOrHint()
+        {
+            GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVerpackenBestellhinweis = 1;
+            Position(11, 5, "A-1", 1, "");
+            positionen.Rows[0]["cLiefArtNr"] = DBNull.Value;
+            positionen.Rows[0]["cBestellHinweis"] = DBNull.Value;
+
+            var liste = new BestellungsPackListe(2, false, "");
+
+            Assert.That(liste.lBestellungsPackItems.Select(i => i.oArtikel.cArtNr), Is.EqualTo(new[] { "A-1" }));
+            Assert.That(liste.HasHints(), Is.False);
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using drariLin.Tests;
 using Microsoft.Win32;
 using NUnit.Framework;
@@ -117,6 +118,36 @@ namespace WMS.Tests
 
             var oNeu = new VersandWorker();
             Assert.That(oNeu.lVersandDaten.Select(d => d.Name + "|" + d.cExportPfad), Is.EqualTo(new[] { "|", "|" }));
+        }
+
+        [Test]
+        public void CreateNewGroup_AfterRepairedLegacyEntries_GivesANameNotYetGiven()
+        {
+            // Stored before groups had names: DHL without folders stays without a group, DPD's folder becomes "Neue Gruppe 2".
+            var oAlt = new VersandWorker();
+            oAlt.lVersandDaten[1].cExportPfad = "C:\\Export";
+            oAlt.speicherVersandInRegistry();
+            GlobalWMS.Instance.VersandWorker = new VersandWorker();
+            var oModel = new VersandVerwaltungViewModel();
+            oModel.LoadImportExportSettings();
+
+            oModel.CreateNewGroup();
+
+            Assert.That(oModel.VersandVerwaltungImportViewModels.Select(g => g.Name), Is.EqualTo(new[] { "Neue Gruppe 2", "Neue Gruppe 3" }));
+        }
+
+        [Test]
+        public void GroupEditor_LeftWithoutAChoice_SavesTheMethodWithoutAGroup()
+        {
+            GlobalWMS.Instance.VersandWorker = new VersandWorker();
+            var oModel = new VersandVerwaltungViewModel();
+            oModel.LoadImportExportSettings();
+
+            oModel.VersandArtMappings[0].BeforeEdit(new ListViewBeforeEditArgs("Versanddatenimport- / Versanddatenexport-Gruppe"));
+            oModel.SaveSettings();
+
+            Assert.That(oModel.VersandArtMappings[0].VersandGruppe, Is.Null);
+            Assert.That(new VersandWorker().lVersandDaten.Select(d => d.Name), Is.EqualTo(new[] { "", "" }));
         }
     }
 }
