@@ -6,7 +6,7 @@ namespace prireTec.classes.Models.Ebay.Repositories
 {
     /// <summary>
     /// Die eBay-Designvorlagen in tEbayHTMLTemplate (gelesen über ebay_vw_htmltemplate) und ihr HTML in
-    /// tEbayHTMLTemplateData (001_melveFen/sql/dbo.tEbayHTMLTemplate.sql).
+    /// tEbayHTMLTemplateData (melveFen/sql/dbo.tEbayHTMLTemplate.sql).
     /// </summary>
     public class EbayHtmlTemplateRepository
     {
