@@ -58,7 +58,7 @@ namespace WMS.Core
         /// <summary>
         /// Counts the shipment lock this workstation holds anew from now (its dErstellt), when the packing view puts the
         /// order back and goes on to the next order of the pick list.
-        /// Written from its caller (EazyShipping2.5's put-back): no file holds it.
+        /// Written from its caller (EazyShipping2.Ereignisse's put-back): no file holds it.
         /// </summary>
         public void updateZählerVersand()
         {

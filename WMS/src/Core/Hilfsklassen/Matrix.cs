@@ -1,7 +1,7 @@
 namespace WMS.Core.Hilfsklassen
 {
     /// <summary>
-    /// The scan state the packing view sets after each packing (eazyShipping2.4: ScanBlockierung = true once the scan field
+    /// The scan state the packing view sets after each packing (EazyShipping2.Pakete: ScanBlockierung = true once the scan field
     /// has the focus again).
     /// Written from its caller: no file holds it, and no file reads it.
     /// </summary>

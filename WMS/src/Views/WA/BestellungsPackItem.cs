@@ -223,7 +223,7 @@ namespace WMS.Views.WA
             }
         }
 
-        // The packing view's sort keys (EazyShipping2.3): written from their caller, no file holds them.
+        // The packing view's sort keys (EazyShipping2.Packliste): written from their caller, no file holds them.
         public VerpackStatus vVerpackStatus => fAnzahlGepackt <= 0 ? VerpackStatus.Offen : fAnzahlGepackt < fMaxAnzahl ? VerpackStatus.TeilweiseGepackt : VerpackStatus.Gepackt;
         public bool bNichtsGepackt => fAnzahlGepackt <= 0;
         // Written from its caller: no file sets them, so the (stable) sort keeps the list's order among equal rows.

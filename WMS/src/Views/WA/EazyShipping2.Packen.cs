@@ -373,7 +373,7 @@ namespace WMS.Views.WA
         /// <summary>
         /// The pick list is packed (no pick positions left): the view goes back to the pick list entry, as packing the last
         /// order does (EazyShipping2_Verpacken: btPickliste_Click).
-        /// Written from its caller (eazyShipping2.4): no file holds it.
+        /// Written from its caller (EazyShipping2.Pakete): no file holds it.
         /// </summary>
         private void hide()
         {

@@ -3,7 +3,7 @@ namespace WMS.Views.WA
     public partial class EazyShipping2
     {
         /// <summary>
-        /// How an order is packed (spWMSVerpackeEazyshipping's @nVerpackModus). Moved here from EazyShipping2.6.xaml.cs so
+        /// How an order is packed (spWMSVerpackeEazyshipping's @nVerpackModus). Moved here from EazyShipping2.Typen.cs so
         /// that the packing list (BestellungsPackListe) compiles before the packing view; Paketeschicken and SchnellPacken,
         /// which the view names, follow the first three.
         /// </summary>
