@@ -22,7 +22,7 @@ namespace melveFen.Forms.Beschaffung
     {
         /// <summary>
         /// Stay enabled when the order is locked: the text boxes, and the containers (the form itself, panels and group boxes; as
-        /// the repeat in .11.cs lists them), since a disabled container disables the controls left editable in it, and a disabled
+        /// the repeat in .SperreAusnahmen.cs lists them), since a disabled container disables the controls left editable in it, and a disabled
         /// form cannot be shown as a dialog.
         /// </summary>
         private static readonly Type[] _excludedLockTypes = [typeof(cylatroTextBox), typeof(Panel), typeof(GroupBox), typeof(Form)];
