@@ -63,7 +63,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         /// <summary>
         /// The footer's save button: saves the warehouse and closes the dialog with OK; while saving fails the dialog stays open.
         /// </summary>
-        // Stand-in: the first commit's save handler is .4's OK_Clicked, out with the WMS wizard WizardWMS that .4 opens; this runs its steps.
+        // Stand-in: the first commit's save handler is .WMSEinrichtung's OK_Clicked, out with the WMS wizard WizardWMS that .WMSEinrichtung opens; this runs its steps.
         private void speichernClick(object sender, EventArgs e)
         {
             var oButton = dialogFooter.getButton(privaNix.cylatroFooterType.ButtonRight);
@@ -78,7 +78,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         }
 
         /// <summary>The footer's cancel button.</summary>
-        // Stand-in: the first commit's cancel handler is .4's Cancel_Clicked (out with .4); this runs its steps.
+        // Stand-in: the first commit's cancel handler is .WMSEinrichtung's Cancel_Clicked (out with .WMSEinrichtung); this runs its steps.
         private void abbrechenClick(object sender, EventArgs e)
         {
             DialogResult = System.Windows.Forms.DialogResult.Abort;

@@ -4,8 +4,8 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 {
     /// <summary>
     /// The layout of the warehouse dialog. Its Designer part in the first commit builds another form, and its other parts
-    /// read the controls under the names of their builds: the readable names (.3) stand, and the parts that read them by
-    /// obfuscated names (.2, .5) point at the readable control that reads or writes the same record column.
+    /// read the controls under the names of their builds: the readable names (.Laden) stand, and the parts that read them by
+    /// obfuscated names (.Konstruktoren, .Optionen) point at the readable control that reads or writes the same record column.
     /// </summary>
     public partial class WarenLagerEdit
     {
@@ -962,7 +962,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             this.xtraTabControl1.SelectedIndexChanged += new System.EventHandler(this.updatePrintButton);
             this.xtraTabControl1.SelectedIndexChanged += new System.EventHandler(this.updatePrintTarget);
             this.O9bd2RQWINF.Click += new System.EventHandler(this.printButtonClick);
-            // dialogFooter: the save and cancel buttons (the footer that WarenLagerEdit.cs declares; .4's handlers use it)
+            // dialogFooter: the save and cancel buttons (the footer that WarenLagerEdit.cs declares; .WMSEinrichtung's handlers use it)
             this.dialogFooter = new privaNix.cylatroDialogFooter();
             this.dialogFooter.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.dialogFooter.Name = "dialogFooter";
