@@ -119,7 +119,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 {
                     // This is the only items column the user types into. Its value is a float
                     // rounded to four places, like the displayed quantity.
-                    // Its member is the position's quantity to deliver (fAnzahl), which the end of the edit (.3) keeps when it lies
+                    // Its member is the position's quantity to deliver (fAnzahl), which the end of the edit (.Konstruktoren) keeps when it lies
                     // between 0 and fMaxQty: the list writes what is typed into the column's member and refuses it without one.
                     talteNor.cylatroListViewEx.cylatroListViewExHeader header = new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 0,mellaRel.StringResources.Menge + "\r\n" + mellaRel.StringResources.Lieferung, "fAnzahl");
                     header.Sortable = false;
