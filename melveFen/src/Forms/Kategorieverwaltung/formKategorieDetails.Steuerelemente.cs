@@ -12,7 +12,7 @@ namespace melveFen.Forms.Kategorieverwaltung
     using talteNor.cylatroListViewEx;
 
     /// <summary>
-    /// What the constructor (formKategorieDetails.2.cs) calls and the parts of this version do not hold: the layout of
+    /// What the constructor (formKategorieDetails.Laden.cs) calls and the parts of this version do not hold: the layout of
     /// the controls that formKategorieDetails.cs declares (the Designer file beside it lays out another version of the
     /// dialog), the controls and fields the constructor reads that nobody declares, and its helpers.
     /// </summary>
@@ -104,7 +104,7 @@ namespace melveFen.Forms.Kategorieverwaltung
             tabPageLanguages.Controls.Add(Rows(labelLanguage, comboBoxLanguage, labelLanguageName, textBoxLanguageName,
                 labelLanguageDescription, textBoxLanguageDescription, null, buttonLanguageDescription, labelLanguageMeta, textBoxLanguageMeta));
 
-            // The attributes with their menu (.4.Handlers.cs): add, edit (also by double click) and remove.
+            // The attributes with their menu (.BildUndAttribute.cs): add, edit (also by double click) and remove.
             lvAttribute = new cylatroListViewEx { Dock = DockStyle.Fill };
             lvAttribute.MouseDoubleClick += cbProps_CellDoubleClick;
             var menuAttributes = new MenuStrip { Name = "menuAttributes", Dock = DockStyle.Top };
@@ -178,7 +178,7 @@ namespace melveFen.Forms.Kategorieverwaltung
         }
 
         /// <summary>
-        /// Saves what the dialog binds, as the save of the older version (formKategorieDetails.3.cs) does: a new category
+        /// Saves what the dialog binds, as the save of the older version (formKategorieDetails.AeltereVersion.cs) does: a new category
         /// is inserted first and its language rows take its key, then the category and its language rows are written,
         /// then the customer groups' visibility (a row for each group unchecked in a shop) and rebate (a row for each
         /// rebate not 0, in the Wawi too), and the attributes anew, then the picture shown (replacing the stored one). The
@@ -276,7 +276,7 @@ namespace melveFen.Forms.Kategorieverwaltung
 
         /// <summary>
         /// Shows the customer groups of the chosen shop (or of the Wawi) with their visibility and rebate; only a shop's
-        /// groups have a visibility box, as in the older version (formKategorieDetails.3.cs).
+        /// groups have a visibility box, as in the older version (formKategorieDetails.AeltereVersion.cs).
         /// </summary>
         private void cboShops_SelectedIndexChanged(object sender, EventArgs e)
         {
