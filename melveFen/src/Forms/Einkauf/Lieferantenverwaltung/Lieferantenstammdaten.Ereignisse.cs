@@ -98,7 +98,7 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 			// tiers never stored are simply dropped.
 			if (((cylatroObject)val).FilledFromDB)
 			{
-				((List<cylatroLieferantrabattstaffel>)wHYH2VVcBkO).Add(val);
+				((List<cylatroLieferantrabattstaffel>)lRabattstaffelnDelete).Add(val);
 			}
 			// The list view is rebound to the tier collection so the removed entry disappears from
 			// the display.

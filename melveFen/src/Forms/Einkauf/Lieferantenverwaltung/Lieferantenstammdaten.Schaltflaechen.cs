@@ -155,17 +155,17 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 // The deletion queues are processed only after all inserts and updates. They hold
                 // only records that were loaded from the database, because removed unsaved rows
                 // are simply dropped.
-                foreach (cylatroLieferantrabattstaffel obsoleterRabatt in wHYH2VVcBkO)
+                foreach (cylatroLieferantrabattstaffel obsoleterRabatt in lRabattstaffelnDelete)
                 {
                     obsoleterRabatt.Delete();
                 }
 
-                foreach (cylatroAnsprechpartner obsoleterAnsprechpartner in MPMH2L7Lehu)
+                foreach (cylatroAnsprechpartner obsoleterAnsprechpartner in lAnsprechpartnerDelete)
                 {
                     obsoleterAnsprechpartner.Delete();
                 }
 
-                foreach (cylatroKontodaten obsoleteKontodaten in xtrH22Wch5U)
+                foreach (cylatroKontodaten obsoleteKontodaten in lKontodatenDelete)
                 {
                     obsoleteKontodaten.Delete();
                 }
@@ -313,7 +313,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             nativeLief.Ansprechpartner.Remove(ansprechpartner);
             if (ansprechpartner.FilledFromDB)
             {
-                MPMH2L7Lehu.Add(ansprechpartner);
+                lAnsprechpartnerDelete.Add(ansprechpartner);
             }
 
             pLjH2RONFC4.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
@@ -340,7 +340,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                     }
                     else if (dataObject.FilledFromDB)
                     {
-                        wHYH2VVcBkO.Add(dataObject);
+                        lRabattstaffelnDelete.Add(dataObject);
                     }
                 }
 
@@ -420,7 +420,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             nativeLief.KontoDaten.Remove(kontodaten);
             if (kontodaten.FilledFromDB)
             {
-                xtrH22Wch5U.Add(kontodaten);
+                lKontodatenDelete.Add(kontodaten);
             }
 
             aJ3HZuIP9X6.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);

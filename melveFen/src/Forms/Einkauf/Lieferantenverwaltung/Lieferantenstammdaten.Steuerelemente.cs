@@ -24,9 +24,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         private cylatroLieferant nativeLief;
 
         /// <summary>Stored discount tiers, contacts and bank accounts removed in the dialog; deleted on saving.</summary>
-        private readonly cylatroLieferantrabattstaffelList wHYH2VVcBkO = new cylatroLieferantrabattstaffelList();
-        private readonly List<cylatroAnsprechpartner> MPMH2L7Lehu = new List<cylatroAnsprechpartner>();
-        private readonly List<cylatroKontodaten> xtrH22Wch5U = new List<cylatroKontodaten>();
+        private readonly cylatroLieferantrabattstaffelList lRabattstaffelnDelete = new cylatroLieferantrabattstaffelList();
+        private readonly List<cylatroAnsprechpartner> lAnsprechpartnerDelete = new List<cylatroAnsprechpartner>();
+        private readonly List<cylatroKontodaten> lKontodatenDelete = new List<cylatroKontodaten>();
 
         /// <summary>Set once the currency notice has been shown.</summary>
         private bool xSaH2lO5OJf;
