@@ -125,9 +125,9 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 	{
 		// The flag makes the notice appear only once per form instance, however often the currency
 		// changes.
-		if (!xSaH2lO5OJf)
+		if (!bWaehrungshinweisAngezeigt)
 		{
-			xSaH2lO5OJf = true;
+			bWaehrungshinweisAngezeigt = true;
 			privaNix.cylatroMessageBox.Show("Wird eine Lieferantenrechnung importiert, so wird die Waehrung permanent auf den ersten Wert gesetzt.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 		}
 	}

@@ -172,7 +172,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 
                 // When this flag is set, every article pointing at this supplier is detached by
                 // setting its kLieferant to 0.
-                if (xSaH2lO5OJf)
+                if (bWaehrungshinweisAngezeigt)
                 {
                     DB.executeCommandSQL("UPDATE Artikel SET kLieferant = 0 WHERE kLieferant = @kLieferant", new pelriTix("@kLieferant", nativeLief.kLieferant));
                 }

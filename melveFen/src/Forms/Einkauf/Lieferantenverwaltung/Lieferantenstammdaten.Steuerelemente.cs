@@ -29,7 +29,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         private readonly List<cylatroKontodaten> lKontodatenDelete = new List<cylatroKontodaten>();
 
         /// <summary>Set once the currency notice has been shown.</summary>
-        private bool xSaH2lO5OJf;
+        private bool bWaehrungshinweisAngezeigt;
 
         private melveFen.WPF.DialogHeader.DialogHeader wYYHVZ1ZLTV;
         private TabControl euHH212dQTE;
