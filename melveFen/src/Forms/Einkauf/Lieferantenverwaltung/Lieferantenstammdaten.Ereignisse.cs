@@ -239,9 +239,9 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 
 	protected override void Dispose(bool disposing)
 	{
-		if (disposing && oqrH2fB1qo2 != null)
+		if (disposing && components != null)
 		{
-			oqrH2fB1qo2.Dispose();
+			components.Dispose();
 		}
 		base.Dispose(disposing);
 	}

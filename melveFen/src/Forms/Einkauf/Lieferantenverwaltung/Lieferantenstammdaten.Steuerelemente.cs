@@ -18,7 +18,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 {
     public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
     {
-        private System.ComponentModel.IContainer oqrH2fB1qo2;
+        private System.ComponentModel.IContainer components;
 
         /// <summary>The supplier the dialog edits.</summary>
         private cylatroLieferant nativeLief;
@@ -119,7 +119,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 
         private void InitializeComponent()
         {
-            oqrH2fB1qo2 = new System.ComponentModel.Container();
+            components = new System.ComponentModel.Container();
             wYYHVZ1ZLTV = new melveFen.WPF.DialogHeader.DialogHeader { Dock = DockStyle.Top, HeaderTitle = "Lieferantenstammdaten" };
             euHH212dQTE = new TabControl { Dock = DockStyle.Fill };
             wbTHVlRN6Mp = new TabPage("Allgemein");
