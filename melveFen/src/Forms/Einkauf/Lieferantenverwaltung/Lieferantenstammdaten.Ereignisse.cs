@@ -166,7 +166,7 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 	{
 		if (((List<cylatroObject>)pLjH2RONFC4.SelectedCYLATROObjects).Count == 1)
 		{
-			TWLHLmu2NEw((cylatroListViewEx)a);
+			ListeneintragBearbeiten((cylatroListViewEx)a);
 		}
 	}
 
@@ -174,7 +174,7 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 	{
 		if (((List<cylatroObject>)aJ3HZuIP9X6.SelectedCYLATROObjects).Count == 1)
 		{
-			TWLHLmu2NEw((cylatroListViewEx)a);
+			ListeneintragBearbeiten((cylatroListViewEx)a);
 		}
 	}
 

@@ -286,7 +286,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 return;
             }
 
-            TWLHLmu2NEw(pLjH2RONFC4);
+            ListeneintragBearbeiten(pLjH2RONFC4);
         }
 
         private void btnAnsprechpartnerLoeschen_Click(object sender, System.EventArgs e)
@@ -396,7 +396,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 return;
             }
 
-            TWLHLmu2NEw(aJ3HZuIP9X6);
+            ListeneintragBearbeiten(aJ3HZuIP9X6);
         }
 
         private void btnBankverbindungLoeschen_Click(object sender, System.EventArgs e)

@@ -400,7 +400,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         }
 
         /// <summary>Edits the contact or bank account selected in the list.</summary>
-        private void TWLHLmu2NEw(cylatroListViewEx oListe)
+        private void ListeneintragBearbeiten(cylatroListViewEx oListe)
         {
             if (oListe == pLjH2RONFC4)
             {
