@@ -33,7 +33,7 @@ namespace melveFen.Forms.Versand.Lieferschein
         private void btWeiter_Click(object sender, EventArgs e)
         {
             string isVersandartNachnahmeFalschString = "";
-            if (oLieferschein.IstVersandartNachnahme && !oLieferschein.bestellungWirdKomplettAusgeliefert(ref isVersandartNachnahmeFalschString, true) && !B9DTS4w5qev)
+            if (oLieferschein.IstVersandartNachnahme && !oLieferschein.bestellungWirdKomplettAusgeliefert(ref isVersandartNachnahmeFalschString, true) && !bFulfillment)
             {
                 if (cylatroMessageBox.Show(Sprache.LieferscheinIsVersandartNachnahme, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
                 {
@@ -95,7 +95,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             double sum = oLieferschein.PositionenOffen
                 .Sum(pos => pos.fAnzahl);
             
-            if (sum == 0  && !B9DTS4w5qev)
+            if (sum == 0  && !bFulfillment)
             {
                 cylatroMessageBox.Show(Translation.CYLATRO_NothingToShip, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
             }
@@ -138,7 +138,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // string.
                 var txtNote = this.txtInlayText.Text == this.txtInlayText.initialValue ? "" : this.txtInlayText.Text;
 
-                bool isFulfillment = B9DTS4w5qev;
+                bool isFulfillment = bFulfillment;
                 
                 // ... bei einem normalen Lieferschein ...
                 if (!isFulfillment)

@@ -24,7 +24,7 @@ namespace melveFen.Forms.Versand.Lieferschein
         /// <summary>The warehouses chosen for the stock output of a new delivery note.</summary>
         private prireTec.classes.solsaTec.cylatroWarenlagerList WarenLagerAusgang = new prireTec.classes.solsaTec.cylatroWarenlagerList();
         /// <summary>Whether the note is a fulfilment note (read by the creation; no part sets it).</summary>
-        private bool B9DTS4w5qev;
+        private bool bFulfillment;
         /// <summary>The message shown when no supplier can be preselected (no part sets it).</summary>
         private string lcjTSoPiv5q;
         /// <summary>The order number that the new note is made from.</summary>
