@@ -272,7 +272,7 @@ namespace melveFen.Forms.Versand.Lieferschein
 
         private void btnFehlerAnzeigen_Click(object sender, EventArgs e)
         {
-            cylatroMessageBox.Show(lcjTSoPiv5q, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+            cylatroMessageBox.Show(strFehlermeldung, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace melveFen.Forms.Versand.Lieferschein
         /// <summary>Whether the note is a fulfilment note (read by the creation; no part sets it).</summary>
         private bool bFulfillment;
         /// <summary>The message shown when no supplier can be preselected (no part sets it).</summary>
-        private string lcjTSoPiv5q;
+        private string strFehlermeldung;
         /// <summary>The order number that the new note is made from.</summary>
         private string strErstellenVon;
         /// <summary>Set when an existing delivery note is edited.</summary>
