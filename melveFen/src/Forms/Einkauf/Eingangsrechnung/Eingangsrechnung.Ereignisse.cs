@@ -22,13 +22,13 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                 {
                     // The factor is stored before the loop because every position and cost
                     // conversion below reads it from the invoice.
-                    WqwH11a2DTp.fFremdFaktor = (double)num;
-                    foreach (prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungPosition in WqwH11a2DTp.Positionen)
+                    oEingangsrechnung.fFremdFaktor = (double)num;
+                    foreach (prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungPosition in oEingangsrechnung.Positionen)
                     {
                         // Net price is recomputed from the stored source value each time, not from
                         // the current fEKNetto, so applying a factor twice does not compound. With
                         // a source value of 100 and factor 1.25 the net becomes 80.
-                        cylatroEingangsrechnungPosition.fEKNetto = cylatroEingangsrechnungPosition.GetDoubleOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2071312)) / WqwH11a2DTp.fFremdFaktor;
+                        cylatroEingangsrechnungPosition.fEKNetto = cylatroEingangsrechnungPosition.GetDoubleOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2071312)) / oEingangsrechnung.fFremdFaktor;
                         cylatroEingangsrechnungPosition.refresh(false);
                         foreach (prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkosten item in cylatroEingangsrechnungPosition.PosZusatzkosten.Where(new System.Func<prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkosten, bool>(Y2PH1VhnyDt)))
                         {
@@ -36,13 +36,13 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                             // new one. A cost of 50 stored at factor 1.0 becomes 40 at factor
                             // 1.25, and a later change from 1.25 to 2.0 gives 40 * 1.25 / 2.0 =
                             // 25.
-                            item.dWert = item.dWert * item.fFremdFaktor / WqwH11a2DTp.fFremdFaktor;
+                            item.dWert = item.dWert * item.fFremdFaktor / oEingangsrechnung.fFremdFaktor;
                             // The item's factor must be updated after its value, because the next
                             // rebase divides out this factor.
-                            item.fFremdFaktor = WqwH11a2DTp.fFremdFaktor;
+                            item.fFremdFaktor = oEingangsrechnung.fFremdFaktor;
                         }
                     }
-                    sRhHxer30qf.Text = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(481342), WqwH11a2DTp.fFremdFaktor);
+                    sRhHxer30qf.Text = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
                     // Refreshes the display with the recalculated prices; edwHfhE2lWj is called
                     // with true wherever positions or prices change and with false for option
                     // changes.
@@ -111,7 +111,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             browserGen.ShowDialog();
             if (browserGen.DialogResult == DialogResult.OK)
             {
-                WqwH11a2DTp.Positionen.addArtikel(browserGen.SelectedArtikel, WqwH11a2DTp);
+                oEingangsrechnung.Positionen.addArtikel(browserGen.SelectedArtikel, oEingangsrechnung);
                 edwHfhE2lWj(true);
             }
         }
@@ -135,9 +135,9 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                         {
                             // When the invoice already has a supplier, a supplier article number
                             // from another supplier is ignored and the browser opens instead.
-                            if (WqwH11a2DTp.Lieferant.kLieferant > 0)
+                            if (oEingangsrechnung.Lieferant.kLieferant > 0)
                             {
-                                if (cylatroLiefartikel.tLieferant_kLieferant == WqwH11a2DTp.Lieferant.kLieferant)
+                                if (cylatroLiefartikel.tLieferant_kLieferant == oEingangsrechnung.Lieferant.kLieferant)
                                 {
                                     jallaZa = new prireTec.classes.solsaTec.jallaZa(cylatroLiefartikel.tArtikel_kArtikel);
                                 }
@@ -165,7 +165,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     }
                     if (jallaZa.kArtikel > 0)
                     {
-                        WqwH11a2DTp.Positionen.addArtikel(jallaZa, WqwH11a2DTp);
+                        oEingangsrechnung.Positionen.addArtikel(jallaZa, oEingangsrechnung);
                         edwHfhE2lWj(true);
                         flag = false;
                     }
@@ -186,13 +186,13 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
         private void btnFreiposition_Click(object sender, System.EventArgs e)
         {
-            WqwH11a2DTp.Positionen.addFreiposition(WqwH11a2DTp);
+            oEingangsrechnung.Positionen.addFreiposition(oEingangsrechnung);
             edwHfhE2lWj(true);
         }
 
         private void btnBestellungHinzufuegen_Click(object sender, System.EventArgs e)
         {
-            using (melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen lieferantenbestellungNachschlagen = new melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen("", WqwH11a2DTp.kLieferant, showAll: true))
+            using (melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen lieferantenbestellungNachschlagen = new melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen("", oEingangsrechnung.kLieferant, showAll: true))
             if (lieferantenbestellungNachschlagen.ShowDialog() == DialogResult.OK)
             {
                 wxFHfUSu9bR(lieferantenbestellungNachschlagen.LieferantenBestellungPrimaryKey);
@@ -211,9 +211,9 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
         private void btnZusatzkostenVerteilen_Click(object sender, System.EventArgs e)
         {
-            if (WqwH11a2DTp.Positionen.Count > 0)
+            if (oEingangsrechnung.Positionen.Count > 0)
             {
-                using (ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(WqwH11a2DTp))
+                using (ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(oEingangsrechnung))
                 // Count of zero means no additional cost types can be offered, so the user is
                 // offered the cost management screen instead of the distribution dialog.
                 if (zusatzkostenVerteilen.Count == 0)
@@ -228,10 +228,10 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                 {
                     // Existing costs are cleared first so that distributing again replaces the
                     // earlier distribution instead of adding to it.
-                    WqwH11a2DTp.Positionen.clearZusatzkosten();
+                    oEingangsrechnung.Positionen.clearZusatzkosten();
                     // The distribution method comes from the invoice's nVerteilungsArt, which
                     // cboVerteilung sets. A value missing from dctVerteilung throws here.
-                    WqwH11a2DTp.Positionen.verteileZusatzkosten(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[WqwH11a2DTp.nVerteilungsArt], zusatzkostenVerteilen.PositionZusatzkosten);
+                    oEingangsrechnung.Positionen.verteileZusatzkosten(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt], zusatzkostenVerteilen.PositionZusatzkosten);
                     // Reloads the view so the distributed costs show on the lines.
                     by6HfD8dfs8();
                 }
@@ -256,7 +256,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         {
             // The combo box items must be cylatroComboBoxFilterItem objects that wrap a
             // cylatroAnsprechpartner, or the casts throw.
-            WqwH11a2DTp.Ansprechpartner = (prireTec.classes.solsaTec.cylatroAnsprechpartner)((talteNor.cylatroListViewEx.cylatroComboBoxFilterItem)pJdH18y1hwB.SelectedItem).ValueObject;
+            oEingangsrechnung.Ansprechpartner = (prireTec.classes.solsaTec.cylatroAnsprechpartner)((talteNor.cylatroListViewEx.cylatroComboBoxFilterItem)pJdH18y1hwB.SelectedItem).ValueObject;
         }
 
         private void txtBestellnummer_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -317,7 +317,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     {
                         prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(uD8HxUkS4Fw.SelectedItem.ToString());
                         // Removed positions are kept in yabH1fDDDVX rather than dropped.
-                        yabH1fDDDVX.AddRange(WqwH11a2DTp.Positionen.removeBestellung(cylatroLieferantenbestellung.kLieferantenBestellung));
+                        yabH1fDDDVX.AddRange(oEingangsrechnung.Positionen.removeBestellung(cylatroLieferantenbestellung.kLieferantenBestellung));
                         // After a removal the control rLbHx3mqMah is reset and disabled before the
                         // view reloads.
                         rLbHx3mqMah.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(136836);
@@ -384,7 +384,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         {
             // The selected item is an enum value of cylatroEingangsrechnungposList.Verteilung, stored
             // on the invoice as a short.
-            WqwH11a2DTp.nVerteilungsArt = (short)(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.Verteilung)eiVHxCVdJWt.SelectedItem;
+            oEingangsrechnung.nVerteilungsArt = (short)(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.Verteilung)eiVHxCVdJWt.SelectedItem;
             edwHfhE2lWj(false);
         }
 

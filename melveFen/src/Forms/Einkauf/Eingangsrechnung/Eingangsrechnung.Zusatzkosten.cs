@@ -10,6 +10,6 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         /// True only when the extra-cost entry's currency ISO code exactly matches the supplier's;
         /// comparison is case-sensitive.
         /// </summary>
-        private bool IsZusatzkostenInLieferantenWaehrung(cylatroEingangsrechnungposzusatzkosten a) => a.cWaehrungISO == WqwH11a2DTp.Lieferant.cWaehrungISO;
+        private bool IsZusatzkostenInLieferantenWaehrung(cylatroEingangsrechnungposzusatzkosten a) => a.cWaehrungISO == oEingangsrechnung.Lieferant.cWaehrungISO;
     }
 }

@@ -21,37 +21,37 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			// so loading does not redistribute extra costs; it is attached again afterwards.
 			eiVHxCVdJWt.SelectedIndexChanged -= q6XH1HPGryT;
 			yZIHxTQBQpV.Enabled = false;
-			WqwH11a2DTp = new cylatroEingangsrechnung(kEingangsrechnung);
-			WqwH11a2DTp.Lieferant = new cylatroLieferant(WqwH11a2DTp.kLieferant);
-			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { WqwH11a2DTp.Lieferant, WqwH11a2DTp }, null);
-			MvmHx94HBfi.Checked = WqwH11a2DTp.Kumulieren;
-			RNDHxuyIDq1.Checked = WqwH11a2DTp.Freigegeben;
-			eiVHxCVdJWt.SelectedItem = cylatroEingangsrechnungposList.dctVerteilung[WqwH11a2DTp.nVerteilungsArt];
+			oEingangsrechnung = new cylatroEingangsrechnung(kEingangsrechnung);
+			oEingangsrechnung.Lieferant = new cylatroLieferant(oEingangsrechnung.kLieferant);
+			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { oEingangsrechnung.Lieferant, oEingangsrechnung }, null);
+			MvmHx94HBfi.Checked = oEingangsrechnung.Kumulieren;
+			RNDHxuyIDq1.Checked = oEingangsrechnung.Freigegeben;
+			eiVHxCVdJWt.SelectedItem = cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt];
 			eiVHxCVdJWt.SelectedIndexChanged += q6XH1HPGryT;
 			// The foreign-currency hints show only when the invoice factor differs from the
 			// default currency factor.
-			adWHxdefChf.Visible = (sRhHxer30qf.Visible = WqwH11a2DTp.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
-			sRhHxer30qf.Text = string.Format(ol99ukmDA(481342), WqwH11a2DTp.fFremdFaktor);
-			rGrH17TZR1s.Text = WqwH11a2DTp.cLieferant;
-			tsjH1FOlZ0a.Text = WqwH11a2DTp.cAdresszusatz;
-			Lh1H1cj5lLB.Text = WqwH11a2DTp.cStrasse;
-			X90H1rvD4J1.Text = WqwH11a2DTp.cPLZ;
-			cV4H1EOiowk.Text = WqwH11a2DTp.cOrt;
-			EgmH1mHCo63.Text = WqwH11a2DTp.cBundesland;
-			a1DH1UrXcR4.Text = WqwH11a2DTp.cTel;
-			TQsH1ddGTiS.Text = WqwH11a2DTp.cFax;
-			yShH1bHUmuM.Text = WqwH11a2DTp.cMobil;
-			b3DH13GlnQ9.Text = WqwH11a2DTp.cMail;
-			Dn5H1QEVdmb.Text = WqwH11a2DTp.Lieferant.cLiefNr;
-			BuDHfbFyuyo(WqwH11a2DTp.cLandISO);
-			TQKH1nyxT3C.Text = WqwH11a2DTp.cFremdbelegnummer;
-			eqKH1IptK9G.Text = WqwH11a2DTp.cEigeneRechnungsnummer;
-			Be7HxnTaHpH.Value = WqwH11a2DTp.dBelegdatum;
-			wb0H1RvgaIa.Text = WqwH11a2DTp.cHinweise;
-			RPvHx5midXZ.Text = cylatroEingangsrechnungList.StatusList[WqwH11a2DTp.Status];
+			adWHxdefChf.Visible = (sRhHxer30qf.Visible = oEingangsrechnung.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
+			sRhHxer30qf.Text = string.Format(ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
+			rGrH17TZR1s.Text = oEingangsrechnung.cLieferant;
+			tsjH1FOlZ0a.Text = oEingangsrechnung.cAdresszusatz;
+			Lh1H1cj5lLB.Text = oEingangsrechnung.cStrasse;
+			X90H1rvD4J1.Text = oEingangsrechnung.cPLZ;
+			cV4H1EOiowk.Text = oEingangsrechnung.cOrt;
+			EgmH1mHCo63.Text = oEingangsrechnung.cBundesland;
+			a1DH1UrXcR4.Text = oEingangsrechnung.cTel;
+			TQsH1ddGTiS.Text = oEingangsrechnung.cFax;
+			yShH1bHUmuM.Text = oEingangsrechnung.cMobil;
+			b3DH13GlnQ9.Text = oEingangsrechnung.cMail;
+			Dn5H1QEVdmb.Text = oEingangsrechnung.Lieferant.cLiefNr;
+			BuDHfbFyuyo(oEingangsrechnung.cLandISO);
+			TQKH1nyxT3C.Text = oEingangsrechnung.cFremdbelegnummer;
+			eqKH1IptK9G.Text = oEingangsrechnung.cEigeneRechnungsnummer;
+			Be7HxnTaHpH.Value = oEingangsrechnung.dBelegdatum;
+			wb0H1RvgaIa.Text = oEingangsrechnung.cHinweise;
+			RPvHx5midXZ.Text = cylatroEingangsrechnungList.StatusList[oEingangsrechnung.Status];
 			// Status 5 or 20 marks the invoice as booked: the checkbox is ticked and disabled, and
 			// the locked flag set here decides every other enabled state below.
-			R8rHx79Cnie.Enabled = (MWIH1ZE8il5 = (R8rHx79Cnie.Checked = ((WqwH11a2DTp.Status == (cylatroEingangsrechnungList.Status)5) || WqwH11a2DTp.Status == (cylatroEingangsrechnungList.Status)20))) ? false : true;
+			R8rHx79Cnie.Enabled = (MWIH1ZE8il5 = (R8rHx79Cnie.Checked = ((oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)5) || oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)20))) ? false : true;
 			bool bearbeitbar = !MWIH1ZE8il5;
 			foreach (Control control in new Control[]
 			{
@@ -85,13 +85,13 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			}
 			// Release and the control beside it stay usable for status 5 and are only locked for
 			// status 20.
-			cUyHxNmQV9k.Enabled = (RNDHxuyIDq1.Enabled = WqwH11a2DTp.Status != (cylatroEingangsrechnungList.Status)20);
+			cUyHxNmQV9k.Enabled = (RNDHxuyIDq1.Enabled = oEingangsrechnung.Status != (cylatroEingangsrechnungList.Status)20);
 			// A stored factor of zero is replaced once from the supplier and written back, but
 			// only while the invoice is editable and has a real supplier.
-			if (WqwH11a2DTp.fFremdFaktor == 0.0 && !MWIH1ZE8il5 && WqwH11a2DTp.Lieferant.kLieferant > 0)
+			if (oEingangsrechnung.fFremdFaktor == 0.0 && !MWIH1ZE8il5 && oEingangsrechnung.Lieferant.kLieferant > 0)
 			{
-				SetzeWaehrungsfaktor(WqwH11a2DTp.Lieferant);
-				WqwH11a2DTp.updateInDB();
+				SetzeWaehrungsfaktor(oEingangsrechnung.Lieferant);
+				oEingangsrechnung.updateInDB();
 			}
 			AktualisierePositionen();
 			YqkHfmKhaCP(null);
@@ -101,22 +101,22 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 		{
 			uD8HxUkS4Fw.Items.Clear();
 			ListBox.ObjectCollection items = uD8HxUkS4Fw.Items;
-			items.AddRange((object[])Enumerable.ToArray(Enumerable.Select(Enumerable.GroupBy(Enumerable.Where<cylatroEingangsrechnungpos>((IEnumerable<cylatroEingangsrechnungpos>)WqwH11a2DTp.Positionen, IstListenPosition), GetListenSchluessel), GetListenEintrag)));
+			items.AddRange((object[])Enumerable.ToArray(Enumerable.Select(Enumerable.GroupBy(Enumerable.Where<cylatroEingangsrechnungpos>((IEnumerable<cylatroEingangsrechnungpos>)oEingangsrechnung.Positionen, IstListenPosition), GetListenSchluessel), GetListenEintrag)));
 			// Changing the supplier-related control is only allowed while the invoice has no
 			// listed positions and is not locked.
 			yZIHxTQBQpV.Enabled = uD8HxUkS4Fw.Items.Count <= 0 && !MWIH1ZE8il5;
 			// Cumulation is read from the checkbox before the positions are refreshed, so the
 			// rebuilt list follows the current choice.
-			WqwH11a2DTp.Kumulieren = MvmHx94HBfi.Checked;
-			foreach (cylatroEingangsrechnungpos item in (List<cylatroEingangsrechnungpos>)WqwH11a2DTp.Positionen)
+			oEingangsrechnung.Kumulieren = MvmHx94HBfi.Checked;
+			foreach (cylatroEingangsrechnungpos item in (List<cylatroEingangsrechnungpos>)oEingangsrechnung.Positionen)
 			{
-				item.Eingangsrechnung = WqwH11a2DTp;
+				item.Eingangsrechnung = oEingangsrechnung;
 				item.refresh(false);
 			}
 			AktualisiereSummen();
 			// The list view is bound to this list, which is either the positions themselves or a
 			// cumulated copy.
-			XKIH1BKS1Hc = ((!WqwH11a2DTp.Kumulieren) ? WqwH11a2DTp.Positionen : WqwH11a2DTp.Positionen.kumulieren());
+			XKIH1BKS1Hc = ((!oEingangsrechnung.Kumulieren) ? oEingangsrechnung.Positionen : oEingangsrechnung.Positionen.kumulieren());
 			BGRH1SJML17.setDataObjectList(XKIH1BKS1Hc, true);
 		}
 
@@ -128,7 +128,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 		{
 			if (t3mHxAR9EBG.Checked)
 			{
-				WqwH11a2DTp.Positionen.verteileZusatzkosten(cylatroEingangsrechnungposList.dctVerteilung[WqwH11a2DTp.nVerteilungsArt], WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten(), null, null);
+				oEingangsrechnung.Positionen.verteileZusatzkosten(cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt], oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten(), null, null);
 				AktualisierePositionen();
 				return;
 			}
@@ -141,27 +141,27 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 		private void WechsleLieferant(int kLieferant)
 		{
 			cylatroLieferant cylatroLieferant = new cylatroLieferant(kLieferant);
-			WqwH11a2DTp.Lieferant = cylatroLieferant;
-			SetzeWaehrungsfaktor(WqwH11a2DTp.Lieferant);
-			rGrH17TZR1s.Text = WqwH11a2DTp.Lieferant.cFirma;
-			tsjH1FOlZ0a.Text = WqwH11a2DTp.Lieferant.cAdresszusatz;
-			Lh1H1cj5lLB.Text = WqwH11a2DTp.Lieferant.cStrasse;
-			X90H1rvD4J1.Text = WqwH11a2DTp.Lieferant.cPLZ;
-			cV4H1EOiowk.Text = WqwH11a2DTp.Lieferant.cOrt;
-			EgmH1mHCo63.Text = WqwH11a2DTp.Lieferant.cBundesland;
-			a1DH1UrXcR4.Text = WqwH11a2DTp.Lieferant.cTelZentralle;
-			TQsH1ddGTiS.Text = WqwH11a2DTp.Lieferant.cFax;
+			oEingangsrechnung.Lieferant = cylatroLieferant;
+			SetzeWaehrungsfaktor(oEingangsrechnung.Lieferant);
+			rGrH17TZR1s.Text = oEingangsrechnung.Lieferant.cFirma;
+			tsjH1FOlZ0a.Text = oEingangsrechnung.Lieferant.cAdresszusatz;
+			Lh1H1cj5lLB.Text = oEingangsrechnung.Lieferant.cStrasse;
+			X90H1rvD4J1.Text = oEingangsrechnung.Lieferant.cPLZ;
+			cV4H1EOiowk.Text = oEingangsrechnung.Lieferant.cOrt;
+			EgmH1mHCo63.Text = oEingangsrechnung.Lieferant.cBundesland;
+			a1DH1UrXcR4.Text = oEingangsrechnung.Lieferant.cTelZentralle;
+			TQsH1ddGTiS.Text = oEingangsrechnung.Lieferant.cFax;
 			yShH1bHUmuM.Text = string.Empty;
-			b3DH13GlnQ9.Text = WqwH11a2DTp.Lieferant.cEMail;
-			Dn5H1QEVdmb.Text = WqwH11a2DTp.Lieferant.cLiefNr;
-			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { WqwH11a2DTp.Lieferant, WqwH11a2DTp }, null);
-			BuDHfbFyuyo(WqwH11a2DTp.Lieferant.cLandISO);
+			b3DH13GlnQ9.Text = oEingangsrechnung.Lieferant.cEMail;
+			Dn5H1QEVdmb.Text = oEingangsrechnung.Lieferant.cLiefNr;
+			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { oEingangsrechnung.Lieferant, oEingangsrechnung }, null);
+			BuDHfbFyuyo(oEingangsrechnung.Lieferant.cLandISO);
 			YqkHfmKhaCP(null);
 			// Only suppliers with nVSTFrei of 1 whose invoice still holds taxed positions prompt;
 			// answering yes sets VAT to zero on every position and its extra costs.
-			if (cylatroLieferant.nVSTFrei == 1 && Enumerable.Count(Enumerable.Where<cylatroEingangsrechnungpos>((IEnumerable<cylatroEingangsrechnungpos>)WqwH11a2DTp.Positionen, IstPositionMitMwSt)) > 0 && cylatroMessageBox.Show(ol99ukmDA(2068290), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+			if (cylatroLieferant.nVSTFrei == 1 && Enumerable.Count(Enumerable.Where<cylatroEingangsrechnungpos>((IEnumerable<cylatroEingangsrechnungpos>)oEingangsrechnung.Positionen, IstPositionMitMwSt)) > 0 && cylatroMessageBox.Show(ol99ukmDA(2068290), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 			{
-				foreach (cylatroEingangsrechnungpos item in (List<cylatroEingangsrechnungpos>)WqwH11a2DTp.Positionen)
+				foreach (cylatroEingangsrechnungpos item in (List<cylatroEingangsrechnungpos>)oEingangsrechnung.Positionen)
 				{
 					item.fMwSt = 0.0;
 					foreach (cylatroEingangsrechnungposzusatzkosten item2 in (List<cylatroEingangsrechnungposzusatzkosten>)item.PosZusatzkosten)
@@ -183,8 +183,8 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 		{
 			cylatroLieferantenbestellunglieferant cylatroLieferantenbestellunglieferant = new cylatroLieferantenbestellunglieferant();
 			cylatroLieferantenbestellunglieferant.fillFromDB(lieferantenbestellung.kLieferantenBestellungLieferant);
-			WqwH11a2DTp.Lieferant = new cylatroLieferant(lieferantenbestellung.kLieferant);
-			SetzeWaehrungsfaktor(WqwH11a2DTp.Lieferant);
+			oEingangsrechnung.Lieferant = new cylatroLieferant(lieferantenbestellung.kLieferant);
+			SetzeWaehrungsfaktor(oEingangsrechnung.Lieferant);
 			rGrH17TZR1s.Text = cylatroLieferantenbestellunglieferant.cFirma;
 			tsjH1FOlZ0a.Text = cylatroLieferantenbestellunglieferant.cAdresszusatz;
 			Lh1H1cj5lLB.Text = cylatroLieferantenbestellunglieferant.cStrasse;
@@ -195,7 +195,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			TQsH1ddGTiS.Text = cylatroLieferantenbestellunglieferant.cFax;
 			yShH1bHUmuM.Text = cylatroLieferantenbestellunglieferant.cMobil;
 			b3DH13GlnQ9.Text = cylatroLieferantenbestellunglieferant.cMail;
-			Dn5H1QEVdmb.Text = WqwH11a2DTp.Lieferant.cLiefNr;
+			Dn5H1QEVdmb.Text = oEingangsrechnung.Lieferant.cLiefNr;
 			BuDHfbFyuyo(cylatroLieferantenbestellunglieferant.cLandISO);
 		}
 
@@ -203,12 +203,12 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 		{
 			// A factor of zero or below falls back to 1.0 so foreign amounts are never multiplied
 			// by zero or a negative number.
-			WqwH11a2DTp.fFremdFaktor = ((!(lieferant.WaehrungsFaktor <= 0.0)) ? lieferant.WaehrungsFaktor : 1.0);
+			oEingangsrechnung.fFremdFaktor = ((!(lieferant.WaehrungsFaktor <= 0.0)) ? lieferant.WaehrungsFaktor : 1.0);
 			// Visibility is compared against the default currency factor once the new factor is set.
-			adWHxdefChf.Visible = (sRhHxer30qf.Visible = WqwH11a2DTp.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
-			WqwH11a2DTp.Positionen.setFremdbetragAlsEK();
-			sRhHxer30qf.Text = string.Format(ol99ukmDA(481342), WqwH11a2DTp.fFremdFaktor);
-			BGRH1SJML17.setDataObjectList(WqwH11a2DTp.Positionen, true);
+			adWHxdefChf.Visible = (sRhHxer30qf.Visible = oEingangsrechnung.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
+			oEingangsrechnung.Positionen.setFremdbetragAlsEK();
+			sRhHxer30qf.Text = string.Format(ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
+			BGRH1SJML17.setDataObjectList(oEingangsrechnung.Positionen, true);
 		}
 
 		private void VerschiebePosition(bool hoch = false)
@@ -218,7 +218,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 				cylatroMessageBox.Show(ol99ukmDA(2068530), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			pnZH1xv24TO = WqwH11a2DTp.kEingangsrechnung > 0;
+			pnZH1xv24TO = oEingangsrechnung.kEingangsrechnung > 0;
 			int num = BGRH1SJML17.SelectedIndices[0];
 			// Only a selection that has a neighbour in the chosen direction moves; the first row
 			// cannot go up and the last row cannot go down, and both cases do nothing without a
@@ -244,11 +244,11 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 		{
 			// Totals add the extra costs to net and gross and are multiplied by the foreign factor
 			// only when the currency checkbox is ticked; with no positions the fields are emptied.
-			if (WqwH11a2DTp.Positionen.Count > 0)
+			if (oEingangsrechnung.Positionen.Count > 0)
 			{
-				DOlHxXbbknR.Text = string.Format(ol99ukmDA(2068602), (WqwH11a2DTp.Positionen.gesamtNetto() + WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenForGesamtPreis(false)) * ((!o87HxyeeY79.Checked) ? 1.0 : WqwH11a2DTp.fFremdFaktor));
-				awkHxhHtYWa.Text = string.Format(ol99ukmDA(2068602), (WqwH11a2DTp.Positionen.gesamtBrutto() + WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenForGesamtPreis(true)) * ((!o87HxyeeY79.Checked) ? 1.0 : WqwH11a2DTp.fFremdFaktor));
-				LAsHxYDqecy.Text = string.Format(ol99ukmDA(2068602), WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenWert(0) * ((!o87HxyeeY79.Checked) ? 1.0 : WqwH11a2DTp.fFremdFaktor));
+				DOlHxXbbknR.Text = string.Format(ol99ukmDA(2068602), (oEingangsrechnung.Positionen.gesamtNetto() + oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenForGesamtPreis(false)) * ((!o87HxyeeY79.Checked) ? 1.0 : oEingangsrechnung.fFremdFaktor));
+				awkHxhHtYWa.Text = string.Format(ol99ukmDA(2068602), (oEingangsrechnung.Positionen.gesamtBrutto() + oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenForGesamtPreis(true)) * ((!o87HxyeeY79.Checked) ? 1.0 : oEingangsrechnung.fFremdFaktor));
+				LAsHxYDqecy.Text = string.Format(ol99ukmDA(2068602), oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenWert(0) * ((!o87HxyeeY79.Checked) ? 1.0 : oEingangsrechnung.fFremdFaktor));
 			}
 			else
 			{

@@ -22,13 +22,13 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		{
 			// No supplier set yet: the first added order decides the invoice supplier, and only
 			// the duplicate-invoice check applies.
-			if (this.WqwH11a2DTp.kLieferant <= 0)
+			if (this.oEingangsrechnung.kLieferant <= 0)
 			{
 				// Short-circuit keeps the question away unless the order already sits in another
 				// invoice; answering No adds nothing.
 				if (!prireTec.classes.solsaTec.cylatroEingangsrechnungposList.isBereitsInEingangsrechnung(
 					kLieferantenbestellung,
-					this.WqwH11a2DTp.kEingangsrechnung) || cylatroMessageBox.Show(
+					this.oEingangsrechnung.kEingangsrechnung) || cylatroMessageBox.Show(
 						string.Format(
 							btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2068902),
 							bestellung.cEigeneBestellnummer),
@@ -37,15 +37,15 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				{
 					// Supplier must be assigned before addBestellung, which receives the invoice
 					// object and may read it.
-					this.WqwH11a2DTp.Lieferant = new prireTec.classes.solsaTec.cylatroLieferant(
+					this.oEingangsrechnung.Lieferant = new prireTec.classes.solsaTec.cylatroLieferant(
 						bestellung.kLieferant);
-					this.WqwH11a2DTp.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.WqwH11a2DTp);
+					this.oEingangsrechnung.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.oEingangsrechnung);
 					this.j2wHfTX2KEf(bestellung);
 					this.edwHfhE2lWj(true);
 					return;
 				}
 			}
-			else if (bestellung.kLieferant == this.WqwH11a2DTp.kLieferant)
+			else if (bestellung.kLieferant == this.oEingangsrechnung.kLieferant)
 			{
 				// Both questions must be confirmed: one if the order number is already listed
 				// here, one if it is on another invoice. A No on either aborts.
@@ -56,15 +56,15 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 					MessageBoxButtons.YesNo,
 					MessageBoxIcon.Question) == DialogResult.Yes) && (!prireTec.classes.solsaTec.cylatroEingangsrechnungposList.isBereitsInEingangsrechnung(
 						kLieferantenbestellung,
-						this.WqwH11a2DTp.kEingangsrechnung) || cylatroMessageBox.Show(
+						this.oEingangsrechnung.kEingangsrechnung) || cylatroMessageBox.Show(
 							string.Format(
 								btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2068902),
 								bestellung.cEigeneBestellnummer),
 							MessageBoxButtons.YesNo,
 							MessageBoxIcon.Question) == DialogResult.Yes))
 				{
-					this.WqwH11a2DTp.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.WqwH11a2DTp);
-					this.ARaHf9Z27OY(this.WqwH11a2DTp.Lieferant);
+					this.oEingangsrechnung.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.oEingangsrechnung);
+					this.ARaHf9Z27OY(this.oEingangsrechnung.Lieferant);
 					this.edwHfhE2lWj(true);
 					return;
 				}
@@ -76,7 +76,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				cylatroMessageBox.Show(
 					string.Format(
 						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069180),
-						this.WqwH11a2DTp.Lieferant.cFirma),
+						this.oEingangsrechnung.Lieferant.cFirma),
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Exclamation);
 			}
@@ -118,7 +118,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		this.rLbHx3mqMah.Enabled = !this.MWIH1ZE8il5;
 		this.rLbHx3mqMah.Text = string.Format(
 			btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069822),
-			(from o in this.WqwH11a2DTp.Positionen
+			(from o in this.oEingangsrechnung.Positionen
 			 where o.BestellpositionKey == kLieferantenbestellung
 			 select o).Count<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>());
 	}
@@ -156,9 +156,9 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	private void ZahlungszielSetzen(cylatroLieferantenbestellungList bestellungen = null)
 	{
 		// A due date stored on the invoice always wins over any computed one.
-		if (this.WqwH11a2DTp.dZahlungsziel != DateTime.MinValue)
+		if (this.oEingangsrechnung.dZahlungsziel != DateTime.MinValue)
 		{
-			this.cUyHxNmQV9k.Value = this.WqwH11a2DTp.dZahlungsziel;
+			this.cUyHxNmQV9k.Value = this.oEingangsrechnung.dZahlungsziel;
 			return;
 		}
 		if (bestellungen != null)
@@ -167,13 +167,13 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			DateTime dateTime = bestellungen.Min((cylatroLieferantenbestellung item) => item.dCreated);
 			if (dateTime != DateTime.MinValue)
 			{
-				this.cUyHxNmQV9k.Value = dateTime.AddDays((double)this.WqwH11a2DTp.Lieferant.nZahlungsziel);
+				this.cUyHxNmQV9k.Value = dateTime.AddDays((double)this.oEingangsrechnung.Lieferant.nZahlungsziel);
 				return;
 			}
 		}
-		else if (this.WqwH11a2DTp.Lieferant.kLieferant > 0 && this.cUyHxNmQV9k.Value == DateTime.Today)
+		else if (this.oEingangsrechnung.Lieferant.kLieferant > 0 && this.cUyHxNmQV9k.Value == DateTime.Today)
 		{
-			this.cUyHxNmQV9k.Value = DateTime.Today.AddDays((double)this.WqwH11a2DTp.Lieferant.nZahlungsziel);
+			this.cUyHxNmQV9k.Value = DateTime.Today.AddDays((double)this.oEingangsrechnung.Lieferant.nZahlungsziel);
 		}
 	}
 
@@ -202,17 +202,17 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		}
 		// Totals are captured before removal so the remaining positions receive the full extra
 		// costs again after the selected ones are gone.
-		prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten();
+		prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten();
 		foreach (prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos in this.BGRH1SJML17.SelectedCYLATROObjects)
 		{
 			// Removed rows are collected rather than dropped, so they stay available to later
 			// processing of this form.
-			this.yabH1fDDDVX.AddRange(this.WqwH11a2DTp.Positionen.ExtendedRemove(cylatroEingangsrechnungpos));
+			this.yabH1fDDDVX.AddRange(this.oEingangsrechnung.Positionen.ExtendedRemove(cylatroEingangsrechnungpos));
 		}
 		// Redistributes the captured totals over what remains; with every position removed there
 		// is nothing left to spread onto.
-		this.WqwH11a2DTp.Positionen.verteileZusatzkosten(
-			prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[this.WqwH11a2DTp.nVerteilungsArt],
+		this.oEingangsrechnung.Positionen.verteileZusatzkosten(
+			prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[this.oEingangsrechnung.nVerteilungsArt],
 			null,
 			null,
 			zusatzkostenWertProZusatzkosten);
@@ -275,7 +275,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				// The cell is never edited directly; extra costs change only through the dialog.
 				e.Cancel = true;
 				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0];
-				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten();
+				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten();
 				using (ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos))
 				if (zusatzkostenVerteilen.ShowDialog() == DialogResult.OK)
 				{
@@ -295,8 +295,8 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 							zusatzkostenWertProZusatzkosten.getPosZusatzkosten(getZusatzkostenWert).dWert = zusatzkostenVerteilen.PositionZusatzkosten.getZusatzkostenWert(getZusatzkostenWert);
 						}
 					}
-					this.WqwH11a2DTp.Positionen.verteileZusatzkosten(
-						prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[this.WqwH11a2DTp.nVerteilungsArt],
+					this.oEingangsrechnung.Positionen.verteileZusatzkosten(
+						prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[this.oEingangsrechnung.nVerteilungsArt],
 						null,
 						cylatroEingangsrechnungpos,
 						zusatzkostenWertProZusatzkosten);
@@ -319,16 +319,16 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				break;
 			}
 			case 14:
-				if (this.WqwH11a2DTp.Lieferant.kLieferant > 0)
+				if (this.oEingangsrechnung.Lieferant.kLieferant > 0)
 				{
 					// Column 14 is refused when the supplier uses the standard currency, since a
 					// foreign price makes no sense there.
-					if (this.WqwH11a2DTp.Lieferant.cWaehrungISO == prireTec.classes.solsaTec.cylatroWaehrung.getStdWaehrung().cEAMapping)
+					if (this.oEingangsrechnung.Lieferant.cWaehrungISO == prireTec.classes.solsaTec.cylatroWaehrung.getStdWaehrung().cEAMapping)
 					{
 						cylatroMessageBox.Show(
 							string.Format(
 								btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070938),
-								this.WqwH11a2DTp.Lieferant.cFirma),
+								this.oEingangsrechnung.Lieferant.cFirma),
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Asterisk);
 						e.Cancel = true;
@@ -422,11 +422,11 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				}
 				break;
 			case 14:
-				if (this.WqwH11a2DTp.Lieferant.kLieferant > 0)
+				if (this.oEingangsrechnung.Lieferant.kLieferant > 0)
 				{
 					cylatroEingangsrechnungpos.fEKNetto = cylatroEingangsrechnungpos.GetDoubleOrDefault(
 						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2071312),
-						-1.0) / this.WqwH11a2DTp.fFremdFaktor;
+						-1.0) / this.oEingangsrechnung.fFremdFaktor;
 					cylatroEingangsrechnungpos.refresh(false);
 					this.edwHfhE2lWj(true);
 				}
@@ -481,13 +481,13 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			{
 				e.Cancel = true;
 				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.F8ZHxxESNiA.SelectedCYLATROObjects[0];
-				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten();
+				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten();
 				using (ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos))
 				if (zusatzkostenVerteilen.ShowDialog() == DialogResult.OK)
 				{
 					cylatroEingangsrechnungpos.PosZusatzkosten = zusatzkostenVerteilen.PositionZusatzkosten;
-					this.WqwH11a2DTp.Positionen.verteileZusatzkosten(
-						prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[this.WqwH11a2DTp.nVerteilungsArt],
+					this.oEingangsrechnung.Positionen.verteileZusatzkosten(
+						prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[this.oEingangsrechnung.nVerteilungsArt],
 						null,
 						cylatroEingangsrechnungpos,
 						zusatzkostenWertProZusatzkosten);
