@@ -91,9 +91,9 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     {
                         bLaHfX1YtKF(selectedLieferanten[0].kLieferant);
                     }
-                    // Unless MWIH1ZE8il5 is set, choosing a supplier goes straight on to picking
+                    // Unless bGebucht is set, choosing a supplier goes straight on to picking
                     // one of its orders.
-                    if (!MWIH1ZE8il5)
+                    if (!bGebucht)
                     {
                         btnBestellungHinzufuegen_Click(null, null);
                     }
@@ -307,9 +307,9 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
         private void btnBestellungEntfernen_Click(object sender, System.EventArgs e)
         {
-            // Orders can only be removed while MWIH1ZE8il5 is not set; otherwise the click does
+            // Orders can only be removed while bGebucht is not set; otherwise the click does
             // nothing.
-            if (!MWIH1ZE8il5)
+            if (!bGebucht)
             {
                 if (uD8HxUkS4Fw.SelectedItem != null)
                 {

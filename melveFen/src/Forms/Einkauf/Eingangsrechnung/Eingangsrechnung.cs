@@ -51,8 +51,8 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			RPvHx5midXZ.Text = cylatroEingangsrechnungList.StatusList[oEingangsrechnung.Status];
 			// Status 5 or 20 marks the invoice as booked: the checkbox is ticked and disabled, and
 			// the locked flag set here decides every other enabled state below.
-			R8rHx79Cnie.Enabled = (MWIH1ZE8il5 = (R8rHx79Cnie.Checked = ((oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)5) || oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)20))) ? false : true;
-			bool bearbeitbar = !MWIH1ZE8il5;
+			R8rHx79Cnie.Enabled = (bGebucht = (R8rHx79Cnie.Checked = ((oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)5) || oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)20))) ? false : true;
+			bool bearbeitbar = !bGebucht;
 			foreach (Control control in new Control[]
 			{
 				bLOHxGbAKJX,
@@ -88,7 +88,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			cUyHxNmQV9k.Enabled = (RNDHxuyIDq1.Enabled = oEingangsrechnung.Status != (cylatroEingangsrechnungList.Status)20);
 			// A stored factor of zero is replaced once from the supplier and written back, but
 			// only while the invoice is editable and has a real supplier.
-			if (oEingangsrechnung.fFremdFaktor == 0.0 && !MWIH1ZE8il5 && oEingangsrechnung.Lieferant.kLieferant > 0)
+			if (oEingangsrechnung.fFremdFaktor == 0.0 && !bGebucht && oEingangsrechnung.Lieferant.kLieferant > 0)
 			{
 				SetzeWaehrungsfaktor(oEingangsrechnung.Lieferant);
 				oEingangsrechnung.updateInDB();
@@ -104,7 +104,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			items.AddRange((object[])Enumerable.ToArray(Enumerable.Select(Enumerable.GroupBy(Enumerable.Where<cylatroEingangsrechnungpos>((IEnumerable<cylatroEingangsrechnungpos>)oEingangsrechnung.Positionen, IstListenPosition), GetListenSchluessel), GetListenEintrag)));
 			// Changing the supplier-related control is only allowed while the invoice has no
 			// listed positions and is not locked.
-			yZIHxTQBQpV.Enabled = uD8HxUkS4Fw.Items.Count <= 0 && !MWIH1ZE8il5;
+			yZIHxTQBQpV.Enabled = uD8HxUkS4Fw.Items.Count <= 0 && !bGebucht;
 			// Cumulation is read from the checkbox before the positions are refreshed, so the
 			// rebuilt list follows the current choice.
 			oEingangsrechnung.Kumulieren = MvmHx94HBfi.Checked;

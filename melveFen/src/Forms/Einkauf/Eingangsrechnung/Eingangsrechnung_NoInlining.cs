@@ -113,9 +113,9 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		this.BGRH1SJML17.refreshData(false);
 		this.F8ZHxxESNiA.refreshData(false);
 		this.YYuHxruFbMl.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069778);
-		// The button stays disabled in the mode flagged by MWIH1ZE8il5, where positions cannot be
+		// The button stays disabled in the mode flagged by bGebucht, where positions cannot be
 		// removed.
-		this.rLbHx3mqMah.Enabled = !this.MWIH1ZE8il5;
+		this.rLbHx3mqMah.Enabled = !this.bGebucht;
 		this.rLbHx3mqMah.Text = string.Format(
 			btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069822),
 			(from o in this.oEingangsrechnung.Positionen
@@ -180,8 +180,8 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void PositionenEntfernen()
 	{
-		// Nothing may be removed in the mode flagged by MWIH1ZE8il5.
-		if (this.MWIH1ZE8il5)
+		// Nothing may be removed in the mode flagged by bGebucht.
+		if (this.bGebucht)
 		{
 			return;
 		}
@@ -222,7 +222,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void Positionen_SubItemEditing(object sender, cylatroSubItemEventArgs e)
 	{
-		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count > 0 && !this.MWIH1ZE8il5)
+		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count > 0 && !this.bGebucht)
 		{
 			int headerID = e.Header.HeaderID;
 			switch (headerID)
@@ -349,7 +349,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		}
 		else
 		{
-			// No selection or the MWIH1ZE8il5 mode: every edit is cancelled.
+			// No selection or the bGebucht mode: every edit is cancelled.
 			e.Cancel = true;
 		}
 	}
@@ -475,7 +475,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void Unterpositionen_SubItemEditing(object sender, cylatroSubItemEventArgs e)
 	{
-		if (!this.MWIH1ZE8il5)
+		if (!this.bGebucht)
 		{
 			if (e.Header.HeaderID == 3)
 			{
