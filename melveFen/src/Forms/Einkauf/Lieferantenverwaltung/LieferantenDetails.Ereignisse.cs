@@ -22,7 +22,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			{
 				// Fulfilment settings are saved first, and an error aborts the whole save before
 				// any supplier data is written.
-				if (gEWmfv4vbE2.IstCylatroFulfillment && qSfmfbkH8IE != null)
+				if (nativeLief.IstCylatroFulfillment && qSfmfbkH8IE != null)
 				{
 					try
 					{
@@ -38,13 +38,13 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				// Reloads the stored supplier by key so the dropshipping and purchase-list checks
 				// below compare the edited values against what is in the database, not against the
 				// form object.
-				cylatroLieferant gespeicherterLieferant = new cylatroLieferant(gEWmfv4vbE2.kLieferant);
+				cylatroLieferant gespeicherterLieferant = new cylatroLieferant(nativeLief.kLieferant);
 				cylatroLiefartikelList lieferantenArtikel = new cylatroLiefartikelList();
-				lieferantenArtikel.FillFromLieferant(gEWmfv4vbE2.kLieferant, false);
-				gEWmfv4vbE2.nStandardFirma = ((cylatroFirma)D1dmF8hJ6Yg.SelectedValueObject).kFirma;
+				lieferantenArtikel.FillFromLieferant(nativeLief.kLieferant, false);
+				nativeLief.nStandardFirma = ((cylatroFirma)D1dmF8hJ6Yg.SelectedValueObject).kFirma;
 				if (JvimFTHcax4.SelectedValueObject != null)
 				{
-					gEWmfv4vbE2.nStandardLager = ((cylatroWarenlager)JvimFTHcax4.SelectedValueObject).kWarenLager;
+					nativeLief.nStandardLager = ((cylatroWarenlager)JvimFTHcax4.SelectedValueObject).kWarenLager;
 				}
 				if (gespeicherterLieferant.nDropshipping != 1 && VYemfcyvBIP.Checked)
 				{
@@ -53,46 +53,46 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					// leaves the articles as they are.
 					if (lieferantenArtikel.Any((cylatroLiefartikel artikel) => artikel.nDropshipping == 0) && cylatroMessageBox.Show("Soll für ALLE Artikel des Lieferanten der Dropshipping Status aktiviert werden?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 					{
-						gEWmfv4vbE2.setAlleLieferantenArtikelDropshipping(1);
+						nativeLief.setAlleLieferantenArtikelDropshipping(1);
 					}
 				}
 				else if (gespeicherterLieferant.nDropshipping == 1 && !VYemfcyvBIP.Checked && lieferantenArtikel.Any((cylatroLiefartikel artikel) => artikel.nDropshipping == 0))
 				{
 					if (cylatroMessageBox.Show("Soll für ALLE Artikel des Lieferanten der Dropshipping Status deaktiviert werden?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 					{
-						gEWmfv4vbE2.setAlleLieferantenArtikelDropshipping(0);
+						nativeLief.setAlleLieferantenArtikelDropshipping(0);
 					}
 					else
 					{
 						// Declining the bulk deactivation reverts the supplier itself to
 						// dropshipping, so the supplier flag is never saved as off while articles
 						// stay on.
-						gEWmfv4vbE2.nDropshipping = 1;
+						nativeLief.nDropshipping = 1;
 					}
 				}
 				// kLieferant > 0 limits this to suppliers that already exist; the purchase list is
 				// cleared only on the transition from unlocked to locked.
-				if (gespeicherterLieferant.kLieferant > 0 && !gespeicherterLieferant.FürEinkaufslisteGesperrt && gEWmfv4vbE2.FürEinkaufslisteGesperrt)
+				if (gespeicherterLieferant.kLieferant > 0 && !gespeicherterLieferant.FürEinkaufslisteGesperrt && nativeLief.FürEinkaufslisteGesperrt)
 				{
-					gEWmfv4vbE2.ClearFromEinkaufsliste();
+					nativeLief.ClearFromEinkaufsliste();
 				}
-				gEWmfv4vbE2.DropshippingBeiNachnahme = larmF5GiyFY.Checked;
-				if (gEWmfv4vbE2.FilledFromDB)
+				nativeLief.DropshippingBeiNachnahme = larmF5GiyFY.Checked;
+				if (nativeLief.FilledFromDB)
 				{
-					gEWmfv4vbE2.updateInDB();
+					nativeLief.updateInDB();
 				}
 				else
 				{
 					// A new supplier gets nLetzteBestellUeberCYLATRO set to the current maximum
 					// kLieferant plus 1, or 1 for an empty table, read before the insert.
-					gEWmfv4vbE2.SetValue("nLetzteBestellUeberCYLATRO", DB.getScalar("SET @i = IsNull((SELECT Max(kLieferant )+ 1 FROM tLieferant), 1); RETURN @i"));
-					gEWmfv4vbE2.insertInDB();
+					nativeLief.SetValue("nLetzteBestellUeberCYLATRO", DB.getScalar("SET @i = IsNull((SELECT Max(kLieferant )+ 1 FROM tLieferant), 1); RETURN @i"));
+					nativeLief.insertInDB();
 				}
-				// Runs after the insert or update so gEWmfv4vbE2.kLieferant holds the key that
+				// Runs after the insert or update so nativeLief.kLieferant holds the key that
 				// every child row is tied to.
-				foreach (cylatroLieferantrabattstaffel rabattstaffel in gEWmfv4vbE2.RabattStaffel)
+				foreach (cylatroLieferantrabattstaffel rabattstaffel in nativeLief.RabattStaffel)
 				{
-					rabattstaffel.kLieferant = gEWmfv4vbE2.kLieferant;
+					rabattstaffel.kLieferant = nativeLief.kLieferant;
 					// A tier with fAb or fRabatt at zero is not written; this also skips the empty
 					// trailing row the grid keeps for input.
 					if (rabattstaffel.fAb > 0.0 && rabattstaffel.fRabatt > 0.0)
@@ -107,9 +107,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 						}
 					}
 				}
-				foreach (cylatroAnsprechpartner ansprechpartner in (List<cylatroAnsprechpartner>)gEWmfv4vbE2.Ansprechpartner)
+				foreach (cylatroAnsprechpartner ansprechpartner in (List<cylatroAnsprechpartner>)nativeLief.Ansprechpartner)
 				{
-					ansprechpartner.kLieferant = gEWmfv4vbE2.kLieferant;
+					ansprechpartner.kLieferant = nativeLief.kLieferant;
 					if (ansprechpartner.FilledFromDB)
 					{
 						ansprechpartner.updateInDB();
@@ -119,9 +119,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 						ansprechpartner.insertInDB();
 					}
 				}
-				foreach (cylatroKontodaten kontoDaten in gEWmfv4vbE2.KontoDaten)
+				foreach (cylatroKontodaten kontoDaten in nativeLief.KontoDaten)
 				{
-					kontoDaten.kLieferant = gEWmfv4vbE2.kLieferant;
+					kontoDaten.kLieferant = nativeLief.kLieferant;
 					if (kontoDaten.FilledFromDB)
 					{
 						kontoDaten.updateInDB();
@@ -147,13 +147,13 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				}
 				if (GeZmfu9tLhu)
 				{
-					DB.executeCommandSQL(UseCaseConstants.DELETE_EBAYABSCHLAEGE_NAME, new pelriTix("@kLieferant", gEWmfv4vbE2.kLieferant));
+					DB.executeCommandSQL(UseCaseConstants.DELETE_EBAYABSCHLAEGE_NAME, new pelriTix("@kLieferant", nativeLief.kLieferant));
 				}
 				// With no country checked, the stored delivery countries stay as they are;
 				// otherwise the whole set is deleted and replaced by the checked ones.
 				if (WNPmFILE9wD.CheckedCYLATROObjects.Count > 0)
 				{
-					cylatroLieferanterlaubtelieferlaenderList bisherigeLieferlaender = cylatroLieferanterlaubtelieferlaenderList.FindByLieferant(gEWmfv4vbE2.kLieferant);
+					cylatroLieferanterlaubtelieferlaenderList bisherigeLieferlaender = cylatroLieferanterlaubtelieferlaenderList.FindByLieferant(nativeLief.kLieferant);
 					if (bisherigeLieferlaender.Any())
 					{
 						bisherigeLieferlaender.deleteInDB(true);
@@ -163,7 +163,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					{
 						cylatroLieferanterlaubtelieferlaender lieferland = new cylatroLieferanterlaubtelieferlaender();
 						lieferland.cIso = checkedCYLATROObject.GetStringOrDefault("IsoCode");
-						lieferland.kLieferant = gEWmfv4vbE2.kLieferant;
+						lieferland.kLieferant = nativeLief.kLieferant;
 						neueLieferlaender.Add(lieferland);
 					}
 					if (neueLieferlaender.Any())
@@ -233,8 +233,8 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			{
 				if (ansprechpartner.ShowDialog() == DialogResult.OK)
 				{
-					gEWmfv4vbE2.Ansprechpartner.Add(ansprechpartner.myAnsprechpartner);
-					xx7mFwoAee0.setDataObjectList(gEWmfv4vbE2.Ansprechpartner, setColumns: false);
+					nativeLief.Ansprechpartner.Add(ansprechpartner.myAnsprechpartner);
+					xx7mFwoAee0.setDataObjectList(nativeLief.Ansprechpartner, setColumns: false);
 				}
 			}
 		}
@@ -271,12 +271,12 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			// A contact that was never saved is just removed; one from the database is queued in
 			// HHxmntHYfaF and deleted only when the supplier is saved.
-			gEWmfv4vbE2.Ansprechpartner.Remove(ansprechpartner);
+			nativeLief.Ansprechpartner.Remove(ansprechpartner);
 			if (ansprechpartner.FilledFromDB)
 			{
 				HHxmntHYfaF.Add(ansprechpartner);
 			}
-			xx7mFwoAee0.setDataObjectList(gEWmfv4vbE2.Ansprechpartner, setColumns: false);
+			xx7mFwoAee0.setDataObjectList(nativeLief.Ansprechpartner, setColumns: false);
 		}
 
 		private void lvRabattstaffel_SubItemEndEditing(object a, talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventArgs b)
@@ -309,36 +309,36 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				{
 					staffeln.Add(item);
 				}
-				gEWmfv4vbE2.RabattStaffel = staffeln;
+				nativeLief.RabattStaffel = staffeln;
 			}
 			// Keeps exactly one empty row at the end for input: one is added when the last tier is
 			// complete or the list is empty.
-			if (gEWmfv4vbE2.RabattStaffel.Count > 0)
+			if (nativeLief.RabattStaffel.Count > 0)
 			{
-				staffel = gEWmfv4vbE2.RabattStaffel[gEWmfv4vbE2.RabattStaffel.Count - 1];
+				staffel = nativeLief.RabattStaffel[nativeLief.RabattStaffel.Count - 1];
 				if (staffel.fAb > 0.0 && staffel.fRabatt > 0.0)
 				{
 					cylatroLieferantrabattstaffel neueStaffel = new cylatroLieferantrabattstaffel();
-					gEWmfv4vbE2.RabattStaffel.Add(neueStaffel);
+					nativeLief.RabattStaffel.Add(neueStaffel);
 				}
 			}
 			else
 			{
 				cylatroLieferantrabattstaffel leereStaffel = new cylatroLieferantrabattstaffel();
-				gEWmfv4vbE2.RabattStaffel.Add(leereStaffel);
+				nativeLief.RabattStaffel.Add(leereStaffel);
 			}
-			PnjmFNgS7Ju.setDataObjectList(gEWmfv4vbE2.RabattStaffel, setColumns: false);
+			PnjmFNgS7Ju.setDataObjectList(nativeLief.RabattStaffel, setColumns: false);
 		}
 
 		private void btnKontoHinzufuegen_Click(object a, EventArgs b)
 		{
 			cylatroKontodaten kontodaten = new cylatroKontodaten();
-			using (LieferantBankverbindungAdd lieferantBankverbindungAdd = new LieferantBankverbindungAdd(kontodaten, gEWmfv4vbE2.cFirma))
+			using (LieferantBankverbindungAdd lieferantBankverbindungAdd = new LieferantBankverbindungAdd(kontodaten, nativeLief.cFirma))
 			{
 				if (lieferantBankverbindungAdd.ShowDialog() == DialogResult.OK)
 				{
-					gEWmfv4vbE2.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
-					p7BmFFRtYko.setDataObjectList(gEWmfv4vbE2.KontoDaten, setColumns: false);
+					nativeLief.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
+					p7BmFFRtYko.setDataObjectList(nativeLief.KontoDaten, setColumns: false);
 				}
 			}
 		}
@@ -374,12 +374,12 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			// Same rule as for contacts: only stored bank accounts are queued in FFEmnTmeCTi for
 			// deletion on save.
-			gEWmfv4vbE2.KontoDaten.Remove(kontodaten);
+			nativeLief.KontoDaten.Remove(kontodaten);
 			if (kontodaten.FilledFromDB)
 			{
 				FFEmnTmeCTi.Add(kontodaten);
 			}
-			p7BmFFRtYko.setDataObjectList(gEWmfv4vbE2.KontoDaten, setColumns: false);
+			p7BmFFRtYko.setDataObjectList(nativeLief.KontoDaten, setColumns: false);
 		}
 
 		private void btnStatistik_Click(object a, EventArgs b)
@@ -392,7 +392,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			else
 			{
-				new Forms.Statistik.Lieferantenstatistik(gEWmfv4vbE2.kLieferant).Show();
+				new Forms.Statistik.Lieferantenstatistik(nativeLief.kLieferant).Show();
 			}
 		}
 	}

@@ -29,7 +29,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         /// </summary>
         private bool IstStandardFirma(cylatroFirma oFirma)
         {
-            return oFirma.kFirma == gEWmfv4vbE2.nStandardFirma;
+            return oFirma.kFirma == nativeLief.nStandardFirma;
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         /// </summary>
         private bool IstStandardLager(cylatroWarenlager oWarenlager)
         {
-            return oWarenlager.kWarenLager == gEWmfv4vbE2.nStandardLager;
+            return oWarenlager.kWarenLager == nativeLief.nStandardLager;
         }
     }
 }

@@ -25,7 +25,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 
         /// <summary>
         /// Validates the fields top to bottom and stops at the first invalid one with a message.
-        /// Each value is written into gEWmfv4vbE2 as soon as its own check passes. A false return
+        /// Each value is written into nativeLief as soon as its own check passes. A false return
         /// therefore leaves the record partly updated: every field before the failing one already
         /// holds the new input.
         /// </summary>
@@ -40,14 +40,14 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				cylatroMessageBox.Show(message, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cLiefNr = vFCmf1pQP2y.Text;
+			nativeLief.cLiefNr = vFCmf1pQP2y.Text;
 			if (!string.IsNullOrEmpty(rlYmfWl523O.Text) && rlYmfWl523O.Text.Length > 60)
 			{
 				string message2 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1564914), rlYmfWl523O.Text.Length);
 				cylatroMessageBox.Show(message2, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cLieferantID = rlYmfWl523O.Text;
+			nativeLief.cLieferantID = rlYmfWl523O.Text;
 			// Company is required; the empty case is reported before the 255-character limit is
 			// checked.
 			if (string.IsNullOrEmpty(tCcmfMKR1st.Text))
@@ -62,21 +62,21 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				cylatroMessageBox.Show(message4, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cFirma = tCcmfMKR1st.Text;
+			nativeLief.cFirma = tCcmfMKR1st.Text;
 			if (!string.IsNullOrEmpty(Jv8mFkGr7ca.Text) && Jv8mFkGr7ca.Text.Length > 255)
 			{
 				string message5 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565434), Jv8mFkGr7ca.Text.Length);
 				cylatroMessageBox.Show(message5, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cFirmenZusatz = Jv8mFkGr7ca.Text;
+			nativeLief.cFirmenZusatz = Jv8mFkGr7ca.Text;
 			if (!string.IsNullOrEmpty(RUXmf9Mr3GA.Text) && RUXmf9Mr3GA.Text.Length > 255)
 			{
 				string message6 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565612), RUXmf9Mr3GA.Text.Length);
 				cylatroMessageBox.Show(message6, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cKontakt = RUXmf9Mr3GA.Text;
+			nativeLief.cKontakt = RUXmf9Mr3GA.Text;
 			// Street is required and limited to 255 characters.
 			if (!string.IsNullOrEmpty(yn3mfGkblZN.Text))
 			{
@@ -86,7 +86,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					cylatroMessageBox.Show(message7, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return false;
 				}
-				gEWmfv4vbE2.cStrasse = yn3mfGkblZN.Text;
+				nativeLief.cStrasse = yn3mfGkblZN.Text;
 			}
 			else
 			{
@@ -104,7 +104,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					cylatroMessageBox.Show(message9, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return false;
 				}
-				gEWmfv4vbE2.cAdresszusatz = T83mhRyfG65.Text;
+				nativeLief.cAdresszusatz = T83mhRyfG65.Text;
 			}
 			// Postal code is required and limited to 10 characters.
 			if (!string.IsNullOrEmpty(SP9mfFAnLeJ.Text))
@@ -115,7 +115,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					cylatroMessageBox.Show(message10, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return false;
 				}
-				gEWmfv4vbE2.cPLZ = SP9mfFAnLeJ.Text;
+				nativeLief.cPLZ = SP9mfFAnLeJ.Text;
 			}
 			else
 			{
@@ -132,7 +132,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					cylatroMessageBox.Show(message12, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return false;
 				}
-				gEWmfv4vbE2.cOrt = tDMmflARpcB.Text;
+				nativeLief.cOrt = tDMmflARpcB.Text;
 			}
 			else
 			{
@@ -146,8 +146,8 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			if (auswahl != null && auswahl.ValueObject != null && auswahl.ValueObject is cylatroLand)
 			{
 				cylatroLand land = (cylatroLand)auswahl.ValueObject;
-				gEWmfv4vbE2.cLand = land.cName;
-				gEWmfv4vbE2.cISO = land.cISO;
+				nativeLief.cLand = land.cName;
+				nativeLief.cISO = land.cISO;
 			}
 			else
 			{
@@ -160,7 +160,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			if (auswahl != null && auswahl.ValueObject != null && auswahl.ValueObject is cylatroSpracheused)
 			{
 				cylatroSpracheused sprache = (cylatroSpracheused)auswahl.ValueObject;
-				gEWmfv4vbE2.kSprache = sprache.kSprache;
+				nativeLief.kSprache = sprache.kSprache;
 			}
 			else
 			{
@@ -176,56 +176,56 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				cylatroMessageBox.Show(message16, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cTelZentralle = sclmf200J08.Text;
+			nativeLief.cTelZentralle = sclmf200J08.Text;
 			if (!string.IsNullOrEmpty(TaqmfikHFWa.Text) && TaqmfikHFWa.Text.Length > 30)
 			{
 				string message17 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567570), TaqmfikHFWa.Text.Length);
 				cylatroMessageBox.Show(message17, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cTelDurchwahl = TaqmfikHFWa.Text;
+			nativeLief.cTelDurchwahl = TaqmfikHFWa.Text;
 			if (!string.IsNullOrEmpty(zKkmfAMP7bb.Text) && zKkmfAMP7bb.Text.Length > 30)
 			{
 				string message18 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567774), zKkmfAMP7bb.Text.Length);
 				cylatroMessageBox.Show(message18, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cFax = zKkmfAMP7bb.Text;
+			nativeLief.cFax = zKkmfAMP7bb.Text;
 			if (!string.IsNullOrEmpty(n5tmfVQgrrl.Text) && n5tmfVQgrrl.Text.Length > 255)
 			{
 				string message19 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567942), n5tmfVQgrrl.Text.Length);
 				cylatroMessageBox.Show(message19, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cEMail = n5tmfVQgrrl.Text;
+			nativeLief.cEMail = n5tmfVQgrrl.Text;
 			if (!string.IsNullOrEmpty(j1kmfwPJI2O.Text) && j1kmfwPJI2O.Text.Length > 255)
 			{
 				string message20 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568112), j1kmfwPJI2O.Text.Length);
 				cylatroMessageBox.Show(message20, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cWWW = j1kmfwPJI2O.Text;
+			nativeLief.cWWW = j1kmfwPJI2O.Text;
 			if (!string.IsNullOrEmpty(VKJmffC1QHB.Text) && VKJmffC1QHB.Text.Length > 30)
 			{
 				string message21 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568270), VKJmffC1QHB.Text.Length);
 				cylatroMessageBox.Show(message21, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cUstid = VKJmffC1QHB.Text;
+			nativeLief.cUstid = VKJmffC1QHB.Text;
 			if (!string.IsNullOrEmpty(k45mfCvNHPc.Text) && k45mfCvNHPc.Text.Length > 255)
 			{
 				string message22 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568430), k45mfCvNHPc.Text.Length);
 				cylatroMessageBox.Show(message22, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			gEWmfv4vbE2.cStatus = k45mfCvNHPc.Text;
+			nativeLief.cStatus = k45mfCvNHPc.Text;
 			// Currency is required. The stored ISO value comes from cEAMapping of the chosen
 			// entry.
 			auswahl = (cylatroComboBoxFilterItem)AsAmFGgjgls.SelectedItem;
 			if (auswahl != null && auswahl.ValueObject != null && auswahl.ValueObject is cylatroWaehrung)
 			{
 				cylatroWaehrung waehrung = (cylatroWaehrung)auswahl.ValueObject;
-				gEWmfv4vbE2.cWaehrungISO = waehrung.cEAMapping;
+				nativeLief.cWaehrungISO = waehrung.cEAMapping;
 			}
 			else
 			{
@@ -248,7 +248,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				int result = 0;
 				if (cylatroLocalizer.TryParseInt32(QqgmfHh7WJU.Text, ref result))
 				{
-					gEWmfv4vbE2.nKreditorennr = result;
+					nativeLief.nKreditorennr = result;
 				}
 				else
 				{
@@ -257,21 +257,21 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					return false;
 				}
 			}
-			gEWmfv4vbE2.cAnrede = LLrmF6YHFB1.Text;
-			gEWmfv4vbE2.cVorname = RKimFia8Fdx.Text;
-			gEWmfv4vbE2.cNachname = J32mFp6kHN6.Text;
+			nativeLief.cAnrede = LLrmF6YHFB1.Text;
+			nativeLief.cVorname = RKimFia8Fdx.Text;
+			nativeLief.cNachname = J32mFp6kHN6.Text;
 			// Checkbox states are stored as short 1 or 0.
-			gEWmfv4vbE2.nVSTFrei = (short)(Jusmf72B7TI.Checked ? 1 : 0);
-			gEWmfv4vbE2.nDropshipping = (short)(VYemfcyvBIP.Checked ? 1 : 0);
-			gEWmfv4vbE2.cAnmerkung = bfamfrNlOaQ.Text;
-			gEWmfv4vbE2.FürEinkaufslisteGesperrt = ABCmFCD5IiQ.Checked;
+			nativeLief.nVSTFrei = (short)(Jusmf72B7TI.Checked ? 1 : 0);
+			nativeLief.nDropshipping = (short)(VYemfcyvBIP.Checked ? 1 : 0);
+			nativeLief.cAnmerkung = bfamfrNlOaQ.Text;
+			nativeLief.FürEinkaufslisteGesperrt = ABCmFCD5IiQ.Checked;
 			// Empty delivery time means 0; non-integer text is rejected.
 			if (!string.IsNullOrEmpty(aaMmFm7v9RP.Text))
 			{
 				int result2 = 0;
 				if (cylatroLocalizer.TryParseInt32(aaMmFm7v9RP.Text, ref result2))
 				{
-					gEWmfv4vbE2.nLieferzeit = result2;
+					nativeLief.nLieferzeit = result2;
 				}
 				else
 				{
@@ -282,7 +282,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			else
 			{
-				gEWmfv4vbE2.nLieferzeit = 0;
+				nativeLief.nLieferzeit = 0;
 			}
 			// Empty payment term means 0; non-integer text is rejected.
 			if (!string.IsNullOrEmpty(cwZmFQeHhfR.Text))
@@ -290,7 +290,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				int result3 = 0;
 				if (cylatroLocalizer.TryParseInt32(cwZmFQeHhfR.Text, ref result3))
 				{
-					gEWmfv4vbE2.nZahlungsziel = result3;
+					nativeLief.nZahlungsziel = result3;
 				}
 				else
 				{
@@ -301,7 +301,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			else
 			{
-				gEWmfv4vbE2.nZahlungsziel = 0;
+				nativeLief.nZahlungsziel = 0;
 			}
 			// Discount days are parsed only when both the days and the discount field are filled
 			// and the discount field differs from a fixed text. Days without such a discount show
@@ -316,7 +316,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 						int result4 = 0;
 						if (cylatroLocalizer.TryParseInt32(jYnmhuYwwBX.Text, ref result4))
 						{
-							gEWmfv4vbE2.nSkontoTage = result4;
+							nativeLief.nSkontoTage = result4;
 						}
 						else
 						{
@@ -335,7 +335,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			else
 			{
-				gEWmfv4vbE2.nSkontoTage = 0;
+				nativeLief.nSkontoTage = 0;
 			}
 			// The discount rate is parsed independently of the days branch above. A rate with
 			// empty days is stored, and nSkontoTage is set to 0.
@@ -344,7 +344,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				double result5 = 0.0;
 				if (cylatroLocalizer.TryParseDouble(iCEmhvwv6G0.Text, ref result5))
 				{
-					gEWmfv4vbE2.fSkonto = result5;
+					nativeLief.fSkonto = result5;
 				}
 				else
 				{
@@ -355,7 +355,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			else
 			{
-				gEWmfv4vbE2.fSkonto = 0.0;
+				nativeLief.fSkonto = 0.0;
 			}
 			// Minimum order value, small-quantity surcharge and freight costs all follow the same
 			// rule. Empty means 0.0, and unparseable text stops with a message.
@@ -364,7 +364,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				double result6 = 0.0;
 				if (cylatroLocalizer.TryParseDouble(myXmFsXMNeN.Text, ref result6))
 				{
-					gEWmfv4vbE2.fMindestbestellwert = result6;
+					nativeLief.fMindestbestellwert = result6;
 				}
 				else
 				{
@@ -375,14 +375,14 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			else
 			{
-				gEWmfv4vbE2.fMindestbestellwert = 0.0;
+				nativeLief.fMindestbestellwert = 0.0;
 			}
 			if (!string.IsNullOrEmpty(JyomFRWUJPi.Text))
 			{
 				double result7 = 0.0;
 				if (cylatroLocalizer.TryParseDouble(JyomFRWUJPi.Text, ref result7))
 				{
-					gEWmfv4vbE2.fMindermengenzuschlag = result7;
+					nativeLief.fMindermengenzuschlag = result7;
 				}
 				else
 				{
@@ -393,14 +393,14 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			else
 			{
-				gEWmfv4vbE2.fMindermengenzuschlag = 0.0;
+				nativeLief.fMindermengenzuschlag = 0.0;
 			}
 			if (!string.IsNullOrEmpty(LOUmFJOKHZu.Text))
 			{
 				double result8 = 0.0;
 				if (cylatroLocalizer.TryParseDouble(LOUmFJOKHZu.Text, ref result8))
 				{
-					gEWmfv4vbE2.fFrachtkosten = result8;
+					nativeLief.fFrachtkosten = result8;
 				}
 				else
 				{
@@ -411,20 +411,20 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			else
 			{
-				gEWmfv4vbE2.fFrachtkosten = 0.0;
+				nativeLief.fFrachtkosten = 0.0;
 			}
 			// The free-shipping threshold counts only while the checkbox is ticked. An unticked
 			// box stores 0 even if a number is entered.
 			if (!S64mf35tIBn.Checked)
 			{
-				gEWmfv4vbE2.fVersandfreiAb = 0.0;
+				nativeLief.fVersandfreiAb = 0.0;
 			}
 			else if (!string.IsNullOrEmpty(Dl4mFbpIctt.Text))
 			{
 				double result9 = 0.0;
 				if (cylatroLocalizer.TryParseDouble(Dl4mFbpIctt.Text, ref result9))
 				{
-					gEWmfv4vbE2.fVersandfreiAb = result9;
+					nativeLief.fVersandfreiAb = result9;
 				}
 				else
 				{
@@ -435,25 +435,25 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			else
 			{
-				gEWmfv4vbE2.fVersandfreiAb = 0.0;
+				nativeLief.fVersandfreiAb = 0.0;
 			}
-			gEWmfv4vbE2.DropshippingFreipositionenMöglich = FBRmhjuUdFh.Checked;
-			gEWmfv4vbE2.cHinweisLieferbedingung = Y7rmfD7Whe7.Text;
+			nativeLief.DropshippingFreipositionenMöglich = FBRmhjuUdFh.Checked;
+			nativeLief.cHinweisLieferbedingung = Y7rmfD7Whe7.Text;
 			// Always reset to 0 on save, whatever the record held before.
-			gEWmfv4vbE2.nStaffelPreisProBestellung = 0;
+			nativeLief.nStaffelPreisProBestellung = 0;
 			// Unlike the other numbers, this one uses decimal.TryParse with the current culture
 			// and never shows a message. Unparseable or empty input silently becomes 0.
 			decimal result10;
 			if (decimal.TryParse(h5imhmf4oSx.Text, out result10))
 			{
-				gEWmfv4vbE2.fMwStFreiposition = (double)result10;
+				nativeLief.fMwStFreiposition = (double)result10;
 			}
 			else
 			{
-				gEWmfv4vbE2.fMwStFreiposition = 0.0;
+				nativeLief.fMwStFreiposition = 0.0;
 			}
 			// The active flag is overwritten with the same fixed text on every successful save.
-			gEWmfv4vbE2.cAktiv = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(37614);
+			nativeLief.cAktiv = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(37614);
 			return true;
 		}
 
