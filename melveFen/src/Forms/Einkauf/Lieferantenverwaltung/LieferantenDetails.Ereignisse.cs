@@ -133,15 +133,15 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				}
 				// Deletions run after the saves and only touch rows that came from the database;
 				// rows that were never stored are just dropped from the lists.
-				foreach (cylatroLieferantrabattstaffel geloeschteStaffel in aNjmnzuoBZf)
+				foreach (cylatroLieferantrabattstaffel geloeschteStaffel in lRabattstaffelnDelete)
 				{
 					geloeschteStaffel.Delete();
 				}
-				foreach (cylatroAnsprechpartner item in HHxmntHYfaF)
+				foreach (cylatroAnsprechpartner item in lAnsprechpartnerDelete)
 				{
 					item.Delete();
 				}
-				foreach (cylatroKontodaten item2 in FFEmnTmeCTi)
+				foreach (cylatroKontodaten item2 in lKontodatenDelete)
 				{
 					item2.Delete();
 				}
@@ -270,11 +270,11 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				}
 			}
 			// A contact that was never saved is just removed; one from the database is queued in
-			// HHxmntHYfaF and deleted only when the supplier is saved.
+			// lAnsprechpartnerDelete and deleted only when the supplier is saved.
 			nativeLief.Ansprechpartner.Remove(ansprechpartner);
 			if (ansprechpartner.FilledFromDB)
 			{
-				HHxmntHYfaF.Add(ansprechpartner);
+				lAnsprechpartnerDelete.Add(ansprechpartner);
 			}
 			xx7mFwoAee0.setDataObjectList(nativeLief.Ansprechpartner, setColumns: false);
 		}
@@ -297,7 +297,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					}
 					else if (dataObject.FilledFromDB)
 					{
-						aNjmnzuoBZf.Add(dataObject);
+						lRabattstaffelnDelete.Add(dataObject);
 					}
 				}
 				// Sorted by fAb ascending, e.g. tiers at 50, 10, 20 become 10, 20, 50.
@@ -372,12 +372,12 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					return;
 				}
 			}
-			// Same rule as for contacts: only stored bank accounts are queued in FFEmnTmeCTi for
+			// Same rule as for contacts: only stored bank accounts are queued in lKontodatenDelete for
 			// deletion on save.
 			nativeLief.KontoDaten.Remove(kontodaten);
 			if (kontodaten.FilledFromDB)
 			{
-				FFEmnTmeCTi.Add(kontodaten);
+				lKontodatenDelete.Add(kontodaten);
 			}
 			p7BmFFRtYko.setDataObjectList(nativeLief.KontoDaten, setColumns: false);
 		}
