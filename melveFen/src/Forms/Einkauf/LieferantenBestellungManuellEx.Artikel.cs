@@ -28,7 +28,7 @@ namespace melveFen.Forms.Einkauf
             // placeholder. Otherwise FilledFromDB stays false and a browser dialog opens.
             if (sagHHFRuv9u.Text != sagHHFRuv9u.initialValue && !string.IsNullOrEmpty(sagHHFRuv9u.Text))
             {
-                oLiefArtikelSuche.fillFromDB(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1999632), true, new pelriTix(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003228), sagHHFRuv9u.Text), new pelriTix(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003246), f3CHwg8COmd.kLieferant));
+                oLiefArtikelSuche.fillFromDB(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1999632), true, new pelriTix(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003228), sagHHFRuv9u.Text), new pelriTix(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003246), oLieferantenBestellung.kLieferant));
             }
             if (!oLiefArtikelSuche.FilledFromDB)
             {
@@ -43,7 +43,7 @@ namespace melveFen.Forms.Einkauf
                     {
                         foreach (jallaZa oArtikel in artikelBrowser.SelectedArtikel)
                         {
-                            cylatroLiefartikel oLiefArtikel = new cylatroLiefartikel(oArtikel.kArtikel, f3CHwg8COmd.kLieferant);
+                            cylatroLiefartikel oLiefArtikel = new cylatroLiefartikel(oArtikel.kArtikel, oLieferantenBestellung.kLieferant);
                             // An item with no supplier record for this supplier, or one that is a
                             // bill of materials, cannot be ordered directly. It is either expanded
                             // into its components or added as a locally built line.
@@ -53,7 +53,7 @@ namespace melveFen.Forms.Einkauf
                                 {
                                     (cylatroStuecklisteList.FindByStueckliste(oArtikel.kStueckliste)).ToList().ForEach(oKomponente =>
                                     {
-                                        cylatroLiefartikel oKomponenteLiefArtikel = new cylatroLiefartikel(oKomponente.kArtikelKomponente, f3CHwg8COmd.kLieferant);
+                                        cylatroLiefartikel oKomponenteLiefArtikel = new cylatroLiefartikel(oKomponente.kArtikelKomponente, oLieferantenBestellung.kLieferant);
                                         if (oKomponenteLiefArtikel.kLiefArtikel <= 0 || oKomponenteLiefArtikel.Artikel.IstStückliste)
                                         {
                                             // Returning from the lambda skips this component only.
@@ -71,12 +71,12 @@ namespace melveFen.Forms.Einkauf
                                         // This line is built from the component's own article with
                                         // the component count. The count is also stored on the
                                         // component's supplier item.
-                                        f3CHwg8COmd.PositionenAlt.Add(ErstellePosition(oKomponente.Artikel, (decimal) oKomponente.fAnzahl));
+                                        oLieferantenBestellung.PositionenAlt.Add(ErstellePosition(oKomponente.Artikel, (decimal) oKomponente.fAnzahl));
                                     });
                                 }
                                 else
                                 {
-                                    f3CHwg8COmd.PositionenAlt.Add(ErstellePosition(oArtikel, 1.0m));
+                                    oLieferantenBestellung.PositionenAlt.Add(ErstellePosition(oArtikel, 1.0m));
                                 }
                             }
                             else
@@ -99,7 +99,7 @@ namespace melveFen.Forms.Einkauf
                     var liefArtikelBrowser = new BrowserGen(new BrowserGenParams
                     {
                         ReturnMode = BrowserGen.jallaZaBrowserReturnMode.LiefArtikel,
-                        Lieferant = f3CHwg8COmd.Lieferant.kLieferant,
+                        Lieferant = oLieferantenBestellung.Lieferant.kLieferant,
                         ZeigeKeineStuecklisten = !i5lHo2drOpY.Checked,
                         WarenkorbAnzeigen = true,
                         ShowAddButton = true,
@@ -120,7 +120,7 @@ namespace melveFen.Forms.Einkauf
                             {
                                 // Takes the component's supplier record for the order's supplier.
                                 // Components without one are skipped.
-                                cylatroLiefartikel oKomponenteLiefArtikel = oStueckliste1.Artikel.Lieferantenartikel.FirstOrDefault(a => a.kLieferant == f3CHwg8COmd.kLieferant);
+                                cylatroLiefartikel oKomponenteLiefArtikel = oStueckliste1.Artikel.Lieferantenartikel.FirstOrDefault(a => a.kLieferant == oLieferantenBestellung.kLieferant);
                                 if (oKomponenteLiefArtikel == null)
                                 {
                                     continue;
@@ -153,14 +153,14 @@ namespace melveFen.Forms.Einkauf
                     var oKindArtikel = varkombiNachschlagen.Auswahl.FirstOrDefault();
                     if(oKindArtikel != null)
                     {
-                        var oKindLiefArtikel = new cylatroLiefartikel(oKindArtikel.kArtikel, f3CHwg8COmd.kLieferant);
+                        var oKindLiefArtikel = new cylatroLiefartikel(oKindArtikel.kArtikel, oLieferantenBestellung.kLieferant);
                         if (oKindLiefArtikel.kLiefArtikel <= 0 || oKindLiefArtikel.Artikel.IstStückliste)
                         {
                             if (oKindArtikel.IstStückliste)
                             {
                                 (cylatroStuecklisteList.FindByStueckliste(oKindArtikel.kStueckliste)).ToList().ForEach(oKomponente =>
                                 {
-                                    cylatroLiefartikel oKomponenteLiefArtikel = new cylatroLiefartikel(oKomponente.kArtikelKomponente, f3CHwg8COmd.kLieferant);
+                                    cylatroLiefartikel oKomponenteLiefArtikel = new cylatroLiefartikel(oKomponente.kArtikelKomponente, oLieferantenBestellung.kLieferant);
                                     if (oKomponenteLiefArtikel.kLiefArtikel <= 0 || oKomponenteLiefArtikel.Artikel.IstStückliste)
                                     {
                                         return;
@@ -172,12 +172,12 @@ namespace melveFen.Forms.Einkauf
                                         (decimal) oKomponente.fAnzahl
                                     );
                                     oKomponente.LieferArtikel = oKomponenteLiefArtikel;
-                                    f3CHwg8COmd.PositionenAlt.Add(ErstellePosition(oKomponente.Artikel, 1.0m));
+                                    oLieferantenBestellung.PositionenAlt.Add(ErstellePosition(oKomponente.Artikel, 1.0m));
                                 });
                             }
                             else if(i5lHo2drOpY.Checked)
                             {
-                                f3CHwg8COmd.PositionenAlt.Add(ErstellePosition(oKindArtikel, 1.0m));
+                                oLieferantenBestellung.PositionenAlt.Add(ErstellePosition(oKindArtikel, 1.0m));
                             }
                             else
                             {
@@ -200,8 +200,8 @@ namespace melveFen.Forms.Einkauf
             // are skipped.
             foreach (cylatroLiefartikel oAusgewaehlterLiefArtikel in liefArtikelList.Where(oLiefArtikel => oLiefArtikel.ID > 0))
             {
-                cylatroLieferantenbestellungpos oPosition = f3CHwg8COmd.AddLiefArtikel(oAusgewaehlterLiefArtikel.kLiefArtikel, s2jHo0iums6.Checked,
-                     oLiefArtikelSuche.GetInt32OrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(518262), 0), oSelectedLieferant.kSprache, f3CHwg8COmd.Lieferant.kLieferant,
+                cylatroLieferantenbestellungpos oPosition = oLieferantenBestellung.AddLiefArtikel(oAusgewaehlterLiefArtikel.kLiefArtikel, s2jHo0iums6.Checked,
+                     oLiefArtikelSuche.GetInt32OrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(518262), 0), oSelectedLieferant.kSprache, oLieferantenBestellung.Lieferant.kLieferant,
                      oAusgewaehlterLiefArtikel.GetDoubleOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(58130), -1));
                 dT4Hw9s2hjZ(oPosition);
                 vWYHw0qnblF(oPosition, oAusgewaehlterLiefArtikel.GetDecimalOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(58130), 0.0m));
@@ -213,22 +213,22 @@ namespace melveFen.Forms.Einkauf
                 foreach (cylatroStueckliste oStueckliste in cylatroStuecklisteList.FindByStueckliste(
                       oLiefArtikelSuche.GetInt32OrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(518262), 0)))
                 {
-                    if (oStueckliste.Artikel.Lieferantenartikel.All(a => a.kLieferant != f3CHwg8COmd.kLieferant))
+                    if (oStueckliste.Artikel.Lieferantenartikel.All(a => a.kLieferant != oLieferantenBestellung.kLieferant))
                     {
-                        f3CHwg8COmd.PositionenAlt.Add(ErstellePosition(oStueckliste.Artikel, (decimal)oStueckliste.fAnzahl));
+                        oLieferantenBestellung.PositionenAlt.Add(ErstellePosition(oStueckliste.Artikel, (decimal)oStueckliste.fAnzahl));
                     }
                 }
             }
             // Re-applies both per-line steps to every local line, including ones that existed
             // before this call, using each line's stored quantity.
-            foreach (cylatroLieferantenbestellungpos oPosition in f3CHwg8COmd.PositionenAlt)
+            foreach (cylatroLieferantenbestellungpos oPosition in oLieferantenBestellung.PositionenAlt)
             {
                 dT4Hw9s2hjZ(oPosition);
                 vWYHw0qnblF(oPosition, oPosition.GetDecimalOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(553466), 0.0m));
             }
             sagHHFRuv9u.Text = sagHHFRuv9u.initialValue;
             // Extra positions are recalculated here and again inside AktualisierePositionen.
-            f3CHwg8COmd.CalculateExtraPositions(s2jHo0iums6.Checked);
+            oLieferantenBestellung.CalculateExtraPositions(s2jHo0iums6.Checked);
             AktualisierePositionen();
             aMiHwu50U43();
         }
@@ -241,14 +241,14 @@ namespace melveFen.Forms.Einkauf
             cylatroLieferantenbestellungpos oPosition = new cylatroLieferantenbestellungpos
             {
                 kArtikel = oArtikel.kArtikel,
-                kLieferantenBestellung = f3CHwg8COmd.kLieferantenBestellung,
+                kLieferantenBestellung = oLieferantenBestellung.kLieferantenBestellung,
                 nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.Artikel,
                 fEKNetto = oArtikel.fEKNetto,
                 cArtNr = oArtikel.cArtNr,
-                cName = oArtikel.GetArtikelNameSprache(f3CHwg8COmd.kSprache, 1),
+                cName = oArtikel.GetArtikelNameSprache(oLieferantenBestellung.kSprache, 1),
                 fMenge = (double)fMenge,
                 fUST = new prireTec.classes.Steuer().GibSteuersatz(0, oArtikel.kSteuerklasse),
-                nLiefertage = f3CHwg8COmd.Lieferant.nLieferzeit
+                nLiefertage = oLieferantenBestellung.Lieferant.nLieferzeit
             };
             oPosition.addOrSetMember(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1942682), 0);
             oPosition.addOrSetMember(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1942804), 0);
@@ -265,7 +265,7 @@ namespace melveFen.Forms.Einkauf
                 btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(518364),
 
                 cylatroEinheitspracheList.FindByEinheit(oArtikel.kVerkaufsEinheit)
-                .FirstOrEmpty(a => a.kSprache == f3CHwg8COmd.kSprache).cName
+                .FirstOrEmpty(a => a.kSprache == oLieferantenBestellung.kSprache).cName
             );
             oPosition.addOrSetMember(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003546), 0);
             oPosition.addOrSetMember(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(518108), "");
@@ -273,8 +273,8 @@ namespace melveFen.Forms.Einkauf
             oPosition.nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.Artikel;
             // The sort number continues after the highest existing one, or starts at 1 when the
             // list is empty.
-            oPosition.nSort = f3CHwg8COmd.PositionenAlt.Any() ?
-                (f3CHwg8COmd.PositionenAlt.Max(a => a.nSort) + 1) :
+            oPosition.nSort = oLieferantenBestellung.PositionenAlt.Any() ?
+                (oLieferantenBestellung.PositionenAlt.Max(a => a.nSort) + 1) :
                 1;
 
             // The line's delivery date is set after nLiefertage has been set from the supplier.
@@ -293,12 +293,12 @@ namespace melveFen.Forms.Einkauf
         /// </summary>
         private void AktualisierePositionen()
         {
-            if (f3CHwg8COmd != null)
+            if (oLieferantenBestellung != null)
             {
-                f3CHwg8COmd.calculateTotals();
-                f3CHwg8COmd.CalculateExtraPositions(s2jHo0iums6.Checked);
+                oLieferantenBestellung.calculateTotals();
+                oLieferantenBestellung.CalculateExtraPositions(s2jHo0iums6.Checked);
                 IPRHw3OKsJ2();
-                orHHoMqWjKj.setDataObjectList(f3CHwg8COmd.PositionenAlt, false);
+                orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, false);
             }
             // With no supplier selected, oSelectedLieferant is null. The currency label then keeps
             // its previous text.
@@ -309,10 +309,10 @@ namespace melveFen.Forms.Einkauf
             catch (NullReferenceException)
             {
             }
-            if (f3CHwg8COmd != null)
+            if (oLieferantenBestellung != null)
             {
-                MFmHHhXBGrW.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003676).Replace(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003720), f3CHwg8COmd.EKGesamt.ToString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(487120)));
-                cUmHHXvkohN.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003738).Replace(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003782), f3CHwg8COmd.GewichtBestellung.ToString());
+                MFmHHhXBGrW.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003676).Replace(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003720), oLieferantenBestellung.EKGesamt.ToString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(487120)));
+                cUmHHXvkohN.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003738).Replace(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003782), oLieferantenBestellung.GewichtBestellung.ToString());
             }
         }
         /// <summary>
@@ -323,7 +323,7 @@ namespace melveFen.Forms.Einkauf
         private void MarkiereArtikelPositionen()
         {
             int index = 0;
-            foreach (cylatroLieferantenbestellungpos oPosition in f3CHwg8COmd.PositionenAlt)
+            foreach (cylatroLieferantenbestellungpos oPosition in oLieferantenBestellung.PositionenAlt)
             {
                 // Rows of any other position type keep their colours. This method never resets
                 // them.

@@ -49,7 +49,7 @@ namespace melveFen.Forms.Einkauf
 
         private void OnAddFreePositionClick(object sender, EventArgs e)
         {
-            dT4Hw9s2hjZ(f3CHwg8COmd.PositionenAlt.AddFreiPosition(f3CHwg8COmd.Lieferant));
+            dT4Hw9s2hjZ(oLieferantenBestellung.PositionenAlt.AddFreiPosition(oLieferantenBestellung.Lieferant));
             JBmHwD6K57V();
             wG7HwhWwfpI();
         }
@@ -60,9 +60,9 @@ namespace melveFen.Forms.Einkauf
             // afterwards because removing lines can change the total quantity.
             foreach (cylatroObject DataObject in orHHoMqWjKj.SelectedCYLATROObjects)
             {
-                f3CHwg8COmd.PositionenAlt.Remove((cylatroLieferantenbestellungpos)DataObject);
+                oLieferantenBestellung.PositionenAlt.Remove((cylatroLieferantenbestellungpos)DataObject);
             }
-            f3CHwg8COmd.checkMindermengenzuschlag(s2jHo0iums6.Checked);
+            oLieferantenBestellung.checkMindermengenzuschlag(s2jHo0iums6.Checked);
             wG7HwhWwfpI();
             JBmHwD6K57V();
             aMiHwu50U43();
@@ -81,9 +81,9 @@ namespace melveFen.Forms.Einkauf
             int num = orHHoMqWjKj.SelectedIndices[0];
             if (num > 0)
             {
-                f3CHwg8COmd.PositionenAlt.Swap(num, num - 1);
+                oLieferantenBestellung.PositionenAlt.Swap(num, num - 1);
                 IPRHw3OKsJ2();
-                orHHoMqWjKj.setDataObjectList(f3CHwg8COmd.PositionenAlt, updtCalcCols: false);
+                orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
                 orHHoMqWjKj.UnselectAll();
                 wG7HwhWwfpI();
                 JBmHwD6K57V();
@@ -102,9 +102,9 @@ namespace melveFen.Forms.Einkauf
             // The last line cannot move down, so Swap always receives two valid indices.
             if (num < orHHoMqWjKj.Items.Count - 1)
             {
-                f3CHwg8COmd.PositionenAlt.Swap(num + 1, num);
+                oLieferantenBestellung.PositionenAlt.Swap(num + 1, num);
                 IPRHw3OKsJ2();
-                orHHoMqWjKj.setDataObjectList(f3CHwg8COmd.PositionenAlt, updtCalcCols: false);
+                orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
                 orHHoMqWjKj.UnselectAll();
                 wG7HwhWwfpI();
                 JBmHwD6K57V();
@@ -268,7 +268,7 @@ namespace melveFen.Forms.Einkauf
                         jallaZa.insertInDB();
                         cylatroLieferantenbestellungpos.kArtikel = jallaZa.kArtikel;
                         cylatroLieferantenbestellungpos.nPosTyp = cylatroLieferantenbestellungposBase.Positionstypen.ARTIKELPOSITION;
-                        cylatroLieferantenbestellungpos.addOrSetMember(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1996386), f3CHwg8COmd.Lieferant.erzeugeLieferantenArtikel(jallaZa).ToString());
+                        cylatroLieferantenbestellungpos.addOrSetMember(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1996386), oLieferantenBestellung.Lieferant.erzeugeLieferantenArtikel(jallaZa).ToString());
                         jallaZabeschreibung jallaZabeschreibung = new jallaZabeschreibung();
                         jallaZabeschreibung.cName = e.Object.GetStringOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(275362));
                         jallaZabeschreibung.kArtikel = jallaZa.kArtikel;
@@ -287,7 +287,7 @@ namespace melveFen.Forms.Einkauf
             }
             // Runs after every edit, converted or not, so the small-quantity surcharge and totals
             // follow the new quantities.
-            f3CHwg8COmd.checkMindermengenzuschlag(s2jHo0iums6.Checked);
+            oLieferantenBestellung.checkMindermengenzuschlag(s2jHo0iums6.Checked);
             JBmHwD6K57V();
             wG7HwhWwfpI();
         }
