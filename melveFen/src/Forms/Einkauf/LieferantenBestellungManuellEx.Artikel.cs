@@ -203,7 +203,7 @@ namespace melveFen.Forms.Einkauf
                 cylatroLieferantenbestellungpos oPosition = oLieferantenBestellung.AddLiefArtikel(oAusgewaehlterLiefArtikel.kLiefArtikel, s2jHo0iums6.Checked,
                      oLiefArtikelSuche.GetInt32OrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(518262), 0), oSelectedLieferant.kSprache, oLieferantenBestellung.Lieferant.kLieferant,
                      oAusgewaehlterLiefArtikel.GetDoubleOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(58130), -1));
-                dT4Hw9s2hjZ(oPosition);
+                ProcessMehrwertSteuerSpecialCases(oPosition);
                 vWYHw0qnblF(oPosition, oAusgewaehlterLiefArtikel.GetDecimalOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(58130), 0.0m));
             }
             // When the typed-in search item is a BOM, components that the current supplier does
@@ -223,7 +223,7 @@ namespace melveFen.Forms.Einkauf
             // before this call, using each line's stored quantity.
             foreach (cylatroLieferantenbestellungpos oPosition in oLieferantenBestellung.PositionenAlt)
             {
-                dT4Hw9s2hjZ(oPosition);
+                ProcessMehrwertSteuerSpecialCases(oPosition);
                 vWYHw0qnblF(oPosition, oPosition.GetDecimalOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(553466), 0.0m));
             }
             sagHHFRuv9u.Text = sagHHFRuv9u.initialValue;

@@ -49,7 +49,7 @@ namespace melveFen.Forms.Einkauf
 
         private void OnAddFreePositionClick(object sender, EventArgs e)
         {
-            dT4Hw9s2hjZ(oLieferantenBestellung.PositionenAlt.AddFreiPosition(oLieferantenBestellung.Lieferant));
+            ProcessMehrwertSteuerSpecialCases(oLieferantenBestellung.PositionenAlt.AddFreiPosition(oLieferantenBestellung.Lieferant));
             JBmHwD6K57V();
             wG7HwhWwfpI();
         }
