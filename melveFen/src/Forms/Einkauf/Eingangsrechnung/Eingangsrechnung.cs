@@ -19,7 +19,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 		{
 			// The handler is detached while the distribution type is set from the stored invoice,
 			// so loading does not redistribute extra costs; it is attached again afterwards.
-			eiVHxCVdJWt.SelectedIndexChanged -= q6XH1HPGryT;
+			eiVHxCVdJWt.SelectedIndexChanged -= cboVerteilung_SelectedIndexChanged;
 			yZIHxTQBQpV.Enabled = false;
 			oEingangsrechnung = new cylatroEingangsrechnung(kEingangsrechnung);
 			oEingangsrechnung.Lieferant = new cylatroLieferant(oEingangsrechnung.kLieferant);
@@ -27,7 +27,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			MvmHx94HBfi.Checked = oEingangsrechnung.Kumulieren;
 			RNDHxuyIDq1.Checked = oEingangsrechnung.Freigegeben;
 			eiVHxCVdJWt.SelectedItem = cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt];
-			eiVHxCVdJWt.SelectedIndexChanged += q6XH1HPGryT;
+			eiVHxCVdJWt.SelectedIndexChanged += cboVerteilung_SelectedIndexChanged;
 			// The foreign-currency hints show only when the invoice factor differs from the
 			// default currency factor.
 			adWHxdefChf.Visible = (sRhHxer30qf.Visible = oEingangsrechnung.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
