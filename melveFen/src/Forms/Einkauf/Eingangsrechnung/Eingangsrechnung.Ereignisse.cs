@@ -43,10 +43,10 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                         }
                     }
                     sRhHxer30qf.Text = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
-                    // Refreshes the display with the recalculated prices; edwHfhE2lWj is called
+                    // Refreshes the display with the recalculated prices; checkAutomatischVerteilen is called
                     // with true wherever positions or prices change and with false for option
                     // changes.
-                    edwHfhE2lWj(true);
+                    checkAutomatischVerteilen(true);
                 }
                 else
                 {
@@ -112,7 +112,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             if (browserGen.DialogResult == DialogResult.OK)
             {
                 oEingangsrechnung.Positionen.addArtikel(browserGen.SelectedArtikel, oEingangsrechnung);
-                edwHfhE2lWj(true);
+                checkAutomatischVerteilen(true);
             }
         }
 
@@ -166,7 +166,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     if (jallaZa.kArtikel > 0)
                     {
                         oEingangsrechnung.Positionen.addArtikel(jallaZa, oEingangsrechnung);
-                        edwHfhE2lWj(true);
+                        checkAutomatischVerteilen(true);
                         flag = false;
                     }
                 }
@@ -187,7 +187,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         private void btnFreiposition_Click(object sender, System.EventArgs e)
         {
             oEingangsrechnung.Positionen.addFreiposition(oEingangsrechnung);
-            edwHfhE2lWj(true);
+            checkAutomatischVerteilen(true);
         }
 
         private void btnBestellungHinzufuegen_Click(object sender, System.EventArgs e)
@@ -359,7 +359,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                 };
                 optionToolTip.Show(text, t3mHxAR9EBG, t3mHxAR9EBG.Width / 4, t3mHxAR9EBG.Height / 2, 7800);
             }
-            edwHfhE2lWj(false);
+            checkAutomatischVerteilen(false);
         }
 
         private void Eingangsrechnung_Shown(object sender, System.EventArgs e)
@@ -385,7 +385,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             // The selected item is an enum value of cylatroEingangsrechnungposList.Verteilung, stored
             // on the invoice as a short.
             oEingangsrechnung.nVerteilungsArt = (short)(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.Verteilung)eiVHxCVdJWt.SelectedItem;
-            edwHfhE2lWj(false);
+            checkAutomatischVerteilen(false);
         }
 
         private void btnArtikelOeffnen_Click(object sender, System.EventArgs e)

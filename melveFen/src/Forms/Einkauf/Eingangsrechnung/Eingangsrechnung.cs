@@ -43,7 +43,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			yShH1bHUmuM.Text = oEingangsrechnung.cMobil;
 			b3DH13GlnQ9.Text = oEingangsrechnung.cMail;
 			Dn5H1QEVdmb.Text = oEingangsrechnung.Lieferant.cLiefNr;
-			BuDHfbFyuyo(oEingangsrechnung.cLandISO);
+			setLand(oEingangsrechnung.cLandISO);
 			TQKH1nyxT3C.Text = oEingangsrechnung.cFremdbelegnummer;
 			eqKH1IptK9G.Text = oEingangsrechnung.cEigeneRechnungsnummer;
 			Be7HxnTaHpH.Value = oEingangsrechnung.dBelegdatum;
@@ -155,7 +155,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			b3DH13GlnQ9.Text = oEingangsrechnung.Lieferant.cEMail;
 			Dn5H1QEVdmb.Text = oEingangsrechnung.Lieferant.cLiefNr;
 			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { oEingangsrechnung.Lieferant, oEingangsrechnung }, null);
-			BuDHfbFyuyo(oEingangsrechnung.Lieferant.cLandISO);
+			setLand(oEingangsrechnung.Lieferant.cLandISO);
 			YqkHfmKhaCP(null);
 			// Only suppliers with nVSTFrei of 1 whose invoice still holds taxed positions prompt;
 			// answering yes sets VAT to zero on every position and its extra costs.
@@ -196,7 +196,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			yShH1bHUmuM.Text = cylatroLieferantenbestellunglieferant.cMobil;
 			b3DH13GlnQ9.Text = cylatroLieferantenbestellunglieferant.cMail;
 			Dn5H1QEVdmb.Text = oEingangsrechnung.Lieferant.cLiefNr;
-			BuDHfbFyuyo(cylatroLieferantenbestellunglieferant.cLandISO);
+			setLand(cylatroLieferantenbestellunglieferant.cLandISO);
 		}
 
 		private void SetzeWaehrungsfaktor(cylatroLieferant lieferant)

@@ -41,7 +41,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 						bestellung.kLieferant);
 					this.oEingangsrechnung.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.oEingangsrechnung);
 					this.j2wHfTX2KEf(bestellung);
-					this.edwHfhE2lWj(true);
+					this.checkAutomatischVerteilen(true);
 					return;
 				}
 			}
@@ -65,7 +65,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				{
 					this.oEingangsrechnung.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.oEingangsrechnung);
 					this.ARaHf9Z27OY(this.oEingangsrechnung.Lieferant);
-					this.edwHfhE2lWj(true);
+					this.checkAutomatischVerteilen(true);
 					return;
 				}
 			}
@@ -418,7 +418,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 						// only after refresh already ran with the unrounded quantity.
 						cylatroEingangsrechnungpos.fMenge = (double)(int)cylatroEingangsrechnungpos.fMenge;
 					}
-					this.edwHfhE2lWj(true);
+					this.checkAutomatischVerteilen(true);
 				}
 				break;
 			case 14:
@@ -428,7 +428,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2071312),
 						-1.0) / this.oEingangsrechnung.fFremdFaktor;
 					cylatroEingangsrechnungpos.refresh(false);
-					this.edwHfhE2lWj(true);
+					this.checkAutomatischVerteilen(true);
 				}
 				break;
 			}
@@ -529,7 +529,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				// then runs on the truncated quantity.
 				cylatroEingangsrechnungpos.fMenge = (double)(int)cylatroEingangsrechnungpos.fMenge;
 			}
-			this.edwHfhE2lWj(true);
+			this.checkAutomatischVerteilen(true);
 		}
 		this.BGRH1SJML17.getLVI(index).Selected = true;
 	}
