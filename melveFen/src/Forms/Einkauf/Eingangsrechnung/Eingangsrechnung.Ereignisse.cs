@@ -73,7 +73,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     // Positions already linked to a supplier order pin the supplier. Only the
                     // first such position is checked, so all linked orders are expected to belong
                     // to one supplier.
-                    IEnumerable<prireTec.classes.solsaTec.cylatroEingangsrechnungpos> source = XKIH1BKS1Hc.Where(Eingangsrechnung.cdg.qyy ?? (Eingangsrechnung.cdg.qyy = new System.Func<prireTec.classes.solsaTec.cylatroEingangsrechnungpos, bool>(Eingangsrechnung.cdg.qyq.qzg)));
+                    IEnumerable<prireTec.classes.solsaTec.cylatroEingangsrechnungpos> source = lPositionen.Where(Eingangsrechnung.cdg.qyy ?? (Eingangsrechnung.cdg.qyy = new System.Func<prireTec.classes.solsaTec.cylatroEingangsrechnungpos, bool>(Eingangsrechnung.cdg.qyq.qzg)));
                     if (source.Any())
                     {
                         // A different supplier is refused while supplier orders are linked, so the
@@ -297,8 +297,8 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             {
                 V8uHf3cg8PO();
                 // Colours are set before refreshData so the reloaded rows are drawn with them.
-                BGRH1SJML17.setListViewColors(pEjH1lCv85O);
-                F8ZHxxESNiA.setListViewColors(pEjH1lCv85O);
+                BGRH1SJML17.setListViewColors(lColors);
+                F8ZHxxESNiA.setListViewColors(lColors);
                 BGRH1SJML17.refreshData();
                 F8ZHxxESNiA.refreshData();
                 YYuHxruFbMl.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2072822);

@@ -116,8 +116,8 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			AktualisiereSummen();
 			// The list view is bound to this list, which is either the positions themselves or a
 			// cumulated copy.
-			XKIH1BKS1Hc = ((!oEingangsrechnung.Kumulieren) ? oEingangsrechnung.Positionen : oEingangsrechnung.Positionen.kumulieren());
-			BGRH1SJML17.setDataObjectList(XKIH1BKS1Hc, true);
+			lPositionen = ((!oEingangsrechnung.Kumulieren) ? oEingangsrechnung.Positionen : oEingangsrechnung.Positionen.kumulieren());
+			BGRH1SJML17.setDataObjectList(lPositionen, true);
 		}
 
 		/// <summary>
@@ -227,13 +227,13 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			{
 				// Indices are taken from the displayed list, so the move works on the cumulated
 				// list when cumulation is on, not on the raw positions.
-				cylatroEingangsrechnungpos value = XKIH1BKS1Hc[num];
-				XKIH1BKS1Hc.RemoveAt(num);
+				cylatroEingangsrechnungpos value = lPositionen[num];
+				lPositionen.RemoveAt(num);
 				// Moving up inserts at num - 1 and moving down at num + 1; after RemoveAt, num + 1
 				// lands the item one place past its old neighbour, e.g. row 2 of 5 moves to index
 				// 3.
-				XKIH1BKS1Hc.Insert(num - ((!hoch) ? (-1) : 1), value);
-				BGRH1SJML17.setDataObjectList(XKIH1BKS1Hc, true);
+				lPositionen.Insert(num - ((!hoch) ? (-1) : 1), value);
+				BGRH1SJML17.setDataObjectList(lPositionen, true);
 				BGRH1SJML17.UnselectAll();
 				BGRH1SJML17.getLVI(num - ((!hoch) ? (-1) : 1)).Selected = true;
 				BGRH1SJML17.Refresh();

@@ -105,11 +105,11 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069696), kLieferantenbestellung));
 		color.lSubColors.Add(
 			new cylatroListViewExSubColorObject(1, Color.LightGreen, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(54986), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(794456)));
-		this.pEjH1lCv85O.Add(color);
+		this.lColors.Add(color);
 		// The same colour list goes to both grids, so positions and sub-positions are highlighted
 		// alike.
-		this.BGRH1SJML17.setListViewColors(this.pEjH1lCv85O);
-		this.F8ZHxxESNiA.setListViewColors(this.pEjH1lCv85O);
+		this.BGRH1SJML17.setListViewColors(this.lColors);
+		this.F8ZHxxESNiA.setListViewColors(this.lColors);
 		this.BGRH1SJML17.refreshData(false);
 		this.F8ZHxxESNiA.refreshData(false);
 		this.YYuHxruFbMl.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069778);
@@ -129,11 +129,11 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		this.rLbHx3mqMah.Enabled = false;
 		this.rLbHx3mqMah.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(136836);
 		// Break right after Remove is required; continuing to enumerate a modified list throws.
-		foreach (cylatroListViewExColor cylatroListViewExColor in this.pEjH1lCv85O)
+		foreach (cylatroListViewExColor cylatroListViewExColor in this.lColors)
 		{
 			if (cylatroListViewExColor.ColorID == 2)
 			{
-				this.pEjH1lCv85O.Remove(cylatroListViewExColor);
+				this.lColors.Remove(cylatroListViewExColor);
 				break;
 			}
 		}
@@ -434,7 +434,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			}
 			this.OuiHf79gkQS();
 			// Rebinding the grid shows values recomputed by refresh and distribution.
-			this.BGRH1SJML17.setDataObjectList<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>(this.XKIH1BKS1Hc, true);
+			this.BGRH1SJML17.setDataObjectList<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>(this.lPositionen, true);
 		}
 	}
 
