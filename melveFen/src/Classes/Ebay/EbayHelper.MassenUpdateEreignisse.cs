@@ -20,14 +20,14 @@ namespace melveFen.Classes.Ebay {
             [SuppressMessage("ReSharper", "RedundantExplicitParamsArrayCreation")]
             [MethodImpl(MethodImplOptions.NoInlining)]
             public ListViewHelperMassenUpdate(cylatroListViewEx lv, Mode oMode, int? nPkSelectedEbayUser = null, bool bOfferAngebotspreisMenge = true, List<int> lPksEbayItem = null, List<string> lFilterFelder = null) {
-                v0jdNjILgoj = oMode;
-                OU2dNPFJyDP = nPkSelectedEbayUser;
+                iMode = oMode;
+                nTorsatornId = nPkSelectedEbayUser;
                 ESvdNkh26hc = bOfferAngebotspreisMenge;
-                // Null lists become empty lists so later code needs no null checks; d1XdN0aj6Jw
+                // Null lists become empty lists so later code needs no null checks; oIndex
                 // still receives the raw, possibly null, argument.
-                XVKdNRTXDvL = lPksEbayItem ?? new List<int>();
+                lIds = lPksEbayItem ?? new List<int>();
                 ClCdNH2OWum = lFilterFelder ?? new List<string>();
-                d1XdN0aj6Jw = new a35ytpRxpYtklwT7cl(OU2dNPFJyDP, lPksEbayItem);
+                oIndex = new a35ytpRxpYtklwT7cl(nTorsatornId, lPksEbayItem);
 
                 var oDatenbankfeldArtKonstruktor = new eJL2XgJURLyB3UarjJ(DatenbankFeld.Angebotspreis,
                     oMode.bMassenUpdate ? DatenbankFeldArt.Numeric : DatenbankFeldArt.Money,
@@ -43,17 +43,17 @@ namespace melveFen.Classes.Ebay {
                 }
                 // Angebotspreis is added after the list is filled, so its construction depends on
                 // the mode chosen here.
-                uhJdNqi40TK.Add(oDatenbankfeldArtKonstruktor);
+                lColumns.Add(oDatenbankfeldArtKonstruktor);
 
                 // Both shipping-rule fields get their value list from the same source, one call
                 // each.
-                mAndNnXaY1K(DatenbankFeld.VersandregelInland).BojdELFtwDB = d1XdN0aj6Jw.dLfdNS23pk0();
+                mAndNnXaY1K(DatenbankFeld.VersandregelInland).BojdELFtwDB = oIndex.dLfdNS23pk0();
                 mAndNnXaY1K(DatenbankFeld.VersandregelInternational).BojdELFtwDB =
-                    d1XdN0aj6Jw.dLfdNS23pk0();
+                    oIndex.dLfdNS23pk0();
 
                 // The list view is kept before its headers and events are set, because the
                 // handlers read it through this field.
-                EVXdNBBg7bA = lv;
+                oCylatroListView = lv;
                 lv.setListViewHeader(new List<cylatroListViewExHeader> {
                     new cylatroListViewExHeader(1,0,ebayLang.Feldbezeichnung, ebayLang.FeldbezeichnungTooltip) {Size = 345, Clickable = false, Sortable = false, SQLDbType = SqlDbType.VarChar},
                     new cylatroListViewExHeader(2,0,ebayLang.AusgewaehlteEintraege, ebayLang.AusgewaehlteEintraegeTooltip ) {Size = 230, Clickable = false, Sortable = false, SQLDbType = SqlDbType.VarChar},
@@ -67,21 +67,21 @@ namespace melveFen.Classes.Ebay {
             [MethodImpl(MethodImplOptions.NoInlining)]
             [SuppressMessage("ReSharper", "SwitchStatementMissingSomeCases")]
             private void LvOnMouseDoubleClick(object c, MouseEventArgs e) {
-                var oObject = EVXdNBBg7bA.GetObjectAt(e.X, e.Y);
+                var oObject = oCylatroListView.GetObjectAt(e.X, e.Y);
                 eJL2XgJURLyB3UarjJ oDatenbankfeldArtKonstruktor = ONbdNOk24hD(oObject);
 
                 ListViewItem lviLastSubItemEditing;
-                int nSubItem = EVXdNBBg7bA.GetSubItemAt(e.X, e.Y, out lviLastSubItemEditing);
+                int nSubItem = oCylatroListView.GetSubItemAt(e.X, e.Y, out lviLastSubItemEditing);
 
                 Control cEditControl = null;
 
-                int nHeaderIndex = EVXdNBBg7bA.GetHeaderByIndex(nSubItem).HeaderID;
+                int nHeaderIndex = oCylatroListView.GetHeaderByIndex(nSubItem).HeaderID;
 
                 switch(nHeaderIndex) {
                     case 1:
                         // Remember the field before editing so the end-of-edit handler can tell
                         // whether it changed.
-                        I6PdN6l3m1f = oDatenbankfeldArtKonstruktor.CMZdE8USTBM;
+                        oDatenbankFeldAlt = oDatenbankfeldArtKonstruktor.CMZdE8USTBM;
 
                         List<DatenbankFeld> lFelder = new List<DatenbankFeld>();
                         foreach(DatenbankFeld dbFeld in typeof(DatenbankFeld).GetEnumValues()) {
@@ -90,7 +90,7 @@ namespace melveFen.Classes.Ebay {
 
                         // Mass update offers every field except VersanddatenZahlungsmethoden; the
                         // single-item path below instead removes a computed exclusion set.
-                        if(v0jdNjILgoj.bMassenUpdate) {
+                        if(iMode.bMassenUpdate) {
                             lFelder.Remove(DatenbankFeld.VersanddatenZahlungsmethoden);
                         } else {
                             // Exclusion set starts from mXFdNZWYpI8() and grows by the
@@ -104,7 +104,7 @@ namespace melveFen.Classes.Ebay {
                             });
 
                             // Without a selected user the shipping-rule fields are hidden.
-                            if(OU2dNPFJyDP == null) {
+                            if(nTorsatornId == null) {
                                 hs.addRange(new[] {
                                     DatenbankFeld.VersandregelInland, DatenbankFeld.VersandregelInternational
                                 });
@@ -133,7 +133,7 @@ namespace melveFen.Classes.Ebay {
                         // The second column only becomes editable when there is a real choice;
                         // with zero or one entry no editor opens.
                         var lUsedTables = Kq2dNKX8KHG(oObject);
-                        sJodNUt0HcV = xFCdNbdW2g4(oObject).TBHdEn1NNmy;
+                        oOperationAlt = xFCdNbdW2g4(oObject).TBHdEn1NNmy;
 
                         if(lUsedTables.Count > 1) {
                             cEditControl = new cylatroListViewExFilterComboBox();
@@ -151,9 +151,9 @@ namespace melveFen.Classes.Ebay {
                             // Dialog fields are not edited in the cell: the dialog runs modally,
                             // then the row description is rebuilt and the grid redrawn to show the
                             // result.
-                            d1XdN0aj6Jw.FD1dNGKXmug().ShowDialog();
+                            oIndex.FD1dNGKXmug().ShowDialog();
                             oObject.set("Beschreibung", ekLdN2mD8G4(oObject));
-                            EVXdNBBg7bA.refreshData(false);
+                            oCylatroListView.refreshData(false);
                         } else if(oDatenbankfeldArtKonstruktor.xendE7c4cVt != DatenbankFeldArt.NichtZugeordnet) {
                             // IstLeer, IstNichtLeer and GleichVerfuegbar take no parameter, so no
                             // text box is offered for them.
@@ -172,7 +172,7 @@ namespace melveFen.Classes.Ebay {
                 }
 
                 if(cEditControl != null) {
-                    EVXdNBBg7bA.StartEditingOhneMoveEvents(cEditControl, lviLastSubItemEditing, nSubItem, true);
+                    oCylatroListView.StartEditingOhneMoveEvents(cEditControl, lviLastSubItemEditing, nSubItem, true);
                 }
             }
 
@@ -184,17 +184,17 @@ namespace melveFen.Classes.Ebay {
                     case 1:
                         // Only a real change of field resets operator and parameter; reselecting
                         // the same field keeps them.
-                        if(oDatenbankfeldArtKonstruktor.CMZdE8USTBM != I6PdN6l3m1f) {
+                        if(oDatenbankfeldArtKonstruktor.CMZdE8USTBM != oDatenbankFeldAlt) {
                             //DatenbankFeld ändern, dann löschen wir den Operator und den Parameter, bzw
                             //ändern diese auf die Standard-Werte
                             e.Object.set("AktOperator", Kq2dNKX8KHG(e.Object)[0]);
                             e.Object.set("AktParam", ekLdN2mD8G4(e.Object));
                         }
                         // In single-item mode, once VersanddatenZahlungsmethoden is no longer
-                        // among mXFdNZWYpI8(), the value held in d1XdN0aj6Jw is cleared with null.
-                        if(!v0jdNjILgoj.bMassenUpdate) {
+                        // among mXFdNZWYpI8(), the value held in oIndex is cleared with null.
+                        if(!iMode.bMassenUpdate) {
                             if(!mXFdNZWYpI8().Contains(DatenbankFeld.VersanddatenZahlungsmethoden)) {
-                                d1XdN0aj6Jw.fN1dNgvKFm1(null);
+                                oIndex.fN1dNgvKFm1(null);
                             }
                         }
                         break;
@@ -202,21 +202,21 @@ namespace melveFen.Classes.Ebay {
                     case 2:
 
                         var oOperation = xFCdNbdW2g4(e.Object).TBHdEn1NNmy;
-                        // sJodNUt0HcV holds this row's operation from before the edit; the parameter
+                        // oOperationAlt holds this row's operation from before the edit; the parameter
                         // is reset only when the operation actually changed.
-                        if(oOperation != sJodNUt0HcV) {
+                        if(oOperation != oOperationAlt) {
                             // Operators that need no value, and Angebotsmenge in single-item mode,
                             // get the default parameter so no stale value remains.
                             if(oOperation == Operation.IstLeer || oOperation == Operation.IstNichtLeer
                                 || (
-                                    !v0jdNjILgoj.bMassenUpdate && oDatenbankfeldArtKonstruktor.CMZdE8USTBM == DatenbankFeld.Angebotsmenge
+                                    !iMode.bMassenUpdate && oDatenbankfeldArtKonstruktor.CMZdE8USTBM == DatenbankFeld.Angebotsmenge
                                     )
                                 ) {
                                 e.Object.set("AktParam", ekLdN2mD8G4(e.Object));
                             }
                         }
                         // Stored after the comparison so it matches the row's current operation.
-                        sJodNUt0HcV = oOperation;
+                        oOperationAlt = oOperation;
 
                         break;
 
@@ -228,7 +228,7 @@ namespace melveFen.Classes.Ebay {
                 }
 
                 // Every edit, whatever column, ends with a redraw.
-                EVXdNBBg7bA.refreshData(false);
+                oCylatroListView.refreshData(false);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

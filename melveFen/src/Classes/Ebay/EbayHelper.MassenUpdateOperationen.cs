@@ -33,7 +33,7 @@ namespace melveFen.Classes.Ebay
                 // Placeholder shared by both lists and always added first, so index 0 is never a
                 // real choice. Its empty pattern means it describes nothing.
                 OperationEintrag nichtZugeordnet = new OperationEintrag(Operation.NichtZugeordnet, "[Bitte ausw√§hlen]", DatenbankFeldArt.NichtZugeordnet, "");
-                if (v0jdNjILgoj.bMassenUpdate)
+                if (iMode.bMassenUpdate)
                 {
                     // The order of the Add calls is the order the choices are listed.
                     List<OperationEintrag> operationen = new List<OperationEintrag>();

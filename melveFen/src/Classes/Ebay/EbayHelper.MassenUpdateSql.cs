@@ -28,7 +28,7 @@ namespace melveFen.Classes.Ebay
             /// </summary>
             public void addRow()
             {
-                cylatroObjectList<cylatroObject> c = EVXdNBBg7bA.DataObjectList;
+                cylatroObjectList<cylatroObject> c = oCylatroListView.DataObjectList;
 
                 cylatroObject d = new cylatroObject();
 
@@ -37,7 +37,7 @@ namespace melveFen.Classes.Ebay
                 d.add("colAktualisierung", "");
 
                 c.Add(d);
-                EVXdNBBg7bA.setDataObjectList(c, false);
+                oCylatroListView.setDataObjectList(c, false);
             }
 
             /// <summary>
@@ -45,11 +45,11 @@ namespace melveFen.Classes.Ebay
             /// </summary>
             public void deleteRows()
             {
-                if (EVXdNBBg7bA.SelectedCYLATROObjects.getCount() == 0)
+                if (oCylatroListView.SelectedCYLATROObjects.getCount() == 0)
                 {
                     cylatroMessageBox.Show(string.Format("Keine Zeile(n) markiert!" + Environment.NewLine +
                                                      "Bitte markieren Sie die zu löschende Eintragung in der {0}",
-                                                     v0jdNjILgoj.bMassenUpdate ? "Eingabetabelle 'Massen-Update'." : "Tabelle."), 
+                                                     iMode.bMassenUpdate ? "Eingabetabelle 'Massen-Update'." : "Tabelle."), 
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Error,
                                     MessageBoxDefaultButton.Button1);
@@ -57,7 +57,7 @@ namespace melveFen.Classes.Ebay
                 }
 
                 List<DatenbankFeld> l =
-                    EVXdNBBg7bA.SelectedCYLATROObjects.lObject.Select(o => getDatenbankFeldFromSelectedLine(o).Feld).ToList();
+                    oCylatroListView.SelectedCYLATROObjects.lObject.Select(o => getDatenbankFeldFromSelectedLine(o).Feld).ToList();
 
                 if (!l.All(o => o == DatenbankFeld.NichtZugeordnet))
                 {
@@ -67,24 +67,24 @@ namespace melveFen.Classes.Ebay
                                                          " vorgesehen sind, können nur kontrolliert aus der Datenbank entfernt" +
                                                          Environment.NewLine + "werden." + Environment.NewLine +
                                                          "Möchten Sie diese Eintragung(en) löschen?",
-                                                         v0jdNjILgoj.bMassenUpdate ? "ein Massen-Update" : "Angebotsstandards"),
+                                                         iMode.bMassenUpdate ? "ein Massen-Update" : "Angebotsstandards"),
                                            MessageBoxButtons.OKCancel,
                                            MessageBoxIcon.Exclamation,
                                            MessageBoxDefaultButton.Button1);
 
                     if (r != DialogResult.OK) return;
 
-                    if (!v0jdNjILgoj.bMassenUpdate && l.Contains(DatenbankFeld.VersanddatenZahlungsmethoden))
+                    if (!iMode.bMassenUpdate && l.Contains(DatenbankFeld.VersanddatenZahlungsmethoden))
                     {
-                        d1XdN0aj6Jw.update(null);
+                        oIndex.update(null);
                     }
                 }
 
-                cylatroObjectList<cylatroObject> c = EVXdNBBg7bA.DataObjectList;
+                cylatroObjectList<cylatroObject> c = oCylatroListView.DataObjectList;
 
-                c.lObject.removeCollection(EVXdNBBg7bA.SelectedCYLATROObjects.lObject);
+                c.lObject.removeCollection(oCylatroListView.SelectedCYLATROObjects.lObject);
 
-                EVXdNBBg7bA.setDataObjectList(c, false);
+                oCylatroListView.setDataObjectList(c, false);
             }
 
             #endregion Steuerung: CRUD-Operationen
@@ -134,7 +134,7 @@ namespace melveFen.Classes.Ebay
 
                 Dictionary<Tabelle, List<string>> d = new Dictionary<Tabelle, List<string>>();
 
-                foreach (cylatroObject jo in EVXdNBBg7bA.DataObjectList)
+                foreach (cylatroObject jo in oCylatroListView.DataObjectList)
                 {
                     DatenbankFeldDefinition f = getDatenbankFeldFromSelectedLine(jo);
                     OperationDefinition o = getOperationFromSelectedLine(jo);
@@ -177,7 +177,7 @@ namespace melveFen.Classes.Ebay
 
                         if (bLinks)
                         {
-                            lsSqlUpdateForTable.AddRange(d1XdN0aj6Jw.getForm().lUpdateSqlsForEbayItem);
+                            lsSqlUpdateForTable.AddRange(oIndex.getForm().lUpdateSqlsForEbayItem);
                         }
                         else lsSqlUpdateForTable.Add(f.ColumnName + " = " + getValueFromlrvUpdateOperation(jo, false, m));
 
@@ -185,7 +185,7 @@ namespace melveFen.Classes.Ebay
                     }
                 }
 
-                foreach (List<int> lIDs in XVKdNRTXDvL.InSetsOf(100))
+                foreach (List<int> lIDs in lIds.InSetsOf(100))
                 {
                     StringBuilder b = new StringBuilder();
 
@@ -215,11 +215,11 @@ namespace melveFen.Classes.Ebay
 
                         if (s.Key == Tabelle.EbayItem)
                         {
-                            if (bMengeUpdateEnthalten && !v0jdNjILgoj.bMassenUpdate)
+                            if (bMengeUpdateEnthalten && !iMode.bMassenUpdate)
                             {
                                 if (bMengeZuweisungEnthalten)
                                 {
-                                    if (v0jdNjILgoj.bAngeboteLaufende)
+                                    if (iMode.bAngeboteLaufende)
                                     {
                                         b.Append(
                                             "FROM ebay_item LEFT OUTER JOIN (SELECT anzahl variations, mainreference, COUNT(1) offers FROM ebay_item GROUP BY anzahl, mainreference) q5 ON ebay_item.mainreference = q5.mainreference ");
@@ -246,10 +246,10 @@ namespace melveFen.Classes.Ebay
 
                     if (bItemUpdateEnthalten)
                     {
-                        b.Append(d1XdN0aj6Jw.getForm().getSqlForLinkingTables(lIDs));
+                        b.Append(oIndex.getForm().getSqlForLinkingTables(lIDs));
                     }
 
-                    if (v0jdNjILgoj.bAngeboteLaufende && b.Length > 0)
+                    if (iMode.bAngeboteLaufende && b.Length > 0)
                     {
                         b.Append(string.Format("&partial;{0}", sTemp));
 
@@ -274,7 +274,7 @@ namespace melveFen.Classes.Ebay
                             bool bProcessed = false;
                             string sNewValue;
 
-                            foreach (cylatroObject jo in EVXdNBBg7bA.DataObjectList)
+                            foreach (cylatroObject jo in oCylatroListView.DataObjectList)
                             {
                                 sNewValue = null;
 
@@ -284,7 +284,7 @@ namespace melveFen.Classes.Ebay
                                         sNewValue = "&varkombi.lager" + "=";
 
                                         if (getOperationFromSelectedLine(jo).Typ == Operation.GleichVerfuegbar ||
-                                            v0jdNjILgoj.bAngeboteLaufende)
+                                            iMode.bAngeboteLaufende)
                                         {
                                             bIstMengeUpdate = true;
                                             bProcessed = true;
@@ -333,7 +333,7 @@ namespace melveFen.Classes.Ebay
                         zenreNo.Log(LogMessageBuilder.concat(new string[]
                             {
                                 "Änderung am eBay-",
-                                v0jdNjILgoj.cDescription,
+                                iMode.cDescription,
                                 string.Format(" in {0} Datensätzen", lIDs.Count),
                                 string.Format(Environment.NewLine + "betroffene Felder: {0}",
                                         string.Join(Environment.NewLine, ClCdNH2OWum)),
@@ -354,7 +354,7 @@ namespace melveFen.Classes.Ebay
 
             public bool existUpdateSqls()
             {
-                foreach (cylatroObject jo in EVXdNBBg7bA.DataObjectList)
+                foreach (cylatroObject jo in oCylatroListView.DataObjectList)
                 {
                     if (getDatenbankFeldFromSelectedLine(jo).Feld != DatenbankFeld.NichtZugeordnet)
                         return true;
@@ -365,7 +365,7 @@ namespace melveFen.Classes.Ebay
 
             DatenbankFeldDefinition getDatenbankFeldFromSelectedLine(DatenbankFeld eDatenbankFeld)
             {
-                return uhJdNqi40TK.Single(c => c.Feld == eDatenbankFeld);
+                return lColumns.Single(c => c.Feld == eDatenbankFeld);
             }
 
             /// <summary>
@@ -373,7 +373,7 @@ namespace melveFen.Classes.Ebay
             /// </summary>
             DatenbankFeldDefinition getDatenbankFeldFromSelectedLine(cylatroObject oCylatroObject)
             {
-                return uhJdNqi40TK.Single(c => c.Beschriftung == oCylatroObject.get("colFeld", true));
+                return lColumns.Single(c => c.Beschriftung == oCylatroObject.get("colFeld", true));
             }
 
             OperationDefinition getOperationFromSelectedLine(cylatroObject oCylatroObject)
@@ -397,7 +397,7 @@ namespace melveFen.Classes.Ebay
                     .Select(c => c.BeschriftungNormal)
                     .ToList();
 
-                if (!v0jdNjILgoj.bMassenUpdate &&
+                if (!iMode.bMassenUpdate &&
                     getDatenbankFeldFromSelectedLine(oCylatroObject).Feld == DatenbankFeld.Angebotsmenge)
                 {
                     l.Add(sImdN9JMrIO.BeschriftungNormal);
@@ -428,7 +428,7 @@ namespace melveFen.Classes.Ebay
 
                 if (f.Feld == DatenbankFeld.VersanddatenZahlungsmethoden)
                 {
-                    switch (d1XdN0aj6Jw.getForm().DialogResult)
+                    switch (oIndex.getForm().DialogResult)
                     {
                         case DialogResult.OK:
                             return "Versanddaten und Zahlungsmethoden werden übernommen";
@@ -528,11 +528,11 @@ namespace melveFen.Classes.Ebay
 
                 string s = oCylatroObject.get("colAktualisierung", true);
 
-                if (datenbankFeld.Feld == DatenbankFeld.Angebotsmenge && !v0jdNjILgoj.bMassenUpdate)
+                if (datenbankFeld.Feld == DatenbankFeld.Angebotsmenge && !iMode.bMassenUpdate)
                 {
                     if (getOperationFromSelectedLine(oCylatroObject).Typ == Operation.Zuweisung)
                     {
-                        if (v0jdNjILgoj.bAngeboteLaufende)
+                        if (iMode.bAngeboteLaufende)
                         {
                             return EbayHelper.getMengeMitBestand(s);
                         }

@@ -215,13 +215,13 @@ namespace melveFen.Classes.Ebay
             {
                 // Runs over the whole virtual list size, so every row is materialised once per
                 // call.
-                for (int i = 0; i <= ((ListView)EVXdNBBg7bA).VirtualListSize - 1; i++)
+                for (int i = 0; i <= ((ListView)oCylatroListView).VirtualListSize - 1; i++)
                 {
-                    var li = EVXdNBBg7bA.getLVI(i);
+                    var li = oCylatroListView.getLVI(i);
                     var cylatroObject = (prireTec.cylatroObject)li.Tag;
                     for (int j = 0; j <= (li.SubItems.Count - 1); j++)
                     {
-                        var oMassenUpdateOperationsFormList = EVXdNBBg7bA.GetHeaderByIndex(j);
+                        var oMassenUpdateOperationsFormList = oCylatroListView.GetHeaderByIndex(j);
                         string columnName = oMassenUpdateOperationsFormList.Member;
                         string textInList = GetDatenfeldName(DatenbankFeldVon(cylatroObject));
                         var li_subItem = li.SubItems[j];
@@ -240,7 +240,7 @@ namespace melveFen.Classes.Ebay
                                                         Operation.IstNichtLeer,
                                                         Operation.GleichVerfuegbar
                                                     }.Contains(xFCdNbdW2g4(cylatroObject).eOperation))
-                            ? EVXdNBBg7bA.EditableCellColor
+                            ? oCylatroListView.EditableCellColor
                             : Color.Transparent;
                     }
                 }
