@@ -204,7 +204,7 @@ namespace melveFen.Forms.Einkauf
                      oLiefArtikelSuche.GetInt32OrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(518262), 0), oSelectedLieferant.kSprache, oLieferantenBestellung.Lieferant.kLieferant,
                      oAusgewaehlterLiefArtikel.GetDoubleOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(58130), -1));
                 ProcessMehrwertSteuerSpecialCases(oPosition);
-                vWYHw0qnblF(oPosition, oAusgewaehlterLiefArtikel.GetDecimalOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(58130), 0.0m));
+                CalculateMenge(oPosition, oAusgewaehlterLiefArtikel.GetDecimalOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(58130), 0.0m));
             }
             // When the typed-in search item is a BOM, components that the current supplier does
             // not deliver are added as local lines with their BOM count.
@@ -224,13 +224,13 @@ namespace melveFen.Forms.Einkauf
             foreach (cylatroLieferantenbestellungpos oPosition in oLieferantenBestellung.PositionenAlt)
             {
                 ProcessMehrwertSteuerSpecialCases(oPosition);
-                vWYHw0qnblF(oPosition, oPosition.GetDecimalOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(553466), 0.0m));
+                CalculateMenge(oPosition, oPosition.GetDecimalOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(553466), 0.0m));
             }
             sagHHFRuv9u.Text = sagHHFRuv9u.initialValue;
             // Extra positions are recalculated here and again inside AktualisierePositionen.
             oLieferantenBestellung.CalculateExtraPositions(s2jHo0iums6.Checked);
             AktualisierePositionen();
-            aMiHwu50U43();
+            CheckeDropShipping();
         }
         /// <summary>
         /// Builds an unsaved order line from article master data. It uses the order's language and
@@ -297,7 +297,7 @@ namespace melveFen.Forms.Einkauf
             {
                 oLieferantenBestellung.calculateTotals();
                 oLieferantenBestellung.CalculateExtraPositions(s2jHo0iums6.Checked);
-                IPRHw3OKsJ2();
+                ResetArtNrSearch();
                 orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, false);
             }
             // With no supplier selected, oSelectedLieferant is null. The currency label then keeps

@@ -259,7 +259,7 @@ namespace melveFen.Forms.Einkauf
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void Aktualisieren_Handler(object sender, EventArgs e)
     {
-      JBmHwD6K57V();
+      refreshTotal();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

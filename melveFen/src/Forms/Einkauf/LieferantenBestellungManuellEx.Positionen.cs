@@ -50,8 +50,8 @@ namespace melveFen.Forms.Einkauf
         private void OnAddFreePositionClick(object sender, EventArgs e)
         {
             ProcessMehrwertSteuerSpecialCases(oLieferantenBestellung.PositionenAlt.AddFreiPosition(oLieferantenBestellung.Lieferant));
-            JBmHwD6K57V();
-            wG7HwhWwfpI();
+            refreshTotal();
+            FakeEdit();
         }
 
         private void OnRemovePositionsClick(object sender, EventArgs e)
@@ -63,9 +63,9 @@ namespace melveFen.Forms.Einkauf
                 oLieferantenBestellung.PositionenAlt.Remove((cylatroLieferantenbestellungpos)DataObject);
             }
             oLieferantenBestellung.checkMindermengenzuschlag(s2jHo0iums6.Checked);
-            wG7HwhWwfpI();
-            JBmHwD6K57V();
-            aMiHwu50U43();
+            FakeEdit();
+            refreshTotal();
+            CheckeDropShipping();
         }
 
         /// <summary>
@@ -82,11 +82,11 @@ namespace melveFen.Forms.Einkauf
             if (num > 0)
             {
                 oLieferantenBestellung.PositionenAlt.Swap(num, num - 1);
-                IPRHw3OKsJ2();
+                ResetArtNrSearch();
                 orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
                 orHHoMqWjKj.UnselectAll();
-                wG7HwhWwfpI();
-                JBmHwD6K57V();
+                FakeEdit();
+                refreshTotal();
                 orHHoMqWjKj.getLVI(num - 1).Selected = true;
                 orHHoMqWjKj.Refresh();
             }
@@ -103,11 +103,11 @@ namespace melveFen.Forms.Einkauf
             if (num < orHHoMqWjKj.Items.Count - 1)
             {
                 oLieferantenBestellung.PositionenAlt.Swap(num + 1, num);
-                IPRHw3OKsJ2();
+                ResetArtNrSearch();
                 orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
                 orHHoMqWjKj.UnselectAll();
-                wG7HwhWwfpI();
-                JBmHwD6K57V();
+                FakeEdit();
+                refreshTotal();
                 orHHoMqWjKj.getLVI(num + 1).Selected = true;
                 orHHoMqWjKj.Refresh();
             }
@@ -288,8 +288,8 @@ namespace melveFen.Forms.Einkauf
             // Runs after every edit, converted or not, so the small-quantity surcharge and totals
             // follow the new quantities.
             oLieferantenBestellung.checkMindermengenzuschlag(s2jHo0iums6.Checked);
-            JBmHwD6K57V();
-            wG7HwhWwfpI();
+            refreshTotal();
+            FakeEdit();
         }
 
         /// <summary>
