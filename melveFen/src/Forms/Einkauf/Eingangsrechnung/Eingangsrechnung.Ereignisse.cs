@@ -80,7 +80,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                         // invoice cannot mix lines from orders of another supplier.
                         if (new prireTec.classes.solsaTec.cylatroLieferantenbestellung(source.ElementAt(0).kLieferantenbestellung).kLieferant == selectedLieferanten[0].kLieferant)
                         {
-                            bLaHfX1YtKF(selectedLieferanten[0].kLieferant);
+                            fillAdresseByLieferant(selectedLieferanten[0].kLieferant);
                         }
                         else
                         {
@@ -89,7 +89,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     }
                     else
                     {
-                        bLaHfX1YtKF(selectedLieferanten[0].kLieferant);
+                        fillAdresseByLieferant(selectedLieferanten[0].kLieferant);
                     }
                     // Unless bGebucht is set, choosing a supplier goes straight on to picking
                     // one of its orders.
@@ -147,7 +147,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                                 jallaZa = new prireTec.classes.solsaTec.jallaZa(cylatroLiefartikel.tArtikel_kArtikel);
                                 // With no supplier set yet, the supplier of the matched supplier
                                 // article becomes the invoice supplier.
-                                bLaHfX1YtKF(cylatroLiefartikel.tLieferant_kLieferant);
+                                fillAdresseByLieferant(cylatroLiefartikel.tLieferant_kLieferant);
                             }
                         }
                     }
@@ -195,13 +195,13 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             using (melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen lieferantenbestellungNachschlagen = new melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen("", oEingangsrechnung.kLieferant, showAll: true))
             if (lieferantenbestellungNachschlagen.ShowDialog() == DialogResult.OK)
             {
-                wxFHfUSu9bR(lieferantenbestellungNachschlagen.LieferantenBestellungPrimaryKey);
+                CheckBestellung(lieferantenbestellungNachschlagen.LieferantenBestellungPrimaryKey);
             }
         }
 
         private void btnAktualisieren_Click(object sender, System.EventArgs e)
         {
-            by6HfD8dfs8();
+            refreshAll();
         }
 
         private void btnHinweis_Click(object sender, System.EventArgs e)
@@ -233,7 +233,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     // cboVerteilung sets. A value missing from dctVerteilung throws here.
                     oEingangsrechnung.Positionen.verteileZusatzkosten(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt], zusatzkostenVerteilen.PositionZusatzkosten);
                     // Reloads the view so the distributed costs show on the lines.
-                    by6HfD8dfs8();
+                    refreshAll();
                 }
             }
             else
@@ -268,7 +268,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                 // being linked.
                 if (((prireTec.cylatroObject)cylatroLieferantenbestellung).ExistsInDB())
                 {
-                    wxFHfUSu9bR(cylatroLieferantenbestellung.kLieferantenBestellung);
+                    CheckBestellung(cylatroLieferantenbestellung.kLieferantenBestellung);
                 }
                 else
                 {
@@ -286,7 +286,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                 if (uD8HxUkS4Fw.SelectedItem != null)
                 {
                     prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(uD8HxUkS4Fw.SelectedItem.ToString());
-                    iX4HfrxEqkU(cylatroLieferantenbestellung.kLieferantenBestellung);
+                    markierePositionenZuBestellung(cylatroLieferantenbestellung.kLieferantenBestellung);
                 }
                 else
                 {
@@ -316,13 +316,13 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     if (privaNix.cylatroMessageBox.Show(string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2073020), uD8HxUkS4Fw.SelectedItem.ToString()), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
                         prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(uD8HxUkS4Fw.SelectedItem.ToString());
-                        // Removed positions are kept in yabH1fDDDVX rather than dropped.
-                        yabH1fDDDVX.AddRange(oEingangsrechnung.Positionen.removeBestellung(cylatroLieferantenbestellung.kLieferantenBestellung));
+                        // Removed positions are kept in lPositionenDelete rather than dropped.
+                        lPositionenDelete.AddRange(oEingangsrechnung.Positionen.removeBestellung(cylatroLieferantenbestellung.kLieferantenBestellung));
                         // After a removal the control rLbHx3mqMah is reset and disabled before the
                         // view reloads.
                         rLbHx3mqMah.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(136836);
                         rLbHx3mqMah.Enabled = false;
-                        by6HfD8dfs8();
+                        refreshAll();
                     }
                 }
                 else
@@ -337,7 +337,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             if (uD8HxUkS4Fw.SelectedItem != null)
             {
                 prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(uD8HxUkS4Fw.SelectedItem.ToString());
-                iX4HfrxEqkU(cylatroLieferantenbestellung.kLieferantenBestellung);
+                markierePositionenZuBestellung(cylatroLieferantenbestellung.kLieferantenBestellung);
             }
         }
 

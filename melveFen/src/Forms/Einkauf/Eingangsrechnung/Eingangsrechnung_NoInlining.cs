@@ -207,7 +207,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		{
 			// Removed rows are collected rather than dropped, so they stay available to later
 			// processing of this form.
-			this.yabH1fDDDVX.AddRange(this.oEingangsrechnung.Positionen.ExtendedRemove(cylatroEingangsrechnungpos));
+			this.lPositionenDelete.AddRange(this.oEingangsrechnung.Positionen.ExtendedRemove(cylatroEingangsrechnungpos));
 		}
 		// Redistributes the captured totals over what remains; with every position removed there
 		// is nothing left to spread onto.
@@ -216,7 +216,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			null,
 			null,
 			zusatzkostenWertProZusatzkosten);
-		this.by6HfD8dfs8();
+		this.refreshAll();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -313,7 +313,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 							this.I6tHxoGnlIG.Height / 2,
 							7000);
 					}
-					this.by6HfD8dfs8();
+					this.refreshAll();
 					return;
 				}
 				break;
@@ -491,7 +491,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 						null,
 						cylatroEingangsrechnungpos,
 						zusatzkostenWertProZusatzkosten);
-					this.by6HfD8dfs8();
+					this.refreshAll();
 				}
 			}
 			return;
