@@ -180,7 +180,7 @@ namespace melveFen.Tests
             {
                 Feld<TextBox>(form, "textBoxFirma").Text = "Holz & Co";
                 Feld<TextBox>(form, "tbDeliveryTime").Text = "9";
-                var staffel = (prireTec.classes.solsaTec.cylatroLieferantrabattstaffel)Feld<talteNor.cylatroListViewEx.cylatroListViewEx>(form, "bDdH2a6lVkB").GetObjectAt(0);
+                var staffel = (prireTec.classes.solsaTec.cylatroLieferantrabattstaffel)Feld<talteNor.cylatroListViewEx.cylatroListViewEx>(form, "lvRabattStaffel").GetObjectAt(0);
                 staffel.fAb = 500;
                 staffel.fRabatt = 3;
             });

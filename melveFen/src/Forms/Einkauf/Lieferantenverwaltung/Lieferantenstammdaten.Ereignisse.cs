@@ -24,14 +24,14 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 		val2.AddVirtualProperty("cWaehrung", (object)scalar);
 		// Contact IDs are sent only when the contact tab is active and at least one contact is
 		// selected; otherwise the message goes to the supplier alone.
-		if (euHH212dQTE.SelectedTab == IomH2tXhd7W && ((ListView)pLjH2RONFC4).SelectedIndices.Count > 0)
+		if (tabControl.SelectedTab == tabPageAnsprechpartner && ((ListView)lvAnsprechpartner).SelectedIndices.Count > 0)
 		{
 			val2.AddVirtualProperty("MitAnsprechpartner", (object)1);
 			string text = "";
 			// IDs are joined with ";" and no leading separator, e.g. contacts 5 and 9 give "5;9".
-			foreach (int selectedIndex in ((ListView)pLjH2RONFC4).SelectedIndices)
+			foreach (int selectedIndex in ((ListView)lvAnsprechpartner).SelectedIndices)
 			{
-				cylatroAnsprechpartner val3 = (cylatroAnsprechpartner)(object)pLjH2RONFC4.GetObjectAt(selectedIndex);
+				cylatroAnsprechpartner val3 = (cylatroAnsprechpartner)(object)lvAnsprechpartner.GetObjectAt(selectedIndex);
 				if (!string.IsNullOrEmpty(text))
 				{
 					text += ";";
@@ -49,13 +49,13 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 	{
 		// Showing a message needs exactly one selected entry; zero or several selected entries
 		// only produce a notice.
-		if (((ListView)bqjH2eWb5Pu).SelectedIndices.Count != 1)
+		if (((ListView)lvNachrichten).SelectedIndices.Count != 1)
 		{
 			privaNix.cylatroMessageBox.Show("Bitte wählen Sie genau eine Nachricht aus.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 			return;
 		}
 		cylatroMessages val = new cylatroMessages();
-		((cylatroObject)val).fillFromCylatroObject(bqjH2eWb5Pu.GetObjectAt(((ListView)bqjH2eWb5Pu).SelectedIndices[0]), default(cylatroObject.CopyOptions));
+		((cylatroObject)val).fillFromCylatroObject(lvNachrichten.GetObjectAt(((ListView)lvNachrichten).SelectedIndices[0]), default(cylatroObject.CopyOptions));
 		using (NachrichtShowLieferant val2 = new NachrichtShowLieferant(val))
 		{
 			((Form)(object)val2).ShowDialog();
@@ -64,31 +64,31 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 
 	private void HilfeLinkAktualisieren(object a, EventArgs b)
 	{
-		if (euHH212dQTE.SelectedTab == wbTHVlRN6Mp)
+		if (tabControl.SelectedTab == tabPageAllgemein)
 		{
-			wYYHVZ1ZLTV.HotlinkUrl = "https://guide.example/wawi/lieferantenverwaltung/lieferantenstammdaten/allgemein";
+			dialogHeader.HotlinkUrl = "https://guide.example/wawi/lieferantenverwaltung/lieferantenstammdaten/allgemein";
 		}
-		else if (euHH212dQTE.SelectedTab == pGCH2xOkUdc)
+		else if (tabControl.SelectedTab == tabPageKonditionen)
 		{
-			wYYHVZ1ZLTV.HotlinkUrl = "https://guide.example/wawi/lieferantenverwaltung/lieferantenstammdaten/allgemein";
+			dialogHeader.HotlinkUrl = "https://guide.example/wawi/lieferantenverwaltung/lieferantenstammdaten/allgemein";
 		}
 		else
 		{
-			wYYHVZ1ZLTV.HotlinkUrl = "https://guide.example/wawi/lieferantenverwaltung/lieferantenstammdaten/allgemein";
+			dialogHeader.HotlinkUrl = "https://guide.example/wawi/lieferantenverwaltung/lieferantenstammdaten/allgemein";
 		}
 	}
 
 	private void RabattLoeschenClick(object a, EventArgs b)
 	{
-		if (((ListView)bDdH2a6lVkB).SelectedIndices.Count != 1)
+		if (((ListView)lvRabattStaffel).SelectedIndices.Count != 1)
 		{
 			privaNix.cylatroMessageBox.Show("Bitte wählen Sie genau einen Lieferantenrabatt aus.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 			return;
 		}
 		// The selection count was checked to be exactly 1 above, so index 0 is the only selected
 		// row.
-		int valueOrDefault = ((ListView)bDdH2a6lVkB).SelectedIndices[0];
-		cylatroLieferantrabattstaffel val = (cylatroLieferantrabattstaffel)(object)bDdH2a6lVkB.GetObjectAt(valueOrDefault);
+		int valueOrDefault = ((ListView)lvRabattStaffel).SelectedIndices[0];
+		cylatroLieferantrabattstaffel val = (cylatroLieferantrabattstaffel)(object)lvRabattStaffel.GetObjectAt(valueOrDefault);
 		// Only tiers whose threshold and discount are both above zero are removed; other selected
 		// tiers leave the list unchanged without a message.
 		if (val != null && ((cylatroLieferantrabattstaffelBase)val).fAb > 0.0 && ((cylatroLieferantrabattstaffelBase)val).fRabatt > 0.0)
@@ -102,7 +102,7 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 			}
 			// The list view is rebound to the tier collection so the removed entry disappears from
 			// the display.
-			bDdH2a6lVkB.setDataObjectList<cylatroLieferantrabattstaffel>((cylatroObjectList<cylatroLieferantrabattstaffel>)nativeLief.RabattStaffel, false);
+			lvRabattStaffel.setDataObjectList<cylatroLieferantrabattstaffel>((cylatroObjectList<cylatroLieferantrabattstaffel>)nativeLief.RabattStaffel, false);
 		}
 	}
 
@@ -136,35 +136,35 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 	{
 		// Both dependent controls follow the option's checked state, and the first is also
 		// unchecked when the option is turned off, so no dependent setting stays active.
-		Iu9HZfJBCSq.Enabled = (hsVHVPJZhZo.Enabled = dropshippingSupport.Checked);
+		cbDropshippingBeiNachnahme.Enabled = (labelDropshippingOptionen.Enabled = dropshippingSupport.Checked);
 		if (!dropshippingSupport.Checked)
 		{
-			Iu9HZfJBCSq.Checked = false;
+			cbDropshippingBeiNachnahme.Checked = false;
 		}
 	}
 
 	private void NachrichtenLoeschenClick(object a, EventArgs b)
 	{
-		if (((List<cylatroObject>)bqjH2eWb5Pu.SelectedCYLATROObjects).Count <= 0)
+		if (((List<cylatroObject>)lvNachrichten.SelectedCYLATROObjects).Count <= 0)
 		{
 			privaNix.cylatroMessageBox.Show("Bitte wählen Sie zuerst die zu löschenden Einträge aus.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 		}
 		else if (privaNix.cylatroMessageBox.Show("Möchten Sie die gewählten Einträge wirklich löschen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 		{
-			foreach (cylatroObject selectedCYLATROObject in (List<cylatroObject>)bqjH2eWb5Pu.SelectedCYLATROObjects)
+			foreach (cylatroObject selectedCYLATROObject in (List<cylatroObject>)lvNachrichten.SelectedCYLATROObjects)
 			{
 				((cylatroObject)(cylatroMessages)(object)selectedCYLATROObject).Delete();
 			}
 			// Setting the collection to null before rebinding means the list shows the messages as
 			// they are after the deletes.
 			nativeLief.Nachrichten = null;
-			bqjH2eWb5Pu.setDataObjectList<cylatroMessages>((cylatroObjectList<cylatroMessages>)nativeLief.Nachrichten, false);
+			lvNachrichten.setDataObjectList<cylatroMessages>((cylatroObjectList<cylatroMessages>)nativeLief.Nachrichten, false);
 		}
 	}
 
 	private void AnsprechpartnerMouseDoubleClick(object a, MouseEventArgs b)
 	{
-		if (((List<cylatroObject>)pLjH2RONFC4.SelectedCYLATROObjects).Count == 1)
+		if (((List<cylatroObject>)lvAnsprechpartner.SelectedCYLATROObjects).Count == 1)
 		{
 			ListeneintragBearbeiten((cylatroListViewEx)a);
 		}
@@ -172,7 +172,7 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 
 	private void WeitereListeMouseDoubleClick(object a, MouseEventArgs b)
 	{
-		if (((List<cylatroObject>)aJ3HZuIP9X6.SelectedCYLATROObjects).Count == 1)
+		if (((List<cylatroObject>)lvBankverbindungen.SelectedCYLATROObjects).Count == 1)
 		{
 			ListeneintragBearbeiten((cylatroListViewEx)a);
 		}
@@ -180,15 +180,15 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 
 	private void KeineAuswaehlenClick(object a, EventArgs b)
 	{
-		gxtHV67CoHq.UncheckAll();
+		lvLieferlaender.UncheckAll();
 	}
 
 	private void AnzeigeAuftragAuswaehlenClick(object a, EventArgs b)
 	{
 		// Clearing all checks first makes the result match the filter exactly instead of adding to
 		// an earlier selection.
-		gxtHV67CoHq.UncheckAll();
-		foreach (cylatroObject dataObject in (List<cylatroObject>)gxtHV67CoHq.DataObjectList)
+		lvLieferlaender.UncheckAll();
+		foreach (cylatroObject dataObject in (List<cylatroObject>)lvLieferlaender.DataObjectList)
 		{
 			// Entries without nAnzeigeAuftrag get -1, so they are checked by neither this filter
 			// nor the one for 0.
@@ -197,34 +197,34 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 				dataObject.Checked = true;
 			}
 		}
-		((Control)gxtHV67CoHq).Refresh();
+		((Control)lvLieferlaender).Refresh();
 		// Overlay controls are repositioned after the refresh so they line up with the redrawn
 		// rows.
-		gxtHV67CoHq.RepositionOverlayingControls();
+		lvLieferlaender.RepositionOverlayingControls();
 	}
 
 	private void KeineAnzeigeAuftragAuswaehlenClick(object a, EventArgs b)
 	{
-		gxtHV67CoHq.UncheckAll();
-		foreach (cylatroObject dataObject in (List<cylatroObject>)gxtHV67CoHq.DataObjectList)
+		lvLieferlaender.UncheckAll();
+		foreach (cylatroObject dataObject in (List<cylatroObject>)lvLieferlaender.DataObjectList)
 		{
 			if (dataObject.GetInt32OrDefault("nAnzeigeAuftrag", -1) == 0)
 			{
 				dataObject.Checked = true;
 			}
 		}
-		((Control)gxtHV67CoHq).Refresh();
-		gxtHV67CoHq.RepositionOverlayingControls();
+		((Control)lvLieferlaender).Refresh();
+		lvLieferlaender.RepositionOverlayingControls();
 	}
 
 	private void AlleAuswaehlenClick(object a, EventArgs b)
 	{
-		foreach (cylatroObject dataObject in (List<cylatroObject>)gxtHV67CoHq.DataObjectList)
+		foreach (cylatroObject dataObject in (List<cylatroObject>)lvLieferlaender.DataObjectList)
 		{
 			dataObject.Checked = true;
 		}
-		((Control)gxtHV67CoHq).Refresh();
-		gxtHV67CoHq.RepositionOverlayingControls();
+		((Control)lvLieferlaender).Refresh();
+		lvLieferlaender.RepositionOverlayingControls();
 	}
 
 	private void MwStFreipositionValidieren(object a, EventArgs b)

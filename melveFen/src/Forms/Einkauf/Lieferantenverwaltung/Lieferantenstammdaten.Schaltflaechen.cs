@@ -47,10 +47,10 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 cylatroLieferant gespeicherterLieferant = new cylatroLieferant(nativeLief.kLieferant);
                 cylatroLiefartikelList lieferantenArtikel = new cylatroLiefartikelList();
                 lieferantenArtikel.FillFromLieferant(nativeLief.kLieferant, false);
-                nativeLief.nStandardFirma = ((cylatroFirma) b4XHVjM7H02.SelectedValueObject).kFirma;
-                if (Wh2HZwbPUWt.SelectedValueObject != null)
+                nativeLief.nStandardFirma = ((cylatroFirma) comboBoxStandardfirma.SelectedValueObject).kFirma;
+                if (comboBoxStandardlager.SelectedValueObject != null)
                 {
-                    nativeLief.nStandardLager = ((cylatroWarenlager) Wh2HZwbPUWt.SelectedValueObject).kWarenLager;
+                    nativeLief.nStandardLager = ((cylatroWarenlager) comboBoxStandardlager.SelectedValueObject).kWarenLager;
                 }
 
                 // Dropshipping switched on: if any article of this supplier is not yet
@@ -94,7 +94,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                     nativeLief.ClearFromEinkaufsliste();
                 }
 
-                nativeLief.DropshippingBeiNachnahme = Iu9HZfJBCSq.Checked;
+                nativeLief.DropshippingBeiNachnahme = cbDropshippingBeiNachnahme.Checked;
                 if (nativeLief.FilledFromDB)
                 {
                     nativeLief.updateInDB();
@@ -180,7 +180,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 // The allowed countries are replaced as a whole: all stored rows are deleted, then
                 // the checked countries are inserted again. If nothing is checked, this block is
                 // skipped and the stored countries stay unchanged.
-                if (gxtHV67CoHq.CheckedCYLATROObjects.Count > 0)
+                if (lvLieferlaender.CheckedCYLATROObjects.Count > 0)
                 {
                     cylatroLieferanterlaubtelieferlaenderList bisherigeLieferlaender = cylatroLieferanterlaubtelieferlaenderList.FindByLieferant(nativeLief.kLieferant);
                     if (bisherigeLieferlaender.Any())
@@ -189,7 +189,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                     }
 
                     cylatroLieferanterlaubtelieferlaenderList neueLieferlaender = new cylatroLieferanterlaubtelieferlaenderList();
-                    foreach (cylatroObject checkedCYLATROObject in gxtHV67CoHq.CheckedCYLATROObjects)
+                    foreach (cylatroObject checkedCYLATROObject in lvLieferlaender.CheckedCYLATROObjects)
                     {
                         cylatroLieferanterlaubtelieferlaender lieferland = new cylatroLieferanterlaubtelieferlaender();
                         lieferland.cIso = checkedCYLATROObject.GetStringOrDefault("cISO");
@@ -273,32 +273,32 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 if (ansprechpartner.ShowDialog() == DialogResult.OK)
                 {
                     nativeLief.Ansprechpartner.Add(ansprechpartner.myAnsprechpartner);
-                    pLjH2RONFC4.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
+                    lvAnsprechpartner.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
                 }
             }
         }
 
         private void btnAnsprechpartnerBearbeiten_Click(object sender, System.EventArgs e)
         {
-            if (pLjH2RONFC4.SelectedIndices.Count != 1)
+            if (lvAnsprechpartner.SelectedIndices.Count != 1)
             {
                 cylatroMessageBox.Show("Bitte wählen Sie genau einen Ansprechpartner. Um mehrere Ansprechpartner bearbeiten zu können, wählen Sie erst ihre Artikelvorgabekategorie aus.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 return;
             }
 
-            ListeneintragBearbeiten(pLjH2RONFC4);
+            ListeneintragBearbeiten(lvAnsprechpartner);
         }
 
         private void btnAnsprechpartnerLoeschen_Click(object sender, System.EventArgs e)
         {
-            if (pLjH2RONFC4.SelectedIndices.Count != 1)
+            if (lvAnsprechpartner.SelectedIndices.Count != 1)
             {
                 cylatroMessageBox.Show("Bitte wählen Sie genau einen Ansprechpartner. Um mehrere Ansprechpartner bearbeiten zu können, wählen Sie erst ihre Artikelvorgabekategorie aus.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 return;
             }
 
-            int index = pLjH2RONFC4.SelectedIndices[0];
-            cylatroAnsprechpartner ansprechpartner = (cylatroAnsprechpartner) pLjH2RONFC4.GetObjectAt(index);
+            int index = lvAnsprechpartner.SelectedIndices[0];
+            cylatroAnsprechpartner ansprechpartner = (cylatroAnsprechpartner) lvAnsprechpartner.GetObjectAt(index);
             // Only contacts already stored in the database ask for confirmation. A contact added
             // in this session is removed without a prompt.
             if (ansprechpartner.FilledFromDB && cylatroMessageBox.Show(string.Format("Möchten Sie den Ansprechpartner '{0}' wirklich entfernen ?", ansprechpartner.cName), MessageBoxButtons.YesNo,
@@ -316,7 +316,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 lAnsprechpartnerDelete.Add(ansprechpartner);
             }
 
-            pLjH2RONFC4.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
+            lvAnsprechpartner.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             if ((staffel.fAb > 0.0 && staffel.fRabatt > 0.0) || (staffel.fAb == 0.0 && staffel.fRabatt == 0.0))
             {
                 cylatroLieferantrabattstaffelList staffelListe = new cylatroLieferantrabattstaffelList();
-                foreach (cylatroLieferantrabattstaffel dataObject in bDdH2a6lVkB.DataObjectList)
+                foreach (cylatroLieferantrabattstaffel dataObject in lvRabattStaffel.DataObjectList)
                 {
                     // Rows with at least one non-zero value are kept. Empty rows are dropped, and
                     // stored empty rows are queued for deletion on save.
@@ -373,7 +373,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 nativeLief.RabattStaffel.Add(ersteZeile);
             }
 
-            bDdH2a6lVkB.setDataObjectList(nativeLief.RabattStaffel, KeepOrderBy: false);
+            lvRabattStaffel.setDataObjectList(nativeLief.RabattStaffel, KeepOrderBy: false);
         }
 
         private void btnBankverbindungHinzufuegen_Click(object sender, System.EventArgs e)
@@ -383,32 +383,32 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 if (lieferantBankverbindungAdd.ShowDialog() == DialogResult.OK)
                 {
                     nativeLief.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
-                    aJ3HZuIP9X6.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
+                    lvBankverbindungen.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
                 }
             }
         }
 
         private void btnBankverbindungBearbeiten_Click(object sender, System.EventArgs e)
         {
-            if (aJ3HZuIP9X6.SelectedIndices.Count != 1)
+            if (lvBankverbindungen.SelectedIndices.Count != 1)
             {
                 cylatroMessageBox.Show("Bitte wählen Sie genau eine Kontobankverbindung.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 return;
             }
 
-            ListeneintragBearbeiten(aJ3HZuIP9X6);
+            ListeneintragBearbeiten(lvBankverbindungen);
         }
 
         private void btnBankverbindungLoeschen_Click(object sender, System.EventArgs e)
         {
-            if (aJ3HZuIP9X6.SelectedIndices.Count != 1)
+            if (lvBankverbindungen.SelectedIndices.Count != 1)
             {
                 cylatroMessageBox.Show("Bitte wählen Sie genau eine Kontobankverbindung.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 return;
             }
 
-            int index = aJ3HZuIP9X6.SelectedIndices[0];
-            cylatroKontodaten kontodaten = (cylatroKontodaten) aJ3HZuIP9X6.GetObjectAt(index);
+            int index = lvBankverbindungen.SelectedIndices[0];
+            cylatroKontodaten kontodaten = (cylatroKontodaten) lvBankverbindungen.GetObjectAt(index);
             // As with contacts, only stored bank accounts ask for confirmation, and only those are
             // queued for deletion.
             if (kontodaten.FilledFromDB && cylatroMessageBox.Show("Möchten Sie diese Bankverbindung wirklich entfernen ?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) ==
@@ -423,7 +423,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 lKontodatenDelete.Add(kontodaten);
             }
 
-            aJ3HZuIP9X6.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
+            lvBankverbindungen.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
         }
 
         private void btnStatistik_Click(object sender, System.EventArgs e)

@@ -31,11 +31,11 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         /// <summary>Set once the currency notice has been shown.</summary>
         private bool bWaehrungshinweisAngezeigt;
 
-        private melveFen.WPF.DialogHeader.DialogHeader wYYHVZ1ZLTV;
-        private TabControl euHH212dQTE;
-        private TabPage wbTHVlRN6Mp;
-        private TabPage pGCH2xOkUdc;
-        private TabPage IomH2tXhd7W;
+        private melveFen.WPF.DialogHeader.DialogHeader dialogHeader;
+        private TabControl tabControl;
+        private TabPage tabPageAllgemein;
+        private TabPage tabPageKonditionen;
+        private TabPage tabPageAnsprechpartner;
 
         private TextBox textBoxLiefNr;
         private TextBox textBoxLiefNrExtern;
@@ -60,8 +60,8 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         private TextBox textBoxUStId;
         private TextBox textBoxStatus;
         private TextBox textBoxKreditorenNr;
-        private cylatroListViewExFilterComboBox b4XHVjM7H02;
-        private cylatroListViewExFilterComboBox Wh2HZwbPUWt;
+        private cylatroListViewExFilterComboBox comboBoxStandardfirma;
+        private cylatroListViewExFilterComboBox comboBoxStandardlager;
         private TextBox tbComment;
         private CheckBox cbVSTfrei;
         private CheckBox cbIsBlockedForPurchaseList;
@@ -79,15 +79,15 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         private TextBox textBoxNotesDelivery;
         private TextBox textBoxMwstFreiposition;
         private CheckBox dropshippingSupport;
-        private Label hsVHVPJZhZo;
-        private CheckBox Iu9HZfJBCSq;
+        private Label labelDropshippingOptionen;
+        private CheckBox cbDropshippingBeiNachnahme;
         private CheckBox cbDropshippingFreePosition;
-        private cylatroListViewEx bDdH2a6lVkB;
-        private cylatroListViewEx gxtHV67CoHq;
+        private cylatroListViewEx lvRabattStaffel;
+        private cylatroListViewEx lvLieferlaender;
 
-        private cylatroListViewEx pLjH2RONFC4;
-        private cylatroListViewEx aJ3HZuIP9X6;
-        private cylatroListViewEx bqjH2eWb5Pu;
+        private cylatroListViewEx lvAnsprechpartner;
+        private cylatroListViewEx lvBankverbindungen;
+        private cylatroListViewEx lvNachrichten;
 
         private Button btnSpeichern;
         private Button btnCancel;
@@ -120,15 +120,15 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            wYYHVZ1ZLTV = new melveFen.WPF.DialogHeader.DialogHeader { Dock = DockStyle.Top, HeaderTitle = "Lieferantenstammdaten" };
-            euHH212dQTE = new TabControl { Dock = DockStyle.Fill };
-            wbTHVlRN6Mp = new TabPage("Allgemein");
-            pGCH2xOkUdc = new TabPage("Konditionen");
-            IomH2tXhd7W = new TabPage("Ansprechpartner");
-            euHH212dQTE.TabPages.AddRange(new[] { wbTHVlRN6Mp, pGCH2xOkUdc, IomH2tXhd7W });
-            euHH212dQTE.SelectedIndexChanged += HilfeLinkAktualisieren;
+            dialogHeader = new melveFen.WPF.DialogHeader.DialogHeader { Dock = DockStyle.Top, HeaderTitle = "Lieferantenstammdaten" };
+            tabControl = new TabControl { Dock = DockStyle.Fill };
+            tabPageAllgemein = new TabPage("Allgemein");
+            tabPageKonditionen = new TabPage("Konditionen");
+            tabPageAnsprechpartner = new TabPage("Ansprechpartner");
+            tabControl.TabPages.AddRange(new[] { tabPageAllgemein, tabPageKonditionen, tabPageAnsprechpartner });
+            tabControl.SelectedIndexChanged += HilfeLinkAktualisieren;
 
-            TableLayoutPanel allgemein = Tabelle(wbTHVlRN6Mp);
+            TableLayoutPanel allgemein = Tabelle(tabPageAllgemein);
             Zeile(allgemein, "Lieferantennummer", textBoxLiefNr = new TextBox());
             Zeile(allgemein, "Externe Nummer", textBoxLiefNrExtern = new TextBox());
             Zeile(allgemein, "Firma", textBoxFirma = new TextBox());
@@ -152,13 +152,13 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             Zeile(allgemein, "USt-ID", textBoxUStId = new TextBox());
             Zeile(allgemein, "Status", textBoxStatus = new TextBox());
             Zeile(allgemein, "Kreditorennummer", textBoxKreditorenNr = new TextBox());
-            Zeile(allgemein, "Standardfirma", b4XHVjM7H02 = Auswahl());
-            Zeile(allgemein, "Standardlager", Wh2HZwbPUWt = Auswahl());
+            Zeile(allgemein, "Standardfirma", comboBoxStandardfirma = Auswahl());
+            Zeile(allgemein, "Standardlager", comboBoxStandardlager = Auswahl());
             Zeile(allgemein, "Anmerkung", tbComment = new TextBox { Multiline = true, Height = 60 });
             Zeile(allgemein, string.Empty, cbVSTfrei = new CheckBox { Text = "Vorsteuerfrei", AutoSize = true });
             Zeile(allgemein, string.Empty, cbIsBlockedForPurchaseList = new CheckBox { Text = "Für Einkaufsliste gesperrt", AutoSize = true });
 
-            TableLayoutPanel konditionen = Tabelle(pGCH2xOkUdc);
+            TableLayoutPanel konditionen = Tabelle(tabPageKonditionen);
             Zeile(konditionen, "Währung", cbCurrency = Auswahl());
             Zeile(konditionen, "Lieferzeit (Tage)", tbDeliveryTime = new TextBox());
             Zeile(konditionen, "Zahlungsziel (Tage)", tbPaymentTerm = new TextBox());
@@ -173,23 +173,23 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             textBoxMwstFreiposition.Validated += MwStFreipositionValidieren;
             Zeile(konditionen, string.Empty, dropshippingSupport = new CheckBox { Text = "Dropshipping", AutoSize = true });
             dropshippingSupport.CheckedChanged += OptionCheckedChanged;
-            Zeile(konditionen, string.Empty, hsVHVPJZhZo = new Label { Text = "Dropshipping-Optionen", AutoSize = true }, Iu9HZfJBCSq = new CheckBox { Text = "Dropshipping bei Nachnahme", AutoSize = true });
+            Zeile(konditionen, string.Empty, labelDropshippingOptionen = new Label { Text = "Dropshipping-Optionen", AutoSize = true }, cbDropshippingBeiNachnahme = new CheckBox { Text = "Dropshipping bei Nachnahme", AutoSize = true });
             Zeile(konditionen, string.Empty, cbDropshippingFreePosition = new CheckBox { Text = "Freipositionen im Dropshipping", AutoSize = true });
-            Zeile(konditionen, "Rabattstaffel", bDdH2a6lVkB = Liste(false), Knopf("Löschen", RabattLoeschenClick));
-            bDdH2a6lVkB.SubItemEndEditing += lvRabattStaffel_SubItemEndEditing;
-            Zeile(konditionen, "Lieferländer", gxtHV67CoHq = Liste(true), Knopf("Alle", AlleAuswaehlenClick), Knopf("Keine", KeineAuswaehlenClick),
+            Zeile(konditionen, "Rabattstaffel", lvRabattStaffel = Liste(false), Knopf("Löschen", RabattLoeschenClick));
+            lvRabattStaffel.SubItemEndEditing += lvRabattStaffel_SubItemEndEditing;
+            Zeile(konditionen, "Lieferländer", lvLieferlaender = Liste(true), Knopf("Alle", AlleAuswaehlenClick), Knopf("Keine", KeineAuswaehlenClick),
                 Knopf("Auftragsländer", AnzeigeAuftragAuswaehlenClick), Knopf("Übrige", KeineAnzeigeAuftragAuswaehlenClick));
 
-            TableLayoutPanel kontakte = Tabelle(IomH2tXhd7W);
-            Zeile(kontakte, "Ansprechpartner", pLjH2RONFC4 = Liste(false), Knopf("Hinzufügen", btnAnsprechpartnerHinzufuegen_Click),
+            TableLayoutPanel kontakte = Tabelle(tabPageAnsprechpartner);
+            Zeile(kontakte, "Ansprechpartner", lvAnsprechpartner = Liste(false), Knopf("Hinzufügen", btnAnsprechpartnerHinzufuegen_Click),
                 Knopf("Bearbeiten", btnAnsprechpartnerBearbeiten_Click), Knopf("Löschen", btnAnsprechpartnerLoeschen_Click));
-            pLjH2RONFC4.MouseDoubleClick += AnsprechpartnerMouseDoubleClick;
-            Zeile(kontakte, "Bankverbindungen", aJ3HZuIP9X6 = Liste(false), Knopf("Hinzufügen", btnBankverbindungHinzufuegen_Click),
+            lvAnsprechpartner.MouseDoubleClick += AnsprechpartnerMouseDoubleClick;
+            Zeile(kontakte, "Bankverbindungen", lvBankverbindungen = Liste(false), Knopf("Hinzufügen", btnBankverbindungHinzufuegen_Click),
                 Knopf("Bearbeiten", btnBankverbindungBearbeiten_Click), Knopf("Löschen", btnBankverbindungLoeschen_Click));
-            aJ3HZuIP9X6.MouseDoubleClick += WeitereListeMouseDoubleClick;
-            Zeile(kontakte, "Nachrichten", bqjH2eWb5Pu = Liste(false), Knopf("Senden", NachrichtVersendenClick),
+            lvBankverbindungen.MouseDoubleClick += WeitereListeMouseDoubleClick;
+            Zeile(kontakte, "Nachrichten", lvNachrichten = Liste(false), Knopf("Senden", NachrichtVersendenClick),
                 Knopf("Anzeigen", NachrichtAnzeigenClick), Knopf("Löschen", NachrichtenLoeschenClick));
-            bqjH2eWb5Pu.MouseDoubleClick += NachrichtenMouseDoubleClick;
+            lvNachrichten.MouseDoubleClick += NachrichtenMouseDoubleClick;
 
             FlowLayoutPanel knoepfe = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
             knoepfe.Controls.Add(btnCancel = Knopf("Abbrechen", btnCancel_Click));
@@ -197,8 +197,8 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             knoepfe.Controls.Add(Knopf("Drucken", btnDrucken_Click));
             knoepfe.Controls.Add(Knopf("Statistik", btnStatistik_Click));
 
-            Controls.Add(euHH212dQTE);
-            Controls.Add(wYYHVZ1ZLTV);
+            Controls.Add(tabControl);
+            Controls.Add(dialogHeader);
             Controls.Add(knoepfe);
             AcceptButton = btnSpeichern;
             CancelButton = btnCancel;
@@ -281,7 +281,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             ansicht.LagerView.CbLager.SelectedIndexChanged += (sender, e) => einstellungen.LagerViewModel.SelectedLager = (LagerModel)ansicht.LagerView.CbLager.SelectedItem;
             var seite = new TabPage(LieferantenverwaltungResources.LieferantenDetails_TabPage_Fulfillment_Network);
             seite.Controls.Add(ansicht);
-            euHH212dQTE.TabPages.Add(seite);
+            tabControl.TabPages.Add(seite);
         }
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             textBoxNotesDelivery.Text = nativeLief.cHinweisLieferbedingung;
             textBoxMwstFreiposition.Text = nativeLief.fMwStFreiposition.ToString();
             dropshippingSupport.Checked = nativeLief.nDropshipping == 1;
-            Iu9HZfJBCSq.Checked = nativeLief.DropshippingBeiNachnahme;
+            cbDropshippingBeiNachnahme.Checked = nativeLief.DropshippingBeiNachnahme;
             cbDropshippingFreePosition.Checked = nativeLief.DropshippingFreipositionenMöglich;
             OptionCheckedChanged(dropshippingSupport, EventArgs.Empty);
 
@@ -356,27 +356,27 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             var lWaehrungen = new cylatroWaehrungList();
             lWaehrungen.fillAllObjectsOrderByStandard();
             Auswaehlen(cbCurrency, lWaehrungen, oWaehrung => oWaehrung.cName, oWaehrung => oWaehrung.cEAMapping == nativeLief.cWaehrungISO);
-            Auswaehlen(b4XHVjM7H02, cylatroFirmaList.FindByAktiv(true), oFirma => oFirma.cName, IstStandardFirma);
-            Auswaehlen(Wh2HZwbPUWt, cylatroWarenlagerList.FindAll(), oLager => oLager.cName, IstStandardLager);
+            Auswaehlen(comboBoxStandardfirma, cylatroFirmaList.FindByAktiv(true), oFirma => oFirma.cName, IstStandardFirma);
+            Auswaehlen(comboBoxStandardlager, cylatroWarenlagerList.FindAll(), oLager => oLager.cName, IstStandardLager);
 
             if (nativeLief.RabattStaffel.Count == 0 || nativeLief.RabattStaffel[nativeLief.RabattStaffel.Count - 1].fAb > 0.0)
             {
                 nativeLief.RabattStaffel.Add(new cylatroLieferantrabattstaffel());
             }
 
-            bDdH2a6lVkB.setDataObjectList(nativeLief.RabattStaffel, KeepOrderBy: false);
+            lvRabattStaffel.setDataObjectList(nativeLief.RabattStaffel, KeepOrderBy: false);
             var lLieferlaender = cylatroLieferanterlaubtelieferlaenderList.FindByLieferant(nativeLief.kLieferant);
             var lLaender = new cylatroObjectList<cylatroObject>();
             lLaender.fillListFromDB("SELECT * FROM tLand ORDER BY cName", true);
-            gxtHV67CoHq.setDataObjectList(lLaender, KeepOrderBy: false);
+            lvLieferlaender.setDataObjectList(lLaender, KeepOrderBy: false);
             foreach (cylatroObject oLand in lLaender)
             {
                 oLand.Checked = IstLieferlandErlaubt(lLieferlaender, oLand);
             }
 
-            pLjH2RONFC4.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
-            aJ3HZuIP9X6.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
-            bqjH2eWb5Pu.setDataObjectList(nativeLief.Nachrichten, KeepOrderBy: false);
+            lvAnsprechpartner.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
+            lvBankverbindungen.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
+            lvNachrichten.setDataObjectList(nativeLief.Nachrichten, KeepOrderBy: false);
         }
 
         /// <summary>Fills the combo box with the records, selects the first that matches (else the first one).</summary>
@@ -402,7 +402,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         /// <summary>Edits the contact or bank account selected in the list.</summary>
         private void ListeneintragBearbeiten(cylatroListViewEx oListe)
         {
-            if (oListe == pLjH2RONFC4)
+            if (oListe == lvAnsprechpartner)
             {
                 var oAnsprechpartner = (cylatroAnsprechpartner)oListe.GetObjectAt(oListe.SelectedIndices[0]);
                 using (var ansprechpartner = new Ansprechpartner(oAnsprechpartner))
@@ -410,7 +410,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                     ansprechpartner.ShowDialog();
                 }
             }
-            else if (oListe == aJ3HZuIP9X6)
+            else if (oListe == lvBankverbindungen)
             {
                 var oKontodaten = (cylatroKontodaten)oListe.GetObjectAt(oListe.SelectedIndices[0]);
                 using (var bankverbindung = new melveFen.Forms.Beschaffung.Lieferantenverwaltung.LieferantBankverbindungAdd(oKontodaten, nativeLief.cFirma))
