@@ -19,13 +19,13 @@ namespace melveFen.Forms.WMS
             // Only the exact value 1 counts as set. With nEinArtikelPickliste = 1 and
             // nMobilerPacktisch = 2, neither branch matches and the template falls back to
             // Default.
-            if (utaPudt7eV0.nEinArtikelPickliste == 1 && utaPudt7eV0.nMobilerPacktisch == 1)
+            if (_picklisteVorlage.nEinArtikelPickliste == 1 && _picklisteVorlage.nMobilerPacktisch == 1)
             {
                 FqZPDqPlVba.SelectByValue(PicklistTemplateType.PacktischMDE);
                 return;
             }
 
-            if (utaPudt7eV0.nEinArtikelPickliste == 1 && utaPudt7eV0.nMobilerPacktisch == 0)
+            if (_picklisteVorlage.nEinArtikelPickliste == 1 && _picklisteVorlage.nMobilerPacktisch == 0)
             {
                 FqZPDqPlVba.SelectByValue(PicklistTemplateType.Packtisch);
                 return;
@@ -37,8 +37,8 @@ namespace melveFen.Forms.WMS
         {
             // Doubled separators are collapsed before splitting. The split also drops empty entries,
             // so an empty or null-free string of only separators yields no countries.
-            utaPudt7eV0.cLieferlaender = utaPudt7eV0.cLieferlaender.Replace(";;", ";");
-            var lander = utaPudt7eV0.cLieferlaender.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            _picklisteVorlage.cLieferlaender = _picklisteVorlage.cLieferlaender.Replace(";;", ";");
+            var lander = _picklisteVorlage.cLieferlaender.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
             var models = cuKPkFJjLjw.DataObjectList.ToArray()
                 .Select(o => new
