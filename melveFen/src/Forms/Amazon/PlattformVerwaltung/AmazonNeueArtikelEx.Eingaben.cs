@@ -22,7 +22,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
 			_amazonProduct.MerchantIdentifier = Q9lLdTm7ZBB.cId1;
 			_amazonProduct.Operation = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6393848);
 			_amazonProduct.PurgeAndReplace = false;
-			_amazonProduct.KategorieName = At1Ldaj6Hwr;
+			_amazonProduct.KategorieName = cKategorie;
 			_amazonProduct.ValidateControl(JEgLaV6AYl0);
 			// Checks run in a fixed order and stop at the first failure, so only one message is
 			// shown per attempt.

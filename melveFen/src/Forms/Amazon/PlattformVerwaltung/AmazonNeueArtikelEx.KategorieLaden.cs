@@ -23,18 +23,18 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
             System.Windows.Forms.Application.DoEvents();
             talteNor.cylatroProgressbar.show("Lade Kategorie", "Lade Kategorie", true, false, "");
             xksLlM77qTo.Controls.Clear();
-            At1Ldaj6Hwr = prireTec.classes.dbAmazonXMLTranslation.GetKey(unnknown);
+            cKategorie = prireTec.classes.dbAmazonXMLTranslation.GetKey(unnknown);
 
             System.Collections.Generic.List<ReflectionLoaderReturnObject> myEntries = null;
             System.Object mySave = null;
             // The subcategory is reset before Allocate receives it, so a new load never starts
             // from the previous category's subcategory. It is filled again from cSubKateogrie only
             // after a successful allocation.
-            OaULdluUBaW = null;
+            cSubKategorie = null;
 
             // The key is captured before the try block so the catch can show which category
             // failed. The exception's own message is discarded.
-            string errormessage = At1Ldaj6Hwr;
+            string errormessage = cKategorie;
 
 
             try
@@ -43,163 +43,163 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
                 // then set the static myCategory and mySave on AmazonControlGenerator.
                 // CreateContent below relies on that static state, so a new category needs all
                 // three steps. A key with no matching branch leaves myEntries null.
-                if (At1Ldaj6Hwr == "ClothingAccessories.Kategorie")
+                if (cKategorie == "ClothingAccessories.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.ClothingAccessories.ClothingAccessories(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.ClothingAccessories.ClothingAccessories(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "ClothingAccessories.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Clothing.Kategorie")
+                else if (cKategorie == "Clothing.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.ProductClothing.Clothing(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.ProductClothing.Clothing(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Clothing.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "FoodAndBeverages.Kategorie")
+                else if (cKategorie == "FoodAndBeverages.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.FoodAndBeverages.FoodAndBeverages(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.FoodAndBeverages.FoodAndBeverages(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "FoodAndBeverages.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Gourmet.Kategorie")
+                else if (cKategorie == "Gourmet.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Gourmet.Gourmet(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Gourmet.Gourmet(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Gourmet.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Home.Kategorie")
+                else if (cKategorie == "Home.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Home.Home(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Home.Home(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Home.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "HomeImprovement.Kategorie")
+                else if (cKategorie == "HomeImprovement.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.HomeImprovement.HomeImprovement(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.HomeImprovement.HomeImprovement(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "HomeImprovement.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Lighting.Kategorie")
+                else if (cKategorie == "Lighting.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Lighting.Lighting(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Lighting.Lighting(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Lighting.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "MusicalInstruments.Kategorie")
+                else if (cKategorie == "MusicalInstruments.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.MusicalInstruments.MusicalInstruments(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.MusicalInstruments.MusicalInstruments(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "MusicalInstruments.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Office.Kategorie")
+                else if (cKategorie == "Office.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Office.Office(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Office.Office(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Office.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "PetSupplies.Kategorie")
+                else if (cKategorie == "PetSupplies.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.PetSupplies.PetSupplies(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.PetSupplies.PetSupplies(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "PetSupplies.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Sports.Kategorie")
+                else if (cKategorie == "Sports.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Sports.Sports(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Sports.Sports(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Sports.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "SoftwareVideoGames.Kategorie")
+                else if (cKategorie == "SoftwareVideoGames.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.SoftwareVideoGames.SoftwareVideoGames(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.SoftwareVideoGames.SoftwareVideoGames(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "SoftwareVideoGames.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Jewelry.Kategorie")
+                else if (cKategorie == "Jewelry.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Jewelry.Jewelry(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Jewelry.Jewelry(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Jewelry.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "ToysBaby.Kategorie")
+                else if (cKategorie == "ToysBaby.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.ToysBaby.ToysBaby(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.ToysBaby.ToysBaby(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "ToysBaby.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "AutoAccessory.Kategorie")
+                else if (cKategorie == "AutoAccessory.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.AutoAccessory.AutoAccessory(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.AutoAccessory.AutoAccessory(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "AutoAccessory.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "TiresAndWheels.Kategorie")
+                else if (cKategorie == "TiresAndWheels.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.TiresAndWheels.TiresAndWheels(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.TiresAndWheels.TiresAndWheels(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "TiresAndWheels.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Beauty.Kategorie")
+                else if (cKategorie == "Beauty.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Beauty.Beauty(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Beauty.Beauty(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Beauty.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "CameraPhoto.Kategorie")
+                else if (cKategorie == "CameraPhoto.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.CameraPhoto.CameraPhoto(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.CameraPhoto.CameraPhoto(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "CameraPhoto.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "ComputerElectronics.Kategorie")
+                else if (cKategorie == "ComputerElectronics.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.ComputerElectronics.CE(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.ComputerElectronics.CE(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "ComputerElectronics.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Wireless.Kategorie")
+                else if (cKategorie == "Wireless.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Wireless.Wireless(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Wireless.Wireless(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Wireless.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "HealthPersonalCare.Kategorie")
+                else if (cKategorie == "HealthPersonalCare.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Health.Health(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Health.Health(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "HealthPersonalCare.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "LargeAppliances.Kategorie")
+                else if (cKategorie == "LargeAppliances.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.LargeAppliances.LargeAppliances(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.LargeAppliances.LargeAppliances(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "LargeAppliances.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
 
                 }
-                else if (At1Ldaj6Hwr == "Miscellaneous.Kategorie")
+                else if (cKategorie == "Miscellaneous.Kategorie")
                 {
-                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Miscellaneous.Miscellaneous(), out mySave, OaULdluUBaW);
+                    myEntries = AmazonReflectionLoader.Allocate(new melveFen.Classes.plattformen.AmazonFeeds.Products.Miscellaneous.Miscellaneous(), out mySave, cSubKategorie);
                     AmazonControlGenerator.myCategory = "Miscellaneous.Kategorie";
                     AmazonControlGenerator.mySave = mySave;
                 }
@@ -217,7 +217,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
 
                 // This is read only after Allocate has returned, so it reflects the category that
                 // was just loaded.
-                OaULdluUBaW = AmazonReflectionLoader.cSubKateogrie;
+                cSubKategorie = AmazonReflectionLoader.cSubKateogrie;
                 
                 // The panel is cleared again before the new content is added, so controls added to
                 // it during allocation do not remain.
