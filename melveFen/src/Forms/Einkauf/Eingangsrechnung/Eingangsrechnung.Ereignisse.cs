@@ -42,7 +42,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                             item.fFremdFaktor = oEingangsrechnung.fFremdFaktor;
                         }
                     }
-                    sRhHxer30qf.Text = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
+                    tbFaktor.Text = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
                     // Refreshes the display with the recalculated prices; checkAutomatischVerteilen is called
                     // with true wherever positions or prices change and with false for option
                     // changes.
@@ -256,7 +256,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         {
             // The combo box items must be cylatroComboBoxFilterItem objects that wrap a
             // cylatroAnsprechpartner, or the casts throw.
-            oEingangsrechnung.Ansprechpartner = (prireTec.classes.solsaTec.cylatroAnsprechpartner)((talteNor.cylatroListViewEx.cylatroComboBoxFilterItem)pJdH18y1hwB.SelectedItem).ValueObject;
+            oEingangsrechnung.Ansprechpartner = (prireTec.classes.solsaTec.cylatroAnsprechpartner)((talteNor.cylatroListViewEx.cylatroComboBoxFilterItem)cmbAnsprechpartner.SelectedItem).ValueObject;
         }
 
         private void txtBestellnummer_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -283,9 +283,9 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             // order. Otherwise it first resets the lists and then switches the caption.
             if (YYuHxruFbMl.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2072822))
             {
-                if (uD8HxUkS4Fw.SelectedItem != null)
+                if (lbBestellungen.SelectedItem != null)
                 {
-                    prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(uD8HxUkS4Fw.SelectedItem.ToString());
+                    prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(lbBestellungen.SelectedItem.ToString());
                     markierePositionenZuBestellung(cylatroLieferantenbestellung.kLieferantenBestellung);
                 }
                 else
@@ -311,11 +311,11 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             // nothing.
             if (!bGebucht)
             {
-                if (uD8HxUkS4Fw.SelectedItem != null)
+                if (lbBestellungen.SelectedItem != null)
                 {
-                    if (privaNix.cylatroMessageBox.Show(string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2073020), uD8HxUkS4Fw.SelectedItem.ToString()), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                    if (privaNix.cylatroMessageBox.Show(string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2073020), lbBestellungen.SelectedItem.ToString()), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(uD8HxUkS4Fw.SelectedItem.ToString());
+                        prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(lbBestellungen.SelectedItem.ToString());
                         // Removed positions are kept in lPositionenDelete rather than dropped.
                         lPositionenDelete.AddRange(oEingangsrechnung.Positionen.removeBestellung(cylatroLieferantenbestellung.kLieferantenBestellung));
                         // After a removal the control rLbHx3mqMah is reset and disabled before the
@@ -334,9 +334,9 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
         private void lstBestellungen_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (uD8HxUkS4Fw.SelectedItem != null)
+            if (lbBestellungen.SelectedItem != null)
             {
-                prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(uD8HxUkS4Fw.SelectedItem.ToString());
+                prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(lbBestellungen.SelectedItem.ToString());
                 markierePositionenZuBestellung(cylatroLieferantenbestellung.kLieferantenBestellung);
             }
         }
@@ -384,7 +384,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         {
             // The selected item is an enum value of cylatroEingangsrechnungposList.Verteilung, stored
             // on the invoice as a short.
-            oEingangsrechnung.nVerteilungsArt = (short)(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.Verteilung)eiVHxCVdJWt.SelectedItem;
+            oEingangsrechnung.nVerteilungsArt = (short)(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.Verteilung)cmbVerteilung.SelectedItem;
             checkAutomatischVerteilen(false);
         }
 

@@ -19,58 +19,58 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 		{
 			// The handler is detached while the distribution type is set from the stored invoice,
 			// so loading does not redistribute extra costs; it is attached again afterwards.
-			eiVHxCVdJWt.SelectedIndexChanged -= cboVerteilung_SelectedIndexChanged;
-			yZIHxTQBQpV.Enabled = false;
+			cmbVerteilung.SelectedIndexChanged -= cboVerteilung_SelectedIndexChanged;
+			btnLieferantSuchen.Enabled = false;
 			oEingangsrechnung = new cylatroEingangsrechnung(kEingangsrechnung);
 			oEingangsrechnung.Lieferant = new cylatroLieferant(oEingangsrechnung.kLieferant);
-			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { oEingangsrechnung.Lieferant, oEingangsrechnung }, null);
-			MvmHx94HBfi.Checked = oEingangsrechnung.Kumulieren;
-			RNDHxuyIDq1.Checked = oEingangsrechnung.Freigegeben;
-			eiVHxCVdJWt.SelectedItem = cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt];
-			eiVHxCVdJWt.SelectedIndexChanged += cboVerteilung_SelectedIndexChanged;
+			cmbAnsprechpartner.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { oEingangsrechnung.Lieferant, oEingangsrechnung }, null);
+			cbKumulieren.Checked = oEingangsrechnung.Kumulieren;
+			cbFreigabe.Checked = oEingangsrechnung.Freigegeben;
+			cmbVerteilung.SelectedItem = cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt];
+			cmbVerteilung.SelectedIndexChanged += cboVerteilung_SelectedIndexChanged;
 			// The foreign-currency hints show only when the invoice factor differs from the
 			// default currency factor.
-			adWHxdefChf.Visible = (sRhHxer30qf.Visible = oEingangsrechnung.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
-			sRhHxer30qf.Text = string.Format(ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
-			rGrH17TZR1s.Text = oEingangsrechnung.cLieferant;
-			tsjH1FOlZ0a.Text = oEingangsrechnung.cAdresszusatz;
-			Lh1H1cj5lLB.Text = oEingangsrechnung.cStrasse;
-			X90H1rvD4J1.Text = oEingangsrechnung.cPLZ;
-			cV4H1EOiowk.Text = oEingangsrechnung.cOrt;
-			EgmH1mHCo63.Text = oEingangsrechnung.cBundesland;
-			a1DH1UrXcR4.Text = oEingangsrechnung.cTel;
-			TQsH1ddGTiS.Text = oEingangsrechnung.cFax;
-			yShH1bHUmuM.Text = oEingangsrechnung.cMobil;
-			b3DH13GlnQ9.Text = oEingangsrechnung.cMail;
-			Dn5H1QEVdmb.Text = oEingangsrechnung.Lieferant.cLiefNr;
+			btnFaktor.Visible = (tbFaktor.Visible = oEingangsrechnung.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
+			tbFaktor.Text = string.Format(ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
+			tbLieferant.Text = oEingangsrechnung.cLieferant;
+			tbAdresszusatz.Text = oEingangsrechnung.cAdresszusatz;
+			tbStrasse.Text = oEingangsrechnung.cStrasse;
+			tbPLZ.Text = oEingangsrechnung.cPLZ;
+			tbOrt.Text = oEingangsrechnung.cOrt;
+			tbBundesland.Text = oEingangsrechnung.cBundesland;
+			tbTelefon.Text = oEingangsrechnung.cTel;
+			tbFax.Text = oEingangsrechnung.cFax;
+			tbMobil.Text = oEingangsrechnung.cMobil;
+			tbMail.Text = oEingangsrechnung.cMail;
+			tbKundennummer.Text = oEingangsrechnung.Lieferant.cLiefNr;
 			setLand(oEingangsrechnung.cLandISO);
-			TQKH1nyxT3C.Text = oEingangsrechnung.cFremdbelegnummer;
-			eqKH1IptK9G.Text = oEingangsrechnung.cEigeneRechnungsnummer;
-			Be7HxnTaHpH.Value = oEingangsrechnung.dBelegdatum;
-			wb0H1RvgaIa.Text = oEingangsrechnung.cHinweise;
-			RPvHx5midXZ.Text = cylatroEingangsrechnungList.StatusList[oEingangsrechnung.Status];
+			tbFremdbelegnummer.Text = oEingangsrechnung.cFremdbelegnummer;
+			tbEigeneRechnungsnummer.Text = oEingangsrechnung.cEigeneRechnungsnummer;
+			dtpBelegdatum.Value = oEingangsrechnung.dBelegdatum;
+			tbHinweise.Text = oEingangsrechnung.cHinweise;
+			txtStatus.Text = cylatroEingangsrechnungList.StatusList[oEingangsrechnung.Status];
 			// Status 5 or 20 marks the invoice as booked: the checkbox is ticked and disabled, and
 			// the locked flag set here decides every other enabled state below.
-			R8rHx79Cnie.Enabled = (bGebucht = (R8rHx79Cnie.Checked = ((oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)5) || oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)20))) ? false : true;
+			cbBuchen.Enabled = (bGebucht = (cbBuchen.Checked = ((oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)5) || oEingangsrechnung.Status == (cylatroEingangsrechnungList.Status)20))) ? false : true;
 			bool bearbeitbar = !bGebucht;
 			foreach (Control control in new Control[]
 			{
 				bLOHxGbAKJX,
-				adWHxdefChf,
-				pJdH18y1hwB,
-				rGrH17TZR1s,
-				b3DH13GlnQ9,
-				yShH1bHUmuM,
-				TQsH1ddGTiS,
-				a1DH1UrXcR4,
+				btnFaktor,
+				cmbAnsprechpartner,
+				tbLieferant,
+				tbMail,
+				tbMobil,
+				tbFax,
+				tbTelefon,
 				vsiHxbRq8In,
-				EgmH1mHCo63,
-				cV4H1EOiowk,
-				X90H1rvD4J1,
-				Lh1H1cj5lLB,
-				tsjH1FOlZ0a,
-				yZIHxTQBQpV,
-				eiVHxCVdJWt,
+				tbBundesland,
+				tbOrt,
+				tbPLZ,
+				tbStrasse,
+				tbAdresszusatz,
+				btnLieferantSuchen,
+				cmbVerteilung,
 				t3mHxAR9EBG,
 				CRgHx0FR5IO,
 				LmTHx6FHgHZ,
@@ -85,7 +85,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			}
 			// Release and the control beside it stay usable for status 5 and are only locked for
 			// status 20.
-			cUyHxNmQV9k.Enabled = (RNDHxuyIDq1.Enabled = oEingangsrechnung.Status != (cylatroEingangsrechnungList.Status)20);
+			cUyHxNmQV9k.Enabled = (cbFreigabe.Enabled = oEingangsrechnung.Status != (cylatroEingangsrechnungList.Status)20);
 			// A stored factor of zero is replaced once from the supplier and written back, but
 			// only while the invoice is editable and has a real supplier.
 			if (oEingangsrechnung.fFremdFaktor == 0.0 && !bGebucht && oEingangsrechnung.Lieferant.kLieferant > 0)
@@ -99,15 +99,15 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
 		private void AktualisierePositionen()
 		{
-			uD8HxUkS4Fw.Items.Clear();
-			ListBox.ObjectCollection items = uD8HxUkS4Fw.Items;
+			lbBestellungen.Items.Clear();
+			ListBox.ObjectCollection items = lbBestellungen.Items;
 			items.AddRange((object[])Enumerable.ToArray(Enumerable.Select(Enumerable.GroupBy(Enumerable.Where<cylatroEingangsrechnungpos>((IEnumerable<cylatroEingangsrechnungpos>)oEingangsrechnung.Positionen, IstListenPosition), GetListenSchluessel), GetListenEintrag)));
 			// Changing the supplier-related control is only allowed while the invoice has no
 			// listed positions and is not locked.
-			yZIHxTQBQpV.Enabled = uD8HxUkS4Fw.Items.Count <= 0 && !bGebucht;
+			btnLieferantSuchen.Enabled = lbBestellungen.Items.Count <= 0 && !bGebucht;
 			// Cumulation is read from the checkbox before the positions are refreshed, so the
 			// rebuilt list follows the current choice.
-			oEingangsrechnung.Kumulieren = MvmHx94HBfi.Checked;
+			oEingangsrechnung.Kumulieren = cbKumulieren.Checked;
 			foreach (cylatroEingangsrechnungpos item in (List<cylatroEingangsrechnungpos>)oEingangsrechnung.Positionen)
 			{
 				item.Eingangsrechnung = oEingangsrechnung;
@@ -143,18 +143,18 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			cylatroLieferant cylatroLieferant = new cylatroLieferant(kLieferant);
 			oEingangsrechnung.Lieferant = cylatroLieferant;
 			SetzeWaehrungsfaktor(oEingangsrechnung.Lieferant);
-			rGrH17TZR1s.Text = oEingangsrechnung.Lieferant.cFirma;
-			tsjH1FOlZ0a.Text = oEingangsrechnung.Lieferant.cAdresszusatz;
-			Lh1H1cj5lLB.Text = oEingangsrechnung.Lieferant.cStrasse;
-			X90H1rvD4J1.Text = oEingangsrechnung.Lieferant.cPLZ;
-			cV4H1EOiowk.Text = oEingangsrechnung.Lieferant.cOrt;
-			EgmH1mHCo63.Text = oEingangsrechnung.Lieferant.cBundesland;
-			a1DH1UrXcR4.Text = oEingangsrechnung.Lieferant.cTelZentralle;
-			TQsH1ddGTiS.Text = oEingangsrechnung.Lieferant.cFax;
-			yShH1bHUmuM.Text = string.Empty;
-			b3DH13GlnQ9.Text = oEingangsrechnung.Lieferant.cEMail;
-			Dn5H1QEVdmb.Text = oEingangsrechnung.Lieferant.cLiefNr;
-			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { oEingangsrechnung.Lieferant, oEingangsrechnung }, null);
+			tbLieferant.Text = oEingangsrechnung.Lieferant.cFirma;
+			tbAdresszusatz.Text = oEingangsrechnung.Lieferant.cAdresszusatz;
+			tbStrasse.Text = oEingangsrechnung.Lieferant.cStrasse;
+			tbPLZ.Text = oEingangsrechnung.Lieferant.cPLZ;
+			tbOrt.Text = oEingangsrechnung.Lieferant.cOrt;
+			tbBundesland.Text = oEingangsrechnung.Lieferant.cBundesland;
+			tbTelefon.Text = oEingangsrechnung.Lieferant.cTelZentralle;
+			tbFax.Text = oEingangsrechnung.Lieferant.cFax;
+			tbMobil.Text = string.Empty;
+			tbMail.Text = oEingangsrechnung.Lieferant.cEMail;
+			tbKundennummer.Text = oEingangsrechnung.Lieferant.cLiefNr;
+			cmbAnsprechpartner.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { oEingangsrechnung.Lieferant, oEingangsrechnung }, null);
 			setLand(oEingangsrechnung.Lieferant.cLandISO);
 			YqkHfmKhaCP(null);
 			// Only suppliers with nVSTFrei of 1 whose invoice still holds taxed positions prompt;
@@ -185,17 +185,17 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			cylatroLieferantenbestellunglieferant.fillFromDB(lieferantenbestellung.kLieferantenBestellungLieferant);
 			oEingangsrechnung.Lieferant = new cylatroLieferant(lieferantenbestellung.kLieferant);
 			SetzeWaehrungsfaktor(oEingangsrechnung.Lieferant);
-			rGrH17TZR1s.Text = cylatroLieferantenbestellunglieferant.cFirma;
-			tsjH1FOlZ0a.Text = cylatroLieferantenbestellunglieferant.cAdresszusatz;
-			Lh1H1cj5lLB.Text = cylatroLieferantenbestellunglieferant.cStrasse;
-			X90H1rvD4J1.Text = cylatroLieferantenbestellunglieferant.cPLZ;
-			cV4H1EOiowk.Text = cylatroLieferantenbestellunglieferant.cOrt;
-			EgmH1mHCo63.Text = cylatroLieferantenbestellunglieferant.cBundesland;
-			a1DH1UrXcR4.Text = cylatroLieferantenbestellunglieferant.cTel;
-			TQsH1ddGTiS.Text = cylatroLieferantenbestellunglieferant.cFax;
-			yShH1bHUmuM.Text = cylatroLieferantenbestellunglieferant.cMobil;
-			b3DH13GlnQ9.Text = cylatroLieferantenbestellunglieferant.cMail;
-			Dn5H1QEVdmb.Text = oEingangsrechnung.Lieferant.cLiefNr;
+			tbLieferant.Text = cylatroLieferantenbestellunglieferant.cFirma;
+			tbAdresszusatz.Text = cylatroLieferantenbestellunglieferant.cAdresszusatz;
+			tbStrasse.Text = cylatroLieferantenbestellunglieferant.cStrasse;
+			tbPLZ.Text = cylatroLieferantenbestellunglieferant.cPLZ;
+			tbOrt.Text = cylatroLieferantenbestellunglieferant.cOrt;
+			tbBundesland.Text = cylatroLieferantenbestellunglieferant.cBundesland;
+			tbTelefon.Text = cylatroLieferantenbestellunglieferant.cTel;
+			tbFax.Text = cylatroLieferantenbestellunglieferant.cFax;
+			tbMobil.Text = cylatroLieferantenbestellunglieferant.cMobil;
+			tbMail.Text = cylatroLieferantenbestellunglieferant.cMail;
+			tbKundennummer.Text = oEingangsrechnung.Lieferant.cLiefNr;
 			setLand(cylatroLieferantenbestellunglieferant.cLandISO);
 		}
 
@@ -205,9 +205,9 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			// by zero or a negative number.
 			oEingangsrechnung.fFremdFaktor = ((!(lieferant.WaehrungsFaktor <= 0.0)) ? lieferant.WaehrungsFaktor : 1.0);
 			// Visibility is compared against the default currency factor once the new factor is set.
-			adWHxdefChf.Visible = (sRhHxer30qf.Visible = oEingangsrechnung.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
+			btnFaktor.Visible = (tbFaktor.Visible = oEingangsrechnung.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
 			oEingangsrechnung.Positionen.setFremdbetragAlsEK();
-			sRhHxer30qf.Text = string.Format(ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
+			tbFaktor.Text = string.Format(ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
 			BGRH1SJML17.setDataObjectList(oEingangsrechnung.Positionen, true);
 		}
 

@@ -49,7 +49,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			{
 				// Both questions must be confirmed: one if the order number is already listed
 				// here, one if it is on another invoice. A No on either aborts.
-				if ((!this.uD8HxUkS4Fw.Items.Contains(bestellung.cEigeneBestellnummer) || cylatroMessageBox.Show(
+				if ((!this.lbBestellungen.Items.Contains(bestellung.cEigeneBestellnummer) || cylatroMessageBox.Show(
 					string.Format(
 						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2068616),
 						bestellung.cEigeneBestellnummer),
