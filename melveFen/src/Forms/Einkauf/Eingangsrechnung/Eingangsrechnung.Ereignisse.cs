@@ -43,10 +43,10 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                         }
                     }
                     tbFaktor.Text = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
-                    // Refreshes the display with the recalculated prices; checkAutomatischVerteilen is called
+                    // Refreshes the display with the recalculated prices; VerteileZusatzkosten is called
                     // with true wherever positions or prices change and with false for option
                     // changes.
-                    checkAutomatischVerteilen(true);
+                    VerteileZusatzkosten(true);
                 }
                 else
                 {
@@ -80,7 +80,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                         // invoice cannot mix lines from orders of another supplier.
                         if (new prireTec.classes.solsaTec.cylatroLieferantenbestellung(source.ElementAt(0).kLieferantenbestellung).kLieferant == selectedLieferanten[0].kLieferant)
                         {
-                            fillAdresseByLieferant(selectedLieferanten[0].kLieferant);
+                            WechsleLieferant(selectedLieferanten[0].kLieferant);
                         }
                         else
                         {
@@ -89,7 +89,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     }
                     else
                     {
-                        fillAdresseByLieferant(selectedLieferanten[0].kLieferant);
+                        WechsleLieferant(selectedLieferanten[0].kLieferant);
                     }
                     // Unless bGebucht is set, choosing a supplier goes straight on to picking
                     // one of its orders.
@@ -112,7 +112,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             if (browserGen.DialogResult == DialogResult.OK)
             {
                 oEingangsrechnung.Positionen.addArtikel(browserGen.SelectedArtikel, oEingangsrechnung);
-                checkAutomatischVerteilen(true);
+                VerteileZusatzkosten(true);
             }
         }
 
@@ -147,7 +147,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                                 jallaZa = new prireTec.classes.solsaTec.jallaZa(cylatroLiefartikel.tArtikel_kArtikel);
                                 // With no supplier set yet, the supplier of the matched supplier
                                 // article becomes the invoice supplier.
-                                fillAdresseByLieferant(cylatroLiefartikel.tLieferant_kLieferant);
+                                WechsleLieferant(cylatroLiefartikel.tLieferant_kLieferant);
                             }
                         }
                     }
@@ -166,7 +166,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     if (jallaZa.kArtikel > 0)
                     {
                         oEingangsrechnung.Positionen.addArtikel(jallaZa, oEingangsrechnung);
-                        checkAutomatischVerteilen(true);
+                        VerteileZusatzkosten(true);
                         flag = false;
                     }
                 }
@@ -187,7 +187,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         private void btnFreiposition_Click(object sender, System.EventArgs e)
         {
             oEingangsrechnung.Positionen.addFreiposition(oEingangsrechnung);
-            checkAutomatischVerteilen(true);
+            VerteileZusatzkosten(true);
         }
 
         private void btnBestellungHinzufuegen_Click(object sender, System.EventArgs e)
@@ -195,13 +195,13 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             using (melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen lieferantenbestellungNachschlagen = new melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen("", oEingangsrechnung.kLieferant, showAll: true))
             if (lieferantenbestellungNachschlagen.ShowDialog() == DialogResult.OK)
             {
-                CheckBestellung(lieferantenbestellungNachschlagen.LieferantenBestellungPrimaryKey);
+                BestellungHinzufuegen(lieferantenbestellungNachschlagen.LieferantenBestellungPrimaryKey);
             }
         }
 
         private void btnAktualisieren_Click(object sender, System.EventArgs e)
         {
-            refreshAll();
+            AktualisierePositionen();
         }
 
         private void btnHinweis_Click(object sender, System.EventArgs e)
@@ -233,7 +233,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     // cboVerteilung sets. A value missing from dctVerteilung throws here.
                     oEingangsrechnung.Positionen.verteileZusatzkosten(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt], zusatzkostenVerteilen.PositionZusatzkosten);
                     // Reloads the view so the distributed costs show on the lines.
-                    refreshAll();
+                    AktualisierePositionen();
                 }
             }
             else
@@ -268,7 +268,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                 // being linked.
                 if (((prireTec.cylatroObject)cylatroLieferantenbestellung).ExistsInDB())
                 {
-                    CheckBestellung(cylatroLieferantenbestellung.kLieferantenBestellung);
+                    BestellungHinzufuegen(cylatroLieferantenbestellung.kLieferantenBestellung);
                 }
                 else
                 {
@@ -286,7 +286,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                 if (lbBestellungen.SelectedItem != null)
                 {
                     prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(lbBestellungen.SelectedItem.ToString());
-                    markierePositionenZuBestellung(cylatroLieferantenbestellung.kLieferantenBestellung);
+                    BestellungMarkieren(cylatroLieferantenbestellung.kLieferantenBestellung);
                 }
                 else
                 {
@@ -322,7 +322,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                         // view reloads.
                         rLbHx3mqMah.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(136836);
                         rLbHx3mqMah.Enabled = false;
-                        refreshAll();
+                        AktualisierePositionen();
                     }
                 }
                 else
@@ -337,7 +337,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             if (lbBestellungen.SelectedItem != null)
             {
                 prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(lbBestellungen.SelectedItem.ToString());
-                markierePositionenZuBestellung(cylatroLieferantenbestellung.kLieferantenBestellung);
+                BestellungMarkieren(cylatroLieferantenbestellung.kLieferantenBestellung);
             }
         }
 
@@ -359,7 +359,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                 };
                 optionToolTip.Show(text, t3mHxAR9EBG, t3mHxAR9EBG.Width / 4, t3mHxAR9EBG.Height / 2, 7800);
             }
-            checkAutomatischVerteilen(false);
+            VerteileZusatzkosten(false);
         }
 
         private void Eingangsrechnung_Shown(object sender, System.EventArgs e)
@@ -385,7 +385,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             // The selected item is an enum value of cylatroEingangsrechnungposList.Verteilung, stored
             // on the invoice as a short.
             oEingangsrechnung.nVerteilungsArt = (short)(prireTec.classes.solsaTec.cylatroEingangsrechnungposList.Verteilung)cmbVerteilung.SelectedItem;
-            checkAutomatischVerteilen(false);
+            VerteileZusatzkosten(false);
         }
 
         private void btnArtikelOeffnen_Click(object sender, System.EventArgs e)

@@ -43,7 +43,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			tbMobil.Text = oEingangsrechnung.cMobil;
 			tbMail.Text = oEingangsrechnung.cMail;
 			tbKundennummer.Text = oEingangsrechnung.Lieferant.cLiefNr;
-			setLand(oEingangsrechnung.cLandISO);
+			FilterAuswaehlen(oEingangsrechnung.cLandISO);
 			tbFremdbelegnummer.Text = oEingangsrechnung.cFremdbelegnummer;
 			tbEigeneRechnungsnummer.Text = oEingangsrechnung.cEigeneRechnungsnummer;
 			dtpBelegdatum.Value = oEingangsrechnung.dBelegdatum;
@@ -63,7 +63,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 				tbMobil,
 				tbFax,
 				tbTelefon,
-				vsiHxbRq8In,
+				cmbLand,
 				tbBundesland,
 				tbOrt,
 				tbPLZ,
@@ -94,7 +94,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 				oEingangsrechnung.updateInDB();
 			}
 			AktualisierePositionen();
-			YqkHfmKhaCP(null);
+			ZahlungszielSetzen(null);
 		}
 
 		private void AktualisierePositionen()
@@ -155,8 +155,8 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			tbMail.Text = oEingangsrechnung.Lieferant.cEMail;
 			tbKundennummer.Text = oEingangsrechnung.Lieferant.cLiefNr;
 			cmbAnsprechpartner.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { oEingangsrechnung.Lieferant, oEingangsrechnung }, null);
-			setLand(oEingangsrechnung.Lieferant.cLandISO);
-			YqkHfmKhaCP(null);
+			FilterAuswaehlen(oEingangsrechnung.Lieferant.cLandISO);
+			ZahlungszielSetzen(null);
 			// Only suppliers with nVSTFrei of 1 whose invoice still holds taxed positions prompt;
 			// answering yes sets VAT to zero on every position and its extra costs.
 			if (cylatroLieferant.nVSTFrei == 1 && Enumerable.Count(Enumerable.Where<cylatroEingangsrechnungpos>((IEnumerable<cylatroEingangsrechnungpos>)oEingangsrechnung.Positionen, IstPositionMitMwSt)) > 0 && cylatroMessageBox.Show(ol99ukmDA(2068290), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -196,7 +196,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			tbMobil.Text = cylatroLieferantenbestellunglieferant.cMobil;
 			tbMail.Text = cylatroLieferantenbestellunglieferant.cMail;
 			tbKundennummer.Text = oEingangsrechnung.Lieferant.cLiefNr;
-			setLand(cylatroLieferantenbestellunglieferant.cLandISO);
+			FilterAuswaehlen(cylatroLieferantenbestellunglieferant.cLandISO);
 		}
 
 		private void SetzeWaehrungsfaktor(cylatroLieferant lieferant)

@@ -41,7 +41,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 						bestellung.kLieferant);
 					this.oEingangsrechnung.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.oEingangsrechnung);
 					this.j2wHfTX2KEf(bestellung);
-					this.checkAutomatischVerteilen(true);
+					this.VerteileZusatzkosten(true);
 					return;
 				}
 			}
@@ -65,7 +65,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				{
 					this.oEingangsrechnung.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.oEingangsrechnung);
 					this.ARaHf9Z27OY(this.oEingangsrechnung.Lieferant);
-					this.checkAutomatischVerteilen(true);
+					this.VerteileZusatzkosten(true);
 					return;
 				}
 			}
@@ -142,11 +142,11 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void FilterAuswaehlen(string value)
 	{
-		foreach (talteNor.cylatroListViewEx.cylatroComboBoxFilterItem cylatroComboBoxFilterItem in ((ComboBox)this.vsiHxbRq8In).Items)
+		foreach (talteNor.cylatroListViewEx.cylatroComboBoxFilterItem cylatroComboBoxFilterItem in ((ComboBox)this.cmbLand).Items)
 		{
 			if (cylatroComboBoxFilterItem.Value == value)
 			{
-				((ComboBox)this.vsiHxbRq8In).SelectedItem = cylatroComboBoxFilterItem;
+				((ComboBox)this.cmbLand).SelectedItem = cylatroComboBoxFilterItem;
 				break;
 			}
 		}
@@ -216,7 +216,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			null,
 			null,
 			zusatzkostenWertProZusatzkosten);
-		this.refreshAll();
+		this.AktualisierePositionen();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -313,7 +313,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 							this.I6tHxoGnlIG.Height / 2,
 							7000);
 					}
-					this.refreshAll();
+					this.AktualisierePositionen();
 					return;
 				}
 				break;
@@ -418,7 +418,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 						// only after refresh already ran with the unrounded quantity.
 						cylatroEingangsrechnungpos.fMenge = (double)(int)cylatroEingangsrechnungpos.fMenge;
 					}
-					this.checkAutomatischVerteilen(true);
+					this.VerteileZusatzkosten(true);
 				}
 				break;
 			case 14:
@@ -428,7 +428,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2071312),
 						-1.0) / this.oEingangsrechnung.fFremdFaktor;
 					cylatroEingangsrechnungpos.refresh(false);
-					this.checkAutomatischVerteilen(true);
+					this.VerteileZusatzkosten(true);
 				}
 				break;
 			}
@@ -491,7 +491,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 						null,
 						cylatroEingangsrechnungpos,
 						zusatzkostenWertProZusatzkosten);
-					this.refreshAll();
+					this.AktualisierePositionen();
 				}
 			}
 			return;
@@ -529,7 +529,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				// then runs on the truncated quantity.
 				cylatroEingangsrechnungpos.fMenge = (double)(int)cylatroEingangsrechnungpos.fMenge;
 			}
-			this.checkAutomatischVerteilen(true);
+			this.VerteileZusatzkosten(true);
 		}
 		this.BGRH1SJML17.getLVI(index).Selected = true;
 	}
