@@ -259,7 +259,7 @@ namespace melveFen.Forms.Einkauf
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void Aktualisieren_Handler(object sender, EventArgs e)
     {
-      refreshTotal();
+      AktualisierePositionen();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -50,7 +50,7 @@ namespace melveFen.Forms.Einkauf
         private void OnAddFreePositionClick(object sender, EventArgs e)
         {
             ProcessMehrwertSteuerSpecialCases(oLieferantenBestellung.PositionenAlt.AddFreiPosition(oLieferantenBestellung.Lieferant));
-            refreshTotal();
+            AktualisierePositionen();
             FakeEdit();
         }
 
@@ -64,7 +64,7 @@ namespace melveFen.Forms.Einkauf
             }
             oLieferantenBestellung.checkMindermengenzuschlag(s2jHo0iums6.Checked);
             FakeEdit();
-            refreshTotal();
+            AktualisierePositionen();
             CheckeDropShipping();
         }
 
@@ -86,7 +86,7 @@ namespace melveFen.Forms.Einkauf
                 orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
                 orHHoMqWjKj.UnselectAll();
                 FakeEdit();
-                refreshTotal();
+                AktualisierePositionen();
                 orHHoMqWjKj.getLVI(num - 1).Selected = true;
                 orHHoMqWjKj.Refresh();
             }
@@ -107,7 +107,7 @@ namespace melveFen.Forms.Einkauf
                 orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
                 orHHoMqWjKj.UnselectAll();
                 FakeEdit();
-                refreshTotal();
+                AktualisierePositionen();
                 orHHoMqWjKj.getLVI(num + 1).Selected = true;
                 orHHoMqWjKj.Refresh();
             }
@@ -288,7 +288,7 @@ namespace melveFen.Forms.Einkauf
             // Runs after every edit, converted or not, so the small-quantity surcharge and totals
             // follow the new quantities.
             oLieferantenBestellung.checkMindermengenzuschlag(s2jHo0iums6.Checked);
-            refreshTotal();
+            AktualisierePositionen();
             FakeEdit();
         }
 
