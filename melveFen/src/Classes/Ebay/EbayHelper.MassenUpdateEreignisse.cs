@@ -29,16 +29,16 @@ namespace melveFen.Classes.Ebay {
                 ClCdNH2OWum = lFilterFelder ?? new List<string>();
                 oIndex = new a35ytpRxpYtklwT7cl(nTorsatornId, lPksEbayItem);
 
-                var oDatenbankfeldArtKonstruktor = new eJL2XgJURLyB3UarjJ(DatenbankFeld.Angebotspreis,
+                var oDatenbankfeldArtKonstruktor = new DatenbankFeldInfo(DatenbankFeld.Angebotspreis,
                     oMode.bMassenUpdate ? DatenbankFeldArt.Numeric : DatenbankFeldArt.Money,
                     ebayLang.Angebotspreis, ebayLang.Angebotspreis, Tabelle.EbayItem);
 
                 // Mass update stores the price as SQL Money though the field is typed Numeric;
                 // single-item mode instead attaches the lookup D8jdNXykBBY.
                 if(oMode.bMassenUpdate) {
-                    oDatenbankfeldArtKonstruktor.TmodEa1M8Qa = SqlDbType.Money;
+                    oDatenbankfeldArtKonstruktor.SqlTyp = SqlDbType.Money;
                 } else {
-                    oDatenbankfeldArtKonstruktor.BojdELFtwDB = D8jdNXykBBY;
+                    oDatenbankfeldArtKonstruktor.Werte = D8jdNXykBBY;
                     oDatenbankfeldArtKonstruktor.fQbdElZe1UG = true;
                 }
                 // Angebotspreis is added after the list is filled, so its construction depends on
@@ -47,8 +47,8 @@ namespace melveFen.Classes.Ebay {
 
                 // Both shipping-rule fields get their value list from the same source, one call
                 // each.
-                mAndNnXaY1K(DatenbankFeld.VersandregelInland).BojdELFtwDB = oIndex.dLfdNS23pk0();
-                mAndNnXaY1K(DatenbankFeld.VersandregelInternational).BojdELFtwDB =
+                getDatenbankFeldInfo(DatenbankFeld.VersandregelInland).Werte = oIndex.dLfdNS23pk0();
+                getDatenbankFeldInfo(DatenbankFeld.VersandregelInternational).Werte =
                     oIndex.dLfdNS23pk0();
 
                 // The list view is kept before its headers and events are set, because the
@@ -68,7 +68,7 @@ namespace melveFen.Classes.Ebay {
             [SuppressMessage("ReSharper", "SwitchStatementMissingSomeCases")]
             private void LvOnMouseDoubleClick(object c, MouseEventArgs e) {
                 var oObject = oCylatroListView.GetObjectAt(e.X, e.Y);
-                eJL2XgJURLyB3UarjJ oDatenbankfeldArtKonstruktor = ONbdNOk24hD(oObject);
+                DatenbankFeldInfo oDatenbankfeldArtKonstruktor = getDatenbankFeldInfo(oObject);
 
                 ListViewItem lviLastSubItemEditing;
                 int nSubItem = oCylatroListView.GetSubItemAt(e.X, e.Y, out lviLastSubItemEditing);
@@ -81,7 +81,7 @@ namespace melveFen.Classes.Ebay {
                     case 1:
                         // Remember the field before editing so the end-of-edit handler can tell
                         // whether it changed.
-                        oDatenbankFeldAlt = oDatenbankfeldArtKonstruktor.CMZdE8USTBM;
+                        oDatenbankFeldAlt = oDatenbankfeldArtKonstruktor.eDatenbankFeld;
 
                         List<DatenbankFeld> lFelder = new List<DatenbankFeld>();
                         foreach(DatenbankFeld dbFeld in typeof(DatenbankFeld).GetEnumValues()) {
@@ -119,13 +119,13 @@ namespace melveFen.Classes.Ebay {
                             // NichtZugeordnet is kept selectable, and the row's current field is
                             // kept so the pick list can still show its own value.
                             hs.Remove(DatenbankFeld.NichtZugeordnet);
-                            hs.Remove(oDatenbankfeldArtKonstruktor.CMZdE8USTBM);
+                            hs.Remove(oDatenbankfeldArtKonstruktor.eDatenbankFeld);
                             lFelder.removeCollection(hs);
                         }
 
                         cEditControl = new cylatroListViewExFilterComboBox();
                         ((cylatroListViewExFilterComboBox)cEditControl)
-                            .fillPrimitive(lFelder.Select(Vo0dNxa6CwI).ToList());
+                            .fillPrimitive(lFelder.Select(GetDatenfeldName).ToList());
                         break;
 
                     case 2:
@@ -133,7 +133,7 @@ namespace melveFen.Classes.Ebay {
                         // The second column only becomes editable when there is a real choice;
                         // with zero or one entry no editor opens.
                         var lUsedTables = Kq2dNKX8KHG(oObject);
-                        oOperationAlt = xFCdNbdW2g4(oObject).TBHdEn1NNmy;
+                        oOperationAlt = xFCdNbdW2g4(oObject).eOperation;
 
                         if(lUsedTables.Count > 1) {
                             cEditControl = new cylatroListViewExFilterComboBox();
@@ -143,26 +143,26 @@ namespace melveFen.Classes.Ebay {
                         break;
 
                     case 3:
-                        if(oDatenbankfeldArtKonstruktor.xendE7c4cVt == DatenbankFeldArt.Enumerable) {
+                        if(oDatenbankfeldArtKonstruktor.eDatenbankFeldArt == DatenbankFeldArt.Enumerable) {
                             cEditControl = new cylatroListViewExFilterComboBox();
-                            ((cylatroListViewExFilterComboBox) cEditControl).fillPrimitive(oDatenbankfeldArtKonstruktor.BojdELFtwDB.Keys.ToList());
+                            ((cylatroListViewExFilterComboBox) cEditControl).fillPrimitive(oDatenbankfeldArtKonstruktor.Werte.Keys.ToList());
 
-                        } else if(oDatenbankfeldArtKonstruktor.xendE7c4cVt == DatenbankFeldArt.Dialog) {
+                        } else if(oDatenbankfeldArtKonstruktor.eDatenbankFeldArt == DatenbankFeldArt.Dialog) {
                             // Dialog fields are not edited in the cell: the dialog runs modally,
                             // then the row description is rebuilt and the grid redrawn to show the
                             // result.
                             oIndex.FD1dNGKXmug().ShowDialog();
                             oObject.set("Beschreibung", ekLdN2mD8G4(oObject));
                             oCylatroListView.refreshData(false);
-                        } else if(oDatenbankfeldArtKonstruktor.xendE7c4cVt != DatenbankFeldArt.NichtZugeordnet) {
+                        } else if(oDatenbankfeldArtKonstruktor.eDatenbankFeldArt != DatenbankFeldArt.NichtZugeordnet) {
                             // IstLeer, IstNichtLeer and GleichVerfuegbar take no parameter, so no
                             // text box is offered for them.
-                            if(xFCdNbdW2g4(oObject).TBHdEn1NNmy != Operation.IstLeer
-                                && xFCdNbdW2g4(oObject).TBHdEn1NNmy != Operation.IstNichtLeer
-                                && xFCdNbdW2g4(oObject).TBHdEn1NNmy != Operation.GleichVerfuegbar) {
+                            if(xFCdNbdW2g4(oObject).eOperation != Operation.IstLeer
+                                && xFCdNbdW2g4(oObject).eOperation != Operation.IstNichtLeer
+                                && xFCdNbdW2g4(oObject).eOperation != Operation.GleichVerfuegbar) {
                                 // Only Zahlungshinweis gets a multiline box.
                                 cEditControl = new TextBox {
-                                    Multiline = oDatenbankfeldArtKonstruktor.CMZdE8USTBM ==
+                                    Multiline = oDatenbankfeldArtKonstruktor.eDatenbankFeld ==
                                                 DatenbankFeld.Zahlungshinweis
                                 };
                             }
@@ -178,13 +178,13 @@ namespace melveFen.Classes.Ebay {
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void LvOnAfterCylatroSubItemEndEditing(object c, cylatroSubItemEndEditingEventArgs e) {
-                eJL2XgJURLyB3UarjJ oDatenbankfeldArtKonstruktor = ONbdNOk24hD(e.Object);
+                DatenbankFeldInfo oDatenbankfeldArtKonstruktor = getDatenbankFeldInfo(e.Object);
 
                 switch(e.Header.HeaderID) {
                     case 1:
                         // Only a real change of field resets operator and parameter; reselecting
                         // the same field keeps them.
-                        if(oDatenbankfeldArtKonstruktor.CMZdE8USTBM != oDatenbankFeldAlt) {
+                        if(oDatenbankfeldArtKonstruktor.eDatenbankFeld != oDatenbankFeldAlt) {
                             //DatenbankFeld ändern, dann löschen wir den Operator und den Parameter, bzw
                             //ändern diese auf die Standard-Werte
                             e.Object.set("AktOperator", Kq2dNKX8KHG(e.Object)[0]);
@@ -201,7 +201,7 @@ namespace melveFen.Classes.Ebay {
 
                     case 2:
 
-                        var oOperation = xFCdNbdW2g4(e.Object).TBHdEn1NNmy;
+                        var oOperation = xFCdNbdW2g4(e.Object).eOperation;
                         // oOperationAlt holds this row's operation from before the edit; the parameter
                         // is reset only when the operation actually changed.
                         if(oOperation != oOperationAlt) {
@@ -209,7 +209,7 @@ namespace melveFen.Classes.Ebay {
                             // get the default parameter so no stale value remains.
                             if(oOperation == Operation.IstLeer || oOperation == Operation.IstNichtLeer
                                 || (
-                                    !iMode.bMassenUpdate && oDatenbankfeldArtKonstruktor.CMZdE8USTBM == DatenbankFeld.Angebotsmenge
+                                    !iMode.bMassenUpdate && oDatenbankfeldArtKonstruktor.eDatenbankFeld == DatenbankFeld.Angebotsmenge
                                     )
                                 ) {
                                 e.Object.set("AktParam", ekLdN2mD8G4(e.Object));

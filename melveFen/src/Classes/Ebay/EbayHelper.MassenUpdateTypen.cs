@@ -233,7 +233,7 @@ namespace melveFen.Classes.Ebay
                                                 (columnName == prireTec.Globals.DBConst.EbayDiscountProfile.DisplayName &&
                                                  Kq2dNKX8KHG(cylatroObject).Count > 1) ||
                                                 (columnName == prireTec.Globals.DBConst.EbayItem.UUID &&
-                                                 mAndNnXaY1K(
+                                                 getDatenbankFeldInfo(
                                                     DatenbankFeld.NichtZugeordnet).DatenfeldName != textInList && !new[]
                                                     {
                                                         Operation.IstLeer,
@@ -247,7 +247,7 @@ namespace melveFen.Classes.Ebay
             }
 
             private DatenbankFeld DatenbankFeldVon(prireTec.cylatroObject oCylatroObject) => 
-                ONbdNOk24hD(oCylatroObject).eDatenbankFeld;
+                getDatenbankFeldInfo(oCylatroObject).eDatenbankFeld;
 
             private static bool IstZugeordnet(DatenbankFeldArt fieldArt) => fieldArt != DatenbankFeldArt.NichtZugeordnet;
 
@@ -257,10 +257,10 @@ namespace melveFen.Classes.Ebay
             private static OperationsInfo ErstelleZuweisungsOperation(DatenbankFeldArt fieldArt) =>
                 new OperationsInfo(Operation.Zuweisung, "kann nicht gesetzt werden.", fieldArt, "");
 
-            private string GetDatenfeldName(DatenbankFeld c) => mAndNnXaY1K(c).DatenfeldName;
+            private string GetDatenfeldName(DatenbankFeld c) => getDatenbankFeldInfo(c).DatenfeldName;
 
             private DatenbankFeld ErmittleDatenbankFeld(prireTec.cylatroObject c) => 
-                ONbdNOk24hD(c).eDatenbankFeld;
+                getDatenbankFeldInfo(c).eDatenbankFeld;
 
             private static bool IstNichtZugeordnet(DatenbankFeld c) => c == DatenbankFeld.NichtZugeordnet;
 

@@ -530,7 +530,7 @@ namespace melveFen.Classes.Ebay {
          #region MethodenVariablen
          private HashSet<DatenbankFeld> getDataObjectListDatenbankFelder() {
             // A HashSet drops duplicate database fields that several listing objects map to.
-            return new HashSet<DatenbankFeld>(oCylatroListView.DataObjectList.lObject.Select<cylatroObject, DatenbankFeld>(i4OdNF6nBjK));
+            return new HashSet<DatenbankFeld>(oCylatroListView.DataObjectList.lObject.Select<cylatroObject, DatenbankFeld>(ErmittleDatenbankFeld));
          }
          #endregion
 
@@ -594,7 +594,7 @@ namespace melveFen.Classes.Ebay {
          #endregion
 
          #region Columns
-         private readonly List<eJL2XgJURLyB3UarjJ>                     lColumns;
+         private readonly List<DatenbankFeldInfo>                     lColumns;
 
          private readonly AlVasbaltg2f6uxuY2                            oColumn;
          #endregion
