@@ -93,10 +93,10 @@ namespace melveFen.Classes.Ebay {
                         if(iMode.bMassenUpdate) {
                             lFelder.Remove(DatenbankFeld.VersanddatenZahlungsmethoden);
                         } else {
-                            // Exclusion set starts from mXFdNZWYpI8() and grows by the
+                            // Exclusion set starts from getDataObjectListDatenbankFelder() and grows by the
                             // condition-dependent fields below; a HashSet keeps duplicates from
                             // the several addRange calls harmless.
-                            var hs = new HashSet<DatenbankFeld>(mXFdNZWYpI8());
+                            var hs = new HashSet<DatenbankFeld>(getDataObjectListDatenbankFelder());
                             //Bei Einzel-Artikel-Update brauchen wir diese Felder nicht
                             hs.addRange(new [] {
                                 DatenbankFeld.Startzeit, DatenbankFeld.Endzeit, DatenbankFeld.Schnellversand,
@@ -133,7 +133,7 @@ namespace melveFen.Classes.Ebay {
                         // The second column only becomes editable when there is a real choice;
                         // with zero or one entry no editor opens.
                         var lUsedTables = Kq2dNKX8KHG(oObject);
-                        oOperationAlt = xFCdNbdW2g4(oObject).eOperation;
+                        oOperationAlt = getOperationsInfo(oObject).eOperation;
 
                         if(lUsedTables.Count > 1) {
                             cEditControl = new cylatroListViewExFilterComboBox();
@@ -157,9 +157,9 @@ namespace melveFen.Classes.Ebay {
                         } else if(oDatenbankfeldArtKonstruktor.eDatenbankFeldArt != DatenbankFeldArt.NichtZugeordnet) {
                             // IstLeer, IstNichtLeer and GleichVerfuegbar take no parameter, so no
                             // text box is offered for them.
-                            if(xFCdNbdW2g4(oObject).eOperation != Operation.IstLeer
-                                && xFCdNbdW2g4(oObject).eOperation != Operation.IstNichtLeer
-                                && xFCdNbdW2g4(oObject).eOperation != Operation.GleichVerfuegbar) {
+                            if(getOperationsInfo(oObject).eOperation != Operation.IstLeer
+                                && getOperationsInfo(oObject).eOperation != Operation.IstNichtLeer
+                                && getOperationsInfo(oObject).eOperation != Operation.GleichVerfuegbar) {
                                 // Only Zahlungshinweis gets a multiline box.
                                 cEditControl = new TextBox {
                                     Multiline = oDatenbankfeldArtKonstruktor.eDatenbankFeld ==
@@ -191,9 +191,9 @@ namespace melveFen.Classes.Ebay {
                             e.Object.set("AktParam", ekLdN2mD8G4(e.Object));
                         }
                         // In single-item mode, once VersanddatenZahlungsmethoden is no longer
-                        // among mXFdNZWYpI8(), the value held in oIndex is cleared with null.
+                        // among getDataObjectListDatenbankFelder(), the value held in oIndex is cleared with null.
                         if(!iMode.bMassenUpdate) {
-                            if(!mXFdNZWYpI8().Contains(DatenbankFeld.VersanddatenZahlungsmethoden)) {
+                            if(!getDataObjectListDatenbankFelder().Contains(DatenbankFeld.VersanddatenZahlungsmethoden)) {
                                 oIndex.fN1dNgvKFm1(null);
                             }
                         }
@@ -201,7 +201,7 @@ namespace melveFen.Classes.Ebay {
 
                     case 2:
 
-                        var oOperation = xFCdNbdW2g4(e.Object).eOperation;
+                        var oOperation = getOperationsInfo(e.Object).eOperation;
                         // oOperationAlt holds this row's operation from before the edit; the parameter
                         // is reset only when the operation actually changed.
                         if(oOperation != oOperationAlt) {

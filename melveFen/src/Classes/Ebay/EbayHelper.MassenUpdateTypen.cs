@@ -239,7 +239,7 @@ namespace melveFen.Classes.Ebay
                                                         Operation.IstLeer,
                                                         Operation.IstNichtLeer,
                                                         Operation.GleichVerfuegbar
-                                                    }.Contains(xFCdNbdW2g4(cylatroObject).eOperation))
+                                                    }.Contains(getOperationsInfo(cylatroObject).eOperation))
                             ? oCylatroListView.EditableCellColor
                             : Color.Transparent;
                     }
