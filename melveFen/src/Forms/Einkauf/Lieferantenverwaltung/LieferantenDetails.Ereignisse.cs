@@ -18,7 +18,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 	{
 		private void btnSpeichern_Click(object a, EventArgs b)
 		{
-			if (WM9mnG1LWrI())
+			if (DatenUebernehmen())
 			{
 				// Fulfilment settings are saved first, and an error aborts the whole save before
 				// any supplier data is written.
@@ -171,7 +171,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 						neueLieferlaender.insertInDB(false);
 					}
 				}
-				// The dialog closes with OK only when the validation in WM9mnG1LWrI succeeded;
+				// The dialog closes with OK only when the validation in DatenUebernehmen succeeded;
 				// otherwise it stays open.
 				base.DialogResult = DialogResult.OK;
 				Close();
