@@ -41,10 +41,10 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				cylatroLieferant gespeicherterLieferant = new cylatroLieferant(nativeLief.kLieferant);
 				cylatroLiefartikelList lieferantenArtikel = new cylatroLiefartikelList();
 				lieferantenArtikel.FillFromLieferant(nativeLief.kLieferant, false);
-				nativeLief.nStandardFirma = ((cylatroFirma)D1dmF8hJ6Yg.SelectedValueObject).kFirma;
-				if (JvimFTHcax4.SelectedValueObject != null)
+				nativeLief.nStandardFirma = ((cylatroFirma)comboBoxStandardfirma.SelectedValueObject).kFirma;
+				if (comboBoxStandardlager.SelectedValueObject != null)
 				{
-					nativeLief.nStandardLager = ((cylatroWarenlager)JvimFTHcax4.SelectedValueObject).kWarenLager;
+					nativeLief.nStandardLager = ((cylatroWarenlager)comboBoxStandardlager.SelectedValueObject).kWarenLager;
 				}
 				if (gespeicherterLieferant.nDropshipping != 1 && VYemfcyvBIP.Checked)
 				{
@@ -76,7 +76,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				{
 					nativeLief.ClearFromEinkaufsliste();
 				}
-				nativeLief.DropshippingBeiNachnahme = larmF5GiyFY.Checked;
+				nativeLief.DropshippingBeiNachnahme = cbDropshippingBeiNachnahme.Checked;
 				if (nativeLief.FilledFromDB)
 				{
 					nativeLief.updateInDB();
@@ -151,7 +151,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				}
 				// With no country checked, the stored delivery countries stay as they are;
 				// otherwise the whole set is deleted and replaced by the checked ones.
-				if (WNPmFILE9wD.CheckedCYLATROObjects.Count > 0)
+				if (lvLieferlaender.CheckedCYLATROObjects.Count > 0)
 				{
 					cylatroLieferanterlaubtelieferlaenderList bisherigeLieferlaender = cylatroLieferanterlaubtelieferlaenderList.FindByLieferant(nativeLief.kLieferant);
 					if (bisherigeLieferlaender.Any())
@@ -159,7 +159,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 						bisherigeLieferlaender.deleteInDB(true);
 					}
 					cylatroLieferanterlaubtelieferlaenderList neueLieferlaender = new cylatroLieferanterlaubtelieferlaenderList();
-					foreach (prireTec.cylatroObject checkedCYLATROObject in WNPmFILE9wD.CheckedCYLATROObjects)
+					foreach (prireTec.cylatroObject checkedCYLATROObject in lvLieferlaender.CheckedCYLATROObjects)
 					{
 						cylatroLieferanterlaubtelieferlaender lieferland = new cylatroLieferanterlaubtelieferlaender();
 						lieferland.cIso = checkedCYLATROObject.GetStringOrDefault("IsoCode");
@@ -183,17 +183,17 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			Postleitzahlen postleitzahlen = new Postleitzahlen();
 			if (postleitzahlen.ShowDialog() == DialogResult.OK)
 			{
-				SP9mfFAnLeJ.Text = postleitzahlen.cPLZ;
-				tDMmflARpcB.Text = postleitzahlen.cOrt;
+				textBoxPlz.Text = postleitzahlen.cPLZ;
+				textBoxOrt.Text = postleitzahlen.cOrt;
 				// Selects the country returned by the postcode lookup by name; VXCmnpfiI0K runs
 				// only when the selection actually changes.
-				foreach (talteNor.cylatroListViewEx.cylatroComboBoxFilterItem item in mojmFO6XYlF.Items)
+				foreach (talteNor.cylatroListViewEx.cylatroComboBoxFilterItem item in comboBoxLand.Items)
 				{
 					if (string.Equals(item.Name, postleitzahlen.SelectedLand))
 					{
-						if (mojmFO6XYlF.SelectedItem != item)
+						if (comboBoxLand.SelectedItem != item)
 						{
-							mojmFO6XYlF.SelectedItem = item;
+							comboBoxLand.SelectedItem = item;
 							this.VXCmnpfiI0K();
 						}
 						break;
@@ -204,22 +204,22 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 
 		private void btnWebseiteOeffnen_Click(object a, EventArgs b)
 		{
-			if (string.IsNullOrEmpty(j1kmfwPJI2O.Text))
+			if (string.IsNullOrEmpty(textBoxWebseite.Text))
 			{
 				cylatroMessageBox.Show("Bitte geben Sie eine URL in das Textfeld ein.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			if (!j1kmfwPJI2O.Text.ToLower().StartsWith("http://"))
+			if (!textBoxWebseite.Text.ToLower().StartsWith("http://"))
 			{
-				if (!j1kmfwPJI2O.Text.ToLower().StartsWith("https://"))
+				if (!textBoxWebseite.Text.ToLower().StartsWith("https://"))
 				{
-					j1kmfwPJI2O.Text = "https://" + j1kmfwPJI2O.Text;
+					textBoxWebseite.Text = "https://" + textBoxWebseite.Text;
 				}
 			}
 			try
 			{
 				// Failures to start the browser are swallowed with no message.
-				Process.Start(j1kmfwPJI2O.Text);
+				Process.Start(textBoxWebseite.Text);
 			}
 			catch (Exception)
 			{
@@ -234,32 +234,32 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				if (ansprechpartner.ShowDialog() == DialogResult.OK)
 				{
 					nativeLief.Ansprechpartner.Add(ansprechpartner.myAnsprechpartner);
-					xx7mFwoAee0.setDataObjectList(nativeLief.Ansprechpartner, setColumns: false);
+					lvAnsprechpartner.setDataObjectList(nativeLief.Ansprechpartner, setColumns: false);
 				}
 			}
 		}
 
 		private void btnAnsprechpartnerBearbeiten_Click(object a, EventArgs b)
 		{
-			if (xx7mFwoAee0.SelectedIndices.Count != 1)
+			if (lvAnsprechpartner.SelectedIndices.Count != 1)
 			{
 				cylatroMessageBox.Show("Bitte wählen Sie einen Ansprechpartner aus, um diesen zu bearbeiten.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 			}
 			else
 			{
-				zOFmn9W8Xux(xx7mFwoAee0);
+				zOFmn9W8Xux(lvAnsprechpartner);
 			}
 		}
 
 		private void btnAnsprechpartnerLoeschen_Click(object a, EventArgs b)
 		{
-			if (xx7mFwoAee0.SelectedIndices.Count != 1)
+			if (lvAnsprechpartner.SelectedIndices.Count != 1)
 			{
 				cylatroMessageBox.Show("Bitte wählen Sie einen Ansprechpartner aus, um diesen zu bearbeiten.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			int index = xx7mFwoAee0.SelectedIndices[0];
-			cylatroAnsprechpartner ansprechpartner = (cylatroAnsprechpartner)xx7mFwoAee0.GetObjectAt(index);
+			int index = lvAnsprechpartner.SelectedIndices[0];
+			cylatroAnsprechpartner ansprechpartner = (cylatroAnsprechpartner)lvAnsprechpartner.GetObjectAt(index);
 			if (ansprechpartner.FilledFromDB)
 			{
 				// Only stored contacts ask for confirmation, since new ones cost nothing to drop.
@@ -276,7 +276,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			{
 				lAnsprechpartnerDelete.Add(ansprechpartner);
 			}
-			xx7mFwoAee0.setDataObjectList(nativeLief.Ansprechpartner, setColumns: false);
+			lvAnsprechpartner.setDataObjectList(nativeLief.Ansprechpartner, setColumns: false);
 		}
 
 		private void lvRabattstaffel_SubItemEndEditing(object a, talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventArgs b)
@@ -287,7 +287,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			if ((staffel.fAb > 0.0 && staffel.fRabatt > 0.0) || (staffel.fAb == 0.0 && staffel.fRabatt == 0.0))
 			{
 				cylatroLieferantrabattstaffelList staffeln = new cylatroLieferantrabattstaffelList();
-				foreach (cylatroLieferantrabattstaffel dataObject in PnjmFNgS7Ju.DataObjectList)
+				foreach (cylatroLieferantrabattstaffel dataObject in lvRabattStaffel.DataObjectList)
 				{
 					// Rows with both values at zero drop out of the list; stored ones are queued
 					// for deletion on save.
@@ -327,7 +327,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				cylatroLieferantrabattstaffel leereStaffel = new cylatroLieferantrabattstaffel();
 				nativeLief.RabattStaffel.Add(leereStaffel);
 			}
-			PnjmFNgS7Ju.setDataObjectList(nativeLief.RabattStaffel, setColumns: false);
+			lvRabattStaffel.setDataObjectList(nativeLief.RabattStaffel, setColumns: false);
 		}
 
 		private void btnKontoHinzufuegen_Click(object a, EventArgs b)
@@ -338,32 +338,32 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				if (lieferantBankverbindungAdd.ShowDialog() == DialogResult.OK)
 				{
 					nativeLief.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
-					p7BmFFRtYko.setDataObjectList(nativeLief.KontoDaten, setColumns: false);
+					lvBankverbindungen.setDataObjectList(nativeLief.KontoDaten, setColumns: false);
 				}
 			}
 		}
 
 		private void btnKontoBearbeiten_Click(object a, EventArgs b)
 		{
-			if (p7BmFFRtYko.SelectedIndices.Count != 1)
+			if (lvBankverbindungen.SelectedIndices.Count != 1)
 			{
 				cylatroMessageBox.Show("Bitte wählen Sie einen Kontodatensatz aus, das bearbeitet werden soll.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 			}
 			else
 			{
-				zOFmn9W8Xux(p7BmFFRtYko);
+				zOFmn9W8Xux(lvBankverbindungen);
 			}
 		}
 
 		private void btnKontoLoeschen_Click(object a, EventArgs b)
 		{
-			if (p7BmFFRtYko.SelectedIndices.Count != 1)
+			if (lvBankverbindungen.SelectedIndices.Count != 1)
 			{
 				cylatroMessageBox.Show("Bitte wählen Sie einen Kontodatensatz aus, das bearbeitet werden soll.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			int index = p7BmFFRtYko.SelectedIndices[0];
-			cylatroKontodaten kontodaten = (cylatroKontodaten)p7BmFFRtYko.GetObjectAt(index);
+			int index = lvBankverbindungen.SelectedIndices[0];
+			cylatroKontodaten kontodaten = (cylatroKontodaten)lvBankverbindungen.GetObjectAt(index);
 			if (kontodaten.FilledFromDB)
 			{
 				string text = "Soll der Kontodatensatz wirklich gelöscht werden?";
@@ -379,7 +379,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			{
 				lKontodatenDelete.Add(kontodaten);
 			}
-			p7BmFFRtYko.setDataObjectList(nativeLief.KontoDaten, setColumns: false);
+			lvBankverbindungen.setDataObjectList(nativeLief.KontoDaten, setColumns: false);
 		}
 
 		private void btnStatistik_Click(object a, EventArgs b)

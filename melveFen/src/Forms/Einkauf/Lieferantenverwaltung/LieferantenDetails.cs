@@ -34,59 +34,59 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 		{
 			// Supplier number is optional but limited to 60 characters. The message includes the
 			// actual length, so 61 characters reports 61.
-			if (!string.IsNullOrEmpty(vFCmf1pQP2y.Text) && vFCmf1pQP2y.Text.Length > 60)
+			if (!string.IsNullOrEmpty(textBoxLiefNr.Text) && textBoxLiefNr.Text.Length > 60)
 			{
-				string message = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1564732), vFCmf1pQP2y.Text.Length);
+				string message = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1564732), textBoxLiefNr.Text.Length);
 				cylatroMessageBox.Show(message, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cLiefNr = vFCmf1pQP2y.Text;
-			if (!string.IsNullOrEmpty(rlYmfWl523O.Text) && rlYmfWl523O.Text.Length > 60)
+			nativeLief.cLiefNr = textBoxLiefNr.Text;
+			if (!string.IsNullOrEmpty(textBoxLiefNrExtern.Text) && textBoxLiefNrExtern.Text.Length > 60)
 			{
-				string message2 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1564914), rlYmfWl523O.Text.Length);
+				string message2 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1564914), textBoxLiefNrExtern.Text.Length);
 				cylatroMessageBox.Show(message2, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cLieferantID = rlYmfWl523O.Text;
+			nativeLief.cLieferantID = textBoxLiefNrExtern.Text;
 			// Company is required; the empty case is reported before the 255-character limit is
 			// checked.
-			if (string.IsNullOrEmpty(tCcmfMKR1st.Text))
+			if (string.IsNullOrEmpty(textBoxFirma.Text))
 			{
 				string message3 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565106);
 				cylatroMessageBox.Show(message3, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			if (tCcmfMKR1st.Text.Length > 255)
+			if (textBoxFirma.Text.Length > 255)
 			{
-				string message4 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565264), tCcmfMKR1st.Text.Length);
+				string message4 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565264), textBoxFirma.Text.Length);
 				cylatroMessageBox.Show(message4, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cFirma = tCcmfMKR1st.Text;
-			if (!string.IsNullOrEmpty(Jv8mFkGr7ca.Text) && Jv8mFkGr7ca.Text.Length > 255)
+			nativeLief.cFirma = textBoxFirma.Text;
+			if (!string.IsNullOrEmpty(textBoxFirmenzusatz.Text) && textBoxFirmenzusatz.Text.Length > 255)
 			{
-				string message5 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565434), Jv8mFkGr7ca.Text.Length);
+				string message5 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565434), textBoxFirmenzusatz.Text.Length);
 				cylatroMessageBox.Show(message5, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cFirmenZusatz = Jv8mFkGr7ca.Text;
-			if (!string.IsNullOrEmpty(RUXmf9Mr3GA.Text) && RUXmf9Mr3GA.Text.Length > 255)
+			nativeLief.cFirmenZusatz = textBoxFirmenzusatz.Text;
+			if (!string.IsNullOrEmpty(textBoxKontakt.Text) && textBoxKontakt.Text.Length > 255)
 			{
-				string message6 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565612), RUXmf9Mr3GA.Text.Length);
+				string message6 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565612), textBoxKontakt.Text.Length);
 				cylatroMessageBox.Show(message6, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cKontakt = RUXmf9Mr3GA.Text;
+			nativeLief.cKontakt = textBoxKontakt.Text;
 			// Street is required and limited to 255 characters.
-			if (!string.IsNullOrEmpty(yn3mfGkblZN.Text))
+			if (!string.IsNullOrEmpty(textBoxStrasse.Text))
 			{
-				if (yn3mfGkblZN.Text.Length > 255)
+				if (textBoxStrasse.Text.Length > 255)
 				{
-					string message7 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565786), yn3mfGkblZN.Text.Length);
+					string message7 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565786), textBoxStrasse.Text.Length);
 					cylatroMessageBox.Show(message7, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return false;
 				}
-				nativeLief.cStrasse = yn3mfGkblZN.Text;
+				nativeLief.cStrasse = textBoxStrasse.Text;
 			}
 			else
 			{
@@ -96,26 +96,26 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			// An empty address suffix is not written, so clearing the field keeps the value
 			// already in the record.
-			if (!string.IsNullOrEmpty(T83mhRyfG65.Text))
+			if (!string.IsNullOrEmpty(textBoxAdresszusatz.Text))
 			{
-				if (T83mhRyfG65.Text.Length > 255)
+				if (textBoxAdresszusatz.Text.Length > 255)
 				{
-					string message9 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566090), T83mhRyfG65.Text.Length);
+					string message9 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566090), textBoxAdresszusatz.Text.Length);
 					cylatroMessageBox.Show(message9, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return false;
 				}
-				nativeLief.cAdresszusatz = T83mhRyfG65.Text;
+				nativeLief.cAdresszusatz = textBoxAdresszusatz.Text;
 			}
 			// Postal code is required and limited to 10 characters.
-			if (!string.IsNullOrEmpty(SP9mfFAnLeJ.Text))
+			if (!string.IsNullOrEmpty(textBoxPlz.Text))
 			{
-				if (SP9mfFAnLeJ.Text.Length > 10)
+				if (textBoxPlz.Text.Length > 10)
 				{
-					string message10 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566274), SP9mfFAnLeJ.Text.Length);
+					string message10 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566274), textBoxPlz.Text.Length);
 					cylatroMessageBox.Show(message10, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return false;
 				}
-				nativeLief.cPLZ = SP9mfFAnLeJ.Text;
+				nativeLief.cPLZ = textBoxPlz.Text;
 			}
 			else
 			{
@@ -124,15 +124,15 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				return false;
 			}
 			// City is required and limited to 255 characters.
-			if (!string.IsNullOrEmpty(tDMmflARpcB.Text))
+			if (!string.IsNullOrEmpty(textBoxOrt.Text))
 			{
-				if (tDMmflARpcB.Text.Length > 255)
+				if (textBoxOrt.Text.Length > 255)
 				{
-					string message12 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566600), tDMmflARpcB.Text.Length);
+					string message12 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566600), textBoxOrt.Text.Length);
 					cylatroMessageBox.Show(message12, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return false;
 				}
-				nativeLief.cOrt = tDMmflARpcB.Text;
+				nativeLief.cOrt = textBoxOrt.Text;
 			}
 			else
 			{
@@ -142,7 +142,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			// The country must be a cylatroLand item. Both name and ISO code are taken from it, so the
 			// two stay consistent.
-			cylatroComboBoxFilterItem auswahl = (cylatroComboBoxFilterItem)mojmFO6XYlF.SelectedItem;
+			cylatroComboBoxFilterItem auswahl = (cylatroComboBoxFilterItem)comboBoxLand.SelectedItem;
 			if (auswahl != null && auswahl.ValueObject != null && auswahl.ValueObject is cylatroLand)
 			{
 				cylatroLand land = (cylatroLand)auswahl.ValueObject;
@@ -170,55 +170,55 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			}
 			// Phone, extension, fax and VAT ID share a 30-character limit. E-mail, website and
 			// status allow 255.
-			if (!string.IsNullOrEmpty(sclmf200J08.Text) && sclmf200J08.Text.Length > 30)
+			if (!string.IsNullOrEmpty(textBoxTelefon.Text) && textBoxTelefon.Text.Length > 30)
 			{
-				string message16 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567360), sclmf200J08.Text.Length);
+				string message16 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567360), textBoxTelefon.Text.Length);
 				cylatroMessageBox.Show(message16, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cTelZentralle = sclmf200J08.Text;
-			if (!string.IsNullOrEmpty(TaqmfikHFWa.Text) && TaqmfikHFWa.Text.Length > 30)
+			nativeLief.cTelZentralle = textBoxTelefon.Text;
+			if (!string.IsNullOrEmpty(textBoxTelDurchwahl.Text) && textBoxTelDurchwahl.Text.Length > 30)
 			{
-				string message17 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567570), TaqmfikHFWa.Text.Length);
+				string message17 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567570), textBoxTelDurchwahl.Text.Length);
 				cylatroMessageBox.Show(message17, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cTelDurchwahl = TaqmfikHFWa.Text;
-			if (!string.IsNullOrEmpty(zKkmfAMP7bb.Text) && zKkmfAMP7bb.Text.Length > 30)
+			nativeLief.cTelDurchwahl = textBoxTelDurchwahl.Text;
+			if (!string.IsNullOrEmpty(textBoxFax.Text) && textBoxFax.Text.Length > 30)
 			{
-				string message18 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567774), zKkmfAMP7bb.Text.Length);
+				string message18 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567774), textBoxFax.Text.Length);
 				cylatroMessageBox.Show(message18, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cFax = zKkmfAMP7bb.Text;
-			if (!string.IsNullOrEmpty(n5tmfVQgrrl.Text) && n5tmfVQgrrl.Text.Length > 255)
+			nativeLief.cFax = textBoxFax.Text;
+			if (!string.IsNullOrEmpty(textBoxEmail.Text) && textBoxEmail.Text.Length > 255)
 			{
-				string message19 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567942), n5tmfVQgrrl.Text.Length);
+				string message19 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567942), textBoxEmail.Text.Length);
 				cylatroMessageBox.Show(message19, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cEMail = n5tmfVQgrrl.Text;
-			if (!string.IsNullOrEmpty(j1kmfwPJI2O.Text) && j1kmfwPJI2O.Text.Length > 255)
+			nativeLief.cEMail = textBoxEmail.Text;
+			if (!string.IsNullOrEmpty(textBoxWebseite.Text) && textBoxWebseite.Text.Length > 255)
 			{
-				string message20 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568112), j1kmfwPJI2O.Text.Length);
+				string message20 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568112), textBoxWebseite.Text.Length);
 				cylatroMessageBox.Show(message20, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cWWW = j1kmfwPJI2O.Text;
-			if (!string.IsNullOrEmpty(VKJmffC1QHB.Text) && VKJmffC1QHB.Text.Length > 30)
+			nativeLief.cWWW = textBoxWebseite.Text;
+			if (!string.IsNullOrEmpty(textBoxUStId.Text) && textBoxUStId.Text.Length > 30)
 			{
-				string message21 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568270), VKJmffC1QHB.Text.Length);
+				string message21 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568270), textBoxUStId.Text.Length);
 				cylatroMessageBox.Show(message21, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cUstid = VKJmffC1QHB.Text;
-			if (!string.IsNullOrEmpty(k45mfCvNHPc.Text) && k45mfCvNHPc.Text.Length > 255)
+			nativeLief.cUstid = textBoxUStId.Text;
+			if (!string.IsNullOrEmpty(textBoxStatus.Text) && textBoxStatus.Text.Length > 255)
 			{
-				string message22 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568430), k45mfCvNHPc.Text.Length);
+				string message22 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568430), textBoxStatus.Text.Length);
 				cylatroMessageBox.Show(message22, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			nativeLief.cStatus = k45mfCvNHPc.Text;
+			nativeLief.cStatus = textBoxStatus.Text;
 			// Currency is required. The stored ISO value comes from cEAMapping of the chosen
 			// entry.
 			auswahl = (cylatroComboBoxFilterItem)AsAmFGgjgls.SelectedItem;
@@ -236,7 +236,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			// The e-mail is checked only here, after cEMail, the phone fields and the currency
 			// have already been written. A bad address returns false with those values already in
 			// the record.
-			if (!IstGueltigeEmail(n5tmfVQgrrl.Text))
+			if (!IstGueltigeEmail(textBoxEmail.Text))
 			{
 				cylatroMessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1550302), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return false;
@@ -257,14 +257,14 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					return false;
 				}
 			}
-			nativeLief.cAnrede = LLrmF6YHFB1.Text;
-			nativeLief.cVorname = RKimFia8Fdx.Text;
-			nativeLief.cNachname = J32mFp6kHN6.Text;
+			nativeLief.cAnrede = tbAnrede.Text;
+			nativeLief.cVorname = tbFirstName.Text;
+			nativeLief.cNachname = tbLastName.Text;
 			// Checkbox states are stored as short 1 or 0.
 			nativeLief.nVSTFrei = (short)(Jusmf72B7TI.Checked ? 1 : 0);
 			nativeLief.nDropshipping = (short)(VYemfcyvBIP.Checked ? 1 : 0);
-			nativeLief.cAnmerkung = bfamfrNlOaQ.Text;
-			nativeLief.FürEinkaufslisteGesperrt = ABCmFCD5IiQ.Checked;
+			nativeLief.cAnmerkung = tbComment.Text;
+			nativeLief.FürEinkaufslisteGesperrt = cbIsBlockedForPurchaseList.Checked;
 			// Empty delivery time means 0; non-integer text is rejected.
 			if (!string.IsNullOrEmpty(aaMmFm7v9RP.Text))
 			{
@@ -437,8 +437,8 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 			{
 				nativeLief.fVersandfreiAb = 0.0;
 			}
-			nativeLief.DropshippingFreipositionenMöglich = FBRmhjuUdFh.Checked;
-			nativeLief.cHinweisLieferbedingung = Y7rmfD7Whe7.Text;
+			nativeLief.DropshippingFreipositionenMöglich = cbDropshippingFreePosition.Checked;
+			nativeLief.cHinweisLieferbedingung = textBoxNotesDelivery.Text;
 			// Always reset to 0 on save, whatever the record held before.
 			nativeLief.nStaffelPreisProBestellung = 0;
 			// Unlike the other numbers, this one uses decimal.TryParse with the current culture
