@@ -295,7 +295,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             }
             else
             {
-                V8uHf3cg8PO();
+                BestellungMarkierungEntfernen();
                 // Colours are set before refreshData so the reloaded rows are drawn with them.
                 BGRH1SJML17.setListViewColors(lColors);
                 F8ZHxxESNiA.setListViewColors(lColors);
