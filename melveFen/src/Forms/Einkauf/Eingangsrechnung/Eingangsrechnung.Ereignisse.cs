@@ -261,9 +261,9 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
         private void txtBestellnummer_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 && LmTHx6FHgHZ.Text.Length > 0)
+            if (e.KeyChar == 13 && tbBestellnummer.Text.Length > 0)
             {
-                prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(LmTHx6FHgHZ.Text);
+                prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(tbBestellnummer.Text);
                 // A typed order number that does not exist in the database is reported instead of
                 // being linked.
                 if (((prireTec.cylatroObject)cylatroLieferantenbestellung).ExistsInDB())
@@ -281,7 +281,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         {
             // The button toggles. While its caption matches this text, it opens the selected
             // order. Otherwise it first resets the lists and then switches the caption.
-            if (YYuHxruFbMl.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2072822))
+            if (btnZeigePositionen.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2072822))
             {
                 if (lbBestellungen.SelectedItem != null)
                 {
@@ -297,11 +297,11 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
             {
                 BestellungMarkierungEntfernen();
                 // Colours are set before refreshData so the reloaded rows are drawn with them.
-                BGRH1SJML17.setListViewColors(lColors);
-                F8ZHxxESNiA.setListViewColors(lColors);
-                BGRH1SJML17.refreshData();
-                F8ZHxxESNiA.refreshData();
-                YYuHxruFbMl.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2072822);
+                lvPositionen.setListViewColors(lColors);
+                lvPositionsDetails.setListViewColors(lColors);
+                lvPositionen.refreshData();
+                lvPositionsDetails.refreshData();
+                btnZeigePositionen.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2072822);
             }
         }
 
@@ -318,10 +318,10 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                         prireTec.classes.solsaTec.cylatroLieferantenbestellung cylatroLieferantenbestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(lbBestellungen.SelectedItem.ToString());
                         // Removed positions are kept in lPositionenDelete rather than dropped.
                         lPositionenDelete.AddRange(oEingangsrechnung.Positionen.removeBestellung(cylatroLieferantenbestellung.kLieferantenBestellung));
-                        // After a removal the control rLbHx3mqMah is reset and disabled before the
+                        // After a removal the control btnPositionenEntfernen is reset and disabled before the
                         // view reloads.
-                        rLbHx3mqMah.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(136836);
-                        rLbHx3mqMah.Enabled = false;
+                        btnPositionenEntfernen.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(136836);
+                        btnPositionenEntfernen.Enabled = false;
                         AktualisierePositionen();
                     }
                 }
@@ -345,7 +345,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
         private void chkOption_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (t3mHxAR9EBG.Checked)
+            if (cbAutomatischVerteilen.Checked)
             {
                 string text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2073324);
                 if (optionToolTip != null)
@@ -357,7 +357,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
                     ToolTipTitle = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2073756),
                     ShowAlways = true
                 };
-                optionToolTip.Show(text, t3mHxAR9EBG, t3mHxAR9EBG.Width / 4, t3mHxAR9EBG.Height / 2, 7800);
+                optionToolTip.Show(text, cbAutomatischVerteilen, cbAutomatischVerteilen.Width / 4, cbAutomatischVerteilen.Height / 2, 7800);
             }
             VerteileZusatzkosten(false);
         }
@@ -366,13 +366,13 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
         {
             // The handler is attached only once the form is shown, so setting the checkbox while
             // loading does not show the tooltip or trigger a refresh. It is detached on close.
-            t3mHxAR9EBG.CheckedChanged += chkOption_CheckedChanged;
+            cbAutomatischVerteilen.CheckedChanged += chkOption_CheckedChanged;
             privaNix.cylatroMessageBox.ShowUserMessageBox(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2073828), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(35972), "");
         }
 
         private void Eingangsrechnung_FormClosed(object sender, System.EventArgs e)
         {
-            t3mHxAR9EBG.CheckedChanged -= chkOption_CheckedChanged;
+            cbAutomatischVerteilen.CheckedChanged -= chkOption_CheckedChanged;
             if (optionToolTip != null)
             {
                 optionToolTip.Dispose();
@@ -390,7 +390,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 
         private void btnArtikelOeffnen_Click(object sender, System.EventArgs e)
         {
-            EinkaufVerwaltung.openArtikelAusPositionen(BGRH1SJML17);
+            EinkaufVerwaltung.openArtikelAusPositionen(lvPositionen);
         }
 
         private void btnAbbrechen_Click(object sender, System.EventArgs e)

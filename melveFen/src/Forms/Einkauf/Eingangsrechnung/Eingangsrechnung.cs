@@ -71,9 +71,9 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 				tbAdresszusatz,
 				btnLieferantSuchen,
 				cmbVerteilung,
-				t3mHxAR9EBG,
+				cbAutomatischVerteilen,
 				CRgHx0FR5IO,
-				LmTHx6FHgHZ,
+				tbBestellnummer,
 				MGnHxkTRQwI,
 				DT1HxsjapcG,
 				XvhHx4e8ExE,
@@ -85,7 +85,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			}
 			// Release and the control beside it stay usable for status 5 and are only locked for
 			// status 20.
-			cUyHxNmQV9k.Enabled = (cbFreigabe.Enabled = oEingangsrechnung.Status != (cylatroEingangsrechnungList.Status)20);
+			dtpZahlungsziel.Enabled = (cbFreigabe.Enabled = oEingangsrechnung.Status != (cylatroEingangsrechnungList.Status)20);
 			// A stored factor of zero is replaced once from the supplier and written back, but
 			// only while the invoice is editable and has a real supplier.
 			if (oEingangsrechnung.fFremdFaktor == 0.0 && !bGebucht && oEingangsrechnung.Lieferant.kLieferant > 0)
@@ -117,7 +117,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			// The list view is bound to this list, which is either the positions themselves or a
 			// cumulated copy.
 			lPositionen = ((!oEingangsrechnung.Kumulieren) ? oEingangsrechnung.Positionen : oEingangsrechnung.Positionen.kumulieren());
-			BGRH1SJML17.setDataObjectList(lPositionen, true);
+			lvPositionen.setDataObjectList(lPositionen, true);
 		}
 
 		/// <summary>
@@ -126,7 +126,7 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 		/// </summary>
 		private void VerteileZusatzkosten(bool aktualisieren = true)
 		{
-			if (t3mHxAR9EBG.Checked)
+			if (cbAutomatischVerteilen.Checked)
 			{
 				oEingangsrechnung.Positionen.verteileZusatzkosten(cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt], oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten(), null, null);
 				AktualisierePositionen();
@@ -208,22 +208,22 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 			btnFaktor.Visible = (tbFaktor.Visible = oEingangsrechnung.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
 			oEingangsrechnung.Positionen.setFremdbetragAlsEK();
 			tbFaktor.Text = string.Format(ol99ukmDA(481342), oEingangsrechnung.fFremdFaktor);
-			BGRH1SJML17.setDataObjectList(oEingangsrechnung.Positionen, true);
+			lvPositionen.setDataObjectList(oEingangsrechnung.Positionen, true);
 		}
 
 		private void VerschiebePosition(bool hoch = false)
 		{
-			if (BGRH1SJML17.SelectedIndices.Count == 0)
+			if (lvPositionen.SelectedIndices.Count == 0)
 			{
 				cylatroMessageBox.Show(ol99ukmDA(2068530), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return;
 			}
 			pnZH1xv24TO = oEingangsrechnung.kEingangsrechnung > 0;
-			int num = BGRH1SJML17.SelectedIndices[0];
+			int num = lvPositionen.SelectedIndices[0];
 			// Only a selection that has a neighbour in the chosen direction moves; the first row
 			// cannot go up and the last row cannot go down, and both cases do nothing without a
 			// message.
-			if ((hoch ? (num > 0) : (num < BGRH1SJML17.Items.Count - 1)))
+			if ((hoch ? (num > 0) : (num < lvPositionen.Items.Count - 1)))
 			{
 				// Indices are taken from the displayed list, so the move works on the cumulated
 				// list when cumulation is on, not on the raw positions.
@@ -233,10 +233,10 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung
 				// lands the item one place past its old neighbour, e.g. row 2 of 5 moves to index
 				// 3.
 				lPositionen.Insert(num - ((!hoch) ? (-1) : 1), value);
-				BGRH1SJML17.setDataObjectList(lPositionen, true);
-				BGRH1SJML17.UnselectAll();
-				BGRH1SJML17.getLVI(num - ((!hoch) ? (-1) : 1)).Selected = true;
-				BGRH1SJML17.Refresh();
+				lvPositionen.setDataObjectList(lPositionen, true);
+				lvPositionen.UnselectAll();
+				lvPositionen.getLVI(num - ((!hoch) ? (-1) : 1)).Selected = true;
+				lvPositionen.Refresh();
 			}
 		}
 

@@ -99,7 +99,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		cylatroListViewExColor color = new cylatroListViewExColor(
 			2,
 			0,
-			this.BGRH1SJML17.ListViewID,
+			this.lvPositionen.ListViewID,
 			btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(612836),
 			string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069564), kLieferantenbestellung),
 			string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069696), kLieferantenbestellung));
@@ -108,15 +108,15 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		this.lColors.Add(color);
 		// The same colour list goes to both grids, so positions and sub-positions are highlighted
 		// alike.
-		this.BGRH1SJML17.setListViewColors(this.lColors);
-		this.F8ZHxxESNiA.setListViewColors(this.lColors);
-		this.BGRH1SJML17.refreshData(false);
-		this.F8ZHxxESNiA.refreshData(false);
-		this.YYuHxruFbMl.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069778);
+		this.lvPositionen.setListViewColors(this.lColors);
+		this.lvPositionsDetails.setListViewColors(this.lColors);
+		this.lvPositionen.refreshData(false);
+		this.lvPositionsDetails.refreshData(false);
+		this.btnZeigePositionen.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069778);
 		// The button stays disabled in the mode flagged by bGebucht, where positions cannot be
 		// removed.
-		this.rLbHx3mqMah.Enabled = !this.bGebucht;
-		this.rLbHx3mqMah.Text = string.Format(
+		this.btnPositionenEntfernen.Enabled = !this.bGebucht;
+		this.btnPositionenEntfernen.Text = string.Format(
 			btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069822),
 			(from o in this.oEingangsrechnung.Positionen
 			 where o.BestellpositionKey == kLieferantenbestellung
@@ -126,8 +126,8 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void BestellungMarkierungEntfernen()
 	{
-		this.rLbHx3mqMah.Enabled = false;
-		this.rLbHx3mqMah.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(136836);
+		this.btnPositionenEntfernen.Enabled = false;
+		this.btnPositionenEntfernen.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(136836);
 		// Break right after Remove is required; continuing to enumerate a modified list throws.
 		foreach (cylatroListViewExColor cylatroListViewExColor in this.lColors)
 		{
@@ -158,7 +158,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		// A due date stored on the invoice always wins over any computed one.
 		if (this.oEingangsrechnung.dZahlungsziel != DateTime.MinValue)
 		{
-			this.cUyHxNmQV9k.Value = this.oEingangsrechnung.dZahlungsziel;
+			this.dtpZahlungsziel.Value = this.oEingangsrechnung.dZahlungsziel;
 			return;
 		}
 		if (bestellungen != null)
@@ -167,13 +167,13 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			DateTime dateTime = bestellungen.Min((cylatroLieferantenbestellung item) => item.dCreated);
 			if (dateTime != DateTime.MinValue)
 			{
-				this.cUyHxNmQV9k.Value = dateTime.AddDays((double)this.oEingangsrechnung.Lieferant.nZahlungsziel);
+				this.dtpZahlungsziel.Value = dateTime.AddDays((double)this.oEingangsrechnung.Lieferant.nZahlungsziel);
 				return;
 			}
 		}
-		else if (this.oEingangsrechnung.Lieferant.kLieferant > 0 && this.cUyHxNmQV9k.Value == DateTime.Today)
+		else if (this.oEingangsrechnung.Lieferant.kLieferant > 0 && this.dtpZahlungsziel.Value == DateTime.Today)
 		{
-			this.cUyHxNmQV9k.Value = DateTime.Today.AddDays((double)this.oEingangsrechnung.Lieferant.nZahlungsziel);
+			this.dtpZahlungsziel.Value = DateTime.Today.AddDays((double)this.oEingangsrechnung.Lieferant.nZahlungsziel);
 		}
 	}
 
@@ -185,7 +185,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		{
 			return;
 		}
-		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count <= 0)
+		if (this.lvPositionen.SelectedCYLATROObjects.Count <= 0)
 		{
 			cylatroMessageBox.Show(
 				btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069970),
@@ -203,7 +203,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 		// Totals are captured before removal so the remaining positions receive the full extra
 		// costs again after the selected ones are gone.
 		prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten();
-		foreach (prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos in this.BGRH1SJML17.SelectedCYLATROObjects)
+		foreach (prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos in this.lvPositionen.SelectedCYLATROObjects)
 		{
 			// Removed rows are collected rather than dropped, so they stay available to later
 			// processing of this form.
@@ -222,7 +222,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void Positionen_SubItemEditing(object sender, cylatroSubItemEventArgs e)
 	{
-		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count > 0 && !this.bGebucht)
+		if (this.lvPositionen.SelectedCYLATROObjects.Count > 0 && !this.bGebucht)
 		{
 			int headerID = e.Header.HeaderID;
 			switch (headerID)
@@ -230,7 +230,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			case 6:
 				// Editing column 6 is blocked for rows with a positive value under this member,
 				// with a tooltip shown on the sub-position grid.
-				if (this.BGRH1SJML17.SelectedCYLATROObjects[0].GetInt32OrDefault(
+				if (this.lvPositionen.SelectedCYLATROObjects[0].GetInt32OrDefault(
 					btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070068),
 					-1) > 0)
 				{
@@ -242,9 +242,9 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 					};
 					toolTip.Show(
 						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070092),
-						this.F8ZHxxESNiA,
-						this.F8ZHxxESNiA.Width / 4,
-						this.F8ZHxxESNiA.Height / 2,
+						this.lvPositionsDetails,
+						this.lvPositionsDetails.Width / 4,
+						this.lvPositionsDetails.Height / 2,
 						5000);
 					Timer timer = new Timer { Interval = 5000 };
 					timer.Tick += (s, a) => { timer.Dispose(); toolTip.Dispose(); };
@@ -254,7 +254,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 				break;
 			case 12:
 			{
-				if (this.BGRH1SJML17.SelectedCYLATROObjects[0].GetInt32OrDefault(
+				if (this.lvPositionen.SelectedCYLATROObjects[0].GetInt32OrDefault(
 					btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070068),
 					-1) > 0)
 				{
@@ -265,16 +265,16 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 						ShowAlways = true
 					}.Show(
 						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070326),
-						this.F8ZHxxESNiA,
-						this.F8ZHxxESNiA.Width / 4,
-						this.F8ZHxxESNiA.Height / 2,
+						this.lvPositionsDetails,
+						this.lvPositionsDetails.Width / 4,
+						this.lvPositionsDetails.Height / 2,
 						5000);
 					return;
 				}
 				bool value = false;
 				// The cell is never edited directly; extra costs change only through the dialog.
 				e.Cancel = true;
-				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0];
+				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.lvPositionen.SelectedCYLATROObjects[0];
 				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten();
 				using (ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos))
 				if (zusatzkostenVerteilen.ShowDialog() == DialogResult.OK)
@@ -382,9 +382,9 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void Positionen_SubItemEndEdited(object sender, cylatroSubItemEndEditingEventArgs e)
 	{
-		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count > 0)
+		if (this.lvPositionen.SelectedCYLATROObjects.Count > 0)
 		{
-			prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0];
+			prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.lvPositionen.SelectedCYLATROObjects[0];
 			// Reads the member with fallback 0 and writes it back so it exists on every edited row
 			// before the checks below.
 			int kPosition = cylatroEingangsrechnungpos.GetInt32OrDefault(
@@ -434,7 +434,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			}
 			this.OuiHf79gkQS();
 			// Rebinding the grid shows values recomputed by refresh and distribution.
-			this.BGRH1SJML17.setDataObjectList<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>(this.lPositionen, true);
+			this.lvPositionen.setDataObjectList<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>(this.lPositionen, true);
 		}
 	}
 
@@ -442,25 +442,25 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	private void Positionen_SelectionChanged(object sender, EventArgs e)
 	{
 		prireTec.classes.solsaTec.cylatroEingangsrechnungposList cylatroEingangsrechnungposList = new prireTec.classes.solsaTec.cylatroEingangsrechnungposList();
-		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count == 1)
+		if (this.lvPositionen.SelectedCYLATROObjects.Count == 1)
 		{
 			// A row with sub-positions in its Tag shows them; otherwise the row itself is listed
 			// below.
-			if (this.BGRH1SJML17.SelectedCYLATROObjects[0].GetInt32OrDefault(
+			if (this.lvPositionen.SelectedCYLATROObjects[0].GetInt32OrDefault(
 				btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070068),
-				-1) > 0 && this.BGRH1SJML17.SelectedCYLATROObjects[0].Tag != null && this.BGRH1SJML17.SelectedCYLATROObjects[0].Tag is prireTec.classes.solsaTec.cylatroEingangsrechnungposList)
+				-1) > 0 && this.lvPositionen.SelectedCYLATROObjects[0].Tag != null && this.lvPositionen.SelectedCYLATROObjects[0].Tag is prireTec.classes.solsaTec.cylatroEingangsrechnungposList)
 			{
-				cylatroEingangsrechnungposList = (prireTec.classes.solsaTec.cylatroEingangsrechnungposList)this.BGRH1SJML17.SelectedCYLATROObjects[0].Tag;
+				cylatroEingangsrechnungposList = (prireTec.classes.solsaTec.cylatroEingangsrechnungposList)this.lvPositionen.SelectedCYLATROObjects[0].Tag;
 			}
 			else
 			{
-				cylatroEingangsrechnungposList.Add((prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0]);
+				cylatroEingangsrechnungposList.Add((prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.lvPositionen.SelectedCYLATROObjects[0]);
 			}
-			this.F8ZHxxESNiA.setDataObjectList<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>(cylatroEingangsrechnungposList, true);
+			this.lvPositionsDetails.setDataObjectList<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>(cylatroEingangsrechnungposList, true);
 			return;
 		}
 		// Zero or several selected rows clear the sub-position grid.
-		this.F8ZHxxESNiA.setDataObjectList<prireTec.cylatroObject>(new prireTec.cylatroObjectList<prireTec.cylatroObject>(), true);
+		this.lvPositionsDetails.setDataObjectList<prireTec.cylatroObject>(new prireTec.cylatroObjectList<prireTec.cylatroObject>(), true);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -480,7 +480,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			if (e.Header.HeaderID == 3)
 			{
 				e.Cancel = true;
-				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.F8ZHxxESNiA.SelectedCYLATROObjects[0];
+				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.lvPositionsDetails.SelectedCYLATROObjects[0];
 				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten();
 				using (ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos))
 				if (zusatzkostenVerteilen.ShowDialog() == DialogResult.OK)
@@ -519,10 +519,10 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 	{
 		// Index is saved before the edit handling so the same row can be reselected after
 		// recalculation.
-		int index = this.BGRH1SJML17.SelectedIndices[0];
+		int index = this.lvPositionen.SelectedIndices[0];
 		if (e.Header.HeaderID == 1)
 		{
-			prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0];
+			prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.lvPositionen.SelectedCYLATROObjects[0];
 			if (cylatroEingangsrechnungpos.Artikel.kArtikel > 0 && cylatroEingangsrechnungpos.Artikel.cTeilbar != btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(44234))
 			{
 				// Same truncation as in the position grid: 3.9 becomes 3. The recalculation below
@@ -531,7 +531,7 @@ public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
 			}
 			this.VerteileZusatzkosten(true);
 		}
-		this.BGRH1SJML17.getLVI(index).Selected = true;
+		this.lvPositionen.getLVI(index).Selected = true;
 	}
 }
 }
