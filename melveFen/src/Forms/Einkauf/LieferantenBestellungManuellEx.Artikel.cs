@@ -26,9 +26,9 @@ namespace melveFen.Forms.Einkauf
             cylatroLiefartikel oLiefArtikelSuche = new cylatroLiefartikel();
             // The lookup runs only when the box holds something other than its initial
             // placeholder. Otherwise FilledFromDB stays false and a browser dialog opens.
-            if (sagHHFRuv9u.Text != sagHHFRuv9u.initialValue && !string.IsNullOrEmpty(sagHHFRuv9u.Text))
+            if (tbArtNr.Text != tbArtNr.initialValue && !string.IsNullOrEmpty(tbArtNr.Text))
             {
-                oLiefArtikelSuche.fillFromDB(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1999632), true, new pelriTix(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003228), sagHHFRuv9u.Text), new pelriTix(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003246), oLieferantenBestellung.kLieferant));
+                oLiefArtikelSuche.fillFromDB(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1999632), true, new pelriTix(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003228), tbArtNr.Text), new pelriTix(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2003246), oLieferantenBestellung.kLieferant));
             }
             if (!oLiefArtikelSuche.FilledFromDB)
             {
@@ -37,7 +37,7 @@ namespace melveFen.Forms.Einkauf
                     BrowserGen artikelBrowser = new BrowserGen
                         (new BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode.Artikel, true, true, BrowserGen.jallaZaLagerAktiv.Alle, false, true, "", false, false, -1, false, 0)
                         {
-                            ArtNr = sagHHFRuv9u.Text
+                            ArtNr = tbArtNr.Text
                         });
                     if (artikelBrowser.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
@@ -106,7 +106,7 @@ namespace melveFen.Forms.Einkauf
                         EArtikelLagerAktiv = BrowserGen.jallaZaLagerAktiv.Alle,
                         ZeigeInaktiveArtikel = false,
                         MultiSelect = true,
-                        ArtNr = sagHHFRuv9u.Text
+                        ArtNr = tbArtNr.Text
                     });
                     if(liefArtikelBrowser.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
@@ -200,7 +200,7 @@ namespace melveFen.Forms.Einkauf
             // are skipped.
             foreach (cylatroLiefartikel oAusgewaehlterLiefArtikel in liefArtikelList.Where(oLiefArtikel => oLiefArtikel.ID > 0))
             {
-                cylatroLieferantenbestellungpos oPosition = oLieferantenBestellung.AddLiefArtikel(oAusgewaehlterLiefArtikel.kLiefArtikel, s2jHo0iums6.Checked,
+                cylatroLieferantenbestellungpos oPosition = oLieferantenBestellung.AddLiefArtikel(oAusgewaehlterLiefArtikel.kLiefArtikel, cbAutoVersand.Checked,
                      oLiefArtikelSuche.GetInt32OrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(518262), 0), oSelectedLieferant.kSprache, oLieferantenBestellung.Lieferant.kLieferant,
                      oAusgewaehlterLiefArtikel.GetDoubleOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(58130), -1));
                 ProcessMehrwertSteuerSpecialCases(oPosition);
@@ -226,9 +226,9 @@ namespace melveFen.Forms.Einkauf
                 ProcessMehrwertSteuerSpecialCases(oPosition);
                 CalculateMenge(oPosition, oPosition.GetDecimalOrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(553466), 0.0m));
             }
-            sagHHFRuv9u.Text = sagHHFRuv9u.initialValue;
+            tbArtNr.Text = tbArtNr.initialValue;
             // Extra positions are recalculated here and again inside AktualisierePositionen.
-            oLieferantenBestellung.CalculateExtraPositions(s2jHo0iums6.Checked);
+            oLieferantenBestellung.CalculateExtraPositions(cbAutoVersand.Checked);
             AktualisierePositionen();
             CheckeDropShipping();
         }
@@ -296,9 +296,9 @@ namespace melveFen.Forms.Einkauf
             if (oLieferantenBestellung != null)
             {
                 oLieferantenBestellung.calculateTotals();
-                oLieferantenBestellung.CalculateExtraPositions(s2jHo0iums6.Checked);
+                oLieferantenBestellung.CalculateExtraPositions(cbAutoVersand.Checked);
                 ResetArtNrSearch();
-                orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, false);
+                lvBestellPos.setDataObjectList(oLieferantenBestellung.PositionenAlt, false);
             }
             // With no supplier selected, oSelectedLieferant is null. The currency label then keeps
             // its previous text.
@@ -329,8 +329,8 @@ namespace melveFen.Forms.Einkauf
                 // them.
                 if(oPosition.nPosTyp == default(cylatroLieferantenbestellungpos.Positionstypen))
                 {
-                    var listViewItem = orHHoMqWjKj.getLVI(index);
-                    foreach (cylatroListViewExHeader header in orHHoMqWjKj.getEnabledHeader())
+                    var listViewItem = lvBestellPos.getLVI(index);
+                    foreach (cylatroListViewExHeader header in lvBestellPos.getEnabledHeader())
                     {
                         if (header.HeaderID == 1 || header.HeaderID == 2 || header.HeaderID == 3)
                         {

@@ -35,7 +35,7 @@ namespace melveFen.Forms.Einkauf
         {
             // Typing triggers a search only when the text differs from the placeholder, so
             // resetting the box does not search twice.
-            if (sagHHFRuv9u.Text != sagHHFRuv9u.initialValue)
+            if (tbArtNr.Text != tbArtNr.initialValue)
             {
                 EvUHwk493qO();
             }
@@ -43,7 +43,7 @@ namespace melveFen.Forms.Einkauf
 
         private void OnResetSearchClick(object sender, EventArgs e)
         {
-            sagHHFRuv9u.Text = sagHHFRuv9u.initialValue;
+            tbArtNr.Text = tbArtNr.initialValue;
             EvUHwk493qO();
         }
 
@@ -58,11 +58,11 @@ namespace melveFen.Forms.Einkauf
         {
             // Each selected line is removed from the order's list; the surcharge is rechecked
             // afterwards because removing lines can change the total quantity.
-            foreach (cylatroObject DataObject in orHHoMqWjKj.SelectedCYLATROObjects)
+            foreach (cylatroObject DataObject in lvBestellPos.SelectedCYLATROObjects)
             {
                 oLieferantenBestellung.PositionenAlt.Remove((cylatroLieferantenbestellungpos)DataObject);
             }
-            oLieferantenBestellung.checkMindermengenzuschlag(s2jHo0iums6.Checked);
+            oLieferantenBestellung.checkMindermengenzuschlag(cbAutoVersand.Checked);
             FakeEdit();
             AktualisierePositionen();
             CheckeDropShipping();
@@ -74,42 +74,42 @@ namespace melveFen.Forms.Einkauf
         /// </summary>
         private void OnMoveUpClick(object sender, EventArgs e)
         {
-            if (orHHoMqWjKj.SelectedIndices.Count != 1)
+            if (lvBestellPos.SelectedIndices.Count != 1)
             {
                 return;
             }
-            int num = orHHoMqWjKj.SelectedIndices[0];
+            int num = lvBestellPos.SelectedIndices[0];
             if (num > 0)
             {
                 oLieferantenBestellung.PositionenAlt.Swap(num, num - 1);
                 ResetArtNrSearch();
-                orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
-                orHHoMqWjKj.UnselectAll();
+                lvBestellPos.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
+                lvBestellPos.UnselectAll();
                 FakeEdit();
                 AktualisierePositionen();
-                orHHoMqWjKj.getLVI(num - 1).Selected = true;
-                orHHoMqWjKj.Refresh();
+                lvBestellPos.getLVI(num - 1).Selected = true;
+                lvBestellPos.Refresh();
             }
         }
 
         private void OnMoveDownClick(object sender, EventArgs e)
         {
-            if (orHHoMqWjKj.SelectedIndices.Count != 1)
+            if (lvBestellPos.SelectedIndices.Count != 1)
             {
                 return;
             }
-            int num = orHHoMqWjKj.SelectedIndices[0];
+            int num = lvBestellPos.SelectedIndices[0];
             // The last line cannot move down, so Swap always receives two valid indices.
-            if (num < orHHoMqWjKj.Items.Count - 1)
+            if (num < lvBestellPos.Items.Count - 1)
             {
                 oLieferantenBestellung.PositionenAlt.Swap(num + 1, num);
                 ResetArtNrSearch();
-                orHHoMqWjKj.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
-                orHHoMqWjKj.UnselectAll();
+                lvBestellPos.setDataObjectList(oLieferantenBestellung.PositionenAlt, updtCalcCols: false);
+                lvBestellPos.UnselectAll();
                 FakeEdit();
                 AktualisierePositionen();
-                orHHoMqWjKj.getLVI(num + 1).Selected = true;
-                orHHoMqWjKj.Refresh();
+                lvBestellPos.getLVI(num + 1).Selected = true;
+                lvBestellPos.Refresh();
             }
         }
 
@@ -123,11 +123,11 @@ namespace melveFen.Forms.Einkauf
                 if (cylatroLocalizer.TryParseDouble(e.DisplayText, out var result2))
                 {
                     e.DisplayText = ApplyQuantityRules(e.Object, (decimal)result2).ToString();
-                    orHHoMqWjKj.refreshData(updateCalculationColumns: false);
+                    lvBestellPos.refreshData(updateCalculationColumns: false);
                 }
                 else
                 {
-                    NC7Hwd9VwZa.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1995310), orHHoMqWjKj, orHHoMqWjKj.Width / 4, orHHoMqWjKj.Height / 2, 4000);
+                    NC7Hwd9VwZa.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1995310), lvBestellPos, lvBestellPos.Width / 4, lvBestellPos.Height / 2, 4000);
                     e.Cancel = true;
                 }
             }
@@ -140,23 +140,23 @@ namespace melveFen.Forms.Einkauf
                 if (cylatroLocalizer.TryParseDouble(e.DisplayText, out var result3))
                 {
                     ApplyQuantityRules(e.Object, (decimal)result3 * bJGH6euD2DJ(e.Object)).ToString();
-                    orHHoMqWjKj.refreshData(updateCalculationColumns: false);
+                    lvBestellPos.refreshData(updateCalculationColumns: false);
                     return;
                 }
-                NC7Hwd9VwZa.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1995310), orHHoMqWjKj, orHHoMqWjKj.Width / 4, orHHoMqWjKj.Height / 2, 4000);
+                NC7Hwd9VwZa.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1995310), lvBestellPos, lvBestellPos.Width / 4, lvBestellPos.Height / 2, 4000);
                 e.Cancel = true;
             }
             else if (e.Header.HeaderID == 7)
             {
                 if (!cylatroLocalizer.TryParseDouble(e.DisplayText, out result))
                 {
-                    NC7Hwd9VwZa.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1995310), orHHoMqWjKj, orHHoMqWjKj.Width / 4, orHHoMqWjKj.Height / 2, 4000);
+                    NC7Hwd9VwZa.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1995310), lvBestellPos, lvBestellPos.Width / 4, lvBestellPos.Height / 2, 4000);
                     e.Cancel = true;
                 }
             }
             else if (e.Header.HeaderID == 4 && !cylatroLocalizer.TryParseDouble(e.DisplayText, out result))
             {
-                NC7Hwd9VwZa.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1995310), orHHoMqWjKj, orHHoMqWjKj.Width / 4, orHHoMqWjKj.Height / 2, 4000);
+                NC7Hwd9VwZa.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1995310), lvBestellPos, lvBestellPos.Width / 4, lvBestellPos.Height / 2, 4000);
                 e.Cancel = true;
             }
         }
@@ -204,7 +204,7 @@ namespace melveFen.Forms.Einkauf
             if (list.Any())
             {
                 NC7Hwd9VwZa.IsBalloon = false;
-                NC7Hwd9VwZa.Show(string.Join(Environment.NewLine, list), orHHoMqWjKj, orHHoMqWjKj.Width / 4, orHHoMqWjKj.Height / 2, 4000);
+                NC7Hwd9VwZa.Show(string.Join(Environment.NewLine, list), lvBestellPos, lvBestellPos.Width / 4, lvBestellPos.Height / 2, 4000);
             }
             // The clamped quantity is written back and the scale prices recalculated before
             // returning, so the price reflects the corrected amount even when the caller ignores
@@ -287,7 +287,7 @@ namespace melveFen.Forms.Einkauf
             }
             // Runs after every edit, converted or not, so the small-quantity surcharge and totals
             // follow the new quantities.
-            oLieferantenBestellung.checkMindermengenzuschlag(s2jHo0iums6.Checked);
+            oLieferantenBestellung.checkMindermengenzuschlag(cbAutoVersand.Checked);
             AktualisierePositionen();
             FakeEdit();
         }
@@ -300,7 +300,7 @@ namespace melveFen.Forms.Einkauf
         /// </summary>
         private void CheckReceivedQuantities()
         {
-            foreach (cylatroObject dataObject in orHHoMqWjKj.DataObjectList)
+            foreach (cylatroObject dataObject in lvBestellPos.DataObjectList)
             {
                 int int32OrDefault = dataObject.GetInt32OrDefault(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(598752), -1);
                 if (!osmHwWSxXDj.ContainsKey(int32OrDefault))
@@ -318,7 +318,7 @@ namespace melveFen.Forms.Einkauf
 
         private void OnPositionenMouseDoubleClick(object sender, MouseEventArgs e)
         {
-            int subItemAt = orHHoMqWjKj.GetSubItemAt(e.X, e.Y, out var out_item);
+            int subItemAt = lvBestellPos.GetSubItemAt(e.X, e.Y, out var out_item);
             cylatroLieferantenbestellungpos cylatroLieferantenbestellungpos = (cylatroLieferantenbestellungpos)out_item.Tag;
             // Only lines without an article can have columns 1 to 3 edited by double-click;
             // article lines take those values from the catalogue.
@@ -326,11 +326,11 @@ namespace melveFen.Forms.Einkauf
             {
                 return;
             }
-            talteNor.cylatroListViewEx.cylatroListViewExHeader headerByIndex = orHHoMqWjKj.GetHeaderByIndex(subItemAt);
+            talteNor.cylatroListViewEx.cylatroListViewExHeader headerByIndex = lvBestellPos.GetHeaderByIndex(subItemAt);
             // The cell colour is checked so only cells marked editable start an editor.
-            if ((headerByIndex.HeaderID == 1 || headerByIndex.HeaderID == 2 || headerByIndex.HeaderID == 3) && out_item.SubItems[subItemAt].BackColor == orHHoMqWjKj.EditableCellColor)
+            if ((headerByIndex.HeaderID == 1 || headerByIndex.HeaderID == 2 || headerByIndex.HeaderID == 3) && out_item.SubItems[subItemAt].BackColor == lvBestellPos.EditableCellColor)
             {
-                orHHoMqWjKj.StartEditing(new TextBox(), out_item, subItemAt, true);
+                lvBestellPos.StartEditing(new TextBox(), out_item, subItemAt, true);
             }
         }
 
