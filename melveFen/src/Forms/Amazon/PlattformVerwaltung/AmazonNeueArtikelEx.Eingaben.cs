@@ -19,7 +19,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
 		{
 			// The header values are set before validation so the check runs with the current
 			// merchant, operation and category.
-			_amazonProduct.MerchantIdentifier = Q9lLdTm7ZBB.cId1;
+			_amazonProduct.MerchantIdentifier = oAmazonUser.cId1;
 			_amazonProduct.Operation = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6393848);
 			_amazonProduct.PurgeAndReplace = false;
 			_amazonProduct.KategorieName = cKategorie;
@@ -184,25 +184,25 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeValues()
 		{
-			if (!N3DLdnKtBIO && V25LdrExaoG != null)
+			if (!N3DLdnKtBIO && oArtikel != null)
 			{
-				qSqLLmD8UKx.Text = V25LdrExaoG.cArtNr;
+				qSqLLmD8UKx.Text = oArtikel.cArtNr;
 				// The first non-blank code wins: barcode, then UPC, then ISBN. With none, the code
 				// type is left unselected and the code field keeps its current text.
-				if (!string.IsNullOrWhiteSpace(V25LdrExaoG.cBarcode))
+				if (!string.IsNullOrWhiteSpace(oArtikel.cBarcode))
 				{
 					BBmLLGdc576.SelectByValue(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6395188));
-					XLyLLVrqYd0.Text = V25LdrExaoG.cBarcode;
+					XLyLLVrqYd0.Text = oArtikel.cBarcode;
 				}
-				else if (!string.IsNullOrWhiteSpace(V25LdrExaoG.cUPC))
+				else if (!string.IsNullOrWhiteSpace(oArtikel.cUPC))
 				{
 					BBmLLGdc576.SelectByValue(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6395194));
-					XLyLLVrqYd0.Text = V25LdrExaoG.cUPC;
+					XLyLLVrqYd0.Text = oArtikel.cUPC;
 				}
-				else if (!string.IsNullOrWhiteSpace(V25LdrExaoG.cISBN))
+				else if (!string.IsNullOrWhiteSpace(oArtikel.cISBN))
 				{
 					BBmLLGdc576.SelectByValue(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6395200));
-					XLyLLVrqYd0.Text = V25LdrExaoG.cISBN;
+					XLyLLVrqYd0.Text = oArtikel.cISBN;
 				}
 				else
 				{
@@ -210,25 +210,25 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
 				}
 				// A marketplace price above zero takes precedence over the gross sale price; if
 				// both are zero or negative the price field is not touched.
-				if (V25LdrExaoG.fAmazonVK > 0.0)
+				if (oArtikel.fAmazonVK > 0.0)
 				{
-					DOPLLk1aKq7.Text = V25LdrExaoG.fAmazonVK.ToString();
+					DOPLLk1aKq7.Text = oArtikel.fAmazonVK.ToString();
 				}
-				else if (V25LdrExaoG.fVKBrutto > 0.0)
+				else if (oArtikel.fVKBrutto > 0.0)
 				{
-					DOPLLk1aKq7.Text = V25LdrExaoG.fVKBrutto.ToString();
+					DOPLLk1aKq7.Text = oArtikel.fVKBrutto.ToString();
 				}
-				pnaLJbgOHni.Text = V25LdrExaoG.cName;
-				dKuLJYHO8Qg.Text = V25LdrExaoG.cHersteller;
+				pnaLJbgOHni.Text = oArtikel.cName;
+				dKuLJYHO8Qg.Text = oArtikel.cHersteller;
 				// This field is always blanked here, even though the article has a value for most
 				// of the others.
 				yHALJOE8V0j.Text = "";
-				NbpLJnHRoNT.Text = V25LdrExaoG.cBeschreibung;
+				NbpLJnHRoNT.Text = oArtikel.cBeschreibung;
 			}
 			// Clearing runs after the article fill, so when both sources are present the stored
 			// listing wins and the article values are wiped first. The flag set here stays true
 			// only while the fields are being reset and reloaded.
-			if (mtMLddIGiXB != null && !N3DLdnKtBIO)
+			if (oAmazonItem != null && !N3DLdnKtBIO)
 			{
 				TFdLdKM4qP1 = true;
 				qSqLLmD8UKx.Text = "";
@@ -368,10 +368,10 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
 				qjJLLgHcJEQ.SelectByValue(EpiLdLCBuQ7.nCondition);
 				SobLLhKLdjK.Text = EpiLdLCBuQ7.cConditionNote;
 			}
-			if (mtMLddIGiXB != null)
+			if (oAmazonItem != null)
 			{
 				XmlDocument xmlDocument = new XmlDocument();
-				StringReader input = new StringReader(mtMLddIGiXB.xXML);
+				StringReader input = new StringReader(oAmazonItem.xXML);
 				XmlTextReader reader = new XmlTextReader(input);
 				// No external resolver and DTDs ignored, so loading the stored XML never fetches
 				// outside entities or processes a document type declaration.

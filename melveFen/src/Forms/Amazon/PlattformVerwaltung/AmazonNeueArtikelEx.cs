@@ -144,23 +144,23 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
             // call tries again from the start.
             if (this.ltrLdbZe7kG)
                 return;
-            this.SEgLdzaFCIr.Text = this.V25LdrExaoG.cName;
-            this.wtdLdAnJbwt.Text = this.V25LdrExaoG.cArtNr;
-            this.mf7LdfHTure.Text = this.V25LdrExaoG.cBeschreibung;
+            this.SEgLdzaFCIr.Text = this.oArtikel.cName;
+            this.wtdLdAnJbwt.Text = this.oArtikel.cArtNr;
+            this.mf7LdfHTure.Text = this.oArtikel.cBeschreibung;
             // Stock and price numbers are shown with the default ToString of their type under the
             // current culture.
-            this.e1uLLQgqBVF.Text = this.V25LdrExaoG.LagerbestandEx.fVerfuegbar.ToString();
-            this.NUhLdghfb01.Text = this.V25LdrExaoG.LagerbestandEx.fLagerbestand.ToString();
-            this.xB0LLn2QUmr.Text = this.V25LdrExaoG.fVKNetto.ToString();
-            this.Wj8LLagsjX8.Text = this.V25LdrExaoG.fVKBrutto.ToString();
-            this.PI7LLLTjZ7g.Text = this.V25LdrExaoG.fUVP.ToString();
-            this.AjGLLTxQQe0.Text = this.V25LdrExaoG.fEbayPreis.ToString();
-            this.VIVLL7gHM1E.Text = this.V25LdrExaoG.cBarcode;
-            this.EVpLL8oaP69.Text = this.V25LdrExaoG.cISBN;
-            this.X1mLLb9YVIZ.Text = this.V25LdrExaoG.cUPC;
-            this.f3pLLMxWWQM.Text = this.V25LdrExaoG.cASIN;
+            this.e1uLLQgqBVF.Text = this.oArtikel.LagerbestandEx.fVerfuegbar.ToString();
+            this.NUhLdghfb01.Text = this.oArtikel.LagerbestandEx.fLagerbestand.ToString();
+            this.xB0LLn2QUmr.Text = this.oArtikel.fVKNetto.ToString();
+            this.Wj8LLagsjX8.Text = this.oArtikel.fVKBrutto.ToString();
+            this.PI7LLLTjZ7g.Text = this.oArtikel.fUVP.ToString();
+            this.AjGLLTxQQe0.Text = this.oArtikel.fEbayPreis.ToString();
+            this.VIVLL7gHM1E.Text = this.oArtikel.cBarcode;
+            this.EVpLL8oaP69.Text = this.oArtikel.cISBN;
+            this.X1mLLb9YVIZ.Text = this.oArtikel.cUPC;
+            this.f3pLLMxWWQM.Text = this.oArtikel.cASIN;
             prireTec.classes.solsaTec.jallaZabild jallaZabild = new prireTec.classes.solsaTec.jallaZabild();
-            jallaZabild.GetFirstPictureForArticle(this.V25LdrExaoG.kArtikel);
+            jallaZabild.GetFirstPictureForArticle(this.oArtikel.kArtikel);
             // When the article has no picture, the picture box keeps whatever image it already
             // holds.
             if (jallaZabild.FilledFromDB)
@@ -178,15 +178,15 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
         {
             // Without an account entry there is nothing to preselect; the flag makes this run
             // once, so a later choice by the user is not overwritten.
-            if (this.mtMLddIGiXB == null || this.YtfLdOPQDag)
+            if (this.oAmazonItem == null || this.YtfLdOPQDag)
                 return;
-            this.SBtLdZu0p3K.SelectByValue(this.mtMLddIGiXB.kUser);
+            this.SBtLdZu0p3K.SelectByValue(this.oAmazonItem.kUser);
             // The EU option is only ever set to checked here, never cleared: it turns on when the
             // shop has nEU equal to 1 and the account's platform is one of the five listed codes,
             // and otherwise keeps its current state.
-            if (this.Q9lLdTm7ZBB.nEU == 1)
+            if (this.oAmazonUser.nEU == 1)
             {
-                switch (this.mtMLddIGiXB.nPlattform)
+                switch (this.oAmazonItem.nPlattform)
                 {
                     case 51:
                     case 53:
@@ -205,11 +205,11 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
         {
             // Runs once per form and only when an account entry exists, since its kItem selects
             // the image rows.
-            if (this.mtMLddIGiXB == null || this.CwsLdYauyLY)
+            if (this.oAmazonItem == null || this.CwsLdYauyLY)
                 return;
             prireTec.classes.solsaTec.cylatroPf_amazon_item_bildList oCylatroAmazonItemBildList = new prireTec.classes.solsaTec.cylatroPf_amazon_item_bildList();
             // The item key goes in as a parameter rather than being pasted into the SQL text.
-            oCylatroAmazonItemBildList.fillListFromDB("Select * from Pf_amazon_item_bild WHERE kPf_amazon_item=@kPf_amazon_item", true, new prireTec.pelriTix("@kPf_amazon_item", this.mtMLddIGiXB.kItem));
+            oCylatroAmazonItemBildList.fillListFromDB("Select * from Pf_amazon_item_bild WHERE kPf_amazon_item=@kPf_amazon_item", true, new prireTec.pelriTix("@kPf_amazon_item", this.oAmazonItem.kItem));
             this.K0nLLFpHWEN.setDataObjectList<prireTec.classes.solsaTec.cylatroPf_amazon_item_bild>(oCylatroAmazonItemBildList, false);
             this.CwsLdYauyLY = true;
         }
@@ -219,7 +219,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
         {
             // A negative shop id counts as no shop selected; the user is sent back to the other
             // tab instead of getting an empty tree.
-            if (this.Q9lLdTm7ZBB == null || this.tckLd8oZqgg() < 0)
+            if (this.oAmazonUser == null || this.tckLd8oZqgg() < 0)
             {
                 privaNix.cylatroMessageBox.Show("Bitte erst einen Shop auswählen!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 this.tcAmazonNeueArtikelEx.SelectedTab = this.VjALdFs9S8j;
