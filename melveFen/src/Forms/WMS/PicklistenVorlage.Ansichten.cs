@@ -215,16 +215,16 @@ namespace melveFen.Forms.WMS
             if (!cCqPkfnDX09.Checked)
             {
                 this.imOPkoCvWIf.CheckAll();
-                qUtPke3EW8q.TabPages.Remove(KcrPkKTZpow);
+                tabControlFilter.TabPages.Remove(KcrPkKTZpow);
                 return;
             }
 
             // The Contains check keeps the tab from being added twice. A re-added tab goes to the
             // end of the tab order and is brought to the front.
-            if (!qUtPke3EW8q.TabPages.Contains(KcrPkKTZpow))
+            if (!tabControlFilter.TabPages.Contains(KcrPkKTZpow))
             {
-                qUtPke3EW8q.TabPages.Add(KcrPkKTZpow);
-                qUtPke3EW8q.SelectedTab = KcrPkKTZpow;
+                tabControlFilter.TabPages.Add(KcrPkKTZpow);
+                tabControlFilter.SelectedTab = KcrPkKTZpow;
             }
         }
 
@@ -233,14 +233,14 @@ namespace melveFen.Forms.WMS
             if (!Cm5PkTvLPhC.Checked)
             {
                 this.bHEPkXaIqWo.CheckAll();
-                qUtPke3EW8q.TabPages.Remove(P35PkyQZ3So);
+                tabControlFilter.TabPages.Remove(P35PkyQZ3So);
                 return;
             }
 
-            if (!qUtPke3EW8q.TabPages.Contains(P35PkyQZ3So))
+            if (!tabControlFilter.TabPages.Contains(P35PkyQZ3So))
             {
-                qUtPke3EW8q.TabPages.Add(P35PkyQZ3So);
-                qUtPke3EW8q.SelectedTab = P35PkyQZ3So;
+                tabControlFilter.TabPages.Add(P35PkyQZ3So);
+                tabControlFilter.SelectedTab = P35PkyQZ3So;
             }
 
             // Allowing several articles also always checks wibPvhgrhsP, but unchecking leaves it
@@ -253,14 +253,14 @@ namespace melveFen.Forms.WMS
             if (!rHSPkQrhQth.Checked)
             {
                 this.cuKPkFJjLjw.CheckAll();
-                qUtPke3EW8q.TabPages.Remove(BKOPk89wqlQ);
+                tabControlFilter.TabPages.Remove(BKOPk89wqlQ);
                 return;
             }
 
-            if (!qUtPke3EW8q.TabPages.Contains(BKOPk89wqlQ))
+            if (!tabControlFilter.TabPages.Contains(BKOPk89wqlQ))
             {
-                qUtPke3EW8q.TabPages.Add(BKOPk89wqlQ);
-                qUtPke3EW8q.SelectedTab = BKOPk89wqlQ;
+                tabControlFilter.TabPages.Add(BKOPk89wqlQ);
+                tabControlFilter.SelectedTab = BKOPk89wqlQ;
             }
         }
 
@@ -269,14 +269,14 @@ namespace melveFen.Forms.WMS
             if (!PTWPkzWQofF.Checked)
             {
                 this.l5tPkMaIf5x.CheckAll();
-                qUtPke3EW8q.TabPages.Remove(R7sPkdNAEDu);
+                tabControlFilter.TabPages.Remove(R7sPkdNAEDu);
                 return;
             }
 
-            if (!qUtPke3EW8q.TabPages.Contains(R7sPkdNAEDu))
+            if (!tabControlFilter.TabPages.Contains(R7sPkdNAEDu))
             {
-                qUtPke3EW8q.TabPages.Add(R7sPkdNAEDu);
-                qUtPke3EW8q.SelectedTab = R7sPkdNAEDu;
+                tabControlFilter.TabPages.Add(R7sPkdNAEDu);
+                tabControlFilter.SelectedTab = R7sPkdNAEDu;
             }
         }
 
@@ -285,14 +285,14 @@ namespace melveFen.Forms.WMS
             if (!srsPD9lMIpf.Checked)
             {
                 this.dhJPDUZ0AYR.CheckAll();
-                qUtPke3EW8q.TabPages.Remove(KMLPDc1KRo7);
+                tabControlFilter.TabPages.Remove(KMLPDc1KRo7);
                 return;
             }
 
-            if (!qUtPke3EW8q.TabPages.Contains(KMLPDc1KRo7))
+            if (!tabControlFilter.TabPages.Contains(KMLPDc1KRo7))
             {
-                qUtPke3EW8q.TabPages.Add(KMLPDc1KRo7);
-                qUtPke3EW8q.SelectedTab = KMLPDc1KRo7;
+                tabControlFilter.TabPages.Add(KMLPDc1KRo7);
+                tabControlFilter.SelectedTab = KMLPDc1KRo7;
             }
         }
 
@@ -301,14 +301,14 @@ namespace melveFen.Forms.WMS
             if (!xn9PkjQu4Ll.Checked)
             {
                 this.m6CPvpi8BWU.CheckAll();
-                qUtPke3EW8q.TabPages.Remove(A4HPkIlmhrZ);
+                tabControlFilter.TabPages.Remove(A4HPkIlmhrZ);
                 return;
             }
 
-            if (!qUtPke3EW8q.TabPages.Contains(A4HPkIlmhrZ))
+            if (!tabControlFilter.TabPages.Contains(A4HPkIlmhrZ))
             {
-                qUtPke3EW8q.TabPages.Add(A4HPkIlmhrZ);
-                qUtPke3EW8q.SelectedTab = A4HPkIlmhrZ;
+                tabControlFilter.TabPages.Add(A4HPkIlmhrZ);
+                tabControlFilter.SelectedTab = A4HPkIlmhrZ;
             }
         }
 
@@ -317,14 +317,14 @@ namespace melveFen.Forms.WMS
             if (!rbxPkOOLHAo.Checked)
             {
                 this.zNRPv6fklGE.CheckAll();
-                qUtPke3EW8q.TabPages.Remove(dD8PkgSZ6oO);
+                tabControlFilter.TabPages.Remove(dD8PkgSZ6oO);
                 return;
             }
 
-            if (!qUtPke3EW8q.TabPages.Contains(dD8PkgSZ6oO))
+            if (!tabControlFilter.TabPages.Contains(dD8PkgSZ6oO))
             {
-                qUtPke3EW8q.TabPages.Add(dD8PkgSZ6oO);
-                qUtPke3EW8q.SelectedTab = dD8PkgSZ6oO;
+                tabControlFilter.TabPages.Add(dD8PkgSZ6oO);
+                tabControlFilter.SelectedTab = dD8PkgSZ6oO;
             }
         }
 
@@ -333,14 +333,14 @@ namespace melveFen.Forms.WMS
             if (!x14PkRgnbse.Checked)
             {
                 this.MOxPvoIQL8T.CheckAll();
-                qUtPke3EW8q.TabPages.Remove(IRYPkajthTo);
+                tabControlFilter.TabPages.Remove(IRYPkajthTo);
                 return;
             }
 
-            if (!qUtPke3EW8q.TabPages.Contains(IRYPkajthTo))
+            if (!tabControlFilter.TabPages.Contains(IRYPkajthTo))
             {
-                qUtPke3EW8q.TabPages.Add(IRYPkajthTo);
-                qUtPke3EW8q.SelectedTab = IRYPkajthTo;
+                tabControlFilter.TabPages.Add(IRYPkajthTo);
+                tabControlFilter.SelectedTab = IRYPkajthTo;
             }
         }
 
