@@ -27,7 +27,7 @@ namespace prireTec.classes.solsaTec
                 return eWarenLagerTypen.WMS;
             if (nFulfillment == 2)
                 return eWarenLagerTypen.FBA;
-            return nFulfillment != 0 ? eWarenLagerTypen.FULFILLMENT : eWarenLagerTypen.STANDARDLAGER;
+            return nFulfillment != FulfillmentTyp.Inaktiv ? eWarenLagerTypen.FULFILLMENT : eWarenLagerTypen.STANDARDLAGER;
         }
     }
 }

@@ -147,7 +147,7 @@ namespace prireTec.classes.solsaTec
         /// <summary>Wahr bei einem Standardlager (ohne Lagerplatzverwaltung, kein Fulfillment-Lager).</summary>
         public bool IstStandardLager
         {
-            get { return nLagerplatzVerwaltung == 0 && nFulfillment == 0; }
+            get { return nLagerplatzVerwaltung == 0 && nFulfillment == FulfillmentTyp.Inaktiv; }
         }
 
         private cylatroWarenlageroptionen oWarenlagerOptionen;
