@@ -20,10 +20,9 @@ namespace QuadeDor.Tests
             {
                 if (!sql.StartsWith("SELECT TOP (@nAnzahl) Buchung.dBuchung", StringComparison.Ordinal))
                     return null;
-                var table = drariLin.Tests.FakeConnection.Row("dBuchung", gebucht, "cBuchungsart", "Auslieferung", "fMenge", -2m, "cLager", "Hauptlager",
+                return drariLin.Tests.FakeConnection.Row("dBuchung", gebucht, "cBuchungsart", "Auslieferung", "fMenge", -2m, "cLager", "Hauptlager",
                     "cChargenNr", "C1", "dMHD", new DateTime(2027, 1, 31), "fEKEinzel", 1.5m, "cLieferscheinNr", "LS-7", "cBestellNr", "AU-7", "cGutschriftNr", "",
                     "cLieferantenBestellung", "", "cBenutzer", "admin", "cKommentar", "");
-                return table;
             });
             prireTec.DB.Verbindung = () => fake;
             string[] zeilen = null;

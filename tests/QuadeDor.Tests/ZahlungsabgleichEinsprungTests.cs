@@ -478,9 +478,8 @@ namespace QuadeDor.Tests
 
                 if (sql.Contains("tZahlungsabgleichModul"))
                 {
-                    var module = drariLin.Tests.FakeConnection.Row("kZahlungsabgleichModul", 3, "cModulID", "9634B03C-46FD-470D-BF85-5F640BB26F52",
+                    return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichModul", 3, "cModulID", "9634B03C-46FD-470D-BF85-5F640BB26F52",
                         "cEinstellungen", DefaultObfuscator.Instance.Obfuscate("{\"Username\":\"api1.shop.example.com\",\"Signature\":\"AFcW\"}"));
-                    return module;
                 }
 
                 if (sql.StartsWith("SELECT COUNT(*)"))
