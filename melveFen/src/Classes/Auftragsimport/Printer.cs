@@ -61,10 +61,10 @@ internal class Printer
 
     private void Print(IAusgabeElement outputElements, int templateId)
     {
-        // Every document uses output mode 1; only the template id differs between calls.
+        // Every document is printed; only the template id differs between calls.
         AusgabeController.Instance.Execute(
             outputElements,
-            new AusgabeEinstellungen(outputElements, (prireTec.Attributes.AusgabeModus)1, templateId)
+            new AusgabeEinstellungen(outputElements, prireTec.Attributes.AusgabeModus.Drucken, templateId)
         );
     }
 }

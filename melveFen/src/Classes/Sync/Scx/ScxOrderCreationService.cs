@@ -320,7 +320,7 @@ namespace melveFen.Classes.Sync.Scx
             {
                 kunde.Save();
                 _logger.Debug("Neuen Kunden angelegt " + kunde.cKundenNr);
-                if (cyteVo.cyteVo.somethingToDo((WorkflowObjectId)5, (int)kVorgangsart.Auftrag))
+                if (cyteVo.cyteVo.somethingToDo(WorkflowObjectId.Kunde, (int)kVorgangsart.Auftrag))
                 {
                     cyteVo.cyteVo.NotifyReceiver(kunde, (int)kVorgangsart.Auftrag, (NotifyArguments)2);
                     // Reloads the customer after the new-customer workflow, since the workflow may
