@@ -18,7 +18,7 @@ namespace melveFen.Classes.Ausgabe.Elemente
 
         protected override int GetKey(jallaZaetikett oVorgang)
         {
-            return (int)oVorgang.kArtikel;
+            return oVorgang.kArtikel;
         }
 
         protected override IEnumerable<jallaZaetikett> GetVorgänge()

@@ -32,7 +32,7 @@ namespace melveFen.Classes.plattformen.calls.amazon
             // its kUser.
             _ = this.oUser.fillFromDB(context.UserKey.kUser);
             this.URL = AmazonCalls.AmazonCallSetzeFbaInboundCreateShipment;
-            this.ResponseMode = (int)JSON;
+            this.ResponseMode = JSON;
             this.setAuth(this.oUser);
             // The request header goes out as the upload body in JSON form; Execute skips the call
             // when this text is empty.

@@ -15,7 +15,7 @@ namespace melveFen.Classes.plattformen.calls.amazon
         {
             this.oUser = user;
             this.URL = AmazonCalls.AmazonCallSetzeFbaOutbound;
-            this.ResponseMode = (int)JSON;
+            this.ResponseMode = JSON;
             this.setAuth(this.oUser);
             this.GzipFileUpload = auftragJson;
             this.SetPostVar("SellerFulfillmentOrderId", lieferscheinnummer);
