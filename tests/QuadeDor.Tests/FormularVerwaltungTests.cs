@@ -432,7 +432,7 @@ namespace QuadeDor.Tests
                         var auswahl = (ComboBox)dialog.Controls.Find("cmbProjekt", true).Single();
                         projekte = auswahl.Items.Cast<KeyValuePair<string, VorlageListLabel>>().Select(item => item.Key).ToArray();
                         auswahl.SelectedIndex = Array.IndexOf(projekte, "Speichern");
-                        ((privaNix.cylatroDialogFooter)dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.Ok).PerformClick();
                         return;
                     }
 
@@ -497,7 +497,7 @@ namespace QuadeDor.Tests
                         gespeichert = true;
                         dialog.Controls.Find("tbDateiname", true).Single().Text = "Rechnung_{{ Id }}.xml";
                         dialog.ValidateChildren();
-                        ((privaNix.cylatroDialogFooter)dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single()).getButton(privaNix.cylatroFooterType.Save).PerformClick();
+                        dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.Save).PerformClick();
                         return;
                     }
 
@@ -705,7 +705,7 @@ namespace QuadeDor.Tests
                         gewaehlt = true;
                         dialog.Controls.Find("tbName", true).Single().Text = "AGB";
                         ((privaNix.SelectFileControl)dialog.Controls.Find("ctrlDatei", true).Single()).FileName = datei;
-                        ((privaNix.cylatroDialogFooter)dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.Ok).PerformClick();
                         return;
                     }
 

@@ -71,7 +71,7 @@ namespace QuadeDor.Tests
                     return;
                 dialog.Tag = "geprüft";
                 pruefen(dialog);
-                ((cylatroDialogFooter)dialog.Controls.OfType<cylatroDialogFooter>().Single()).getButton(cylatroFooterType.Cancel).PerformClick();
+                dialog.Controls.OfType<cylatroDialogFooter>().Single().getButton(cylatroFooterType.Cancel).PerformClick();
             };
         }
 

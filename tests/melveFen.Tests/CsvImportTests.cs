@@ -127,7 +127,7 @@ namespace melveFen.Tests
                 Bei("CSV-Import Einstellungen", dialog =>
                 {
                     vorschau = ((Array)Alle(dialog).OfType<DataGridView>().Single().DataSource).Length;
-                    ((privaNix.cylatroDialogFooter)Alle(dialog).OfType<privaNix.cylatroDialogFooter>().Single()).getButton(privaNix.cylatroFooterType.Submit).PerformClick();
+                    Alle(dialog).OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.Submit).PerformClick();
                 }, timer);
                 var notaus = new Timer { Interval = 30000 };
                 notaus.Tick += (sender, e) =>

@@ -241,7 +241,7 @@ namespace melveFen.Tests
                 angebote[0].BeforeRender(args);
                 Assert.That(args.BackgroundColor, Is.EqualTo(Color.Red));
 
-                var fehleransicht = (talteNor.Actions.ElementAction<IList<EbayZuAktualisierendesAngebotViewModel>>)control.ActionFehleransicht;
+                var fehleransicht = control.ActionFehleransicht;
                 foreach (var kItem in new[] { 1, 2 })
                 {
                     listView.SelectedItems.Clear();
