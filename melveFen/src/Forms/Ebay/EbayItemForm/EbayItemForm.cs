@@ -118,8 +118,8 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             if (this.rbStartAtOnce.Checked)
             {
               this.oEbayItem.ScheduleServerSide = "N";
-              this.oEbayItem.ScheduleDate = (string) null;
-              this.oEbayItem.ScheduleTime = (string) null;
+              this.oEbayItem.ScheduleDate = null;
+              this.oEbayItem.ScheduleTime = null;
             }
             else
               this.oEbayItem.ScheduleTime = this.GetScheduleTime();
@@ -264,7 +264,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             // Unbinding keeps the binding from writing the combo value back on save.
             if (new int[2]{ -1, 0 }.Contains<int>(this.cmbDiscountProfileHome.SelectedIndex))
             {
-              this.oEbayItem.DiscountProfileID = (string) null;
+              this.oEbayItem.DiscountProfileID = null;
               this.oDataBindingEbayItem.unbindControl((Control) this.cmbDiscountProfileHome);
             }
             foreach (EbayItemForm.ShippingModule shippingModule1 in this.oEncapsulator.lShippingModules)
@@ -315,7 +315,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             this.oEbayItem.IstInternationaleVersandkostenTabelleBenutzt = this.cbUseInternationalShippingCostTable.Checked;
             if (new int[2]{ -1, 0 }.Contains<int>(this.cmbDiscountProfileInternational.SelectedIndex))
             {
-              this.oEbayItem.DiscountProfileIDInt = (string) null;
+              this.oEbayItem.DiscountProfileIDInt = null;
               this.oDataBindingEbayItem.unbindControl((Control) this.cmbDiscountProfileInternational);
             }
             this.oEbayItem.cEbayUserProfileIdShipping = func(this.cmbRahmenbedingungVersand);
@@ -331,7 +331,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             // the save does not overwrite it.
             if (string.IsNullOrEmpty(this.tbPaymentInstructions.Text))
             {
-              this.oEbayDescriptionTemplate.PaymentInstructions = (string) null;
+              this.oEbayDescriptionTemplate.PaymentInstructions = null;
               this.oDataBindingDescriptionTemplate.unbindControl((Control) this.tbPaymentInstructions);
             }
             else
