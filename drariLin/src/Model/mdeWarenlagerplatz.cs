@@ -16,10 +16,10 @@ namespace drariLin.Model
             this._oWarenlagerplatz = oWarenlagerplatz;
         }
 
-        public string cName { get => (string)_oWarenlagerplatz.cName; }
-        public string cTyp { get => (string)_oWarenlagerplatz.get("cTyp", true); }
-        public string cGroesse { get => (string)_oWarenlagerplatz.get("cGroesse", true); }
-        public string cKommentar { get => (string)_oWarenlagerplatz.cKommentar; }
+        public string cName { get => _oWarenlagerplatz.cName; }
+        public string cTyp { get => _oWarenlagerplatz.get("cTyp", true); }
+        public string cGroesse { get => _oWarenlagerplatz.get("cGroesse", true); }
+        public string cKommentar { get => _oWarenlagerplatz.cKommentar; }
         public double fGewichtMax { get => _oWarenlagerplatz.fGewichtMax; }
         /// <summary>
         /// The inventory date is shown as a culture-dependent short date string.
