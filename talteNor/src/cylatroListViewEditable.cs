@@ -125,7 +125,7 @@ namespace talteNor
         /// Wird für Parameter #FK# und Co. benötigt</param>
         public override void saveInDB(string cInput, Dictionary<string, string> dPK)
         {
-            string cMappedInput = cInput.Replace("'", "''");
+            string cMappedInput = cInput;
 
             if (MappingValues.ContainsKey(cInput))
                 cMappedInput = MappingValues[cInput];
@@ -138,7 +138,8 @@ namespace talteNor
 
             foreach (string cSQL in SQL)
             {
-                string cSQLToex = cSQL.Replace("#INPUT#", cMappedInput);
+                // Die Eingabe geht als Parameter @INPUT an die Datenbank, ob #INPUT# in Hochkommas steht oder nicht.
+                string cSQLToex = cSQL.Replace("'#INPUT#'", "@INPUT").Replace("#INPUT#", "@INPUT");
 
                 System.Collections.IDictionaryEnumerator pkEnum = dPK.GetEnumerator();
 
@@ -147,7 +148,7 @@ namespace talteNor
                     cSQLToex = cSQLToex.Replace("#" + pkEnum.Key.ToString() + "#", pkEnum.Value.ToString().Replace("'", "''"));
                 }
 
-                DB.executeCommandSQL(cSQLToex);
+                DB.executeCommandSQL(cSQLToex, new pelriTix("@INPUT", cMappedInput));
             }
 
         }

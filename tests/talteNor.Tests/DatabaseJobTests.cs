@@ -178,5 +178,18 @@ namespace talteNor.Tests
                     Is.EqualTo(new object[] { 1, 5, "", 4, 120, 2 }));
             }
         }
+
+        [Test]
+        public void EditedPriceCell_SavesTheTypedPriceAsAParameter()
+        {
+            var oFake = Datenbank((sql, p) => null);
+            var oZelle = new cylatroListViewEditableCellTextBox("real", "++", 0, System.Drawing.Color.White);
+            oZelle.SQL.Add("UPDATE ebay_item2kombi SET fPreis = #INPUT# WHERE kItem = #ebay_item2Kombi.kItem#");
+
+            oZelle.saveInDB("12,5", new Dictionary<string, string> { { "ebay_item2Kombi.kItem", "3" } });
+
+            Assert.That(oFake.Statements.Single().Key, Is.EqualTo("UPDATE ebay_item2kombi SET fPreis = @INPUT WHERE kItem = 3"));
+            Assert.That(oFake.Statements.Single().Value["@INPUT"], Is.EqualTo("12.5"));
+        }
     }
 }
