@@ -392,6 +392,38 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void ArtikelDetails_AnActiveArticle_ShowsItsActiveBoxTicked_UntickingSavesItInactive()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            bool? bAktiv = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ArtikelDetailsForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= idle;
+                var aktiv = (CheckBox)dialog.Controls.Find("cb_Aktiv", true).Single();
+                bAktiv = aktiv.Checked;
+                aktiv.Checked = false;
+                ((cylatroDialogFooter)dialog.Controls.Find("pnlFooter", true).Single()).getButton(cylatroFooterType.Save).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetails("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, 0);
+
+                Assert.That(bAktiv, Is.True);
+                Assert.That(fake.Sent("UPDATE tArtikel").Single().Values, Has.Member("N"));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
         private static void VergissArtikelSpalten()
         {
             var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);

@@ -327,11 +327,9 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Allgemein
 
         internal bool IstAktiv
         {
-            // The box is an inverse flag: checked means the article is not active, so the value is
-            // negated both ways. Keep the getter and setter symmetrical or the flag flips on every
-            // save.
-            get { return !cb_Aktiv.Checked; }
-            set { cb_Aktiv.Checked = !value; }
+            // Checked means the article is active.
+            get { return cb_Aktiv.Checked; }
+            set { cb_Aktiv.Checked = value; }
         }
 
         internal bool GrundpreisAktiv

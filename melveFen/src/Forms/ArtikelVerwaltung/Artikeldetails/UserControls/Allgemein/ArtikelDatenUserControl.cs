@@ -47,10 +47,9 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Allgemein
 
         private bool aktiv
         {
-            // The checkbox holds the inverse of this value: checked means false, unchecked means
-            // true.
-            get => !checkBoxAktivieren.Checked;
-            set => checkBoxAktivieren.Checked = !value;
+            // Checked means the article is active (available in the shop).
+            get => checkBoxAktivieren.Checked;
+            set => checkBoxAktivieren.Checked = value;
         }
 
         private string hersteller
