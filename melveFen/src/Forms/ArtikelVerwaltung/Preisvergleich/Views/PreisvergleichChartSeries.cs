@@ -319,8 +319,9 @@ namespace melveFen.Forms.ArtikelVerwaltung.Preisvergleich.Views
             var processedHistories = new List<PriceHistory>();
             foreach (var group in groupedHistory)
             {
-                // For the average, the first entry of the group is reused as the carrier of the
-                // averaged values, so its date and marketplace are what the tooltip shows.
+                // For the average, a copy of the first entry of the group carries the averaged
+                // values, so its date and marketplace are what the tooltip shows, and the cached
+                // entry keeps its own shop and prices.
                 PriceHistory history = group.FirstOrDefault();
                 var historyList = group.ToList();
                 switch (checkedPreisauswahlButton)
@@ -329,10 +330,17 @@ namespace melveFen.Forms.ArtikelVerwaltung.Preisvergleich.Views
                         history = historyList.OrderBy(a => a.Gesamt).First();
                         break;
                     case PreisauswahlChart.Durchschnitt:
-                        history.Shop = "DURCHSCHNITT(d)";
-                        history.Preis = historyList.Average(a => a.Preis);
-                        history.Versand = historyList.Average(a => a.Versand);
-                        history.Gesamt = historyList.Average(a => a.Gesamt);
+                        history = new PriceHistory
+                        {
+                            Datum = history.Datum,
+                            Plattform = history.Plattform,
+                            Prime = history.Prime,
+                            cProductId = history.cProductId,
+                            Shop = "DURCHSCHNITT(d)",
+                            Preis = historyList.Average(a => a.Preis),
+                            Versand = historyList.Average(a => a.Versand),
+                            Gesamt = historyList.Average(a => a.Gesamt)
+                        };
                         break;
                     case PreisauswahlChart.Teuerste:
                         history = historyList.OrderBy(a => a.Gesamt).Last();
