@@ -331,6 +331,67 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void CashDiscountInPercent_OnANegativeNetTotal_LowersTheAmountOwed()
+        {
+            VergissSpalten();
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellung", 21, "kLieferant", 4, "cEigeneBestellnummer", "B-21", "nStatus", 5, "dLieferdatum", new DateTime(2026, 3, 1));
+                // A credit: 3 delivered at -2.00, a net total of -6.00.
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungPos", 31, "kLieferantenBestellung", 21, "kArtikel", 0, "cArtNr", "A-1", "cName", "Schraube",
+                        "fMenge", 3.0, "fMengeGeliefert", 3.0, "fEKNetto", -2.0, "fUST", 19.0);
+                if (sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cLiefNr", "K-77", "cWaehrungISO", "EUR", "nZahlungsziel", 14, "fSkonto", 10.0);
+                if (sql.StartsWith("SELECT TOP 1 * FROM tWaehrung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
+                return null;
+            });
+            DB.Verbindung = () => fake;
+            double? dSkonto = null;
+            bool bEingefuegt = false;
+            EventHandler idle = (sender, e) =>
+            {
+                var eingabe = Application.OpenForms.OfType<talteNor.cylatroInputbox>().FirstOrDefault(f => f.Visible);
+                if (eingabe != null)
+                {
+                    // The supplier's 10 % as offered.
+                    ((Button)eingabe.Controls.Find("btnOk", true).Single()).PerformClick();
+                    return;
+                }
+                var form = Application.OpenForms.OfType<Eingangsrechnung>().FirstOrDefault(f => f.Visible);
+                if (form == null || bEingefuegt)
+                    return;
+                bEingefuegt = true;
+                // Percent is chosen when the invoice opens; "Skonto" > "Netto" returns once the input is confirmed.
+                ((Control)form.Controls.Find("btnSkonto", true).Single()).ContextMenuStrip.Items["tsmiNetto"].PerformClick();
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvPositionen", true).Single();
+                dSkonto = liste.DataObjectList.Cast<cylatroEingangsrechnungpos>().SingleOrDefault(z => z.cName == "Skonto")?.fEKNetto;
+                form.Close();
+            };
+            var liste = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+            typeof(BestellungslisteController).GetField("_logger", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            typeof(BestellungslisteController).GetField("_bestellungslisteDataSource", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, new EinkaufsverwaltungDataSource().BestellungBestellungsliste);
+            Application.Idle += idle;
+            var ende = new Timer { Interval = 30000 };
+            ende.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f is Eingangsrechnung || f is talteNor.cylatroInputbox).ToList().ForEach(f => f.Close());
+            ende.Start();
+            try
+            {
+                liste.ActionCreateEingangsrechnungNurGeliefertOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 21 }) }));
+            }
+            finally
+            {
+                ende.Dispose();
+                Application.Idle -= idle;
+            }
+
+            // 10 % of -6.00 is -0.60: the discount position brings the credit to -5.40.
+            Assert.That(dSkonto, Is.EqualTo(0.6).Within(1e-9));
+        }
+
+        [Test]
         public void AnInvoiceOpenedFromPaymentMatching_IsReadOnly_AndClosesThroughItsCloseButton()
         {
             VergissSpalten();

@@ -176,11 +176,11 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                             skonto = (decimal)(bBrutto ? oEingangsrechnung.Positionen.gesamtBruttoForSkonto() : oEingangsrechnung.Positionen.gesamtNettoForSkonto()) * (decSkonto / 100);
                         }
 
-                        // When the total is negative, the discount sign is flipped so that it
-                        // follows the document's sign. For example, an entered amount of 5 on a
+                        // When the total is negative, an entered amount's sign is flipped so that
+                        // it follows the document's sign. For example, an entered amount of 5 on a
                         // total of -100 becomes -5. A percentage discount on a negative total
-                        // comes out positive after this step.
-                        if ((bBrutto ? oEingangsrechnung.Positionen.gesamtBruttoForSkonto() : oEingangsrechnung.Positionen.gesamtNettoForSkonto()) < 0)
+                        // already has the total's sign and stays as it is.
+                        if (rbSkontoBetrag.Checked && (bBrutto ? oEingangsrechnung.Positionen.gesamtBruttoForSkonto() : oEingangsrechnung.Positionen.gesamtNettoForSkonto()) < 0)
                         {
                             skonto = skonto * (-1);
                         }
