@@ -31,7 +31,8 @@ namespace melveFen.Tests
         {
             "kKunde", "cKundenNr", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "cISO", "cLand", "cMail", "kAuftrag", "cAuftragsNr",
             "kFirma", "cWaehrung", "nType", "kSprache", "kZahlungsart", "kVersandArt", "cExterneAuftragsnummer", "fFaktor", "kAuftragPosition", "kKonfigItem", "kKonfigVater",
-            "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "fRabatt", "kSteuerklasse", "nTyp", "cDrucktext", "cHinweis", "cAnmerkung", "nSteuereinstellung", "kSteuerschluessel"
+            "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "fRabatt", "kSteuerklasse", "nTyp", "cDrucktext", "cHinweis", "cAnmerkung", "nSteuereinstellung", "kSteuerschluessel",
+            "kKontoDaten", "cKontoNr", "cKartenNr", "cGueltigkeit", "cCVV"
         };
 
         private FakeConnection _fake;
@@ -88,6 +89,8 @@ namespace melveFen.Tests
                     return FakeConnection.Row("k", 21);
                 if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition"))
                     return FakeConnection.Row("k", 31);
+                if (sql.StartsWith("INSERT INTO tkontodaten"))
+                    return FakeConnection.Row("k", 41);
                 if (sql.StartsWith("SELECT COUNT(*) FROM teigenschaft") && _variationsartikel)
                     return FakeConnection.Row("n", 1);
                 if (sql.StartsWith("SELECT COUNT(*)"))
@@ -316,6 +319,20 @@ namespace melveFen.Tests
 
             // Every position is written with the key 31.
             Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftragPosition", "kKonfigVater")), Is.EqualTo(31));
+        }
+
+        [Test]
+        public void ExternImport_StoresTheCustomersCardDetails_WithoutTheCardVerificationCode()
+        {
+            string zahlungsinfo = "<tzahlungsinfo><cKontoNr>4711</cKontoNr><cKartenNr>4111111111111111</cKartenNr><cGueltigkeit>12/29</cGueltigkeit><cCVV>123</cCVV></tzahlungsinfo><tbestellpos>";
+            using (var importer = new Importer())
+            {
+                Assert.That(importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-7", "EUR").Replace("<tbestellpos>", zahlungsinfo) + "</tBestellungen>", FremdeOptionen()),
+                    Is.True, string.Join(Environment.NewLine, importer.Exceptions));
+            }
+
+            var kontodaten = _fake.Sent("INSERT INTO tkontodaten (").Single();
+            Assert.That(kontodaten.Values, Has.Member("4111111111111111").And.No.Member("123"));
         }
 
         [Test]

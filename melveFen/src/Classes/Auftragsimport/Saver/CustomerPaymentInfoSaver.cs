@@ -59,7 +59,8 @@ internal sealed class CustomerPaymentInfoSaver(AuftragsimportRepository reposito
     #region Functions
 
     /// <summary>
-    /// Maps the input to a record tied to the given customer key; all values are copied as given.
+    /// Maps the input to a record tied to the given customer key; the values are copied as given, except the card
+    /// verification code, which is never stored.
     /// </summary>
     internal cylatroKontodaten ConvertToCustomerPaymentInfo(PaymentInfo inputPaymentInfo, int customerId) =>
         new()
@@ -69,7 +70,6 @@ internal sealed class CustomerPaymentInfoSaver(AuftragsimportRepository reposito
             cKontoNr = inputPaymentInfo.AccountNumber,
             cKartenNr = inputPaymentInfo.CreditCardNumber,
             cGueltigkeit = inputPaymentInfo.CreditCardExpiration,
-            cCVV = inputPaymentInfo.CreditCardVerificationNumber,
             cKartenTyp = inputPaymentInfo.CreditCardType,
             cInhaber = inputPaymentInfo.AccountHolder,
             cIBAN = inputPaymentInfo.Iban,
