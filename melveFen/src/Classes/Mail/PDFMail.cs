@@ -373,9 +373,8 @@ namespace melveFen.Classes.Mail
                     cStandardSubject = string.Format("Lieferschein {0} von {1}", oLieferschein.cLieferscheinNr, oLieferschein.Firma.cName);
                     kFirma = oLieferschein.Auftrag.kFirma;
                     kSprache = oLieferschein.Auftrag.kSprache;
-                    // No eType is set for delivery notes, so they keep the default Angebot type
-                    // and load the stored attachments for offers.
                     kKundenGruppe = oLieferschein.Auftrag.Kunde.kKundenGruppe; 
+                    eType = cylatroMailtexte.cylatroMailtexteTypes.Lieferschein;
                     break;
             }
         }
