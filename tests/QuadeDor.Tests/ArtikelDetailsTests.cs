@@ -235,6 +235,62 @@ namespace QuadeDor.Tests
         }
     
         [Test]
+        public void ArtikelDetails_CheckingACategoryForAnArticleWithoutOne_LinksTheArticleToIt()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "A-1", "cName", "Tasse", "cAktiv", "Y", "cLagerArtikel", "N");
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql == "SELECT * FROM tKategorie")
+                    return drariLin.Tests.FakeConnection.Row("kKategorie", 6, "cName", "Deko", "kOberKategorie", 0, "nSort", 0);
+                if (sql.StartsWith("INSERT INTO tKategorieArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 12);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKategorieArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 0, "kArtikel", 0, "kKategorie", 0);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "", "cBarcode", "");
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = (sender, e) =>
+            {
+                var baum = Application.OpenForms.OfType<ArtikelKategorieArtikelForm>().FirstOrDefault(f => f.Visible);
+                if (baum != null)
+                {
+                    var tree = (TreeView)baum.Controls.Find("treeViewKategorien", true).Single();
+                    TreeNode deko = tree.Nodes.Cast<TreeNode>().Single();
+                    deko.Checked = true;
+                    typeof(TreeView).GetMethod("OnAfterCheck", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(tree, new object[] { new TreeViewEventArgs(deko, TreeViewAction.ByMouse) });
+                    ((cylatroDialogFooter)baum.Controls.Find("dialogFooter", true).Single()).getButton(cylatroFooterType.OK).PerformClick();
+                    return;
+                }
+                var dialog = Application.OpenForms.OfType<ArtikelDetailsForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "";
+                dialog.ActionKategorieArtikelAdd.Fire();
+                ((cylatroDialogFooter)dialog.Controls.Find("pnlFooter", true).Single()).getButton(cylatroFooterType.Save).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetails("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, 0);
+
+                Assert.That(fake.Inserted("tKategorieArtikel", "kArtikel"), Is.EqualTo(7));
+                Assert.That(fake.Inserted("tKategorieArtikel", "kKategorie"), Is.EqualTo(6));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+    
+        [Test]
         public void ArtikelDetails_NextEanForAnArticleWithoutOne_TakesTheNextFreeEanOfThePool()
         {
             var fake = Datenbank();

@@ -180,7 +180,7 @@ namespace melveFen.ControllerClasses.DbObjectController
 
                 oForm.ActionKategorieArtikelAdd.Run += delegate
                                                    {
-                                                       new ArtikelKategorieArtikelController {KategorieArtikel = oForm.KategorieArtikel}.Run();
+                                                       new ArtikelKategorieArtikelController {Artikel = oArtikel, KategorieArtikel = oForm.KategorieArtikel}.Run();
                                                    };
 
                 oForm.ActionNextEAN.Run += delegate

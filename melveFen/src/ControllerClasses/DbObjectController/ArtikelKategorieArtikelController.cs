@@ -37,13 +37,21 @@ namespace melveFen.ControllerClasses.DbObjectController
             }
             else
             {
-                // A new link copies the article from the first entry, so the list must hold at
-                // least one link before a category is added; on an empty list this index throws.
+                // A new link takes the dialog's article, so the first category of an article
+                // without links can be added as well.
                 var oKategorieArtikel = new cylatroKategorieartikel();
                 oKategorieArtikel.Kategorie = cylatroActionRunEventArgs.SelectedItem;
-                oKategorieArtikel.Artikel = _oKategorieArtikel.DataSource[0].Artikel;
+                oKategorieArtikel.Artikel = _oKategorieArtikel.Artikel;
                 _oKategorieArtikel.DataSource.Add(oKategorieArtikel);
             }
+        }
+
+        /// <summary>
+        /// Sets the article whose categories are chosen.
+        /// </summary>
+        public jallaZa Artikel
+        {
+            set { _oKategorieArtikel.Artikel = value; }
         }
 
         /// <summary>
