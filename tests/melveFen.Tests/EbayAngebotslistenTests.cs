@@ -120,6 +120,7 @@ namespace melveFen.Tests
                 Assert.That(laender.DataObjectList.Count, Is.EqualTo(1));
 
                 Assert.That(dialog.getSqlForLinkingTables(new List<int> { 5, 6 }), Is.EqualTo("DELETE FROM xEbay_ShippingServiceOptions WHERE fkEbayItem IN (5,6);"
+                    + "DELETE FROM xEbay_InternationalShippingServiceOption WHERE fkEbayItem IN (5,6);"
                     + "exec dbo.setCalculatedShippingCostInEbayItemsFromShippingServiceOptionsTableCOALESCE ;"));
                 Assert.That(dialogDaten.Statements.Select(st => st.Key), Has.None.Contains("SELECT TOP"));
             }
@@ -148,6 +149,30 @@ namespace melveFen.Tests
 
                 Assert.That(sql, Does.Contain("INSERT INTO xEbay_ShippingServiceOptions(pk,fkEbayItem,ShippingServiceID,ShippingServiceAdditionalCost,ShippingServiceCost,ShippingServicePriority) VALUES(41, 5, ")
                     .And.Contain("VALUES(42, 6, "));
+            }
+        }
+
+        [Test]
+        public void TheMassChangesShippingDialog_WritesAChosenInternationalService_InPlaceOfTheListingsOldOnes()
+        {
+            var dialogDaten = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_de_versandarten WHERE InternationalService = 1"))
+                    return FakeConnection.Row("ShippingServiceID", 9, "Description", "DHL Paket International", "InternationalService", 1);
+                if (sql.StartsWith("SELECT TOP 2 pk + 1"))
+                    return FakeConnection.Row("pk", 41);
+                return null;
+            });
+            DB.Verbindung = () => dialogDaten;
+            using (var dialog = new melveFen.Forms.Ebay.Plattform.MassenAenderung.VersanddatenZahlungsmethoden(new List<int> { 5, 6 }))
+            {
+                dialog.Show();
+                ((System.Windows.Forms.RadioButton)dialog.Controls.Find("rWithInternationalOwnShippingOptions", true).Single()).Checked = true;
+                ((System.Windows.Forms.ComboBox)dialog.Controls.Find("oServiceComboBoxForInternationalZoneShipping", true).Single()).SelectedIndex = 1;
+
+                string sql = dialog.getSqlForLinkingTables(new List<int> { 5, 6 });
+
+                Assert.That(sql, Does.Contain("DELETE FROM xEbay_InternationalShippingServiceOption WHERE fkEbayItem IN (5,6);INSERT INTO xEbay_InternationalShippingServiceOption("));
             }
         }
 

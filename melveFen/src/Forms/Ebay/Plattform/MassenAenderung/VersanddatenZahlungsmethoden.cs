@@ -277,9 +277,9 @@ namespace melveFen.Forms.Ebay.Plattform.MassenAenderung
         #region WithOwnShippingOptions
         public string getSqlForLinkingTables(List<int> lPksEbayItem)
         {
-            // Every existing option row for the selected items is removed first. The rows that
-            // remain are exactly the ones generated below.
-            StringBuilder oSqlBuilder = new StringBuilder(string.Format("DELETE FROM xEbay_ShippingServiceOptions WHERE fkEbayItem IN ({0});", string.Join(",", lPksEbayItem)));
+            // Every existing domestic and international option row for the selected items is
+            // removed first. The rows that remain are exactly the ones generated below.
+            StringBuilder oSqlBuilder = new StringBuilder(string.Format("DELETE FROM xEbay_ShippingServiceOptions WHERE fkEbayItem IN ({0});DELETE FROM xEbay_InternationalShippingServiceOption WHERE fkEbayItem IN ({0});", string.Join(",", lPksEbayItem)));
             // Reserves one key per generated row. For example, 4 selected items with 2 active
             // domestic rows need 8 keys, and the counter then increments once per INSERT.
             int iShippingServiceOptionLoop = getNextPrimaryKeyForTable("xEbay_ShippingServiceOptions", lPksEbayItem.Count * OAllOptions.Count((SingleOption oAllOption) => { return oAllOption.controlsEmpty(this); }));
