@@ -140,6 +140,30 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void VersanddatenImportVorlagenVerwaltung_DeletingATemplate_HandsTheDeleteTheListsBinder()
+        {
+            answer = (sql, parameters) => sql.StartsWith("SELECT * FROM tSendungsdatenImportVorlage") || sql.StartsWith("SELECT TOP 0 * FROM tSendungsdatenImportVorlage")
+                ? Table(new[] { "kSendungsdatenImportVorlage", "cName", "cTrennzeichen", "nKopfzeilen", "nSpalteId" }, new object[] { 1, "DHL", ";", 1, 1 }, new object[] { 2, "DPD", ",", 0, 2 })
+                : null;
+            object binder = null;
+            object binderDerListe = null;
+            WhenShown("Sendungsdatenimport-Vorlagen verwalten", form =>
+            {
+                var loeschen = (talteNor.Actions.cylatroAction<cylatroSendungsdatenimportvorlage>)form.GetType().GetField("ActionDelete").GetValue(form);
+                loeschen.Run += (sender, e) => binder = e.SelectedItemsCollection?.Binder;
+                binderDerListe = form.GetType().GetField("DataBinder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                var liste = (cylatroListViewEx)form.Controls.Find("Vorlagen", true)[0];
+                liste.SelectedIndices.Clear();
+                liste.SelectedIndices.Add(0);
+                ((Button)form.Controls.Find("ButtonLöschen", true)[0]).PerformClick();
+            });
+
+            new CQuadeDor().CYLATRO_VersanddatenImportVorlagenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(binder, Is.Not.Null.And.SameAs(binderDerListe));
+        }
+
+        [Test]
         public void VersanddatenExportVorlagenVerwaltung_SavesANewTemplateWithItsTexts_AndANewUserVariable()
         {
             answer = (sql, parameters) =>

@@ -171,7 +171,7 @@ namespace talteNor.Actions
             if (Run != null)
             {
                 // A null selection is reported as an empty array, never as null.
-                Run(this, new cylatroActionRunEventArgs<T>(SelectedItems == null ? new T[] { } : SelectedItems.ToArray()));
+                Run(this, new cylatroActionRunEventArgs<T>(SelectedItems ?? new T[] { }));
             }
         }
 
