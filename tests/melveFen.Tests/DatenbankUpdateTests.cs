@@ -1661,6 +1661,26 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void HinweisVouchers_1_6_30_0_KeepsTheOrderStockRowsOfItsCache_EmptyingTheCacheOnlyAfterwards()
+        {
+            var fake = new FakeConnection((sql, parameters) => sql == "SELECT upd.CheckVouchersAreUsed()" ? FakeConnection.Row("n", 1) : null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                new melveFen.Classes.Update.Tasks.NachdemUpdate.HinweisVouchers_1_6_30_0().Run(Substitute.For<melveFen.Classes.Update.Interface.IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            var befehle = fake.Statements.Select(s => s.Key).ToList();
+            Assert.That(befehle.FindIndex(b => b.StartsWith("DELETE FROM dba.tAuftragLager", StringComparison.Ordinal)),
+                Is.GreaterThanOrEqualTo(0).And.LessThan(befehle.IndexOf("TRUNCATE TABLE cache.gtAuftragLager")));
+        }
+
+        [Test]
         public void DatabaseCompatibilityLevelCheck_BeforeEveryUpdate_RaisesTheLevelOfTheLoggedInDatabase()
         {
             Server("0");

@@ -56,18 +56,17 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 							transaction3.ExecuteNonQuery(sql3, null, cancellationToken, 7200, DbLoggingOptions.None);
 							meldungsFramework.SetMessageWithStandardHtmlTemplate(UpdateResources.Hinweis_Vouchers_Titel, UpdateResources.Hinweis_Vouchers_Headline, UpdateResources.Hinweis_Vouchers_Text, "");
 						}
-						IDatabaseConnection transaction4 = databaseConnection2;
-						// The cache is emptied first, so the following delete compares against an
-						// empty table unless something refills it in between.
-						string sql4 = "TRUNCATE TABLE cache.gtAuftragLager";
-						cancellationToken = default(CancellationToken);
-						transaction4.ExecuteNonQuery(sql4, null, cancellationToken, 7200, DbLoggingOptions.None);
 						IDatabaseConnection transaction5 = databaseConnection2;
 						// Both sides use DATABASE_DEFAULT collation so order and item numbers
 						// compare even when the two tables differ in collation.
 						string sql5 = "DELETE FROM dba.tAuftragLager\r\nWHERE NOT EXISTS (\r\n\tSELECT 1\r\n\tFROM cache.gtAuftragLager\r\n\tWHERE cache.gtAuftragLager.cAuftragNr COLLATE DATABASE_DEFAULT = dba.tAuftragLager.cAuftragNr COLLATE DATABASE_DEFAULT\r\n\t\tAND cache.gtAuftragLager.cArtNr COLLATE DATABASE_DEFAULT = dba.tAuftragLager.cArtNr  COLLATE DATABASE_DEFAULT\r\n);";
 						cancellationToken = default(CancellationToken);
 						transaction5.ExecuteNonQuery(sql5, null, cancellationToken, 7200, DbLoggingOptions.None);
+						IDatabaseConnection transaction4 = databaseConnection2;
+						// The cache is emptied only after the delete above has compared against it.
+						string sql4 = "TRUNCATE TABLE cache.gtAuftragLager";
+						cancellationToken = default(CancellationToken);
+						transaction4.ExecuteNonQuery(sql4, null, cancellationToken, 7200, DbLoggingOptions.None);
 					}
 				}
 			}
