@@ -199,8 +199,13 @@ internal class TicketsystemVarbinaryFieldsPostVersionedTask : IInlineUpdateTask
     private static void ExecuteSchemaScript(SqlConnection connection)
     {
         // Rebuilds the signature table with the key, kMandant, kBenutzer and a varbinary(800)
-        // cSignaturHtml. Any other columns and their contents are gone after the DROP.
+        // cSignaturHtml. Its rows are kept aside first and written back, cSignaturHtml taking the
+        // binary text converted above; any other columns are gone after the DROP.
         connection.ExecuteNonQuery(@"
+                                SELECT [kAusgangskanalEmailBenutzerSignatur], [kMandant], [kBenutzer], [cSignaturHtmlBinary]
+                                INTO #tAusgangskanalEmailBenutzerSignatur
+                                FROM [Ticketsystem].[tAusgangskanalEmailBenutzerSignatur]
+
                                 DROP TABLE [Ticketsystem].[tAusgangskanalEmailBenutzerSignatur]
                              
                                 CREATE TABLE [Ticketsystem].[tAusgangskanalEmailBenutzerSignatur](
@@ -212,7 +217,13 @@ internal class TicketsystemVarbinaryFieldsPostVersionedTask : IInlineUpdateTask
                             (
 	                            [kAusgangskanalEmailBenutzerSignatur] ASC
                             )WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]
-                            ) ON [PRIMARY]");
+                            ) ON [PRIMARY]
+
+                                INSERT INTO [Ticketsystem].[tAusgangskanalEmailBenutzerSignatur] ([kAusgangskanalEmailBenutzerSignatur], [kMandant], [kBenutzer], [cSignaturHtml])
+                                SELECT [kAusgangskanalEmailBenutzerSignatur], [kMandant], [kBenutzer], [cSignaturHtmlBinary]
+                                FROM #tAusgangskanalEmailBenutzerSignatur
+
+                                DROP TABLE #tAusgangskanalEmailBenutzerSignatur");
     }
 
 #pragma warning disable CYLATROPreReleaseApiUsage
