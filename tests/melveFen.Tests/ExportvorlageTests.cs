@@ -40,6 +40,26 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ExportWriter_OfTheTemplateTextsAlone_LetsItsFileExistsSubscriberChooseForAnExistingFile()
+        {
+            string cDatei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(cDatei, new[] { "alt" });
+            try
+            {
+                var writer = new ExportWriter(cDatei, "neu", null);
+                writer.FileExists += (sender, e) => e.Action = melveFen.Classes.Versand.VersanddatenExport.Worker.FileExistsEventArgs.Actions.Append;
+
+                writer.Write(new prireTec.Templates.Renderer.IRenderData[] { null });
+
+                Assert.That(File.ReadAllLines(cDatei), Is.EqualTo(new[] { "alt", "neu" }));
+            }
+            finally
+            {
+                File.Delete(cDatei);
+            }
+        }
+
+        [Test]
         public void Konvertieren_SavesANewTemplate_WhoseWriterWritesTheOldFieldsOfTheDeliveryNote()
         {
             var verbindung = DB.Verbindung;

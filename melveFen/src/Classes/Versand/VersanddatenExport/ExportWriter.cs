@@ -16,11 +16,17 @@ namespace melveFen.Classes.Versand.VersanddatenExport
 
 
         /// <summary>
-        /// The choice comes from the export template's setting, not from a handler; subscribers of
-        /// FileExists are not called, since the base method is not invoked.
+        /// With an export template the choice comes from its setting, and subscribers of FileExists
+        /// are not called; a writer built from the template texts alone has none and asks them.
         /// </summary>
         protected override void OnFileExists(FileExistsEventArgs args)
         {
+            if (_oExportvorlage == null)
+            {
+                base.OnFileExists(args);
+                return;
+            }
+
             switch (_oExportvorlage.nExistingFileAction)
             {
                 case cylatroExportvorlage.ExistingFileActions.Overwrite:

@@ -40,6 +40,7 @@ namespace melveFen.Classes.Versand.VersanddatenExport.Worker
 		{
 			var writer = new ExportWriter( cFilenameTemplate, cBodyTemplate, cHeaderTemplate );
 			writer.ProgressChanged += Writer_ProgressChanged;
+			writer.FileExists += ( sender, e ) => OnFileExists( e );
 			// ToList builds every render-data item before writing starts, so the list is not
 			// re-enumerated while the writer runs.
 			writer.Write( lVariables.Select( c => new VersanddatenExportRenderData( c.Lieferschein, c.Pakete ) ).ToList() );
