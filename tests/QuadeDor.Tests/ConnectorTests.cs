@@ -1047,6 +1047,24 @@ namespace QuadeDor.Tests
             });
         }
 
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_EinePositionDieIhrenVariationswertSchonTraegt_MindertSeinenBestandNichtNochmal()
+        {
+            // T-1 comes in the colour Rot (value 30 of its variation 3, 10 in stock); the order's position carries Rot already, as it
+            // does when the order is saved again.
+            AuftragAbgleichen("{\"type\":\"product\",\"name\":\"Tasse\",\"sku\":\"T-1\",\"quantity\":2,\"price\":10,\"vat\":19,\"variations\":[{\"value\":\"Rot\"}]}", sql =>
+                sql.StartsWith("SELECT * FROM dbo.tEigenschaft WHERE kArtikel", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("kEigenschaft", 3, "kArtikel", 7, "cName", "Farbe", "nSort", 0)
+                : sql.StartsWith("SELECT * FROM dbo.teigenschaftwert WHERE kEigenschaft", StringComparison.Ordinal) || sql == "SELECT TOP 0 * FROM teigenschaftwert"
+                    ? drariLin.Tests.FakeConnection.Row("kEigenschaftWert", 30, "kEigenschaft", 3, "cName", "Rot", "fLagerbestand", 10.0, "nSort", 0)
+                : sql.StartsWith("SELECT COUNT(*) FROM teigenschaftwert WHERE", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT * FROM Verkauf.tAuftragPositionEigenschaft WHERE kAuftragPosition", StringComparison.Ordinal)
+                    ? drariLin.Tests.FakeConnection.Row("kAuftragPositionEigenschaft", 1, "kAuftragPosition", 100, "kEigenschaft", 3, "kEigenschaftWert", 30)
+                : null, (fake, connector, sProtokoll) =>
+            {
+                Assert.That(fake.Sent("UPDATE teigenschaftwert"), Is.Empty, sProtokoll);
+            });
+        }
+
         /// <summary>
         /// Runs the connector sync from the host's entry point with the shop's order 1001 of Eva Lind holding these items: these are
         /// the shop's first orders, T-1 is the Wawi's article 7 in the standard warehouse; the Wawi holds the positions the saver writes.

@@ -187,11 +187,11 @@ public partial class CustomerOrderSaver : EntitySaver
                         .cName;
                 auftragspositioneigenchaft.fAufpreisNetto = (double)variation.Surcharge;
                 auftragspositioneigenchaft.Save();
+                // Stock is reduced only when the value is newly attached, so saving the same
+                // position again does not reduce it a second time.
+                variationsWert.fLagerbestand -= (double)auftragsposition.fAnzahl;
+                variationsWert.Save();
             }
-            // Stock is reduced for every matching variation on each call, even when the position
-            // already carries that value, so saving the same position twice reduces stock twice.
-            variationsWert.fLagerbestand -= (double)auftragsposition.fAnzahl;
-            variationsWert.Save();
         }
     }
     
