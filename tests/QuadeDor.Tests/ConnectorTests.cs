@@ -1065,11 +1065,21 @@ namespace QuadeDor.Tests
             });
         }
 
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_EinAuftragMitKartendaten_SpeichertDieKartennummerOhnePruefnummer()
+        {
+            AuftragAbgleichen("{\"type\":\"product\",\"name\":\"Tasse\",\"sku\":\"T-1\",\"quantity\":1,\"price\":10,\"vat\":19}", sql => null, (fake, connector, sProtokoll) =>
+            {
+                var zahlungsinfo = fake.Sent("UPDATE tinetzahlungsinfo SET").Single();
+                Assert.That(zahlungsinfo.Values, Has.Member("4111111111111111").And.No.Member("123"), sProtokoll);
+            }, "\"paymentInfo\":{\"creditCardNumber\":\"4111111111111111\",\"creditCardExpiration\":\"12/29\",\"creditCardVerificationNumber\":\"123\"},");
+        }
+
         /// <summary>
         /// Runs the connector sync from the host's entry point with the shop's order 1001 of Eva Lind holding these items: these are
         /// the shop's first orders, T-1 is the Wawi's article 7 in the standard warehouse; the Wawi holds the positions the saver writes.
         /// </summary>
-        private static void AuftragAbgleichen(string positionen, Func<string, DataTable> weitereAntwort, Action<drariLin.Tests.FakeConnection, AmazonDienst, string> pruefe)
+        private static void AuftragAbgleichen(string positionen, Func<string, DataTable> weitereAntwort, Action<drariLin.Tests.FakeConnection, AmazonDienst, string> pruefe, string zahlungsinfo = "")
         {
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
             var antworten = new Queue<string>(new[]
@@ -1082,7 +1092,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[{\"id\":{\"endpoint\":\"o-1\"},\"orderNumber\":\"1001\",\"customerId\":{\"endpoint\":\"c-1\"},\"currencyIso\":\"EUR\","
                     + "\"paymentModuleCode\":\"PayPal\",\"paymentStatus\":\"pending\",\"shippingMethodName\":\"DHL\",\"note\":\"intern\",\"customerNote\":\"Bitte klingeln\","
-                    + "\"billingAddress\":{\"id\":{\"endpoint\":\"a-1\"},\"firstName\":\"Eva\",\"lastName\":\"Lind\",\"street\":\"Hafen 1\",\"zipCode\":\"12345\","
+                    + zahlungsinfo + "\"billingAddress\":{\"id\":{\"endpoint\":\"a-1\"},\"firstName\":\"Eva\",\"lastName\":\"Lind\",\"street\":\"Hafen 1\",\"zipCode\":\"12345\","
                     + "\"city\":\"Nordstadt\",\"countryIso\":\"DE\",\"eMail\":\"eva@example.org\"},"
                     + "\"items\":[" + positionen + "]}],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
@@ -1097,6 +1107,7 @@ namespace QuadeDor.Tests
                 { "Verkauf.tAuftragPosition", new[] { "kAuftragPosition", "kAuftrag", "kArtikel", "cName", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "nType", "nSort" } },
                 { "Verkauf.tAuftragAdresse", new[] { "kAuftrag", "nTyp", "kKunde", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "cISO" } },
                 { "tKunde", new[] { "kKunde", "cKundenNr", "cName", "kInetKunde", "kKundenGruppe" } },
+                { "tinetzahlungsinfo", new[] { "kInetZahlungsInfo", "kInetBestellung", "kBestellung", "kShop", "cKontoNr", "cKartenNr", "cGueltigkeit", "cCVV" } },
             };
             int kNeu = 100;
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))

@@ -72,7 +72,6 @@ namespace melveFen.Classes.Auftragsimport.Saver
             paymentInfo.cKontoNr = inputOrderPaymentInfo.AccountNumber;
             paymentInfo.cKartenNr = inputOrderPaymentInfo.CreditCardNumber;
             paymentInfo.cGueltigkeit = inputOrderPaymentInfo.CreditCardExpiration;
-            paymentInfo.cCVV = inputOrderPaymentInfo.CreditCardVerificationNumber;
             paymentInfo.cKartenTyp = inputOrderPaymentInfo.CreditCardType;
             paymentInfo.cInhaber = inputOrderPaymentInfo.AccountHolder;
             paymentInfo.cIBAN = inputOrderPaymentInfo.Iban;

@@ -239,7 +239,6 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
           cKontoNr = paymentInfo.AccountNumber,
           cKartenNr = paymentInfo.CreditCardNumber,
           cGueltigkeit = paymentInfo.CreditCardExpiration,
-          cCVV = paymentInfo.CreditCardVerificationNumber,
           cKartenTyp = paymentInfo.CreditCardType,
           cInhaber = paymentInfo.AccountHolder,
           cIBAN = paymentInfo.Iban,
