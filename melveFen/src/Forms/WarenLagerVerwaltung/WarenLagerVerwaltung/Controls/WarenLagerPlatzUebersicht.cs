@@ -343,7 +343,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.Controls
                        AND (Warenbewegung.kBuchungsgrundID NOT IN
                                     (SELECT kWareneingang
                                       FROM Wareneingang_Charge))
-                       AND ((Ware.dMHD != '19000101 00:00:00') AND (Ware.dMHD IS NOT NULL)) OR (Ware.cChargenNr > '0') AND (Ware.cChargenNr IS NOT NULL OR Ware.cChargenNr <> '')";
+                       AND (((Ware.dMHD != '19000101 00:00:00') AND (Ware.dMHD IS NOT NULL)) OR ((Ware.cChargenNr > '0') AND (Ware.cChargenNr IS NOT NULL OR Ware.cChargenNr <> '')))";
 
             // The old place filter is removed first, so only the current selection restricts the
             // list and filters do not pile up across selections.
