@@ -107,10 +107,10 @@ namespace melveFen.Tests
                     table.Rows.Add(8, "Stein KG");
                     return table;
                 }
-                if (sql == "SELECT Warenlager = kWarenlager, Name = cName FROM tWarenlager")
+                if (sql == "SELECT Warenlager = kWarenlager, Name = cName, Kuerzel = cKuerzel, Beschreibung = cBeschreibung FROM tWarenlager")
                 {
-                    var table = FakeConnection.Row("Warenlager", 1, "Name", "Halle 1");
-                    table.Rows.Add(2, "Halle 2");
+                    var table = FakeConnection.Row("Warenlager", 1, "Name", "Halle 1", "Kuerzel", "H1", "Beschreibung", "Wareneingang");
+                    table.Rows.Add(2, "Halle 2", "H2", "Versand");
                     return table;
                 }
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
@@ -877,9 +877,31 @@ namespace melveFen.Tests
             }
 
             Assert.That(meldungen, Is.EqualTo(new[] { melveFen.Properties.Resources.BestellungsListeController_ActionBestellungLagerAendern_Lagerwechsel_von_freigegebenen_Bestellungen_nicht_moeglich_ }));
-            Assert.That(fake.Sent("SELECT Warenlager = kWarenlager, Name = cName FROM tWarenlager"), Has.Count.EqualTo(1));
+            Assert.That(fake.Sent("SELECT Warenlager = kWarenlager, Name = cName, Kuerzel = cKuerzel, Beschreibung = cBeschreibung FROM tWarenlager"), Has.Count.EqualTo(1));
             Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }), "the partly delivered order keeps its warehouse");
             Assert.That(fake.Updated("tLieferantenBestellung", "kLager"), Is.EqualTo(2));
+        }
+
+        [Test]
+        public void Lagerauswahl_ListsEachWarehouseWithItsShortNameAndDescription()
+        {
+            string anmeldung = prireTec.DB.conString;
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            prireTec.DB.conString = "Server=fake;Database=eazybusiness";
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = connectionString => fake;
+            try
+            {
+                var dataSource = (melveFen.Forms.Einkauf.Lagerauswahl.LagerauswahlDataSource)typeof(melveFen.Forms.Einkauf.Lagerauswahl.LagerauswahlController)
+                    .GetMethod("CreateDatasource", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new melveFen.Forms.Einkauf.Lagerauswahl.LagerauswahlController(), null);
+
+                Assert.That(dataSource.LagerCollection.Select(l => new object[] { l.Warenlager, l.Name, l.Kuerzel, l.Beschreibung }),
+                    Is.EqualTo(new[] { new object[] { 1, "Halle 1", "H1", "Wareneingang" }, new object[] { 2, "Halle 2", "H2", "Versand" } }));
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                prireTec.DB.conString = anmeldung;
+            }
         }
 
         [Test]

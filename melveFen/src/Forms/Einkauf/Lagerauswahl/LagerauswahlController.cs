@@ -38,7 +38,7 @@ namespace melveFen.Forms.Einkauf.Lagerauswahl
 			{
 				dataSource = new LagerauswahlDataSource(
 					cons.Query<LagerauswahlLager>(
-						"SELECT Warenlager = kWarenlager, Name = cName FROM tWarenlager"));
+						"SELECT Warenlager = kWarenlager, Name = cName, Kuerzel = cKuerzel, Beschreibung = cBeschreibung FROM tWarenlager"));
 			}
 
 			return dataSource;
