@@ -69,14 +69,12 @@ namespace melveFen.Forms.Einkauf.Lieferantenauswahl
 						// COUNT(*)" equals the number of ids (2 for {5, 7}). This keeps only
 						// suppliers that carry all articles. The ids must be distinct for the
 						// count to line up.
-						string sql = @" SELECT DISTINCT dbo.tFirma.kFirma, dbo.tFirma.cFirma, dbo.tFirma.cKurzBezeichnung, dbo.tAdresse.cMail
-										FROM            dbo.tFirma INNER JOIN
-										dbo.tAdresse ON dbo.tFirma.kFirma = dbo.tAdresse.kFirma"+
+						string sql = @" SELECT DISTINCT dbo.tLieferant.kLieferant, dbo.tLieferant.cFirma, dbo.tLieferant.cFirmenZusatz, dbo.tLieferant.cKontakt, dbo.tLieferant.cTelDurchwahl, dbo.tLieferant.cOrt, dbo.tLieferant.cTelZentralle, dbo.tLieferant.cPLZ, dbo.tLieferant.cLand, dbo.tLieferant.fVersandfreiAb, dbo.tLieferant.cLiefNr, dbo.tLieferant.cLieferantID
+										FROM            dbo.tLieferant"+
 						(!articleIdsCollectionIsNullOrWhiteSpace ? @"	INNER JOIN
-										dbo.tLieferantenBestellnummer ON dbo.tAdresse.kFirma = dbo.tLieferantenBestellnummer.kLieferant AND (dbo.tLieferantenBestellnummer.kArtikel IN (" + articleIdsDelimited + ")) " : string.Empty) +
-										@"	WHERE		(dbo.tFirma.nExtern = 0) 
-										AND			(dbo.tAdresse.kFirma IS NOT NULL) " + 
-										(!articleIdsCollectionIsNullOrWhiteSpace ? string.Format("GROUP BY dbo.tFirma.kFirma, dbo.tFirma.cFirma, dbo.tFirma.cKurzBezeichnung, dbo.tAdresse.cMail HAVING (COUNT(*) = " + @" {0})", _itemIdCollection.Count()) : string.Empty);
+										dbo.tLiefArtikel ON dbo.tLieferant.kLieferant = dbo.tLiefArtikel.tLieferant_kLieferant AND (dbo.tLiefArtikel.tArtikel_kArtikel IN (" + articleIdsDelimited + ")) " : string.Empty) +
+										@"	WHERE		(dbo.tLieferant.cAktiv = 'Y') " + 
+										(!articleIdsCollectionIsNullOrWhiteSpace ? string.Format("GROUP BY dbo.tLieferant.kLieferant, dbo.tLieferant.cFirma, dbo.tLieferant.cFirmenZusatz, dbo.tLieferant.cKontakt, dbo.tLieferant.cTelDurchwahl, dbo.tLieferant.cOrt, dbo.tLieferant.cTelZentralle, dbo.tLieferant.cPLZ, dbo.tLieferant.cLand, dbo.tLieferant.fVersandfreiAb, dbo.tLieferant.cLiefNr, dbo.tLieferant.cLieferantID HAVING (COUNT(*) = " + @" {0})", _itemIdCollection.Count()) : string.Empty);
 
 						// The query runs and is materialized while the connection is open. The
 						// using block then disposes the connection.
