@@ -1169,6 +1169,17 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void DpdMetaWeightAndSize_RefusesAPackageWithoutHeight()
+        {
+            var model = new prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel(5) { Length = 30, Width = 20 };
+            using (var control = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPDMeta.DpdMetaWeightAndSizeControl())
+            {
+                control.DataSource = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPDMeta.DPDMetaWeightAndSizeViewModel(model);
+                Assert.That(control.ValidateVm(), Is.False);
+            }
+        }
+
+        [Test]
         public void Gls_ASettingWithNeitherReturnKind_IsStoredAgainAsItWas()
         {
             var model = new prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel(5);

@@ -44,11 +44,11 @@ public partial class DpdMetaWeightAndSizeControl : ValidatableControlBase
     /// <returns>True if all validations pass; otherwise, false.</returns>
     public override bool ValidateVm()
     {
-        // Only the weight control's result enters the outcome. The dimension control is not
-        // validated here.
+        // Both controls are validated before the results are combined, so each shows its own errors.
         var validationControls = new System.Collections.Generic.List<bool>
         {
-            weightControl.ValidateVm()
+            weightControl.ValidateVm(),
+            dimensionControl.ValidateVm()
         };
 
         // True only when every listed check passed.
