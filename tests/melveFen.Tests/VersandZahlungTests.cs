@@ -1180,6 +1180,19 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void DhlGkvWeightAndSize_RefusesAPackageWithoutHeight()
+        {
+            var model = new prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel(5) { Length = 30, Width = 20 };
+            using (var api4 = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.WeightAndSizeControl())
+            using (var api3 = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3.WeightAndSizeControl())
+            {
+                api4.DataSource = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi4.WeightAndSizeViewModel(model);
+                api3.DataSource = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi3.WeightAndSizeViewModel(model);
+                Assert.That(new[] { api4.ValidateVm(), api3.ValidateVm() }, Is.EqualTo(new[] { false, false }));
+            }
+        }
+
+        [Test]
         public void Gls_ASettingWithNeitherReturnKind_IsStoredAgainAsItWas()
         {
             var model = new prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel(5);

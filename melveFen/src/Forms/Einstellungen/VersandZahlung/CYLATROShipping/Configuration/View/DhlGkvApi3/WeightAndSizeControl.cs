@@ -20,11 +20,11 @@ public partial class WeightAndSizeControl : ValidatableControlBase
     /// <inheritdoc/>
     public override bool ValidateVm()
     {
-        // Only the weight control is checked; the dimension control is bound to the same view
-        // model but never validated here.
+        // The weight and the dimension control are both checked, so each shows its own errors.
         var validationBools = new List<bool>
                               {
-                                  this.weightControl.ValidateVm()
+                                  this.weightControl.ValidateVm(),
+                                  this.dimensionControl.ValidateVm()
                               };
         
         return validationBools.All(a => a);

@@ -18,12 +18,12 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         }
         
         /// <summary>
-        /// Only the weight control is validated. The dimension control receives the same view model
-        /// but never takes part in validation, so its errors do not block saving.
+        /// The weight and the dimension control are both validated, so each shows its own errors.
         /// </summary>
         public override bool ValidateVm() => new[]
         {
             weightControl.ValidateVm(),
+            dimensionControl.ValidateVm(),
         }.All(a => a);
 
         [Browsable(false)]
