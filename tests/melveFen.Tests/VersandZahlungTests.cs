@@ -1193,6 +1193,24 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void PostAt_TheChosenReturnAccount_IsStored()
+        {
+            var model = new prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel(5);
+            model.Werte["PostAtProductType"] = "41";
+            var retoure = Substitute.For<prireTec.classes.Models.Shipping.Account.ICylatroShipperAccountModel>();
+            retoure.Id.Returns(8);
+            retoure.ShipperAccountType.Returns(cylatroShipperaccountBase.AccountType.Return);
+            var konten = new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>
+                { new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel(retoure) };
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt.PostAtShippingConfigurationViewModel(model, konten, "Versand");
+            viewModel.ReturnServiceShipperAccount.ShipperAccount = viewModel.ReturnServiceShipperAccount.FilteredShipperAccounts.Single();
+
+            viewModel.WriteBackValues();
+
+            Assert.That(model.Werte["ReturnServiceShipperAccount"], Is.EqualTo("8"));
+        }
+
+        [Test]
         public void Gls_ASettingWithNeitherReturnKind_IsStoredAgainAsItWas()
         {
             var model = new prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel(5);

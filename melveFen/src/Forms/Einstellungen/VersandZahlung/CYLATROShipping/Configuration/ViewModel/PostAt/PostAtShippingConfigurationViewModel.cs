@@ -133,6 +133,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             ((IPostAtExportDocumentSettings)_model).CustomsOptions = PostAtCustomsOptionsMapper.ToDb(CustomsOptions);
             ((IPostAtExportDocumentSettings)_model).DeliveryInstructions = DeliveryInstructions;
             ((IPostAtProperties)_model).EnclosedReturns = EnclosedReturns;
+            // With no return account selected, the model keeps its previous one.
+            if (ReturnServiceShipperAccount.ShipperAccount is not null)
+                ((IReturnServiceAccount)_model).ReturnServiceShipperAccount = ReturnServiceShipperAccount.ShipperAccount.Model;
             ((IShrinkTaricCode)_model).ShrinkTaricCode = ShrinkTaricCode;
             ((IExportDocumentPositionCombinedProperties)_model).ExportDocumentPositionAt = ExportDocumentPositionAt;
             ((IExportDocumentPositionCombinedProperties)_model).ExportDocumentPositionCombinedText = ExportDocumentPositionCombinedText;
