@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using CYLATRO.Ausgabe.Vorlagen;
+using CYLATRO.Ausgabe.Vorlagen.Repositories;
+using CYLATRO.Ausgabe.Vorlagensets;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Database.Entities.Report;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
@@ -11,14 +15,18 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Verwaltung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
+using melveFen.Classes.Ausgabe;
 using melveFen.Classes.CppConnector;
 using melveFen.Forms;
+using melveFen.Forms.Service.DialogMessage;
+using melveFen.Forms.Service.Logging;
 using melveFen.Forms.Verkaufsverwaltung;
 using melveFen.Forms.Verkaufsverwaltung.Abonnementliste;
 using melveFen.Forms.Verkaufsverwaltung.Angebotsliste;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Models;
+using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
@@ -302,6 +310,79 @@ namespace melveFen.Tests
             Assert.That(ergebnis.HasError, Is.True);
             Assert.That(ergebnis.AngelegteAuftragKeys, Is.EqualTo(new[] { new VerkaufAuftragKey(21) }));
             Assert.That(fake.Sent("SET XACT_ABORT ON;").Select(kopie => kopie["@kAngebot"]), Is.EqualTo(new object[] { 8 }));
+        }
+
+        /// <summary>
+        /// The subscriptions' orders made with the mail flag (the first commit's AbonnementActionService.CreateAuftraege): the new
+        /// order is mailed with the mail template of the orders' template set to its invoice address, through the company's mail settings.
+        /// </summary>
+        [Test]
+        public void AuftraegeAusAbonnements_Mailen_MailsTheNewOrderToItsInvoiceAddress()
+        {
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            int port = ((System.Net.IPEndPoint)server.LocalEndpoint).Port;
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kFirma FROM Verkauf.tAuftrag") ? FakeConnection.Row("kFirma", 1)
+                : sql.StartsWith("UPDATE tLaufendeNummern") ? FakeConnection.Row("cNummer", "AU-1002")
+                : sql.StartsWith("SET XACT_ABORT ON;") ? FakeConnection.Row("kNeu", 21)
+                : sql.Contains("tAuftragAdresse") ? FakeConnection.Row("kAuftrag", 21, "nTyp", (byte)1, "cMail", "kunde@beispiel.de", "cFax", "")
+                : sql.Contains("tFirmaMailEinstellung") ? FakeConnection.Row("kFirma", 1, "cMailAdresse", "versand@firma.de", "cBCC", "", "cSMTPServer", "127.0.0.1", "nPort", port, "nSecure", 0, "cBenutzerName", "", "cPass", "")
+                : sql.Contains("tBestellung") ? FakeConnection.Row("kBestellung", 21, "cBestellNr", "AU-1002", "kFirma", 1, "tKunde_kKunde", 4)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            var mail = new Vorlage("Auftrag per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Auftrag, null) { VorlagensetId = 1 };
+            mail.Mailen.Template.Subject = "Ihr Auftrag";
+            var vorlagen = Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            vorlagen.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity> { new VorlagensetEntity { Id = 1, Name = "Standard", Vorlagensettyp = Vorlagensettyp.Auftrag.Id, IstStandard = true } });
+            vorlagen.Query<RepositoryItem>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = mail.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Auftrag.Id, Descriptor = Newtonsoft.Json.JsonConvert.SerializeObject(mail, new Newtonsoft.Json.JsonSerializerSettings { TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto }) }
+            });
+            prireTec.DB.DatabaseConnectionFactory = _ => vorlagen;
+            VorlagensetRepository.ReadOnlyInstance.Refresh();
+            AusgabeController.Instance.Refresh();
+            try
+            {
+                var empfangen = System.Threading.Tasks.Task.Run(() => Mail(server));
+
+                new AbonnementActionService(Substitute.For<ILoggingFacade>(), Substitute.For<IDialogMessageFacade>(), null)
+                    .CreateAuftraege(new[] { new VerkaufAuftragKey(8) }, mailen: true);
+
+                Assert.That(empfangen.Wait(60000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Result, Does.Contain("RCPT TO:<kunde@beispiel.de>").And.Contain("Subject: Ihr Auftrag"));
+            }
+            finally
+            {
+                server.Stop();
+                VorlagensetRepository.ReadOnlyInstance.Refresh();
+                AusgabeController.Instance.Refresh();
+            }
+        }
+
+        /// <summary>One mail as an SMTP server takes it: the client's commands and the message.</summary>
+        private static string Mail(System.Net.Sockets.TcpListener server)
+        {
+            using (var client = server.AcceptTcpClient())
+            using (var reader = new System.IO.StreamReader(client.GetStream(), System.Text.Encoding.ASCII))
+            using (var writer = new System.IO.StreamWriter(client.GetStream(), System.Text.Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
+            {
+                var text = new System.Text.StringBuilder();
+                bool daten = false;
+                writer.WriteLine("220 localhost");
+                for (string line = reader.ReadLine(); line != null && (daten || !line.StartsWith("QUIT")); line = reader.ReadLine())
+                {
+                    text.AppendLine(line);
+                    if (daten && line != ".")
+                        continue;
+                    writer.WriteLine(!daten && line.StartsWith("DATA") ? "354 go ahead" : "250 ok");
+                    daten = !daten && line.StartsWith("DATA");
+                }
+                writer.WriteLine("221 bye");
+                return text.ToString();
+            }
         }
 
         /// <summary>

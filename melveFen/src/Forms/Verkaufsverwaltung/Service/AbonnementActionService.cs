@@ -131,15 +131,15 @@ public class AbonnementActionService : ServiceBase
         {
             return;
         }
-        // The two flags are checked separately. When both are true, the created orders are output
-        // twice with the same mode.
+        // The two flags are checked separately. When both are true, the created orders are printed
+        // and then mailed.
         if (drucken)
         {
             PrintAuftraege(abonnementAnlegenResult.AngelegteAuftragKeys.Select((VerkaufAuftragKey key) => key.kAuftrag), AusgabeModus.Drucken);
         }
         if (mailen)
         {
-            PrintAuftraege(abonnementAnlegenResult.AngelegteAuftragKeys.Select((VerkaufAuftragKey key) => key.kAuftrag), AusgabeModus.Drucken);
+            PrintAuftraege(abonnementAnlegenResult.AngelegteAuftragKeys.Select((VerkaufAuftragKey key) => key.kAuftrag), AusgabeModus.Email);
         }
     }
 
