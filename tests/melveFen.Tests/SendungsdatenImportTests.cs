@@ -229,5 +229,21 @@ namespace melveFen.Tests
                 VergissSpalten();
             }
         }
+
+        /// <summary>
+        /// The import preview's result list (SendungsdatenImportErgebnis) has an icon in its status column for each result:
+        /// in order (0), an ID column of the wrong format (1) and a delivery note not found (2).
+        /// </summary>
+        [Test]
+        public void Ergebnisliste_HasAnIconForEachStatus()
+        {
+            using (var ergebnis = new melveFen.Forms.Versand.SendungsdatenImport.SendungsdatenImportErgebnis())
+            {
+                var liste = ergebnis.Controls[0].Controls.OfType<talteNor.cylatroListViewEx.cylatroListViewEx>().Single();
+                var status = liste.getAvailableHeader().Single(header => header.Member == nameof(SendungsdatenImportResult.Fehlercode));
+
+                Assert.That(new[] { "0", "1", "2" }.Where(status.ControlMappings.hasImage), Is.EqualTo(new[] { "0", "1", "2" }));
+            }
+        }
     }
 }

@@ -171,6 +171,7 @@ namespace melveFen.Forms.Versand.SendungsdatenImport
             this.imageList1.TransparentColor = Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "14px - Ok.png");
             this.imageList1.Images.SetKeyName(1, "14px - Warnung.png");
+            this.imageList1.Images.SetKeyName(2, "14px - Dokument_stark_Erweitert.png");
             // 
             // SendungsdatenImportErgebnis
             // 
