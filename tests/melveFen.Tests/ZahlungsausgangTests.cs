@@ -278,6 +278,30 @@ namespace melveFen.Tests
             Assert.That(refunds.Select(r => (r.Betrag, r.ZahlungEingangId)), Is.EqualTo(new[] { (100m, (int?)null) }));
         }
 
+        [Test]
+        public void Create_AnOutgoingPaymentOfTheWholeReferenceAmountToACustomer_WritesAFullRollbackIntoTheCustomersHistory()
+        {
+            var datenbank = Datenbank();
+            datenbank.Query<ZahlungsabgleichKontoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichKontoEntity>
+            {
+                new() { Id = 30, ZahlungsabgleichModulId = 3, KontoIdentifikation = "api1.shop.example.com", Name = "PayPal Shop", Sichtbar = true },
+            });
+            var historie = new List<prireTec.classes.solsaTec.Kunde.cylatroHistorie>();
+            datenbank.Create(Arg.Do<IEnumerable<prireTec.classes.solsaTec.Kunde.cylatroHistorie>>(e => historie.AddRange(e)));
+            // All 25.00 of the transaction go back to customer 9 from the PayPal account.
+            var zahlungsausgang = Substitute.For<IZahlungsabgleichZahlungsausgang>();
+            zahlungsausgang.ZahlungsabgleichKontoId.Returns(30);
+            zahlungsausgang.KundeId.Returns(9);
+            zahlungsausgang.Betrag.Returns(25m);
+            zahlungsausgang.ReferenzBetrag.Returns(25m);
+
+            MitRecht(BenutzerRecht.ZahlungsabgleichAuszahlung, datenbank,
+                () => new ZahlungsabgleichZahlungsausgangGateway(datenbank, new BenutzerKey(2)).Create(zahlungsausgang));
+
+            Assert.That(historie.Select(h => (h.kKunde, h.kVorgang)),
+                Is.EqualTo(new[] { (9, (int)prireTec.classes.solsaTec.Kunde.EHistoryJob.ZAHLUNGABLEICH_VOLLRUECKBUCHUNG) }));
+        }
+
         /// <summary>A credit note GU-5 without an invoice and without payments, of the amount, of which the sum is paid back.</summary>
         private static IDatabaseConnection Gutschrift(decimal betrag, decimal erstattet)
         {

@@ -241,11 +241,11 @@ internal sealed class ZahlungsabgleichZahlungsausgangGateway : IDisposable
         {
             if (zahlungsausgang.IstVollstaendigerReferenzbetrag())
             {
-                SchreibeKundenhistorieTeilrueckbuchung(zahlungsausgang, konto.Anzeigename);
+                SchreibeKundenhistorieVollstaendigeRueckbuchung(zahlungsausgang, konto.Anzeigename);
             }
             else
             {
-                SchreibeKundenhistorieVollstaendigeRueckbuchung(zahlungsausgang, konto.Anzeigename);
+                SchreibeKundenhistorieTeilrueckbuchung(zahlungsausgang, konto.Anzeigename);
             }
         }
     }
