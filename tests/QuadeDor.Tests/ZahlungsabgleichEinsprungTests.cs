@@ -452,6 +452,37 @@ namespace QuadeDor.Tests
             meldungen.Received(1).ShowMultipleErrors(Arg.Is<AggregateException>(e => e.InnerExceptions.Single().Message == lizenz), Arg.Any<string>());
         }
 
+        [Test]
+        public void Zahlungsabgleich_SendingWhileAnotherClientHoldsThePaymentMatching_ReadsNoPaymentToSend_AndSaysWhy()
+        {
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 50m, BenutzerRecht.Ausgaenge_Ansehen, BenutzerRecht.AccZahlungsabgleichEingang,
+                BenutzerRecht.AccZahlungsabgleichAusgang, BenutzerRecht.ZahlungsVersenden);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            var eigene = prireTec.DB.DatabaseConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            // On the old core's own connection the database-wide lock of the payment matching is held: its MERGE gives no key.
+            prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+            meldungen.HandleTask(Arg.Any<Task>(), Arg.Any<string>(), Arg.Any<string>(), Arg.Any<bool>(), Arg.Any<CancellationTokenSource>(),
+                Arg.Any<CYLATRO.Shared.IProgress>(), Arg.Any<bool>()).Returns(call =>
+            {
+                ((Task)call[0]).RunSynchronously();
+                return true;
+            });
+            try
+            {
+                var fenster = Oeffnen(fake, "auszahlungen/nichtGesendet", "lvAusgangszahlungen");
+                ((talteNor.Actions.BaseAction)fenster.ActionZahlungsausgangSenden).Fire();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                prireTec.DB.DatabaseConnectionFactory = eigene;
+            }
+
+            Assert.That(fake.Sent("SELECT [kZahlungsabgleichAusgang]"), Is.Empty);
+            meldungen.Received(1).ShowMultipleErrors(Arg.Is<AggregateException>(e => e.InnerExceptions.Single().Message.StartsWith("Vermutlich läuft auf einem anderen CYLATRO-Wawi-Client")), Arg.Any<string>());
+        }
+
         /// <summary>
         /// The user may read the transactions (no log book); transaction 4 of 50.00 is listed with its two payments; the
         /// transaction's session is free or held by another user.

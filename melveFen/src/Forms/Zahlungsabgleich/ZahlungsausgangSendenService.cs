@@ -8,6 +8,7 @@ using CYLATRO.Database;
 using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Shared;
+using CYLATRO.Shared.Exceptions;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Classes.UniqueSessionManager;
 using melveFen.Forms.Zahlungsabgleich.Credentials;
@@ -76,6 +77,13 @@ internal class ZahlungsausgangSendenService : ZahlungsabgleichService, IDisposab
         // Only one reconciliation per database may run at the same time.
         using (var entered = UniqueAbgleichSessionManager.Instance.TryEnter(UniqueAbgleichSessionManager.SessionTypes.Zahlungsabgleich)) //Nur ein Zahlungsabgleich gleichzeitig pro Datenbank
         {
+            // Without a session another reconciliation runs on this database, so nothing is sent.
+            if (entered is null)
+            {
+                Logger.Error(null, new SolvableException(ZahlungResources.ZahlungsausgangSendenService_KontoSenden_Konnte_keine_Sitzung_für_den_Zahlungsausgang_erzeugen_, ZahlungResources.ZahlungsausgangSendenService_KontoSenden_Vermutlich_läuft_auf_einem_anderen_CYLATRO_Wawi_Client_oder_dem_Worker_gerade_der_Abgleich__Probieren_Sie_es_in_wenigen_Minuten_erneut_));
+                return;
+            }
+
             using (DbConnectionManager.Current.GetDatabaseConnection())
             {
                 var zahlungenJeKonto = _gateway.FindAllNotBooked(zahlungsausgangIds)
