@@ -171,6 +171,33 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void GrantAccessControl_GivenASourceInDatabaseMode_ShowsTheAdministratorsPage_WithTheSourcesAdministratorChosen()
+        {
+            // Users 2 and 3 are administrators of the slot; the source chose 3.
+            var benutzer = new FakeConnection((sql, parameters) =>
+            {
+                if (!sql.StartsWith("SELECT b.* FROM tBenutzer b WHERE EXISTS (SELECT 1 FROM dbo.tCryptoSlot"))
+                    return null;
+                var admins = FakeConnection.Row("kBenutzer", 2, "cLogin", "admin", "nAdmin", 1);
+                admins.Rows.Add(3, "chef", 1);
+                return admins;
+            });
+            DB.Verbindung = () => benutzer;
+            var quelle = new GrantAccessDataSource(null, null) { Mode = CredentialMode.Database };
+            quelle.SelectedAdmin = quelle.Admins[1];
+
+            using (var form = new Form())
+            {
+                var control = new GrantAccessControl { DataSource = quelle };
+                form.Controls.Add(control);
+                form.Show();
+
+                Assert.That((control.Controls.Find("groupBoxDatabase", true)[0].Visible, control.Controls.Find("comboBoxAdmin", true)[0].Text, quelle.SelectedAdmin.kBenutzer),
+                    Is.EqualTo((true, "chef", 3)));
+            }
+        }
+
+        [Test]
         public void HbciIdentifizierungsWechsel_MovesAFinTsModulesStoredLoginFromItsBankCodeAndCustomerToTheModulesKey_AndLeavesTheOthers()
         {
             var zugang = new ZahlungsabgleichTresor();

@@ -51,16 +51,16 @@ namespace melveFen.Forms.Zahlungsabgleich.Verschlüsselung
             get => _binder.DataSource;
             set
             {
-                _binder.DataSource = value;
-                // A null source only clears the binder; the previous admin list stays in the combo
-                // box.
-                if (value == null)
+                // The admin list is filled before the binder shows the mode and the selected admin,
+                // which are looked up in it. A null source only clears the binder; the previous
+                // admin list stays in the combo box.
+                if (value != null)
                 {
-                    return;
+                    // DisplayMember is set after DataSource, so the list shows AnzeigeName.
+                    comboBoxAdmin.DataSource = value.Admins.ToList();
+                    comboBoxAdmin.DisplayMember = nameof(cylatroBenutzer.DisplayValue);
                 }
-                // DisplayMember is set after DataSource, so the list shows AnzeigeName.
-                comboBoxAdmin.DataSource = value.Admins.ToList();
-                comboBoxAdmin.DisplayMember = nameof(cylatroBenutzer.DisplayValue);
+                _binder.DataSource = value;
             }
         }
 
