@@ -269,6 +269,19 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void RecipientList_ARecipientsIbanEditedToAWrongChecksum_IsShownWithTheErrorIcon()
+        {
+            var empfaenger = new SepaRecipientViewModel(new SEPAPaymentRecipient(0, "Stammlieferant AG", "DE89370400440532013000", "COBADEFFXXX", "Bank"));
+            // The list reads the row again on each change the row tells of.
+            byte[] symbol = null;
+            empfaenger.PropertyChanged += (sender, e) => symbol = empfaenger.IsValid;
+
+            empfaenger.IBAN = "DE89370400440532013001";
+
+            Assert.That(symbol, Is.SameAs(SepaRecipientViewModel.ErrorPictureSmall));
+        }
+
+        [Test]
         public void Senden_OfAnAccountWhoseBankTakesNoTransfers_FailsEveryPayment_BeforeLoggingIn()
         {
             var konto = Hausbank(new Xs2aModul(), new Xs2aAccountSettings { AccountType = Xs2aKontotyp.Girokonto, IBAN = "DE02120300000000202051", BIC = "BYLADEM1001", CanHandlePayments = false });

@@ -91,9 +91,8 @@ internal sealed class SepaRecipientViewModel : NotificationObject
         set
         {
             Set(ref _statusText, value);
-            // This notification is raised before Validate sets Status, so Validate assigns
-            // StatusText last only after Status; in the shown code Status is set before StatusText
-            // in the first branch and after it in the others.
+            // Validate sets Status before StatusText, so the icon read on this notification is the
+            // new one.
             OnPropertyChanged("Status");
         }
     }
@@ -118,10 +117,10 @@ internal sealed class SepaRecipientViewModel : NotificationObject
 
         if (!ibanValidator.Validate(IBAN, out var statusText, out var result))
         {
-            StatusText = statusText;
             // Validator results above 1 count as errors, and 0 or 1 as warnings. For example,
             // result 2 shows the error icon and result 1 shows the warning icon.
             Status = result > 1 ? StatusCode.Error : StatusCode.Warning;
+            StatusText = statusText;
             return;
         }
 
@@ -129,13 +128,13 @@ internal sealed class SepaRecipientViewModel : NotificationObject
 
         if (!bicValidator.Validate(BIC, out statusText, out result))
         {
-            StatusText = statusText;
             Status = result > 1 ? StatusCode.Error : StatusCode.Warning;
+            StatusText = statusText;
             return;
         }
 
-        StatusText = string.Empty;
         Status = StatusCode.Ok;
+        StatusText = string.Empty;
 
     }
 
