@@ -155,11 +155,12 @@ namespace melveFen.Forms.Kategorieverwaltung
             if (pShop["nSeo"] == "0")
                 return 5;
 
-            // "URL Title" has no case here although both comboboxes offer it and select it by
-            // default, so a link whose "cSeo" holds it, or any other unlisted text, reaches the
-            // default and throws.
+            // "URL Title", which both comboboxes offer and select by default, is index 0; any other
+            // unlisted text reaches the default and throws.
             switch (pShop["cSeo"])
             {
+                case "URL Title":
+                    return 0;
                 case "MetaTitle":
                     return 1;
                 case "MetaDescription":
