@@ -324,6 +324,12 @@ namespace QuadeDor.Tests
             }
             if (kArtikel == 8)
                 table.Rows.Add(1, 1, 0, "Becher", "Alt", "alt", "Becher kaufen", "", "", "becher");
+            // The source 10 and the target 11: the shops 3 and 4 of one platform, in German.
+            if (kArtikel >= 10)
+            {
+                table.Rows.Add(1, 2, 3, kArtikel == 10 ? "Tasse 3" : "Becher 3", "", "", "", "", "", "");
+                table.Rows.Add(1, 2, 4, kArtikel == 10 ? "Tasse 4" : "Becher 4", "", "", "", "", "", "");
+            }
             return table;
         }
 
@@ -560,6 +566,26 @@ namespace QuadeDor.Tests
                 Assert.That(neu.Select(n => n["@kArtikel"] + " " + n["@kPlattform"] + "/" + n["@kShop"] + " " + n["@kSprache"] + ": " + n["@cName"] + ", " + n["@cBeschreibung"] + ", " + n["@cTitleTag"]),
                     Is.EqualTo(new[] { "8 2/3 1: Becher, Im Shop, Becher kaufen", "8 2/3 2: , Porcelain, " }));
                 Assert.That(fake.Sent("UPDATE dbo.tArtikel "), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_Names_GoIntoTheTargetsTextOfTheSameShop()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(8, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 10, "11");
+
+                Assert.That(fake.Sent("UPDATE dbo.tArtikelBeschreibung SET cName = @cName, cBeschreibung").Select(u => u["@kShop"] + ": " + u["@cName"]),
+                    Is.EqualTo(new[] { "3: Tasse 3", "4: Tasse 4" }));
             }
             finally
             {

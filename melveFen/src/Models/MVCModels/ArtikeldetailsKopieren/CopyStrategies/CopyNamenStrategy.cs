@@ -18,10 +18,11 @@ namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren.CopyStrategies
         {
             clone.ArtikelBeschreibungen.ToList().ForEach(quellText =>
             {
-                // Unlike the metadata copy, shop is not compared, so the first target text with
-                // the same platform type and language gets the name. First throws if none matches.
-                var zielText = destinationArtikel.ArtikelBeschreibungen.First(beschreibung => beschreibung.AusgabeWeg is not null && beschreibung.AusgabeWeg.PlattformTyp == quellText.AusgabeWeg.PlattformTyp && beschreibung.SprachePK == quellText.SprachePK);
-                zielText.Name = quellText.Name;
+                // As in the metadata copy, the target text with the same platform type, shop and
+                // language gets the name; a shop the target has no text for is skipped.
+                var zielText = destinationArtikel.ArtikelBeschreibungen.FirstOrDefault(beschreibung => beschreibung.AusgabeWeg is not null && beschreibung.AusgabeWeg.PlattformTyp == quellText.AusgabeWeg.PlattformTyp && beschreibung.AusgabeWeg.ShopPk == quellText.AusgabeWeg.ShopPk && beschreibung.SprachePK == quellText.SprachePK);
+                if (zielText is not null)
+                    zielText.Name = quellText.Name;
             });
         }
     }

@@ -25,17 +25,19 @@ namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren.CopyStrategies
         protected override void ReplaceWithArtikel(
             IArtikel clone, IArtikel destinationArtikel)
         {
-            // Only UrlPfad is copied, into the target text with the same platform type and
+            // Only UrlPfad is copied, into the target text with the same platform type, shop and
             // language.
             clone.ArtikelBeschreibungen.ToList().ForEach(quellText =>
             {
-                // First throws when the target has no matching text, aborting the copy partway;
-                // quellText.AusgabeWeg is read without a null check.
-                destinationArtikel.ArtikelBeschreibungen.First(beschreibung =>
+                // A shop the target has no text for is skipped; quellText.AusgabeWeg is read
+                // without a null check.
+                var zielText = destinationArtikel.ArtikelBeschreibungen.FirstOrDefault(beschreibung =>
                         beschreibung.AusgabeWeg != null &&
                         beschreibung.AusgabeWeg.PlattformTyp == quellText.AusgabeWeg.PlattformTyp &&
-                        beschreibung.SprachePK == quellText.SprachePK)
-                    .UrlPfad = quellText.UrlPfad;
+                        beschreibung.AusgabeWeg.ShopPk == quellText.AusgabeWeg.ShopPk &&
+                        beschreibung.SprachePK == quellText.SprachePK);
+                if (zielText != null)
+                    zielText.UrlPfad = quellText.UrlPfad;
             });
         }
     }
