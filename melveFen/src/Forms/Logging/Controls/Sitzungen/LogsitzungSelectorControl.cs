@@ -487,16 +487,16 @@ public partial class LogsitzungSelectorControl : UserControl, ILocalizable
             // each image to these settings when it is added.
             tvStatusIcons.ImageSize = new Size(16, 16);
             tvStatusIcons.ColorDepth = ColorDepth.Depth8Bit;
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_0);
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_1);
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_2);
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_3);
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_4);
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_5);
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_6);
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_7);
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_8);
-            tvStatusIcons.Images.Add(Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_9);
+            tvStatusIcons.Images.Add("none", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_0);
+            tvStatusIcons.Images.Add("task-complete", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_1);
+            tvStatusIcons.Images.Add("task-ongoing", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_2);
+            tvStatusIcons.Images.Add("task-attempt", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_3);
+            tvStatusIcons.Images.Add("task-reject", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_4);
+            tvStatusIcons.Images.Add("task-attention", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_5);
+            tvStatusIcons.Images.Add("log-error", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_6);
+            tvStatusIcons.Images.Add("log-warning", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_7);
+            tvStatusIcons.Images.Add("log-info", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_8);
+            tvStatusIcons.Images.Add("log-debug", Properties.Resources.LogsitzungSelectorControl_tvStatusIcons_9);
         }
     }
 
