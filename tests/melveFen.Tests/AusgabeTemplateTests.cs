@@ -48,6 +48,51 @@ namespace melveFen.Tests
             Assert.That(renderData.GetReportStandardParameter(AusgabeStandardParameter.Kopie), Is.Empty);
         }
 
+        /// <summary>A tag whose parsing waits until the test lets it go on.</summary>
+        public class Warte : DotLiquid.Tag
+        {
+            public static readonly System.Threading.SemaphoreSlim Begonnen = new System.Threading.SemaphoreSlim(0), Weiter = new System.Threading.SemaphoreSlim(0);
+
+            public override void Initialize(string tagName, string markup, System.Collections.Generic.List<string> tokens)
+            {
+                Begonnen.Release();
+                Weiter.Wait();
+                base.Initialize(tagName, markup, tokens);
+            }
+        }
+
+        [Test]
+        public void BrowserPreview_TextChangedWhileTheOldTextIsStillParsed_LaterRendersShowTheNewText()
+        {
+            DotLiquid.Template.RegisterTag<Warte>("warte");
+            IRenderData renderData = AusgabeRenderDataFactory.GetRenderData(new Rechnung { cRechnungsnummer = "RE-17" }, false);
+            using var vorschau = new melveFen.Forms.Templates.TemplateEditor.BrowserPreviewControl { RenderData = renderData };
+            var fehler = vorschau.Controls.Find("errorControl", true).Single();
+            bool Zeigt(bool mitFehler)
+            {
+                for (var ende = System.DateTime.Now.AddSeconds(5); System.DateTime.Now < ende; System.Threading.Thread.Sleep(10))
+                {
+                    Application.DoEvents();
+                    if (fehler.Visible == mitFehler)
+                        return true;
+                }
+                return false;
+            }
+
+            Assert.That(Zeigt(false), Is.True);
+
+            // The new text has an unclosed block, the old one none; the old one's render ends last.
+            vorschau.Text = "{% warte %}alt";
+            Assert.That(Warte.Begonnen.Wait(5000), Is.True);
+            vorschau.Text = "{% if cRechnungsnummer %}neu";
+            Assert.That(Zeigt(true), Is.True);
+            Warte.Weiter.Release();
+            Assert.That(Zeigt(false), Is.True);
+
+            vorschau.RenderData = renderData;
+            Assert.That(Zeigt(true), Is.True);
+        }
+
         [Test]
         public void TemplateEditor_TheFieldsMenu_InsertsItsCodeBlockAndFilterForTheField_AndTheFilterRenders()
         {

@@ -106,7 +106,9 @@ namespace melveFen.Forms.Templates.TemplateEditor
 
 			try
 			{
-				if (_template == null)
+				// A template of an older text, stored by a render still parsing when the text
+				// changed, is parsed again.
+				if (_template?.Text != _text)
 				{
 					_template = new Template(_text);
 				}
