@@ -37,12 +37,12 @@ SELECT tAttribut.kAttribut,
 FROM dbo.tAttribut
 LEFT OUTER JOIN dbo.tAttributSprache ON tAttribut.kAttribut = tAttributSprache.kAttribut
 LEFT OUTER JOIN Verkauf.tAuftragAttribut ON tAttribut.kAttribut = Verkauf.tAuftragAttribut.kAttribut
+    AND Verkauf.tAuftragAttribut.kAuftrag = @id
 LEFT OUTER JOIN Verkauf.tAuftragAttributSprache ON Verkauf.tAuftragAttribut.kAuftragAttribut = Verkauf.tAuftragAttributSprache.kAuftragAttribut
 JOIN tFeldTyp ON tAttribut.kFeldTyp = tFeldTyp.kFeldTyp
 WHERE tAttribut.nIstFreifeld = 1
     AND tAttribut.nBezugstyp = 4
     AND tAttribut.nIstMehrsprachig = 0
-    AND Verkauf.tAuftragAttribut.kAuftrag = @id
 ORDER BY tAttribut.cGruppeName, 
     tAttribut.nSortierung
 ";

@@ -36,12 +36,12 @@ SELECT tAttribut.kAttribut,
 FROM dbo.tAttribut
 LEFT OUTER JOIN dbo.tAttributSprache ON tAttribut.kAttribut = tAttributSprache.kAttribut
 LEFT OUTER JOIN dbo.tKategorieAttribut ON tAttribut.kAttribut = tKategorieAttribut.kAttribut
+    AND tKategorieAttribut.kKategorie = @id
 LEFT OUTER JOIN dbo.tKategorieAttributSprache ON tKategorieAttribut.kKategorieAttribut = tKategorieAttributSprache.kKategorieAttribut
 JOIN tFeldTyp ON tAttribut.kFeldTyp = tFeldTyp.kFeldTyp
 WHERE tAttribut.nIstFreifeld = 1
     AND tAttribut.nBezugstyp = 1
     AND tAttribut.nIstMehrsprachig = 0
-    AND tKategorieAttribut.kKategorie = @id
 ORDER BY tAttribut.cGruppeName, 
     tAttribut.nSortierung
 ";
