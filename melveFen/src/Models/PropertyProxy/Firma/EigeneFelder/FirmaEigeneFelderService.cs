@@ -37,11 +37,11 @@ SELECT tAttribut.kAttribut,
 FROM dbo.tAttribut
 LEFT OUTER JOIN dbo.tAttributSprache ON tAttribut.kAttribut = tAttributSprache.kAttribut
 LEFT OUTER JOIN Firma.tFirmaEigenesFeld ON tAttribut.kAttribut = Firma.tFirmaEigenesFeld.kAttribut
+    AND Firma.tFirmaEigenesFeld.kFirma = @id
 JOIN tFeldTyp ON tAttribut.kFeldTyp = tFeldTyp.kFeldTyp
 WHERE tAttribut.nIstFreifeld = 1
     AND tAttribut.nBezugstyp = 5
     AND tAttribut.nIstMehrsprachig = 0
-    AND Firma.tFirmaEigenesFeld.kFirma = @id
 ORDER BY tAttribut.cGruppeName, 
     tAttribut.nSortierung
 ";

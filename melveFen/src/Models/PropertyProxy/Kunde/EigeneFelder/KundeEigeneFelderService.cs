@@ -37,11 +37,11 @@ SELECT tAttribut.kAttribut,
 FROM dbo.tAttribut
 LEFT OUTER JOIN dbo.tAttributSprache ON tAttribut.kAttribut = tAttributSprache.kAttribut
 LEFT OUTER JOIN Kunde.tKundeEigenesFeld ON tAttribut.kAttribut = Kunde.tKundeEigenesFeld.kAttribut
+    AND Kunde.tKundeEigenesFeld.kKunde = @id
 JOIN tFeldTyp ON tAttribut.kFeldTyp = tFeldTyp.kFeldTyp
 WHERE tAttribut.nIstFreifeld = 1
     AND tAttribut.nBezugstyp = 3
     AND tAttribut.nIstMehrsprachig = 0
-    AND Kunde.tKundeEigenesFeld.kKunde = @id
 ORDER BY tAttribut.cGruppeName, 
     tAttribut.nSortierung
 ";
