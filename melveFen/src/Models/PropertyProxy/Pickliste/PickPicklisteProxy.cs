@@ -58,8 +58,8 @@ namespace melveFen.Models.PropertyProxy.Pickliste
 
 
         /// <summary>
-        /// Also loads from kPicklisteStatus, but into its own instance cached apart from Status.
-        /// ErstelltVon and ErstelltAm read its user and timestamp.
+        /// Loads the status row the pick list's kPicklisteStatusAngelegt references, cached apart from
+        /// Status. ErstelltVon and ErstelltAm read its user and timestamp.
         /// </summary>
         private cylatroPicklistestatus StatusAngelegt
         {
@@ -68,7 +68,7 @@ namespace melveFen.Models.PropertyProxy.Pickliste
                 if (_picklisteStatusAngelegt == null)
                 {
                     _picklisteStatusAngelegt = new cylatroPicklistestatus();
-                    _picklisteStatusAngelegt.fillFromDB(_pick.kPicklisteStatus);
+                    _picklisteStatusAngelegt.fillFromDB(new cylatroPickliste(_pick.kPickliste).kPicklisteStatusAngelegt);
                 }
 
                 return _picklisteStatusAngelegt;
