@@ -10,6 +10,7 @@ using CloudEventBus;
 using CloudNative.CloudEvents;
 using CloudNative.CloudEvents.SystemTextJson;
 using CYLATRO.Framework.EventBus.Server.Authentication;
+using CYLATRO.Framework.EventBus.Server.Cloud;
 using CYLATRO.Framework.EventBus.Server.Observability;
 using CYLATRO.Framework.EventBus.Server.Routing;
 using Microsoft.Extensions.Logging.Abstractions;
@@ -294,6 +295,26 @@ public class BrokerTests
         {
             broker.Kill(true);
         }
+    }
+
+    [Test]
+    public async Task RetriedDeadLetterGoesBackToTheOutboundQueue()
+    {
+        using var outbound = new OutboundQueue(NullLogger<OutboundQueue>.Instance, Outbound, new CloudMetrics());
+        using var deadLetters = new DeadLetterQueue(NullLogger<DeadLetterQueue>.Instance, DeadLetter, new CloudMetrics(), outbound);
+        var cloudEvent = new CloudEvent(CloudEventsSpecVersion.V1_0, [CloudEventAttribute.CreateExtension("scope", CloudEventAttributeType.String)])
+        {
+            Id = "e1", Source = new Uri("urn:wms"), Type = "packing.order.booked.v1"
+        };
+        cloudEvent["scope"] = "CloudPublic";
+        var entryId = await deadLetters.AddAsync(cloudEvent, "TTL-Expired");
+
+        Assert.That(await deadLetters.RetryAsync(entryId), Is.True);
+
+        var entry = (await outbound.DequeueAsync(10)).Single();
+        Assert.That(entry.CloudEventId, Is.EqualTo("e1"));
+        Assert.That(new JsonEventFormatter().DecodeStructuredModeMessage(Encoding.UTF8.GetBytes(entry.SerializedEvent), null, null)["scope"], Is.EqualTo("CloudPublic"));
+        Assert.That(Files(DeadLetter, "dlq-*.json"), Is.Empty);
     }
 
     [Test]

@@ -1,6 +1,7 @@
 using System.Diagnostics;
 
 using CloudNative.CloudEvents;
+using CloudNative.CloudEvents.SystemTextJson;
 
 using CYLATRO.Framework.EventBus.Server.Abstraction.Cloud;
 using CYLATRO.Framework.EventBus.Server.Observability;
@@ -21,6 +22,7 @@ public sealed class DeadLetterQueue : IDeadLetterQueue, IDisposable
     private readonly string _storageDirectory;
     private readonly SemaphoreSlim _fileLock = new SemaphoreSlim(1, 1);
     private readonly CloudMetrics _metrics;
+    private readonly IOutboundQueue _outboundQueue;
     private bool _disposed;
 
     /// <summary>
@@ -29,14 +31,17 @@ public sealed class DeadLetterQueue : IDeadLetterQueue, IDisposable
     /// <param name="logger">The logger instance.</param>
     /// <param name="storageDirectory">The directory path for storing dead-letter entries.</param>
     /// <param name="metrics">The metrics instance for observability.</param>
+    /// <param name="outboundQueue">The outbound queue that a retried event goes back to.</param>
     public DeadLetterQueue(
         ILogger<DeadLetterQueue> logger,
         string storageDirectory,
-        CloudMetrics metrics)
+        CloudMetrics metrics,
+        IOutboundQueue outboundQueue)
     {
         _logger = logger ?? throw new ArgumentNullException(nameof(logger));
         _storageDirectory = storageDirectory ?? throw new ArgumentNullException(nameof(storageDirectory));
         _metrics = metrics ?? throw new ArgumentNullException(nameof(metrics));
+        _outboundQueue = outboundQueue ?? throw new ArgumentNullException(nameof(outboundQueue));
 
         if (!Directory.Exists(_storageDirectory))
         {
@@ -203,7 +208,7 @@ public sealed class DeadLetterQueue : IDeadLetterQueue, IDisposable
                 CloudEventId = cloudEvent.Id ?? string.Empty,
                 EventType = cloudEvent.Type ?? string.Empty,
                 Source = cloudEvent.Source?.ToString() ?? string.Empty,
-                SerializedEvent = JsonConvert.SerializeObject(cloudEvent),
+                SerializedEvent = System.Text.Encoding.UTF8.GetString(new JsonEventFormatter().EncodeStructuredModeMessage(cloudEvent, out _).Span),
                 Reason = reason,
                 ExceptionMessage = exception?.Message,
                 EnqueuedAt = DateTimeOffset.UtcNow,
@@ -343,8 +348,10 @@ public sealed class DeadLetterQueue : IDeadLetterQueue, IDisposable
                 entry.CloudEventId,
                 entry.RetryCount);
 
-            // Once the entry file is deleted, the entry is gone. The stored event is not sent
-            // anywhere from this method.
+            // The stored event goes back into the outbound queue, from which the connector forwards
+            // it again; only then is the entry file deleted.
+            var cloudEvent = new JsonEventFormatter().DecodeStructuredModeMessage(System.Text.Encoding.UTF8.GetBytes(entry.SerializedEvent), null, null);
+            await this._outboundQueue.EnqueueAsync(cloudEvent, cancellationToken).ConfigureAwait(false);
             File.Delete(filePath);
 
             this._metrics.IncrementDlqRetried();
