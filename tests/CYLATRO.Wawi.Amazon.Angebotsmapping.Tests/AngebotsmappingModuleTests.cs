@@ -110,6 +110,19 @@ namespace CYLATRO.Wawi.Amazon.Angebotsmapping.Tests
         }
 
         [Test]
+        public void ShowUnmappedAndSearch_AnnounceTheNewValue()
+        {
+            var viewModel = DiContainer.Instance.GetInstance<AngebotsmappingController>().ViewModel;
+            var gelesen = new List<string>();
+            viewModel.PropertyChanged += (s, e) => gelesen.Add(e.PropertyName == nameof(viewModel.ShowUnmapped) ? viewModel.ShowUnmapped.ToString() : viewModel.SearchBox);
+
+            viewModel.ShowUnmapped = false;
+            viewModel.SearchBox = "tasse";
+
+            CollectionAssert.AreEqual(new[] { "False", "tasse" }, gelesen);
+        }
+
+        [Test]
         public void Dialog_DeleteAsksThenDeletesTheSelectionIn200RowBatches_StaysOpen_CloseClosesIt()
         {
             DiContainer.Instance.LoadModules(new[] { new TestModule() });

@@ -51,9 +51,9 @@ namespace CYLATRO.Wawi.Amazon.Angebotsmapping.UI
                 // The search runs before _searchQuery is stored. The controller receives the new
                 // text directly.
                 SearchMappingListCommand.Execute(value);
-                RaisePropertyChanged(nameof(SearchBox));
 
                 _searchQuery = value;
+                RaisePropertyChanged(nameof(SearchBox));
             }
         }
 
@@ -67,9 +67,9 @@ namespace CYLATRO.Wawi.Amazon.Angebotsmapping.UI
                 // The load happens before _showUnmapped changes. The controller reapplies
                 // SearchBox during the load, so the search text is stored first.
                 LoadMappingListCommand.Execute(mappingSelection);
-                RaisePropertyChanged(nameof(ShowUnmapped));
 
                 _showUnmapped = value;
+                RaisePropertyChanged(nameof(ShowUnmapped));
             }
         }
 
