@@ -585,9 +585,7 @@ namespace talteNor
             else
             {
                 int iSubItem = this.GetSubItemAt(e.X, e.Y, out ListViewItem lvi);
-                // lvi is dereferenced before its null check, so a click outside any item reaches
-                // lvi.ListView while lvi is null.
-                if (lvi.ListView.CheckBoxes && iSubItem == 0)
+                if (lvi != null && lvi.ListView.CheckBoxes && iSubItem == 0)
                 {
                     if (lvi != null)
                     {

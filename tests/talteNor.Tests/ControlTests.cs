@@ -238,5 +238,22 @@ namespace talteNor.Tests
                 Assert.That(oA.getMember("cSKU").getWert(), Is.EqualTo("SKU-1"));
             }
         }
+
+        private class KlickListe : cylatroListView
+        {
+            public void Klicken(int x, int y)
+            {
+                OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            }
+        }
+
+        [Test]
+        public void ListView_LeftClickOnEmptySpace_IsIgnored()
+        {
+            using (var lv = new KlickListe { CheckBoxes = true })
+            {
+                Assert.DoesNotThrow(() => lv.Klicken(10, 10));
+            }
+        }
     }
 }
