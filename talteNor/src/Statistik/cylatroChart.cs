@@ -729,9 +729,9 @@ namespace talteNor.Statistik
         }
 
         /// <summary>
-        /// Adds one linear forecast series per series with at least two points that has no trend
-        /// line yet, or removes all series with a null Tag. The legend is rebuilt from the
-        /// Tag-bearing items plus any new trend-line items.
+        /// Adds one linear forecast series per data series with at least two points that has no
+        /// trend line yet, or removes all series with a null Tag. The legend is rebuilt from its
+        /// items (when switching off, only the Tag-bearing ones) plus any new trend-line items.
         /// </summary>
         public Boolean ShowTrendLines
         {
@@ -745,7 +745,7 @@ namespace talteNor.Statistik
                     oLegendItems = Legends["Default"].CustomItems.ToList();
                     foreach (LegendItem oLegendItem in Legends["Default"].CustomItems)
                     {
-                        if (oLegendItem.Tag == null)
+                        if (oLegendItem.Tag == null && !value)
                         {
                             oLegendItems.Remove(oLegendItem);
                         }
@@ -767,7 +767,7 @@ namespace talteNor.Statistik
                 {
                     foreach (Series oSeries in oSeriesT)
                     {
-                        if (oSeries.Points.Count > 1 && Series.FindByName(cylatroStatistikvorlage.ersetzeSonderzeichen(oSeries.Name) + "-TrendLine") == null)
+                        if (oSeries.Tag != null && oSeries.Points.Count > 1 && Series.FindByName(cylatroStatistikvorlage.ersetzeSonderzeichen(oSeries.Name) + "-TrendLine") == null)
                         {
                             oForecastSeries = new Series(cylatroStatistikvorlage.ersetzeSonderzeichen(oSeries.Name) + "-TrendLine");
                             oForecastSeries.ChartType = SeriesChartType.Line;
