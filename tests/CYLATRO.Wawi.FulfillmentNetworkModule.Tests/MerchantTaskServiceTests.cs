@@ -49,5 +49,19 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
             merchantDataGateway.Received(1).UpdateFulfillmentOrderDelivered(42, note.Serialnumbers);
             Assert.That(log, Has.Count.EqualTo(1));
         }
+
+        [Test]
+        public void OrderEditedByTheFulfillerGateway_StartsTheOrderChangedWorkflow()
+        {
+            var fulfillerDataGateway = new DraderioFulfillerDataGateway();
+            var workflow = Substitute.For<IWorkflowDispatcherCoreConnector>();
+            new MerchantTaskService(Substitute.For<IDraderioDataGateway>(), fulfillerDataGateway, Substitute.For<IDraderioMerchantDataGateway>(),
+                Substitute.For<IFulfillmentCoreConnector>(), workflow, Substitute.For<IDraderioSyncService>());
+
+            fulfillerDataGateway.OrderEdit(77, "B-77");
+
+            workflow.Received(1).ExecuteWorkflowAuftragGeaendertEvent(77);
+            workflow.DidNotReceive().ExecuteWorkflowArtikelGeaendertEvent(Arg.Any<int>());
+        }
     }
 }

@@ -73,7 +73,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.TaskServices
 
         private void OrderEdit(int pk, string bestellnr)
         {
-            _workflowDispatcherCoreConnector.ExecuteWorkflowArtikelGeaendertEvent(pk);
+            _workflowDispatcherCoreConnector.ExecuteWorkflowAuftragGeaendertEvent(pk);
 
             if (_currentTaskService != null)
             {

@@ -8,8 +8,8 @@ namespace melveFen.WawiKern.CoreConnector
 {
     /// <summary>
     /// Starts the workflows of a record's event as the core does: the record goes with the event's number to the
-    /// receivers of <see cref="cyteVo.cyteVo.NotifyReceiver"/> (1 created, 2 changed or deleted, 3 an order's state
-    /// changed, as the program's own callers report them).
+    /// receivers of <see cref="cyteVo.cyteVo.NotifyReceiver"/> (1 created, 2 changed or deleted, 3 an order or its
+    /// state changed, as the program's own callers report them).
     /// </summary>
     public class WorkflowDispatcherCoreConnector : IWorkflowDispatcherCoreConnector
     {
@@ -30,6 +30,11 @@ namespace melveFen.WawiKern.CoreConnector
         public void ExecuteWorkflowAuftragErstelltEvent(int kAuftrag)
         {
             Melde(new DispatchableAuftrag(), kAuftrag, Erstellt, NotifyArguments.Insert);
+        }
+
+        public void ExecuteWorkflowAuftragGeaendertEvent(int kAuftrag)
+        {
+            Melde(new DispatchableAuftrag(), kAuftrag, AuftragGeaendert, NotifyArguments.Changed);
         }
 
         public void ExecuteWorkflowAuftragStorniertEvent(int kAuftrag)

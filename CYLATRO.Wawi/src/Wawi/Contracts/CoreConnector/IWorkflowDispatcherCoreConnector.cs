@@ -11,6 +11,8 @@ namespace CYLATRO.Wawi.Contracts.CoreConnector
 
         void ExecuteWorkflowAuftragErstelltEvent(int kAuftrag);
 
+        void ExecuteWorkflowAuftragGeaendertEvent(int kAuftrag);
+
         void ExecuteWorkflowAuftragStorniertEvent(int kAuftrag);
 
         void ExecuteWorkflowLieferantenBestellungErstelltEvent(int kLieferantenBestellung);
