@@ -108,6 +108,20 @@ namespace CYLATRO.Wawi.Marketplace.Scx.UI.Tests
         }
 
         [Test]
+        public void Export_QuotesInTheTextsAreDoubled_SoTheirSemicolonsAndLineBreaksStayInTheirColumn()
+        {
+            var file = new FileInfo(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv"));
+            var dialog = Substitute.For<IFileSaveDialogService>();
+            dialog.ShowDialog().Returns(true);
+            dialog.GetSelectedFile().Returns(file);
+
+            new ScxLogbuchExportService(dialog).Export(new[] { Eintrag(1, "Wert \"a;b\" fehlt", 0, "Zeile 1\n\"Zeile\" 2") });
+
+            Assert.That(File.ReadAllText(file.FullName, Encoding.UTF8), Does.Contain(";\"Wert \"\"a;b\"\" fehlt\";").And.Contains(";\"Zeile 1\n\"\"Zeile\"\" 2\";"));
+            file.Delete();
+        }
+
+        [Test]
         public void Eintraege_ExportCopyAndResetFilters()
         {
             var container = Container();

@@ -22,7 +22,8 @@ public class ScxLogbuchExportService(IFileSaveDialogService saveFileDialog) : IS
         StringBuilder builder = new StringBuilder("Id;ShopId;Zeitpunkt;Schweregrad;Logtyp;Meldung;E.Meldung Typ; Erweiterte Meldung;" + NewLine);
         items
             .OrderBy(item => item.Id)
-            .Select(log => $"{log.Id};{log.ShopId};{log.TimeStamp};{log.Severity};{log.Type};\"{log.Message}\";{log.ExtendedContent};\"{log.ExtendedMessage}\";")
+            // The texts stand in quotes with their own quotes doubled, so semicolons and line breaks stay inside their column.
+            .Select(log => $"{log.Id};{log.ShopId};{log.TimeStamp};{log.Severity};{log.Type};\"{log.Message?.Replace("\"", "\"\"")}\";{log.ExtendedContent};\"{log.ExtendedMessage?.Replace("\"", "\"\"")}\";")
             .ToList()
             .ForEach(item =>
             {
