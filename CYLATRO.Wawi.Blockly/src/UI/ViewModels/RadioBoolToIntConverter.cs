@@ -19,8 +19,9 @@ namespace CYLATRO.Wawi.Blockly.UI.ViewModels
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Sends the button's parameter back unchanged, whatever its type.
-            return parameter;
+            // The checked button sends its parameter back unchanged, whatever its type; the button that gets
+            // unchecked sends nothing, so it does not put back the old selection.
+            return value is true ? parameter : Binding.DoNothing;
         }
     }
 }
