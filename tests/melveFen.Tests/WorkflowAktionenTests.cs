@@ -107,6 +107,9 @@ namespace melveFen.Tests
 
         private const int Abrechnungsobjekt = 9104;
 
+        /// <summary>The user's own event that the free-of-charge article billing workflows are stored for.</summary>
+        private const int AbrechnungArtikel = 631;
+
         private class Abrechnungsposten : DispatchableBillingProxyBase<jallaZa>
         {
             public Abrechnungsposten(int kArtikel) => _proxyObject = new jallaZa(kArtikel);
@@ -224,6 +227,18 @@ namespace melveFen.Tests
                 {
                     Modus = (int)HinzufuegeModus.Freiposition, Beschreibung = "Verpackung", Anzahl = 2, KostenlosHinzufuegen = false, Nettopreis = 1.5m, Mwst = 19m
                 }));
+            // The article billing workflow adds 2 x article A-5 (net price 9.50) free of charge, as its option stands by default.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == AbrechnungArtikel)
+                return FakeConnection.Row("kWorkflow", 91, "cName", "Abrechnung", "nObjekt", Abrechnungsobjekt, "nEvent", AbrechnungArtikel, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 91)
+                return FakeConnection.Row("kWorkflowAktion", 92, "kWorkflow", 91, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(new DraderioAktionAbrechnungsPosition
+                {
+                    Modus = (int)HinzufuegeModus.AusArtikelliste, ArtikelNummer = "A-5", Anzahl = 2
+                }));
+            if (sql.StartsWith("SELECT * FROM tArtikel WHERE cArtNr") && Equals(parameter["@cArtNr"], "A-5"))
+                return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5");
+            if (sql.StartsWith("SELECT tArtikel.cArtNr, tArtikel.fVKNetto") && Equals(parameter["@kArtikel"], 5))
+                return FakeConnection.Row("cArtNr", "A-5", "fVKNetto", 9.5m, "cName", "Karton");
             if (sql.StartsWith("SELECT TOP 1 kAbrechnung FROM FulfillmentNetwork.tAbrechnung") && Equals(parameter["@kKunde"], 7))
                 return FakeConnection.Row("kAbrechnung", 5);
             if (sql.StartsWith("INSERT INTO FulfillmentNetwork.tAbrechnungPos"))
@@ -564,6 +579,18 @@ namespace melveFen.Tests
             var eintrag = _connection.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungEinzelnachweis").Single();
             Assert.That(new[] { eintrag["@kAbrechnungPos"], eintrag["@nObjekt"], eintrag["@kObjektPk"] }, Is.EqualTo(new object[] { 77, Abrechnungsobjekt, 5 }));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void AbrechnungsPosition_AnArticleAddedFreeOfCharge_GoesIntoTheBillingWithoutItsPrice()
+        {
+            evneRelObjektList.Instance.Register((WorkflowObjectId)Abrechnungsobjekt, pk => new Abrechnungsposten(pk));
+
+            new CustomWorkflowService((WorkflowObjectId)Abrechnungsobjekt).ExecuteCustomWorkflow(AbrechnungArtikel, new[] { 5 });
+            CppHooks.Instance.ValidateClosing();
+
+            var position = _connection.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungPos").Single();
+            Assert.That(new[] { position["@kArtikel"], position["@fAnzahl"], position["@fVkNetto"] }, Is.EqualTo(new object[] { 5, 2m, 0m }));
         }
 
         [Test]

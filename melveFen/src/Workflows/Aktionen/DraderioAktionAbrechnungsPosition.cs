@@ -328,15 +328,16 @@ public class DraderioAktionAbrechnungsPosition : cylatroLiquidableAktion
 		}
 		else
 		{
-			// Free-of-charge marking happens per leaf article, right before that article is added,
-			// so every expanded component gets the same setting; prices from templates are never
-			// used in this mode.
+			auftrag.AddArtikel( new ArtikelKey( artikel.kArtikel ), (double)nAnzahl );
+
+			// Free-of-charge marking happens per leaf article, right after that article is added,
+			// because adding an article drops the manual price that the marking sets, so every
+			// expanded component gets the same setting; prices from templates are never used in
+			// this mode.
 			if(KostenlosHinzufuegen)
 			{
 				auftrag.SetKostenlos();
 			}
-
-			auftrag.AddArtikel( new ArtikelKey( artikel.kArtikel ), (double)nAnzahl );
 		}
 	}
 
