@@ -111,6 +111,13 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ConditionValues_ReadAsANullableEnumOrTimeSpan_AreParsedFromTheirText()
+        {
+            Assert.That(melveFen.Workflows.Helper.WorkflowBedingungWertConverter.Convert("Friday", typeof(System.DayOfWeek?)), Is.EqualTo(System.DayOfWeek.Friday));
+            Assert.That(melveFen.Workflows.Helper.WorkflowBedingungWertConverter.Convert("01:30:00", typeof(System.TimeSpan?)), Is.EqualTo(System.TimeSpan.FromMinutes(90)));
+        }
+
+        [Test]
         public void CustomerCreatedByAMarketplaceImport_RunsTheWorkflowsStoredForCustomers()
         {
             DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "PlattformHook").Run()();

@@ -16,6 +16,10 @@ public static class WorkflowBedingungWertConverter
         if (targetType == wert.GetType())
             return (IComparable)wert;
 
+        // Nullable targets are unwrapped first, because neither the enum, date and time branches
+        // nor ChangeType handle Nullable types directly.
+        targetType = Nullable.GetUnderlyingType(targetType) ?? targetType;
+
         if (targetType.IsEnum)
             return (IComparable)Enum.Parse(targetType, wert.ToString());
 
@@ -25,9 +29,6 @@ public static class WorkflowBedingungWertConverter
         if (targetType == typeof(TimeSpan))
             return TimeSpan.Parse(wert.ToString());
 
-        // Nullable targets are unwrapped first, because ChangeType cannot convert to Nullable
-        // types directly.
-        targetType = Nullable.GetUnderlyingType(targetType) ?? targetType;
         return (IComparable)System.Convert.ChangeType(wert, targetType);
     }
 }
