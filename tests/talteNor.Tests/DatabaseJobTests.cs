@@ -84,6 +84,62 @@ namespace talteNor.Tests
             }
         }
 
+        /// <summary>Führt die Aktion aus und beantwortet jede Rückfrage, die sie stellt, mit Ja.</summary>
+        private static void MitJa(Action aktion)
+        {
+            var oTimer = new Timer { Interval = 100 };
+            oTimer.Tick += (sender, e) =>
+            {
+                Form oFrage = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (oFrage != null)
+                    oFrage.DialogResult = DialogResult.Yes;
+            };
+            oTimer.Start();
+            aktion();
+            oTimer.Stop();
+            oTimer.Dispose();
+        }
+
+        [Test]
+        public void SummaryEditor_SwitchedToAUserWithStoredSummaries_ShowsEachSummaryOnce()
+        {
+            int kAngemeldet = DB.kAngemeldeterBenutzer;
+            DB.kAngemeldeterBenutzer = 7;
+            Datenbank((sql, p) =>
+            {
+                if (sql == "SELECT * FROM tBenutzer")
+                {
+                    DataTable oBenutzer = FakeConnection.Row("kBenutzer", 1, "cName", "Admin");
+                    oBenutzer.Rows.Add(7, "Carl");
+                    return oBenutzer;
+                }
+                if (sql.StartsWith("INSERT"))
+                    return FakeConnection.Row("kListViewExSummary", 5);
+                // Admin hat die zweite Zusammenfassung gespeichert.
+                return sql.Contains("FROM tListViewExSummary") && sql.Contains("kBenutzer = 1")
+                    ? FakeConnection.Row("kListViewExSummary", 3, "kBenutzer", 1, "kBenutzerAdmin", 1, "nListViewID", 9, "nSummaryID", 2)
+                    : null;
+            });
+            var lVerfuegbar = new List<cylatroListViewExSummary> { new cylatroListViewExSummary(1, "Summe"), new cylatroListViewExSummary(2, "Anzahl") };
+            try
+            {
+                using (var oDialog = new cylatroListViewExSummaryEdit(lVerfuegbar, lVerfuegbar, 9))
+                {
+                    var cbBenutzer = Feld<ComboBox>(oDialog, "cbBenutzer");
+
+                    MitJa(() => cbBenutzer.SelectedItem = cbBenutzer.Items.Cast<cylatroComboBoxFilterItem>().Single(i => i.Value == "1"));
+
+                    var lvSummaries = Feld<cylatroListViewEx.cylatroListViewEx>(oDialog, "lvSummaries");
+                    Assert.That(lvSummaries.DataObjectList.Cast<cylatroObject>().Select(o => (o.get("cAnzeigeText"), o.Checked)),
+                        Is.EqualTo(new[] { ("Summe", false), ("Anzahl", true) }));
+                }
+            }
+            finally
+            {
+                DB.kAngemeldeterBenutzer = kAngemeldet;
+            }
+        }
+
         [Test]
         public void SelectionBox_FillsItsEntriesFromTheDatabase()
         {

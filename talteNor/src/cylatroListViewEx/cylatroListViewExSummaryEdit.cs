@@ -162,10 +162,13 @@ namespace talteNor.cylatroListViewEx
             }
             else
             {
-                lCurrentEnabledSummaries.fillListFromDB(String.Format("SELECT *\r\nFROM tListViewExSummary \r\nWHERE kBenutzer = {0} \r\nAND cRechnername = '{1}' \r\nAND nListViewID = {2}", oBenutzer.kBenutzer, Rechnername.Replace("'", "''"), nListViewID), true);
+                // The stored rows only decide which rows start checked; the list shows one row per
+                // available summary.
+                cylatroListViewexsummaryList lGespeicherteSummaries = new cylatroListViewexsummaryList();
+                lGespeicherteSummaries.fillListFromDB(String.Format("SELECT *\r\nFROM tListViewExSummary \r\nWHERE kBenutzer = {0} \r\nAND cRechnername = '{1}' \r\nAND nListViewID = {2}", oBenutzer.kBenutzer, Rechnername.Replace("'", "''"), nListViewID), true);
                 // With no stored rows for this user and computer, the summaries' StdVisible flags
                 // decide which rows start checked; a reset leads to this case.
-                bool bKeineEinstellungen = lCurrentEnabledSummaries.lObject.Count == 0;
+                bool bKeineEinstellungen = lGespeicherteSummaries.lObject.Count == 0;
                 foreach (cylatroListViewExSummary item in lAvailableSummaries)
                 {
                     cylatroListViewexsummary oDB = new cylatroListViewexsummary();
@@ -185,7 +188,7 @@ namespace talteNor.cylatroListViewEx
                         oDB.Checked = false;
                     }
                     
-                    foreach (cylatroListViewexsummary enabled in lCurrentEnabledSummaries)
+                    foreach (cylatroListViewexsummary enabled in lGespeicherteSummaries)
                     {
                         if (item.SummaryID == enabled.nSummaryID)
                         {
