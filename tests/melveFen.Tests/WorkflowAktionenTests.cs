@@ -110,6 +110,9 @@ namespace melveFen.Tests
         /// <summary>The user's own event that the free-of-charge article billing workflows are stored for.</summary>
         private const int AbrechnungArtikel = 631;
 
+        /// <summary>The user's own event that the set billing workflows are stored for.</summary>
+        private const int AbrechnungStueckliste = 654;
+
         private class Abrechnungsposten : DispatchableBillingProxyBase<jallaZa>
         {
             public Abrechnungsposten(int kArtikel) => _proxyObject = new jallaZa(kArtikel);
@@ -213,6 +216,17 @@ namespace melveFen.Tests
             }
         }
 
+        /// <summary>A row as SQL Server answers the statement: with only the columns that its SELECT names.</summary>
+        private static DataTable Gewaehlt(string sql, params object[] namesAndValues)
+        {
+            DataTable table = FakeConnection.Row(namesAndValues);
+            string auswahl = sql.Substring(0, sql.IndexOf("FROM", StringComparison.Ordinal));
+            foreach (DataColumn spalte in table.Columns.Cast<DataColumn>().ToList())
+                if (!System.Text.RegularExpressions.Regex.IsMatch(auswahl, @"\." + spalte.ColumnName + @"\b"))
+                    table.Columns.Remove(spalte);
+            return table;
+        }
+
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Versandkosten)
@@ -239,6 +253,20 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5");
             if (sql.StartsWith("SELECT tArtikel.cArtNr, tArtikel.fVKNetto") && Equals(parameter["@kArtikel"], 5))
                 return FakeConnection.Row("cArtNr", "A-5", "fVKNetto", 9.5m, "cName", "Karton");
+            // The set billing workflow adds 1 x set S-1: S-1 holds 2 x set S-2, which holds 3 x article 84.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == AbrechnungStueckliste)
+                return FakeConnection.Row("kWorkflow", 93, "cName", "Stueckliste", "nObjekt", Abrechnungsobjekt, "nEvent", AbrechnungStueckliste, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 93)
+                return FakeConnection.Row("kWorkflowAktion", 94, "kWorkflow", 93, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(new DraderioAktionAbrechnungsPosition
+                {
+                    Modus = (int)HinzufuegeModus.AusArtikelliste, ArtikelNummer = "S-1"
+                }));
+            if (sql.StartsWith("SELECT * FROM tArtikel WHERE cArtNr") && Equals(parameter["@cArtNr"], "S-1"))
+                return FakeConnection.Row("kArtikel", 80, "cArtNr", "S-1", "kStueckliste", 81);
+            if (sql.Contains("FROM") && sql.Contains("tStueckliste JOIN tArtikel") && Equals(parameter["@kStueckliste"], 81))
+                return Gewaehlt(sql, "cArtNr", "S-2", "kArtikel", 82, "kStueckliste", 83, "fAnzahl", 2m);
+            if (sql.Contains("FROM") && sql.Contains("tStueckliste JOIN tArtikel") && Equals(parameter["@kStueckliste"], 83))
+                return Gewaehlt(sql, "cArtNr", "L-1", "kArtikel", 84, "kStueckliste", 0, "fAnzahl", 3m);
             if (sql.StartsWith("SELECT TOP 1 kAbrechnung FROM FulfillmentNetwork.tAbrechnung") && Equals(parameter["@kKunde"], 7))
                 return FakeConnection.Row("kAbrechnung", 5);
             if (sql.StartsWith("INSERT INTO FulfillmentNetwork.tAbrechnungPos"))
@@ -591,6 +619,18 @@ namespace melveFen.Tests
 
             var position = _connection.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungPos").Single();
             Assert.That(new[] { position["@kArtikel"], position["@fAnzahl"], position["@fVkNetto"] }, Is.EqualTo(new object[] { 5, 2m, 0m }));
+        }
+
+        [Test]
+        public void AbrechnungsPosition_ASetWhoseComponentIsASet_BillsTheInnerSetsArticle()
+        {
+            evneRelObjektList.Instance.Register((WorkflowObjectId)Abrechnungsobjekt, pk => new Abrechnungsposten(pk));
+
+            new CustomWorkflowService((WorkflowObjectId)Abrechnungsobjekt).ExecuteCustomWorkflow(AbrechnungStueckliste, new[] { 5 });
+            CppHooks.Instance.ValidateClosing();
+
+            var position = _connection.Sent("INSERT INTO FulfillmentNetwork.tAbrechnungPos").Single();
+            Assert.That(new[] { position["@kArtikel"], position["@fAnzahl"] }, Is.EqualTo(new object[] { 84, 6m }));
         }
 
         [Test]

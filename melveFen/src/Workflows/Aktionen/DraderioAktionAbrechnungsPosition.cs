@@ -311,6 +311,7 @@ public class DraderioAktionAbrechnungsPosition : cylatroLiquidableAktion
 			jallaZaList komponenten = new jallaZaList();
 			komponenten.fillListFromDB( @"SELECT tArtikel.cArtNr , 
                            tArtikel.kArtikel , 
+                           tArtikel.kStueckliste , 
                            tStueckliste.fAnzahl
                       FROM
                            tStueckliste JOIN tArtikel
