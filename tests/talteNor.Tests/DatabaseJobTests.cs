@@ -141,6 +141,50 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void ColorEditor_SwitchedToAUserWithoutStoredColors_ShowsTheDefaultColors()
+        {
+            int kAngemeldet = DB.kAngemeldeterBenutzer;
+            DB.kAngemeldeterBenutzer = 7;
+            Datenbank((sql, p) =>
+            {
+                if (sql == "SELECT * FROM tBenutzer")
+                {
+                    DataTable oBenutzer = FakeConnection.Row("kBenutzer", 1, "cName", "Admin");
+                    oBenutzer.Rows.Add(7, "Carl");
+                    return oBenutzer;
+                }
+                if (sql.StartsWith("INSERT"))
+                    return FakeConnection.Row("kListViewExColor", 5);
+                // Nur Carl hat die Farbe geändert: Rot statt Blau.
+                return sql.Contains("FROM tListViewExColor") && sql.Contains("kBenutzer = 7")
+                    ? FakeConnection.Row("kListViewExColor", 3, "kBenutzer", 7, "nListViewID", 9, "nColorID", 1, "nSubColorID", 1, "cRGB", "255;0;0")
+                    : null;
+            });
+            var oFarbe = new cylatroListViewExColor(1, 0, 9, "Negativ", "", "");
+            oFarbe.addColor(new cylatroListViewExSubColorObject(1, System.Drawing.Color.FromArgb(0, 0, 255), "1", "Zeile"));
+            var oAktiv = new cylatroListViewExColor();
+            oAktiv.cylatroIClonable(oFarbe);
+            try
+            {
+                using (var oDialog = new cylatroListViewExColorEdit(new List<cylatroListViewExColor> { oAktiv }, new List<cylatroListViewExColor> { oFarbe }, new List<cylatroListViewExHeader>(), 9))
+                {
+                    var cbBenutzer = Feld<ComboBox>(oDialog, "cbBenutzer");
+                    var lvColors = Feld<cylatroListViewEx.cylatroListViewEx>(oDialog, "lvColors");
+                    Func<string> cFarbe = () => ((prireTec.classes.solsaTec.cylatroListViewexcolor)lvColors.DataObjectList[0]).SubColors[0].get("cColor");
+                    Assert.That(cFarbe(), Is.EqualTo("255;0;0"));
+
+                    MitJa(() => cbBenutzer.SelectedItem = cbBenutzer.Items.Cast<cylatroComboBoxFilterItem>().Single(i => i.Value == "1"));
+
+                    Assert.That(cFarbe(), Is.EqualTo("0;0;255"));
+                }
+            }
+            finally
+            {
+                DB.kAngemeldeterBenutzer = kAngemeldet;
+            }
+        }
+
+        [Test]
         public void SelectionBox_FillsItsEntriesFromTheDatabase()
         {
             Datenbank((sql, p) =>

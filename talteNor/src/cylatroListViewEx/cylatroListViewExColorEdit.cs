@@ -405,6 +405,16 @@ AND cRechnername = '{2}'";
                     // combo already shows the new one.
                     btnSave_Click(null, null);
                 }
+
+                // The next user starts from the default colors, so colors that user has not
+                // stored do not keep the previous user's ones.
+                lColorsEnabled = new List<cylatroListViewExColor>();
+                foreach (cylatroListViewExColor availableColor in lColorsAvailable)
+                {
+                    cylatroListViewExColor oColor = new cylatroListViewExColor();
+                    oColor.cylatroIClonable(availableColor);
+                    lColorsEnabled.Add(oColor);
+                }
             }
 
             //setzen farben zurück
