@@ -185,6 +185,39 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void ColumnEditor_WidthOfAnActivatedColumn_IsNotWrittenIntoTheAvailableColumn()
+        {
+            bool bDarfAendern = cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern;
+            cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern = true;
+            Datenbank((sql, p) => null);
+            var oPreis = new cylatroListViewExHeader(2, 1, "Preis", "fPreis");
+            var lVerfuegbar = new List<cylatroListViewExHeader> { new cylatroListViewExHeader(1, 0, "Name", "cName"), oPreis };
+            try
+            {
+                using (var oDialog = new cylatroListViewExHeaderEdit(new List<cylatroListViewExHeader> { new cylatroListViewExHeader(1, 0, "Name", "cName") }, lVerfuegbar, 7))
+                {
+                    oDialog.Show();
+                    var lvVerfuegbar = Feld<cylatroListViewEx.cylatroListViewEx>(oDialog, "lvHeadersAvailable");
+                    var lvAktiv = Feld<cylatroListViewEx.cylatroListViewEx>(oDialog, "lvHeadersEnabled");
+                    lvVerfuegbar.getLVI(1).Selected = true;
+                    Feld<Button>(oDialog, "btnAktivate").PerformClick();
+
+                    var tbBreite = new TextBox();
+                    lvAktiv.StartEditing(tbBreite, lvAktiv.getLVI(1), lvAktiv.getHeaderIndex("Breite"));
+                    tbBreite.Text = "250";
+                    lvAktiv.EndEditing(true);
+
+                    Assert.That(oDialog.lEnabledHeaders.Select(h => (h.Name, h.Size)), Is.EqualTo(new[] { ("Name", 100), ("Preis", 250) }));
+                    Assert.That(oPreis.Size, Is.EqualTo(100));
+                }
+            }
+            finally
+            {
+                cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern = bDarfAendern;
+            }
+        }
+
+        [Test]
         public void SelectionBox_FillsItsEntriesFromTheDatabase()
         {
             Datenbank((sql, p) =>

@@ -433,9 +433,11 @@ namespace talteNor.cylatroListViewEx
                         return;
                 }
 
-                // The instance from lHeadersAvailable itself is added. The other rebuild paths add
-                // new objects filled through cylatroIClonable.
-                lHeadersEnabled.Add(oHeaderToAktivate);
+                // A new object filled through cylatroIClonable is added, as on the other rebuild
+                // paths, so edits in the enabled list leave lHeadersAvailable unchanged.
+                cylatroListViewExHeader oHeaderEnabledTmp = new cylatroListViewExHeader();
+                oHeaderEnabledTmp.cylatroIClonable(oHeaderToAktivate);
+                lHeadersEnabled.Add(oHeaderEnabledTmp);
                 // Sort is renumbered 0..n-1 in list order. GenerateHeaders does the same again.
                 int i = 0;
                 foreach (cylatroListViewExHeader oHeader in lHeadersEnabled)
