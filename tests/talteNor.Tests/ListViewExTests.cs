@@ -160,6 +160,28 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void InPlaceEdit_ChoiceColumn_OffersItsEntriesAtTheCellsValue()
+        {
+            using (var oForm = new Form())
+            using (var lv = Liste())
+            {
+                cylatroListViewExHeader oHeader = lv.GetHeaderByID(1);
+                oHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.cylatroComboBoxAmazon;
+                oHeader.Select = cylatroComboBoxAmazon.cylatroComboBoxSelect.Preisglaettung;
+                oForm.Controls.Add(lv);
+                oForm.Show();
+                lv.setDataObjectList(new List<cylatroObject> { Artikel("X.49 / X.99 (rundenauf 49 bzw. 99 Cent)", "4") });
+
+                // What a double-click on the cell does.
+                var cbEdit = (cylatroComboBoxAmazon)oHeader.EditControl;
+                lv.StartEditing(cbEdit, lv.Items[0], 0);
+
+                Assert.That(cbEdit.Items.Count, Is.EqualTo(8));
+                Assert.That(((cylatroComboBoxItemAmazon)cbEdit.SelectedItem).Value, Is.EqualTo("1"));
+            }
+        }
+
+        [Test]
         public void IntervallFilter_ResetSQL_UsesTheNewBounds()
         {
             var oFilter = new cylatroListViewExFilter_IntervallFilter("Preis", 1, 2, "tArtikel", "fPreis",

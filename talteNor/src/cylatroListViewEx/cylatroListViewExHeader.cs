@@ -493,9 +493,9 @@ namespace talteNor.cylatroListViewEx
 
         /// <summary>
         /// The getter has side effects. Date pickers and user-input combo boxes are recreated on
-        /// every call, the latter reloading its items. The shared combo box has its items cleared,
-        /// and the filter combo box is recreated each time unless a handler is attached to
-        /// InitializeFilterComboBox.
+        /// every call, the latter reloading its items. The shared combo box keeps the items that
+        /// Select loaded and is set back to its first one, and the filter combo box is recreated
+        /// each time unless a handler is attached to InitializeFilterComboBox.
         /// </summary>
         public Control EditControl
         {
@@ -531,7 +531,7 @@ namespace talteNor.cylatroListViewEx
                     case cylatroListViewExHeaderSelect.cylatroComboBoxAmazon:
                         if (this.cmbEdit.Items.Count > 0)
                         {
-                            this.cmbEdit.Items.Clear();
+                            this.cmbEdit.SelectedIndex = 0;
                         }
                         return this.cmbEdit;
                     case cylatroListViewExHeaderSelect.CheckBox:
