@@ -141,6 +141,29 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void SummaryEditor_SwitchedToAllComputers_ShowsTheSummariesStoredForAllComputers()
+        {
+            Datenbank((sql, p) =>
+            {
+                if (sql.StartsWith("INSERT"))
+                    return FakeConnection.Row("kListViewExSummary", 5);
+                // Für alle Rechner ist die zweite Zusammenfassung gespeichert (ohne Rechnernamen).
+                return sql.StartsWith("SELECT") && sql.Contains("FROM tListViewExSummary") && sql.Contains("cRechnername is null")
+                    ? FakeConnection.Row("kListViewExSummary", 3, "kBenutzer", 1, "kBenutzerAdmin", 1, "nListViewID", 9, "nSummaryID", 2)
+                    : null;
+            });
+            var lVerfuegbar = new List<cylatroListViewExSummary> { new cylatroListViewExSummary(1, "Summe"), new cylatroListViewExSummary(2, "Anzahl") };
+            using (var oDialog = new cylatroListViewExSummaryEdit(lVerfuegbar, lVerfuegbar, 9))
+            {
+                MitJa(() => Feld<CheckBox>(oDialog, "cbAllComputers").Checked = true);
+
+                var lvSummaries = Feld<cylatroListViewEx.cylatroListViewEx>(oDialog, "lvSummaries");
+                Assert.That(lvSummaries.DataObjectList.Cast<cylatroObject>().Select(o => (o.get("cAnzeigeText"), o.Checked)),
+                    Is.EqualTo(new[] { ("Summe", false), ("Anzahl", true) }));
+            }
+        }
+
+        [Test]
         public void ColorEditor_SwitchedToAUserWithoutStoredColors_ShowsTheDefaultColors()
         {
             int kAngemeldet = DB.kAngemeldeterBenutzer;

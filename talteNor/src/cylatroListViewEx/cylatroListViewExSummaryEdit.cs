@@ -165,7 +165,7 @@ namespace talteNor.cylatroListViewEx
                 // The stored rows only decide which rows start checked; the list shows one row per
                 // available summary.
                 cylatroListViewexsummaryList lGespeicherteSummaries = new cylatroListViewexsummaryList();
-                lGespeicherteSummaries.fillListFromDB(String.Format("SELECT *\r\nFROM tListViewExSummary \r\nWHERE kBenutzer = {0} \r\nAND cRechnername = '{1}' \r\nAND nListViewID = {2}", oBenutzer.kBenutzer, Rechnername.Replace("'", "''"), nListViewID), true);
+                lGespeicherteSummaries.fillListFromDB(String.Format("SELECT *\r\nFROM tListViewExSummary \r\nWHERE kBenutzer = {0} \r\n{1} \r\nAND nListViewID = {2}", oBenutzer.kBenutzer, RechnerWhereSQL, nListViewID), true);
                 // With no stored rows for this user and computer, the summaries' StdVisible flags
                 // decide which rows start checked; a reset leads to this case.
                 bool bKeineEinstellungen = lGespeicherteSummaries.lObject.Count == 0;
