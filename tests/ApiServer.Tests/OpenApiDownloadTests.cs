@@ -26,6 +26,16 @@ public class OpenApiDownloadTests
     }
 
     [Test]
+    public void DownloadCannotConnect_ServerEndsWith50()
+    {
+        // On a Unix socket the server's own address has no reachable host, so the download throws.
+        using var server = ApiServerProcess.Start("--OpenApiOutput", _output, "--OpenApiVersion", "2",
+            "--urls", "http://unix:" + Path.Combine(_output, "api.sock"));
+
+        Assert.That(server.WaitForExit(TimeSpan.FromMinutes(1)), Is.EqualTo(50), server.Output);
+    }
+
+    [Test]
     public void NoVersionGiven_FindsVersion2ByItself()
     {
         using var server = ApiServerProcess.Start("--OpenApiOutput", _output);

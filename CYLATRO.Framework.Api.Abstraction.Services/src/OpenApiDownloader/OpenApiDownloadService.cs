@@ -124,6 +124,7 @@ internal class OpenApiDownloadService : BackgroundService
             catch (HttpRequestException e)
             {
                 _logger.LogError(e, "Error on Downloading and Storing the swagger");
+                success = false;
             }
         }
 
