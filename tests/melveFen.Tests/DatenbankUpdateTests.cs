@@ -510,6 +510,41 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void InaktiveKundenMigration_1_4_8_Deletion_DeletesOnlyTheCountedCustomers_NoCreditorsOrFavourites()
+        {
+            _connection.ExecuteScalar<int>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call => ((string)call[0]).Contains("COUNT(kKunde)") ? 3 : 1);
+            var fake = new FakeConnection((sql, parameters) => null);
+            DB.Verbindung = () => fake;
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasksGui(false, new NugetVersion(new Version(1, 4, 7)), new NugetVersion(new Version(1, 4, 8)))
+                .Single(t => ((melveFen.Classes.Update.Services.PostUpdateTaskGuiAdapter)t).Task is melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration.InaktiveKundenMigrationTask);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration.InaktiveKundenMigrationView>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    ((RadioButton)dialog.Controls.Find("rbDelete", true).Single()).Checked = true;
+                    ((privaNix.cylatroDialogFooter)dialog.Controls.Find("Footer", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                MitZeitgrenze(() => aufgabe.Run());
+            }
+            finally
+            {
+                Application.Idle -= klick;
+            }
+
+            var loeschen = fake.Statements.Select(s => s.Key).Where(sql => sql.Contains("spKundenDatenDelete")).ToList();
+            Assert.That(loeschen, Is.Not.Empty.And.All.Contain("DebitorOrCreditor, 'D') = 'C'").And.All.Contain("NOT IN (SELECT kKunde FROM dbo.tFavKunde)"));
+        }
+
+        [Test]
         public void InaktiveKundenMigration_1_4_8_AFailedActivation_FailsTheUpdateTask_AndKeepsTheColumn()
         {
             _connection.ExecuteScalar<int>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call => ((string)call[0]).Contains("COUNT(kKunde)") ? 3 : 1);

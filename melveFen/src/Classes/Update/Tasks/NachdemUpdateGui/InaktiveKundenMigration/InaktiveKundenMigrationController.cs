@@ -106,15 +106,15 @@ public class InaktiveKundenMigrationController : DialogViewControllerBase
 
     private void DeleteInactiveCustomers()
     {
-        // Deletes every customer with cAktiv = 'N', with nObfuskieren 0 for each row; the
-        // inactive-field path is skipped.
+        // Deletes the customers with cAktiv = 'N' that the dialog counted (no creditors, no
+        // favourites), with nObfuskieren 0 for each row; the inactive-field path is skipped.
         prireTec.DB.executeLongRunningCommandSQL(@"DECLARE @KundenToDeleteTemp AS [Maintenance].[TYPE_spKundenDatenDelete]
 
                 INSERT INTO @KundenToDeleteTemp (kKunde, nObfuskieren)
                 SELECT kKunde,
                 0 AS nObfuskieren
                 FROM dbo.tkunde
-                WHERE cAktiv = 'N';
+                WHERE cAktiv = 'N' AND kKunde NOT IN (SELECT kDebitor FROM dbo.tvDebitoren WHERE IsNull(DebitorOrCreditor, 'D') = 'C') AND kKunde NOT IN (SELECT kKunde FROM dbo.tFavKunde);
 
                 EXEC [Maintenance].[spKundenDatenDelete] @KundenToDeleteTemp;
                 ");

@@ -73,8 +73,8 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration
         }
 
         /// <summary>
-        /// Both options show the same count, since either choice affects the same set of inactive
-        /// customers.
+        /// Both options show the same count: the inactive customers that are neither creditors nor
+        /// favourites, which are the ones a deletion removes.
         /// </summary>
         public void SetNumberOfCustomersToDelete(int value)
         {
