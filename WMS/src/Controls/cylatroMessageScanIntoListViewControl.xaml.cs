@@ -28,6 +28,7 @@ namespace WMS.Controls
         private List<System.Tuple<int, string>> lOldSerNos = null;
 
         solsaTec.bririLiaList lLagerartikelList;
+        List<solsaTec.bririLia> lEntfernteLagerartikel = new List<solsaTec.bririLia>();
 
         private int nOhneVerfolgungDBSerNos = 0;
         private bool bOhneSerNoVerfolgung = false;
@@ -139,6 +140,7 @@ namespace WMS.Controls
                 {
                     if (lLagerartikelList[i1].cSeriennr == oTuple.Item2 && lLagerartikelList[i1].kArtikel == oTuple.Item1)
                     {
+                        lEntfernteLagerartikel.Add(lLagerartikelList[i1]);
                         lLagerartikelList.Remove(lLagerartikelList[i1]);
                     }
                 }
@@ -147,7 +149,7 @@ namespace WMS.Controls
             return;
         }
         /// <summary>
-        /// This must run after FillLagerArtikelList because it reads lLagerartikelList.
+        /// This must run after FillLagerArtikelList because it reads the tracked records that it removed.
         /// </summary>
         private void FillLagerArtikelListOhneVerfolgung(int kArtikel, int kWarenlager)
         {
@@ -167,9 +169,9 @@ namespace WMS.Controls
                 if (oTuple.Item1 == kArtikel)
                 {
                     bool bVorhanden = true;
-                    for (int i1 = 0; i1 < lLagerartikelList.Count; i1++)
+                    for (int i1 = 0; i1 < lEntfernteLagerartikel.Count; i1++)
                     {
-                        if (lLagerartikelList[i1].cSeriennr == oTuple.Item2 && lLagerartikelList[i1].kArtikel == oTuple.Item1)
+                        if (lEntfernteLagerartikel[i1].cSeriennr == oTuple.Item2 && lEntfernteLagerartikel[i1].kArtikel == oTuple.Item1)
                         {
                             bVorhanden = false;
                         }
