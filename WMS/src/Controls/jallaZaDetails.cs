@@ -206,14 +206,15 @@ namespace WMS.Controls
                                 setDataItems(cData, oOption, cData);
                                 break;
 
-                            // This row is added directly, without setDataItems, so AllValue stays
-                            // null.
+                            // This row is added directly, without setDataItems; AllValue is its
+                            // display value.
                             case "cAktiv":
                                 var oItems = lvData.Items;
                                 ArtikelInfoItem lvi = new ArtikelInfoItem();
                                 lvi.Key = oOption.cCustomName;
                                 lvi.Value2Vis = Visibility.Collapsed;
                                 lvi.Value = oArtikel.GetStringOrDefault(oOption.cName, null) == "Y" ? "Ja" : "Nein";
+                                lvi.AllValue = lvi.Value;
                                 oItems.Add(lvi);
                             break;
 
