@@ -618,7 +618,8 @@ namespace WMS.Views.WE
                         break;
 
                     case BuchungsErgebnis_WE_Controller.Ueberlieferung:
-                        if (Ueberbuchung(bSerNoUbermengeCheck) == BuchungsErgebnis_WE_Controller.Erfolg)
+                        eErgebnis = Ueberbuchung(bSerNoUbermengeCheck);
+                        if (eErgebnis == BuchungsErgebnis_WE_Controller.Erfolg)
                         {
                             PushHistoryForArtikel(oArtikel);
                         }
@@ -626,9 +627,8 @@ namespace WMS.Views.WE
                 }
                 tbScanfeld.Text = "";
 
-                // After a booking, goods may be packed straight into shipping boxes. This also
-                // runs if the over-delivery was declined, because eErgebnis keeps the TestAction
-                // result.
+                // After a booking, goods may be packed straight into shipping boxes. A declined
+                // over-delivery leaves Abbruch in eErgebnis and is skipped.
                 if (eErgebnis == BuchungsErgebnis_WE_Controller.Erfolg || eErgebnis == BuchungsErgebnis_WE_Controller.Ueberlieferung)
                 {
                     starteVerpackung(cMHD, cCharge, GlobalWMS.Instance.WarenlagerPlatz_WE.kWarenLagerPlatz);
