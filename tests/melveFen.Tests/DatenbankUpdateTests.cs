@@ -1272,7 +1272,7 @@ namespace melveFen.Tests
                 .Select(schluessel => befehle.First(b => b.StartsWith("SELECT " + schluessel, StringComparison.Ordinal)))));
             Assert.That(befehle.Count(b => b.StartsWith("EXEC sp_rename", StringComparison.Ordinal)), Is.EqualTo(5));
             Assert.That(befehle.FindLastIndex(b => b.StartsWith("EXEC sp_rename", StringComparison.Ordinal)),
-                Is.LessThan(befehle.IndexOf("ALTER TABLE [Ticketsystem].[tNachricht] ADD [cInhaltHtml] VARBINARY(16200)")));
+                Is.LessThan(befehle.IndexOf("ALTER TABLE [Ticketsystem].[tNachricht] ADD [cInhaltHtml] VARBINARY(MAX)")));
             Assert.That(befehle.Last(), Does.StartWith("CREATE NONCLUSTERED INDEX [IDX_tNachricht_2302]"));
         }
 

@@ -175,14 +175,14 @@ internal class TicketsystemVarbinaryFieldsPostVersionedTask : IInlineUpdateTask
     }
 
     /// <summary>
-    /// Sizes in bytes of UTF-16 text: 800 holds 400 characters, 16200 holds 8100, 500 holds 250,
-    /// 300 holds 150, and 5000 holds 2500.
+    /// Sizes in bytes of UTF-16 text: 800 holds 400 characters, 500 holds 250, 300 holds 150, and
+    /// 5000 holds 2500; a message's text takes MAX, as no varbinary but MAX holds more than 8000 bytes.
     /// </summary>
     private static void ExecuteColumnScript(SqlConnection connection)
     {
         var sqlStatements = @"
             ALTER TABLE [Ticketsystem].[tAusgangskanalEmailBenutzerSignatur] ADD [cSignaturHtml] VARBINARY(800);
-            ALTER TABLE [Ticketsystem].[tNachricht] ADD [cInhaltHtml] VARBINARY(16200);
+            ALTER TABLE [Ticketsystem].[tNachricht] ADD [cInhaltHtml] VARBINARY(MAX);
             ALTER TABLE [Ticketsystem].[tNotiz] ADD [cInhalt] VARBINARY(500);
             ALTER TABLE [Ticketsystem].[tVordefinierteAntwort] ADD [cInhalt] VARBINARY(300);
             ALTER TABLE [Ticketsystem].[tNachrichtVorlage] ADD [cInhalt] VARBINARY(5000);";
