@@ -74,16 +74,8 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
         private IEnumerable<RetourePositionKorrektur> GetCorrectedAmazonRetoursPosition(SqlConnection connection)
         {
             return connection.Query<RetourePositionKorrektur>(
-                @"SELECT	tpfau.cAusgabe AS AmazonNummer
-                         ,	tpfab.nHinweis
-                         ,	tpfab.nMailSpeed
-                         ,	tpfab.nNachsendenDone
-                         ,	tpfab.nTransferred
-                    FROM	dbo.tAuftrag AS tauf
-                            INNER JOIN dbo.tPf_Amazon_bestellung AS tpfab ON tauf.kPlattform = 9 AND tauf.kPlattformAuftrag = tpfab.kAmazonBestellung
-                            INNER JOIN dbo.tPf_amazon AS tpfau ON tpfab.kPfAmazon = tpfau.kPfAmazon AND tpfau.kPfAmazon = tauf.kPlattformMandant
-                    WHERE	tauf.kPlattform = 9
-                            AND tpfab.cPurchaseDate >= DATEADD(DAY, -26, GETDATE())");
+                @"SELECT r.kUser, r.kAmazonBestellung, r.cOrderId, r.SKU, r.Menge, r.AmountPerItem
+                    FROM archiv.tFba_Retoure r (NOLOCK)");
         }
 
         private void Correct_RetouresAmountPerItem(IEnumerable<RetourePositionKorrektur> corrections, cylatroPf_amazon_retourposList retourePositionList)
