@@ -18,10 +18,10 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
             // Counts AFN return positions with a nonzero archived return amount, a positive
             // quantity and no credit note position.
             var count = conn.ExecuteScalar<int>(@"SELECT COUNT(*)
-                FROM dbo.tAmazonRetourPos rp (NOLOCK)
+                FROM dbo.pf_amazon_retourpos rp (NOLOCK)
                 INNER JOIN archiv.tFba_Retoure r (NOLOCK) ON r.cOrderId = rp.cOrderId AND r.SKU = rp.cSellerSKU
                 LEFT JOIN archiv.tFba_Gutschriftposition p (NOLOCK) ON r.kUser = p.kUser AND r.cOrderId = p.cAmazonOrderItemId AND r.SKU = p.cSellerSKU
-                WHERE rp.cFulfillmentId = 'AFN' AND m.kAmazonMarktplatz IS NULL AND r.Menge > 0 AND r.Betrag <> 0 AND p.kFbaGutschriftposition IS NULL
+                WHERE rp.cFulfillmentId = 'AFN' AND r.Menge > 0 AND r.Betrag <> 0 AND p.kFbaGutschriftposition IS NULL
                 ");
             return count > 0;
         }
