@@ -75,9 +75,9 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
                 if (item?.VorlageBinaer != null && (item.VorlageBinaer as IVorlageMetadata)?.Id is { })
                 {
-                    // Attachments are written with the type 'Baustein' as well, so a reader cannot
-                    // tell them apart from building blocks by that column.
-                    DbConnectionManager.Current.GetDbConnection().ExecuteNonQuery("INSERT INTO adm.tVorlageVorlagensettypVorlage (kVorlage, cType, kVorlagensettyp, kVorlagensetVorlage, dErstellt, dGeaendert) VALUES(@InsertKey, 'Baustein', @NodeId, @VorlageId, DEFAULT, DEFAULT);",
+                    // Attachments are written with the type 'Binaer', so a reader tells them apart
+                    // from building blocks by that column.
+                    DbConnectionManager.Current.GetDbConnection().ExecuteNonQuery("INSERT INTO adm.tVorlageVorlagensettypVorlage (kVorlage, cType, kVorlagensettyp, kVorlagensetVorlage, dErstellt, dGeaendert) VALUES(@InsertKey, 'Binaer', @NodeId, @VorlageId, DEFAULT, DEFAULT);",
                         new SqlParameter
                         {
                             ParameterName = "InsertKey",
