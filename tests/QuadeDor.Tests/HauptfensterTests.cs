@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using melveFen.Classes.CppConnector;
 using NUnit.Framework;
@@ -73,6 +74,20 @@ namespace QuadeDor.Tests
                     prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                 }
             }
+        }
+
+        /// <summary>
+        /// The window of a view in the new shell, asked for by the main program (GetWindowHandle) in a build without the
+        /// shell, is no window, as the shell's focus leaves the handle.
+        /// </summary>
+        [Test]
+        public void WindowHandleOfAShellView_WithoutShell_IsZero()
+        {
+            object locator = typeof(CppConnector).GetProperty("ViewLocator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(CppConnector.Instance);
+            object handle = locator.GetType().GetMethod("GetWindowHandle", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(locator, new object[] { WawiViews.KundenVerwaltung });
+
+            Assert.That(handle, Is.EqualTo(IntPtr.Zero));
         }
     }
 }

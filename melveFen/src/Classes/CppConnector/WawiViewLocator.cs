@@ -392,7 +392,7 @@ internal class WawiViewLocator : IDisposable
         DeactivateNewShell();
 
         // A lookup may create the area. The three shell-based views return the same shell window
-        // handle.
+        // handle, or none without the shell.
         var hwnd = wawiView switch
         {
             WawiViews.Versand => Versandverwaltung.Handle,
@@ -404,9 +404,9 @@ internal class WawiViewLocator : IDisposable
             WawiViews.Lager => Lagerverwaltung.Handle,
             WawiViews.Beschaffung => Beschaffung.Handle,
             WawiViews.Dashboard => Dashboard.Handle,
-            WawiViews.ArtikelVerwaltung => GetWawiCoreShellController()!.WindowHandle,
-            WawiViews.KundenVerwaltung => GetWawiCoreShellController()!.WindowHandle,
-            WawiViews.Production => GetWawiCoreShellController()!.WindowHandle,
+            WawiViews.ArtikelVerwaltung => GetWawiCoreShellController()?.WindowHandle ?? IntPtr.Zero,
+            WawiViews.KundenVerwaltung => GetWawiCoreShellController()?.WindowHandle ?? IntPtr.Zero,
+            WawiViews.Production => GetWawiCoreShellController()?.WindowHandle ?? IntPtr.Zero,
             _ => throw new ArgumentOutOfRangeException(nameof(wawiView), wawiView, null),
         };
 
