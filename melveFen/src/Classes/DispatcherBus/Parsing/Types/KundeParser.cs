@@ -20,14 +20,14 @@ internal class KundeParser
     }
 
     /// <summary>
-    /// Only Save yields Created; every other id, named or not, yields Updated.
+    /// Save yields Created and Delete yields Deleted; every other id, named or not, yields Updated.
     /// </summary>
     private DispatcherEvent ParseEvent(int eventId)
     {
         switch ((KundenEvents)eventId)
         {
             case KundenEvents.Save: return DispatcherEvent.Created;
-            case KundenEvents.Delete: return DispatcherEvent.Updated;
+            case KundenEvents.Delete: return DispatcherEvent.Deleted;
 
             default: return DispatcherEvent.Updated;
         }
