@@ -288,6 +288,24 @@ namespace melveFen.Tests
             Assert.That(Eingefuegt("Verkauf.tAuftragPosition ([kArtikel]", "cName", "fAnzahl"), Is.EqualTo(new[] { new object[] { "Tasse", -1m } }));
         }
 
+        [Test]
+        public void CreateOrUpdatePosAuftrag_DeletesTheTillsMappingAgain_WhenBookingWhatTheTillTookBackFails()
+        {
+            _antwort = (sql, p) => sql.StartsWith("SELECT tShop.kWarenlagerAusgang, tShop.kWarenlagerRetoure", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kWarenlagerAusgang", 2, "kWarenlagerRetoure", 2, "kWarenlagerRetourePlatz", 22, "nWarenlagerRetourePlatztyp", 0)
+                : sql.StartsWith("SELECT * FROM dbo.tArtikel WHERE cArtNr", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Tasse", "cLagerAktiv", "Y", "kStueckliste", 0)
+                : sql.StartsWith("INSERT INTO tWarenLagerEingang (", StringComparison.Ordinal) ? throw new InvalidOperationException("Datenbank voll") : (DataTable)null;
+            var bon = Bon();
+            bon.OrderItems[0].IsReturn = 1;
+            bon.OrderItems[0].Quantity = 1;
+
+            Assert.That(() => Anlegen(bon), Throws.InvalidOperationException.With.Message.EqualTo("Datenbank voll"));
+            // The mapping 15 kept before the import is gone, so the next try imports the till's order.
+            Assert.That(_fake.Sent("DELETE FROM [Pos].[tAuftragMapping]").Select(p => Parameter(p, "Id")), Is.EqualTo(new object[] { 15 }));
+            Assert.That(_fake.Sent("INSERT INTO Verkauf.tAuftrag ("), Is.Empty);
+        }
+
         /// <summary>The Wawi order 21's positions of the keys (one cup each at 10.00 net).</summary>
         private static DataTable Positionen(params int[] keys)
         {

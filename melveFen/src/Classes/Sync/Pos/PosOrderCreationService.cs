@@ -85,17 +85,32 @@ public class PosOrderCreationService
         };
         var posBookPositionService = new PosBookPositionService(_shopId, _connection, _logger);
         var stockPositionService = new PosStockPositionService(_shopId, posBookPositionService, _connection, _logger);
-        // Incoming stock is booked before the import, so stock is available for the lines the
-        // import books.
-        stockPositionService.WareneingängeBuchen(orderEntity.OrderItems, orderEntity.ExternalOrderNumber);
-
-        // When an existing order is passed in, its positions are removed before the order is saved
-        // again.
-        if (wawiAuftrag != null)
+        bool gespeichert;
+        try
         {
-            posBookPositionService.DeletePosition(orderEntity, wawiAuftrag);
+            // Incoming stock is booked before the import, so stock is available for the lines the
+            // import books.
+            stockPositionService.WareneingängeBuchen(orderEntity.OrderItems, orderEntity.ExternalOrderNumber);
+
+            // When an existing order is passed in, its positions are removed before the order is saved
+            // again.
+            if (wawiAuftrag != null)
+            {
+                posBookPositionService.DeletePosition(orderEntity, wawiAuftrag);
+            }
+            gespeichert = importer.TrySaveOrder(GetOrderMapping(orderEntity, createPayments), importOptions);
         }
-        if (importer.TrySaveOrder(GetOrderMapping(orderEntity, createPayments), importOptions))
+        catch
+        {
+            // The mapping saved above is removed again, as after a failed import, so a later try
+            // imports the register order instead of reporting it as already imported.
+            if (posAuftrag != null)
+            {
+                _connection.Delete(posAuftrag.Yield());
+            }
+            throw;
+        }
+        if (gespeichert)
         {
             var auftrag = importer.Orders.FirstOrDefault();
             if (auftrag != null)
