@@ -96,6 +96,7 @@ FROM
             {
                 dbPf_logbuch.doLog(oUser.kUser, "VCS-Rechnungsdaten", "Fehler beim Abholen von VCS-Rechnungsdaten", ex.Message);
                 Error = ex.Message;
+                _connection.Close();
                 // The exception is logged and stored in Error, then rethrown, so the caller still
                 // sees the failure.
                 throw;
@@ -108,6 +109,8 @@ FROM
                 ResetInProgress();
             }
 
+            // The connection goes back to the pool; WorkOnResult opens it again when it needs it.
+            _connection.Close();
             return ergebnis;
         }
 
@@ -215,6 +218,10 @@ WHERE pf_amazon_vcs.kUser = @UserId
             {
                 // Exceptions are only traced, and the method still returns true.
                 Trace.WriteLine(ex);
+            }
+            finally
+            {
+                _connection.Close();
             }
 
             return true;
