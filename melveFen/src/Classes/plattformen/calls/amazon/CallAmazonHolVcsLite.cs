@@ -127,6 +127,7 @@ namespace melveFen.Classes.plattformen.calls.amazon
             finally
             {
                 _stopwatch.Stop();
+                _connection.Close();
             }
         }
 
