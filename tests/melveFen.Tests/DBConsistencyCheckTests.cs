@@ -52,6 +52,37 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void Check_ATableWithNvarcharColumns_ReadsEachColumnOnceAndIsOk()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.Contains("collation_name"))
+                    return Table(new[] { "collation_name" }, new object[] { "Latin1_General_CI_AS" }, new object[] { "Latin1_General_CI_AS_KS_WS" }, new object[] { "Latin1_General_BIN" });
+                if (!sql.Contains("'tPreiskalkulationLogbuchDetails'"))
+                    return null;
+                // As SQL Server joins systypes by xtype: an nvarchar column comes back once more as sysname (the same xtype).
+                bool nachXtype = sql.Contains("syscolumns.xtype=systypes.xtype");
+                return Table(new[] { "ColumnName", "DataType", "Length" }, new prireTec.classes.solsaTecOLD.dbPreiskalkulationlogbuchdetails().getRows()
+                    .SelectMany(s => nachXtype && s.getTyp() == "nvarchar" ? new[] { "nvarchar", "sysname" } : new[] { s.getTyp() }, (s, typ) => new object[] { s.getName(), typ, (short)s.getLaenge() }).ToArray());
+            });
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var form = new DBConsistencyCheck())
+                {
+                    form.Show();
+                    ((Button)form.Controls.Find("btnCheck", true)[0]).PerformClick();
+
+                    Assert.That(((RichTextBox)form.Controls.Find("rtbLog", true)[0]).Text, Does.Contain("Aktuelle Datenbanktabelle: tPreiskalkulationLogbuchDetails\r\nStatus:  OK"));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
         private static DataTable Table(string[] spalten, params object[][] zeilen)
         {
             var table = new DataTable();

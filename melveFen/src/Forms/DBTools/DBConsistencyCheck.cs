@@ -261,7 +261,7 @@ namespace melveFen.Forms.DBTools
                                                     Length=syscolumns.length
                                                 FROM sysobjects
                                                     JOIN syscolumns ON sysobjects.[id] = syscolumns.[id]
-                                                    JOIN systypes ON syscolumns.xtype=systypes.xtype
+                                                    JOIN systypes ON syscolumns.xusertype=systypes.xusertype
                                                 WHERE sysobjects.[xtype]='U' AND sysobjects.name = '" + (cTableName ?? string.Empty).Replace("'", "''") + @"'
                                                 ORDER BY sysobjects.[name], syscolumns.colid");
 
