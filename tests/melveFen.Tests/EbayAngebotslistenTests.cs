@@ -177,6 +177,22 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void TheMassChangesShippingDialog_SavedWithACheckedPayment_WritesItQuotedIntoTheListingsPaymentMethods()
+        {
+            var dialogDaten = new FakeConnection((sql, p) => sql.StartsWith("SELECT PaymentOption, DisplayText FROM ebay_de_zahlungsmethoden")
+                ? FakeConnection.Row("PaymentOption", "PayPal", "DisplayText", "PayPal") : null);
+            DB.Verbindung = () => dialogDaten;
+            using (var dialog = new melveFen.Forms.Ebay.Plattform.MassenAenderung.VersanddatenZahlungsmethoden(new List<int> { 5, 6 }))
+            {
+                dialog.Show();
+                ((CheckBox)((TableLayoutPanel)dialog.Controls.Find("oPaymentTableLayoutPanel", true).Single()).Controls[0]).Checked = true;
+                ((privaNix.cylatroDialogFooter)dialog.Controls.Find("oDialogFooter", true).Single()).getButton(privaNix.cylatroFooterType.Save).PerformClick();
+
+                Assert.That(dialog.lUpdateSqlsForEbayItem, Has.Member("PaymentMethods = 'PayPal,'"));
+            }
+        }
+
+        [Test]
         public void TheRunningListings_AreReadForTheirNode_AndShowTheCurrentBidOnlyForAuctions()
         {
             Angebot(1, "110011", "Chinese");

@@ -248,7 +248,7 @@ namespace melveFen.Forms.Ebay.Plattform.MassenAenderung
             {
                 string.Format("setShippingserviceoptionType = {0}", rWithInternationalOwnShippingOptions.Checked ? string.Format("setShippingserviceInternationaloptionType(tblebay_items.fkEbayItem, {0}) ", getLocalizedShippingOptionValues(oShippingLocationsListView)) : (rWithOwnShippingOptions.Checked) ? "setShippingserviceforGermanCalculatedType(tblebay_items.fkEbayItem)" : string.Format("setShippingserviceoptionType(tblebay_items.fkEbayItem, {0}, 'de_DE')", "NULL")),
                 string.Format("pickup = {0}", oCheckboxPickup.Checked ? "1" : "0"),
-                string.Format("dispatchtimemax = {0}", getSelectedPayments())
+                string.Format("PaymentMethods = '{0}'", getSelectedPayments().Replace("'", "''"))
             });
 
             // Retry is returned when any validation message was shown, and OK otherwise. The
