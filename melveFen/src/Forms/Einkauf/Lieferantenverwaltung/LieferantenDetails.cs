@@ -94,8 +94,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 				cylatroMessageBox.Show(message8, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			// An empty address suffix is not written, so clearing the field keeps the value
-			// already in the record.
+			// The address suffix is optional; an empty one clears the value in the record.
 			if (!string.IsNullOrEmpty(textBoxAdresszusatz.Text))
 			{
 				if (textBoxAdresszusatz.Text.Length > 255)
@@ -104,8 +103,8 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 					cylatroMessageBox.Show(message9, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return false;
 				}
-				nativeLief.cAdresszusatz = textBoxAdresszusatz.Text;
 			}
+			nativeLief.cAdresszusatz = textBoxAdresszusatz.Text;
 			// Postal code is required and limited to 10 characters.
 			if (!string.IsNullOrEmpty(textBoxPlz.Text))
 			{
