@@ -675,9 +675,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                 case "HouseholdSupplies":
                     switch (cname)
                     {
-                        // HouseholdSupplies uses the control name ProductTypeAttributes for
-                        // Parentage, while the other subcategories use ProductTypePractices.
-                        case "ProductTypeAttributes":
+                        case "ProductTypePractices":
                             ((HouseholdSupplies)((FoodAndBeverages)AmazonClassSave.AmazonClass).ProductType.Item).VariationData.Parentage =
                                (HouseholdSuppliesVariationDataParentage)Enum.Parse(typeof(HouseholdSuppliesVariationDataParentage), cb.SelectedItem.ToString());
                             break;
