@@ -237,7 +237,7 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
 
                 case "OuterDisplayPackageDimensions":
                     {
-                        Amazon.DisplayWeight.Value = decimal.Parse(cylatroLocalizer.LocalizeString(cValue));
+                        Amazon.OuterDisplayPackageDimensions.Value = decimal.Parse(cylatroLocalizer.LocalizeString(cValue));
                         break;
                     }
 
