@@ -339,46 +339,58 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                     break;
                 case "MBeltLength":
                     // The text passes through cylatroLocalizer.LocalizeString before parsing.
-                    // Decimal.Parse uses the current culture and throws FormatException on empty
-                    // or non-numeric text, so a blank measurement field raises an exception
-                    // instead of clearing the value.
-                    clothingClassificationData.BeltLength.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    // Decimal.TryParse uses the current culture; empty or non-numeric text is
+                    // not stored.
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal beltLength))
+                        clothingClassificationData.BeltLength.Value = beltLength;
                     break;
                 case "MBeltWidth":
-                    clothingClassificationData.BeltWidth.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal beltWidth))
+                        clothingClassificationData.BeltWidth.Value = beltWidth;
                     break;
                 case "MBraBandSize":
-                    clothingClassificationData.BraBandSize.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal braBandSize))
+                        clothingClassificationData.BraBandSize.Value = braBandSize;
                     break;
                 case "MChestSize":
-                    clothingClassificationData.ChestSize.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal chestSize))
+                        clothingClassificationData.ChestSize.Value = chestSize;
                     break;
                 case "MFurisodeLength":
-                    clothingClassificationData.FurisodeLength.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal furisodeLength))
+                        clothingClassificationData.FurisodeLength.Value = furisodeLength;
                     break;
                 case "MFurisodeWidth":
-                    clothingClassificationData.FurisodeWidth.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal furisodeWidth))
+                        clothingClassificationData.FurisodeWidth.Value = furisodeWidth;
                     break;
                 case "MHeelHeight":
-                    clothingClassificationData.HeelHeight.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal heelHeight))
+                        clothingClassificationData.HeelHeight.Value = heelHeight;
                     break;
                 case "MInseamLength":
-                    clothingClassificationData.InseamLength.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal inseamLength))
+                        clothingClassificationData.InseamLength.Value = inseamLength;
                     break;
                 case "MMaximumHeightRecommended":
-                    clothingClassificationData.MaximumHeightRecommended.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal maximumHeightRecommended))
+                        clothingClassificationData.MaximumHeightRecommended.Value = maximumHeightRecommended;
                     break;
                 case "MMinimumHeightRecommended":
-                    clothingClassificationData.MinimumHeightRecommended.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal minimumHeightRecommended))
+                        clothingClassificationData.MinimumHeightRecommended.Value = minimumHeightRecommended;
                     break;
                 case "MNeckSize":
-                    clothingClassificationData.NeckSize.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal neckSize))
+                        clothingClassificationData.NeckSize.Value = neckSize;
                     break;
                 case "MObiLength":
-                    clothingClassificationData.ObiLength.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal obiLength))
+                        clothingClassificationData.ObiLength.Value = obiLength;
                     break;
                 case "MObiWidth":
-                    clothingClassificationData.ObiWidth.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal obiWidth))
+                        clothingClassificationData.ObiWidth.Value = obiWidth;
                     break;
                 case "MPillowSize":
                     // PillowSize and ShaftHeight take their Value as the untrimmed text, with no
@@ -389,7 +401,8 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                     clothingClassificationData.ShaftHeight.Value = tb.Text;
                     break;
                 case "MWaistSize":
-                    clothingClassificationData.WaistSize.Value = Decimal.Parse(cylatroLocalizer.LocalizeString(text));
+                    if (Decimal.TryParse(cylatroLocalizer.LocalizeString(text), out decimal waistSize))
+                        clothingClassificationData.WaistSize.Value = waistSize;
                     break;
                 default:
                     // The message names the current Amazon class, the unmatched field and the
