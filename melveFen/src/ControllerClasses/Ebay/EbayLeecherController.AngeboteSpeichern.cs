@@ -261,10 +261,10 @@ public partial class EbayLeecherController : IDisposable
         // the leecher form stays suspended until the continuation resumes it.
         Task fileTask = Task.Run(() =>
         {
-            // Order matters: existing offers are skipped or deleted first, then expired listings
-            // are dropped, and only the rest are saved.
-            CheckExistingOffers(mapItemCollection);
+            // Order matters: expired listings are dropped first, so only the offers that an
+            // imported listing replaces are skipped or deleted, and only the rest are saved.
             DeleteExpiredOffers(mapItemCollection);
+            CheckExistingOffers(mapItemCollection);
             SaveEbayOffersForMapItemCollection(mapItemCollection, taskDialogState, cancellationTokenSource.Token);
         }, cancellationTokenSource.Token);
 
