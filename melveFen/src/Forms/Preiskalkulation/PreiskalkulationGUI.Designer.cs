@@ -483,6 +483,7 @@ namespace melveFen.Forms.Preiskalkulation
             this.lvVorschau.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lvVorschau.View = System.Windows.Forms.View.Details;
             this.lvVorschau.FullRowSelect = true;
+            this.lvVorschau.VirtualMode = false;
             this.lvVorschau.ContextMenuStrip = this.cmsVorschau;
             this.lvVorschau.Name = "lvVorschau";
             this.lvVorschau.TabIndex = 0;
