@@ -1,13 +1,45 @@
+using System;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using CYLATRO.Database;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.Forms.Preiskalkulation;
+using melveFen.Forms.Preiskalkulationslogbuch;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
 using NUnit.Framework;
+using prireTec;
 
 namespace melveFen.Tests
 {
     [TestFixture]
     public class PreiskalkSettingsTests
     {
+        private sealed class TestModule : ModuleBase
+        {
+            private readonly IMessageWindowService _messages;
+            private readonly IPreiskalkulationLogbuchService _logbuch;
+
+            public TestModule(IMessageWindowService messages, IPreiskalkulationLogbuchService logbuch)
+            {
+                _messages = messages;
+                _logbuch = logbuch;
+            }
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_messages);
+                typeRegistrar.AddSingleton(_logbuch);
+            }
+        }
+
         /// <summary>The modifier list as the price calculation form fills it: "ab", operator, value.</summary>
         private static ListView Modifikatoren(params string[][] aZeilen)
         {
@@ -67,6 +99,59 @@ namespace melveFen.Tests
             PreiskalkSettings.PreisBis100 = nGlaettung;
 
             Assert.That(PreiskalkSettings.KalkulierePreis(fPreis), Is.EqualTo(fErwartet).Within(1e-9));
+        }
+
+        [Test]
+        public void Speichern_APriceThatCannotBeWritten_GivesTheUserHisCultureBack()
+        {
+            // The article's price write fails; a tax rate and a customer group are there, nothing else.
+            var fake = new FakeConnection((sql, parameter) => sql.StartsWith("UPDATE", StringComparison.Ordinal)
+                ? throw new InvalidOperationException("Schreiben fehlgeschlagen")
+                : sql.Contains("tSteuersatz") ? FakeConnection.Row("n", 1)
+                : sql.Contains("from tKundenGruppe") ? FakeConnection.Row("cName", "Endkunden", "kKundenGruppe", 1)
+                : sql == "SELECT TOP 0 * FROM tArtikel" ? FakeConnection.Row("kArtikel", 1, "fVKNetto", 0.0) : null);
+            var verbindung = DB.Verbindung;
+            var factory = DB.DatabaseConnectionFactory;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            var messages = Substitute.For<IMessageWindowService>();
+            messages.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), Arg.Any<bool>())
+                .Returns(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new TestModule(messages, Substitute.For<IPreiskalkulationLogbuchService>()) });
+            DB.Verbindung = () => fake;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DB.DatabaseConnectionFactory = _ => new DatabaseConnection(fake, false);
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                using (var form = new PreiskalkulationGUI("1", "1"))
+                {
+                    PreiskalkSettings.cPreisNeu = "Wawi_0";
+                    // A preview row as the calculation leaves it.
+                    var zeile = new DBObjekt();
+                    foreach (var (cSpalte, oWert) in new (string, object)[] { ("kArtikel", 1), ("cArtNr", "A-1"), ("cSellerSKU", ""), ("cName", "Tasse"),
+                        ("fSteuerfaktor", "1.19"), ("fPreisNeu", "11.90"), ("cPreisNeuName", "Brutto-VK"), ("cPreisNeuWaehrung", "EUR"),
+                        ("fPreisAltSave", "9.90"), ("cPreisAltName", "Brutto-VK"), ("cDifferenz", "2.00") })
+                        zeile.set(cSpalte, oWert);
+                    var vorschau = (ListView)typeof(PreiskalkulationGUI).GetField("lvVorschau", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    vorschau.Items.Add(new ListViewItem("1") { Tag = zeile });
+
+                    typeof(PreiskalkulationGUI).GetMethod("btnSpeichern_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+
+                    messages.Received(1).ShowMessage(Arg.Is<string>(m => m.Contains("Schreiben fehlgeschlagen")), null, MessageBoxButton.OK,
+                        CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error, false);
+                    Assert.AreEqual("de-DE", Thread.CurrentThread.CurrentCulture.Name);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultur;
+                DB.Verbindung = verbindung;
+                DB.DatabaseConnectionFactory = factory;
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService(), new PreiskalkulationLogbuchService()) });
+            }
         }
     }
 }

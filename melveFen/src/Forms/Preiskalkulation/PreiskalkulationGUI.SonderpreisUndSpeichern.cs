@@ -415,10 +415,11 @@ namespace melveFen.Forms.Preiskalkulation
 				if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Normal)
 				{
 					// A true result ends the save at once (CalculateForWawi has closed the progress
-					// dialog and shown why): the dialog stays open, later rows are skipped, nothing
-					// is notified and the culture is not restored.
+					// dialog and shown why): the dialog stays open, later rows are skipped and
+					// nothing is notified; the culture is restored.
 					if (CalculateForWawi(dbArtikel, dBObjekt, preisGerundet, preisText, amazonAngebot))
 					{
+						Thread.CurrentThread.CurrentCulture = currentCulture;
 						return;
 					}
 				}
