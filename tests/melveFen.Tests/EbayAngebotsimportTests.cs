@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
@@ -10,6 +12,8 @@ using Microsoft.Extensions.DependencyInjection;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using MessageBoxButton = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton;
 using melveFen.Classes.Ebay.EbayLeecher;
+using melveFen.ControllerClasses.Ebay;
+using melveFen.Forms.Ebay.EbayLeecher.EbayLeecherForm;
 using melveFen.Forms.Modules;
 using melveFen.WawiKern;
 using NSubstitute;
@@ -129,6 +133,45 @@ namespace melveFen.Tests
                 ok.PerformClick();
                 Assert.AreEqual(DialogResult.OK, dialog.DialogResult);
                 Assert.AreEqual("<div id=\"text\">", dialog.SelectedText);
+            }
+        }
+
+        [Test]
+        public void AngeboteSpeichern_LoeschenUndLoggen_LaesstDasAngebotEinesAbgelaufenenImportsStehen()
+        {
+            // Listing 110 ended yesterday; the offer 5 stored for it is still there.
+            var fake = new FakeConnection((sql, parameter) => sql.StartsWith("SELECT * FROM dbo.ebay_item", StringComparison.Ordinal)
+                ? FakeConnection.Row("kItem", 5, "ItemID", "110", "Title", "Tasse") : null);
+            var meldungen = Substitute.For<IMessageWindowService>();
+            // The progress dialog waits for the work, as the real one does.
+            meldungen.WhenForAnyArgs(m => m.HandleTask(default(Task), null, null, false, null, null, false))
+                .Do(aufruf => ((Task)aufruf[0]).ContinueWith(_ => { }).Wait());
+            var stand = new Verbindungsstand();
+            var verbindung = prireTec.DB.Verbindung;
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new MeldungsModul(meldungen) });
+            prireTec.DB.conString = "Data Source=fake;Initial Catalog=eazybusiness";
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var leecher = new EbayLeecherController();
+                var felder = BindingFlags.Instance | BindingFlags.NonPublic;
+                ((melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungen)typeof(EbayLeecherController).GetField("_ebayLeecherEinstellungen", felder).GetValue(leecher))
+                    .AngeboteErstellenStyle = melveFen.Classes.Ebay.EbayLeecher.Einstellungen.EbayLeecherEinstellungen.AngeboteErstellenStyles.ExistierendeLoeschenUndLoggen;
+                using var fenster = new EbayLeecherForm((IList<cylatroEbay_mapitem>)typeof(EbayLeecherController).GetField("_dataSource", felder).GetValue(leecher));
+                typeof(EbayLeecherController).GetField("_ebayLeecherForm", felder).SetValue(leecher, fenster);
+                var abgelaufen = new cylatroEbay_mapitem { ItemID = "110", kArtikel = 7, cJSON = "{\"ItemID\":\"110\",\"ListingDetails\":{\"EndTime\":\"" + DateTime.Now.AddDays(-1).ToString("s") + "\"}}" };
+
+                typeof(EbayLeecherController).GetMethod("ebayAngeboteSpeichern", felder).Invoke(leecher, new object[] { new List<cylatroEbay_mapitem> { abgelaufen } });
+
+                meldungen.ReceivedWithAnyArgs(1).HandleTask(default(Task), null, null, false, null, null, false);
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_item"), Is.Empty);
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = verbindung;
+                stand.Zuruecksetzen();
+                DiContainer.Instance.LoadModules(new[] { new MeldungsModul(new CYLATRO.Wawi.Windows.MessageWindowService()) });
             }
         }
     }
