@@ -912,17 +912,20 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                         case "NumberOfItems":
                             F.NumberOfItems = strValue;
                             break;
-                        // decimal.Parse uses the current culture, so "1,5" and "1.5" mean
-                        // different things depending on it. Empty or non-numeric text throws
-                        // FormatException, and the exception propagates out of the handler.
+                        // decimal.TryParse uses the current culture, so "1,5" and "1.5" mean
+                        // different things depending on it. Empty or non-numeric text is not
+                        // stored.
                         case "DisplayLength_Value":
-                            F.DisplayLength.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal fDisplayLength))
+                                F.DisplayLength.Value = fDisplayLength;
                             break;
                         case "DisplayVolume_Value":
-                            F.DisplayVolume.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal fDisplayVolume))
+                                F.DisplayVolume.Value = fDisplayVolume;
                             break;
                         case "DisplayWeight_Value":
-                            F.DisplayWeight.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal fDisplayWeight))
+                                F.DisplayWeight.Value = fDisplayWeight;
                             break;
                         // These list properties are filled from the text box by
                         // AmazonClassSave.GetArray. The value replaces the whole array rather than
@@ -990,8 +993,9 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             break;
                         case "NutritionalFactsGroup_ServingSize":
                             // ServingSize is the one nutrition member stored as a decimal. It
-                            // follows the same culture rules and throws on empty input.
-                            F.NutritionalFactsGroup.ServingSize.Value = decimal.Parse(tb.Text);
+                            // follows the same culture rules; empty input is not stored.
+                            if (decimal.TryParse(tb.Text, out decimal fServingSize))
+                                F.NutritionalFactsGroup.ServingSize.Value = fServingSize;
                             break;
                         case "NutritionalFactsGroup_ServingSizeDescription":
                             F.NutritionalFactsGroup.ServingSizeDescription = tb.Text;
@@ -1120,13 +1124,16 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             H.AwardsWon = AmazonClassSave.GetArray(tb);
                             break;
                         case "DisplayLength_Value":
-                            H.DisplayLength.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal hDisplayLength))
+                                H.DisplayLength.Value = hDisplayLength;
                             break;
                         case "DisplayVolume_Value":
-                            H.DisplayVolume.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal hDisplayVolume))
+                                H.DisplayVolume.Value = hDisplayVolume;
                             break;
                         case "DisplayWeight_Value":
-                            H.DisplayWeight.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal hDisplayWeight))
+                                H.DisplayWeight.Value = hDisplayWeight;
                             break;
                         case "NutritionalFactsGroup_Calcium":
                             H.NutritionalFactsGroup.Calcium.Value = tb.Text;
@@ -1171,7 +1178,8 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             H.NutritionalFactsGroup.SaturatedFat.Value = tb.Text;
                             break;
                         case "NutritionalFactsGroup_ServingSize":
-                            H.NutritionalFactsGroup.ServingSize.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal hServingSize))
+                                H.NutritionalFactsGroup.ServingSize.Value = hServingSize;
                             break;
                         case "NutritionalFactsGroup_ServingSizeDescription":
                             H.NutritionalFactsGroup.ServingSizeDescription = tb.Text;
@@ -1326,13 +1334,16 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             Bev.AwardsWon = AmazonClassSave.GetArray(tb);
                             break;
                         case "DisplayLength_Value":
-                            Bev.DisplayLength.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal bevDisplayLength))
+                                Bev.DisplayLength.Value = bevDisplayLength;
                             break;
                         case "DisplayVolume_Value":
-                            Bev.DisplayVolume.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal bevDisplayVolume))
+                                Bev.DisplayVolume.Value = bevDisplayVolume;
                             break;
                         case "DisplayWeight_Value":
-                            Bev.DisplayWeight.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal bevDisplayWeight))
+                                Bev.DisplayWeight.Value = bevDisplayWeight;
                             break;
                         case "NutritionalFactsGroup_Calcium":
                             Bev.NutritionalFactsGroup.Calcium.Value = tb.Text;
@@ -1377,7 +1388,8 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             Bev.NutritionalFactsGroup.SaturatedFat.Value = tb.Text;
                             break;
                         case "NutritionalFactsGroup_ServingSize":
-                            Bev.NutritionalFactsGroup.ServingSize.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal bevServingSize))
+                                Bev.NutritionalFactsGroup.ServingSize.Value = bevServingSize;
                             break;
                         case "NutritionalFactsGroup_ServingSizeDescription":
                             Bev.NutritionalFactsGroup.ServingSizeDescription = tb.Text;
@@ -1522,13 +1534,16 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             HL.AwardsWon = AmazonClassSave.GetArray(tb);
                             break;
                         case "DisplayLength_Value":
-                            HL.DisplayLength.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal hlDisplayLength))
+                                HL.DisplayLength.Value = hlDisplayLength;
                             break;
                         case "DisplayVolume_Value":
-                            HL.DisplayVolume.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal hlDisplayVolume))
+                                HL.DisplayVolume.Value = hlDisplayVolume;
                             break;
                         case "DisplayWeight_Value":
-                            HL.DisplayWeight.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal hlDisplayWeight))
+                                HL.DisplayWeight.Value = hlDisplayWeight;
                             break;
                         case "NutritionalFactsGroup_UnitCount":
                             HL.UnitCount.Value = tb.Text;
@@ -1631,13 +1646,16 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             A.AwardsWon = AmazonClassSave.GetArray(tb);
                             break;
                         case "DisplayLength_Value":
-                            A.DisplayLength.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal aDisplayLength))
+                                A.DisplayLength.Value = aDisplayLength;
                             break;
                         case "DisplayVolume_Value":
-                            A.DisplayVolume.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal aDisplayVolume))
+                                A.DisplayVolume.Value = aDisplayVolume;
                             break;
                         case "DisplayWeight_Value":
-                            A.DisplayWeight.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal aDisplayWeight))
+                                A.DisplayWeight.Value = aDisplayWeight;
                             break;
                         case "NutritionalFactsGroup_UnitCount":
                             A.UnitCount.Value = tb.Text;
@@ -1691,10 +1709,11 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             W.TasteDescription = strValue;
                             break;
                         // The trimmed text goes through cylatroLocalizer.LocalizeString before
-                        // parsing. decimal.Parse still uses the current culture and throws on
-                        // empty or non-numeric results. AlcoholContent must be non-null.
+                        // parsing. decimal.TryParse still uses the current culture; empty or
+                        // non-numeric results are not stored. AlcoholContent must be non-null.
                         case "AlcoholContent":
-                            W.AlcoholContent.Value = decimal.Parse(cylatroLocalizer.LocalizeString(strValue));
+                            if (decimal.TryParse(cylatroLocalizer.LocalizeString(strValue), out decimal wAlcoholContent))
+                                W.AlcoholContent.Value = wAlcoholContent;
                             break;
                         case "CaffeineContent":
                             W.CaffeineContent = strValue;
@@ -1745,13 +1764,16 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
                             W.AwardsWon = AmazonClassSave.GetArray(tb);
                             break;
                         case "DisplayLength_Value":
-                            W.DisplayLength.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal wDisplayLength))
+                                W.DisplayLength.Value = wDisplayLength;
                             break;
                         case "DisplayVolume_Value":
-                            W.DisplayVolume.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal wDisplayVolume))
+                                W.DisplayVolume.Value = wDisplayVolume;
                             break;
                         case "DisplayWeight_Value":
-                            W.DisplayWeight.Value = decimal.Parse(tb.Text);
+                            if (decimal.TryParse(tb.Text, out decimal wDisplayWeight))
+                                W.DisplayWeight.Value = wDisplayWeight;
                             break;
                         case "NutritionalFactsGroup_UnitCount":
                             W.UnitCount.Value = tb.Text;

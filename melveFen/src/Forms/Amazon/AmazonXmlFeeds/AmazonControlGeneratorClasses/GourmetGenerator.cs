@@ -228,22 +228,24 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds.AmazonControlGeneratorClasses
 
                 case "OuterDisplayPackageType":
                     {
-                        // LocalizeString runs before decimal.Parse, which uses the current
-                        // culture; empty or non-numeric text throws FormatException and nothing is
-                        // assigned.
-                        Amazon.DisplayLength.Value = decimal.Parse(cylatroLocalizer.LocalizeString(cValue));
+                        // LocalizeString runs before decimal.TryParse, which uses the current
+                        // culture; empty or non-numeric text is not stored.
+                        if (decimal.TryParse(cylatroLocalizer.LocalizeString(cValue), out decimal displayLength))
+                            Amazon.DisplayLength.Value = displayLength;
                         break;
                     }
 
                 case "OuterDisplayPackageDimensions":
                     {
-                        Amazon.OuterDisplayPackageDimensions.Value = decimal.Parse(cylatroLocalizer.LocalizeString(cValue));
+                        if (decimal.TryParse(cylatroLocalizer.LocalizeString(cValue), out decimal outerDisplayPackageDimensions))
+                            Amazon.OuterDisplayPackageDimensions.Value = outerDisplayPackageDimensions;
                         break;
                     }
 
                 case "DisplayVolume":
                     {
-                        Amazon.DisplayVolume.Value = decimal.Parse(cylatroLocalizer.LocalizeString(cValue));
+                        if (decimal.TryParse(cylatroLocalizer.LocalizeString(cValue), out decimal displayVolume))
+                            Amazon.DisplayVolume.Value = displayVolume;
                         break;
                     }
 
