@@ -110,6 +110,10 @@ namespace melveFen.Tests
                 : sql.Contains("tSteuersatz") ? FakeConnection.Row("n", 1)
                 : sql.Contains("from tKundenGruppe") ? FakeConnection.Row("cName", "Endkunden", "kKundenGruppe", 1)
                 : sql == "SELECT TOP 0 * FROM tArtikel" ? FakeConnection.Row("kArtikel", 1, "fVKNetto", 0.0) : null);
+            // The record layer keeps a table's columns for the whole run: tArtikel has this fake's while the test runs.
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Remove("tArtikel");
             var verbindung = DB.Verbindung;
             var factory = DB.DatabaseConnectionFactory;
             var verbindungen = DbConnectionManager.ConnectionFactory;
@@ -147,6 +151,8 @@ namespace melveFen.Tests
             finally
             {
                 Thread.CurrentThread.CurrentCulture = kultur;
+                lock (spalten)
+                    spalten.Remove("tArtikel");
                 DB.Verbindung = verbindung;
                 DB.DatabaseConnectionFactory = factory;
                 DbConnectionManager.ConnectionFactory = verbindungen;
